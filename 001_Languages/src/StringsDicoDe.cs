@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+namespace Languages
+{
+    internal partial class StringsDicoDe
+    {
+        /// <summary>
+        /// Starts null; nothing here fills it, so readers get null until the setter runs.
+        /// </summary>
+        private Dictionary<string, string> _MyDico;
+        public Dictionary<string, string> MyDico
+        {
+            get
+            {
+                return this._MyDico;
+            }
+            set
+            {
+                // Stores the reference as given, so outside changes to that dictionary show here.
+                this._MyDico = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace SL_Tools.Enums
+{
+	public enum EImportExportError : int
+	{
+		/// <summary>
+		/// NoError is 0, the default value.
+		/// </summary>
+		NoError = 0,
+		TypeNotEquals = 1,
+		ExistingLineInDb = 2,
+		IndexOutOfRange = 3,
+		MaterialNotFound = 4,
+		DataValueIsEmpty = 5,
+		Other = 6
+	}
+}

@@ -1,0 +1,20 @@
+namespace SL_WebServices.ServiceReferenceBrimetoFiles {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://fleetworks.acunia.com/fleet/service", ConfigurationName="ServiceReferenceBrimetoFiles.Files")]
+    public interface Files {
+        
+        // CODEGEN: Contract needs to generate fault action "" but it has not been specified.
+        [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
+        [System.ServiceModel.FaultContractAttribute(typeof(OperationFailedException), Action="", Name="OperationFailedException", Namespace="http://fleetworks.acunia.com/fleet/fault")]
+        [System.ServiceModel.FaultContractAttribute(typeof(InvalidDataException), Action="", Name="InvalidDataException", Namespace="http://fleetworks.acunia.com/fleet/fault")]
+        SL_WebServices.ServiceReferenceBrimetoFiles.downloadFileResponse1 downloadFile(SL_WebServices.ServiceReferenceBrimetoFiles.downloadFileRequest request);
+        
+        // CODEGEN: Contract needs to generate fault action "" but it has not been specified.
+        [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
+        [System.ServiceModel.FaultContractAttribute(typeof(OperationFailedException), Action="", Name="OperationFailedException", Namespace="http://fleetworks.acunia.com/fleet/fault")]
+        [System.ServiceModel.FaultContractAttribute(typeof(InvalidDataException), Action="", Name="InvalidDataException", Namespace="http://fleetworks.acunia.com/fleet/fault")]
+        SL_WebServices.ServiceReferenceBrimetoFiles.pollFilesResponse1 pollFiles(SL_WebServices.ServiceReferenceBrimetoFiles.pollFilesRequest request);
+    }
+}

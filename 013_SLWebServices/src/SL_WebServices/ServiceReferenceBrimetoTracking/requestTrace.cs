@@ -1,0 +1,49 @@
+namespace SL_WebServices.ServiceReferenceBrimetoTracking {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://fleetworks.acunia.com/fleet/service")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class requestTrace : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private string customerField;
+
+        private string[] terminalIdsField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=0)]
+        public string customer {
+            get {
+                return this.customerField;
+            }
+            set {
+                this.customerField = value;
+                this.RaisePropertyChanged("customer");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("terminalIds", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=1)]
+        public string[] terminalIds {
+            get {
+                return this.terminalIdsField;
+            }
+            set {
+                this.terminalIdsField = value;
+                this.RaisePropertyChanged("terminalIds");
+            }
+        }
+        
+        /// <remarks/>
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged;
+            propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}
