@@ -1,0 +1,7 @@
+#!/usr/bin/env bash
+# Installs what the program needs on a new Debian machine that has the .NET SDK: Mono to run it.
+set -eu
+if ! command -v mono >/dev/null; then
+  apt-get update -q
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -q mono-complete
+fi
