@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using SL_Tools;
 using SL_ToolsSLV.Constants;
-using SL_Business.BusinessCommons;
 
 namespace SL_Business.Objects
 {

@@ -5,10 +5,6 @@ using SL_Tools;
 
 using SL_ToolsSLV;
 using SL_ToolsSLV.Constants;
-using SL_ToolsSLV.Sql;
-using SL_Tools.SL_Requests;
-using SL_ToolsSLV.IOSql;
-using SL_Business.NaviSql;
 
 namespace SL_Business.Objects
 {
