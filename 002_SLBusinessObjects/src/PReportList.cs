@@ -1,18 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using SL_Tools.Controls.Listing;
-using SL_Tools.Core.Interfaces;
-using SL_Tools.Core.Common.Extensions;
-using SL_Tools.Core.Common.Caching.Session;
-using SL_Tools.Core.Common.Interfaces;
-using SL_Tools.Core.Common.Interfaces.NoModel;
-using SL_Tools.Core.Common.Collections;
-using SL_Tools.Core.Common.Customs;
-using SL_Tools.Core.DataBase;
-using SL_Tools.Core.Common.Constants;
-using SL_Business.Constants;
-using SL_Business.Global;
 
 namespace SL_Business.Objects
 {

@@ -1,16 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using SL_Tools.Business;
 
-using SL_ToolsSLV.Extensions.EnumExtensions;
-using SL_ToolsSLV.Extensions.StringExtensions;
-using SL_ToolsSLV.Globalization.Extensions;
 
-using SL_ToolsSLV.Attributes;
-using SL_ToolsSLV.StringArray;
-using SL_ToolsSLV.Business;
-using SL_ToolsSLV.Sql.Extensions;
 using SL_ToolsSLV.Constants;
 
 
