@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using System.Reflection;
+using System.ServiceModel;
+using System.Threading;
+
+namespace Start
+{
+    /// <summary>
+    /// Console start of the server: opens one ServiceHost (BasicHttpBinding) for each WCF service of the
+    /// service parts, on the base address read from App.config, and runs until stopped.
+    /// </summary>
+    public static class Program
+    {
+        /// <summary>
+        /// Assemblies whose services are opened: the services of 009, 010 and the client web service of 014.
+        /// </summary>
+        private static readonly string[] ServiceAssemblies = { "SL_Services", "RenteFen.Services", "SolidClientWebServices" };
+
+        public static int Main(string[] args)
+        {
+            List<ServiceHost> hosts = OpenServices(ConfigurationManager.AppSettings["BaseAddress"]);
+            Console.WriteLine("Services opened: " + hosts.Count + ". Ctrl+C to stop.");
+            ManualResetEvent stop = new ManualResetEvent(false);
+            Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
+            stop.WaitOne();
+            foreach (ServiceHost host in hosts)
+            {
+                host.Close();
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Opens every class of the service assemblies that implements a [ServiceContract] interface,
+        /// at baseAddress + class name, and prints each address.
+        /// </summary>
+        public static List<ServiceHost> OpenServices(string baseAddress)
+        {
+            List<ServiceHost> hosts = new List<ServiceHost>();
+            foreach (Type service in ServiceAssemblies.SelectMany(name => Assembly.Load(name).GetExportedTypes()))
+            {
+                Type contract = service.IsClass && !service.IsAbstract
+                    ? service.GetInterfaces().FirstOrDefault(i => i.IsDefined(typeof(ServiceContractAttribute), false))
+                    : null;
+                if (contract == null)
+                {
+                    continue;
+                }
+                Uri address = new Uri(new Uri(baseAddress), service.Name);
+                ServiceHost host = new ServiceHost(service, address);
+                BasicHttpBinding binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
+                binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
+                binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
+                host.AddServiceEndpoint(contract, binding, "");
+                host.Open();
+                hosts.Add(host);
+                Console.WriteLine(contract.Name + " " + address);
+            }
+            return hosts;
+        }
+    }
+}
