@@ -1,0 +1,151 @@
+// Stand-in for System.Data.SqlClient.SqlCommand: keeps the T-SQL text it is given and, when run,
+// hands PostgreSQL that text as rewritten by TSqlRewriter, with its parameters (NpgsqlParameter,
+// named "@name" as in T-SQL).
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Data.Common;
+using Npgsql;
+
+namespace SqlServerStandIn
+{
+    [DesignerCategory("")]
+    public sealed class StandInCommand : DbCommand
+    {
+        #region attributes
+
+        private readonly NpgsqlCommand _Inner = new NpgsqlCommand();
+        private string _CommandText = string.Empty;
+        private StandInConnection _Connection;
+        private StandInTransaction _Transaction;
+
+        #endregion
+
+        public StandInCommand()
+        {
+        }
+
+        public StandInCommand(string commandText, StandInConnection connection)
+        {
+            CommandText = commandText;
+            Connection = connection;
+        }
+
+        #region properties
+
+        public override string CommandText
+        {
+            get { return _CommandText; }
+            set { _CommandText = value ?? string.Empty; }
+        }
+
+        public override int CommandTimeout
+        {
+            get { return _Inner.CommandTimeout; }
+            set { _Inner.CommandTimeout = value; }
+        }
+
+        public override CommandType CommandType
+        {
+            get { return _Inner.CommandType; }
+            set { _Inner.CommandType = value; }
+        }
+
+        public override bool DesignTimeVisible
+        {
+            get { return _Inner.DesignTimeVisible; }
+            set { _Inner.DesignTimeVisible = value; }
+        }
+
+        public override UpdateRowSource UpdatedRowSource
+        {
+            get { return _Inner.UpdatedRowSource; }
+            set { _Inner.UpdatedRowSource = value; }
+        }
+
+        protected override DbConnection DbConnection
+        {
+            get { return _Connection; }
+            set
+            {
+                if (value != null && !(value is StandInConnection))
+                {
+                    throw new ArgumentException("The connection is not a " + nameof(StandInConnection) + ".");
+                }
+                _Connection = (StandInConnection)value;
+                _Inner.Connection = _Connection?.Inner;
+            }
+        }
+
+        protected override DbTransaction DbTransaction
+        {
+            get { return _Transaction; }
+            set
+            {
+                if (value != null && !(value is StandInTransaction))
+                {
+                    throw new ArgumentException("The transaction is not a " + nameof(StandInTransaction) + ".");
+                }
+                _Transaction = (StandInTransaction)value;
+                _Inner.Transaction = _Transaction?.Inner;
+            }
+        }
+
+        protected override DbParameterCollection DbParameterCollection => _Inner.Parameters;
+
+        #endregion
+
+        #region functions
+
+        protected override DbParameter CreateDbParameter()
+        {
+            return _Inner.CreateParameter();
+        }
+
+        public override int ExecuteNonQuery()
+        {
+            PrepareText();
+            return _Inner.ExecuteNonQuery();
+        }
+
+        public override object ExecuteScalar()
+        {
+            PrepareText();
+            return _Inner.ExecuteScalar();
+        }
+
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
+        {
+            PrepareText();
+            return _Inner.ExecuteReader(behavior);
+        }
+
+        public override void Prepare()
+        {
+            PrepareText();
+            _Inner.Prepare();
+        }
+
+        public override void Cancel()
+        {
+            _Inner.Cancel();
+        }
+
+        /// <summary>Only text commands are rewritten; a procedure name goes as it is.</summary>
+        private void PrepareText()
+        {
+            _Inner.CommandText = CommandType == CommandType.Text ? TSqlRewriter.Rewrite(_CommandText) : _CommandText;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _Inner.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #endregion
+    }
+}

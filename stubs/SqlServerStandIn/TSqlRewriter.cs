@@ -1,0 +1,266 @@
+// Stand-in for SQL Server's T-SQL dialect: rewrites into PostgreSQL the T-SQL forms that the
+// project's SQL (and the SQL that LINQ to SQL writes for it) uses, and nothing more:
+//   [Name]                                  -> "name"  (PostgreSQL folds unquoted names to lower case)
+//   ISNULL(a, b)                            -> COALESCE(a, b)
+//   GETDATE()                               -> LOCALTIMESTAMP
+//   SCOPE_IDENTITY()                        -> lastval()
+//   CONVERT(type, expr [, style])           -> CAST(expr AS pgtype)   e.g. CONVERT(DATETIME,'...',120)
+//   DATEADD(dd, 0, DATEDIFF(dd, 0, expr))   -> date_trunc('day', expr)
+//   YEAR(expr)                              -> CAST(EXTRACT(YEAR FROM expr) AS integer)
+//   SELECT [DISTINCT] TOP n | TOP (n) ...   -> SELECT [DISTINCT] ... LIMIT n
+// String literals and "--" comments are left untouched. The dbo. prefix needs no rewriting: the
+// connection looks in the "dbo" schema first. "@name" parameters are Npgsql's too.
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace SqlServerStandIn
+{
+    public static class TSqlRewriter
+    {
+        #region attributes
+
+        private const char MASK_BEGIN = '\u0001';
+        private const char MASK_END = '\u0002';
+
+        private static readonly Regex _Bracketed = new Regex(@"\[([^\[\]]*)\]");
+        private static readonly Regex _IsNull = new Regex(@"\bISNULL\s*\(", RegexOptions.IgnoreCase);
+        private static readonly Regex _GetDate = new Regex(@"\bGETDATE\s*\(\s*\)", RegexOptions.IgnoreCase);
+        private static readonly Regex _ScopeIdentity = new Regex(@"\bSCOPE_IDENTITY\s*\(\s*\)", RegexOptions.IgnoreCase);
+        private static readonly Regex _DayStart = new Regex(@"\bDATEADD\s*\(\s*dd\s*,\s*0\s*,\s*DATEDIFF\s*\(\s*dd\s*,\s*0\s*,", RegexOptions.IgnoreCase);
+        private static readonly Regex _Year = new Regex(@"\bYEAR\s*\(", RegexOptions.IgnoreCase);
+        private static readonly Regex _Convert = new Regex(@"\bCONVERT\s*\(", RegexOptions.IgnoreCase);
+        private static readonly Regex _Top = new Regex(@"\bTOP\s*(?:\(\s*(?<n>[^()]+?)\s*\)|(?<n>\d+))", RegexOptions.IgnoreCase);
+        private static readonly Regex _TypeName = new Regex(@"^\s*(?<name>\w+)\s*(?:\((?<size>[^)]*)\))?\s*$");
+
+        #endregion
+
+        #region functions
+
+        public static string Rewrite(string sql)
+        {
+            if (string.IsNullOrEmpty(sql))
+            {
+                return sql;
+            }
+            List<string> literals = new List<string>();
+            string text = MaskLiterals(sql, literals);
+
+            text = _Bracketed.Replace(text, m => "\"" + m.Groups[1].Value.ToLowerInvariant() + "\"");
+            text = _IsNull.Replace(text, "COALESCE(");
+            text = _GetDate.Replace(text, "LOCALTIMESTAMP");
+            text = _ScopeIdentity.Replace(text, "lastval()");
+            text = RewriteCalls(text, _DayStart, args => args.Count == 1 ? "date_trunc('day', " + args[0] + ")" : null, 2);
+            text = RewriteCalls(text, _Year, args => args.Count == 1 ? "CAST(EXTRACT(YEAR FROM " + args[0] + ") AS integer)" : null, 1);
+            text = RewriteCalls(text, _Convert, args => args.Count >= 2 ? "CAST(" + args[1] + " AS " + ToPostgresType(args[0]) + ")" : null, 1);
+            text = RewriteTops(text);
+
+            return UnmaskLiterals(text, literals);
+        }
+
+        /// <summary>
+        /// Puts each string literal ('...' with '' inside) and each "--" comment aside, leaving a marker,
+        /// so that no rule touches them.
+        /// </summary>
+        private static string MaskLiterals(string sql, List<string> literals)
+        {
+            StringBuilder masked = new StringBuilder(sql.Length);
+            int i = 0;
+            while (i < sql.Length)
+            {
+                int end = -1;
+                if (sql[i] == '\'')
+                {
+                    end = i + 1;
+                    while (end < sql.Length && !(sql[end] == '\'' && (end + 1 >= sql.Length || sql[end + 1] != '\'')))
+                    {
+                        end += sql[end] == '\'' ? 2 : 1;
+                    }
+                    end = Math.Min(end + 1, sql.Length);
+                }
+                else if (sql[i] == '-' && i + 1 < sql.Length && sql[i + 1] == '-')
+                {
+                    end = sql.IndexOf('\n', i);
+                    end = end < 0 ? sql.Length : end;
+                }
+                if (end < 0)
+                {
+                    masked.Append(sql[i]);
+                    i++;
+                }
+                else
+                {
+                    masked.Append(MASK_BEGIN).Append(literals.Count).Append(MASK_END);
+                    literals.Add(sql.Substring(i, end - i));
+                    i = end;
+                }
+            }
+            return masked.ToString();
+        }
+
+        private static string UnmaskLiterals(string text, List<string> literals)
+        {
+            return Regex.Replace(text, MASK_BEGIN + @"(\d+)" + MASK_END, m => literals[int.Parse(m.Groups[1].Value)]);
+        }
+
+        /// <summary>
+        /// Replaces each call opened by <paramref name="opening"/> (a match ending with its "(") up to the
+        /// closing parentheses (<paramref name="closings"/> of them), with what <paramref name="rewrite"/>
+        /// makes of its top-level arguments; a null answer leaves the call as it is. Calls are taken
+        /// from the last to the first, so calls nested in arguments are already rewritten.
+        /// </summary>
+        private static string RewriteCalls(string text, Regex opening, Func<List<string>, string> rewrite, int closings)
+        {
+            MatchCollection matches = opening.Matches(text);
+            for (int m = matches.Count - 1; m >= 0; m--)
+            {
+                Match match = matches[m];
+                int start = match.Index + match.Length;
+                List<string> args = new List<string>();
+                int depth = 0;
+                int argStart = start;
+                int i = start;
+                for (; i < text.Length; i++)
+                {
+                    char c = text[i];
+                    if (c == '(')
+                    {
+                        depth++;
+                    }
+                    else if (c == ',' && depth == 0)
+                    {
+                        args.Add(text.Substring(argStart, i - argStart).Trim());
+                        argStart = i + 1;
+                    }
+                    else if (c == ')')
+                    {
+                        if (depth == 0)
+                        {
+                            break;
+                        }
+                        depth--;
+                    }
+                }
+                if (i >= text.Length)
+                {
+                    continue;
+                }
+                args.Add(text.Substring(argStart, i - argStart).Trim());
+                // the further closings (the outer call of a nested form) must follow directly
+                int end = i + 1;
+                bool closed = true;
+                for (int k = 1; k < closings; k++)
+                {
+                    while (end < text.Length && char.IsWhiteSpace(text[end]))
+                    {
+                        end++;
+                    }
+                    closed = closed && end < text.Length && text[end] == ')';
+                    end++;
+                }
+                string replacement = closed ? rewrite(args) : null;
+                if (replacement != null)
+                {
+                    text = text.Substring(0, match.Index) + replacement + text.Substring(end);
+                }
+            }
+            return text;
+        }
+
+        /// <summary>
+        /// "SELECT TOP n ..." becomes "SELECT ... LIMIT n", the LIMIT going to the end of the query that
+        /// holds the TOP: the ")" closing its sub-query, a ";" or the end of the text.
+        /// </summary>
+        private static string RewriteTops(string text)
+        {
+            Match match = _Top.Match(text);
+            while (match.Success)
+            {
+                string count = match.Groups["n"].Value;
+                text = text.Remove(match.Index, match.Length);
+                int depth = 0;
+                int end = match.Index;
+                for (; end < text.Length; end++)
+                {
+                    char c = text[end];
+                    if (c == '(')
+                    {
+                        depth++;
+                    }
+                    else if (c == ')' && depth-- == 0)
+                    {
+                        break;
+                    }
+                    else if (c == ';' && depth == 0)
+                    {
+                        break;
+                    }
+                }
+                string before = text.Substring(0, end).TrimEnd();
+                text = before + " LIMIT " + count + (end < text.Length ? " " : string.Empty) + text.Substring(end);
+                match = _Top.Match(text, Math.Min(match.Index, text.Length));
+            }
+            return text;
+        }
+
+        /// <summary>SQL Server type names as CONVERT takes them, in PostgreSQL's terms.</summary>
+        private static string ToPostgresType(string sqlServerType)
+        {
+            Match match = _TypeName.Match(sqlServerType);
+            if (!match.Success)
+            {
+                return sqlServerType;
+            }
+            string size = match.Groups["size"].Value.Trim();
+            bool sized = size.Length > 0 && !size.Equals("max", StringComparison.OrdinalIgnoreCase);
+            switch (match.Groups["name"].Value.ToLowerInvariant())
+            {
+                case "datetime":
+                case "datetime2":
+                case "smalldatetime":
+                    return "timestamp";
+                case "date":
+                    return "date";
+                case "time":
+                    return "time";
+                case "int":
+                    return "integer";
+                case "bigint":
+                    return "bigint";
+                case "smallint":
+                case "tinyint":
+                    return "smallint";
+                case "bit":
+                    return "boolean";
+                case "float":
+                    return "double precision";
+                case "real":
+                    return "real";
+                case "decimal":
+                case "numeric":
+                    return sized ? "numeric(" + size + ")" : "numeric";
+                case "money":
+                    return "numeric(19,4)";
+                case "char":
+                case "nchar":
+                case "varchar":
+                case "nvarchar":
+                    return sized ? "varchar(" + size + ")" : "text";
+                case "text":
+                case "ntext":
+                    return "text";
+                case "uniqueidentifier":
+                    return "uuid";
+                case "binary":
+                case "varbinary":
+                case "image":
+                    return "bytea";
+                default:
+                    return sqlServerType;
+            }
+        }
+
+        #endregion
+    }
+}
