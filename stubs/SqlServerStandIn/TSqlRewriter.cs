@@ -1,12 +1,16 @@
 // Stand-in for SQL Server's T-SQL dialect: rewrites into PostgreSQL the T-SQL forms that the
 // project's SQL (and the SQL that LINQ to SQL writes for it) uses, and nothing more:
 //   [Name]                                  -> "name"  (PostgreSQL folds unquoted names to lower case)
+//   Table@Column (QueryManager's aliases)   -> "Table@Column"  (its case kept: the readers look for it)
+//   0x0A1B (QueryManager's byte[] values)   -> '\x0A1B'::bytea
 //   ISNULL(a, b)                            -> COALESCE(a, b)
 //   GETDATE()                               -> LOCALTIMESTAMP
 //   SCOPE_IDENTITY()                        -> lastval()
 //   CONVERT(type, expr [, style])           -> CAST(expr AS pgtype)   e.g. CONVERT(DATETIME,'...',120)
 //   DATEADD(dd, 0, DATEDIFF(dd, 0, expr))   -> date_trunc('day', expr)
-//   YEAR(expr)                              -> CAST(EXTRACT(YEAR FROM expr) AS integer)
+//   YEAR(expr), DATEPART(part, expr)        -> CAST(floor(EXTRACT(part FROM expr)) AS integer)
+//   INSERT ... VALUES (...) SELECT ...      -> INSERT ... VALUES (...); SELECT ...   (LINQ to SQL's
+//                                              insert then read of the identity, on two lines)
 //   SELECT [DISTINCT] TOP n | TOP (n) ...   -> SELECT [DISTINCT] ... LIMIT n
 // String literals and "--" comments are left untouched. The dbo. prefix needs no rewriting: the
 // connection looks in the "dbo" schema first. "@name" parameters are Npgsql's too.
@@ -25,11 +29,15 @@ namespace SqlServerStandIn
         private const char MASK_END = '\u0002';
 
         private static readonly Regex _Bracketed = new Regex(@"\[([^\[\]]*)\]");
+        private static readonly Regex _AtAlias = new Regex(@"(?<![@\w""])([A-Za-z_]\w*@\w+)");
+        private static readonly Regex _HexBytes = new Regex(@"\b0x([0-9A-Fa-f]*)\b");
         private static readonly Regex _IsNull = new Regex(@"\bISNULL\s*\(", RegexOptions.IgnoreCase);
         private static readonly Regex _GetDate = new Regex(@"\bGETDATE\s*\(\s*\)", RegexOptions.IgnoreCase);
         private static readonly Regex _ScopeIdentity = new Regex(@"\bSCOPE_IDENTITY\s*\(\s*\)", RegexOptions.IgnoreCase);
         private static readonly Regex _DayStart = new Regex(@"\bDATEADD\s*\(\s*dd\s*,\s*0\s*,\s*DATEDIFF\s*\(\s*dd\s*,\s*0\s*,", RegexOptions.IgnoreCase);
         private static readonly Regex _Year = new Regex(@"\bYEAR\s*\(", RegexOptions.IgnoreCase);
+        private static readonly Regex _DatePart = new Regex(@"\bDATEPART\s*\(", RegexOptions.IgnoreCase);
+        private static readonly Regex _ValuesThenSelect = new Regex(@"(\bVALUES\s*\((?:[^()]|\((?:[^()]|\([^()]*\))*\))*\))\s+(?=SELECT\b)", RegexOptions.IgnoreCase);
         private static readonly Regex _Convert = new Regex(@"\bCONVERT\s*\(", RegexOptions.IgnoreCase);
         private static readonly Regex _Top = new Regex(@"\bTOP\s*(?:\(\s*(?<n>[^()]+?)\s*\)|(?<n>\d+))", RegexOptions.IgnoreCase);
         private static readonly Regex _TypeName = new Regex(@"^\s*(?<name>\w+)\s*(?:\((?<size>[^)]*)\))?\s*$");
@@ -48,11 +56,15 @@ namespace SqlServerStandIn
             string text = MaskLiterals(sql, literals);
 
             text = _Bracketed.Replace(text, m => "\"" + m.Groups[1].Value.ToLowerInvariant() + "\"");
+            text = _AtAlias.Replace(text, "\"$1\"");
+            text = _HexBytes.Replace(text, "'\\x$1'::bytea");
             text = _IsNull.Replace(text, "COALESCE(");
             text = _GetDate.Replace(text, "LOCALTIMESTAMP");
             text = _ScopeIdentity.Replace(text, "lastval()");
             text = RewriteCalls(text, _DayStart, args => args.Count == 1 ? "date_trunc('day', " + args[0] + ")" : null, 2);
-            text = RewriteCalls(text, _Year, args => args.Count == 1 ? "CAST(EXTRACT(YEAR FROM " + args[0] + ") AS integer)" : null, 1);
+            text = RewriteCalls(text, _Year, args => args.Count == 1 ? DatePart("year", args[0]) : null, 1);
+            text = RewriteCalls(text, _DatePart, args => args.Count == 2 ? DatePart(args[0], args[1]) : null, 1);
+            text = _ValuesThenSelect.Replace(text, "$1;\n");
             text = RewriteCalls(text, _Convert, args => args.Count >= 2 ? "CAST(" + args[1] + " AS " + ToPostgresType(args[0]) + ")" : null, 1);
             text = RewriteTops(text);
 
@@ -202,6 +214,24 @@ namespace SqlServerStandIn
                 match = _Top.Match(text, Math.Min(match.Index, text.Length));
             }
             return text;
+        }
+
+        /// <summary>DATEPART's part names (year, month, day, hour, minute, second, dayofyear, weekday).</summary>
+        private static string DatePart(string part, string expr)
+        {
+            string field = part.Trim().ToLowerInvariant();
+            switch (field)
+            {
+                case "dayofyear":
+                case "dy":
+                    return "CAST(EXTRACT(DOY FROM " + expr + ") AS integer)";
+                case "weekday":
+                case "dw":
+                    // SQL Server counts from Sunday = 1, PostgreSQL from Sunday = 0
+                    return "(CAST(EXTRACT(DOW FROM " + expr + ") AS integer) + 1)";
+                default:
+                    return "CAST(floor(EXTRACT(" + field + " FROM " + expr + ")) AS integer)";
+            }
         }
 
         /// <summary>SQL Server type names as CONVERT takes them, in PostgreSQL's terms.</summary>
