@@ -15,7 +15,7 @@ namespace SqlServerStandIn
         /// <summary>
         /// Maps the SQL Server keywords to Npgsql's. The server's instance name ("SRV\SQLEXPRESS") and
         /// SQL Server's own port 1433 are dropped; "." and "(local)" mean this machine. The database name
-        /// goes to PostgreSQL in lower case, as unquoted names are folded there. Under Windows
+        /// goes as it is (the code lists and compares names in their case). Under Windows
         /// authentication the login is the current user's, through the local socket when the server is
         /// this machine. Tables are looked up in the "dbo" schema first, then in "public".
         /// </summary>
@@ -37,7 +37,7 @@ namespace SqlServerStandIn
             }
             if (!string.IsNullOrEmpty(database))
             {
-                target.Database = database.ToLowerInvariant();
+                target.Database = database;
             }
             if (integrated)
             {

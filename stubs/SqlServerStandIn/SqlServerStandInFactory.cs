@@ -62,5 +62,12 @@ namespace SqlServerStandIn
         {
             return new StandInDataAdapter();
         }
+
+        public override bool CanCreateDataSourceEnumerator => true;
+
+        public override DbDataSourceEnumerator CreateDataSourceEnumerator()
+        {
+            return new StandInDataSourceEnumerator();
+        }
     }
 }

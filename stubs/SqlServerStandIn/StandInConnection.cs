@@ -77,7 +77,7 @@ namespace SqlServerStandIn
 
         public override void ChangeDatabase(string databaseName)
         {
-            Inner.ChangeDatabase(databaseName.ToLowerInvariant());
+            Inner.ChangeDatabase(databaseName);
             _Database = databaseName;
         }
 

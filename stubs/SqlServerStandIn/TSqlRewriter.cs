@@ -11,6 +11,7 @@
 //   YEAR(expr), DATEPART(part, expr)        -> CAST(floor(EXTRACT(part FROM expr)) AS integer)
 //   INSERT ... VALUES (...) SELECT ...      -> INSERT ... VALUES (...); SELECT ...   (LINQ to SQL's
 //                                              insert then read of the identity, on two lines)
+//   sys.databases                           -> the databases of the PostgreSQL server (column name)
 //   SELECT [DISTINCT] TOP n | TOP (n) ...   -> SELECT [DISTINCT] ... LIMIT n
 // String literals and "--" comments are left untouched. The dbo. prefix needs no rewriting: the
 // connection looks in the "dbo" schema first. "@name" parameters are Npgsql's too.
@@ -31,6 +32,7 @@ namespace SqlServerStandIn
         private static readonly Regex _Bracketed = new Regex(@"\[([^\[\]]*)\]");
         private static readonly Regex _AtAlias = new Regex(@"(?<![@\w""])([A-Za-z_]\w*@\w+)");
         private static readonly Regex _HexBytes = new Regex(@"\b0x([0-9A-Fa-f]*)\b");
+        private static readonly Regex _SysDatabases = new Regex(@"\bsys\.databases\b", RegexOptions.IgnoreCase);
         private static readonly Regex _IsNull = new Regex(@"\bISNULL\s*\(", RegexOptions.IgnoreCase);
         private static readonly Regex _GetDate = new Regex(@"\bGETDATE\s*\(\s*\)", RegexOptions.IgnoreCase);
         private static readonly Regex _ScopeIdentity = new Regex(@"\bSCOPE_IDENTITY\s*\(\s*\)", RegexOptions.IgnoreCase);
@@ -58,6 +60,7 @@ namespace SqlServerStandIn
             text = _Bracketed.Replace(text, m => "\"" + m.Groups[1].Value.ToLowerInvariant() + "\"");
             text = _AtAlias.Replace(text, "\"$1\"");
             text = _HexBytes.Replace(text, "'\\x$1'::bytea");
+            text = _SysDatabases.Replace(text, "(SELECT datname AS name FROM pg_catalog.pg_database WHERE NOT datistemplate) AS sys_databases");
             text = _IsNull.Replace(text, "COALESCE(");
             text = _GetDate.Replace(text, "LOCALTIMESTAMP");
             text = _ScopeIdentity.Replace(text, "lastval()");
