@@ -1,11 +1,13 @@
 // Stand-in for System.Data.SqlClient.SqlCommand: keeps the T-SQL text it is given and, when run,
 // hands PostgreSQL that text as rewritten by TSqlRewriter, with its parameters (NpgsqlParameter,
-// named "@name" as in T-SQL).
+// named "@name" as in T-SQL). String parameters go untyped, so that PostgreSQL, like SQL Server,
+// reads them as the type of the column they meet ('12' for an integer column, NULL for a date).
 using System;
 using System.ComponentModel;
 using System.Data;
 using System.Data.Common;
 using Npgsql;
+using NpgsqlTypes;
 
 namespace SqlServerStandIn
 {
@@ -135,6 +137,15 @@ namespace SqlServerStandIn
         private void PrepareText()
         {
             _Inner.CommandText = CommandType == CommandType.Text ? TSqlRewriter.Rewrite(_CommandText) : _CommandText;
+            foreach (NpgsqlParameter parameter in _Inner.Parameters)
+            {
+                bool textual = parameter.DbType == DbType.String || parameter.DbType == DbType.AnsiString
+                    || parameter.DbType == DbType.StringFixedLength || parameter.DbType == DbType.AnsiStringFixedLength;
+                if (textual && (parameter.Value == null || parameter.Value is string || parameter.Value is DBNull))
+                {
+                    parameter.NpgsqlDbType = NpgsqlDbType.Unknown;
+                }
+            }
         }
 
         protected override void Dispose(bool disposing)
