@@ -6,6 +6,8 @@ using System.Windows.Markup;
 using System.Windows.Media;
 using System.Windows.Resources;
 
+using SolteRia.Countries;
+
 namespace SL_ToolsGARNEMEX.Countries
 {
 	/// <summary>
@@ -78,10 +80,10 @@ namespace SL_ToolsGARNEMEX.Countries
 					xaml = streamReader.ReadToEnd();
 				}
 			}
-			// When the resource stream is not found, the reader is skipped and XamlReader.Load
+			// When the resource stream is not found, the reader is skipped and XamlReader.Parse
 			// receives the empty string. The cast also requires the root of the XAML file to be a
 			// ResourceDictionary.
-			return (ResourceDictionary)XamlReader.Load(xaml);
+			return (ResourceDictionary)XamlReader.Parse(xaml);
 		}
 
 		/// <summary>

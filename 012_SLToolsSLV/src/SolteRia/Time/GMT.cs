@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using SolteRia.Constants;
+using SL_ToolsSLV.Constants;
 
 namespace SolteRia.Time
 {

@@ -396,7 +396,7 @@ public	class Resources
 			}
 
 			// return a dictionary of default icons built from the XAML
-			return (ResourceDictionary)XamlReader.Load(xaml);
+			return (ResourceDictionary)XamlReader.Parse(xaml);
 		}
 
 		/// <summary>

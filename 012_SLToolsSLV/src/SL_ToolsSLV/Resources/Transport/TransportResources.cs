@@ -343,7 +343,7 @@ namespace SL_ToolsSLV.Resources.Transport
 					@string = sr.ReadToEnd();
 				}
 		    }
-		    return (ResourceDictionary)XamlReader.Load(@string);
+		    return (ResourceDictionary)XamlReader.Parse(@string);
 		}
 
 		/// <summary>
