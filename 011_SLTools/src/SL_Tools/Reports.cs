@@ -1,5 +1,6 @@
 namespace SL_Tools
 {
+    using Languages = global::Languages;
     using SL_Tools.Connection;
     using SL_Tools.Request;
     using Solid.Tools.Logs;

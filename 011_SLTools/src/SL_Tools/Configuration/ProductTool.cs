@@ -4,6 +4,7 @@ using System.Windows;
 
 namespace SL_Tools.Configuration
 {
+    using Languages = global::Languages;
     public class ProductTool
     {
         public static ProductTool defaultInstance;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Runtime.Serialization;
-using Crypto = SL_Tools.Crypto.TripleDESTools;
+using SL_Tools.Crypto;
 
 namespace SL_Tools.Connection
 {
@@ -320,7 +320,7 @@ namespace SL_Tools.Connection
             {
                 // Any failure, in decryption or in parsing, is swallowed and yields null, so
                 // callers must check for null.
-                string decryptConnection = Crypto.Decrypt(connectionString);
+                string decryptConnection = TripleDESTools.Decrypt(connectionString);
                 connectionStringInfo = new AppConnectionString(decryptConnection);
             }
             catch (Exception)

@@ -4,6 +4,7 @@ using SolidControls;
 using SL_Tools.Localisation;
 namespace SL_Tools.Constants
 {
+    using Languages = global::Languages;
     /// <summary>
     /// Constantes générales de l'application
     /// </summary>

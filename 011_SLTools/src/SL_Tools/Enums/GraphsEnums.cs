@@ -1,5 +1,6 @@
 namespace SL_Tools.Enums
 {
+    using Languages = global::Languages;
     /// <summary>
     /// Maps graph family and sub-family enums to translated labels. Values that are not listed, and
     /// None, give an empty string.

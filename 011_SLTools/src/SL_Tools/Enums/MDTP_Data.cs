@@ -1,4 +1,3 @@
-using static SL_Tools.Tools;
 
 namespace SL_Tools.Enums
 {

@@ -5,6 +5,7 @@ using Solid.Tools.Logs;
 
 namespace SL_Tools.Enums
 {
+    using Languages = global::Languages;
     /// <summary>
     /// Static helpers for the permission screens and rights checks. They map EParcProfile,
     /// ESolidProfile, their groups and categories, and EProfileMode to localized labels. They also

@@ -1,5 +1,4 @@
 using System;
-using static SL_Tools.Tools;
 
 namespace SL_Tools.Enums
 {

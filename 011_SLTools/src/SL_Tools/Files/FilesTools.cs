@@ -9,6 +9,7 @@ using System.Windows;
 
 namespace SL_Tools.Files
 {
+    using Languages = global::Languages;
     /// <summary>
     /// Static helpers for files, dated names, command-line arguments, INI values and file dialogs.
     /// Most methods log through LogsTool. Some then rethrow; others swallow the error and return a

@@ -9,6 +9,7 @@ using SL_ToolsSLV.Constants;
 
 namespace SL_Tools.Misc
 {
+    using Languages = global::Languages;
     /// <summary>
     /// Static helpers, plus static fields that hold one shared value for the whole process.
     /// </summary>

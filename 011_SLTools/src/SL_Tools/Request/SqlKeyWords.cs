@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows;
-using SL_Tools.BasicFonctions;
 using Solid.Tools.Logs;
 
 namespace SL_Tools.Request

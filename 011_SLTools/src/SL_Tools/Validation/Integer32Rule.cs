@@ -5,6 +5,7 @@ using System.Globalization;
 
 namespace SL_Tools.Validation
 {
+    using Languages = global::Languages;
     /// <summary>
     /// Classe permettant de définir le controle ValidationRule pour les int32 
     /// </summary>

@@ -1,11 +1,12 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using ZalveVex.Paths;
-using ZalveVex.Files;
+using SL_Tools.Paths;
+using SL_Tools.Files;
 
-namespace ZalveVex.BarCode
+namespace SL_Tools.BarCode
 {
+    using Languages = global::Languages;
     /// <summary>
     /// Classe BarCodeTools qui permet de renvoyer les information et les enums de code barre
     /// </summary>
@@ -52,8 +53,8 @@ namespace ZalveVex.BarCode
         private const string NAME_USD8 = "USD8/Code11";
 
         /// <summary> Fonction qui renvoi le label EBarCodeType en string  </summary>
-        /// <param name="type">EBarCodeType (ZalveVex.BarCode.EBarCodeType) </param>
-        public static string GetEBarCodeTypeLabel(ZalveVex.BarCode.EBarCodeType type)
+        /// <param name="type">EBarCodeType (SL_Tools.BarCode.EBarCodeType) </param>
+        public static string GetEBarCodeTypeLabel(SL_Tools.BarCode.EBarCodeType type)
         {
 			string str= string.Empty;
 
@@ -175,8 +176,8 @@ namespace ZalveVex.BarCode
         }
 
         /// <summary> Fonction qui renvoi le label ESaveType en string  </summary>
-        /// <param name="type">ESaveType (ZalveVex.BarCode.ESaveType) </param>
-        public static string GetESaveTypeLabel(ZalveVex.BarCode.ESaveType type)
+        /// <param name="type">ESaveType (SL_Tools.BarCode.ESaveType) </param>
+        public static string GetESaveTypeLabel(SL_Tools.BarCode.ESaveType type)
         {
 			string str= string.Empty;
 
@@ -210,8 +211,8 @@ namespace ZalveVex.BarCode
         }
 
         /// <summary> Fonction qui renvoi le label EAlignmentPosition en string  </summary>
-        /// <param name="position">EAlignmentPosition (ZalveVex.BarCode.EAlignmentPosition) </param>
-        public static string GetEAlignmentPositionLabel(ZalveVex.BarCode.EAlignmentPosition position)
+        /// <param name="position">EAlignmentPosition (SL_Tools.BarCode.EAlignmentPosition) </param>
+        public static string GetEAlignmentPositionLabel(SL_Tools.BarCode.EAlignmentPosition position)
         {
 			string str= string.Empty;
 
@@ -231,8 +232,8 @@ namespace ZalveVex.BarCode
         }
 
         /// <summary> Fonction qui renvoi le label ELabelPosition en string  </summary>
-        /// <param name="position">ELabelPosition (ZalveVex.BarCode.ELabelPosition) </param>
-        public static string GetELabelPositionLabel(ZalveVex.BarCode.ELabelPosition position)
+        /// <param name="position">ELabelPosition (SL_Tools.BarCode.ELabelPosition) </param>
+        public static string GetELabelPositionLabel(SL_Tools.BarCode.ELabelPosition position)
         {
 			string str= string.Empty;
 

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using Languages;
 
-namespace ZalveVex.Conversion
+namespace SL_Tools.Conversion
 {
 
     /// <summary>

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Globalization;
 
-namespace ZalveVex.Conversion
+namespace SL_Tools.Conversion
 {
     public static class PrimitiveTypeConverter
     {

@@ -3,7 +3,7 @@ using System.Windows.Data;
 using System;
 #endregion USINGS
 
-namespace ZalveVex.Converters
+namespace SL_Tools.Converters
 {
     public class ByteAsBooleanConverter : IMultiValueConverter
     {

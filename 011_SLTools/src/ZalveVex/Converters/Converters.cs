@@ -6,9 +6,9 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Media.Imaging;
 using Solid.Tools.Logs;
-using ZalveVex.Resources.Transport;
+using SL_Tools.Resources.Transport;
 
-namespace ZalveVex.Converters
+namespace SL_Tools.Converters
 {
     #region Int32Converter
 

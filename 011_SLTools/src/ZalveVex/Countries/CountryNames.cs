@@ -1,10 +1,10 @@
-using ZalveVexSLV.Countries;
+using SL_ToolsSLV.Countries;
 using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 
-namespace ZalveVex.Countries
+namespace SL_Tools.Countries
 {
     /// <summary>
     /// Pairs a country enum with its display name so a list can be bound with Id as value member

@@ -7,11 +7,11 @@ using Solid.Tools.Logs;
 
 using Languages;
 
-using ZalveVex.Enums;
+using SL_Tools.Enums;
 
-using ZalveVexSLV.Countries;
+using SL_ToolsSLV.Countries;
 
-namespace ZalveVex.Countries
+namespace SL_Tools.Countries
 {
 	/// <summary>
 	/// Static helper that maps ECountries, ELanguage, telephone calling codes and ISO 3166-1

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace ZalveVex.CustomObject
+namespace SL_Tools.CustomObject
 {
     public class StringValue : INotifyPropertyChanged
     {

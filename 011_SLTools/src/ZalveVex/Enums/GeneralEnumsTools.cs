@@ -1,8 +1,9 @@
 using System;
-using ZalveVex.Extension;
+using SL_Tools.Extension;
 
-namespace ZalveVex.Enums
+namespace SL_Tools.Enums
 {
+    using Languages = global::Languages;
     /// <summary>
     /// Every label method returns an empty string for a value it does not list, unless it has a
     /// default case.
@@ -912,7 +913,7 @@ namespace ZalveVex.Enums
             switch (widgetPer)
             {
                 case EWidgetPeriodShowed.CurrentWeek:
-                    ZalveVexSLV.Time.GMT.GetPeriodDateFromDateAndPeriodType(dtNow, ZalveVexSLV.Time.GMT.EPeriodType.PersonalizedPeriod, ref begin, ref end);
+                    SL_ToolsSLV.Time.GMT.GetPeriodDateFromDateAndPeriodType(dtNow, SL_ToolsSLV.Time.GMT.EPeriodType.PersonalizedPeriod, ref begin, ref end);
                     // The whole range is recomputed from the end date the call returned, so the
                     // window is always the 14 days before that end, whatever begin the call
                     // produced.

@@ -5,12 +5,12 @@ using System.Text.RegularExpressions;
 using System.Windows;
 using Microsoft.Windows.Controls;
 using Microsoft.Windows.Controls.Primitives;
-using ZalveVex.Conversion;
-using ZalveVex.Generics;
-using ZalveVex.Resources.Transport;
+using SL_Tools.Conversion;
+using SL_Tools.Generics;
+using SL_Tools.Resources.Transport;
 using Solid.Tools.Logs;
 using System.IO;
-namespace ZalveVex.Extension
+namespace SL_Tools.Extension
 {
     public static class Extension
     {

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-namespace ZalveVex.Files
+namespace SL_Tools.Files
 {
     /// <summary>
     /// Appends whole files byte for byte into one destination. Errors are recorded in failed/error

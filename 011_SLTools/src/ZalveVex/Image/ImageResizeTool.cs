@@ -1,7 +1,7 @@
 using System.Windows.Media.Imaging;
 using System.Windows.Media;
 
-namespace ZalveVex.Image
+namespace SL_Tools.Image
 {
     public class ImageResizeTool
     {

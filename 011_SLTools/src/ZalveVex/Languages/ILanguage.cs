@@ -4,9 +4,9 @@ using System.Windows.Controls;
 using System.Windows.Media.Imaging;
 
 using System.Runtime.Serialization;
-using ZalveVex.Countries;
+using SL_Tools.Countries;
 
-namespace ZalveVex.Languages
+namespace SL_Tools.Languages
 {
     /// <summary>
     /// The explicit Name and Namespace fix the serialized contract, so renaming or moving the class

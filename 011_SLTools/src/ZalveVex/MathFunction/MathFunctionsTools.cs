@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace ZalveVex.MathFunction
+namespace SL_Tools.MathFunction
 {
     public class MathFunctionsTools
     {

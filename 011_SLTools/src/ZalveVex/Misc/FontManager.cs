@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 
-namespace ZalveVex.Misc
+namespace SL_Tools.Misc
 {
     /// <summary> 
     /// classe FontManager qui permet le controle text à formater

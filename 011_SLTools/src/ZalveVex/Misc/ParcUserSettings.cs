@@ -1,7 +1,7 @@
 #region USINGS
 #endregion USINGS
 
-namespace ZalveVex.Misc
+namespace SL_Tools.Misc
 { 
     public static class ParcUserSettings
     {

@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace ZalveVex.Paths
+namespace SL_Tools.Paths
 {
     /// <summary>
     /// contient les fonctions spécifiques au chemin

@@ -1,8 +1,8 @@
 using System;
-using ZalveVex;
+using SL_Tools;
 using System.Windows;
 
-namespace ZalveVex.Twain
+namespace SL_Tools.Twain
 {
     /// <summary>
     /// Turns incoming text messages into state changes. State selects which messages are

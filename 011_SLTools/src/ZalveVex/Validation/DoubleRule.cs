@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using System.Globalization;
 using Languages;
 
-namespace ZalveVex.Validation
+namespace SL_Tools.Validation
 {
     public class DoubleRule : ValidationRule
     {

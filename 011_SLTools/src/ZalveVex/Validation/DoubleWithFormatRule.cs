@@ -4,7 +4,7 @@ using System.Globalization;
 using Languages;
 using System;
 
-namespace ZalveVex.Validation
+namespace SL_Tools.Validation
 {
     /// <summary>
     /// Set the regexp of decimal to check with. specific validation

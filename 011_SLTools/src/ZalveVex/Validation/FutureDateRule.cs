@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Windows.Controls;
 using Languages;
 
-namespace ZalveVex.Validation
+namespace SL_Tools.Validation
 {
     public class FutureDateRule : ValidationRule
     {

@@ -2,8 +2,9 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 
-namespace ZalveVex.Validation
+namespace SL_Tools.Validation
 {
+    using Languages = global::Languages;
     /// <summary>
     /// WPF binding rule that accepts only text parsing to a 16-bit signed integer, from -32768 to
     /// 32767.

@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Windows.Controls;
 using Languages;
 
-namespace ZalveVex.Validation
+namespace SL_Tools.Validation
 {
     /// <summary>
     /// Accepts only text that parses as a whole number from -9223372036854775808 to

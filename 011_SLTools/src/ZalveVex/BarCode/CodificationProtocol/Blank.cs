@@ -1,4 +1,4 @@
-namespace ZalveVex.BarCode.CodificationProtocol
+namespace SL_Tools.BarCode.CodificationProtocol
 {
     class Blank : Common, IBarCode
     {

@@ -1,6 +1,6 @@
 using Languages;
 
-namespace ZalveVex.Languages.BusinessTranslation
+namespace SL_Tools.Languages.BusinessTranslation
 {
     public class PersonTypeTools
     {

@@ -1,0 +1,60 @@
+namespace SL_Tools.FormatStrings
+{
+    /// <summary>
+    /// Formats connus des imports / exports. La valeur 0 est réservée à "aucun format"
+    /// (voir ImportExportFormatString.GetAllKVPFormats), les codes commencent donc à 1.
+    /// </summary>
+    public enum EFormatString
+    {
+        Floatx10Format = 1,
+        Floatx100Format,
+        Floatx1000Format,
+        Floatx10000Format,
+        Floatx100000Format,
+        Intx10Format,
+        Intx100Format,
+        Intx1000Format,
+        Intx10000Format,
+        Intx100000Format,
+        HourMinutesFormat,
+        YearMonthDayFormat,
+        YearMonthDayFormat2,
+        YearMonthDayFormatHourMinutes,
+        MonthDayYearHourMinuteSecond,
+        DayFormat,
+        MonthFormat,
+        YearFormat,
+        MinutesFormat,
+        HourFormat,
+        DayMonthYearWithSlashesFormat,
+        Solid_TimeHHMM,
+        Solid_TimeHMM,
+        Solid_TimeHHCC,
+        Solid_TimeHCC,
+        DayMonthYearWithPointFormat,
+        YearMonthDayWithDashFormat,
+        HourMinutesSecondsFormat,
+        DayMonthYearWithSTringShortFormat,
+        DayMonthYearWithSlashesFormatHoursMinutesSeconds,
+        DayMonthYearWithSlashesFormatHoursMinutes,
+        DayMonthYearWithSlashesFormatHoursMinutesSeconds2,
+        DayMonthYearWithSlashesFormatHoursMinutes2,
+        MonthDayYearWithSlashesFormat,
+        MonthDayYearWithSlashesFormat2,
+        MonthDayYearWithSlashesFormatHoursMinutesSeconds,
+        MonthDayYearWithSlashesFormatHoursMinutes,
+        MonthDayYearWithSlashesFormatHoursMinutesSeconds2,
+        MonthDayYearWithSlashesFormatHoursMinutes2,
+        MonthDayYearWithPointFormat,
+        MonthDayYearWithPointFormat2,
+        MonthDayYearWithPointFormatHoursMinutesSeconds,
+        MonthDayYearWithPointFormatHoursMinutes,
+        MonthDayYearWithPointFormatHoursMinutesSeconds2,
+        MonthDayYearWithPointFormatHoursMinutes2,
+        MonthDayYearWithDashFormat,
+        MonthDayYearWithDashFormat2,
+        MonthDayYearWithDashFormatHoursMinutesSeconds,
+        MonthDayYearWithDashFormatHoursMinutes,
+        MonthDayYearWithDashFormatHoursMinutes2
+    }
+}
