@@ -6,7 +6,6 @@ namespace SL_Tools.Comparison
     using System.Collections.Generic;
     using System.Linq;
     using System.Reflection;
-    using Solid.Tools.Comparisons;
     #endregion Imports
 
     /// <summary>

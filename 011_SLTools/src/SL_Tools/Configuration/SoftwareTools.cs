@@ -9,7 +9,7 @@ using System.Resources;
 using System.Security.Principal;
 using System.Linq;
 using Languages;
-using Solid.Tools.AssemblyInformation;
+using static SL_Tools.Configuration.AssemblyInformation;
 using Solid.Tools.Logs;
 using System.Security.Permissions;
 using Ionic;

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SolidControls;
-using SL_Tools.Localisation;
 namespace SL_Tools.Constants
 {
     using Languages = global::Languages;

@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows;
-using Microsoft.Windows.Controls;
-using Microsoft.Windows.Controls.Primitives;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using SL_Tools.Conversion;
 using SL_Tools.Generics;
-using SL_Tools.Resources.Transport;
 using Solid.Tools.Logs;
 using System.IO;
 namespace SL_Tools.Extension
@@ -299,7 +298,7 @@ namespace SL_Tools.Extension
         /// Scrolls the item into view when its row is virtualized, then retries. An out-of-range
         /// index throws from dg.Items.
         /// </summary>
-        public static Microsoft.Windows.Controls.DataGridRow GetRow(this DataGrid dg, int index)
+        public static System.Windows.Controls.DataGridRow GetRow(this DataGrid dg, int index)
         {
             DataGridRow row = (DataGridRow)dg.ItemContainerGenerator.ContainerFromIndex(index);
             if (row == null)
@@ -364,7 +363,7 @@ namespace SL_Tools.Extension
         /// With no ItemsSource this yields one null element, so callers must handle null. Rows
         /// without a realized container are skipped.
         /// </summary>
-        public static IEnumerable<Microsoft.Windows.Controls.DataGridRow> GetDataGridRows(this Microsoft.Windows.Controls.DataGrid grid)
+        public static IEnumerable<System.Windows.Controls.DataGridRow> GetDataGridRows(this System.Windows.Controls.DataGrid grid)
         {
             var itemsSource = grid.ItemsSource as System.Collections.IEnumerable;
             if (null == itemsSource)
@@ -374,7 +373,7 @@ namespace SL_Tools.Extension
             }
             foreach (var item in itemsSource)
             {
-                var row = grid.ItemContainerGenerator.ContainerFromItem(item) as Microsoft.Windows.Controls.DataGridRow;
+                var row = grid.ItemContainerGenerator.ContainerFromItem(item) as System.Windows.Controls.DataGridRow;
                 if (null != row) yield return row;
             }
         }
