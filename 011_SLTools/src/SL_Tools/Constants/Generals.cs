@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using SolidControls;
-using SL_Tools.Localisation;
 namespace SL_Tools.Constants
 {
+    using Languages = global::Languages;
     /// <summary>
     /// Constantes générales de l'application
     /// </summary>
