@@ -1,6 +1,5 @@
 namespace SL_IContainers.IObjectsDAL
 {
-    using SL_Tools.BaseObjects;
     using System.Data.Linq;
     using System.Data.Linq.Mapping;
     using System.ComponentModel;

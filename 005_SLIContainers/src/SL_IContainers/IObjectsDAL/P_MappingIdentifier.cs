@@ -5,6 +5,7 @@ namespace SL_IContainers.IObjectsDAL
     using System.Data.Linq;
     using System.Data.Linq.Mapping;
     using System.Collections.Generic;
+    using QualaZo.IObjectsDAL;
 
     /// <summary>
     /// Row of dbo.P_MappingIdentifier mapped by LINQ to SQL. Every mapped setter raises
