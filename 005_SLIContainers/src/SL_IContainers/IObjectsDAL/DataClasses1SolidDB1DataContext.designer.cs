@@ -6,6 +6,7 @@ namespace SL_IContainers.IObjectsDAL
 	using System.Data.Linq.Mapping;
 	using System.Data;
 	using System.Linq.Expressions;
+	using QualaZo.IObjectsDAL;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="SOLIDDB1")]
 	public partial class DataClasses1SolidDB1DataContext : System.Data.Linq.DataContext
