@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SL_Business.Common;
 
 namespace SoltaRix.Objects
 {

@@ -5,7 +5,7 @@ using SL_Tools;
 using SL_Business.Objects;
 
 
-using SL_ToolsGARNEMEX.Constants;
+using SL_ToolsSLV.Constants;
 
 namespace SoltaRix.Objects
 {

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using SL_Business.ClassFunctions;
-using SL_Business.DataAccess;
 using SL_Business.Objects;
 using SL_ToolsSLV;
+using Constants = SL_ToolsSLV.Constants;
 using SL_Business;
 
 namespace SoltaRix.Objects

@@ -1,14 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Languages.Constants.PluralNames;
-using Languages.Constants.PropertyNames;
-using SL_Business.Managers;
 using SL_Business.Objects;
 using SL_Business.Objects.Enums;
 using SL_Tools;
-using SL_Tools.Objects;
 using SL_ToolsSLV.Constants;
-using SL_ToolsSLV.Misc;
 
 namespace SoltaRix.Objects
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using SL_Business.Objects;
 using SL_ToolsSLV;
+using Constants = SL_ToolsSLV.Constants;
 
 namespace SoltaRix.Objects
 {

@@ -1,12 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using SL_Tools.SL_Tools.Tools.Collections;
-using SL_Tools.SLCommunication.Tools;
-using SL_Tools.SLCryptography.Tools;
 using SL_Business.Objects;
-using SL_Business.Data.Interfaces;
-using SL_Business.Data.Accesser;
 using SL_ToolsSLV.Constants;
 
 

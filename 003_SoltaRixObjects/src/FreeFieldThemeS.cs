@@ -3,7 +3,6 @@ namespace SoltaRix.Objects
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using SL_ToolsSLV.Extensions;
 using SL_Business.Objects;
 
     /// <summary>

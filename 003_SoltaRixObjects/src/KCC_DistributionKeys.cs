@@ -6,11 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
     
 using SL_ToolsSLV;
-using SL_Tools.BusinessObjetsLib;
-using SL_Tools.BusinessLib;
-using SL_Tools.ErrorManagement;
 using SL_Business.Objects;
-using SL_Business.Business;
     
 #endregion
     

@@ -1,16 +1,10 @@
 using System;
 using System.Collections.Generic;
-using SL_Tools.BasicTypesSLV;
-using SL_ToolsSLV.BasicTypesSLV;
 using SL_ToolsSLV.Constants;
 using SL_Tools.Misc;
-using SL_Business.Interfaces;
 using SL_Business.Objects;
-using SL_Business.Misc;
 using SL_Business;
-using SL_Business.Objects.Attributes;
 using System.Data.SqlClient;
-using SoltaRix.ExceptionsBTS;
 using System.ComponentModel;
 
 namespace SoltaRix.Objects

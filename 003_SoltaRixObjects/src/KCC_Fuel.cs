@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Languages;
-using SoltaRix.Objects.Views;
 using SL_ToolsSLV.Constants;
 
 namespace SoltaRix.Objects

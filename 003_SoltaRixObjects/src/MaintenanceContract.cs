@@ -29,7 +29,7 @@ namespace SoltaRix.Objects
         /// The price is for 100 km, so the cost for a distance is CostPer100Km * km / 100. For
         /// example, at 20 per 100 km, 150 km costs 30.
         /// </summary>
-        private double _CostPer100Km = SL_ToolsGARNEMEX.Constants.EmptyValues.DOUBLE;
+        private double _CostPer100Km = SL_ToolsSLV.Constants.EmptyValues.DOUBLE;
         /// <summary>
         /// Contract cost free from tax for 100 km
         /// </summary>
@@ -43,7 +43,7 @@ namespace SoltaRix.Objects
         /// Nothing here checks that BeginContract comes before EndContract. Both start at the
         /// shared empty DATETIME value.
         /// </summary>
-        private DateTime _BeginContract = SL_ToolsGARNEMEX.Constants.EmptyValues.DATETIME;
+        private DateTime _BeginContract = SL_ToolsSLV.Constants.EmptyValues.DATETIME;
         /// <summary>
         /// Contract start date
         /// </summary>
@@ -53,7 +53,7 @@ namespace SoltaRix.Objects
             set { _BeginContract = value; }
         }
 
-        private DateTime _EndContract = SL_ToolsGARNEMEX.Constants.EmptyValues.DATETIME;
+        private DateTime _EndContract = SL_ToolsSLV.Constants.EmptyValues.DATETIME;
         /// <summary>
         /// Contract end date
         /// </summary>
@@ -63,7 +63,7 @@ namespace SoltaRix.Objects
             set { _EndContract = value; }
         }
 
-        private string _ID_Material = SL_ToolsGARNEMEX.Constants.EmptyValues.STRING;
+        private string _ID_Material = SL_ToolsSLV.Constants.EmptyValues.STRING;
         /// <summary>
         /// Material identification of the physical resource
         /// </summary>
@@ -73,7 +73,7 @@ namespace SoltaRix.Objects
             set { _ID_Material = value; }
         }
 
-        private byte _MaterialModel = SL_ToolsGARNEMEX.Constants.EmptyValues.BYTE;
+        private byte _MaterialModel = SL_ToolsSLV.Constants.EmptyValues.BYTE;
         /// <summary>
         /// Model of material
         /// </summary>
@@ -83,7 +83,7 @@ namespace SoltaRix.Objects
             set { _MaterialModel = value; }
         }
 
-        private DateTime _AuditTimeStamp = SL_ToolsGARNEMEX.Constants.EmptyValues.DATETIME;
+        private DateTime _AuditTimeStamp = SL_ToolsSLV.Constants.EmptyValues.DATETIME;
         /// <summary>
         /// Timestamp for audit
         /// </summary>
@@ -93,7 +93,7 @@ namespace SoltaRix.Objects
             set { _AuditTimeStamp = value; }
         }
 
-        private string _ID_Third = SL_ToolsGARNEMEX.Constants.EmptyValues.STRING;
+        private string _ID_Third = SL_ToolsSLV.Constants.EmptyValues.STRING;
         /// <summary>
         /// Identification of a maintenance service provider
         /// </summary>
@@ -103,7 +103,7 @@ namespace SoltaRix.Objects
             set { _ID_Third = value; }
         }
 
-        private string _Label = SL_ToolsGARNEMEX.Constants.EmptyValues.STRING;
+        private string _Label = SL_ToolsSLV.Constants.EmptyValues.STRING;
         /// <summary>
         /// Brief description of the service provided (contract reference)
         /// </summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using SL_ToolsSLV;
 using SL_ToolsSLV.Constants;
-using SL_ToolsSLV.ErrorManagement;
 using SL_Business;
 using SL_Business.Objects;
 

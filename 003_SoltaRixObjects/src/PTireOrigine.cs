@@ -1,6 +1,6 @@
 using SoltaRix.Objects;
 using SL_Business.Objects;
-using SL_ToolsGARNEMEX.Constants;
+using SL_ToolsSLV.Constants;
 using System;
 using System.Collections.Generic;
 namespace SoltaRix.Objects

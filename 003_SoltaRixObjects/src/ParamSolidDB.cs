@@ -3,16 +3,7 @@ using System.Collections.Generic;
 using SL_Tools;
 using SL_Business.Objects;
 using System.Windows.Forms;
-using SL_Transport.Import;
-using SL_TransportData;
-using SL_Business.Objects.BusinessTables;
-using SL_ToolsSLV.DataConverter.ExcelMd;
 using SL_ToolsSLV.Constants;
-using SL_ToolsSLV.DataQuery.Enum;
-using SL_ToolsSLV.Diagnostic;
-using SL_ToolsSLV.Enum;
-using SL_ToolsSLV.MixDataBase;
-using SL_Transport.BusinessObjects;
 
 namespace SoltaRix.Objects
 {

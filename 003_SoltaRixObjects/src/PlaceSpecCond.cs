@@ -30,14 +30,14 @@ namespace SoltaRix.Objects
         /// Byte fields start at the shared empty BYTE value, so an unset code is whatever that
         /// constant is and not necessarily 0.
         /// </summary>
-        private byte _TypePSC = SL_ToolsGARNEMEX.Constants.EmptyValues.BYTE;
+        private byte _TypePSC = SL_ToolsSLV.Constants.EmptyValues.BYTE;
         public byte TypePSC
         {
             get { return _TypePSC; }
             set { _TypePSC = value; }
         }
 
-        private DateTime _EntryTime = SL_ToolsGARNEMEX.Constants.EmptyValues.DATETIME;
+        private DateTime _EntryTime = SL_ToolsSLV.Constants.EmptyValues.DATETIME;
         /// <summary>
         /// Full date that matches the start of a place specific conditions
         /// </summary>
@@ -47,14 +47,14 @@ namespace SoltaRix.Objects
             set { _EntryTime = value; }
         }
 
-        private byte _EntryTypeDailyWorkPeriod = SL_ToolsGARNEMEX.Constants.EmptyValues.BYTE;
+        private byte _EntryTypeDailyWorkPeriod = SL_ToolsSLV.Constants.EmptyValues.BYTE;
         public byte EntryTypeDailyWorkPeriod
         {
             get { return _EntryTypeDailyWorkPeriod; }
             set { _EntryTypeDailyWorkPeriod = value; }
         }
 
-        private byte _DailyWorkPeriodCountry = SL_ToolsGARNEMEX.Constants.EmptyValues.BYTE;
+        private byte _DailyWorkPeriodCountry = SL_ToolsSLV.Constants.EmptyValues.BYTE;
         /// <summary>
         /// Applicable country for day's work
         /// FA2/FA4 application country
@@ -65,7 +65,7 @@ namespace SoltaRix.Objects
             set { _DailyWorkPeriodCountry = value; }
         }
 
-        private byte _DailyWorkPeriodRegion = SL_ToolsGARNEMEX.Constants.EmptyValues.BYTE;
+        private byte _DailyWorkPeriodRegion = SL_ToolsSLV.Constants.EmptyValues.BYTE;
         /// <summary>
         /// Applicable region for day's work
         /// FA2/FA4 application region
@@ -80,7 +80,7 @@ namespace SoltaRix.Objects
         /// The odometer starts at the empty INT32 value instead of 0, unlike the odometers in
         /// RCalActivityVehicle. Code that moves values between the two types should allow for this.
         /// </summary>
-        private int _VehicleOdometerValue = SL_ToolsGARNEMEX.Constants.EmptyValues.INT32;
+        private int _VehicleOdometerValue = SL_ToolsSLV.Constants.EmptyValues.INT32;
         public int VehicleOdometerValue
         {
             get { return _VehicleOdometerValue; }
@@ -91,7 +91,7 @@ namespace SoltaRix.Objects
         /// This value only carries meaning when TypePSC marks the row as PSC_ActiveSpecificCond.
         /// Nothing here enforces that pairing.
         /// </summary>
-        private byte _SpecificConditionType = SL_ToolsGARNEMEX.Constants.EmptyValues.BYTE;
+        private byte _SpecificConditionType = SL_ToolsSLV.Constants.EmptyValues.BYTE;
         /// <summary>
         /// Field used in the case of a PSC of type PSC_ActiveSpecificCond
         /// </summary>
@@ -101,7 +101,7 @@ namespace SoltaRix.Objects
             set { _SpecificConditionType = value; }
         }
 
-        private string _ID_FP_Person = SL_ToolsGARNEMEX.Constants.EmptyValues.STRING;
+        private string _ID_FP_Person = SL_ToolsSLV.Constants.EmptyValues.STRING;
         /// <summary>
         /// Workstation identification. The person is also called the main direct supervisor of a company
         /// company as a legal entity ou as a jobsite on an employee or on a vehicle
@@ -113,7 +113,7 @@ namespace SoltaRix.Objects
             set { _ID_FP_Person = value; }
         }
 
-        private string _ID_FV_Vehicle = SL_ToolsGARNEMEX.Constants.EmptyValues.STRING;
+        private string _ID_FV_Vehicle = SL_ToolsSLV.Constants.EmptyValues.STRING;
         /// <summary>
         /// Workplace identification. Client vehicle registration number, as part of a company as a legal entity.
         /// </summary>
@@ -123,7 +123,7 @@ namespace SoltaRix.Objects
             set { _ID_FV_Vehicle = value; }
         }
 
-        private DateTime _AuditTimeStamp = SL_ToolsGARNEMEX.Constants.EmptyValues.DATETIME;
+        private DateTime _AuditTimeStamp = SL_ToolsSLV.Constants.EmptyValues.DATETIME;
         /// <summary>
         /// Timestamp corresponding to the primary key data
         /// </summary>
@@ -133,7 +133,7 @@ namespace SoltaRix.Objects
             set { _AuditTimeStamp = value; }
         }
 
-        private DateTime _EntryGnssTimeStamp = SL_ToolsGARNEMEX.Constants.EmptyValues.DATETIME;
+        private DateTime _EntryGnssTimeStamp = SL_ToolsSLV.Constants.EmptyValues.DATETIME;
         /// <summary>
         /// Timestamp of latitude and longitude computation
         /// </summary>
@@ -143,7 +143,7 @@ namespace SoltaRix.Objects
             set { _EntryGnssTimeStamp = value; }
         }
 
-        private byte _GnssAccuracy = SL_ToolsGARNEMEX.Constants.EmptyValues.BYTE;
+        private byte _GnssAccuracy = SL_ToolsSLV.Constants.EmptyValues.BYTE;
         /// <summary>
         /// Horizontal accuracy of longitude and latitude.
         /// </summary>
@@ -157,7 +157,7 @@ namespace SoltaRix.Objects
         /// Latitude and Longitude start at the empty DOUBLE value. Check against that constant
         /// before using them as a position.
         /// </summary>
-        private double _Latitude = SL_ToolsGARNEMEX.Constants.EmptyValues.DOUBLE;
+        private double _Latitude = SL_ToolsSLV.Constants.EmptyValues.DOUBLE;
         /// <summary>
         /// Latitude of the start of the RLC
         /// </summary>
@@ -167,7 +167,7 @@ namespace SoltaRix.Objects
             set { _Latitude = value; }
         }
 
-        private double _Longitude = SL_ToolsGARNEMEX.Constants.EmptyValues.DOUBLE;
+        private double _Longitude = SL_ToolsSLV.Constants.EmptyValues.DOUBLE;
         /// <summary>
         /// Longitude of the start of the RLC
         /// </summary>

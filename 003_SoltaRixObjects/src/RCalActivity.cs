@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using SL_Business.Objects;
-using SL_ToolsGARNEMEX.Constants;
+using SL_ToolsSLV.Constants;
 
 namespace SoltaRix.Objects
 {

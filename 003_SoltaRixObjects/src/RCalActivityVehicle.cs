@@ -29,7 +29,7 @@ namespace SoltaRix.Objects
         /// Every DateTime field starts at the shared empty DATETIME value, not default(DateTime),
         /// so an unset date can be told apart by comparing with that constant.
         /// </summary>
-        private DateTime _Day = SL_ToolsGARNEMEX.Constants.EmptyValues.DATETIME;
+        private DateTime _Day = SL_ToolsSLV.Constants.EmptyValues.DATETIME;
         /// <summary>
         /// Calendar day that matches the activity
         /// </summary>
@@ -39,7 +39,7 @@ namespace SoltaRix.Objects
             set { _Day = value; }
         }
 
-        private DateTime _BeginDate = SL_ToolsGARNEMEX.Constants.EmptyValues.DATETIME;
+        private DateTime _BeginDate = SL_ToolsSLV.Constants.EmptyValues.DATETIME;
         /// <summary>
         /// Start of activity
         /// </summary>
@@ -49,7 +49,7 @@ namespace SoltaRix.Objects
             set { _BeginDate = value; }
         }
 
-        private DateTime _EndTime = SL_ToolsGARNEMEX.Constants.EmptyValues.DATETIME;
+        private DateTime _EndTime = SL_ToolsSLV.Constants.EmptyValues.DATETIME;
         /// <summary>
         /// Activity end
         /// </summary>
@@ -90,7 +90,7 @@ namespace SoltaRix.Objects
         /// String ids start at the shared empty STRING value, so code that checks for "no id"
         /// should compare with that constant rather than with null.
         /// </summary>
-        private string _ID_F_Person = SL_ToolsGARNEMEX.Constants.EmptyValues.STRING;
+        private string _ID_F_Person = SL_ToolsSLV.Constants.EmptyValues.STRING;
         /// <summary>
         /// Id of the person on board at the time of activity
         /// </summary>
@@ -100,7 +100,7 @@ namespace SoltaRix.Objects
             set { _ID_F_Person = value; }
         }
 
-        private string _ID_F_Vehicle = SL_ToolsGARNEMEX.Constants.EmptyValues.STRING;
+        private string _ID_F_Vehicle = SL_ToolsSLV.Constants.EmptyValues.STRING;
         /// <summary>
         /// Id of the vehicle on board at the time of activity
         /// </summary>
@@ -162,7 +162,7 @@ namespace SoltaRix.Objects
             set { _Accommodation = value; }
         }
 
-        private DateTime _AuditTimeStamp = SL_ToolsGARNEMEX.Constants.EmptyValues.DATETIME;
+        private DateTime _AuditTimeStamp = SL_ToolsSLV.Constants.EmptyValues.DATETIME;
         /// <summary>
         /// Timestamp corresponding to data updating
         /// </summary>
@@ -256,7 +256,7 @@ namespace SoltaRix.Objects
             set { _VacationCompletion = value; }
         }
 
-        private string _ID_F_Enterprise = SL_ToolsGARNEMEX.Constants.EmptyValues.STRING;
+        private string _ID_F_Enterprise = SL_ToolsSLV.Constants.EmptyValues.STRING;
         /// <summary>
         /// Id of company that reported the activity
         /// For more read comment in database

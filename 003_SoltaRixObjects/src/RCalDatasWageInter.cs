@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using SL_Business;
 using SL_Business.Objects;
-using SL_Tools.ObjectTransactions.ObjectAttribute;
 using SL_ToolsSLV;
 using SL_ToolsSLV.Constants;
 

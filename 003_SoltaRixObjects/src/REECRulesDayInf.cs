@@ -1,7 +1,7 @@
 namespace SoltaRix.Objects
 {
     using SL_Business.Objects;
-    using SL_ToolsGARNEMEX.Constants;
+    using SL_ToolsSLV.Constants;
     using System;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;

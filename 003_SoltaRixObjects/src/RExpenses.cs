@@ -1,9 +1,7 @@
 using System;
 using SL_Business.Objects;
-using SL_ToolsSLV.Serialize;
 using System.Collections.Generic;
 using SL_ToolsSLV.Constants;
-using SL_ToolsSLV.Collections;
 using SL_ToolsSLV;
 
 namespace SoltaRix.Objects

@@ -1,7 +1,7 @@
 using System;
 using SL_Business.Objects;
 using System.Collections.Generic;
-using SL_ToolsGARNEMEX.Constants;
+using SL_ToolsSLV.Constants;
 
 namespace SoltaRix.Objects
 {

@@ -1,4 +1,3 @@
-using SL_Tools.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;

@@ -2,7 +2,6 @@ namespace SoltaRix.Objects
 {
 using System;
 using System.Collections.Generic;
-using SL_ToolsSLV.Extensions;
 using SL_Business.Objects;
 
     /// <summary>

@@ -1,17 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Languages.Constants.PluralNames;
-using Languages.Constants.PropertyNames;
-using SL_Business.Tools.Objects;
-using SL_Business.DatabaseExtension;
 using SL_Business.Objects;
 using SL_Business.Objects.Enums;
 using SL_Tools;
 using SL_ToolsSLV.Constants;
-using SL_ToolsSLV.Misc;
-using SL_Tools.Objects;
-using SL_ToolsSLV.Exceptions;
-using SL_ToolsSLV.Constants.Dates;
 
 namespace SoltaRix.Objects
 {

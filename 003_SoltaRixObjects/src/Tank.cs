@@ -1,8 +1,6 @@
 using SoltaRix.Objects;
-using SL_ToolsGARNEMEX.DataBase;
 using SL_Business.Objects;
-using SL_ToolsGARNEMEX.Constants;
-using SL_ToolsGARNEMEX.Util;
+using SL_ToolsSLV.Constants;
 using System;
 using System.Collections.Generic;
 namespace SoltaRix.Objects

@@ -1,7 +1,6 @@
 using System;
-using SL_Tools.FilterTools;
 using SL_Business.Objects;
-using SL_ToolsGARNEMEX.Constants;
+using SL_ToolsSLV.Constants;
 using System.Collections.Generic;
 
 
