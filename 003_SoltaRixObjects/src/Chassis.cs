@@ -6,7 +6,6 @@ namespace SoltaRix.Objects
 	
 	using SL_Tools;
 	using SL_ToolsSLV.Constants;
-	using SL_ToolsSLV.LocalSqlCopy;
 	using SL_Business;
 	using SL_Business.Objects;
 	using Languages;
