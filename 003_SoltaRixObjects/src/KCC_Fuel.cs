@@ -509,7 +509,7 @@ namespace SoltaRix.Objects
         {
             // The type id is forced just before it is written, so the stream always names the
             // Associated import type, whatever value the property held.
-            ObjectTypeId = (int) EFkImportExportType.Associated;
+            ObjectTypeId = (int) SL_Tools.Enums.EImportExportObjectType.CAssociatedMaterial;
 
             // The string keys below are the names under which a reader finds each value, so
             // renaming one breaks the loading of settings that were already saved.

@@ -147,7 +147,7 @@ namespace SoltaRix.Objects
       {
          // The type id is set just before it is written, so the serialized stream always names
          // OtherEquipment whatever value it held before.
-         this.ObjectTypeId = (int)SL_Business.Objects.ImportExportBase.EImportExportObjectType.OtherEquipment;
+         this.ObjectTypeId = (int)SL_Tools.Enums.EImportExportObjectType.Other;
 
          info.AddValue("DbVersion", this.DbVersion);
          info.AddValue("Mode", this.Mode);

@@ -124,7 +124,7 @@ namespace SoltaRix.Objects
     /// </summary>
     public void GetObjectData(SerializationInfo info, StreamingContext context)
     {
-      this.ObjectTypeId = (int)EnumListeObjetImportExport.Third;
+      this.ObjectTypeId = (int)SL_Tools.Enums.EImportExportObjectType.Third;
       info.AddValue("DbVersion", this.DbVersion);
       info.AddValue("Mode", base.Mode);
       info.AddValue("HaveHeader", base.HaveHeader);
