@@ -1,6 +1,5 @@
 namespace SL_Tools
 {
-    using Languages = global::Languages;
     using SL_Tools.Connection;
     using SL_Tools.Request;
     using Solid.Tools.Logs;
@@ -252,19 +251,19 @@ namespace SL_Tools
                     case 0:
                         break;
                     case 1:
-                        retvalue = Languages.Strings.SUM;
+                        retvalue = global::Languages.Strings.SUM;
                         break;
                     case 2:
-                        retvalue = Languages.Strings.COUNT;
+                        retvalue = global::Languages.Strings.COUNT;
                         break;
                     case 3:
-                        retvalue = Languages.Strings.LEAST;
+                        retvalue = global::Languages.Strings.LEAST;
                         break;
                     case 4:
-                        retvalue =  Languages.Strings.MAXIMUM;
+                        retvalue =  global::Languages.Strings.MAXIMUM;
                         break;
                     case 5:
-                        retvalue = Languages.Strings.AVERAGE;
+                        retvalue = global::Languages.Strings.AVERAGE;
                         break;
                 }
             }
@@ -295,13 +294,13 @@ namespace SL_Tools
                 switch (alignement)
                 {
                     case 0:
-                        retvalue = Languages.Strings.LEFT;
+                        retvalue = global::Languages.Strings.LEFT;
                         break;
                     case 1:
-                        retvalue = Languages.Strings.CENTER;
+                        retvalue = global::Languages.Strings.CENTER;
                         break;
                     case 2:
-                        retvalue = Languages.Strings.RIGHT;
+                        retvalue = global::Languages.Strings.RIGHT;
                         break;
                 }
             }

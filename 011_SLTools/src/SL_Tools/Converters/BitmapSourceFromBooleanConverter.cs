@@ -2,7 +2,7 @@ using System;
 using System.Windows.Media.Imaging;
 using System.Windows.Data;
 using Solid.Tools.Logs;
-using SL_Tools.Resources.Transport;
+using SL_ToolsSLV.Resources.Transport;
 
 namespace SL_Tools.Converters
 {

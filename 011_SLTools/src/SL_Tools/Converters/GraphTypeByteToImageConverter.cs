@@ -5,8 +5,7 @@ using System.Windows.Media.Imaging;
 
 using SL_Tools.Conversion;
 using SL_Tools.Compression;
-using SL_Tools.Resources.Commun;
-using SL_Tools.Helpers;
+using Resources = SL_ToolsSLV.Resources;
 
 namespace SL_Tools.Converters
 {

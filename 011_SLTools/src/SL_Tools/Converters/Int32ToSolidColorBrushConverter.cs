@@ -6,7 +6,6 @@ using Solid.Tools.UI;
 using Solid.Tools.Logs;
 using SL_Tools.Conversion;
 using SL_Tools.Compression;
-using SL_Tools.Resources.Commun;
 
 namespace SL_Tools.Converters
 {

@@ -106,7 +106,7 @@ namespace SL_Tools.MessageBoxWPF
 						{
 							if(messageBoxIcon == null)
 							{
-								this.imgMessage.Source = (ImageSource)SL_Tools.Resources.Commun.Resources.GetTemplate(SL_Tools.Resources.Commun.Resources.EImage.Information32);
+								this.imgMessage.Source = (ImageSource)SL_ToolsSLV.Resources.Commun.Resources.GetTemplate(SL_ToolsSLV.Resources.Commun.Resources.EImage.Information32);
 							}
 							this.btnOkYes.Content = Strings.OK1;
 							this.btnOkYes.Visibility = Visibility.Visible;
@@ -119,7 +119,7 @@ namespace SL_Tools.MessageBoxWPF
 						{
 							if(messageBoxIcon == null)
 							{
-								this.imgMessage.Source = (ImageSource)SL_Tools.Resources.Commun.Resources.GetTemplate(SL_Tools.Resources.Commun.Resources.EImage.Question32);
+								this.imgMessage.Source = (ImageSource)SL_ToolsSLV.Resources.Commun.Resources.GetTemplate(SL_ToolsSLV.Resources.Commun.Resources.EImage.Question32);
 							}
 							this.btnOkYes.Content = Strings.YES;
 							this.btnOkYes.Visibility = Visibility.Visible;
@@ -132,7 +132,7 @@ namespace SL_Tools.MessageBoxWPF
 						{
 							if(messageBoxIcon == null)
 							{
-								this.imgMessage.Source = (ImageSource)SL_Tools.Resources.Commun.Resources.GetTemplate(SL_Tools.Resources.Commun.Resources.EImage.Information32);
+								this.imgMessage.Source = (ImageSource)SL_ToolsSLV.Resources.Commun.Resources.GetTemplate(SL_ToolsSLV.Resources.Commun.Resources.EImage.Information32);
 							}
 							this.btnOkYes.Content = Strings.OK1;
 							this.btnOkYes.Visibility = Visibility.Visible;
@@ -145,7 +145,7 @@ namespace SL_Tools.MessageBoxWPF
 						{
 							if(messageBoxIcon == null)
 							{
-								this.imgMessage.Source = (ImageSource)SL_Tools.Resources.Commun.Resources.GetTemplate(SL_Tools.Resources.Commun.Resources.EImage.Question32);
+								this.imgMessage.Source = (ImageSource)SL_ToolsSLV.Resources.Commun.Resources.GetTemplate(SL_ToolsSLV.Resources.Commun.Resources.EImage.Question32);
 							}
 							this.btnOkYes.Content = Strings.YES;
 							this.btnOkYes.Visibility = Visibility.Visible;
@@ -161,7 +161,7 @@ namespace SL_Tools.MessageBoxWPF
 							this.progressBar1.Visibility = Visibility.Visible;
 							if(messageBoxIcon == null)
 							{
-								this.imgMessage.Source = (ImageSource)SL_Tools.Resources.Commun.Resources.GetTemplate(SL_Tools.Resources.Commun.Resources.EImage.Hourglass32);
+								this.imgMessage.Source = (ImageSource)SL_ToolsSLV.Resources.Commun.Resources.GetTemplate(SL_ToolsSLV.Resources.Commun.Resources.EImage.Hourglass32);
 							}
 							this.btnOkYes.Visibility = Visibility.Hidden;
 							this.btnNo.Visibility = Visibility.Hidden;

@@ -6,7 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Media.Imaging;
 using Solid.Tools.Logs;
-using SL_Tools.Resources.Transport;
+using SL_ToolsSLV.Resources.Transport;
 
 namespace SL_Tools.Converters
 {

@@ -7,11 +7,9 @@ using Media = System.Windows.Media.Imaging;
 using Controls = System.Windows.Controls;
 using Solid.Tools.Logs;
 using SL_Tools.Files;
-using SL_Tools.Resources;
-using SL_Tools.Resources.Transport;
+using SL_ToolsSLV.Resources.Transport;
 using SL_Tools.Enums;
 using SL_Tools.Paths;
-using SL_Tools.Properties;
 using SL_Tools.Conversion;
 
 
@@ -137,9 +135,9 @@ namespace SL_Tools.Image
         /// <summary> Fonction qui sélectionne l'image en fonction du mode d'affichage </summary>
         /// <param name="mi"> image </param>
         /// <param name="modeAuto"> Auto ou mannuel</param>
-        public static SL_Tools.Resources.Transport.TransportResources.ETransportImage SwitchImage(SL_Tools.Resources.Transport.TransportResources.ETransportImage mi, Byte modeAuto)
+        public static SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage SwitchImage(SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage mi, Byte modeAuto)
         {
-            SL_Tools.Resources.Transport.TransportResources.ETransportImage rtn = mi;
+            SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage rtn = mi;
 
             try
             {
@@ -161,89 +159,89 @@ namespace SL_Tools.Image
         /// Maps a truck-style icon to its bus equivalent. The cases that only break, and any value
         /// not listed, keep the input image.
         /// </summary>
-        private static SL_Tools.Resources.Transport.TransportResources.ETransportImage SwitchImage(SL_Tools.Resources.Transport.TransportResources.ETransportImage mi)
+        private static SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage SwitchImage(SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage mi)
         {
-			SL_Tools.Resources.Transport.TransportResources.ETransportImage rtn = mi;
+			SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage rtn = mi;
 
             try
             {
                 switch (mi)
                 {
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.TruckRed16:
-                       rtn = SL_Tools.Resources.Transport.TransportResources.ETransportImage.BusRed16;
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.TruckRed16:
+                       rtn = SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BusRed16;
                         break;
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.TruckRed32:
-                        rtn = SL_Tools.Resources.Transport.TransportResources.ETransportImage.BusRed32;
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.TruckRed32:
+                        rtn = SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BusRed32;
                         break;                
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.TruckBlueAdd32:
-                       rtn = SL_Tools.Resources.Transport.TransportResources.ETransportImage.BusAdd32;
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.TruckBlueAdd32:
+                       rtn = SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BusAdd32;
                         break; 
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.UniteConversion16:
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.UniteConversion32:
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.BaseFile16:
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.BaseFile32:
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.Type16:
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.TypeAdd16:
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.TypeDelete16:
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.TypeEdit16:
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.SinisterAdd16:
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.SinisterEdit16:
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.UniteConversion16:
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.UniteConversion32:
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BaseFile16:
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BaseFile32:
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.Type16:
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.TypeAdd16:
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.TypeDelete16:
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.TypeEdit16:
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.SinisterAdd16:
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.SinisterEdit16:
                         // These icons are shared by both display modes and are deliberately left
                         // as they are.
                         break;                 
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.Type32:
-                        rtn = SL_Tools.Resources.Transport.TransportResources.ETransportImage.BusType32;
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.Type32:
+                        rtn = SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BusType32;
                         break;  
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.TruckGreen16:
-                        rtn = SL_Tools.Resources.Transport.TransportResources.ETransportImage.BusGreen16;
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.TruckGreen16:
+                        rtn = SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BusGreen16;
                         break; 
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.TruckGreen64:
-                        rtn = SL_Tools.Resources.Transport.TransportResources.ETransportImage.BusGreen64;
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.TruckGreen64:
+                        rtn = SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BusGreen64;
                         break; 
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.TruckBlue16:
-                        rtn = SL_Tools.Resources.Transport.TransportResources.ETransportImage.BusBlue16;
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.TruckBlue16:
+                        rtn = SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BusBlue16;
                         break;  
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.VehicleDriver16:
-                        rtn = SL_Tools.Resources.Transport.TransportResources.ETransportImage.BusPersonBlue16;
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.VehicleDriver16:
+                        rtn = SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BusPersonBlue16;
                         break;  
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.VehicleDriver32:
-                        rtn = SL_Tools.Resources.Transport.TransportResources.ETransportImage.BusPersonBlue32;
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.VehicleDriver32:
+                        rtn = SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BusPersonBlue32;
                         break;  
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.TruckBlueAdd16:
-                        rtn = SL_Tools.Resources.Transport.TransportResources.ETransportImage.BusBlueAdd16;
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.TruckBlueAdd16:
+                        rtn = SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BusBlueAdd16;
                         break;  
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.TruckBlueDelete16:
-                        rtn = SL_Tools.Resources.Transport.TransportResources.ETransportImage.BusBlueDelete16;
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.TruckBlueDelete16:
+                        rtn = SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BusBlueDelete16;
                         break;   
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.TruckBlueEdit16:
-                        rtn = SL_Tools.Resources.Transport.TransportResources.ETransportImage.BusBlueEdit16;
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.TruckBlueEdit16:
+                        rtn = SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BusBlueEdit16;
                         break;   
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.TruckBlue32:
-                        rtn = SL_Tools.Resources.Transport.TransportResources.ETransportImage.BusBlue32;
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.TruckBlue32:
+                        rtn = SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BusBlue32;
                         break;  
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.TruckGreen32:
-                        rtn = SL_Tools.Resources.Transport.TransportResources.ETransportImage.BusGreen32;
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.TruckGreen32:
+                        rtn = SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BusGreen32;
                         break;  
-					case SL_Tools.Resources.Transport.TransportResources.ETransportImage.Sinister16:
-                        rtn = SL_Tools.Resources.Transport.TransportResources.ETransportImage.BusSinister16;
+					case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.Sinister16:
+                        rtn = SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BusSinister16;
                         break;
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.Sinister32:
-                        rtn = SL_Tools.Resources.Transport.TransportResources.ETransportImage.BusSinister32;
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.Sinister32:
+                        rtn = SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BusSinister32;
                         break;
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.SheetMetalAdd16:
-                        rtn = SL_Tools.Resources.Transport.TransportResources.ETransportImage.BusSheetMetalAdd16;
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.SheetMetalAdd16:
+                        rtn = SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BusSheetMetalAdd16;
                         break;
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.SheetMetalDelete16:
-                        rtn = SL_Tools.Resources.Transport.TransportResources.ETransportImage.BusSheetMetalDelete16;
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.SheetMetalDelete16:
+                        rtn = SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BusSheetMetalDelete16;
                         break;
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.SheetMetalEdit16:
-                        rtn = SL_Tools.Resources.Transport.TransportResources.ETransportImage.BusSheetMetalEdit16;
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.SheetMetalEdit16:
+                        rtn = SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BusSheetMetalEdit16;
                         break;
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.SheetMetal16:
-                        rtn = SL_Tools.Resources.Transport.TransportResources.ETransportImage.BusSheetMetal16;
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.SheetMetal16:
+                        rtn = SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BusSheetMetal16;
                         break;
-                    case SL_Tools.Resources.Transport.TransportResources.ETransportImage.SheetMetal32:
-                        rtn = SL_Tools.Resources.Transport.TransportResources.ETransportImage.BusSheetMetal32;
+                    case SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.SheetMetal32:
+                        rtn = SL_ToolsSLV.Resources.Transport.TransportResources.ETransportImage.BusSheetMetal32;
                         break;
                 }
 
@@ -385,7 +383,7 @@ namespace SL_Tools.Image
         /// <param name="val">  Source de la transmission</param>
         public static Windows.Media.Imaging.BitmapSource GetImageToEMaterialRequestSource(EMaterialRequestSource val)
         {
-            Windows.Media.Imaging.BitmapSource rtn = (Windows.Media.Imaging.BitmapSource)SL_Tools.Resources.Commun.Resources.GetTemplate(SL_Tools.Resources.Commun.Resources.EImage.LogoSolid16);
+            Windows.Media.Imaging.BitmapSource rtn = (Windows.Media.Imaging.BitmapSource)SL_ToolsSLV.Resources.Commun.Resources.GetTemplate(SL_ToolsSLV.Resources.Commun.Resources.EImage.LogoSolid16);
 
             switch (val)
             {
@@ -396,10 +394,10 @@ namespace SL_Tools.Image
                     rtn = (Windows.Media.Imaging.BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.Mechanician16);
                     break;
                 case EMaterialRequestSource.BoardComputer:
-                    rtn = (Windows.Media.Imaging.BitmapSource)SL_Tools.Resources.Commun.Resources.GetTemplate(SL_Tools.Resources.Commun.Resources.EImage.Display16);
+                    rtn = (Windows.Media.Imaging.BitmapSource)SL_ToolsSLV.Resources.Commun.Resources.GetTemplate(SL_ToolsSLV.Resources.Commun.Resources.EImage.Display16);
                     break;
                 case EMaterialRequestSource.Other:
-                    rtn = (Windows.Media.Imaging.BitmapSource)SL_Tools.Resources.Commun.Resources.GetTemplate(SL_Tools.Resources.Commun.Resources.EImage.Atom16);
+                    rtn = (Windows.Media.Imaging.BitmapSource)SL_ToolsSLV.Resources.Commun.Resources.GetTemplate(SL_ToolsSLV.Resources.Commun.Resources.EImage.Atom16);
                     break;
             }
             return rtn;

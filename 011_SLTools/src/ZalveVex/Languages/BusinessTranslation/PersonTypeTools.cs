@@ -1,4 +1,5 @@
 using Languages;
+using SL_Tools.Enums;
 
 namespace SL_Tools.Languages.BusinessTranslation
 {
@@ -16,31 +17,31 @@ namespace SL_Tools.Languages.BusinessTranslation
             {
                 // Each case casts the enum member to int because the parameter is a plain int. A
                 // new enum member needs its own case here or it will get an empty label.
-                case ((int)PayrollResource.PersonTypeEnum.LONGDISTANCEGOODS):
+                case ((int)EPersonType.Driver):
                     personTypeLabel = Strings.LONGDISTANCEGOODS;
                     break;
-                case ((int)PayrollResource.PersonTypeEnum.SHORTDISTANCEGOODS):
+                case ((int)EPersonType.ShortDistanceDriver):
                     personTypeLabel = Strings.SHORTDISTANCEGOODS;
                     break;
-                case ((int)PayrollResource.PersonTypeEnum.LONGDISTANCEREMOVALS):
+                case ((int)EPersonType.LongDistanceRemover):
                     personTypeLabel = Strings.LONGDISTANCEREMOVALS;
                     break;
-                case ((int)PayrollResource.PersonTypeEnum.SHORTDISTANCEREMOVALS):
+                case ((int)EPersonType.ShortDistanceRemover):
                     personTypeLabel = Strings.SHORTDISTANCEREMOVALS;
                     break;
-                case ((int)PayrollResource.PersonTypeEnum.COACHDRIVER):
+                case ((int)EPersonType.BusDriver):
                     personTypeLabel = Strings.COACHDRIVER;
                     break;
-                case ((int)PayrollResource.PersonTypeEnum.TRANSPORT):
+                case ((int)EPersonType.ExpressTransporter):
                     personTypeLabel = Strings.TRANSPORT;
                     break;
-                case ((int)PayrollResource.PersonTypeEnum.MANAGER):
+                case ((int)EPersonType.Manager):
                     personTypeLabel = Strings.MANAGER;
                     break;
-                case ((int)PayrollResource.PersonTypeEnum.OTHERS):
+                case ((int)EPersonType.Other):
                     personTypeLabel = Strings.OTHERS;
                     break;
-                case ((int)PayrollResource.PersonTypeEnum.SEDENTARY):
+                case ((int)EPersonType.Sedentary):
                     personTypeLabel = Strings.SEDENTARY;
                     break;
             }
