@@ -256,7 +256,7 @@ namespace Languages
         /// entry with that exact key, space included. Trimming it here, or in the dictionary alone,
         /// makes this property read a different entry.
         /// </summary>
-        public static string VIEWARTICLESORDERFROMARTICLESALERTS => MyDico["VIEWARTICLESORDERFROMARTICLESALERTS "];
+        public static string VIEWARTICLESORDERFROMARTICLESALERTS => MyDico["VIEWARTICLESORDERFROMARTICLESALERTS"];
         public static string MANAGEREPAIRSORDEROFFERSANDBILLS => MyDico["MANAGEREPAIRSORDEROFFERSANDBILLS"];
         public static string MANAGEAUTOMATICCREATIONALERTSTOREPAIRORDER => MyDico["MANAGEAUTOMATICCREATIONALERTSTOREPAIRORDER"];
         public static string ALERTDATESANDHOURS => MyDico["ALERTDATESANDHOURS"];
