@@ -6,7 +6,7 @@ using System.Windows.Markup;
 using System.Windows.Media;
 using System.Windows.Resources;
 
-using SolteRia.Countries;
+using SL_ToolsSLV.Countries;
 
 namespace SL_ToolsGARNEMEX.Countries
 {

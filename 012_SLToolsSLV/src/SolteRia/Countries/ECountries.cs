@@ -1,4 +1,4 @@
-namespace SolteRia.Countries
+namespace SL_ToolsSLV.Countries
 {
     /// <summary>
     /// Members are fixed numeric codes. 1 to 51 are single European countries. Renumbering a member

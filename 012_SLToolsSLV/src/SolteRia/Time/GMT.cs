@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using SL_ToolsSLV.Constants;
 
-namespace SolteRia.Time
+namespace SL_ToolsSLV.Time
 {
     /// <summary>
     /// Static date and time helpers. Daylight-saving rules here always use the last Sunday of March
