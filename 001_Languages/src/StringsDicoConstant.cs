@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 
 namespace Languages
 {
@@ -12,6 +14,15 @@ namespace Languages
         /// null.
         /// </summary>
         private Dictionary<string, string> _MyDico;
+
+        /// <summary>
+        /// The constant table: every key of Strings, standing for itself.
+        /// </summary>
+        public StringsDicoConstant()
+        {
+            _MyDico = typeof(Strings).GetProperties(BindingFlags.Public | BindingFlags.Static)
+                .Where(p => p.PropertyType == typeof(string)).ToDictionary(p => p.Name, p => p.Name);
+        }
 
         /// <summary>
         /// Accessor on the translation dictionary

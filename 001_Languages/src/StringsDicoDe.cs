@@ -7,6 +7,11 @@ namespace Languages
         /// Starts null; nothing here fills it, so readers get null until the setter runs.
         /// </summary>
         private Dictionary<string, string> _MyDico;
+
+        /// <summary>
+        /// Holds no text of its own: SetLanguage completes it from the constant table.
+        /// </summary>
+        public StringsDicoDe() { _MyDico = new Dictionary<string, string>(); }
         public Dictionary<string, string> MyDico
         {
             get

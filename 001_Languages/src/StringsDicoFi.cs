@@ -5,6 +5,11 @@ namespace Languages
     internal partial class StringsDicoFi
     {
         private Dictionary<string, string> _MyDico;
+
+        /// <summary>
+        /// Holds no text of its own: SetLanguage completes it from the constant table.
+        /// </summary>
+        public StringsDicoFi() { _MyDico = new Dictionary<string, string>(); }
         /// <summary>
         /// Getter returns the stored dictionary itself, so callers' edits change the shared texts;
         /// may be null until set.

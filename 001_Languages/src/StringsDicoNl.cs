@@ -4,6 +4,11 @@ namespace Languages {
 		/// Has no initializer here, so it is null until assigned.
 		/// </summary>
 		System.Collections.Generic.Dictionary<string, string> _MyDico;
+
+		/// <summary>
+		/// Holds no text of its own: SetLanguage completes it from the constant table.
+		/// </summary>
+		public StringsDicoNl() { _MyDico = new System.Collections.Generic.Dictionary<string, string>(); }
 		public System.Collections.Generic.Dictionary<string, string> MyDico
 		{
 			get { return _MyDico; }

@@ -7,6 +7,11 @@ namespace Languages
         Dictionary<string, string> _MyDico;
 
         /// <summary>
+        /// Holds no text of its own: SetLanguage completes it from the constant table.
+        /// </summary>
+        public StringsDicoPt() { _MyDico = new Dictionary<string, string>(); }
+
+        /// <summary>
         /// Null until assigned; the setter swaps the whole table reference without copying.
         /// </summary>
         public Dictionary<string, string> MyDico

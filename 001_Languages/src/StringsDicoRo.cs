@@ -9,6 +9,11 @@ namespace Languages
 		Dictionary<string, string> _MyDico;
 
 		/// <summary>
+		/// Holds no text of its own: SetLanguage completes it from the constant table.
+		/// </summary>
+		public StringsDicoRo() { _MyDico = new Dictionary<string, string>(); }
+
+		/// <summary>
 		/// Setter replaces the whole table, so callers share whatever instance they pass.
 		/// </summary>
 		public Dictionary<string, string> MyDico

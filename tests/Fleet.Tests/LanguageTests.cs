@@ -14,5 +14,20 @@ namespace Fleet.Tests
             Assert.Equal((byte)7, Language.GetELanguageValue("xx-XX", 7));
             Assert.Equal((byte)7, Language.GetELanguageValue(null, 7));
         }
+
+        [Fact]
+        public void LanguageSwitchFillsTheStringsOfItsTableFromTheConstantTable()
+        {
+            try
+            {
+                Language.CurrentLanguage = 2;
+                Assert.Equal("ACQUIREDVEHICLES", Strings.ACQUIREDVEHICLES);
+                Assert.Equal("BETWEEN", Strings.BETWEEN);
+            }
+            finally
+            {
+                Language.CurrentLanguage = 0;
+            }
+        }
     }
 }
