@@ -155,7 +155,7 @@ namespace SL_Tools.Countries
 				case ECountries.Bulgaria: 
 					countryName = Strings.BULGARIA;
 					break;
-				case ECountries.BosniaAndHerzegovina: 
+				case ECountries.BosniaHerzegovina: 
 					countryName = Strings.BOSNIA_AND_HERZEGOVINA;
 					break;
 				case ECountries.Belarus: 
@@ -284,13 +284,13 @@ namespace SL_Tools.Countries
 				case ECountries.Yugoslavia: 
 					countryName = Strings.YUGOSLAVIA;
 					break;
-				case ECountries.EuropeanCommonity:
+				case ECountries.EuropeanCommunity:
 					countryName = Strings.EUROPEANCOMMONITY;
 					break;
 				case ECountries.RestOfEurope: 
 					countryName = Strings.REST_OF_EUROPE;
 					break;
-				case ECountries.RestOfTheWorld:
+				case ECountries.RestOfTheworld:
 					countryName = Strings.REST_OF_THE_WORLD;
 					break;
 				default:
@@ -341,7 +341,7 @@ namespace SL_Tools.Countries
 					case ECountries.Bulgaria: 
 						flag = (BitmapSource)GetTemplate(ECountriesImages.BULGARIA);
 						break;
-					case ECountries.BosniaAndHerzegovina: 
+					case ECountries.BosniaHerzegovina: 
 						flag = (BitmapSource)GetTemplate(ECountriesImages.BOSNIA_AND_HERZEGOVINA);
 						break;
 					case ECountries.Belarus: 
@@ -470,13 +470,13 @@ namespace SL_Tools.Countries
 					case ECountries.Yugoslavia: 
 						flag = (BitmapSource)GetTemplate(ECountriesImages.YUGOSLAVIA);
 						break;
-					case ECountries.EuropeanCommonity: 
+					case ECountries.EuropeanCommunity: 
 						flag = (BitmapSource)GetTemplate(ECountriesImages.EUROPEANCOMMONITY);
 						break;
 					case ECountries.RestOfEurope: 
 						flag = (BitmapSource)GetTemplate(ECountriesImages.RESTOFEUROPE);
 						break;
-					case ECountries.RestOfTheWorld: 
+					case ECountries.RestOfTheworld: 
 						flag = (BitmapSource)GetTemplate(ECountriesImages.RESTOFTHEWORLD);
 						break;
 					default:
@@ -527,7 +527,7 @@ namespace SL_Tools.Countries
 					case ECountries.Bulgaria: 
 						flag = (BitmapSource)GetTemplate(ECountriesImages.BULGARIA16_16);
 						break;
-					case ECountries.BosniaAndHerzegovina: 
+					case ECountries.BosniaHerzegovina: 
 						flag = (BitmapSource)GetTemplate(ECountriesImages.BOSNIA_AND_HERZEGOVINA16_16);
 						break;
 					case ECountries.Belarus: 
@@ -656,7 +656,7 @@ namespace SL_Tools.Countries
 					case ECountries.Yugoslavia: 
 						flag = (BitmapSource)GetTemplate(ECountriesImages.YUGOSLAVIA16_16);
 						break;
-					case ECountries.EuropeanCommonity: 
+					case ECountries.EuropeanCommunity: 
 						flag = (BitmapSource)GetTemplate(ECountriesImages.EUROPEANCOMMONITY16_16);
 						break;
 
@@ -664,7 +664,7 @@ namespace SL_Tools.Countries
 						flag = (BitmapSource)GetTemplate(ECountriesImages.RESTOFEUROPE16_16);
 						break;
 
-					case ECountries.RestOfTheWorld: 
+					case ECountries.RestOfTheworld: 
 						flag = (BitmapSource)GetTemplate(ECountriesImages.RESTOFTHEWORLD16_16);
 						break;
 					case ECountries.Brazil: 
@@ -923,7 +923,7 @@ namespace SL_Tools.Countries
 					_countryList.Add(ECountries.Azerbaijan);
 					_countryList.Add(ECountries.Belgium);
 					_countryList.Add(ECountries.Bulgaria);
-					_countryList.Add(ECountries.BosniaAndHerzegovina);
+					_countryList.Add(ECountries.BosniaHerzegovina);
 					_countryList.Add(ECountries.Belarus);
 					_countryList.Add(ECountries.Switzerland);
 					_countryList.Add(ECountries.Cyprus);
@@ -967,9 +967,9 @@ namespace SL_Tools.Countries
 					_countryList.Add(ECountries.Ukraine);
 					_countryList.Add(ECountries.Vatican);
 					_countryList.Add(ECountries.Yugoslavia);
-					_countryList.Add(ECountries.EuropeanCommonity);
+					_countryList.Add(ECountries.EuropeanCommunity);
 					_countryList.Add(ECountries.RestOfEurope);
-					_countryList.Add(ECountries.RestOfTheWorld);
+					_countryList.Add(ECountries.RestOfTheworld);
 					_countryList.Add(ECountries.Brazil);
 				}
 				return _countryList;
@@ -1013,7 +1013,7 @@ namespace SL_Tools.Countries
 						eCountries = ECountries.Bulgaria;
 						break;
 					case 387: // Bosnie-Herzegovine
-						eCountries = ECountries.BosniaAndHerzegovina;
+						eCountries = ECountries.BosniaHerzegovina;
 						break;
 					case 375: // Belarus
 						eCountries = ECountries.Belarus;
@@ -1194,7 +1194,7 @@ namespace SL_Tools.Countries
 					case ECountries.Bulgaria: // Bulgarie
 						countryCode = 359;
 						break;
-					case ECountries.BosniaAndHerzegovina: // Bosnie-Herzegovine
+					case ECountries.BosniaHerzegovina: // Bosnie-Herzegovine
 						countryCode = 387;
 						break;
 					case ECountries.Belarus: // Belarus
