@@ -19,13 +19,13 @@ namespace SL_IContainers.IObjectsDAL
 		#endregion
 		
 		public DataClasses1SolidDB1DataContext() : 
-				base(global::SL_IContainers.Properties.Settings.Default.SOLIDDB1ConnectionString3, mappingSource)
+				base(DataContextConnection.Create(global::SL_IContainers.Properties.Settings.Default.SOLIDDB1ConnectionString3), mappingSource)
 		{
 			OnCreated();
 		}
 		
 		public DataClasses1SolidDB1DataContext(string connection) : 
-				base(connection, mappingSource)
+				base(DataContextConnection.Create(connection), mappingSource)
 		{
 			OnCreated();
 		}
@@ -37,7 +37,7 @@ namespace SL_IContainers.IObjectsDAL
 		}
 		
 		public DataClasses1SolidDB1DataContext(string connection, System.Data.Linq.Mapping.MappingSource mappingSource) : 
-				base(connection, mappingSource)
+				base(DataContextConnection.Create(connection), mappingSource)
 		{
 			OnCreated();
 		}

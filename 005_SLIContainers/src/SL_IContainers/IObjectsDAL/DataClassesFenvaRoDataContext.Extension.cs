@@ -11,11 +11,11 @@ namespace SL_IContainers.IObjectsDAL
         /// mapping.
         /// </summary>
         public DataClassesFenvaRoDataContext() : 
-                base(SL_IContainers.Properties.Settings.Default.FENVARO11ConnectionString, mappingSource)
+                base(DataContextConnection.Create(SL_IContainers.Properties.Settings.Default.FENVARO11ConnectionString), mappingSource)
         {
         }
         public DataClassesFenvaRoDataContext(string connection) : 
-                base(connection, mappingSource)
+                base(DataContextConnection.Create(connection), mappingSource)
         {
         }
         public DataClassesFenvaRoDataContext(System.Data.IDbConnection connection) : 
@@ -27,7 +27,7 @@ namespace SL_IContainers.IObjectsDAL
         /// the shared one.
         /// </summary>
         public DataClassesFenvaRoDataContext(string connection, MappingSource mappingSource) : 
-                base(connection, mappingSource)
+                base(DataContextConnection.Create(connection), mappingSource)
         {
         }
         public DataClassesFenvaRoDataContext(System.Data.IDbConnection connection, MappingSource mappingSource) : 

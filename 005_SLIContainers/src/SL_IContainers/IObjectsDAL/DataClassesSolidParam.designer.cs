@@ -16,12 +16,12 @@ namespace SL_IContainers.IObjectsDAL
 		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
 		
 		public DataClassesSolidParamDataContext() : 
-				base(global::SL_IContainers.Properties.Settings.Default.SOLIDPARAMConnectionString1, mappingSource)
+				base(DataContextConnection.Create(global::SL_IContainers.Properties.Settings.Default.SOLIDPARAMConnectionString1), mappingSource)
 		{
 		}
 		
 		public DataClassesSolidParamDataContext(string connection) : 
-				base(connection, mappingSource)
+				base(DataContextConnection.Create(connection), mappingSource)
 		{
 		}
 		
@@ -31,7 +31,7 @@ namespace SL_IContainers.IObjectsDAL
 		}
 		
 		public DataClassesSolidParamDataContext(string connection, System.Data.Linq.Mapping.MappingSource mappingSource) : 
-				base(connection, mappingSource)
+				base(DataContextConnection.Create(connection), mappingSource)
 		{
 		}
 		
