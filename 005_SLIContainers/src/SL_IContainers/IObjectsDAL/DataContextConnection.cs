@@ -4,24 +4,17 @@ namespace SL_IContainers.IObjectsDAL
 {
     /// <summary>
     /// Makes the connections of the LINQ to SQL DataContexts through the ADO.NET provider
-    /// registered (DbProviderFactories) under ProviderInvariantName, "System.Data.SqlClient" by
-    /// default as for the DAL connections, so a DataContext built from a connection string goes
-    /// through the provider the application is configured with.
+    /// registered (DbProviderFactories) under "System.Data.SqlClient", as the DAL connections are
+    /// made, so a DataContext built from a connection string goes through the provider the
+    /// application registers under that name, not always through SqlConnection.
     /// </summary>
     public static class DataContextConnection
     {
-        #region Properties
-        private static string _ProviderInvariantName = "System.Data.SqlClient";
-
+        #region Constants
         /// <summary>
-        /// Invariant name of the provider (DbProviderFactories) the connections are made with;
-        /// "System.Data.SqlClient" unless the application start sets another one.
+        /// Provider name of the DAL connections too (AppConnectionString's default factory).
         /// </summary>
-        public static string ProviderInvariantName
-        {
-            get { return _ProviderInvariantName; }
-            set { _ProviderInvariantName = value; }
-        }
+        public const string ProviderInvariantName = "System.Data.SqlClient";
         #endregion
 
         #region Methods
