@@ -172,7 +172,7 @@ namespace SL_IContainers.IObjects
 
 		  // The same four variables are passed by ref to every call, so each call starts from what
 		  // the previous database left in them, not from the starting values above.
-		  DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.SolidPARAM, ref fileInitialSizeMoPrimary, ref fileGrowthSizeMoPrimary, ref fileInitialSizeMoSecondary, ref fileGrowthSizeMoSecondary);
+		  DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.SolidParam, ref fileInitialSizeMoPrimary, ref fileGrowthSizeMoPrimary, ref fileInitialSizeMoSecondary, ref fileGrowthSizeMoSecondary);
 		  iListPrimary = new IDatabaseSettings("SOLIDPARAM", fileInitialSizeMoPrimary, fileGrowthSizeMoPrimary, true);
 		  iListSecond = new IDatabaseSettings("SOLIDPARAM", fileInitialSizeMoSecondary, fileGrowthSizeMoSecondary, false);
 		  list.Add(iListPrimary);
@@ -184,7 +184,7 @@ namespace SL_IContainers.IObjects
 		  list.Add(iListPrimary);
 		  list.Add(iListSecond);
 
-		  DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.SolidPARCDB, ref fileInitialSizeMoPrimary, ref fileGrowthSizeMoPrimary, ref fileInitialSizeMoSecondary, ref fileGrowthSizeMoSecondary);
+		  DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.SolidParcDB, ref fileInitialSizeMoPrimary, ref fileGrowthSizeMoPrimary, ref fileInitialSizeMoSecondary, ref fileGrowthSizeMoSecondary);
 		  iListPrimary = new IDatabaseSettings("SOLIDPARCDB", fileInitialSizeMoPrimary, fileGrowthSizeMoPrimary, true);
 		  iListSecond = new IDatabaseSettings("SOLIDPARCDB", fileInitialSizeMoSecondary, fileGrowthSizeMoSecondary, false);
 		  list.Add(iListPrimary);
@@ -196,7 +196,7 @@ namespace SL_IContainers.IObjects
 		  list.Add(iListPrimary);
 		  list.Add(iListSecond);
 
-		  DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.SolidTMP, ref fileInitialSizeMoPrimary, ref fileGrowthSizeMoPrimary, ref fileInitialSizeMoSecondary, ref fileGrowthSizeMoSecondary);
+		  DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.SolidTmp, ref fileInitialSizeMoPrimary, ref fileGrowthSizeMoPrimary, ref fileInitialSizeMoSecondary, ref fileGrowthSizeMoSecondary);
 		  iListPrimary = new IDatabaseSettings("SOLIDTMP", fileInitialSizeMoPrimary, fileGrowthSizeMoPrimary, true);
 		  iListSecond = new IDatabaseSettings("SOLIDTMP", fileInitialSizeMoSecondary, fileGrowthSizeMoSecondary, false);
 		  list.Add(iListPrimary);
@@ -235,7 +235,7 @@ namespace SL_IContainers.IObjects
 		  list.Add(iListPrimary);
 		  list.Add(iListSecond);
 
-		  DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.SolidTMP, ref fileInitialSizeMoPrimary, ref fileGrowthSizeMoPrimary, ref fileInitialSizeMoSecondary, ref fileGrowthSizeMoSecondary);
+		  DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.SolidTmp, ref fileInitialSizeMoPrimary, ref fileGrowthSizeMoPrimary, ref fileInitialSizeMoSecondary, ref fileGrowthSizeMoSecondary);
 		  iListPrimary = new IDatabaseSettings("SOLIDTMP", fileInitialSizeMoPrimary, fileGrowthSizeMoPrimary, true);
 		  iListSecond = new IDatabaseSettings("SOLIDTMP", fileInitialSizeMoSecondary, fileGrowthSizeMoSecondary, false);
 		  list.Add(iListPrimary);
@@ -259,7 +259,7 @@ namespace SL_IContainers.IObjects
 		  int fileInitialSizeMoSecondary = 0;
 		  int fileGrowthSizeMoSecondary = 1024;
 
-		  DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.SolidPARCDB, ref fileInitialSizeMoPrimary, ref fileGrowthSizeMoPrimary, ref fileInitialSizeMoSecondary, ref fileGrowthSizeMoSecondary);
+		  DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.SolidParcDB, ref fileInitialSizeMoPrimary, ref fileGrowthSizeMoPrimary, ref fileInitialSizeMoSecondary, ref fileGrowthSizeMoSecondary);
 		  iListPrimary = new IDatabaseSettings("SOLIDPARCDB", fileInitialSizeMoPrimary, fileGrowthSizeMoPrimary, true);
 		  iListSecond = new IDatabaseSettings("SOLIDPARCDB", fileInitialSizeMoSecondary, fileGrowthSizeMoSecondary, false);
 		  list.Add(iListPrimary);
