@@ -42,6 +42,7 @@ namespace SL_ToolsSLV.Time
             Quadrimestre = 4,
             Semestre = 8,
             Year = 16,
+            PersonalizedPeriod = 32,
         };
 
         public GMT()
