@@ -14,6 +14,10 @@ namespace SL_Business.Objects
         public const string DatatableName = "F_Vehicle";//Use this name everywhere for datatable name
         private const string PrimaryKeyColumn = "PK_FV";//Use this name for PK in datatable too
         public const string PrimaryKeyWithTableName = DatatableName + "." + PrimaryKeyColumn;
+        /// <summary>
+        /// Longueur maximale de l'immatriculation (colonne VRN)
+        /// </summary>
+        public const int VRN_MaxLength = 14;
 
         #region Properties
         public string Code { get { return _Code; } set { _Code = value; } }
