@@ -541,6 +541,8 @@ namespace SoltaRix.Objects
                 Tacho_CardNumberDownloadFullStr,
                 Tacho_CardTypeDownloadFullStr
 				};
+            // The data layer matches this list against property names: keep the bare column names.
+            this._allPropertiesSaving = this._allPropertiesSaving.ConvertAll(col => col.Substring(DatatableName.Length + 1));
         }
         #endregion private methodss
         #region interface methods
