@@ -17,10 +17,10 @@ namespace SoltaRix.Objects
 
 		public const string DatatableName = "P_TireBrand";
 		private const string PrimaryKeyColumn = "PK_PTB";
-		public const string PrimaryKeyWithTableName = "P_TireBrand" + Constants.DOT_SEPARATOR + "PK_PTB";
+		public const string PrimaryKeyWithTableName = "P_TireBrand" + SL_Tools.Constants.Generals.DOT + "PK_PTB";
 
-		public static readonly string LabelFullStr = DatatableName + Constants.DOT_SEPARATOR + "Label";
-		public static readonly string AudiTimeStampFullStr = DatatableName + Constants.DOT_SEPARATOR + "AudiTimeStamp";
+		public static readonly string LabelFullStr = DatatableName + SL_Tools.Constants.Generals.DOT + "Label";
+		public static readonly string AudiTimeStampFullStr = DatatableName + SL_Tools.Constants.Generals.DOT + "AudiTimeStamp";
 
 		/// <summary>
 		/// Qualified names for queries, without the key column.

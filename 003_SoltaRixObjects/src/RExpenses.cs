@@ -20,18 +20,18 @@ namespace SoltaRix.Objects
 		/// Written out literally rather than built from DatatableName and PrimaryKeyColumn, so
 		/// renaming either constant leaves this string unchanged.
 		/// </summary>
-		public const string PrimaryKeyWithTableName = "R_Expenses" + Constants.DOT_SEPARATOR + "PK_RE";
+		public const string PrimaryKeyWithTableName = "R_Expenses" + SL_Tools.Constants.Generals.DOT + "PK_RE";
 
-		public static readonly string ID_PersonFullStr = DatatableName + Constants.DOT_SEPARATOR + "ID_Person";
-		public static readonly string ID_P_ExpensesFullStr = DatatableName + Constants.DOT_SEPARATOR + "ID_P_Expenses";
-		public static readonly string DayFullStr = DatatableName + Constants.DOT_SEPARATOR + "Day";
-		public static readonly string AmountFullStr = DatatableName + Constants.DOT_SEPARATOR + "Amount";
-		public static readonly string ManualFullStr = DatatableName + Constants.DOT_SEPARATOR + "Manual";
-		public static readonly string StateFullStr = DatatableName + Constants.DOT_SEPARATOR + "State";
-		public static readonly string TypeFullStr = DatatableName + Constants.DOT_SEPARATOR + "Type";
-		public static readonly string CodeFullStr = DatatableName + Constants.DOT_SEPARATOR + "Code";
-		public static readonly string ID_F_EnterpriseFullStr = DatatableName + Constants.DOT_SEPARATOR + "ID_F_Enterprise";
-		public static readonly string AuditTimeStampFullStr = DatatableName + Constants.DOT_SEPARATOR + "AuditTimeStamp";
+		public static readonly string ID_PersonFullStr = DatatableName + SL_Tools.Constants.Generals.DOT + "ID_Person";
+		public static readonly string ID_P_ExpensesFullStr = DatatableName + SL_Tools.Constants.Generals.DOT + "ID_P_Expenses";
+		public static readonly string DayFullStr = DatatableName + SL_Tools.Constants.Generals.DOT + "Day";
+		public static readonly string AmountFullStr = DatatableName + SL_Tools.Constants.Generals.DOT + "Amount";
+		public static readonly string ManualFullStr = DatatableName + SL_Tools.Constants.Generals.DOT + "Manual";
+		public static readonly string StateFullStr = DatatableName + SL_Tools.Constants.Generals.DOT + "State";
+		public static readonly string TypeFullStr = DatatableName + SL_Tools.Constants.Generals.DOT + "Type";
+		public static readonly string CodeFullStr = DatatableName + SL_Tools.Constants.Generals.DOT + "Code";
+		public static readonly string ID_F_EnterpriseFullStr = DatatableName + SL_Tools.Constants.Generals.DOT + "ID_F_Enterprise";
+		public static readonly string AuditTimeStampFullStr = DatatableName + SL_Tools.Constants.Generals.DOT + "AuditTimeStamp";
 
 		/// <summary>
 		/// Qualified "table.column" names for building queries; the key column is not part of this
