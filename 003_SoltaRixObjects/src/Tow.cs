@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SoltaRix.Objects
 {
     /// <summary>
-    /// Remorque / semi-remorque (table F_Tow, clé PK_FT) ; longueurs et dimensions en centimètres
+    /// Remorque / semi-remorque (table F_Tow, clé PK_FT) ; longueurs et dimensions en centimètres, compteur horaire (UsingHour) en secondes
     /// </summary>
     public class Tow : FkBusinessObject, IDisposable
     {
@@ -309,6 +309,78 @@ namespace SoltaRix.Objects
         }
         string _ID_P_ParamKilometerCostCalcul = EmptyValues.STRING;
 
+        public static readonly string BoardComputerKmActivatedFullStr = Tow.DatatableName + ".BoardComputerKmActivated";
+        public bool BoardComputerKmActivated
+        {
+            get { return _BoardComputerKmActivated; }
+            set { _BoardComputerKmActivated = value; }
+        }
+        bool _BoardComputerKmActivated = EmptyValues.BOOLEAN;
+
+        public static readonly string BoardComputerIdFullStr = Tow.DatatableName + ".BoardComputerId";
+        public string BoardComputerId
+        {
+            get { return _BoardComputerId; }
+            set { _BoardComputerId = value; }
+        }
+        string _BoardComputerId = EmptyValues.STRING;
+
+        public static readonly string KilometerCostingAmountFullStr = Tow.DatatableName + ".KilometerCostingAmount";
+        public double KilometerCostingAmount
+        {
+            get { return _KilometerCostingAmount; }
+            set { _KilometerCostingAmount = value; }
+        }
+        double _KilometerCostingAmount = EmptyValues.DOUBLE;
+
+        public static readonly string KilometerCostingBeginFullStr = Tow.DatatableName + ".KilometerCostingBegin";
+        public DateTime KilometerCostingBegin
+        {
+            get { return _KilometerCostingBegin; }
+            set { _KilometerCostingBegin = value; }
+        }
+        DateTime _KilometerCostingBegin = EmptyValues.DATETIME;
+
+        public static readonly string KilometerCostingEndFullStr = Tow.DatatableName + ".KilometerCostingEnd";
+        public DateTime KilometerCostingEnd
+        {
+            get { return _KilometerCostingEnd; }
+            set { _KilometerCostingEnd = value; }
+        }
+        DateTime _KilometerCostingEnd = EmptyValues.DATETIME;
+
+        public static readonly string RealKilometerCostingAmountFullStr = Tow.DatatableName + ".RealKilometerCostingAmount";
+        public double RealKilometerCostingAmount
+        {
+            get { return _RealKilometerCostingAmount; }
+            set { _RealKilometerCostingAmount = value; }
+        }
+        double _RealKilometerCostingAmount = EmptyValues.DOUBLE;
+
+        public static readonly string MaterialModelFullStr = Tow.DatatableName + ".MaterialModel";
+        public byte MaterialModel
+        {
+            get { return _MaterialModel; }
+            set { _MaterialModel = value; }
+        }
+        byte _MaterialModel = EmptyValues.BYTE;
+
+        public static readonly string UsingHourFullStr = Tow.DatatableName + ".UsingHour";
+        public int UsingHour
+        {
+            get { return _UsingHour; }
+            set { _UsingHour = value; }
+        }
+        int _UsingHour = EmptyValues.INT32;
+
+        public static readonly string NbAxlesFullStr = Tow.DatatableName + ".NbAxles";
+        public byte NbAxles
+        {
+            get { return _NbAxles; }
+            set { _NbAxles = value; }
+        }
+        byte _NbAxles = EmptyValues.BYTE;
+
         public static readonly string TowImgFullStr = Tow.DatatableName + ".TowImg";
         public byte[] TowImg
         {
@@ -370,6 +442,15 @@ namespace SoltaRix.Objects
                                                                          ID_FinancingFullStr,
                                                                          ID_GrayCardFullStr,
                                                                          ID_P_ParamKilometerCostCalculFullStr,
+                                                                         BoardComputerKmActivatedFullStr,
+                                                                         BoardComputerIdFullStr,
+                                                                         KilometerCostingAmountFullStr,
+                                                                         KilometerCostingBeginFullStr,
+                                                                         KilometerCostingEndFullStr,
+                                                                         RealKilometerCostingAmountFullStr,
+                                                                         MaterialModelFullStr,
+                                                                         UsingHourFullStr,
+                                                                         NbAxlesFullStr,
                                                                          TowImgFullStr,
                                                                          TowVignetteFullStr,
                                                                          AuditTimeStampFullStr};
@@ -411,6 +492,15 @@ namespace SoltaRix.Objects
         public static readonly string ID_FinancingTsl = "ID_Financing";
         public static readonly string ID_GrayCardTsl = "ID_GrayCard";
         public static readonly string ID_P_ParamKilometerCostCalculTsl = "ID_P_ParamKilometerCostCalcul";
+        public static readonly string BoardComputerKmActivatedTsl = "BoardComputerKmActivated";
+        public static readonly string BoardComputerIdTsl = "BoardComputerId";
+        public static readonly string KilometerCostingAmountTsl = "KilometerCostingAmount";
+        public static readonly string KilometerCostingBeginTsl = "KilometerCostingBegin";
+        public static readonly string KilometerCostingEndTsl = "KilometerCostingEnd";
+        public static readonly string RealKilometerCostingAmountTsl = "RealKilometerCostingAmount";
+        public static readonly string MaterialModelTsl = "MaterialModel";
+        public static readonly string UsingHourTsl = "UsingHour";
+        public static readonly string NbAxlesTsl = "NbAxles";
         public static readonly string TowImgTsl = "TowImg";
         public static readonly string TowVignetteTsl = "TowVignette";
         public static readonly string AuditTimeStampTsl = "AuditTimeStamp";
@@ -452,6 +542,15 @@ namespace SoltaRix.Objects
                                                                     ID_FinancingTsl,
                                                                     ID_GrayCardTsl,
                                                                     ID_P_ParamKilometerCostCalculTsl,
+                                                                    BoardComputerKmActivatedTsl,
+                                                                    BoardComputerIdTsl,
+                                                                    KilometerCostingAmountTsl,
+                                                                    KilometerCostingBeginTsl,
+                                                                    KilometerCostingEndTsl,
+                                                                    RealKilometerCostingAmountTsl,
+                                                                    MaterialModelTsl,
+                                                                    UsingHourTsl,
+                                                                    NbAxlesTsl,
                                                                     TowImgTsl,
                                                                     TowVignetteTsl,
                                                                     AuditTimeStampTsl};
@@ -504,6 +603,15 @@ namespace SoltaRix.Objects
                                                   ID_FinancingTsl,
                                                   ID_GrayCardTsl,
                                                   ID_P_ParamKilometerCostCalculTsl,
+                                                  BoardComputerKmActivatedTsl,
+                                                  BoardComputerIdTsl,
+                                                  KilometerCostingAmountTsl,
+                                                  KilometerCostingBeginTsl,
+                                                  KilometerCostingEndTsl,
+                                                  RealKilometerCostingAmountTsl,
+                                                  MaterialModelTsl,
+                                                  UsingHourTsl,
+                                                  NbAxlesTsl,
                                                   TowImgTsl,
                                                   TowVignetteTsl,
                                                   AuditTimeStampTsl};
