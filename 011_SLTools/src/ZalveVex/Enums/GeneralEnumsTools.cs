@@ -1243,5 +1243,24 @@ namespace SL_Tools.Enums
 
             return result;
         }
+
+        /// <summary>
+        /// True when key is one of the values of the enum enumType (read as integers, whatever
+        /// the underlying type of the enum), for example a column number of an import
+        /// configuration checked against the enum of the target properties.
+        /// </summary>
+        public static bool IsValidIntKeyForSpecificEnum(Type enumType, int key)
+        {
+            bool result = false;
+            foreach (object value in Enum.GetValues(enumType))
+            {
+                if (Convert.ToInt64(value) == key)
+                {
+                    result = true;
+                    break;
+                }
+            }
+            return result;
+        }
     }
 }
