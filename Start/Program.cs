@@ -21,6 +21,8 @@ namespace Start
 
         public static int Main(string[] args)
         {
+            // SQL Server is not here: its stand-in takes the name "System.Data.SqlClient".
+            SqlServerStandIn.SqlServerStandInFactory.Register();
             List<ServiceHost> hosts = OpenServices(ConfigurationManager.AppSettings["BaseAddress"]);
             Console.WriteLine("Services opened: " + hosts.Count + ". Ctrl+C to stop.");
             ManualResetEvent stop = new ManualResetEvent(false);
