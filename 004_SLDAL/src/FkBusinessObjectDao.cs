@@ -2,12 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Solid.Tools.Database;
-using Solid.Tools.Translate;
-using Solid.Tools.StrManager;
 using Solid.Tools.Logs;
 
-using Solid.Tools.Router;
 
 using SL_Business.Objects;
 using SL_Tools.Connection;
