@@ -1,13 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Solid.Tools.Logs;
-using Solid.Tools.SigningTools;
-using SL_Tools.BaseObjects;
-using SL_Tools.Log;
-using SL_Tools.Threads.Delegates;
-using SL_Tools.Tools;
-using SL_IContainers.BabsObject;
-using SL_IContainers.BusinessObject.CardBlockDecode;
 
 namespace MisaFen.BusinessObject
 {

@@ -1,4 +1,4 @@
-using static CardGeneric;
+using static MisaFen.BusinessObject.CardGeneric;
 using SL_Tools.Conversion;
 using SL_Tools.Enums;
 using System;

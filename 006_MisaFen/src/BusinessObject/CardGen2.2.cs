@@ -97,7 +97,7 @@ namespace MisaFen.BusinessObject
             /// Keeps the given array by reference, so later changes to its elements show through
             /// InnerBlocks.
             /// </summary>
-            public void InitInnerBlocks(InnerBlockClass[] innerBlocks)
+            public void InitInnerBlocks(params InnerBlockClass[] innerBlocks)
             {
                 _innerBlocks = innerBlocks;
             }
@@ -196,7 +196,7 @@ namespace MisaFen.BusinessObject
                 return ret.Substring(ret.LastIndexOf('+') + 1);
             }
 
-            public void InitInnerBlocks(InnerBlockClass[] innerBlocks)
+            public void InitInnerBlocks(params InnerBlockClass[] innerBlocks)
             {
                 _innerBlocks = innerBlocks;
             }

@@ -1,11 +1,10 @@
 using SL_Tools;
 using System;
+using SL_Tools.Date;
 using System.Windows;
-using SL_Tools.Encoding;
 using SL_Tools.Enums;
 using System.Collections.Generic;
 using SL_ToolsSLV.Constants;
-using SL_Tools.Date;
 using Solid.Tools.Logs;
 
 /*
@@ -171,7 +170,7 @@ namespace MisaFen.BusinessObject
             }
 
             // this method initialize the inner blocks
-            public void InitInnerBlocks(InnerBlockClass[] innerBlocks)
+            public void InitInnerBlocks(params InnerBlockClass[] innerBlocks)
             {
                 _innerBlocks = innerBlocks;
             }
@@ -209,7 +208,7 @@ namespace MisaFen.BusinessObject
             }
 
             // this method initialize the inner blocks
-            public void InitInnerBlocks(InnerBlockClass[] innerBlocks)
+            public void InitInnerBlocks(params InnerBlockClass[] innerBlocks)
             {
                 _innerBlocks = innerBlocks;
             }
@@ -1436,6 +1435,70 @@ namespace MisaFen.BusinessObject
         public virtual bool IsDriverOrTachoCard()
         {
             return true;
+        }
+
+        /// <summary>
+        /// Reading and checking: the base knows no file layout, so it reads nothing and returns
+        /// false; the card and tacho readers override these.
+        /// </summary>
+        public virtual bool ReadFile(string path, int GMTTime, bool summerTime, int summerTimeThreshold, bool calculCardKmDoubleCrew)
+        {
+            return false;
+        }
+
+        public virtual bool ReadBuffer(byte[] buffer, int GMTTime, bool summerTime, int summerTimeThreshold, bool calculCardKmDoubleCrew, string filePath = null)
+        {
+            return false;
+        }
+
+        public virtual bool ReadCardBuffer(byte[] rawData, int GMTTime, bool summerTime, int summerTimeThreshold, bool calculCardKmDoubleCrew)
+        {
+            return false;
+        }
+
+        public virtual bool Verification(string executablePath)
+        {
+            return false;
+        }
+
+        // Fills _blocks with the blocks of the layout
+        public virtual void InitBlocks()
+        {
+        }
+
+        // Fills the inner blocks of each block
+        public virtual void InitAllInnerBlocks()
+        {
+        }
+
+        public virtual string GetCardNumber()
+        {
+            return "";
+        }
+
+        public virtual string GetRawCardNumber()
+        {
+            return "";
+        }
+
+        public virtual string GetCompanyName()
+        {
+            return "";
+        }
+
+        public virtual string GetCompanyAddress()
+        {
+            return "";
+        }
+
+        public virtual DateTime GetActivitiesBeginDate()
+        {
+            return EmptyValues.DATETIME;
+        }
+
+        public virtual DateTime GetActivitiesEndDate()
+        {
+            return EmptyValues.DATETIME;
         }
 
 

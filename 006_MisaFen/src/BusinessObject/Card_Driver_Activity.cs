@@ -1,5 +1,4 @@
-using MisaFen.BusinessObject.CardGeneric;
-using SL_ToolsSLV.Time;
+using SolteRia.Time;
 using System;
 using System.Collections.Generic;
 using System.Linq;

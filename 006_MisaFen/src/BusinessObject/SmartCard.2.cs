@@ -6,9 +6,6 @@ using SL_Tools.Conversion;
 using SL_Tools.Extension;
 using SL_ToolsSLV.Constants;
 using Languages;
-using MisaFen.Operations;
-using MisaFen.BusinessObject.Interfaces;
-using SL_ToolsSLV.Tools.Cards;
 using Solid.Tools.Logs;
 
 namespace MisaFen.BusinessObject
@@ -219,7 +216,7 @@ namespace MisaFen.BusinessObject
 
 							PrimitiveTypeConverter.ControlValuesInReadingDateString(ref yyyy, ref mm, ref dd, ref hh, ref mi);
 
-							if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(mm), Convert.ToInt32(dd), ref dtCurMonth))
+							if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(mm), Convert.ToInt32(dd), out dtCurMonth))
 							{
                                 dtRes = dtCurMonth.AddHours(Convert.ToInt32(hh)).AddMinutes(Convert.ToInt32(mi));
 
@@ -243,7 +240,7 @@ namespace MisaFen.BusinessObject
 						// Conversion errors are swallowed so the scan below still runs.
 						try
 						{
-							isValid = PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(mm), Convert.ToInt32(dd), ref dtCurMonth);
+							isValid = PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(mm), Convert.ToInt32(dd), out dtCurMonth);
                             if (isValid)
                             {
                                 //YYYY MM Dd HH mi Ss
@@ -277,7 +274,7 @@ namespace MisaFen.BusinessObject
 						
 										PrimitiveTypeConverter.ControlValuesInReadingDateString(ref yyyy, ref mm, ref dd, ref hh, ref mi);
 
-										if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(mm), Convert.ToInt32(dd), ref dtCurMonth))
+										if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(mm), Convert.ToInt32(dd), out dtCurMonth))
 										{
 											dtRes = dtCurMonth.AddHours(Convert.ToInt32(hh)).AddMinutes(Convert.ToInt32(mi));
 
@@ -328,7 +325,7 @@ namespace MisaFen.BusinessObject
 
 							if (n > 1)
 							{
-								if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(mm), Convert.ToInt32(dd), ref dtCurMonth))
+								if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(mm), Convert.ToInt32(dd), out dtCurMonth))
 								{
 									//YYYY MM Dd HH mi Ss
 									dtRes = dtCurMonth.AddHours(Convert.ToInt32(hh)).AddMinutes(Convert.ToInt32(mi));
@@ -350,7 +347,7 @@ namespace MisaFen.BusinessObject
 
 							PrimitiveTypeConverter.ControlValuesInReadingDateString(ref yyyy, ref mm, ref dd, ref hh, ref mi);
 						
-							if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(mm), Convert.ToInt32(dd), ref dtCurMonth))
+							if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(mm), Convert.ToInt32(dd), out dtCurMonth))
 							{
 								//YYYY MM Dd HH mi Ss
                                 dtRes = dtCurMonth.AddHours(Convert.ToInt32(hh)).AddMinutes(Convert.ToInt32(mi));

@@ -1,13 +1,11 @@
 using System;
+using CryptoChip.EdsiBridge;
 using System.IO;
 using System.Linq;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using SL_Tools.Conversion;
-using SL_Tools.BCU;
 using Solid.Tools.Logs;
-using SL_IContainers.Archive;
-using SL_IContainers.Utilities;
 
 namespace MisaFen.BusinessObject
 {

@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using CardGeneric;
 
-using Tools;
-using Tools.Graphs;
 
 using Languages;
 
-using FileGeneralTools;
 using System.Runtime.Serialization;
 namespace MisaFen.BusinessObject
 {

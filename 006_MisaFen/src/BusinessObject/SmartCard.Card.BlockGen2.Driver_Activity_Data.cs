@@ -6,7 +6,6 @@ using SL_ToolsSLV.Constants;
 using SL_Tools.Enums;
 using Solid.Tools.Logs;
 using System.Windows;
-using SL_Tools.Outils.Log;
 
 
 namespace MisaFen.BusinessObject

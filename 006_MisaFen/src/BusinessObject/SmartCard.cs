@@ -1,4 +1,5 @@
 using System;
+using Enums = SL_Tools.Enums;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;

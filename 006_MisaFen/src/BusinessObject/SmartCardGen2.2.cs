@@ -247,7 +247,7 @@ namespace MisaFen.BusinessObject
                             hh = fileName.Substring(23, 2);
                             mi = fileName.Substring(25, 2);
                             PrimitiveTypeConverter.ControlValuesInReadingDateString(ref yyyy, ref mm, ref dd, ref hh, ref mi);
-                            if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(mm), Convert.ToInt32(dd), ref date))
+                            if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(mm), Convert.ToInt32(dd), out date))
                             {
                                 readDate = date.AddHours(Convert.ToInt32(hh)).AddMinutes(Convert.ToInt32(mi));
                             }
@@ -262,7 +262,7 @@ namespace MisaFen.BusinessObject
                         try
                         {
                             PrimitiveTypeConverter.ControlValuesInReadingDateString(ref yyyy, ref mm, ref dd, ref hh, ref mi);
-                            parseDone = PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(mm), Convert.ToInt32(dd), ref date);
+                            parseDone = PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(mm), Convert.ToInt32(dd), out date);
                             if (parseDone)
                             {
                                 readDate = date.AddHours(Convert.ToInt32(hh)).AddMinutes(Convert.ToInt32(mi));
@@ -287,7 +287,7 @@ namespace MisaFen.BusinessObject
                                         hh = parts[i].Substring(8, 2);
                                         mi = parts[i].Substring(10, 2);
                                         PrimitiveTypeConverter.ControlValuesInReadingDateString(ref yyyy, ref mm, ref dd, ref hh, ref mi);
-                                        if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(mm), Convert.ToInt32(dd), ref date))
+                                        if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(mm), Convert.ToInt32(dd), out date))
                                         {
                                             readDate = date.AddHours(Convert.ToInt32(hh)).AddMinutes(Convert.ToInt32(mi));
                                         }
@@ -311,7 +311,7 @@ namespace MisaFen.BusinessObject
                             hh = test.Substring(9, 2);
                             mi = test.Substring(MAX_SIZE_VehiclesUnitUsed, 2);
                             PrimitiveTypeConverter.ControlValuesInReadingDateString(ref yyyy, ref mm, ref dd, ref hh, ref mi);
-                            if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(mm), Convert.ToInt32(dd), ref date))
+                            if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(mm), Convert.ToInt32(dd), out date))
                             {
                                 readDate = date.AddHours(Convert.ToInt32(hh)).AddMinutes(Convert.ToInt32(mi));
                             }
@@ -327,7 +327,7 @@ namespace MisaFen.BusinessObject
                             hh = fileName.Substring(25, 2);
                             mi = fileName.Substring(27, 2);
                             PrimitiveTypeConverter.ControlValuesInReadingDateString(ref yyyy, ref mm, ref dd, ref hh, ref mi);
-                            if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(mm), Convert.ToInt32(dd), ref date))
+                            if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(mm), Convert.ToInt32(dd), out date))
                             {
                                 readDate = date.AddHours(Convert.ToInt32(hh)).AddMinutes(Convert.ToInt32(mi));
                             }

@@ -1,4 +1,6 @@
 using System;
+using CryptoChip;
+using CryptoChip.EdsiBridge;
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
@@ -10,63 +12,12 @@ using Org.BouncyCastle.Crypto.Parameters;
 using Org.BouncyCastle.Math;
 using Org.BouncyCastle.Security;
 using Org.BouncyCastle.X509;
-using SL_IContainers.BusinessObject;
 using Solid.Tools.Logs;
 
 namespace MisaFen.BusinessObject
 {
     public partial class SmartCardGen2 : CardGen2
     {
-        #region PUBLIC VARIABLES
-
-        #region CARD_INFO_GEN1
-
-        public Card_Download cardDownload;
-        #endregion
-
-        #region DRIVER_CARD_INFO_GEN2
-        public Driving_Licence_Info drivingLicenceInfo;
-        public Events_Data eventsData;
-        public Faults_Data faultsData;
-        public Driver_Activity_Data driverActivityData;
-        public Vehicles_Used vehiclesUsed;
-        public Places places;
-        public Control_Activity_Data controlActivityData;
-        public Specific_Conditions specificConditions;
-        public Current_Usage currentUsage;
-        #endregion
-
-        #region WORKSHOP_CARD_INFO_GEN2
-        public Calibration calibration;
-        #endregion
-
-        #region CONTROL_CARD_INFO_GEN2
-        public Sensor_Installation_Data sensorInstallationData;
-        public Controller_Activity_Data controllerActivityData;
-        #endregion
-
-        #region COMPANY_CARD_INFO_GEN2
-        public Company_Activity_Data companyActivityData;
-        #endregion
-
-        #region MANUFACTURER_CARD_INFO
-        public VehicleUnits_Used vehicleUnitsUsed;
-        public GNSS_Places GNSSPlaces;
-        #endregion
-
-        #region COMMON
-        public Application_Identification applicationIdentification;
-        public CA_Certificate caCertificate;
-        public Identification identification;
-        public CardMA_Certificate cardMACertificate;
-
-        public Link_Certificate linkCertificate;
-        public CardSign_Certificate cardSignCertificate;
-        #endregion
-
-        #endregion
-
-
         public override bool Verification(string executablePath)
         {
             var ret = false;

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using SL_ToolsSLV;
-using Solid.Tools.AccessControl;
 using SL_Tools;
-using Solid.Tools.Crypto;
 using System.Windows;
 using System.Linq;
 using Solid.Tools.Logs;

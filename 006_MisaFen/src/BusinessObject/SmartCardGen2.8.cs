@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using CardGeneric;
 
 
 namespace MisaFen.BusinessObject
@@ -857,8 +856,6 @@ namespace MisaFen.BusinessObject
             }
             public partial class Card_Vehicles_Units_Used : InnerBlockClass
             {
-                public Card_Vehicle_Unit_Records cardVehicleUnitRecords;
-
             }
             #endregion
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ZensaVio;
 using System.Windows;
 using System.Xml.Serialization;
 
@@ -72,9 +71,9 @@ namespace MisaFen.BusinessObject
 
         }
 
-        public class VehicleUnits_Used : CardGen2.BlockCardGen2
+        public partial class VehicleUnits_Used : CardGen2.BlockCardGen2
         {
-            public class Card_Vehicles_Units_Used : CardGeneric.InnerBlockClass
+            public partial class Card_Vehicles_Units_Used : CardGeneric.InnerBlockClass
             {
                 public byte[] vehicleUnitPointerNewestRecord = new byte[2];
                 public Card_Vehicle_Unit_Records cardVehicleUnitRecords;

@@ -1,9 +1,9 @@
 using System;
+using CryptoChip;
+using static CryptoChip.EdsiBridge.EDSI;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using EDSI;
-using Solid.Tools.Dates;
 using SL_Tools.Enums;
 
 namespace MisaFen.BusinessObject {

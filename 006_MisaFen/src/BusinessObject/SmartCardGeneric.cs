@@ -1,4 +1,5 @@
 using System;
+using CryptoChip.EdsiBridge;
 using System.Collections.Generic;
 using SL_Tools.Conversion;
 using System.IO;

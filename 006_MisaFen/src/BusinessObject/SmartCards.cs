@@ -7,18 +7,11 @@ using Solid.Tools;
 using Solid.Tools.Logs;
 using System.Windows;
 using System.Windows.Controls;
-using SL_Tools.Chronotachygraph.Vehicles;
-using SilverLight.Webservice.ManageWebRequest;
-using SL_Tools.Chronotachygraph.Bytes;
-using BouncyCastle.Ecc;
 using Org.BouncyCastle.Crypto.Generators;
 using Org.BouncyCastle.Math;
 using Org.BouncyCastle.Security;
 using Org.BouncyCastle.Math.EC;
-using sl_Multilingues.Resources;
-using sl_Multilingues.MyDataAccess;
 using SL_Tools.Enums;
-using SL_Tools.RepositorySource.BytesDataToCardGeneric;
 using System.Security.Permissions;
 
 namespace MisaFen.BusinessObject

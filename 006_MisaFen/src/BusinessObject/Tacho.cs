@@ -1,17 +1,16 @@
 using System;
+using CryptoChip;
+using CryptoChip.EdsiBridge;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using CardGeneric;
 using Solid.Tools.Logs;
 using SL_Tools.Enums;
 using SL_Tools.Conversion;
-using SL_ToolsSLV.Time;
+using SolteRia.Time;
 using MisaFen.BusinessObject;
 using SL_Tools.FormatStrings;
-using CryptoChip.EdsiBridge;
 using System.IO;
-using CryptoChip;
 using SL_Tools.Misc;
 
 

@@ -1,6 +1,7 @@
 using System;
+using Enums = SL_Tools.Enums;
 using System.Linq;
-using SL_ToolsSLV.Time;
+using SolteRia.Time;
 using SL_IContainers;
 using SL_Tools.Enums;
 
@@ -242,7 +243,7 @@ namespace MisaFen.BusinessObject
                         // firstCard stays 0 anyway.
                         for (int i = activity[activity.Count - 1].vuActivityDailyDataRecordArray.activities.Count - 1; i > 0; i--)
                         {
-                            if (activity[activity.Count - 1].vuActivityDailyDataRecordArray.activities[i].Slot == (Enums.Slot)200)
+                            if (activity[activity.Count - 1].vuActivityDailyDataRecordArray.activities[i].Slot == (Enums.EF1BDecoder)200)
                             {
                                 firstCard = i;
                                 i = 0;

@@ -3,13 +3,11 @@
 using Solid.Tools;
 using Solid.Tools.Logs;
 using SL_ToolsSLV;
-using SL_ToolsSLV.BusinessObject.NonGenericFiles;
 using System;
+using Enums = SL_Tools.Enums;
 using System.Collections.Generic;
 using System.Linq;
-using CardGeneric;
 using SL_Tools;
-using MisaFen.Language;
 
 #endregion Using Directives
 

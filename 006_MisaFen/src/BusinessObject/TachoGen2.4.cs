@@ -3,15 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using SL_Tools;
 using SL_Tools.Enums;
-using SL_Containers;
-using SL_VehicleUnit;
-using SL_ToolsSLV.Time;
+using SolteRia.Time;
 using System.IO.Ports;
-using SL_ToolsSLV.PROFIL;
 using SL_Tools.Conversion;
 using System.Windows;
-using CardGeneric;
-using CardGeneric.Vehicle;
 using SL_Tools.FormatStrings;
 using Logs = Solid.Tools.Logs;
 namespace MisaFen.BusinessObject

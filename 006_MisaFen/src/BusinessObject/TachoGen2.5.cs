@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using SL_Tools.TechAlert.BusinessObject;
 using Solid.Tools.Logs;
 using SL_Tools.Misc;
 using SL_Tools.Conversion;
 using SL_Tools;
 using System.Linq;
-using CardGeneric;
 using System.IO;
 
 namespace MisaFen.BusinessObject
@@ -428,7 +426,7 @@ namespace MisaFen.BusinessObject
                         string[] speedsPerSeconds = speedsPerSeconde.Split(',');
                         // The block's begin date is shifted to local time with GMTTime and
                         // summerTime, so every period below is in local time.
-                        DateTime recordDateStart = SL_ToolsSLV.Time.GMT.ComputeLocalDate(CardDataDecoder.GetTimeReal(record.speedBlockBeginDate), false, GMTTime, summerTime);
+                        DateTime recordDateStart = SolteRia.Time.GMT.ComputeLocalDate(CardDataDecoder.GetTimeReal(record.speedBlockBeginDate), false, GMTTime, summerTime);
                         for (int seconds = 0; seconds < speedsPerSeconds.Length; seconds++)
                         {
                             // Each comma-separated value covers one second after the block start.

@@ -4,6 +4,8 @@ using SL_Tools.Misc;
 using Solid.Tools;
 using Solid.Tools.Logs;
 using System;
+using CryptoChip;
+using CryptoChip.EdsiBridge;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;

@@ -1,5 +1,3 @@
-using MisaFen.Businessobject;
-using MisaFen.Tacho;
 using System;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CardGeneric;
 using SL_Tools.Conversion;
 
 namespace MisaFen.BusinessObject

@@ -4,10 +4,8 @@ using System.Linq;
 using SL_ToolsSLV;
 using SL_Tools;
 using SL_Tools.Conversion;
-using SL_Tools.Data;
 using SL_Tools.Files;
 using SL_IContainers;
-using CardGeneric;
 using System.Windows;
 using Solid.Tools.Logs;
 

@@ -3,7 +3,6 @@ using System.IO;
 using SL_Tools.Extension;
 using SL_Tools.Conversion;
 using Solid.Tools.Logs;
-using SL_IContainers.BusinessObject;
 
 
 namespace MisaFen.BusinessObject
@@ -338,7 +337,7 @@ namespace MisaFen.BusinessObject
             DateTime res = DateTime.Now;
             try
             {
-                if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(MM), Convert.ToInt32(dd), ref res))
+                if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(MM), Convert.ToInt32(dd), out res))
 	            {
                     try
                     {
@@ -391,7 +390,7 @@ namespace MisaFen.BusinessObject
                         mm = fileName.Substring(13, 2);
                         try
                         {
-                            if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(MM), Convert.ToInt32(dd), ref res) == true)
+                            if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(MM), Convert.ToInt32(dd), out res) == true)
 	                        {
                                 try
                                 {
@@ -420,7 +419,7 @@ namespace MisaFen.BusinessObject
                                             hh = parametres[i].Substring(8, 2);
                                             mm = parametres[i].Substring(10, 2);
 
-                                            if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(MM), Convert.ToInt32(dd), ref res) == true)
+                                            if (PrimitiveTypeConverter.DateTimeTryParse(Convert.ToInt32(yyyy), Convert.ToInt32(MM), Convert.ToInt32(dd), out res) == true)
                                             {
                                                 try
                                                 {

@@ -1,5 +1,5 @@
 using System;
-using SL_ToolsSLV.Time;
+using SolteRia.Time;
 
 namespace MisaFen.BusinessObject
 {
