@@ -1,6 +1,6 @@
 using System.Runtime.Serialization;
 using System.ComponentModel;
-using static SL_ToolsSLV.Constants;
+using SL_ToolsSLV.Constants;
 namespace MisaFen.IObjects
 {
 	[DataContract(Namespace = "MisaFen.IObjects", Name = "IPVAT")]

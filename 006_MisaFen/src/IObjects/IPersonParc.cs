@@ -3,7 +3,6 @@ using System.Security.Cryptography;
 using System.Runtime.Serialization;
 using System.ComponentModel;
 using System.Resources;
-using SL_IContainers.Languages;
 
 namespace MisaFen.IObjects
 {

@@ -2,7 +2,6 @@ using System;
 using System.Security.Cryptography;
 using System.Runtime.Serialization;
 using System.Resources;
-using SL_IContainers.Languages;
 
 namespace MisaFen.IObjects
 {

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using SL_Tools.Tools.Object;
 using ComponentModel = System.ComponentModel;
-using ObjectPropertyChanged = SL_Tools.Tools.Object.ObjectPropertyChanged;
-using SL_Tools.Tools.Generic.Events;
 using SL_IContainers.IObjects;
 namespace MisaFen.IObjects
 {
