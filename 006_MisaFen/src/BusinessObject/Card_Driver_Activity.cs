@@ -1,4 +1,4 @@
-using SolteRia.Time;
+using SL_ToolsSLV.Time;
 using System;
 using System.Collections.Generic;
 using System.Linq;

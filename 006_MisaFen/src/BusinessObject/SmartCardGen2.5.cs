@@ -469,7 +469,7 @@ namespace MisaFen.BusinessObject
                     decimal currentTime_decimalFormat_currentTZ = 0;
                     // The offset is taken on a fixed reference date so it does not depend on any
                     // record's date. Its sign chooses the neighbour update below.
-                    int RTCTimeShift = SolteRia.Time.GMT.SetTimeShift(new System.DateTime(1900, 1, 1), GMTTime, summerTime);
+                    int RTCTimeShift = SL_ToolsSLV.Time.GMT.SetTimeShift(new System.DateTime(1900, 1, 1), GMTTime, summerTime);
 
                     DateTime OnlyTimeRefenceWin2Sum = new DateTime(
                                                                         2019,
@@ -490,15 +490,15 @@ namespace MisaFen.BusinessObject
                         activityDailyRecord = this.activityDailyRecordsSet.recordsSet[indexRecord];
                         // j holds the hour offset for this record's date. It is replaced below on
                         // changeover days.
-                        j = SolteRia.Time.GMT.SetTimeShift(activityDailyRecord.activityRecordDate, GMTTime, summerTime);
+                        j = SL_ToolsSLV.Time.GMT.SetTimeShift(activityDailyRecord.activityRecordDate, GMTTime, summerTime);
 
-                        isCurrentDayUsingTZ = SolteRia.Time.GMT.IsDateSummerWinterTimeChange(activityDailyRecord.activityRecordDate);
+                        isCurrentDayUsingTZ = SL_ToolsSLV.Time.GMT.IsDateSummerWinterTimeChange(activityDailyRecord.activityRecordDate);
 
                         if (summerTime && isCurrentDayUsingTZ)
                         {
                             // On a changeover day the shift starts from the previous day's offset.
                             // The new offset is applied only from the point found below.
-                            j = SolteRia.Time.GMT.SetTimeShift(activityDailyRecord.activityRecordDate.AddDays(-1), GMTTime, summerTime);
+                            j = SL_ToolsSLV.Time.GMT.SetTimeShift(activityDailyRecord.activityRecordDate.AddDays(-1), GMTTime, summerTime);
                         }
 
 

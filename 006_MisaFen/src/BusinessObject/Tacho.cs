@@ -7,7 +7,7 @@ using System.Text;
 using Solid.Tools.Logs;
 using SL_Tools.Enums;
 using SL_Tools.Conversion;
-using SolteRia.Time;
+using SL_ToolsSLV.Time;
 using MisaFen.BusinessObject;
 using SL_Tools.FormatStrings;
 using System.IO;

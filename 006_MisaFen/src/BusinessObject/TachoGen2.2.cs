@@ -1,7 +1,7 @@
 using System;
 using Enums = SL_Tools.Enums;
 using System.Linq;
-using SolteRia.Time;
+using SL_ToolsSLV.Time;
 using SL_IContainers;
 using SL_Tools.Enums;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using SL_Tools;
 using SL_Tools.Enums;
-using SolteRia.Time;
+using SL_ToolsSLV.Time;
 using System.IO.Ports;
 using SL_Tools.Conversion;
 using System.Windows;

@@ -426,7 +426,7 @@ namespace MisaFen.BusinessObject
                         string[] speedsPerSeconds = speedsPerSeconde.Split(',');
                         // The block's begin date is shifted to local time with GMTTime and
                         // summerTime, so every period below is in local time.
-                        DateTime recordDateStart = SolteRia.Time.GMT.ComputeLocalDate(CardDataDecoder.GetTimeReal(record.speedBlockBeginDate), false, GMTTime, summerTime);
+                        DateTime recordDateStart = SL_ToolsSLV.Time.GMT.ComputeLocalDate(CardDataDecoder.GetTimeReal(record.speedBlockBeginDate), false, GMTTime, summerTime);
                         for (int seconds = 0; seconds < speedsPerSeconds.Length; seconds++)
                         {
                             // Each comma-separated value covers one second after the block start.

@@ -1,5 +1,5 @@
 using System;
-using SolteRia.Time;
+using SL_ToolsSLV.Time;
 
 namespace MisaFen.BusinessObject
 {

@@ -2,7 +2,7 @@ using System.Runtime.Serialization;
 using System;
 using System.Windows.Media.Imaging;
 using SL_Tools.Countries;
-using SolteRia.Countries;
+using SL_ToolsSLV.Countries;
 
 namespace MisaFen.IObjects
 {
