@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using SL_Tools.TechAlert.BusinessObject;
 using Solid.Tools.Logs;
 using SL_Tools.Misc;
 using SL_Tools.Conversion;
 using SL_Tools;
 using System.Linq;
-using CardGeneric;
 using System.IO;
 
 namespace MisaFen.BusinessObject
