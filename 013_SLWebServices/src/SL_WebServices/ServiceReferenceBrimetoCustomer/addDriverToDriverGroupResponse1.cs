@@ -1,0 +1,18 @@
+namespace SL_WebServices.ServiceReferenceBrimetoCustomer {
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class addDriverToDriverGroupResponse1 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://fleetworks.acunia.com/fleet/service", Order=0)]
+        public SL_WebServices.ServiceReferenceBrimetoCustomer.addDriverToDriverGroupResponse addDriverToDriverGroupResponse;
+        
+        public addDriverToDriverGroupResponse1() {
+        }
+        
+        public addDriverToDriverGroupResponse1(SL_WebServices.ServiceReferenceBrimetoCustomer.addDriverToDriverGroupResponse addDriverToDriverGroupResponse) {
+            this.addDriverToDriverGroupResponse = addDriverToDriverGroupResponse;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace SL_WebServices.ServiceReferenceBrimetoCustomer {
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class createDriverRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://fleetworks.acunia.com/fleet/service", Order=0)]
+        public SL_WebServices.ServiceReferenceBrimetoCustomer.createDriver createDriver;
+        
+        public createDriverRequest() {
+        }
+        
+        public createDriverRequest(SL_WebServices.ServiceReferenceBrimetoCustomer.createDriver createDriver) {
+            this.createDriver = createDriver;
+        }
+    }
+}

@@ -1,0 +1,63 @@
+namespace SL_WebServices.ServiceReferenceBrimetoDriverActivity {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://fleetworks.acunia.com/fleet/service")]
+    public partial class DriverDailyMetadataPollResult : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private string markField;
+        
+        private SL_WebServices.ServiceReferenceBrimetoDriverActivity.DriverDailyMetadataData[] metadataField;
+        
+        private bool moreField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=0)]
+        public string mark {
+            get {
+                return this.markField;
+            }
+            set {
+                this.markField = value;
+                this.RaisePropertyChanged("mark");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("metadata", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=1)]
+        public SL_WebServices.ServiceReferenceBrimetoDriverActivity.DriverDailyMetadataData[] metadata {
+            get {
+                return this.metadataField;
+            }
+            set {
+                this.metadataField = value;
+                this.RaisePropertyChanged("metadata");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=2)]
+        public bool more {
+            get {
+                return this.moreField;
+            }
+            set {
+                this.moreField = value;
+                this.RaisePropertyChanged("more");
+            }
+        }
+        
+        /// <remarks/>
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged;
+            propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace SL_WebServices.ServiceReferenceBrimetoDriverActivity {
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class pollDrivingTimesRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://fleetworks.acunia.com/fleet/service", Order=0)]
+        public SL_WebServices.ServiceReferenceBrimetoDriverActivity.pollDrivingTimes pollDrivingTimes;
+        
+        public pollDrivingTimesRequest() {
+        }
+        
+        public pollDrivingTimesRequest(SL_WebServices.ServiceReferenceBrimetoDriverActivity.pollDrivingTimes pollDrivingTimes) {
+            this.pollDrivingTimes = pollDrivingTimes;
+        }
+    }
+}
