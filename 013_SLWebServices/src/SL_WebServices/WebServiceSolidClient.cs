@@ -6,6 +6,7 @@ using System.ServiceModel;
 using System.Xml;
 using Solid.Tools.Logs;
 using SL_IContainers.IObjects;
+using QualaZo.IObjects;
 using SL_Tools.Crypto;
 using SL_Tools.Enums;
 using SL_Tools.Paths;
@@ -38,8 +39,9 @@ namespace SL_WebServices
 
         #region parameter fields
 
-        private readonly string SOLID_SERVER_WEBSERVICEDEFAULT = "http://www.vendor.example/webservices/ServiceSolid.asmx";
-        private readonly string SOLID_SERVER_WEBSERVICEDEFAULT_CheckConnection = "http://www.vendor.example/webservices/ServiceSolid.asmx?wsdl";
+        // Adresses lues dans appSettings (WebServiceSolidClient, WebServiceSolidClientTestConnexion).
+        private readonly string SOLID_SERVER_WEBSERVICEDEFAULT = System.Configuration.ConfigurationManager.AppSettings["WebServiceSolidClient"];
+        private readonly string SOLID_SERVER_WEBSERVICEDEFAULT_CheckConnection = System.Configuration.ConfigurationManager.AppSettings["WebServiceSolidClientTestConnexion"];
         #endregion
 
         #region GET NEW INSTANCE OF PROXY

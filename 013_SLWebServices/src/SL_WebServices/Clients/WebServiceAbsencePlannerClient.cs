@@ -39,7 +39,7 @@ namespace SL_WebServices.Clients
 
         System.Net.WebClient m_pWebClient;
 
-        static public string m_strWebAPI_Url = null;
+        static public string m_strWebAPI_Url = System.Configuration.ConfigurationManager.AppSettings["WebServiceAbsencePlannerClient"];
         static public string m_strWebAPIUrl
         {
             get

@@ -1,5 +1,5 @@
 using Solid.Tools.Logs;
-using SL_Tools.SL;
+using SL_WebServices.Tools;
 using SL_WebServices.ServiceReferenceBrimetoCustomer;
 using System;
 using System.Collections.Generic;
@@ -14,8 +14,9 @@ namespace SL_WebServices.Clients
         public static bool Disposing = false;
         public static int TimeToDispose = 200;
 
-        public static string SERVER_WEBSERVICE_DEFAULT;
-        public static string SERVER_WEBSERVICE_DEFAULT_CheckConnection;
+        public static string SERVER_WEBSERVICE_DEFAULT = System.Configuration.ConfigurationManager.AppSettings["WebServiceBrimetoCustomerClient"];
+        public static string SERVER_WEBSERVICE_SSL = System.Configuration.ConfigurationManager.AppSettings["WebServiceBrimetoCustomerClientSSL"];
+        public static string SERVER_WEBSERVICE_DEFAULT_CheckConnection = System.Configuration.ConfigurationManager.AppSettings["WebServiceBrimetoCustomerClientTestConnexion"];
 
         public static string SERVER_WEBSERVICEDEFAULT
         {
@@ -107,9 +108,9 @@ namespace SL_WebServices.Clients
 
                 if (testSSL)
                 {
-                    // Test mode ignores the configured address and uses a fixed SSL endpoint, and
-                    // WebServiceExists checks the matching WSDL address.
-                    x2 = new EndpointAddress("https://soap-ssl.box.brimetotl.com/fleet-service/Customer");
+                    // Test mode uses the SSL endpoint of the setting WebServiceBrimetoCustomerClientSSL,
+                    // and WebServiceExists checks the matching WSDL address.
+                    x2 = new EndpointAddress(SERVER_WEBSERVICE_SSL);
                 }
                 else
                 {
@@ -118,6 +119,10 @@ namespace SL_WebServices.Clients
                     x2 = new EndpointAddress(SERVER_WEBSERVICEDEFAULT);
                 }
 
+                // An http address (a stand-in on this machine) sends the Basic credentials without TLS.
+
+                if (x2.Uri.Scheme == Uri.UriSchemeHttp)
+                    x.Security.Mode = BasicHttpSecurityMode.TransportCredentialOnly;
                 serviceAccessor = new CustomerClient(x, x2);
                 serviceAccessor.ClientCredentials.UserName.UserName = userName;
                 serviceAccessor.ClientCredentials.UserName.Password = password;
@@ -155,7 +160,7 @@ namespace SL_WebServices.Clients
                     {
                         if (testSSL)
                         {
-                            txtResult = SLWebClient.CheckConnectionSL("https://soap-ssl.box.brimetotl.com/fleet-service/Customer?wsdl");
+                            txtResult = SLWebClient.CheckConnectionSL(SERVER_WEBSERVICE_SSL + "?wsdl");
                         }
                         else
                         {

@@ -8,7 +8,6 @@ using Solid.Tools.Logs;
 using SL_WebServices.Tools;
 using SL_IContainers.IObjectsDAL;
 using SL_Tools.Enums;
-using SL_ToolsSLV.Tools;
 using System.Text;
 
 
@@ -30,8 +29,9 @@ namespace SL_WebServices.Clients
         public static bool DisposingAllowances = false;
         public static int TimeToDisposeAllowances = 200;
 
-        public static string SERVER_WEBSERVICE_DEFAULT;
-        public static string SERVER_WEBSERVICE_DEFAULT_CheckConnection;
+        public static string SERVER_WEBSERVICE_DEFAULT = System.Configuration.ConfigurationManager.AppSettings["WebServiceBrimetoDriverActivityClient"];
+        public static string SERVER_WEBSERVICE_SSL = System.Configuration.ConfigurationManager.AppSettings["WebServiceBrimetoDriverActivityClientSSL"];
+        public static string SERVER_WEBSERVICE_DEFAULT_CheckConnection = System.Configuration.ConfigurationManager.AppSettings["WebServiceBrimetoDriverActivityClientTestConnexion"];
         private const string REMOVE_ABS = "REMOVE";
         private const string ADD_ABS = "ADD";
         private string OPERATION_ADD_ABS = "ADD";
@@ -98,7 +98,7 @@ namespace SL_WebServices.Clients
 
         /// <summary>
         /// Builds a proxy with Basic authentication over HTTPS transport. It returns null when
-        /// building it throws. testSSL points it at the fixed public endpoint; otherwise it uses
+        /// building it throws. testSSL points it at the SSL endpoint of its setting; otherwise it uses
         /// SERVER_WEBSERVICEDEFAULT, which must be set beforehand. Callers must check for null.
         /// </summary>
         private DriverActivityClient GetNewBrimetoDriverActivityProxy(string userName, string password, bool testSSL = false)
@@ -142,12 +142,15 @@ namespace SL_WebServices.Clients
                 EndpointAddress address;
                 if (testSSL)
                 {
-                    address = new EndpointAddress("https://soap-ssl.box.brimetotl.com/fleet-service/DriverActivity");
+                    address = new EndpointAddress(SERVER_WEBSERVICE_SSL);
                 }
                 else
                 {
                     address = new EndpointAddress(SERVER_WEBSERVICEDEFAULT);
                 }
+                // An http address (a stand-in on this machine) sends the Basic credentials without TLS.
+                if (address.Uri.Scheme == Uri.UriSchemeHttp)
+                    binding.Security.Mode = BasicHttpSecurityMode.TransportCredentialOnly;
                 Client = new DriverActivityClient(binding, address);
                 Client.ClientCredentials.UserName.UserName = userName;
                 Client.ClientCredentials.UserName.Password = password;
@@ -176,7 +179,7 @@ namespace SL_WebServices.Clients
                 {
                     if (testSSL)
                     {
-                        result = SL_WebServices.Tools.SLWebClient.CheckConnectionSL("https://soap-ssl.box.brimetotl.com/fleet-service/DriverActivity?wsdl");
+                        result = SL_WebServices.Tools.SLWebClient.CheckConnectionSL(SERVER_WEBSERVICE_SSL + "?wsdl");
                     }
                     else
                     {
@@ -436,7 +439,7 @@ namespace SL_WebServices.Clients
         /// </summary>
         public BrimetoErrorSendDriverAbsence TestDatasAccessSendDriverAbsence(string customer, string userName, string password, bool testSSL = false)
         {
-            BrimetoErrorSendDriverAbsence result = BrimetoErrorSendDriverAbsence.Error;
+            BrimetoErrorSendDriverAbsence result = BrimetoErrorSendDriverAbsence.CommunicationException;
             try
             {
                 updateDriverAbsence driverAbsRequest = new updateDriverAbsence();
@@ -451,7 +454,7 @@ namespace SL_WebServices.Clients
                     }
                     catch (CommunicationException ex)
                     {
-                        result = BrimetoErrorSendDriverAbsence.Error;
+                        result = BrimetoErrorSendDriverAbsence.CommunicationException;
                         LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
                     }
                     catch (Exception ex)
@@ -461,7 +464,7 @@ namespace SL_WebServices.Clients
                     }
                     if (AbsenceResult != null)
                     {
-                        result = BrimetoErrorSendDriverAbsence.OK;
+                        result = BrimetoErrorSendDriverAbsence.Ok;
                     }
                     if (Client.State == CommunicationState.Opened)
                     {
@@ -675,7 +678,7 @@ namespace SL_WebServices.Clients
         /// </summary>
         public BrimetoErrorSendDriverAbsence SendDriverAbsence(string accountNumber, string userName, string password, List<T_DriverAbsence> listAbs, ref string errorMessage)
         {
-            BrimetoErrorSendDriverAbsence result = BrimetoErrorSendDriverAbsence.OK;
+            BrimetoErrorSendDriverAbsence result = BrimetoErrorSendDriverAbsence.Ok;
             int index = 0;
             try
             {
@@ -722,13 +725,13 @@ namespace SL_WebServices.Clients
 
                             if (driverAbsResponse != null)
                             {
-                                result = BrimetoErrorSendDriverAbsence.OK;
+                                result = BrimetoErrorSendDriverAbsence.Ok;
                             }
                         }
                         else
                         {
                             errorMessage = "Proxy inconnu";
-                            result = BrimetoErrorSendDriverAbsence.Error_CONNEXION;
+                            result = BrimetoErrorSendDriverAbsence.ProxyUnknown;
                         }
                     }
                 }
@@ -743,11 +746,11 @@ namespace SL_WebServices.Clients
                 if (ex.Message.Contains("invalid data for day (too much in the past)"))
                 {                       
                     errorMessage = "invalid data for day (too much in the past)";
-                    result = BrimetoErrorSendDriverAbsence.Error_InvalidDataForDayTooMuchInThePast;                  
+                    result = BrimetoErrorSendDriverAbsence.DateError;                  
                 }
                 else if (ex.Message.StartsWith("invalid data for"))
                 {
-                    result = BrimetoErrorSendDriverAbsence.Error_InvalidDataFor;                    
+                    result = BrimetoErrorSendDriverAbsence.InvalidForData;                    
                 }
                 else
                 {
@@ -796,7 +799,7 @@ namespace SL_WebServices.Clients
 
         public BrimetoErrorSendDriverAbsence DeleteDatasInBrimeto(string accountNumber, string userName, string password, List<T_DriverAbsence> DatasToDeleteInBrimeto, ref StringBuilder sbLogs)
         {
-            BrimetoErrorSendDriverAbsence result = BrimetoErrorSendDriverAbsence.OK;
+            BrimetoErrorSendDriverAbsence result = BrimetoErrorSendDriverAbsence.Ok;
             string baseMsgError = ";Suppression des données sur Brimeto;";
             try
             {
@@ -817,7 +820,7 @@ namespace SL_WebServices.Clients
                         // BrimetoErrorSendDriverAbsence are numbered, so it is not necessarily OK
                         // or the failing code.
                         result &= res;
-                        if (res != BrimetoErrorSendDriverAbsence.OK)
+                        if (res != BrimetoErrorSendDriverAbsence.Ok)
                             sbLogs.AppendLine(DateTime.Now.ToString("dd/MM/yyyy HH:mm")
                                                + baseMsgError
                                                + message
@@ -841,7 +844,7 @@ namespace SL_WebServices.Clients
         /// </summary>
         private BrimetoErrorSendDriverAbsence DeleteAnOtherTimeInBrimeto(string accountNumber, string userName, string password, T_DriverAbsence absBrimeto, ref string errorMessage)
         {
-            BrimetoErrorSendDriverAbsence result = BrimetoErrorSendDriverAbsence.OK;
+            BrimetoErrorSendDriverAbsence result = BrimetoErrorSendDriverAbsence.Ok;
             updateDriverAbsenceResponse driverAbsResponse = null;
             try
             {
@@ -878,7 +881,7 @@ namespace SL_WebServices.Clients
 
                             if (driverAbsResponse != null)
                             {
-                                result = BrimetoErrorSendDriverAbsence.OK;
+                                result = BrimetoErrorSendDriverAbsence.Ok;
                             }
                         }
                     }
@@ -891,11 +894,11 @@ namespace SL_WebServices.Clients
                 if (ex.Message.Contains("invalid data for day (too much in the past)"))
                 {
                     errorMessage = "invalid data for day (too much in the past)";
-                    result = BrimetoErrorSendDriverAbsence.Error_InvalidDataForDayTooMuchInThePast;
+                    result = BrimetoErrorSendDriverAbsence.DateError;
                 }
                 else if (ex.Message.StartsWith("invalid data for"))
                 {
-                    result = BrimetoErrorSendDriverAbsence.Error_InvalidDataFor;
+                    result = BrimetoErrorSendDriverAbsence.InvalidForData;
                 }
                 else
                 {

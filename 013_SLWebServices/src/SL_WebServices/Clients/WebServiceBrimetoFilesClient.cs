@@ -10,15 +10,12 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Text;
 using System.Xml;
-using SL_ContractServices.Interfaces;
-using SL_ContractServices.Interfaces.Ef;
 using SL_Tools.Countries;
-using SL_Tools.DateTimes;
 using SL_Tools.Files;
 using SL_Tools.Languages;
-using SL_Tools.Params.Web;
 using SL_WebServices.ServiceReferenceBrimetoFiles;
 using Solid.Tools.Logs;
+using SL_WebServices.Tools;
 
 #endregion
 
@@ -35,13 +32,14 @@ namespace SL_WebServices.Clients
         /// <summary>
         ///     Access au fichier webconfig.
         /// </summary>
-        public static string SERVER_WEBSERVICE_DEFAULT;
+        public static string SERVER_WEBSERVICE_DEFAULT = System.Configuration.ConfigurationManager.AppSettings["WebServiceBrimetoFilesClient"];
+        public static string SERVER_WEBSERVICE_SSL = System.Configuration.ConfigurationManager.AppSettings["WebServiceBrimetoFilesClientSSL"];
 
         /// <summary>
         /// Health-check address used only by WebServiceExists when testSSL is false; it is set
         /// apart from the SOAP endpoint so the probe can target a different URL, such as the WSDL.
         /// </summary>
-        public static string SERVER_WEBSERVICE_DEFAULT_CheckConnection;
+        public static string SERVER_WEBSERVICE_DEFAULT_CheckConnection = System.Configuration.ConfigurationManager.AppSettings["WebServiceBrimetoFilesClientTestConnexion"];
 
         /// <summary>
         /// Backing field for DefaultInstance, left public so callers can replace or reset the
@@ -185,11 +183,15 @@ namespace SL_WebServices.Clients
                 };
 
                 EndpointAddress myEndpoint;
-                // testSSL ignores the configured address and always targets the fixed SSL host.
+                // testSSL ignores the configured address and targets the SSL host of its own setting.
                 if (testSSL)
-                    myEndpoint = new EndpointAddress("https://soap-ssl.box.brimetotl.com/fleet-service/Files");
+                    myEndpoint = new EndpointAddress(SERVER_WEBSERVICE_SSL);
                 else myEndpoint = new EndpointAddress(SERVER_WEBSERVICEDEFAULT);
 
+                // An http address (a stand-in on this machine) sends the Basic credentials without TLS.
+
+                if (myEndpoint.Uri.Scheme == Uri.UriSchemeHttp)
+                    myBinding.Security.Mode = BasicHttpSecurityMode.TransportCredentialOnly;
                 proxy = new FilesClient(myBinding, myEndpoint);
                 proxy.ClientCredentials.UserName.UserName = userName;
                 proxy.ClientCredentials.UserName.Password = password;
@@ -223,7 +225,7 @@ namespace SL_WebServices.Clients
                     if (proxy != null) {
                         if (testSSL)
                             result = SLWebClient.CheckConnectionSL(
-                                @"https://soap-ssl.box.brimetotl.com/fleet-service/Files?wsdl");
+                                SERVER_WEBSERVICE_SSL + "?wsdl");
                         else result = SLWebClient.CheckConnectionSL(SERVER_WEBSERVICEDEFAULT_CheckConnection);
                     }
                 }

@@ -8,15 +8,12 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Text;
 using System.Xml;
-using SL_ContractServices.Interfaces;
-using SL_ContractServices.Interfaces.Ef;
 using SL_Tools.Countries;
-using SL_Tools.DateTimes;
 using SL_Tools.Files;
 using SL_Tools.Languages;
-using SL_Tools.Params.Web;
 using SL_WebServices.ServiceReferenceBrimetoFiles;
 using Solid.Tools.Logs;
+using SL_WebServices.Tools;
 using SL_WebServices.ServiceReferenceBrimetoGeo;
 
 #endregion
@@ -34,12 +31,13 @@ namespace SL_WebServices.Clients
         /// <summary>
         ///     Access au fichier webconfig.
         /// </summary>
-        public static string SERVER_WEBSERVICE_DEFAULT;
+        public static string SERVER_WEBSERVICE_DEFAULT = System.Configuration.ConfigurationManager.AppSettings["WebServiceBrimetoGeoClient"];
+        public static string SERVER_WEBSERVICE_SSL = System.Configuration.ConfigurationManager.AppSettings["WebServiceBrimetoGeoClientSSL"];
 
         /// <summary>
         /// Health-check address for this class; it is not read in the code here.
         /// </summary>
-        public static string SERVER_WEBSERVICE_DEFAULT_CheckConnection;
+        public static string SERVER_WEBSERVICE_DEFAULT_CheckConnection = System.Configuration.ConfigurationManager.AppSettings["WebServiceBrimetoGeoClientTestConnexion"];
         /// <summary>
         /// Backing field for DefaultInstance, public so it can be replaced directly.
         /// </summary>
@@ -148,9 +146,13 @@ namespace SL_WebServices.Clients
 
                 EndpointAddress myEndpoint;
                 if (testSSL)
-                    myEndpoint = new EndpointAddress("https://soap-ssl.box.brimetotl.com/fleet-service/Geo");
+                    myEndpoint = new EndpointAddress(SERVER_WEBSERVICE_SSL);
                 else myEndpoint = new EndpointAddress(SERVER_WEBSERVICEDEFAULT);
 
+                // An http address (a stand-in on this machine) sends the Basic credentials without TLS.
+
+                if (myEndpoint.Uri.Scheme == Uri.UriSchemeHttp)
+                    myBinding.Security.Mode = BasicHttpSecurityMode.TransportCredentialOnly;
                 proxy = new GeoClient(myBinding, myEndpoint);
                 proxy.ClientCredentials.UserName.UserName = userName;
                 proxy.ClientCredentials.UserName.Password = password;

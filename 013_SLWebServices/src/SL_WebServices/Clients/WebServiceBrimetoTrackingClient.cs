@@ -4,11 +4,13 @@ using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using Solid.Tools.Logs;
+using SL_WebServices.Tools;
 
 namespace SL_WebServices.Clients {
 	public class WebServiceBrimetoTrackingClient {		
-		public static String SERVER_WEBSERVICE_DEFAULT;
-		public static String SERVER_WEBSERVICE_DEFAULT_CheckConnection;
+		public static String SERVER_WEBSERVICE_DEFAULT = System.Configuration.ConfigurationManager.AppSettings["WebServiceBrimetoTrackingClient"];
+		public static String SERVER_WEBSERVICE_SSL = System.Configuration.ConfigurationManager.AppSettings["WebServiceBrimetoTrackingClientSSL"];
+		public static String SERVER_WEBSERVICE_DEFAULT_CheckConnection = System.Configuration.ConfigurationManager.AppSettings["WebServiceBrimetoTrackingClientTestConnexion"];
 		public static String SERVER_WEBSERVICEDEFAULT {
 			get {
 				return SERVER_WEBSERVICE_DEFAULT;
@@ -50,7 +52,7 @@ namespace SL_WebServices.Clients {
 		
 		/// <summary>
 		/// Returns null when building the proxy throws or yields no endpoint, so callers must check
-		/// for null. With testSSL the fixed test address is used, otherwise
+		/// for null. With testSSL the test address of its SSL setting is used, otherwise
 		/// SERVER_WEBSERVICEDEFAULT, which must be set first.
 		/// </summary>
 		private ServiceReferenceBrimetoTracking.TrackingClient GetNewBrimetoTrackingProxy(String userName, String password, bool testSSL = false) {
@@ -90,10 +92,13 @@ namespace SL_WebServices.Clients {
                 binding.Security.Message.AlgorithmSuite = System.ServiceModel.Security.SecurityAlgorithmSuite.Default;
 				EndpointAddress endpoint;
 				if(testSSL){
-					endpoint = new EndpointAddress("https://soap-ssl.box.brimetotl.com/fleet-service/Tracking");
+					endpoint = new EndpointAddress(SERVER_WEBSERVICE_SSL);
 				} else {
                 	endpoint = new EndpointAddress(SERVER_WEBSERVICEDEFAULT);
 				}
+                // An http address (a stand-in on this machine) sends the Basic credentials without TLS.
+                if (endpoint.Uri.Scheme == Uri.UriSchemeHttp)
+                    binding.Security.Mode = BasicHttpSecurityMode.TransportCredentialOnly;
                 proxy = new ServiceReferenceBrimetoTracking.TrackingClient( binding, endpoint);
                 proxy.ClientCredentials.UserName.UserName = userName;
                 proxy.ClientCredentials.UserName.Password = password;
@@ -116,7 +121,7 @@ namespace SL_WebServices.Clients {
                 using (ServiceReferenceBrimetoTracking.TrackingClient proxy = GetNewBrimetoTrackingProxy(userName, password, testSSL)) {
                     if (proxy != null) {
 						if(testSSL){
-							result = SLWebClient.CheckConnectionSL("https://soap-ssl.box.brimetotl.com/fleet-service/Tracking?wsdl");
+							result = SLWebClient.CheckConnectionSL(SERVER_WEBSERVICE_SSL + "?wsdl");
 						} else {							
                     		result = SLWebClient.CheckConnectionSL(SERVER_WEBSERVICEDEFAULT_CheckConnection);
 						}                   

@@ -1,0 +1,33 @@
+using System;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+
+namespace SL_IContainers.IObjectsDAL
+{
+	/// <summary>
+	/// Contexte LINQ to SQL de la base SPID pour les absences reçues du planificateur d'absences.
+	/// </summary>
+	public partial class DataClassesSpidDataContext2 : System.Data.Linq.DataContext
+	{
+		
+		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
+		
+		public DataClassesSpidDataContext2(string connection) : 
+				base(connection, mappingSource)
+		{
+		}
+		
+		public DataClassesSpidDataContext2(System.Data.IDbConnection connection) : 
+				base(connection, mappingSource)
+		{
+		}
+		
+		public System.Data.Linq.Table<T_AbsencePlanner> T_AbsencePlanner
+		{
+			get
+			{
+				return this.GetTable<T_AbsencePlanner>();
+			}
+		}
+	}
+}
