@@ -22,5 +22,19 @@ namespace SL_IContainers.IObjects
 
         [System.Runtime.Serialization.DataMember()]
         public int Result_Value { get; set; }
+
+        /// <summary>
+        /// Valeurs de Result_Value : 0 enregistrement accepté, 1 refusé par le service (valeur de
+        /// départ), puis les refus relevés par le poste sur la réponse (numéro de série, nombre de
+        /// mises à jour, identifiant d'enregistrement).
+        /// </summary>
+        public enum RESULTS
+        {
+            SUCCESS = 0,
+            FAILED = 1,
+            FAILED_TIMES_NUMSERIAL = 2,
+            FAILED_TIMES_UPDATES = 3,
+            FAILED_TIMES_REGISTERWID = 4
+        }
     }
 }
