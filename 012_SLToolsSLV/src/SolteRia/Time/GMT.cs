@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using SolteRia.Constants;
+using SL_ToolsSLV.Constants;
 
-namespace SolteRia.Time
+namespace SL_ToolsSLV.Time
 {
     /// <summary>
     /// Static date and time helpers. Daylight-saving rules here always use the last Sunday of March
