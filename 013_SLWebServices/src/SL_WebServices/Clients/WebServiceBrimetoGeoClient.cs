@@ -10,7 +10,6 @@ using System.Text;
 using System.Xml;
 using SL_Tools.Countries;
 using SL_Tools.Files;
-using SL_Tools.Languages;
 using SL_WebServices.ServiceReferenceBrimetoFiles;
 using Solid.Tools.Logs;
 using SL_WebServices.Tools;
