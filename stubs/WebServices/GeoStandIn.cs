@@ -17,6 +17,7 @@ namespace StandIn.WebServices
         private readonly List<KeyValuePair<CoordinateData, AddressData>> _Addresses = new List<KeyValuePair<CoordinateData, AddressData>>();
 
         /// <summary>Body of the answer: one "return" element per coordinate asked.</summary>
+        [XmlRoot("matchCoordinatesResponse", Namespace = "http://fleetworks.acunia.com/fleet/service")]
         public class MatchCoordinatesResult
         {
             [XmlElement("return", Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]

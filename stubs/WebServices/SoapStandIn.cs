@@ -2,7 +2,8 @@
 // Files, Geo, Tracking). Their operations all carry the SOAP action "", so a request is told apart
 // by the name of its body element: this base class receives every message, finds the public method
 // of the stand-in named like that element, reads the body into the method's parameter type with
-// XmlSerializer, and writes the returned object back as "<name>Response" in the same namespace.
+// XmlSerializer, and writes the returned object back as "<name>Response" in the namespace of the
+// request (Mono's client leaves that namespace out, .NET's puts it in).
 // A FaultException thrown by a method goes back as a SOAP fault with its message.
 using System;
 using System.Collections.Generic;
@@ -46,7 +47,7 @@ namespace StandIn.WebServices
             {
                 return Fault(request, ex.InnerException.Message);
             }
-            return Message.CreateMessage(request.Version, "*", new XmlBody(result, operation + "Response", ns));
+            return Message.CreateMessage(request.Version, (string)null, new XmlBody(result, operation + "Response", ns));
         }
 
         private static Message Fault(Message request, string reason)
@@ -72,7 +73,11 @@ namespace StandIn.WebServices
             {
                 XmlSerializerNamespaces none = new XmlSerializerNamespaces();
                 none.Add("", "");
-                new XmlSerializer(_Value.GetType(), new XmlRootAttribute(_Name) { Namespace = _Namespace }).Serialize(writer, _Value, none);
+                // A result type that names its own root element (a wrapped answer) is written as it says.
+                XmlSerializer serializer = _Value.GetType().IsDefined(typeof(XmlRootAttribute), false)
+                    ? new XmlSerializer(_Value.GetType())
+                    : new XmlSerializer(_Value.GetType(), new XmlRootAttribute(_Name) { Namespace = _Namespace });
+                serializer.Serialize(writer, _Value, none);
             }
         }
     }

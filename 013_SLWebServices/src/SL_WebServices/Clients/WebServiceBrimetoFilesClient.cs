@@ -167,14 +167,15 @@ namespace SL_WebServices.Clients
                         MaxBytesPerRead = 4096,
                         MaxNameTableCharCount = 16384
                     },
-                    Security = new BasicHttpSecurity() {
+                    // Filled in place: Mono gives these security objects no public constructor.
+                    Security = {
                         Mode = BasicHttpSecurityMode.Transport,
-                        Transport = new HttpTransportSecurity() {
+                        Transport = {
                             ClientCredentialType = HttpClientCredentialType.Basic,
                             ProxyCredentialType = HttpProxyCredentialType.Basic,
                             Realm = ""
                         },
-                        Message = new BasicHttpMessageSecurity() {
+                        Message = {
                             ClientCredentialType = BasicHttpMessageCredentialType.UserName,
                             AlgorithmSuite = System.ServiceModel.Security.SecurityAlgorithmSuite.Default
                         }
