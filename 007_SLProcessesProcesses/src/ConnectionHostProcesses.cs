@@ -8,7 +8,6 @@ using SL_DAL;
 using SL_Tools;
 using SL_Tools.Connection;
 using SL_Tools.Conversion;
-using SL_Tools.Logging.ExceptionHandling;
 
 
 namespace SL_Processes.Processes

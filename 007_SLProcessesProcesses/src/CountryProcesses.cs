@@ -4,10 +4,8 @@ using System.Collections.Generic;
 using SL_Business.Objects;
 using SL_DAL;
 using SL_Tools;
-using SL_Tools.Linq;
 using SL_Tools.Connection;
 using SL_Tools.Conversion;
-using SL_Tools.Logging;
 
 
 namespace SL_Processes.Processes

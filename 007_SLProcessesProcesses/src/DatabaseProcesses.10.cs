@@ -15,7 +15,6 @@ using SL_Tools.Connection;
 using SL_Tools.Request;
 using SL_DAL;
 using SL_Business.Objects;
-using SL_Business.Common;
 using SL_IContainers.IObjectsDAL;
 
 #endregion

@@ -9,7 +9,6 @@ using System.Xml.Xsl;
 using System.Windows.Controls;
 using System.Windows.Forms;
 using System.Windows;
-using SL_Tools.Tools.ToolBox;
 using SL_Tools.Request;
 using SL_DAL;
 using SL_IContainers.IObjects;

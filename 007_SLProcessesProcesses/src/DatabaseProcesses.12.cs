@@ -4,16 +4,11 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Runtime.Remoting.Lifetime;
 
-using SL_Exception;
 using SoltaRix.Objects;
 
 using MisaFen.BusinessObject;
-using MisaFen.Contracts;
 
-using SL_IContainers.BusinessObject;
-using SL_IContainers.Contracts;
 using SL_Tools.Connection;
-using SL_Tools.Others;
 
 namespace SL_Processes.Processes
 {

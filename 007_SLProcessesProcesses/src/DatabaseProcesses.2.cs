@@ -8,8 +8,6 @@ using SL_Tools.Misc;
 using System.Data.Common;
 using SL_Tools.Request;
 using SL_Tools.Connection;
-using SL_Tools.Tools;
-using SL_Tools.Langs;
 using SL_Business.Objects;
 using Solid.Tools.Logs;
 using System.Windows;

@@ -11,19 +11,12 @@ using SL_IContainers.IObjectsDAL;
 using SL_Tools.Connection;
 using SL_Tools.Request;
 using SL_IContainers.IObjects;
-using SL_IContainers.IGraph;
 using SL_Tools.Misc;
 using SL_Tools.Conversion;
 using SL_Tools.Crypto;
-using SL_Tools.Database.Tools;
-using SL_Tools.Misc.Localization;
 
-using SL_Tools.Tests.Cryptography;
-using SL_IContainers.ISecurity;
-using SL_Tools.WinSecure.Crypt;
 
 using SL_Business.Objects;
-using SL_Business.Business;
 
 namespace SL_Processes.Processes
 {

@@ -8,8 +8,6 @@ using SL_Business.Objects;
 using SL_Tools.Connection;
 using SL_Tools.Misc;
 using SL_Tools.Request;
-using SL_Globals = SL_Tools.GeneralTools.Globals;
-using Solid.Core;
 using Solid.Tools.Logs;
 
 namespace SL_Processes.Processes

@@ -10,17 +10,11 @@ using System.Data;
 using System.Linq.Expressions;
 
 using Solid.Tools.Logs;
-using Solid.Tools.Resources;
 using Solid.Tools.Traces;
-using Solid.Tools.Utils;
 
-using SL_Tools.ToolsManagers;
 using SL_Tools.Connection;
 using SL_Tools.Conversion;
 
-using SL_Business.Tools;
-using SL_Business.Transaction.Managers;
-using SL_Business.Publication;
 using SL_Business.Objects;
 
 namespace SL_Processes.Processes

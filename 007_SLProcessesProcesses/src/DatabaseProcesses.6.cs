@@ -12,22 +12,15 @@ using System.Xml.Serialization;
 using Solid.Tools.Logs;
 
 using SL_Tools.Connection;
-using SL_Tools.Tools;
-using SL_Tools.Tools.SQL;
-using SL_Tools.ToolsSup.ObjectTsl;
 
-using SL_Exceptions;
 
 using SL_DAL;
-using SL_DAL.Connection;
-using SL_Business.MiseAJour;
 using SL_Business.Objects;
 
 using SL_IContainers.IObjectsDAL;
 using MisaFen.BusinessObject;
 using SoltaRix.Objects;
 
-using SL_WSmsgt.Proxy;
 
 namespace SL_Processes.Processes
 {

@@ -3,8 +3,6 @@ using System.Text;
 using System.Linq;
 using System.Collections.Generic;
 
-using SL_Exception;
-using SL_Tools.Denormalisation;
 using SL_Tools.Request;
 using SL_Tools.Connection;
 

@@ -4,11 +4,9 @@ using System.Linq;
 
 namespace SL_Processes.Processes
 {
-    using Business;
     using System.Diagnostics;
     using System.Transactions;
     using MisaFen.BusinessObject;
-    using SL_DAL.DaoFileFormat;
     using SL_IContainers.IObjectsDAL;
     using System.Data.Linq;
     using SoltaRix.Objects;

@@ -3,16 +3,9 @@ using System.Collections.Generic;
 using SL_Business.Objects;
 using SL_DAL;
 using SL_Tools.Connection;
-using SL_Tools.Database;
 using SL_Tools.Enums;
 using Solid.Tools.Logs;
 using System.Linq;
-using Solid.Tools.Xml;
-using DAL.Constants;
-using DAL.LoadEntities;
-using DAL.SaveEntities;
-using Tools.UpdatePattern;
-using SL_Business.Engine.StructureObject;
 using SoltaRix.Objects;
 
 namespace SL_Processes.Processes

@@ -1,23 +1,15 @@
 using SL_DAL;
 using SoltaRix.Objects;
 using MisaFen.BusinessObject;
-using MisaFen.Container;
 using SL_Tools.Request;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using SL_Tools.Csv;
 using SL_Tools.Connection;
-using SL_Tools.Threads;
 using Solid.Tools.Logs;
 using System.Diagnostics;
-using Solid.Tools.Finder;
-using SL_DAL.Connection;
 using System.Data.SqlClient;
-using Solid.Tools.Compressor;
-using ToolsTransport.Container;
-using SL_Tools.Tools;
 
 namespace SL_Processes.Processes
 {

@@ -13,7 +13,6 @@ using SL_Tools.Connection;
 using SL_Business.Objects;
 using SL_IContainers.IObjects;
 using System.Linq;
-using SL_Exception;
 
 namespace SL_Processes.Processes
 {

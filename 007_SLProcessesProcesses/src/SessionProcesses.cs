@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows;
 using Solid.Tools.Logs;
 using SL_Business.Objects;
-using SL_Business.Objects.Stat;
 using SL_DAL;
 using SL_IContainers.IObjects;
 using SL_Tools;

@@ -132,9 +132,9 @@ namespace SL_Processes.Processes
         /// <param name="WSId">Id du serveur web.</param>
         /// <param name="serialNumber">Le numéro de série du distributeur.</param>
         /// <returns>les informations du distributeur.</returns>
-        public SL_IContainers.IObjects.IDistributorInfos GetDistributorInformations(string WSId, int serialNumber)
+        public QualaZo.IObjects.IDistributorInfos GetDistributorInformations(string WSId, int serialNumber)
         {
-            SL_IContainers.IObjects.IDistributorInfos iDistributorInfos = null;
+            QualaZo.IObjects.IDistributorInfos iDistributorInfos = null;
             try
             {
                 // Returns null when WSId is empty, the serial number is not positive, or the
