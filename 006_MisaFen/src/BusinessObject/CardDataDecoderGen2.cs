@@ -1424,7 +1424,7 @@ namespace MisaFen.BusinessObject
                 switch (byte1.Substring(3, 2))
                 {
                     case "00":
-                        activity = SL_Tools.Enums.EF1BDecoder.Driving;
+                        activity = SL_Tools.Enums.EF1BDecoder.Break;
                         break;
                     case "01":
                         activity = SL_Tools.Enums.EF1BDecoder.Availble;
@@ -1433,7 +1433,7 @@ namespace MisaFen.BusinessObject
                         activity = SL_Tools.Enums.EF1BDecoder.Work;
                         break;
                     case "11":
-                        activity = SL_Tools.Enums.EF1BDecoder.Break;
+                        activity = SL_Tools.Enums.EF1BDecoder.Driving;
                         break;
                 }
                 // Fin Byte 1
@@ -1538,7 +1538,7 @@ namespace MisaFen.BusinessObject
                 switch (byte1.Substring(3, 2))
                 {
                     case "00":
-                        activity = SL_Tools.Enums.EF1BDecoder.Driving;
+                        activity = SL_Tools.Enums.EF1BDecoder.Break;
                         break;
                     case "01":
                         activity = SL_Tools.Enums.EF1BDecoder.Availble;
@@ -1547,7 +1547,7 @@ namespace MisaFen.BusinessObject
                         activity = SL_Tools.Enums.EF1BDecoder.Work;
                         break;
                     case "11":
-                        activity = SL_Tools.Enums.EF1BDecoder.Break;
+                        activity = SL_Tools.Enums.EF1BDecoder.Driving;
                         break;
                 }
                 // Fin Byte 1
