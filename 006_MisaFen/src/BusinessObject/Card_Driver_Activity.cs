@@ -1,4 +1,3 @@
-using MisaFen.BusinessObject.CardGeneric;
 using SL_ToolsSLV.Time;
 using System;
 using System.Collections.Generic;
