@@ -6,8 +6,6 @@ using System.Windows.Markup;
 using System.Windows.Media;
 using System.Windows.Resources;
 
-using SL_ToolsSLV.Countries;
-
 namespace SL_ToolsGARNEMEX.Countries
 {
 	/// <summary>
@@ -80,10 +78,10 @@ namespace SL_ToolsGARNEMEX.Countries
 					xaml = streamReader.ReadToEnd();
 				}
 			}
-			// When the resource stream is not found, the reader is skipped and XamlReader.Parse
+			// When the resource stream is not found, the reader is skipped and XamlReader.Load
 			// receives the empty string. The cast also requires the root of the XAML file to be a
 			// ResourceDictionary.
-			return (ResourceDictionary)XamlReader.Parse(xaml);
+			return (ResourceDictionary)XamlReader.Load(xaml);
 		}
 
 		/// <summary>

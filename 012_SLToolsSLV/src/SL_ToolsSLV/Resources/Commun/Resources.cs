@@ -133,6 +133,7 @@ public	class Resources
 			Manual16,
 			Manual32,
 			Information16,
+			Information32,
 			antenna16,
 			antenna32,
 			antenna64,
