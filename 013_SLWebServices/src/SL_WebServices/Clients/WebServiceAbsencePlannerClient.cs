@@ -760,20 +760,20 @@ namespace SL_WebServices.Clients
                 }
 
                 UIMDTP_Data MDTPData = new UIMDTP_Data();
-                MDTPData.EventType = MDTPEvent.DriverAbsenceData;
+                MDTPData.EventType = MDTPEvent.Othertime;
                 MDTPData.DtEvent = dad.Day.Value;
                 MDTPData.PersonIdentifier = dad.Driver;
                 MDTPData.VehicleIdentifier = "";
-                MDTPData.DataSource = MDTPDataSource.AbsencePlanner;
+                MDTPData.DataSource = MDTPDataSource.DataExtern;
                 MDTPData.ListParamString = new List<SL_KeyValuePair<MDTPParamString, string>>();
 
                 if (!String.IsNullOrEmpty(dad.AbsenceCode))
                 {
                     //La demande est Addition/SAIP
                     if (addition)
-                        MDTPData.ListParamString.Add(new SL_KeyValuePair<MDTPParamString, string>(MDTPParamString.DescriptiveCode, dad.AbsenceCode));
+                        MDTPData.ListParamString.Add(new SL_KeyValuePair<MDTPParamString, string>(MDTPParamString.OthertimeCode, dad.AbsenceCode));
                     else
-                        MDTPData.ListParamString.Add(new SL_KeyValuePair<MDTPParamString, string>(MDTPParamString.DescriptiveCode, "0"));
+                        MDTPData.ListParamString.Add(new SL_KeyValuePair<MDTPParamString, string>(MDTPParamString.OthertimeCode, "0"));
                 }
 
                 //Calcul de la durée
@@ -788,8 +788,8 @@ namespace SL_WebServices.Clients
                 if ((resultDest.codeDestination != -1) && (resultDest.duration != -1))
                 {
                     MDTPData.ListParamInt = new List<SL_KeyValuePair<MDTPParamInt, int>>();
-                    MDTPData.ListParamInt.Add(new SL_KeyValuePair<MDTPParamInt, int>(MDTPParamInt.DestinationCode, resultDest.codeDestination));
-                    MDTPData.ListParamInt.Add(new SL_KeyValuePair<MDTPParamInt, int>(MDTPParamInt.Others_Duration, resultDest.duration));
+                    MDTPData.ListParamInt.Add(new SL_KeyValuePair<MDTPParamInt, int>(MDTPParamInt.OthertimeDestination, resultDest.codeDestination));
+                    MDTPData.ListParamInt.Add(new SL_KeyValuePair<MDTPParamInt, int>(MDTPParamInt.OthertimeDuration, resultDest.duration));
 
 
                     uIMDTP_File.ListDataOthertimes.Add(MDTPData);
