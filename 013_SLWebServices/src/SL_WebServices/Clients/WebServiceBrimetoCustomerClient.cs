@@ -120,7 +120,6 @@ namespace SL_WebServices.Clients
                 }
 
                 // An http address (a stand-in on this machine) sends the Basic credentials without TLS.
-
                 if (x2.Uri.Scheme == Uri.UriSchemeHttp)
                     x.Security.Mode = BasicHttpSecurityMode.TransportCredentialOnly;
                 serviceAccessor = new CustomerClient(x, x2);

@@ -189,7 +189,6 @@ namespace SL_WebServices.Clients
                 else myEndpoint = new EndpointAddress(SERVER_WEBSERVICEDEFAULT);
 
                 // An http address (a stand-in on this machine) sends the Basic credentials without TLS.
-
                 if (myEndpoint.Uri.Scheme == Uri.UriSchemeHttp)
                     myBinding.Security.Mode = BasicHttpSecurityMode.TransportCredentialOnly;
                 proxy = new FilesClient(myBinding, myEndpoint);
