@@ -701,7 +701,7 @@ namespace SL_DAL
                             // Values that fail to parse stay as text, and Convert.ChangeType below
                             // then either parses them with the current culture or throws, which
                             // gives null.
-                            if (SL_Tools.Conversion.PrimitiveTypeConverter.DoubleTryParse(valueTmp, ref valueDouble))
+                            if (SL_Tools.Conversion.PrimitiveTypeConverter.DoubleTryParse(valueTmp, out valueDouble))
                             {
                                 value = 0;
                                 // Doubles are rounded to two decimals: 3.14159 gives 3.14.
