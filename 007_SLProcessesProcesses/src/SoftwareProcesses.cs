@@ -5,6 +5,7 @@ using System.Configuration;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
+using SL_Tools.Enums;
 
 namespace SL_Processes.Processes
 {
@@ -500,19 +501,19 @@ namespace SL_Processes.Processes
             string appName = defaultAppName;
             switch (eApplicationIxdaLio)
             {
-                case (byte)EApplicationIxdaLio.SOLID_2018:
+                case (byte)EApplicationIxdaLio.Solid:
                     appName = "Solid";
                     break;
 
-                case (byte)EApplicationIxdaLio.SOLID_PARC_2018:
+                case (byte)EApplicationIxdaLio.Parc:
                     appName = "SOLIDPARC";
                     break;
 
-                case (byte)EApplicationIxdaLio.SOLID_DATABASE_MANAGER_2018:
+                case (byte)EApplicationIxdaLio.DatabaseManager:
                     appName = "SolidDatabaseManager";
                     break;
 
-                case (byte)EApplicationIxdaLio.SOLID_SPID_2018:
+                case (byte)EApplicationIxdaLio.SolidSpid:
                     appName = "SolidSpid";
                     break;
 
