@@ -20,47 +20,7 @@ namespace SL_Processes.Processes
     public partial class DatabaseProcesses : IDisposable
     {
 
-        #region Private fields
-
-        /// <summary>
-        /// These DAO fields are static, so every instance of this class shares them.
-        /// </summary>
-        static SL_DAL.FkBusinessObjectDao _descriptionDao = null;
-        static SL_DAL.FkBusinessObjectDao _descriptionADao = null;
-        static SL_DAL.FkBusinessObjectDao _descriptionPDao = null;
-        static SL_DAL.FkBusinessObjectDao _descriptionPADao = null;
-        static SL_DAL.FkBusinessObjectDao _descriptionTMPDao = null;
-        static SL_DAL.FkBusinessObjectDao _documentsDao = null;
-        static SL_DAL.FkBusinessObjectDao _personDao = null;
-        static SL_DAL.FkBusinessObjectDao _vehicleDao = null;
-        static SL_DAL.FkBusinessObjectDao _chassisDao = null;
-        static SL_DAL.FkBusinessObjectDao _towDao = null;
-        static SL_DAL.FkBusinessObjectDao _otherEquipementDao = null;
-
-        static SL_DAL.FkBusinessObjectDao _databaseDao = null;
-        static SL_DAL.FkBusinessObjectDao _groupUsersDao = null;
-        static SL_DAL.FkBusinessObjectDao _loginDao = null;
-
-        static SL_DAL.FkBusinessObjectDao _REECRulesDayDao = null;
-        static SL_DAL.FkBusinessObjectDao _REECRulesDayInfDao = null;
-        static SL_DAL.FkBusinessObjectDao _RCalDatasDao = null;
-        static SL_DAL.FkBusinessObjectDao _RCalActivityDao = null;
-        static SL_DAL.FkBusinessObjectDao _RCalActivityInfDao = null;
-        static SL_DAL.FkBusinessObjectDao _RCalActivityVehicleDao = null;
-        static SL_DAL.FkBusinessObjectDao _RExpensesDao = null;
-        static SL_DAL.FkBusinessObjectDao _RBonusesDao = null;
-        static SL_DAL.FkBusinessObjectDao _RInfringementsDao = null;
-        static SL_DAL.FkBusinessObjectDao _RWageFr_PersonInformationMonthDao = null;
-
-        static SL_DAL.FkBusinessObjectDao _TInsertExtractDao = null;
-        static SL_DAL.FkBusinessObjectDao _TLocationDao = null;
-        static SL_DAL.FkBusinessObjectDao _TEventDao = null;
-        static SL_DAL.FkBusinessObjectDao _PlaceSpecCondDao = null;
-        static SL_DAL.FkBusinessObjectDao _TTooltipsDao = null;
-        static SL_DAL.FkBusinessObjectDao _TCardControlDao = null;
-        static SL_DAL.FkBusinessObjectDao _TCalActivityDao = null;
-
-        #endregion
+        // The DAO fields of DatabaseProcesses are declared once, in DatabaseProcesses.cs.
 
         #region LaunchSpeedDatabaseTestSolid
         /// <summary>

@@ -740,13 +740,7 @@ namespace SL_Processes.Processes
 			return ret;
 		}
 
-        /// <summary>
-        /// Dispose
-        /// This class is defined and used in non real time managers.
-        /// </summary>
-        public void Dispose() // Implement IDisposable
-        {
-        }
+        // Dispose: declared once, in DatabaseProcesses.11.cs.
 
         #endregion Functions
     }
