@@ -15,7 +15,6 @@ using SL_Tools.Crypto;
 using SL_Tools.Enums;
 using SL_Tools.Misc;
 
-using SoltaRix.Objects;
 
 namespace SL_Processes.Processes
 {
