@@ -2,7 +2,6 @@ namespace BriveVan.Processes
 {
     using SoltaRix.Objects;
     using SL_DAL;
-    using SL_Processes.DbProcesses;
     using SL_Tools;
     using SL_Tools.Connection;
     using SL_Tools.Enums;
@@ -345,7 +344,7 @@ namespace BriveVan.Processes
             List<PBolidEvent> result = null;
             List<PBolidEvent> listPBolidEvent2 = null;
 
-            if (applicationIxdaLio != EApplicationIxdaLio.NONE)
+            if (applicationIxdaLio != EApplicationIxdaLio.None)
             {
                 result = PBolidEventDao.GetAllByCriteria<PBolidEvent>(appConn, PBolidEvent.IdSoftwareTargetFullStr, (byte)applicationIxdaLio);
                 // Types with target 0 are added for every specific application.

@@ -3,14 +3,9 @@ using System.Collections.Generic;
 using SL_DAL;
 using SL_Tools.Connection;
 using SoltaRix.Objects;
-using SL_Managers;
-using SL_DAL.Mng;
 using Solid.Tools.Logs;
 using SL_Tools;
-using SoltaRix.ProcessCls;
-using SoltaRix.Exceptions;
 using System.Transactions;
-using SoltaRix.Objects.TmpObjects;
 
 
 namespace BriveVan.Processes

@@ -1,4 +1,3 @@
-using Solid.Tools.Debug;
 using BriveVan.Processes;
 using System;
 using System.Collections.Generic;

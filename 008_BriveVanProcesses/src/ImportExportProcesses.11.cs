@@ -8,27 +8,19 @@ using System.Linq;
 using System.Collections.Generic;
 
 using Solid.Tools.Logs;
-using Solid.Keys.Reading;
 
 using SL_Tools;
-using SL_Tools.Xml;
 using SL_Tools.XML;
 using SL_Tools.Enums;
-using SL_Tools.Batchs;
-using SL_Tools.Constantes;
 using SL_Tools.Connection;
 using SL_Tools.Conversion;
-using SL_Tools.DataSistem;
 
 using SL_DAL;
 using SL_Business.Objects;
 
-using SL_AccesData;
-using SL_AccesData.Interfaces;
 using SL_IContainers.IObjects;
 using MisaFen.IObjects;
 using SoltaRix.Objects;
-using SL_SecurityTransport.Objects;
 
 
 #endregion

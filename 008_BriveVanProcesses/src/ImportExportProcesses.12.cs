@@ -19,8 +19,6 @@ namespace BriveVan.Processes
     public partial class ImportExportProcesses : IDisposable
     {
         #region Fields
-        private static ApplicationParcProcesses ApplicationParcDao { get; }
-        private static TreatmentProcesses TreatmentDao { get; }
         #endregion
 
         #region Private Functions

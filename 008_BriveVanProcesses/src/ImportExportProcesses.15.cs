@@ -14,7 +14,6 @@ namespace BriveVan.Processes {
   using System.Reflection;
   using System;
   using SL_DAL;
-  using Reflections;
 
   public partial class ImportExportProcesses : IDisposable {
     /// <summary>

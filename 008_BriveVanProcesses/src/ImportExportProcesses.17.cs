@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.IO;
 using SoltaRix.Objects;
-using SL_Tools.Functions;
 using SL_IContainers.IObjects;
 using MisaFen.IObjects;
 

@@ -13,7 +13,6 @@ using SoltaRix.Objects;
 using SL_Business.Objects;
 using MisaFen.IObjects;
 using SL_IContainers.IObjects;
-using SL_Tools.Sql;
 using SL_DAL;
 
 namespace BriveVan.Processes

@@ -3,17 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.IO;
-using SL_Tools.Serialization;
 using SL_Tools.XML;
-using SL_Tools.Activator;
 using System.Data.Linq;
 using SL_Business.Objects;
 using SoltaRix.Objects;
-using SL_DALTransport.DAO;
 using SL_Tools.Paths;
 using Solid.Tools.Logs;
 using SL_Tools.Enums;
-using SL_Tools.Log;
 using MisaFen.IObjects;
 using SL_DAL;
 using SL_Tools;
@@ -24,7 +20,6 @@ using SoltaRix;
 using SL_Tools.Compression;
 using SL_Tools.Connection;
 using SL_Tools.Conversion;
-using SL_DB.Linq;
 
 namespace BriveVan.Processes
 {
@@ -33,24 +28,6 @@ namespace BriveVan.Processes
         /******************************************************/
         //Atributs
         /******************************************************/
-        #region Variables
-        /// <summary>
-        /// Base de données pour le parc applicatif
-        /// </summary>
-        private static ApplicationParcProcesses _applicationParcDao = null;
-
-        private static PersonParcProcesses _personParcDao = null;
-
-        private static MdtpProcesses _MdtpProcesses = null;
-
-        private static Files1BProcesses _Files1BProcesses = null;
-
-        private static PersonTrpProcesses _personTrpDao = null;
-        private static TreatmentProcesses _treatmentDao = null;
-        private static VehicleParcProcesses _vehicleParcDao = null;
-        private static VehicleTrpProcesses _vehicleTrpDao = null;
-        private static LevelsTrpProcesses _LevelsTrpDao = null;
-        #endregion
         /******************************************************/
         //Methods
         /******************************************************/

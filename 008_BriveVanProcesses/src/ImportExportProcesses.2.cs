@@ -8,20 +8,14 @@ using System.Linq;
 using SL_DAL;
 using SL_Tools;
 using SL_Business.Objects;
-using SL_Business.Dao;
 using SL_ToolsSLV;
 using SL_ToolsSLV.Constants;
-using SL_Tools.Authentication;
 using SL_Tools.Connection;
 using SL_Tools.Conversion;
 using SL_Tools.Enums;
 using SL_Tools.Languages;
-using SL_Tools.Tools;
-using SL_Tools.XMLHandler;
 using SL_IContainers.IObjects;
 using SoltaRix.Objects;
-using BriveVan.Dao;
-using SoltaRix.Dao;
 using MisaFen.IObjects;
 
 #endregion

@@ -13,7 +13,6 @@ using MisaFen.IObjects;
 using SoltaRix.Objects;
 using SL_DAL;
 using SL_Processes.Processes;
-using BriveVan.Processes.CardProcesses;
 using SL_Tools.Misc;
 using SL_ToolsSLV.Constants;
 using SL_Tools.Constants;
@@ -191,26 +190,6 @@ namespace BriveVan.Processes
             #endregion
 
             return fields;
-        }
-
-        string GetFieldValueWithFieldOperationFormat(string fieldValue, string fieldOperationFormat)
-        {
-            string ret = String.Empty;
-
-            Dictionary<string, string> dictReplaces = new Dictionary<string, string>();
-            // Each token in the format is replaced by the field value wrapped in double quotes.
-            // For example, the value 12 becomes "12" with the quotes.
-            dictReplaces.Add(Tokens.ORDERED_COLUMN_NAME, string.Format("\"{0}\"", fieldValue));
-
-            if (!string.IsNullOrEmpty(fieldOperationFormat))
-            {
-                // A format that contains no token comes back unchanged, and the field value is
-                // discarded.
-                ret = fieldOperationFormat;
-                dictReplaces.Keys.ToList().ForEach(k => ret = ret.Replace(k, dictReplaces[k]));
-            }
-
-            return ret;
         }
 
         public bool ExportFuelLineSelectionLineTEMPLATEByFormat(string PathFile

@@ -8,14 +8,11 @@ using System.IO;
 using Solid.Tools.Logs;
 
 using SoltaRix.Objects;
-using SL_Tools.DelegateEvents;
 using SL_Tools.Connection;
 using SL_DAL;
 using SL_Tools.Enums;
-using MisaFen.IDal;
 using SL_ToolsSLV;
 
-using BriveVan.Processes.TransactionLoopProcess;
 
 namespace BriveVan.Processes
 {

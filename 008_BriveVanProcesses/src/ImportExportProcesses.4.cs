@@ -21,7 +21,6 @@ using MisaFen.IObjects;
 using SoltaRix.Objects;
 
 using MisaFen.BusinessObject;
-using SL_DAL.DAO;
 #endregion
 
 namespace BriveVan.Processes

@@ -6,8 +6,6 @@ using Solid.Tools.Logs;
 using System.Collections.Generic;
 
 using SL_DAL;
-using SL_DAL.Dao;
-using SL_Tools.FileFolders;
 using SoltaRix.Objects;
 using SL_Tools.FormatStrings;
 using SL_Tools.Conversion;
@@ -15,7 +13,6 @@ using SL_Tools;
 using SL_ToolsSLV.Constants;
 using SL_Tools.Enums;
 using SL_Tools.Connection;
-using SL_Tools.Enums.EnumUpper;
 
 using SL_Processes;
 using SL_Processes.Processes;

@@ -4,32 +4,20 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 
-using Legacy = Solid.Framework.Controls;
-using Vertex = Solid.Framework.Controls.Vertex;
 using System.Data.Linq;
 using System.Runtime.CompilerServices;
 
 
-using BriveVan.Processes.Utils;
 
-using SL_Framework.Utils.BaseDataObjects;
 using SL_Business;
 using SoltaRix.Objects;
 using System.IO;
-using SL_Business.Processes.Utils;
-using SL_Tools.DocumentBuilder;
 using SL_Tools.Enums;
 using SL_DAL;
-using SL_Tools.Managers.ObjectManager;
 using SL_Tools;
-using SL_Tools.SLV;
-using SL_Tools.SLV.Constants;
 using Solid.Tools.Logs;
-using SL_Tools.Logs;
 using SL_Tools.XML;
-using Solid.Framework.Import;
 using SL_Tools.Conversion;
-using SL_Tools.SLVComputingParam;
 using SL_IContainers.IObjects;
 using SL_Business.Objects;
 using SL_Tools.Connection;

@@ -14,7 +14,6 @@ namespace BriveVan.Processes
     using SL_Tools.Connection;
     using SL_Tools.Conversion;
     using SL_Tools.XML;
-    using SL_ToolsSLV.Converter.GeoPosition;
     using MisaFen.IObjects;
     using Solid.Tools.Logs;
     using SL_DAL;

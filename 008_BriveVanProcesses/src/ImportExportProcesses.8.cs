@@ -11,7 +11,6 @@ using SL_Business.Objects;
 using SL_DAL;
 using SL_Processes;
 using SL_Tools.Enums;
-using SL_Tools.Tools;
 using SL_Tools.XML;
 using SL_Tools.Conversion;
 using Solid.Tools.Logs;

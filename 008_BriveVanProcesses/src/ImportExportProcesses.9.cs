@@ -4,7 +4,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Text;
 using SoltaRix.Objects;
-using SoltaRix.Services;
 using SL_IContainers.IObjects;
 using MisaFen.IObjects;
 using SL_Processes.Processes;
@@ -14,13 +13,9 @@ using Solid.Tools.Logs;
 using Languages;
 using SL_Tools.Enums;
 using SL_Tools.Conversion;
-using SL_DAL.DAO.Connection;
 using SL_Tools.Date;
 using System.IO;
-using SL_Tools.Text;
 using SL_Business.Objects;
-using SL_Tools.Common;
-using SL_Business.Services;
 
 namespace BriveVan.Processes
 {

@@ -4,27 +4,15 @@ using System.Collections.Generic;
 using System.Linq;
 using SoltaRix.Objects;
 using SL_Business.Objects;
-using SoltaRix.Connection;
 using Solid.Tools;
 using Solid.Tools.Logs;
-using SL_Tools.CurrentContextTool;
 using SL_Tools.Enums;
 using SL_Tools.Connection;
 using SL_Tools.XML;
-using SL_Tools.SpeedConvertTool.SpeedConvertUnitOfMeasureTool;
-using SL_BOConvertUnitOfMeasureTransport;
-using SoltaRix.Processes;
-using SL_Tools.Calendar;
-using SL_Tools.Calendar.Objects;
 using System.Windows;
-using SL_Tools.Cyphering;
-using NRChanges.Relay_Coms;
-using NRChanges.Relay_Coms.Enum;
 using SL_IContainers.IObjects;
 using MisaFen.IObjects;
 using System.Windows.Controls;
-using Solid.Threading.Part2_Connection.Part1_ManagerConnection.Object;
-using Solid.Threading.Part1_CommunicationPath.Part2_ClientEmit_Connection;
 
 
 namespace BriveVan.Processes

@@ -16,7 +16,6 @@ using SL_Tools.XML;
 using SL_Tools.Extension;
 using SL_Tools.FormatStrings;
 using SL_Tools.Image;
-using SL_Tools.IO.FileFolder;
 using Solid.Tools.Logs;
 using SL_Tools.Connection;
 using SL_Tools.Misc;
