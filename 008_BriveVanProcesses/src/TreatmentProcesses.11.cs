@@ -7,14 +7,11 @@ namespace BriveVan.Processes {
     using SL_IContainers.IObjectsDAL;
     using SL_Tools;
     using SL_Tools.Connection;
-    using SL_Tools.Controls;
     using SL_Tools.Conversion;
-    using SL_Tools.Dates;
     using SL_Tools.Request;
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using SL_Tools.Response;
     using SL_Tools.Enums;
     using SL_Business.Objects;
     using System.Data.Linq;

@@ -4,11 +4,8 @@ using System.Linq;
 using System.Text;
 using SL_Tools.Connection;
 using SL_Tools.Request;
-using SL_Tools.Colors;
-using SL_Tools.TestServer;
 using Solid.Tools.Logs;
 using SL_Business.Objects;
-using SL_Tools.Utils;
 using SL_Business;
 using SoltaRix.Objects;
 using SL_DAL;
@@ -610,16 +607,6 @@ namespace BriveVan.Processes
             }
 
             return id_Material_String;
-        }
-
-        /// <summary>
-        /// Doubles every single quote so a value can sit inside a quoted SQL literal; "O'Neil"
-        /// becomes "O''Neil". Null stays null, so the caller's concatenation then yields an empty
-        /// literal ''.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
         }
 
         #endregion Methodes

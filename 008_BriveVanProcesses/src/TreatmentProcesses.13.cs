@@ -1,4 +1,3 @@
-using Solid.Tools.Collections;
 using Solid.Tools.Logs;
 using System;
 using System.Collections.Generic;
@@ -11,13 +10,9 @@ using SoltaRix.Objects;
 using SL_Tools.Connection;
 using SL_DAL;
 using SL_Tools.Conversion;
-using SL_DAL.BriveVan;
 using SL_Business.Objects;
 using System.Data;
-using Solid.Tools.TypeExtentions;
 using System.Transactions;
-using SL_ToolsSLV.Keyboard;
-using Solid.Tools.ContentConstraints;
 using SL_ToolsSLV.Resources;
 using MisaFen;
 using SL_IContainers.IObjectsDAL;

@@ -5,8 +5,6 @@ using SoltaRix.Objects;
 using SL_DAL;
 using MisaFen.IObjects;
 using SL_Tools.Enums;
-using SL_Tools.Resources.Commun;
-using SL_Tools.Resources.Transport;
 using SL_ToolsSLV.Time;
 using SL_Tools.Connection;
 using System.Text;

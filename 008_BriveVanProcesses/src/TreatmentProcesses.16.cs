@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using SL_Tools.Connection;
 using SoltaRix.Objects;
-using SL_Business.Graphics;
 using System.Windows;
 using System.Collections.ObjectModel;
 using SL_DAL;

@@ -1,9 +1,7 @@
-using SoltaRix.BusinessProcess;
 using SoltaRix.Objects;
 using SL_Tools.Request;
 using System.Collections.Generic;
 using System.Linq;
-using SL_Tools.Enumarations;
 using SL_DAL;
 using System.Data.SqlClient;
 using System;
@@ -13,9 +11,6 @@ using MisaFen.IObjects;
 using SL_Tools.Connection;
 using SL_Business.Objects;
 using System.Text;
-using SL_Business.BusinessProcess;
-using SL_Business.Interfaces.BusinessObject;
-using SL_DAL.InterfaceRequest;
 
 namespace BriveVan.Processes
 {

@@ -558,14 +558,5 @@ namespace BriveVan.Processes
         #endregion
         #endregion
 
-        /// <summary>
-        /// Doubles each single quote so a value can sit inside a '...' SQL literal without ending
-        /// it early, for example O'Neil becomes O''Neil. A null input gives null back, so the
-        /// caller appends nothing between the quotes.
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -5,14 +5,12 @@ using System.Data;
 using System.Data.Linq.Mapping;
 using System.Linq.Expressions;
 using System.Text;
-using Languages.Languages;
 using SoltaRix.Objects;
 using SL_DAL;
 using MisaFen.IObjects;
 using SL_Tools.Connection;
 using SL_Tools.Conversion;
 using SL_Tools.Enums;
-using SL_Tools.Events;
 using SL_Business.Objects;
 
 namespace BriveVan.Processes

@@ -11,7 +11,6 @@ using SL_Tools.Conversion;
 using SL_Tools.Connection;
 using SL_DAL;
 using SL_ToolsSLV.Constants;
-using SL_Tools.Recurrences.Objects;
 using SL_Tools;
 
 namespace BriveVan.Processes

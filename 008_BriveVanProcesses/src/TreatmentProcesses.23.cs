@@ -5,16 +5,11 @@ using System.Linq;
 using SL_ToolsSLV.Constants;
 using System.Data.SqlClient;
 using System.Collections.Generic;
-using SL_ToolsSLV.Color.Enums;
-using SL_Tools.Constants.ErrorMessages;
 using Solid.Tools.Logs;
 using SoltaRix.Objects;
 using SL_IContainers;
-using SL_IContainers.DTO;
 using MisaFen.IObjects;
 using SL_Business.Objects;
-using MisaFen.DTO;
-using Solid.Tools.Common.Resources;
 using SL_Tools.Connection;
 using SL_Tools.Conversion;
 

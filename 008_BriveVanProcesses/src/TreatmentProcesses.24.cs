@@ -6,8 +6,6 @@ using System.Text;
 
 using Solid.Tools.Logs;
 
-using SL_Tools.Cultures;
-using SL_Business.Commons;
 using SoltaRix.Objects;
 using SL_DAL;
 using SL_Tools.Connection;

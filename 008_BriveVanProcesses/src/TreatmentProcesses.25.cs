@@ -10,15 +10,8 @@ using SL_IContainers.IObjects;
 using MisaFen.IObjects;
 using SL_Tools.Connection;
 using System.Data.SqlClient;
-using SL_Tools.Tools;
-using SoltaRix.Enums;
-using MisaFen.IContainers;
-using SL_ToolsSLV.Tools.ToolBox;
 using SL_Tools.Conversion;
 using SL_Tools.Enums;
-using SL_Tools.Tools.ListTools;
-using MisaFen.IMessages;
-using SoltaRix.WCF;
 
 namespace BriveVan.Processes
 {

@@ -2,17 +2,12 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Data.Linq;
-using SL_Tools.Translator;
 using System.Windows;
-using SL_Management_Window;
 using System.Net.Mail;
 using Microsoft.Win32;
 using SL_Tools.Connection;
-using SoltaRix.Components;
-using SL_IContainers.IObjectsDAL.DbMapping;
 using SL_IContainers.IObjectsDAL;
 using MisaFen;
-using SL_Tools.Tools;
 using SL_Business.Objects;
 
 namespace BriveVan.Processes

@@ -4,11 +4,7 @@ using System.Text;
 using System.Linq;
 using SoltaRix.Objects;
 using SL_DAL;
-using SoltaRix.Settings;
 using SL_Tools.Connection;
-using SL_Tools.CustomException;
-using SL_Tools.Utils;
-using SL_Tools.Logging;
 
 namespace BriveVan.Processes
 {

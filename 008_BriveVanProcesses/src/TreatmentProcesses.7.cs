@@ -5,34 +5,18 @@ using System.Linq;
 using System.Text;
 using System.Data.SqlClient;
 using SL_ToolsSLV;
-using SL_Tools.Tools;
-using SL_Tools.TextMessages;
-using SL_Tools.AppSettings;
 using SL_Tools.Connection;
 using SL_Business.Objects;
 using SoltaRix.Objects;
 using SL_DAL;
 using BriveVan.Processes;
 using MisaFen.IObjects;
-using MisaFen.IContainers;
 using SL_Tools.Conversion;
-using Languages.Fr.Errors;
-using SL_Tools.Tools.Log;
 
 namespace BriveVan.Processes
 {
     public partial class TreatmentProcesses : IDisposable
     {
-        /// <summary>
-        /// Doubles every single quote so a value can sit inside a '...' SQL literal; for example
-        /// O'Neil becomes O''Neil. A null input returns null, which then appends nothing to the
-        /// builder.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         #region Maintenance
 
         public List<Maintenance> GetAllMaintenanceByAdministrativeStatusIdAndMaterialIdListInPeriodOfDb(AppConnectionString appConn, string idAdministrativeStatus, List<string> idVehicles, DateTime begin, DateTime end)

@@ -21,16 +21,6 @@ namespace BriveVan.Processes
     {
         #region Functions and Procedures
 
-        /// <summary>
-        /// Méthode permettant de doubler les apostrophes d'une valeur insérée dans une clause SQL
-        /// </summary>
-        /// <param name="value">Valeur à protéger</param>
-        /// <returns>La valeur protégée</returns>
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         #region RepairOrder
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using SL_Business.Objects;
 using SoltaRix.Objects;
-using SL_IContainers.IObjectsTransport;
 using MisaFen.IObjects;
 using SL_Tools.Enums;
 using System.Data.Linq;

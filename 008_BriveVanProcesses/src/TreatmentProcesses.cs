@@ -1,19 +1,10 @@
 using System;
 using SoltaRix.Objects;
 using SL_DAL;
-using BriveVan.Database;
 using System.Data.Linq;
-using SL_Business.Processes;
-using SL_Business.Database;
-using SL_Tools.Transport.Processes.Communication;
-using SL_Tools.Common.Processes.Communication;
 using System.Data.SqlClient;
-using SL_Business.Tools;
-using SL_Tools.SLV.Database;
-using SL_Tools.SLV.Processes;
 using SL_Business.Objects;
 using SoltaRix;
-using SL_Tools.Common.Processes.Locale;
 namespace BriveVan.Processes
 {
     public partial class TreatmentProcesses : IDisposable 

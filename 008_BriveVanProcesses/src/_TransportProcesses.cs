@@ -4,13 +4,10 @@ using System.Windows;
 using System.Xml.Serialization;
 
 using Languages;
-using ToolsSLV.Composition;
-using ToolsSLV.ObjectsTools;
 using SL_IContainers.IObjectsDAL;
 using MisaFen.IObjects;
 using SL_Business.Objects;
 using SoltaRix.Objects;
-using SL_Business.IObjects;
 using SL_DAL;
 
 
