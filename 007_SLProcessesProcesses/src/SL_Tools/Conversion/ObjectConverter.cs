@@ -19,7 +19,7 @@ namespace SL_Tools.Conversion
         /// <summary>
         /// Nouvel objet de type TOut rempli des valeurs de inObject. Source null : null.
         /// </summary>
-        public static TOut GetOutObjectFromInObject<TOut, TIn>(TIn inObject)
+        public static TOut GetOutObjectFromInObject<TOut, TIn>(this TIn inObject)
         {
             TOut outObject = default(TOut);
             if (inObject != null)
@@ -33,7 +33,7 @@ namespace SL_Tools.Conversion
         /// <summary>
         /// Liste des objets de inList convertis un à un en TOut. Liste source null : null.
         /// </summary>
-        public static List<TOut> GetListObjectsOutListFromInList<TOut, TIn>(IEnumerable<TIn> inList)
+        public static List<TOut> GetListObjectsOutListFromInList<TOut, TIn>(this IEnumerable<TIn> inList)
         {
             List<TOut> outList = null;
             if (inList != null)
