@@ -4,7 +4,7 @@ using System.Linq;
 namespace SL_IContainers.IObjects
 {
     using System.Runtime.Serialization;
-    using SL_Tools.Languages;
+    using BusinessTranslation = SL_Tools.Languages.BusinessTranslation;
 
     [DataContract(Namespace = "SL_IContainers.IObjects", Name = "IPersonType")]
     public class IPersonType
