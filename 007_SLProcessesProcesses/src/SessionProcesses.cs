@@ -1090,13 +1090,13 @@ namespace SL_Processes.Processes
 
                 string dbAccessShortName = string.Empty;
                 AppConnectionString.EDatabaseType dbAccessType = AppConnectionString.GetDatabaseTypeFromShortName(database.ShortName);
-                if (dbAccessType == AppConnectionString.EDatabaseType.Access)
+                if (dbAccessType == AppConnectionString.EDatabaseType.SolidDB)
                 {
-                    dbAccessShortName = AppConnectionString.GetDBShortNameCorresponding(database.ShortName, dbAccessType, AppConnectionString.EDatabaseType.Satellit);
+                    dbAccessShortName = AppConnectionString.GetDBShortNameCorresponding(database.ShortName, dbAccessType, AppConnectionString.EDatabaseType.SolidParcDB);
                 }
-                else if (dbAccessType == AppConnectionString.EDatabaseType.Satellit)
+                else if (dbAccessType == AppConnectionString.EDatabaseType.SolidParcDB)
                 {
-                    dbAccessShortName = AppConnectionString.GetDBShortNameCorresponding(database.ShortName, dbAccessType, AppConnectionString.EDatabaseType.Access);
+                    dbAccessShortName = AppConnectionString.GetDBShortNameCorresponding(database.ShortName, dbAccessType, AppConnectionString.EDatabaseType.SolidDB);
                 }
 
                 List<string> lProperties = new List<string>();
@@ -1196,9 +1196,9 @@ namespace SL_Processes.Processes
                                 {
                                     if (!connectionList.Exists(kvp => kvp.Key == item.Key && AppConnectionString.GetDatabaseTypeFromShortName(kvp.Value.DataBaseName) == targetType))
                                     {
-                                        if (targetType != AppConnectionString.EDatabaseType.Access && targetType != AppConnectionString.EDatabaseType.Satellit && targetType != AppConnectionString.EDatabaseType.None && AppConnectionString.GetDatabaseTypeFromShortName(item.Value.DataBaseName) == AppConnectionString.EDatabaseType.Access)
+                                        if (targetType != AppConnectionString.EDatabaseType.SolidDB && targetType != AppConnectionString.EDatabaseType.SolidParcDB && targetType != AppConnectionString.EDatabaseType.Unknown && AppConnectionString.GetDatabaseTypeFromShortName(item.Value.DataBaseName) == AppConnectionString.EDatabaseType.SolidDB)
                                         {
-                                            string dbName = AppConnectionString.GetDBShortNameCorresponding(item.Value.DataBaseName, AppConnectionString.EDatabaseType.Access, targetType);
+                                            string dbName = AppConnectionString.GetDBShortNameCorresponding(item.Value.DataBaseName, AppConnectionString.EDatabaseType.SolidDB, targetType);
 
                                             AppConnectionString appCon = new AppConnectionString(item.Value.ServerName, dbName, item.Value.UserName, item.Value.UserPassword, item.Value.WindowsAuthentification);
                                             connectionList.Add(new KeyValuePair<string, AppConnectionString>(item.Key, appCon));
@@ -1539,28 +1539,28 @@ namespace SL_Processes.Processes
                 {
                     switch (profileCategory)
                     {
-                        case EParcProfileCategory.Administrator:
+                        case EParcProfileCategory.HomePage:
                             
-                            profileCategories.Add(GetParcProfileCategory(EParcProfileCategory.Administrator, -1));
+                            profileCategories.Add(GetParcProfileCategory(EParcProfileCategory.HomePage, -1));
                             break;
 
-                        case EParcProfileCategory.Siroco:
-                            profileCategories.Add(GetParcProfileCategory(EParcProfileCategory.Siroco, 4));
+                        case EParcProfileCategory.Seizures:
+                            profileCategories.Add(GetParcProfileCategory(EParcProfileCategory.Seizures, 4));
                             break;
-                        case EParcProfileCategory.CorrespondentEAU:
-                            profileCategories.Add(GetParcProfileCategory(EParcProfileCategory.CorrespondentEAU, 54));
+                        case EParcProfileCategory.Treatment:
+                            profileCategories.Add(GetParcProfileCategory(EParcProfileCategory.Treatment, 54));
                             break;
-                        case EParcProfileCategory.FactPersonel:
-                            profileCategories.Add(GetParcProfileCategory(EParcProfileCategory.FactPersonel, 75));
+                        case EParcProfileCategory.Reports:
+                            profileCategories.Add(GetParcProfileCategory(EParcProfileCategory.Reports, 75));
                             break;
-                        case EParcProfileCategory.FactClientele:
-                            profileCategories.Add(GetParcProfileCategory(EParcProfileCategory.FactClientele, 77));
+                        case EParcProfileCategory.Graphs:
+                            profileCategories.Add(GetParcProfileCategory(EParcProfileCategory.Graphs, 77));
                             break;
-                        case EParcProfileCategory.SolarPmt:
-                            profileCategories.Add(GetParcProfileCategory(EParcProfileCategory.SolarPmt, 256));
+                        case EParcProfileCategory.FactoryCost:
+                            profileCategories.Add(GetParcProfileCategory(EParcProfileCategory.FactoryCost, 256));
                             break;
-                        case EParcProfileCategory.FactGestion:
-                            profileCategories.Add(GetParcProfileCategory(EParcProfileCategory.FactGestion, 83));
+                        case EParcProfileCategory.Parameters:
+                            profileCategories.Add(GetParcProfileCategory(EParcProfileCategory.Parameters, 83));
                             break;
 
                     }
@@ -1586,42 +1586,42 @@ namespace SL_Processes.Processes
                 {
                     switch (profileCategory)
                     {
-                        case ESolidProfileCategory.Administrator:
-                            profileCategories.Add(GetSolidProfileCategory(ESolidProfileCategory.Administrator, -1));
+                        case ESolidProfileCategory.HomePage:
+                            profileCategories.Add(GetSolidProfileCategory(ESolidProfileCategory.HomePage, -1));
                             break;
 
-                        case ESolidProfileCategory.Classeurs:
-                            profileCategories.Add(GetSolidProfileCategory(ESolidProfileCategory.Classeurs, 5));
+                        case ESolidProfileCategory.Archivage:
+                            profileCategories.Add(GetSolidProfileCategory(ESolidProfileCategory.Archivage, 5));
                             break;
 
-                        case ESolidProfileCategory.Ebaucheur:
-                            profileCategories.Add(GetSolidProfileCategory(ESolidProfileCategory.Ebaucheur, -1));
+                        case ESolidProfileCategory.Files:
+                            profileCategories.Add(GetSolidProfileCategory(ESolidProfileCategory.Files, -1));
                             break;
 
-                        case ESolidProfileCategory.EventesBlocage:
-                            profileCategories.Add(GetSolidProfileCategory(ESolidProfileCategory.EventesBlocage, 24));
+                        case ESolidProfileCategory.Exploitation:
+                            profileCategories.Add(GetSolidProfileCategory(ESolidProfileCategory.Exploitation, 24));
                             break;
 
-                        case ESolidProfileCategory.Facturation:
-                            profileCategories.Add(GetSolidProfileCategory(ESolidProfileCategory.Facturation, 34));
+                        case ESolidProfileCategory.Infringements:
+                            profileCategories.Add(GetSolidProfileCategory(ESolidProfileCategory.Infringements, 34));
                             break;
 
-                        case ESolidProfileCategory.Gestion:
-                            profileCategories.Add(GetSolidProfileCategory(ESolidProfileCategory.Gestion, 36));
+                        case ESolidProfileCategory.Reports:
+                            profileCategories.Add(GetSolidProfileCategory(ESolidProfileCategory.Reports, 36));
                             break;
 
-                        case ESolidProfileCategory.Meteo:
-                            profileCategories.Add(GetSolidProfileCategory(ESolidProfileCategory.Meteo, 38));
+                        case ESolidProfileCategory.Graphs:
+                            profileCategories.Add(GetSolidProfileCategory(ESolidProfileCategory.Graphs, 38));
                             break;
 
-                        case ESolidProfileCategory.PseudoCompta:
-                            profileCategories.Add(GetSolidProfileCategory(ESolidProfileCategory.PseudoCompta, 40));
+                        case ESolidProfileCategory.Wage:
+                            profileCategories.Add(GetSolidProfileCategory(ESolidProfileCategory.Wage, 40));
                             break;
-                        case ESolidProfileCategory.Transversal:
-                            profileCategories.Add(GetSolidProfileCategory(ESolidProfileCategory.Transversal, 41));
+                        case ESolidProfileCategory.Parameters:
+                            profileCategories.Add(GetSolidProfileCategory(ESolidProfileCategory.Parameters, 41));
                             break;
-                        case ESolidProfileCategory.Util:
-                            profileCategories.Add(GetSolidProfileCategory(ESolidProfileCategory.Util, -1));
+                        case ESolidProfileCategory.Generals:
+                            profileCategories.Add(GetSolidProfileCategory(ESolidProfileCategory.Generals, -1));
                             break;
                     }
                 }
@@ -1698,13 +1698,13 @@ namespace SL_Processes.Processes
             {
                 switch (cat)
                 {
-                    case ESolidProfileCategory.Administrator:
+                    case ESolidProfileCategory.HomePage:
 
                         profiles = new List<ESolidProfile> { ESolidProfile.AdminEdit };
                         groups.Add(GetSolidProfileGroup((int)ESolidProfileGroup.AdminEdit, profiles));
                         break;
 
-                    case ESolidProfileCategory.Classeurs:
+                    case ESolidProfileCategory.Archivage:
 
                         profiles = new List<ESolidProfile> { ESolidProfile.ClasBigFou };
                         groups.Add(GetSolidProfileGroup((int)ESolidProfileGroup.ClasBigFou, profiles));
@@ -1750,7 +1750,7 @@ namespace SL_Processes.Processes
                         groups.Add(GetSolidProfileGroup((int)ESolidProfileGroup.ClasSynthese, profiles));
                         break;
 
-                    case ESolidProfileCategory.Ebaucheur:
+                    case ESolidProfileCategory.Files:
                         profiles = new List<ESolidProfile> { ESolidProfile.EbaBtnEdit };
                         groups.Add(GetSolidProfileGroup((int)ESolidProfileGroup.EbaBtnEdit, profiles));
                         profiles = new List<ESolidProfile> { ESolidProfile.EbaCritere };
@@ -1817,7 +1817,7 @@ namespace SL_Processes.Processes
                         groups.Add(GetSolidProfileGroup((int)ESolidProfileGroup.EbaPlanification, profiles));
                         break;
 
-                    case ESolidProfileCategory.EventesBlocage:
+                    case ESolidProfileCategory.Exploitation:
                         profiles = new List<ESolidProfile> { ESolidProfile.EvtEtat };
                         groups.Add(GetSolidProfileGroup((int)ESolidProfileGroup.EvtEtat, profiles));
                         profiles = new List<ESolidProfile> { ESolidProfile.EvtHistBloc };
@@ -1854,7 +1854,7 @@ namespace SL_Processes.Processes
                         groups.Add(GetSolidProfileGroup((int)ESolidProfileGroup.EvtArchive, profiles));
                         break;
 
-                    case ESolidProfileCategory.Facturation:
+                    case ESolidProfileCategory.Infringements:
                         profiles = new List<ESolidProfile> { ESolidProfile.FactAct };
                         groups.Add(GetSolidProfileGroup((int)ESolidProfileGroup.FactAct, profiles));
                         profiles = new List<ESolidProfile> { ESolidProfile.FactAchat };
@@ -1863,7 +1863,7 @@ namespace SL_Processes.Processes
                         groups.Add(GetSolidProfileGroup((int)ESolidProfileGroup.FactClient, profiles));
                         break;
 
-                    case ESolidProfileCategory.Gestion:
+                    case ESolidProfileCategory.Reports:
                         profiles = new List<ESolidProfile> { ESolidProfile.GestHC };
                         groups.Add(GetSolidProfileGroup((int)ESolidProfileGroup.GestHC, profiles));
                         profiles = new List<ESolidProfile> { ESolidProfile.GestMRev };
@@ -1874,14 +1874,14 @@ namespace SL_Processes.Processes
                         groups.Add(GetSolidProfileGroup((int)ESolidProfileGroup.GestMrp, profiles));
                         break;
 
-                    case ESolidProfileCategory.Meteo:
+                    case ESolidProfileCategory.Graphs:
                         profiles = new List<ESolidProfile> { ESolidProfile.MeteoAlimEdit };
                         groups.Add(GetSolidProfileGroup((int)ESolidProfileGroup.MeteoAlimEdit, profiles));
                         profiles = new List<ESolidProfile> { ESolidProfile.MeteoAlim };
                         groups.Add(GetSolidProfileGroup((int)ESolidProfileGroup.MeteoAlim, profiles));
                         break;
 
-                    case ESolidProfileCategory.PseudoCompta:
+                    case ESolidProfileCategory.Wage:
                         profiles = new List<ESolidProfile> { ESolidProfile.PseudoAchat };
                         groups.Add(GetSolidProfileGroup((int)ESolidProfileGroup.PseudoAchat, profiles));
                         profiles = new List<ESolidProfile> { ESolidProfile.PseudoInit };
@@ -1900,7 +1900,7 @@ namespace SL_Processes.Processes
                         groups.Add(GetSolidProfileGroup((int)ESolidProfileGroup.PseudoComptaSynchro, profiles));
                         break;
 
-                    case ESolidProfileCategory.Transversal:
+                    case ESolidProfileCategory.Parameters:
                         profiles = new List<ESolidProfile> { ESolidProfile.TransAdresse};
                         groups.Add(GetSolidProfileGroup((int)ESolidProfileGroup.TransAdresse, profiles));
                         profiles = new List<ESolidProfile> { ESolidProfile.TransCat };
@@ -1931,7 +1931,7 @@ namespace SL_Processes.Processes
                         groups.Add(GetSolidProfileGroup((int)ESolidProfileGroup.TransEnergieAssur, profiles));
                         break;
 
-                    case ESolidProfileCategory.Util:
+                    case ESolidProfileCategory.Generals:
                         profiles = new List<ESolidProfile> { ESolidProfile.UtilDisplay };
                         groups.Add(GetSolidProfileGroup((int)ESolidProfileGroup.UtilDisplay, profiles));
                         profiles = new List<ESolidProfile> { ESolidProfile.UtilDpRw };
@@ -1967,13 +1967,13 @@ namespace SL_Processes.Processes
             {
                 switch (cat)
                 {
-                    case EParcProfileCategory.Administrator:
+                    case EParcProfileCategory.HomePage:
 
                         profiles = new List<EParcProfile> { EParcProfile.AdminModule };
                         groups.Add(GetParcProfileGroup((int)EParcProfileGroup.AdminModule, profiles));
                         break;
 
-                    case EParcProfileCategory.Siroco:
+                    case EParcProfileCategory.Seizures:
                         profiles = new List<EParcProfile> { EParcProfile.ClasPCVConsulter, EParcProfile.ClasPCVGenerer, EParcProfile.ClasPCVImprimer, EParcProfile.ClasPCVModifier };
                         groups.Add(GetParcProfileGroup((int)EParcProfileGroup.ClasPCV_cattab1, profiles));
                         profiles = new List<EParcProfile> { EParcProfile.ClasContratMeteoFalcon  };
@@ -2113,7 +2113,7 @@ namespace SL_Processes.Processes
 
                         break;
 
-                    case EParcProfileCategory.CorrespondentEAU:
+                    case EParcProfileCategory.Treatment:
                         profiles = new List<EParcProfile> { EParcProfile.CorrespondantEau };
                         groups.Add(GetParcProfileGroup((int)EParcProfileGroup.CorrespondantEau_cat34, profiles));
                         profiles = new List<EParcProfile> { EParcProfile.EauReleve };
@@ -2138,7 +2138,7 @@ namespace SL_Processes.Processes
                         groups.Add(GetParcProfileGroup((int)EParcProfileGroup.EauSynthese, profiles));
                         break;
 
-                    case EParcProfileCategory.FactPersonel:
+                    case EParcProfileCategory.Reports:
                         profiles = new List<EParcProfile> { EParcProfile.FactPersonelListe };
                         groups.Add(GetParcProfileGroup((int)EParcProfileGroup.FactPersonelListe, profiles));
                         profiles = new List<EParcProfile> { EParcProfile.FactPersonelCalcul, EParcProfile.FactPersonelCalculValider };
@@ -2147,7 +2147,7 @@ namespace SL_Processes.Processes
                         groups.Add(GetParcProfileGroup((int)EParcProfileGroup.FactPersonelEdition, profiles));
                         break;
 
-                    case EParcProfileCategory.FactClientele:
+                    case EParcProfileCategory.Graphs:
                         profiles = new List<EParcProfile> { EParcProfile.FactCompteursFactures };
                         groups.Add(GetParcProfileGroup((int)EParcProfileGroup.FactCompteursFactures_cat41, profiles));
                         profiles = new List<EParcProfile> { EParcProfile.EventeVenduesOuNonReperees, EParcProfile.EventeVenduesOuNonRepereesValider };
@@ -2156,7 +2156,7 @@ namespace SL_Processes.Processes
                         groups.Add(GetParcProfileGroup((int)EParcProfileGroup.FactClienteleExport, profiles));
                         break;
 
-                    case EParcProfileCategory.FactGestion:
+                    case EParcProfileCategory.Parameters:
                         profiles = new List<EParcProfile> { EParcProfile.FactGesRentabilite };
                         groups.Add(GetParcProfileGroup((int)EParcProfileGroup.FactGesRentabilite_cat9, profiles));
                         profiles = new List<EParcProfile> { EParcProfile.FactGesProcessusGestion };
@@ -2206,18 +2206,18 @@ namespace SL_Processes.Processes
             if (id != -1 && profiles.Count == 1)
             {
                 iPG.GroupId = id;
-                iPG.GroupMode = EProfileMode.SimpleMode;
+                iPG.GroupMode = EProfileMode.AccessOnly;
                 iPG.GroupName = ProfileEnumsTools.GetParcProfileGroupName((EParcProfileGroup)id);
-                iPG.ActivateLabel = ProfileEnumsTools.GetProfileModeName(EProfileMode.SimpleMode);
+                iPG.ActivateLabel = ProfileEnumsTools.GetProfileModeName(EProfileMode.AccessOnly);
                 iPG.ProfileVisibilityList = Visibility.Collapsed;
                 iPG.ProfilesList = GetParcProfileListOfGroup(profiles);
             }
             else if (id != -1 && profiles != null && profiles.Count > 1)
             {
                 iPG.GroupId = id;
-                iPG.GroupMode = EProfileMode.ControlTotalMode;
+                iPG.GroupMode = EProfileMode.ControlReadUpdateDelete;
                 iPG.GroupName = ProfileEnumsTools.GetParcProfileGroupName((EParcProfileGroup)id);
-                iPG.ActivateLabel = ProfileEnumsTools.GetProfileModeName(EProfileMode.ControlTotalMode);
+                iPG.ActivateLabel = ProfileEnumsTools.GetProfileModeName(EProfileMode.ControlReadUpdateDelete);
                 iPG.ProfileVisibilityList = Visibility.Visible;
                 iPG.ProfilesList = GetParcProfileListOfGroup(profiles);
             }
@@ -2238,18 +2238,18 @@ namespace SL_Processes.Processes
             if (id != -1 && profiles.Count == 1)
             {
                 iPG.GroupId = id;
-                iPG.GroupMode = EProfileMode.SimpleMode;
+                iPG.GroupMode = EProfileMode.AccessOnly;
                 iPG.GroupName = ProfileEnumsTools.GetSolidProfileName((ESolidProfile)id);
-                iPG.ActivateLabel = ProfileEnumsTools.GetProfileModeName(EProfileMode.SimpleMode);
+                iPG.ActivateLabel = ProfileEnumsTools.GetProfileModeName(EProfileMode.AccessOnly);
                 iPG.ProfileVisibilityList = Visibility.Collapsed;
                 iPG.ProfilesList = GetSolidProfileListOfGroup(profiles);
             }
             else if (id != -1 && profiles != null && profiles.Count >= 1)
             {
                 iPG.GroupId = id;
-                iPG.GroupMode = EProfileMode.ControlTotalMode;
+                iPG.GroupMode = EProfileMode.ControlReadUpdateDelete;
                 iPG.GroupName = ProfileEnumsTools.GetSolidProfileName((ESolidProfile)id);
-                iPG.ActivateLabel = ProfileEnumsTools.GetProfileModeName(EProfileMode.ControlTotalMode);
+                iPG.ActivateLabel = ProfileEnumsTools.GetProfileModeName(EProfileMode.ControlReadUpdateDelete);
                 iPG.ProfileVisibilityList = Visibility.Collapsed;
                 iPG.ProfilesList = GetSolidProfileListOfGroup(profiles);
             }
