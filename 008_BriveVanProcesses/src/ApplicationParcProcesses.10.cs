@@ -7,7 +7,6 @@ using SL_Tools.Conversion;
 using System.Data.Linq;
 using SL_Business.Objects;
 using SL_Tools.Connection;
-using Solid.Tools.Resources;
 using Solid.Tools.Logs;
 using SL_IContainers.IObjects;
 using SL_IContainers.IObjectsDAL;

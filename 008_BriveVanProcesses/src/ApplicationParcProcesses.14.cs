@@ -4,7 +4,6 @@ using System.Linq;
 using SL_DAL;
 using SL_Tools.Connection;
 using Solid.Tools.Logs;
-using MisaFen.IvContracts;
 using SL_Tools.Enums;
 using SoltaRix.Objects;
 using System.Data.Linq;

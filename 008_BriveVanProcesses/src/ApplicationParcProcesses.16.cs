@@ -4,17 +4,12 @@ using System.Linq;
 using System.Text;
 using SoltaRix.Objects;
 using SL_DAL;
-using SL_IContainers.IDAL;
 using SL_IContainers.IObjectsDAL;
-using SL_Processes.Parcs;
-using SL_Tools.Args;
 using SL_Tools.Connection;
 using SL_Tools.Conversion;
-using SL_Tools.Dal;
 using SL_Tools.Enums;
 using SL_ToolsSLV.Constants;
 using Solid.Tools.Logs;
-using SoltaRix.OptObjects;
 
 namespace BriveVan.Processes
 {

@@ -2,12 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.Linq;
-using SoltaRix.Objects.ExtendedObjects;
-using MisaFen.IObjects.ExtendedObjects;
 using SL_Tools.Enums;
-using SL_ToolsSLV.Tools;
 using SL_Tools.Connection;
-using SL_Tools.ClassExtensions;
 using SL_IContainers.IObjectsDAL;
 using SL_Tools.Languages;
 

@@ -807,15 +807,15 @@ namespace BriveVan.Processes
 				myNS = Convert.ToInt32(spSN);
 				if (listUsersControlsAppCont != null)
 				{
-					nbUsers = listUsersControlsAppCont.Count(uUsersCntAppCont => uUsersCntAppCont.UserName == uN
+					nbUsers = listUsersControlsAppCont.Count(uUsersCntAppCont => uUsersCntAppCont.User == uN
 					                                         && uUsersCntAppCont.Host == ho
-					                                         && uUsersCntAppCont.AppName == currAppName
-					                                         && uUsersCntAppCont.Serial_Number != myNS);
+					                                         && uUsersCntAppCont.ApplicationName == currAppName
+					                                         && uUsersCntAppCont.Ns != myNS);
 
-					uUC = listUsersControlsAppCont.Find(uUsersCntAppCont => uUsersCntAppCont.UserName == uN
+					uUC = listUsersControlsAppCont.Find(uUsersCntAppCont => uUsersCntAppCont.User == uN
 					                                    && uUsersCntAppCont.Host == ho
-					                                    && uUsersCntAppCont.AppName == currAppName
-					                                    && uUsersCntAppCont.Serial_Number == myNS);
+					                                    && uUsersCntAppCont.ApplicationName == currAppName
+					                                    && uUsersCntAppCont.Ns == myNS);
 					// The matching row's key is passed back through the ref parameter so the
 					// caller can skip the insert or delete that row.
 					if (uUC != null)

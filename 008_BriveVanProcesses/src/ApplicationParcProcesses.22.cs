@@ -10,7 +10,6 @@ using SL_Tools.Connection;
 using SL_IContainers.IObjectsDAL;
 using SL_Processes.Processes;
 using SL_ToolsSLV;
-using SL_Tools.Log;
 using SL_Tools.Conversion;
 
 

@@ -12,7 +12,6 @@ using SoltaRix.Objects;
 using MisaFen.IObjects;
 using SL_Tools.Conversion;
 using SL_Tools.Misc;
-using SL_Business.Objects.BusinessObjects;
 using BC = SL_Business.Objects;
 
 namespace BriveVan.Processes

@@ -826,18 +826,7 @@ namespace BriveVan.Processes
 
         #region Outils
 
-        /// <summary>
-        /// Double les apostrophes d'une valeur insérée dans une chaîne SQL
-        /// </summary>
-        /// <param name="value">string</param>
-        /// <returns>string</returns>
-        private static string EscapeSqlLiteral(string value)
-        {
-            // Doubles every single quote so the value stays one SQL string literal once wrapped in
-            // quotes, e.g. O'Neil becomes O''Neil. A null value stays null, and appending null to
-            // a StringBuilder adds nothing, so a null id yields an empty literal.
-            return value == null ? null : value.Replace("'", "''");
-        }
+        // EscapeSqlLiteral: one copy, in ApplicationParcProcesses.4.cs
 
         #endregion Outils
         #endregion Fonctions

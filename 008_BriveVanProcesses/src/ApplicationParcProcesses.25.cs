@@ -868,17 +868,6 @@ namespace BriveVan.Processes
         }
         #endregion
 
-        /// <summary>
-        /// Escape a value placed between single quotes in a SQL clause
-        /// </summary>
-        /// <param name="value">Value to escape</param>
-        /// <returns>Escaped value</returns>
-        private static string EscapeSqlValue(string value)
-        {
-            // Doubles every single quote so the value stays inside its quoted literal. For
-            // example, O'Neil becomes O''Neil. Null passes through as null, and string
-            // concatenation then turns it into an empty literal ''.
-            return value == null ? null : value.Replace("'", "''");
-        }
+        // EscapeSqlValue: one copy, in ApplicationParcProcesses.3.cs
     }
 }

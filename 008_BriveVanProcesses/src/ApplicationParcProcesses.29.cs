@@ -13,11 +13,8 @@ using SL_Business.Objects;
 using System.Linq;
 using SL_Tools.Conversion;
 using SL_IContainers.IObjectsDAL;
-using BriveVan.Processes.Tools;
 using System.Transactions;
-using SL_Tools.Tools.CoreException;
 using SL_IContainers.IObjects;
-using SL_Tools.Logging;
 using Solid.Tools.Logs;
 using SL_IContainers;
 #endregion

@@ -3,17 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using SL_DAL;
 using SL_Business.Objects;
-using SL_ToolsSLV.Controls.RouteConfig;
 using SL_IContainers;
 using MisaFen.IObjects;
 using SL_IContainers.IObjects;
 using System.Text;
 using SoltaRix.Objects;
-using SL_ToolsSLV.Controls.RestrictedCache;
-using MisaFen.Enums;
 using SL_Tools.Connection;
 using SL_Tools;
-using SL_Business.Enums;
 using Solid.Tools.Logs;
 using SL_Tools.Conversion;
 

@@ -7,8 +7,6 @@ using SL_Tools.Connection;
 using SL_Business.Objects;
 using SoltaRix.Objects;
 using SL_Tools.Enums;
-using SL_Tools.Exceptions;
-using SL_Tools.Tools;
 
 namespace BriveVan.Processes
 {

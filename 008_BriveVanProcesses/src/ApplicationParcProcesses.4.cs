@@ -10,11 +10,9 @@ using SL_Tools.Conversion;
 using SoltaRix.Objects;
 
 using SL_DAL;
-using SL_DAL.DataBase;
 
 using SL_Business.Objects;
 
-using BriveVan.Exceptions;
 
 using MisaFen.IObjects;
 

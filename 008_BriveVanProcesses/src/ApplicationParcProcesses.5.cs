@@ -6,7 +6,6 @@ using System.Linq;
 using Solid.Tools.Logs;
 using SL_DAL;
 using SL_IContainers.IObjectsDAL;
-using SL_IContainers.IObjectsDAL.Interfaces;
 using SL_Tools.Connection;
 
 namespace BriveVan.Processes

@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SoltaRix.Objects;
-using SoltaRix.ObjectsForProcesses;
-using SoltaRix.SQL;
 using SL_DAL;
-using SL_DAL.CommonDAO;
 using SL_IContainers.IObjectsDAL;
 using SL_Processes;
 using SL_Tools.Connection;
 using Solid.Tools.Logs;
-using SL_ToolsSLVersionInfo;
 
 namespace BriveVan.Processes
 {

@@ -6,7 +6,6 @@ using SL_Tools.Conversion;
 using SL_IContainers.IObjects;
 using SL_Business;
 using SL_Business.Objects;
-using SoltaRix.Business;
 using SoltaRix.Objects;
 using System.Data.Linq;
 using SL_DAL;

@@ -6,16 +6,7 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
-using Solid.Tools.Exceptions;
 using Solid.Tools.Logs;
-using Solid.Tools.Commons.CommonDelegates;
-using Solid.Tools.Transversals.Managers;
-using SL_Tools.Loading;
-using SL_Tools.CommonTools;
-using SL_Tools.CommonTools.Controls;
-using SL_Tools.CommonDelegates;
-using SL_Tools.Managers;
-using SL_Tools.Reference;
 using SL_Tools.Connection;
 using SL_Tools.Files;
 using SL_Tools.Conversion;
@@ -27,9 +18,6 @@ using MisaFen;
 using MisaFen.IObjects;
 using SL_IContainers.IObjectsDAL;
 using BriveVan.Rules;
-using BriveVan.FKEventManager.EventTypes;
-using BriveVan.FKEventManager.Transversals;
-using BriveVan.FKEventManager.BaseTypes;
 
 namespace BriveVan.Processes
 {

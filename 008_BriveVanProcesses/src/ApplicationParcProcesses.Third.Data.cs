@@ -13,14 +13,7 @@ namespace BriveVan.Processes
 {
     public partial class ApplicationParcProcesses : IDisposable
      {               
-          /// <summary>
-          /// Doubles every single quote so a value can sit inside a quoted SQL literal; for example
-          /// O'Neil becomes O''Neil. A null value passes through as null.
-          /// </summary>
-          private static string EscapeSqlLiteral(string value)
-          {
-              return value == null ? null : value.Replace("'", "''");
-          }
+          // EscapeSqlLiteral: one copy, in ApplicationParcProcesses.4.cs
           
           #region Gate
           		

@@ -6,12 +6,9 @@ using System.Linq.Expressions;
 
 using SoltaRix.Objects;
 using SL_Tools.Connection;
-using SL_IContainers.IObjectsBusinessTransport;
 using MisaFen.IObjects;
 using SL_DAL;
 using SL_Tools.Request;
-using SoltaRix.Filters;
-using BriveVan.Objects_Conversion;
 using SL_IContainers.IObjectsDAL;
 using Solid.Tools.Logs;
 

@@ -9,7 +9,6 @@ using SoltaRix.Objects;
 using SL_Tools.Conversion;
 using SL_Tools.Connection;
 using System.Data.Common;
-using SL_Tools.Message;
 using SL_Tools.Languages;
 using SL_DAL;
 

@@ -2,23 +2,14 @@ using SL_DAL;
 using SL_Tools.Connection;
 using SL_Business.Objects;
 using SoltaRix.Objects;
-using SL_IContainersTrp.Parameters;
-using SL_IContainersTrp.ParametersKeepers;
-using BriveVan.ParametersKeepersMngrs.Managers;
 
 using System;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Linq;
-using SL_Tools.Logs;
-using SL_Business.Params;
 using System.Text;
-using SL_Tools.CustomizedParameters;
 using System.Data;
 using System.Resources;
-using BriveVan.Comparers;
-using BriveVan.Messaging;
-using SoltaRix.BusinessObjectsExtensions;
 using SL_Tools.Conversion;
 
 

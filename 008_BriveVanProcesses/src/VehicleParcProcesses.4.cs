@@ -5,12 +5,9 @@ using System.Linq;
 
 using Solid.Tools.Logs;
 
-using Languages.Logs;
-using SL_ToolsSLV.Common;
 
 using SL_Tools.Connection;
 using SL_Tools.Conversion;
-using SL_Tools.Common;
 using SoltaRix.Objects;
 using SL_DAL;
 using MisaFen.IObjects;

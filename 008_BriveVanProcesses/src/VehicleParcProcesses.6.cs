@@ -3,18 +3,15 @@ using System.Linq;
 using System.Text;
 using System.Collections.Generic;
 
-using SoltaRix.Enums;
 using SoltaRix.Objects;
 
 using SL_Tools.Enums; //EMaterialModel
 
 using SL_Tools.Connection;
 
-using SL_Business.Services;
 using SL_Business.Objects;
 
 using MisaFen.IObjects;
-using MisaFen.IObjectsToSpecificView;
 
 using SL_Tools.Conversion;
 using SL_DAL; //FkBusinessObjectDao
@@ -638,15 +635,7 @@ namespace BriveVan.Processes
         }
         #endregion
         #region sql values
-        /// <summary>
-        /// Doubles every single quote so a value can be placed inside a '...' SQL literal. For
-        /// example, O'Neil becomes O''Neil. A null value stays null. Every IN list and equality
-        /// test built in this class passes its ids through here before quoting them.
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
+        // EscapeSqlValue: one copy, in VehicleParcProcesses.2.cs
         #endregion
     }
 }

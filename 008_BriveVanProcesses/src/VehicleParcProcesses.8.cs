@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Solid.Tools.Logs;
 using SoltaRix.Objects;
 using SL_DAL;
-using BriveVan.Constants;
 using SL_Tools.Connection;
 using SL_ToolsSLV.Constants;
 using SL_IContainers.IObjectsDAL;

@@ -1,15 +1,10 @@
 using System.Collections.Generic;
 using SoltaRix.Objects;
-using SL_Tools.Log;
-using SL_Tools.Exceptions;
 using SL_Business.Objects;
 using SL_IContainers.IObjectsDAL;
-using MisaFen.IHtmlElements;
 using SL_DAL;
-using SoltaRix.Tools.Sql;
 using SL_Tools.Connection;
 using System.Linq;
-using BriveVan.Controls;
 using SL_Tools.Conversion;
 using System;
 using System.Text;
