@@ -4,6 +4,8 @@ using System.Linq.Expressions;
 using System.Data;
 using System.Data.Linq;
 using SL_Tools;
+using Connection = SL_Tools.Connection;
+using Enums = SL_Tools.Enums;
 using Solid.Tools.Logs;
 using SL_IContainers.IObjectsDAL;
 using SL_DAL;
