@@ -104,7 +104,7 @@ namespace BriveVan.Processes
                                 // These are the addresses this owner's links point to. If none of
                                 // them exists in listAllAddress, nothing is kept for this owner
                                 // and all of its links are deleted below.
-                                listTestAddress = listAllAddress.FindAll(ad => listAddressLinksTmp.Any(al1 => al1.ID_F_Address == ad.PkId));
+                                listTestAddress = listAllAddress.FindAll(ad => listAddressLinksTmp.Any(al1 => al1.ID_Address == ad.PkId));
                                 if (listTestAddress != null && listTestAddress.Count > 0)
                                 {
                                     // The newest AuditTimeStamp wins. OrderByDescending is stable,
@@ -114,7 +114,7 @@ namespace BriveVan.Processes
                                     addressTmp = listTestAddress.OrderByDescending(ad => ad.AuditTimeStamp).ToList()[0];
                                     // Every link of this owner that points to the chosen address
                                     // is kept, so duplicates of the same address all survive.
-                                    listAddressLinksToKeep.AddRange(listAddressLinksTmp.FindAll(al => al.ID_F_Address == addressTmp.PkId));
+                                    listAddressLinksToKeep.AddRange(listAddressLinksTmp.FindAll(al => al.ID_Address == addressTmp.PkId));
                                 }
                             }
                             else
@@ -137,11 +137,11 @@ namespace BriveVan.Processes
                             listAddressLinksTmp = listAllAddressLink.FindAll(al => al.ID_F_Person == listIDPerson[i]);
                             if (listAddressLinksTmp.Count > 1)
                             {
-                                listTestAddress = listAllAddress.FindAll(ad => listAddressLinksTmp.Any(al1 => al1.ID_F_Address == ad.PkId));
+                                listTestAddress = listAllAddress.FindAll(ad => listAddressLinksTmp.Any(al1 => al1.ID_Address == ad.PkId));
                                 if (listTestAddress != null && listTestAddress.Count > 0)
                                 {
                                     addressTmp = listTestAddress.OrderByDescending(ad => ad.AuditTimeStamp).ToList()[0];
-                                    listAddressLinksToKeep.AddRange(listAddressLinksTmp.FindAll(al => al.ID_F_Address == addressTmp.PkId));
+                                    listAddressLinksToKeep.AddRange(listAddressLinksTmp.FindAll(al => al.ID_Address == addressTmp.PkId));
                                 }
                             }
                             else
@@ -267,7 +267,7 @@ namespace BriveVan.Processes
                 // empty, listAllAddressToDelete stays empty and nothing is deleted.
                 if (listAddressLinksToKeep != null && listAddressLinksToKeep.Count > 0)
                 {
-                    listAllAddressToDelete = listAddressNotKept.FindAll(ad => !listAddressLinksToKeep.Any(al1 => al1.ID_F_Address == ad.PkId));
+                    listAllAddressToDelete = listAddressNotKept.FindAll(ad => !listAddressLinksToKeep.Any(al1 => al1.ID_Address == ad.PkId));
                     listAddressNotKept = listAllAddressToDelete;
                 }
 
@@ -404,7 +404,7 @@ namespace BriveVan.Processes
 
                 // The where clause is passed as a dictionary entry keyed by " where ", and no
                 // ordering or columns are given.
-                list = PVATRatesDao.GetByParams<PVATRates>(appConn, null, null, whereClause);
+                list = PVATRatesDao.GetByParams<PVATRates>(appConn, null, null, whereClause, null, null);
             }
             return list;
         }
