@@ -404,7 +404,7 @@ namespace BriveVan.Processes
 
                 // The where clause is passed as a dictionary entry keyed by " where ", and no
                 // ordering or columns are given.
-                list = PVATRatesDao.GetByParams<PVATRates>(appConn, null, null, whereClause, null, null);
+                list = PVATRatesDao.GetByParams<PVATRates>(appConn, null, null, whereClause);
             }
             return list;
         }

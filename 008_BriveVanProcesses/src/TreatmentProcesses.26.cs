@@ -234,7 +234,7 @@ namespace BriveVan.Processes
         /// unless dbSolid is set, idMaterial is non-empty and beginDate is not after endDate once
         /// both are cut to the day.
         /// </summary>
-        public void AffectInOutMaterialActivityForPeriods(DataClasses1SolidDB1DataContext2 dbSolid,
+        public void AffectInOutMaterialActivityForPeriods(DataClasses1SolidDB1DataContext dbSolid,
             DataClasses1SolidParcDB1DataContext dbParc, string idMaterial, byte materialModel,
             DateTime beginDate, DateTime endDate, string enterpriseId)
         {

@@ -64,32 +64,6 @@ namespace BriveVan.Processes
             }
         }
 
-        /// <summary>
-        /// Method <c>DeleteAllAddressByEAddressLinkType</c> supprimer tout les addresses selon son type
-        /// </summary>
-        public void DeleteAllAddressByEAddressLinkType(AppConnectionString solidConn, string linkId, byte eAddressLinkType)
-        {
-            // Appel de la méthode qui récupere la liste des addresses link
-            var cObjectAddressList = AddressDao.GetAllC_ObjectAddressByLinkIdByAddressLinkType(solidConn,
-                        linkId, eAddressLinkType);
-
-            // A null result is treated like an empty one and nothing is deleted.
-            if (cObjectAddressList != null)
-            {
-                // Parcours du tableau des addresses link
-                foreach (var cAddressLink in cObjectAddressList)
-                {
-                    // Verifier si id_Address est pas null
-                    if (!string.IsNullOrEmpty(cAddressLink.ID_Address))
-                    {
-                        // Appel de la méthode qui supprimer l addresse 
-                        AddressDao.DeleteAllByCriteria<Address>(solidConn, "F_Address.PK_FA", cAddressLink.ID_Address);
-                    }
-                }
-            }
-            
-        }
-
         #endregion
 
         #endregion

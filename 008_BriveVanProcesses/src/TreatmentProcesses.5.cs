@@ -655,10 +655,10 @@ namespace BriveVan.Processes
                 idAlerts.ForEach(idAlert =>
                     {
                         listCMaintenance_FHardwareControl = new List<CMaintenance_FHardwareControl>();
-                        listCMaintenance_FHardwareControl = CMaintenance_FHardwareControlDao.GetAllByCriteria<CMaintenance_FHardwareControl>(parcConn, FkBusinessObject.PKID_FullStr, idAlert);
+                        listCMaintenance_FHardwareControl = CMaintenance_FHardwareControlDao.GetAllByCriteria<CMaintenance_FHardwareControl>(parcConn, CMaintenance_FHardwareControl.ID_FHardwareControlFullStr, idAlert);
                         if (listCMaintenance_FHardwareControl != null && listCMaintenance_FHardwareControl.Count > 0)
                         {
-                            listCMaintenance_FHardwareControl.ForEach(gl => listMaintenaceId.Add(gl.Id_Maintenance));
+                            listCMaintenance_FHardwareControl.ForEach(gl => listMaintenaceId.Add(gl.ID_RMaintenance));
                         }
                     });
                 if (listMaintenaceId != null && listMaintenaceId.Count > 0)

@@ -67,7 +67,7 @@ namespace BriveVan.Processes
                 whereValue.Append(" where _(_" + Maintenance.BillNumberFullStr + " = '" + EscapeSqlLiteral(billNumber) + "'_)_and (");
                 // The maintenance being edited is excluded, so a non-empty result means another
                 // maintenance already uses this bill number.
-                whereValue.Append(FkBusinessObject.PrimaryKeyPropertyName + " <> '" + EscapeSqlLiteral(currentMaintenanceId) + "'_)_");
+                whereValue.Append(Maintenance.PrimaryKeyWithTableName + " <> '" + EscapeSqlLiteral(currentMaintenanceId) + "'_)_");
                 whereParams.Add(" where ", whereValue.ToString());
                 List<string> whereOrderedBy = new List<string>() { Maintenance.ExpiryDateFullStr + " asc" };
                 lstMaint = MaintenanceDao.GetByParams<Maintenance>(appConn, null, null, whereParams, null, whereOrderedBy);

@@ -380,12 +380,6 @@ namespace BriveVan.Processes
 
         #region Worshops
 
-        public void DeleteListCWorkshopLinkByWorkshopId(SL_Tools.Connection.AppConnectionString parcConn, string fWorkshopId)
-        {
-            // The workshop id is passed as a parameter rather than concatenated into the SQL.
-            parcConn.SQLQueryDB1Basic(@"delete from [C_WorkshopLink] where [ID_F_Workshop] = @p1", fWorkshopId);
-        }
-
         public int DeleteAllAddressByEAddressLinkType(SL_Tools.Connection.AppConnectionString solidConn, string fWorkshopId, int eWorshopLinkType)
         {
             // Only the Enterprise link type deletes address links. Any other value returns 0 and
