@@ -262,7 +262,7 @@ namespace BriveVan.Processes
             {
                 // The " <> " in the key turns this into an exclusion of records whose input source
                 // is FMSBuscan.
-                parameters.Add("and (" + FuelLine.InputTypeSourceFullStr + " <> ", (byte)EnumInputTypeSource.FMSBuscan);
+                parameters.Add("and (" + FuelLine.InputTypeSourceFullStr + " <> ", (byte)SL_Tools.Enums.EFuelInputTypeSource.FMSBuscan);
             }
             List<string> orders = new List<string>() { FuelLine.InvoiceTimeFullStr + " asc" };
             return FuelLineDao.GetByParams<FuelLine>(parcConn, null, null, parameters, null, orders);
@@ -295,7 +295,7 @@ namespace BriveVan.Processes
             parameters.Add(FuelLine.ID_VehicleFullStr, vehicleId);
             if (withoutFMSBuscan)
             {
-                parameters.Add("and (" + FuelLine.InputTypeSourceFullStr + " <> ", (byte)EnumInputTypeSource.FMSBuscan);
+                parameters.Add("and (" + FuelLine.InputTypeSourceFullStr + " <> ", (byte)SL_Tools.Enums.EFuelInputTypeSource.FMSBuscan);
             }
             result = FuelLineDao.GetByParams<FuelLine>(parcConn, null, null, parameters, null, null);
             return result;
@@ -315,7 +315,7 @@ namespace BriveVan.Processes
             parameters.Add(FuelLine.ID_P_FuelStationFullStr, stationId);
             if (withoutFMSBuscan)
             {
-                parameters.Add("and (" + FuelLine.InputTypeSourceFullStr + " <> ", (byte)EnumInputTypeSource.FMSBuscan);
+                parameters.Add("and (" + FuelLine.InputTypeSourceFullStr + " <> ", (byte)SL_Tools.Enums.EFuelInputTypeSource.FMSBuscan);
             }
             result = FuelLineDao.GetByParams<FuelLine>(parcConn, null, null, parameters, null, null);
             return result;
@@ -342,7 +342,7 @@ namespace BriveVan.Processes
                 parameters.Add(FuelLine.ID_VehicleFullStr, vehicleId);
                 if (withoutFMSBuscan)
                 {
-                    parameters.Add("and (" + FuelLine.InputTypeSourceFullStr + " <> ", (byte)EnumInputTypeSource.FMSBuscan);
+                    parameters.Add("and (" + FuelLine.InputTypeSourceFullStr + " <> ", (byte)SL_Tools.Enums.EFuelInputTypeSource.FMSBuscan);
                 }
                 fuelLineList = FuelLineDao.GetByParams<FuelLine>(parcConn, selects, null, parameters, null, null);
                 if (fuelLineList != null && fuelLineList.Count > 0)
@@ -378,7 +378,7 @@ namespace BriveVan.Processes
             parameters.Add("and (" + FuelLine.TakingTimeFullStr, parameterBetweenValues);
             if (withoutFMSBuscan)
             {
-                parameters.Add("and (" + FuelLine.InputTypeSourceFullStr + " <> ", (byte)EnumInputTypeSource.FMSBuscan);
+                parameters.Add("and (" + FuelLine.InputTypeSourceFullStr + " <> ", (byte)SL_Tools.Enums.EFuelInputTypeSource.FMSBuscan);
             }
             result = FuelLineDao.GetByParams<FuelLine>(parcConn, null, null, parameters, null, null);
             if (result != null && result.Count > 0)
@@ -406,7 +406,7 @@ namespace BriveVan.Processes
             parameters.Add("and (" + FuelLine.TakingTimeFullStr, parameterBetweenValues);
             if (withoutFMSBuscan)
             {
-                parameters.Add("and (" + FuelLine.InputTypeSourceFullStr + " <> ", (byte)EnumInputTypeSource.FMSBuscan);
+                parameters.Add("and (" + FuelLine.InputTypeSourceFullStr + " <> ", (byte)SL_Tools.Enums.EFuelInputTypeSource.FMSBuscan);
             }
             List<string> orders = new List<string>() { FuelLine.TakingTimeFullStr + " asc" };
             return FuelLineDao.GetByParams<FuelLine>(parcConn, null, null, parameters, null, orders);
@@ -470,7 +470,7 @@ namespace BriveVan.Processes
                 {
                     // The FMSBuscan value is written as its numeric byte text because this where
                     // text is passed as one literal string, not as a separate parameter.
-                    idVehicleBuilder.Append("and (" + FuelLine.InputTypeSourceFullStr + " <> " + ((byte)EnumInputTypeSource.FMSBuscan).ToString() + "_)_");
+                    idVehicleBuilder.Append("and (" + FuelLine.InputTypeSourceFullStr + " <> " + ((byte)SL_Tools.Enums.EFuelInputTypeSource.FMSBuscan).ToString() + "_)_");
                 }
                 parameters.Add(" where ", idVehicleBuilder.ToString());
                 List<string> orders = new List<string>() { FuelLine.InvoiceTimeFullStr + " asc" };
@@ -517,7 +517,7 @@ namespace BriveVan.Processes
                 idVehicleBuilder.AppendFormat("and (" + "{0}" + " between " + "{1}" + " and " + "{2}" + "_)_)_", FuelLine.TakingTimeFullStr, "CONVERT({0})".Replace("{0}", "DATETIME,'" + begin.ToString("yyyy-MM-dd HH:mm:ss") + "',120"), "CONVERT({0})".Replace("{0}", "DATETIME,'" + end.ToString("yyyy-MM-dd HH:mm:ss") + "',120"));  // mssql ne prend pas les autres formats!!!
                 if (withoutFMSBuscan)
                 {
-                    idVehicleBuilder.Append("and (" + FuelLine.InputTypeSourceFullStr + " <> " + ((byte)EnumInputTypeSource.FMSBuscan).ToString() + "_)_");
+                    idVehicleBuilder.Append("and (" + FuelLine.InputTypeSourceFullStr + " <> " + ((byte)SL_Tools.Enums.EFuelInputTypeSource.FMSBuscan).ToString() + "_)_");
                 }
                 parameters.Add(" where ", idVehicleBuilder.ToString());
                 List<string> orders = new List<string>() { FuelLine.TakingTimeFullStr + " asc" };

@@ -491,9 +491,9 @@ namespace BriveVan.Processes
                     // A row that already has a key is flagged as modified and a new one as
                     // created, so synchronisation can tell updates from inserts.
                     if (string.IsNullOrEmpty(inst.PkId) == false)
-                        inst.SyncStatus = (byte)SynchronizationStatus.ModifiedForSync;
+                        inst.SyncStatus = (byte)SL_Tools.Enums.ESyncStatus.Edited;
                     else
-                        inst.SyncStatus = (byte)SynchronizationStatus.CreatedForSync;
+                        inst.SyncStatus = (byte)SL_Tools.Enums.ESyncStatus.New;
 
                     // Validation runs after the sync flag is set and before the save, so a row is
                     // checked in the state it will be written in.

@@ -29,9 +29,9 @@ namespace BriveVan.Processes
                     // Rows that already have a PkId are updated, and all others are created. A
                     // null element would throw in the else branch.
                     if (rim != null && !string.IsNullOrEmpty(rim.PkId))
-                        rim.SyncStatus = (byte)LocalSyncStatus.Update;
+                        rim.SyncStatus = (byte)SL_Tools.Enums.ESyncStatus.Edited;
                     else
-                        rim.SyncStatus = (byte)LocalSyncStatus.Create;
+                        rim.SyncStatus = (byte)SL_Tools.Enums.ESyncStatus.New;
                 }
                 
                 // This runs before SaveList, so the controlled values are the ones persisted.
@@ -378,7 +378,7 @@ namespace BriveVan.Processes
                                                 // and that entry then sets no half-day. A null
                                                 // listIPImmobilization would throw here, and the
                                                 // outer catch would log it.
-                                                listIRImmobilizationMaterial[z].IPImmobilization = listIPImmobilization.Find(p=>p.PkId== listIRImmobilizationMaterial[z].ID_PImmobilization);
+                                                listIRImmobilizationMaterial[z].IPImmobilization = listIPImmobilization.Find(p=>p.ID_PI== listIRImmobilizationMaterial[z].ID_PImmobilization);
                                             }
                                         }
 

@@ -61,7 +61,7 @@ namespace BriveVan.Processes
                     ret = new List<string>();
                     // There is one entry per saved item, so items that share a material give
                     // duplicate IDs.
-                    listKCC_CostStructure.ForEach(i => ret.Add(i.ID_MaterialFull));
+                    listKCC_CostStructure.ForEach(i => ret.Add(i.ID_Material));
                 }
             }
 
@@ -124,7 +124,7 @@ namespace BriveVan.Processes
                 if (KCC_DriverCostDao.SaveList<KCC_DriverCost>(parcConn, ref listKCC_DriverCost))
                 {
                     ret = new List<string>();
-                    listKCC_DriverCost.ForEach(i => ret.Add(i.ID_MaterialFull));
+                    listKCC_DriverCost.ForEach(i => ret.Add(i.ID_Material));
                 }
             }
 
@@ -184,7 +184,7 @@ namespace BriveVan.Processes
                 if (KCC_FinancingDao.SaveList<KCC_Financing>(parcConn, ref listKCC_Financing))
                 {
                     ret = new List<string>();
-                    listKCC_Financing.ForEach(i => ret.Add(i.ID_MaterialFull));
+                    listKCC_Financing.ForEach(i => ret.Add(i.ID_Material));
                 }
             }
 
@@ -241,7 +241,7 @@ namespace BriveVan.Processes
                 if (KCC_FuelDao.SaveList<KCC_Fuel>(parcConn, ref listKCC_Fuel))
                 {
                     ret = new List<string>();
-                    listKCC_Fuel.ForEach(i => ret.Add(i.ID_MaterialFull));
+                    listKCC_Fuel.ForEach(i => ret.Add(i.ID_Material));
                 }
             }
 
@@ -298,7 +298,7 @@ namespace BriveVan.Processes
                 if (KCC_GatesDao.SaveList<KCC_Gates>(parcConn, ref listKCC_Gates))
                 {
                     ret = new List<string>();
-                    listKCC_Gates.ForEach(i => ret.Add(i.ID_MaterialFull));
+                    listKCC_Gates.ForEach(i => ret.Add(i.ID_Material));
                 }
             }
 
@@ -355,7 +355,7 @@ namespace BriveVan.Processes
                 if (KCC_InsuranceDao.SaveList<KCC_Insurance>(parcConn, ref listKCC_Insurance))
                 {
                     ret = new List<string>();
-                    listKCC_Insurance.ForEach(i => ret.Add(i.ID_MaterialFull));
+                    listKCC_Insurance.ForEach(i => ret.Add(i.ID_Material));
                 }
             }
 
@@ -412,7 +412,7 @@ namespace BriveVan.Processes
                 if (KCC_MaintenanceDao.SaveList<KCC_Maintenance>(parcConn, ref listKCC_Maintenance))
                 {
                     ret = new List<string>();
-                    listKCC_Maintenance.ForEach(i => ret.Add(i.ID_MaterialFull));
+                    listKCC_Maintenance.ForEach(i => ret.Add(i.ID_Material));
                 }
             }
 
@@ -469,7 +469,7 @@ namespace BriveVan.Processes
                 if (KCC_MaintenanceContractDao.SaveList<KCC_MaintenanceContract>(parcConn, ref listKCC_MaintenanceContract))
                 {
                     ret = new List<string>();
-                    listKCC_MaintenanceContract.ForEach(i => ret.Add(i.ID_MaterialFull));
+                    listKCC_MaintenanceContract.ForEach(i => ret.Add(i.ID_Material));
                 }
             }
 
@@ -526,7 +526,7 @@ namespace BriveVan.Processes
                 if (KCC_OtherExpensesDao.SaveList<KCC_OtherExpenses>(parcConn, ref listKCC_OtherExpenses))
                 {
                     ret = new List<string>();
-                    listKCC_OtherExpenses.ForEach(i => ret.Add(i.ID_MaterialFull));
+                    listKCC_OtherExpenses.ForEach(i => ret.Add(i.ID_Material));
                 }
             }
 
@@ -583,7 +583,7 @@ namespace BriveVan.Processes
                 if (KCC_SinistersDao.SaveList<KCC_Sinisters>(parcConn, ref listKCC_Sinisters))
                 {
                     ret = new List<string>();
-                    listKCC_Sinisters.ForEach(i => ret.Add(i.ID_MaterialFull));
+                    listKCC_Sinisters.ForEach(i => ret.Add(i.ID_Material));
                 }
             }
 

@@ -17,6 +17,16 @@ namespace BriveVan.Processes
 {
     public partial class TreatmentProcesses : IDisposable
     {
+        #region Constantes SQL
+
+        // Morceaux de clause where : "'<code>' = <colonne>" reliés par "or".
+        private const string CST_Where_Inter_operator_OR = "or";
+        private const string CST_Part_OpenQuote = "'";
+        private const string CST_Part_CloseQuote = "'";
+        private const string CST_Where_Operator_Equal = "=";
+
+        #endregion
+
         #region Maintenance
 
         public List<Maintenance> GetAllMaintenanceByAdministrativeStatusIdAndMaterialIdListInPeriodOfDb(AppConnectionString appConn, string idAdministrativeStatus, List<string> idVehicles, DateTime begin, DateTime end)
@@ -265,7 +275,7 @@ namespace BriveVan.Processes
                 whereValue.Append("and (" + Maintenance.ID_InvoiceFullStr + " IS NULL ");
                 // With no invoice id, only maintenances that are not yet invoiced, or whose
                 // invoice is still a draft, are returned.
-                whereValue.Append("or (" + Maintenance.ID_InvoiceFullStr + "  in (select F_Invoice.PK_FI from F_Invoice  where " + SoltaRix.Objects.Invoice.StatusFullStr + " = " + (byte) InvoiceStatus.Draft + "_)__)__)_");
+                whereValue.Append("or (" + Maintenance.ID_InvoiceFullStr + "  in (select F_Invoice.PK_FI from F_Invoice  where " + SoltaRix.Objects.Invoice.StatusFullStr + " = " + (byte) SL_Tools.Enums.EInvoiceStatus.NotValidated + "_)__)__)_");
             }
 
             whereParams.Add(" where ", whereValue.ToString());

@@ -206,6 +206,14 @@ namespace SoltaRix.Objects
         }
         byte[] _AlertImage = null;
 
+        public static readonly string Is_ForMaintenanceProviderFullStr = HardwareControl.DatatableName + ".Is_ForMaintenanceProvider";
+        public bool Is_ForMaintenanceProvider
+        {
+            get { return _Is_ForMaintenanceProvider; }
+            set { _Is_ForMaintenanceProvider = value; }
+        }
+        bool _Is_ForMaintenanceProvider = false;
+
         public static readonly string ID_ParcControlTsl = "ID_ParcControl";
         public static readonly string StartDateTsl = "StartDate";
         public static readonly string StartTimeTsl = "StartTime";
@@ -230,6 +238,7 @@ namespace SoltaRix.Objects
         public static readonly string RestHrBeforeProvidedTsl = "RestHrBeforeProvided";
         public static readonly string RestHrBeforeProvidedInPercentTsl = "RestHrBeforeProvidedInPercent";
         public static readonly string AlertImageTsl = "AlertImage";
+        public static readonly string Is_ForMaintenanceProviderTsl = "Is_ForMaintenanceProvider";
 
         public static readonly List<string> AllPropertiesFullStr = new List<string>(){ID_ParcControlFullStr,
                                                                     StartDateFullStr,
@@ -254,7 +263,8 @@ namespace SoltaRix.Objects
                                                                     RestKmBeforeProvidedInPercentFullStr,
                                                                     RestHrBeforeProvidedFullStr,
                                                                     RestHrBeforeProvidedInPercentFullStr,
-                                                                    AlertImageFullStr};
+                                                                    AlertImageFullStr,
+                                                                    Is_ForMaintenanceProviderFullStr};
 
         public static readonly List<string> AllPropertiesTsl = new List<string>(){FkBusinessObject.PkIdPropertyName,
                                                                     ID_ParcControlTsl,
@@ -280,7 +290,8 @@ namespace SoltaRix.Objects
                                                                     RestKmBeforeProvidedInPercentTsl,
                                                                     RestHrBeforeProvidedTsl,
                                                                     RestHrBeforeProvidedInPercentTsl,
-                                                                    AlertImageTsl};
+                                                                    AlertImageTsl,
+                                                                    Is_ForMaintenanceProviderTsl};
 
         #region AddOns
 
@@ -377,7 +388,8 @@ namespace SoltaRix.Objects
                                                   RestKmBeforeProvidedInPercentTsl,
                                                   RestHrBeforeProvidedTsl,
                                                   RestHrBeforeProvidedInPercentTsl,
-                                                  AlertImageTsl};
+                                                  AlertImageTsl,
+                                                  Is_ForMaintenanceProviderTsl};
         }
 
         public new void Dispose()

@@ -711,6 +711,37 @@ namespace SoltaRix.Objects
                                                                     DateClosingTsl,
                                                                     IsClosedTsl};
 
+        /// <summary>
+        /// Code du statut administratif de l'entretien, lu dans la table P_AdministrativeStatus jointe
+        /// sur ID_AdministrativeStatus (codes 1 à 5 de ParcAdministrativeStatus.AS).
+        /// </summary>
+        public static readonly string AdministrativeStatus_IdentifierPpt = ParcAdministrativeStatus.CodeFullStr;
+
+        /// <summary>
+        /// Contrôle des champs avant enregistrement : les coûts et durées négatifs sont ramenés à 0.
+        /// Une liste nulle ou vide et les éléments nuls sont ignorés.
+        /// </summary>
+        public static void ControlFields(List<Maintenance> listMaintenance)
+        {
+            if (listMaintenance != null && listMaintenance.Count > 0)
+            {
+                listMaintenance.ForEach(delegate(Maintenance maintenance)
+                {
+                    if (maintenance != null)
+                    {
+                        if (maintenance.ExpectedCost < 0d) maintenance.ExpectedCost = 0d;
+                        if (maintenance.RealCost < 0d) maintenance.RealCost = 0d;
+                        if (maintenance.RealCostInternal < 0d) maintenance.RealCostInternal = 0d;
+                        if (maintenance.RealCostTTC < 0d) maintenance.RealCostTTC = 0d;
+                        if (maintenance.Duration < 0) maintenance.Duration = 0;
+                        if (maintenance.DurationReal < 0) maintenance.DurationReal = 0;
+                        if (maintenance.DurationRealInternal < 0) maintenance.DurationRealInternal = 0;
+                        if (maintenance.DurationPerson < 0) maintenance.DurationPerson = 0;
+                    }
+                });
+            }
+        }
+
         public Maintenance():base()
         {
          InitMaintenance();

@@ -51,6 +51,18 @@ namespace SoltaRix.Objects
                                                                     CodeTsl,
                                                                     AuditTimeStampTsl};
 
+        /// <summary>
+        /// Codes des statuts administratifs (colonne Code) ; ils commencent à 1.
+        /// </summary>
+        public enum AS : byte
+        {
+            Reliable = 1,
+            ToBeRepair = 2,
+            Repairable = 3,
+            Disposed = 4,
+            Paid = 5
+        }
+
         public ParcAdministrativeStatus():base()
         {
          InitParcAdministrativeStatus();

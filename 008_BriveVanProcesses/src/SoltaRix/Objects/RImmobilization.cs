@@ -161,6 +161,25 @@ namespace SoltaRix.Objects
                                                                     ExternalLabelTsl,
                                                                     SyncStatusTsl};
 
+        /// <summary>
+        /// Contrôle d'une immobilisation avant enregistrement ou conversion : une durée négative est
+        /// ramenée à 0. Une immobilisation nulle est ignorée.
+        /// </summary>
+        public static void ControlImmobilization(RImmobilization rImmobilization)
+        {
+            if (rImmobilization == null) return;
+            if (rImmobilization.Duration < 0) rImmobilization.Duration = 0;
+        }
+
+        /// <summary>
+        /// ControlImmobilization sur chaque élément ; une liste nulle ou vide ne fait rien.
+        /// </summary>
+        public static void ControlImmobilizationList(List<RImmobilization> listRImmobilization)
+        {
+            if (listRImmobilization == null || listRImmobilization.Count == 0) return;
+            listRImmobilization.ForEach(rImmobilization => ControlImmobilization(rImmobilization));
+        }
+
         public RImmobilization():base()
         {
          InitRImmobilization();

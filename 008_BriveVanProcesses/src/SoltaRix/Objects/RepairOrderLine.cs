@@ -166,6 +166,30 @@ namespace SoltaRix.Objects
         }
         double _ProfitRate = EmptyValues.DOUBLE;
 
+        public static readonly string ExpectedAmountFullStr = RepairOrderLine.DatatableName + ".ExpectedAmount";
+        public double ExpectedAmount
+        {
+            get { return _ExpectedAmount; }
+            set { _ExpectedAmount = value; }
+        }
+        double _ExpectedAmount = EmptyValues.DOUBLE;
+
+        public static readonly string QuantityUsedFullStr = RepairOrderLine.DatatableName + ".QuantityUsed";
+        public double QuantityUsed
+        {
+            get { return _QuantityUsed; }
+            set { _QuantityUsed = value; }
+        }
+        double _QuantityUsed = EmptyValues.DOUBLE;
+
+        public static readonly string PricePerUnitFullStr = RepairOrderLine.DatatableName + ".PricePerUnit";
+        public double PricePerUnit
+        {
+            get { return _PricePerUnit; }
+            set { _PricePerUnit = value; }
+        }
+        double _PricePerUnit = EmptyValues.DOUBLE;
+
         public static readonly string LabelTsl = "Label";
         public static readonly string AuditTimeStampTsl = "AuditTimeStamp";
         public static readonly string RepairOrderLineCodeTsl = "RepairOrderLineCode";
@@ -185,6 +209,9 @@ namespace SoltaRix.Objects
         public static readonly string VATRateTsl = "VATRate";
         public static readonly string RealCostTTCTsl = "RealCostTTC";
         public static readonly string ProfitRateTsl = "ProfitRate";
+        public static readonly string ExpectedAmountTsl = "ExpectedAmount";
+        public static readonly string QuantityUsedTsl = "QuantityUsed";
+        public static readonly string PricePerUnitTsl = "PricePerUnit";
 
         public static readonly List<string> AllPropertiesFullStr = new List<string>(){LabelFullStr,
                                                                     AuditTimeStampFullStr,
@@ -204,7 +231,10 @@ namespace SoltaRix.Objects
                                                                     ID_PVATFullStr,
                                                                     VATRateFullStr,
                                                                     RealCostTTCFullStr,
-                                                                    ProfitRateFullStr};
+                                                                    ProfitRateFullStr,
+                                                                    ExpectedAmountFullStr,
+                                                                    QuantityUsedFullStr,
+                                                                    PricePerUnitFullStr};
 
         public static readonly List<string> AllPropertiesTsl = new List<string>(){FkBusinessObject.PkIdPropertyName,
                                                                     LabelTsl,
@@ -225,7 +255,10 @@ namespace SoltaRix.Objects
                                                                     ID_PVATTsl,
                                                                     VATRateTsl,
                                                                     RealCostTTCTsl,
-                                                                    ProfitRateTsl};
+                                                                    ProfitRateTsl,
+                                                                    ExpectedAmountTsl,
+                                                                    QuantityUsedTsl,
+                                                                    PricePerUnitTsl};
 
         public RepairOrderLine():base()
         {
@@ -256,7 +289,10 @@ namespace SoltaRix.Objects
                                                   ID_PVATTsl,
                                                   VATRateTsl,
                                                   RealCostTTCTsl,
-                                                  ProfitRateTsl};
+                                                  ProfitRateTsl,
+                                                  ExpectedAmountTsl,
+                                                  QuantityUsedTsl,
+                                                  PricePerUnitTsl};
         }
 
         public new void Dispose()
