@@ -1,9 +1,7 @@
-using SoltaRix.BusinessProcess;
 using SoltaRix.Objects;
 using SL_Tools.Request;
 using System.Collections.Generic;
 using System.Linq;
-using SL_Tools.Enumarations;
 using SL_DAL;
 using System.Data.SqlClient;
 using System;
@@ -13,9 +11,6 @@ using MisaFen.IObjects;
 using SL_Tools.Connection;
 using SL_Business.Objects;
 using System.Text;
-using SL_Business.BusinessProcess;
-using SL_Business.Interfaces.BusinessObject;
-using SL_DAL.InterfaceRequest;
 
 namespace BriveVan.Processes
 {
@@ -109,7 +104,7 @@ namespace BriveVan.Processes
                                 // These are the addresses this owner's links point to. If none of
                                 // them exists in listAllAddress, nothing is kept for this owner
                                 // and all of its links are deleted below.
-                                listTestAddress = listAllAddress.FindAll(ad => listAddressLinksTmp.Any(al1 => al1.ID_F_Address == ad.PkId));
+                                listTestAddress = listAllAddress.FindAll(ad => listAddressLinksTmp.Any(al1 => al1.ID_Address == ad.PkId));
                                 if (listTestAddress != null && listTestAddress.Count > 0)
                                 {
                                     // The newest AuditTimeStamp wins. OrderByDescending is stable,
@@ -119,7 +114,7 @@ namespace BriveVan.Processes
                                     addressTmp = listTestAddress.OrderByDescending(ad => ad.AuditTimeStamp).ToList()[0];
                                     // Every link of this owner that points to the chosen address
                                     // is kept, so duplicates of the same address all survive.
-                                    listAddressLinksToKeep.AddRange(listAddressLinksTmp.FindAll(al => al.ID_F_Address == addressTmp.PkId));
+                                    listAddressLinksToKeep.AddRange(listAddressLinksTmp.FindAll(al => al.ID_Address == addressTmp.PkId));
                                 }
                             }
                             else
@@ -142,11 +137,11 @@ namespace BriveVan.Processes
                             listAddressLinksTmp = listAllAddressLink.FindAll(al => al.ID_F_Person == listIDPerson[i]);
                             if (listAddressLinksTmp.Count > 1)
                             {
-                                listTestAddress = listAllAddress.FindAll(ad => listAddressLinksTmp.Any(al1 => al1.ID_F_Address == ad.PkId));
+                                listTestAddress = listAllAddress.FindAll(ad => listAddressLinksTmp.Any(al1 => al1.ID_Address == ad.PkId));
                                 if (listTestAddress != null && listTestAddress.Count > 0)
                                 {
                                     addressTmp = listTestAddress.OrderByDescending(ad => ad.AuditTimeStamp).ToList()[0];
-                                    listAddressLinksToKeep.AddRange(listAddressLinksTmp.FindAll(al => al.ID_F_Address == addressTmp.PkId));
+                                    listAddressLinksToKeep.AddRange(listAddressLinksTmp.FindAll(al => al.ID_Address == addressTmp.PkId));
                                 }
                             }
                             else
@@ -272,7 +267,7 @@ namespace BriveVan.Processes
                 // empty, listAllAddressToDelete stays empty and nothing is deleted.
                 if (listAddressLinksToKeep != null && listAddressLinksToKeep.Count > 0)
                 {
-                    listAllAddressToDelete = listAddressNotKept.FindAll(ad => !listAddressLinksToKeep.Any(al1 => al1.ID_F_Address == ad.PkId));
+                    listAllAddressToDelete = listAddressNotKept.FindAll(ad => !listAddressLinksToKeep.Any(al1 => al1.ID_Address == ad.PkId));
                     listAddressNotKept = listAllAddressToDelete;
                 }
 

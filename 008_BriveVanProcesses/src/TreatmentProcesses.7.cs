@@ -5,33 +5,27 @@ using System.Linq;
 using System.Text;
 using System.Data.SqlClient;
 using SL_ToolsSLV;
-using SL_Tools.Tools;
-using SL_Tools.TextMessages;
-using SL_Tools.AppSettings;
 using SL_Tools.Connection;
 using SL_Business.Objects;
 using SoltaRix.Objects;
 using SL_DAL;
 using BriveVan.Processes;
 using MisaFen.IObjects;
-using MisaFen.IContainers;
 using SL_Tools.Conversion;
-using Languages.Fr.Errors;
-using SL_Tools.Tools.Log;
 
 namespace BriveVan.Processes
 {
     public partial class TreatmentProcesses : IDisposable
     {
-        /// <summary>
-        /// Doubles every single quote so a value can sit inside a '...' SQL literal; for example
-        /// O'Neil becomes O''Neil. A null input returns null, which then appends nothing to the
-        /// builder.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
+        #region Constantes SQL
+
+        // Morceaux de clause where : "'<code>' = <colonne>" reliés par "or".
+        private const string CST_Where_Inter_operator_OR = "or";
+        private const string CST_Part_OpenQuote = "'";
+        private const string CST_Part_CloseQuote = "'";
+        private const string CST_Where_Operator_Equal = "=";
+
+        #endregion
 
         #region Maintenance
 
@@ -83,7 +77,7 @@ namespace BriveVan.Processes
                 whereValue.Append(" where _(_" + Maintenance.BillNumberFullStr + " = '" + EscapeSqlLiteral(billNumber) + "'_)_and (");
                 // The maintenance being edited is excluded, so a non-empty result means another
                 // maintenance already uses this bill number.
-                whereValue.Append(FkBusinessObject.PrimaryKeyPropertyName + " <> '" + EscapeSqlLiteral(currentMaintenanceId) + "'_)_");
+                whereValue.Append(Maintenance.PrimaryKeyWithTableName + " <> '" + EscapeSqlLiteral(currentMaintenanceId) + "'_)_");
                 whereParams.Add(" where ", whereValue.ToString());
                 List<string> whereOrderedBy = new List<string>() { Maintenance.ExpiryDateFullStr + " asc" };
                 lstMaint = MaintenanceDao.GetByParams<Maintenance>(appConn, null, null, whereParams, null, whereOrderedBy);
@@ -281,7 +275,7 @@ namespace BriveVan.Processes
                 whereValue.Append("and (" + Maintenance.ID_InvoiceFullStr + " IS NULL ");
                 // With no invoice id, only maintenances that are not yet invoiced, or whose
                 // invoice is still a draft, are returned.
-                whereValue.Append("or (" + Maintenance.ID_InvoiceFullStr + "  in (select F_Invoice.PK_FI from F_Invoice  where " + SoltaRix.Objects.Invoice.StatusFullStr + " = " + (byte) InvoiceStatus.Draft + "_)__)__)_");
+                whereValue.Append("or (" + Maintenance.ID_InvoiceFullStr + "  in (select F_Invoice.PK_FI from F_Invoice  where " + SoltaRix.Objects.Invoice.StatusFullStr + " = " + (byte) SL_Tools.Enums.EInvoiceStatus.NotValidated + "_)__)__)_");
             }
 
             whereParams.Add(" where ", whereValue.ToString());

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using SL_Business.Objects;
 using SoltaRix.Objects;
-using SL_IContainers.IObjectsTransport;
 using MisaFen.IObjects;
 using SL_Tools.Enums;
 using System.Data.Linq;
@@ -380,12 +379,6 @@ namespace BriveVan.Processes
         }
 
         #region Worshops
-
-        public void DeleteListCWorkshopLinkByWorkshopId(SL_Tools.Connection.AppConnectionString parcConn, string fWorkshopId)
-        {
-            // The workshop id is passed as a parameter rather than concatenated into the SQL.
-            parcConn.SQLQueryDB1Basic(@"delete from [C_WorkshopLink] where [ID_F_Workshop] = @p1", fWorkshopId);
-        }
 
         public int DeleteAllAddressByEAddressLinkType(SL_Tools.Connection.AppConnectionString solidConn, string fWorkshopId, int eWorshopLinkType)
         {
