@@ -197,7 +197,7 @@ namespace BriveVan.Processes
                     {
                         kilometerConfig = (KilometerImportExport)obj;
                         if (kilometerConfig.DbVersion == 1 && kilometerConfig.ColumnsConfigurationList != null && kilometerConfig.ColumnsConfigurationList.Count > 0
-                            && kilometerConfig.Mode == (Int16)EImportExportDirection.Import && kilometerConfig.ObjectTypeId == (Int16)EImportExportObjectId.KilometerData)
+                            && kilometerConfig.Mode == (Int16)EImportExportFileMode.Import && kilometerConfig.ObjectTypeId == (Int16)EImportExportObjectType.Kilometer)
                         {
                         }
                     }
@@ -217,7 +217,7 @@ namespace BriveVan.Processes
                 if (kilometerConfig != null && System.IO.File.Exists(importFile))
                 {
                     if (kilometerConfig.DbVersion == 1 && kilometerConfig.ColumnsConfigurationList != null && kilometerConfig.ColumnsConfigurationList.Count > 0
-                        && kilometerConfig.ObjectTypeId == (Int16)EImportExportObjectId.KilometerData)
+                        && kilometerConfig.ObjectTypeId == (Int16)EImportExportObjectType.Kilometer)
                     {
                         // Errors are written to a fixed-name file in the given directory, and
                         // false is returned when any line failed. A configuration that fails the
@@ -278,7 +278,7 @@ namespace BriveVan.Processes
                 {
                     // Sums every column's Length into the exact character count a fixed-width line
                     // must have. It starts from 0, so an empty column list gives 0.
-                    kilometerConfig.ColumnsConfigurationList.ForEach(cek => lineConfigLength = lineConfigLength + cek.Length);
+                    kilometerConfig.ColumnsConfigurationList.ForEach(cek => lineConfigLength = lineConfigLength + cek.FieldSize);
                 }
                 // The file is read with the system's default ANSI code page, not UTF-8, so the
                 // import file must use the same encoding.
@@ -339,8 +339,8 @@ namespace BriveVan.Processes
                                 kilometerConfig.ColumnsConfigurationList.ForEach(cen =>
                                 {
                                     fieldTmp = string.Empty;
-                                    fieldTmp = currentLine.Substring(index, cen.Length);
-                                    index = index + cen.Length;
+                                    fieldTmp = currentLine.Substring(index, cen.FieldSize);
+                                    index = index + cen.FieldSize;
                                     fields.Add(fieldTmp);
                                 });
                             }
@@ -502,7 +502,7 @@ namespace BriveVan.Processes
                                 // Err01 is raised when the translator could not build a record and
                                 // reported an error. A null record with error None is skipped
                                 // without an entry.
-                                if (error != EImportExportError.None)
+                                if (error != EImportExportError.NoError)
                                 {
                                     stringError = "Err01: ";
                                     stringError = stringError + " " + errorInfo + " ";

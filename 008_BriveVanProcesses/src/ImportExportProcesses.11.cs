@@ -211,7 +211,7 @@ namespace BriveVan.Processes
                         if ((tireConfig.DbVersion == 1) 
                             && (tireConfig.ColumnsConfigurationList != null) 
                             && (tireConfig.ColumnsConfigurationList.Count > 0)
-                            && (tireConfig.Mode == (int)EImportExportMode.MODE_IMPORT)
+                            && (tireConfig.Mode == (int)EImportExportFileMode.Import)
                             && (tireConfig.ObjectTypeId == (int)EApplicationParcElementsType.OBJECT_TIRE))
                         {
                             listLineFailed = DoImportTireFile(parcConn, dbConn, importFile, tireConfig);
@@ -433,7 +433,7 @@ namespace BriveVan.Processes
                         // that is not exactly 18 characters long is dropped further down.
                         if (cont.IsDataFixLentgh)
                         {
-                            lineConfigLength = lineConfigLength + cont.ImportExportColumnLength;
+                            lineConfigLength = lineConfigLength + cont.FieldSize;
                         }
                     });
                 }
@@ -466,7 +466,7 @@ namespace BriveVan.Processes
 
                         if (!string.IsNullOrEmpty(currentLine))
                         {
-                            if (tireConfig.Separator == (int)EImportExportDelimiter.DELIMITER_COLUMN_FIXED_WITH)
+                            if (tireConfig.Separator == (int)EImportExportDelimiter.None)
                             {
                                 // Lines of the wrong length are blanked rather than reported, so
                                 // they are skipped silently and never reach the error list.
@@ -480,7 +480,7 @@ namespace BriveVan.Processes
                         if (!string.IsNullOrEmpty(currentLine))
                         {
                             //on divise la ligne par les champs
-                            if (tireConfig.Separator != (int)EImportExportDelimiter.DELIMITER_COLUMN_FIXED_WITH)
+                            if (tireConfig.Separator != (int)EImportExportDelimiter.None)
                             {
                                 // Every character of the separator string becomes a split
                                 // delimiter, so a multi-character separator splits on each of its
@@ -503,9 +503,9 @@ namespace BriveVan.Processes
                                         // advances by the configured length, so the next column
                                         // starts at the right place even when this one was
                                         // skipped.
-                                        if ((index + cont.ImportExportColumnLength) <= currentLine.Length)
+                                        if ((index + cont.FieldSize) <= currentLine.Length)
                                         {
-                                            fieldTmp = currentLine.Substring(index, cont.ImportExportColumnLength);
+                                            fieldTmp = currentLine.Substring(index, cont.FieldSize);
                                             // Only the text before the first space is kept. For a
                                             // 10-wide column holding "AB 12     ", the field
                                             // becomes "AB", so a fixed-width value cannot contain
@@ -518,7 +518,7 @@ namespace BriveVan.Processes
                                             fields.Add(fieldTmp);
                                         }
 
-                                        index = index + cont.ImportExportColumnLength;
+                                        index = index + cont.FieldSize;
                                     }
                                 });
                             }
@@ -759,7 +759,7 @@ namespace BriveVan.Processes
                         if ((articleConfig.DbVersion == 1)
                             && (articleConfig.ColumnsConfigurationList != null)
                             && (articleConfig.ColumnsConfigurationList.Count > 0)
-                            && (articleConfig.Mode == (int)EImportExportMode.MODE_IMPORT)
+                            && (articleConfig.Mode == (int)EImportExportFileMode.Import)
                             && (articleConfig.ObjectTypeId == (int)EApplicationParcElementsType.OBJECT_ARTICLE))
                         {
                             listLineFailed = DoImportArticleFile(parcConn, dbConn, importFile, articleConfig);

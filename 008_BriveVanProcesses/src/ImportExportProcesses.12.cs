@@ -136,22 +136,22 @@ namespace BriveVan.Processes
                                     switch(cci.OperationIn)
                                     {
                                         case ((int)EImportOperation.Suppress):
-                                            lineConfigLength += cci.NumberCharColumn;
+                                            lineConfigLength += cci.FieldSize;
                                             break;
                                         case ((int)EImportOperation.SuppressSpecificChar):
                                             if (!string.IsNullOrEmpty(cci.OperationCharFind))
                                             {
-                                                lineConfigLength += cci.NumberCharColumn;
+                                                lineConfigLength += cci.FieldSize;
                                             }
                                             break;
                                         case ((int)EImportOperation.SuppressSpace):
-                                            lineConfigLength += cci.NumberCharColumn;
+                                            lineConfigLength += cci.FieldSize;
                                             break;
                                         case ((int)EImportOperation.SuppressSpaceOnRight):
-                                            lineConfigLength += cci.NumberCharColumn;
+                                            lineConfigLength += cci.FieldSize;
                                             break;
                                         case ((int)EImportOperation.SuppressSpaceOnLeft):
-                                            lineConfigLength += cci.NumberCharColumn;
+                                            lineConfigLength += cci.FieldSize;
                                             break;
                                     }
                                 }
@@ -159,7 +159,7 @@ namespace BriveVan.Processes
                                 {
                                     // Any other operation, or an input operation that differs from
                                     // the output one, always counts the full column width.
-                                    lineConfigLength += cci.NumberCharColumn;
+                                    lineConfigLength += cci.FieldSize;
                                 }
                                 // IF OPERATION (end)
                             }
@@ -182,7 +182,7 @@ namespace BriveVan.Processes
                         }
                         
                         if (!string.IsNullOrEmpty(currentLine) 
-                            && articleConfig.Separator == ((int)EImportExportDelimiter.FixSize))
+                            && articleConfig.Separator == ((int)EImportExportDelimiter.None))
                         {
                             // A fixed-width line whose length differs from the configured total is
                             // dropped silently. It is not added to the failed list.
@@ -196,7 +196,7 @@ namespace BriveVan.Processes
                             // Delimited lines are split on every separator character. Quoted
                             // fields that contain the separator are not kept together, and the
                             // number of fields can differ from the number of columns.
-                            if (articleConfig.Separator != ((int)EImportExportDelimiter.FixSize))
+                            if (articleConfig.Separator != ((int)EImportExportDelimiter.None))
                             {
                                 // decodage de la ligne
                                 fields = currentLine.Split(SL_Tools.Enums.GeneralEnumsTools.GetSeparatorStrOfImportExportDelimiter((EImportExportDelimiter)articleConfig.Separator).ToCharArray()).ToList();
@@ -214,12 +214,12 @@ namespace BriveVan.Processes
                                     // only matters if the column list and lineConfigLength no
                                     // longer agree.
                                     if (cci.ColumnIndex > 0 && cci.ColumnIndex <= 1000
-                                    && (index + cci.NumberCharColumn) <= currentLine.Length)
+                                    && (index + cci.FieldSize) <= currentLine.Length)
                                     {
                                         fieldTmp = string.Empty;
-                                        fieldTmp = currentLine.Substring(index, cci.NumberCharColumn);
+                                        fieldTmp = currentLine.Substring(index, cci.FieldSize);
                                         fields.Add(fieldTmp);
-                                        index += cci.NumberCharColumn;
+                                        index += cci.FieldSize;
                                     }
                                 });
                             }
@@ -537,7 +537,7 @@ namespace BriveVan.Processes
                             else
                             {
                                 // on ajoute l'erreur si le porblème ne vient pas du filtre
-                                if (error != EImportExportError.None)
+                                if (error != EImportExportError.NoError)
                                 {
                                     string errorInformation = "Err01: ";
                                     errorInformation += " " + importInfo + " ";
@@ -596,7 +596,7 @@ namespace BriveVan.Processes
 
         private Article SetPropertiesInArticleDataObject(List<string> fields, ArticleImportExport config, out EImportExportError error, out string errorInfo)
         {
-            error = EImportExportError.None;
+            error = EImportExportError.NoError;
             errorInfo = string.Empty;
 
             // The configuration is converted again on each call. The three decoders below each do
@@ -621,7 +621,7 @@ namespace BriveVan.Processes
 
         private Rate SetPropertiesInRateDataObject(List<string> fields, ArticleImportExport config, out EImportExportError error, out string errorInfo)
         {
-            error = EImportExportError.None;
+            error = EImportExportError.NoError;
             errorInfo = string.Empty;
 
             SL_Business.Objects.FkImportExportBase configTest = ObjectConverter.GetOutObjectFromInObject<SL_Business.Objects.FkImportExportBase, ArticleImportExport>(config);
@@ -643,7 +643,7 @@ namespace BriveVan.Processes
 
         private Inventory SetPropertiesInInventoryDataObject(List<string> fields, ArticleImportExport config, out EImportExportError error, out string errorInfo)
         {
-            error = EImportExportError.None;
+            error = EImportExportError.NoError;
             errorInfo = string.Empty;
 
             SL_Business.Objects.FkImportExportBase configTest = ObjectConverter.GetOutObjectFromInObject<SL_Business.Objects.FkImportExportBase, ArticleImportExport>(config);
@@ -748,8 +748,8 @@ namespace BriveVan.Processes
                         if (thirdConfig.DbVersion == 1
                             && thirdConfig.ColumnsConfigurationList != null 
                             && thirdConfig.ColumnsConfigurationList.Count > 0
-                            && thirdConfig.Mode == (int)EImportExportMode.Import
-                            && thirdConfig.ObjectTypeId == (int)EImportExportObject.Third)
+                            && thirdConfig.Mode == (int)EImportExportFileMode.Import
+                            && thirdConfig.ObjectTypeId == (int)EImportExportObjectType.Third)
                         {
                             failedList = DoImportThirdFile(parcConn, dbConn, importFile, thirdConfig);
                             if (failedList != null && failedList.Count > 0)
@@ -785,7 +785,7 @@ namespace BriveVan.Processes
                     if (thirdConfig.DbVersion == 1
                         && thirdConfig.ColumnsConfigurationList != null 
                         && thirdConfig.ColumnsConfigurationList.Count > 0
-                        && thirdConfig.ObjectTypeId == (int)EImportExportObject.Third)
+                        && thirdConfig.ObjectTypeId == (int)EImportExportObjectType.Third)
                     {
                         failedList = DoImportThirdFile(parcConn, dbConn, importFile, thirdConfig);
                         if (failedList != null && failedList.Count > 0)
@@ -818,7 +818,7 @@ namespace BriveVan.Processes
                     if (thirdConfig.DbVersion == 1
                         && thirdConfig.ColumnsConfigurationList != null
                         && thirdConfig.ColumnsConfigurationList.Count > 0
-                        && thirdConfig.ObjectTypeId == (int)EImportExportObject.Third)
+                        && thirdConfig.ObjectTypeId == (int)EImportExportObjectType.Third)
                     {
                         // Returns false when the settings are null or invalid, or when an
                         // exception occurs.

@@ -30,7 +30,7 @@ namespace BriveVan.Processes
         {
             int line = 0;
             var errorList = new List<KeyValuePair<IImportExportErrorData, EImportExportError>>();
-            EImportExportError errorTmp = EImportExportError.None;
+            EImportExportError errorTmp = EImportExportError.NoError;
             string errorInfoTmp = string.Empty;
             int lineConfigLength = 0;
             List<string> filterStartLineToImport = null;
@@ -59,7 +59,7 @@ namespace BriveVan.Processes
                 {
                     thirdConfig.ColumnsConfigurationList.ForEach(item =>
                     {
-                        lineConfigLength += item.Length;
+                        lineConfigLength += item.FieldSize;
                     });
                 }
                 #endregion
@@ -87,7 +87,7 @@ namespace BriveVan.Processes
 
                         if (!string.IsNullOrEmpty(line2Write))
                         {
-                            if (thirdConfig.Separator == (int)EImportExportDelimiter.FIXED_LENGTH)
+                            if (thirdConfig.Separator == (int)EImportExportDelimiter.None)
                             {
                                 // A fixed-length line must match the summed column lengths
                                 // exactly; a shorter or longer line is dropped silently, with no
@@ -101,7 +101,7 @@ namespace BriveVan.Processes
 
                         if (!string.IsNullOrEmpty(line2Write))
                         {
-                            if (thirdConfig.Separator != (int)EImportExportDelimiter.FIXED_LENGTH)
+                            if (thirdConfig.Separator != (int)EImportExportDelimiter.None)
                             {
                                 // Every character of the separator string is a split character,
                                 // and empty fields are kept so column positions stay aligned with
@@ -121,9 +121,9 @@ namespace BriveVan.Processes
                                     // Fields are cut back to back from the running offset in list
                                     // order, so each column's Index setting is not used here; with
                                     // lengths 5, 10, 3, the cuts start at 0, 5 and 15.
-                                    fieldTmp = line2Write.Substring(index, item.Length);
+                                    fieldTmp = line2Write.Substring(index, item.FieldSize);
                                     fields2Write.Add(fieldTmp);
-                                    index += item.Length;
+                                    index += item.FieldSize;
                                 });
                             }
 
@@ -156,7 +156,7 @@ namespace BriveVan.Processes
                                 // A null object with no error code means the translator rejected
                                 // the line without reporting why; such lines are not written to
                                 // the error list.
-                                if (errorTmp != EImportExportError.None)
+                                if (errorTmp != EImportExportError.NoError)
                                 {
                                     dataInfo = "Err01: ";
                                     dataInfo += " " + errorInfoTmp + " ";
@@ -341,7 +341,7 @@ namespace BriveVan.Processes
                         config = (ChassisImportExport)tmp;
                         // The configuration must target this database version, be an import of
                         // chassis and hold at least one column, or nothing is imported.
-                        if (config.DbVersion == (int)EDataBaseVersion.V3_24 && config.ColumnsConfigurationList != null && config.ColumnsConfigurationList.Count > 0 && config.Mode == (int)EImportExportMode.IMPORT && config.ObjectTypeId == (int)EObjectType.CHASSIS)
+                        if (config.DbVersion == (int)EDataBaseVersion.V3_24 && config.ColumnsConfigurationList != null && config.ColumnsConfigurationList.Count > 0 && config.Mode == (int)EImportExportFileMode.Import && config.ObjectTypeId == (int)EImportExportObjectType.Chassis)
                         {
                             intReturn = DoImportChassisFile(parcConn, dbConn, importFile, config);
 
@@ -376,7 +376,7 @@ namespace BriveVan.Processes
             {
                 if (chassisConfig != null && File.Exists(importFile))
                 {
-                    if (chassisConfig.DbVersion == (int)EDataBaseVersion.V3_24 && chassisConfig.ColumnsConfigurationList != null && chassisConfig.ColumnsConfigurationList.Count > 0 && chassisConfig.ObjectTypeId == (int)EObjectType.CHASSIS)
+                    if (chassisConfig.DbVersion == (int)EDataBaseVersion.V3_24 && chassisConfig.ColumnsConfigurationList != null && chassisConfig.ColumnsConfigurationList.Count > 0 && chassisConfig.ObjectTypeId == (int)EImportExportObjectType.Chassis)
                     {
                         intReturn = DoImportChassisFile(parcConn, dbConn, importFile, chassisConfig);
 
@@ -408,7 +408,7 @@ namespace BriveVan.Processes
             {
                 if (chassisConfig != null)
                 {
-                    if (chassisConfig.DbVersion == (int)EDataBaseVersion.V3_24 && chassisConfig.ColumnsConfigurationList != null && chassisConfig.ColumnsConfigurationList.Count > 0 && chassisConfig.ObjectTypeId == (int)EObjectType.CHASSIS)
+                    if (chassisConfig.DbVersion == (int)EDataBaseVersion.V3_24 && chassisConfig.ColumnsConfigurationList != null && chassisConfig.ColumnsConfigurationList.Count > 0 && chassisConfig.ObjectTypeId == (int)EImportExportObjectType.Chassis)
                     {
                         ret = DoExportChassis(parcConn, dbConn, exportFile, chassisConfig, chassisList);
                     }
@@ -517,7 +517,7 @@ namespace BriveVan.Processes
         {
             int line = 0;
             var errorList = new List<KeyValuePair<IImportExportErrorData, EImportExportError>>();
-            EImportExportError errorTmp = EImportExportError.None;
+            EImportExportError errorTmp = EImportExportError.NoError;
             string errorInfoTmp = string.Empty;
             int lineConfigLength = 0;
             List<string> filterStartLineToImport = null;
@@ -546,7 +546,7 @@ namespace BriveVan.Processes
                 {
                     chassisConfig.ColumnsConfigurationList.ForEach(item =>
                     {
-                        lineConfigLength += item.Length;
+                        lineConfigLength += item.FieldSize;
                     });
                 }
                 #endregion
@@ -572,7 +572,7 @@ namespace BriveVan.Processes
 
                         if (!string.IsNullOrEmpty(line2Write))
                         {
-                            if (chassisConfig.Separator == (int)EImportExportDelimiter.FIXED_LENGTH)
+                            if (chassisConfig.Separator == (int)EImportExportDelimiter.None)
                             {
                                 if (line2Write.Length != lineConfigLength)
                                 {
@@ -583,7 +583,7 @@ namespace BriveVan.Processes
 
                         if (!string.IsNullOrEmpty(line2Write))
                         {
-                            if (chassisConfig.Separator != (int)EImportExportDelimiter.FIXED_LENGTH)
+                            if (chassisConfig.Separator != (int)EImportExportDelimiter.None)
                             {
                                 fields2Write = line2Write.Split(GeneralEnumsTools.GetSeparatorStrOfImportExportDelimiter((EImportExportDelimiter)chassisConfig.Separator).ToCharArray()).ToList();
                             }
@@ -601,9 +601,9 @@ namespace BriveVan.Processes
                                     // configured Index rather than at the running offset, so
                                     // columns may overlap or leave gaps; the local index counter
                                     // is not used for the cut.
-                                    fieldTmp = line2Write.Substring(item.Index, item.Length);
+                                    fieldTmp = line2Write.Substring(item.Index, item.FieldSize);
                                     fields2Write.Add(fieldTmp);
-                                    index += item.Length;
+                                    index += item.FieldSize;
                                 });
                             }
 
@@ -675,7 +675,7 @@ namespace BriveVan.Processes
                             }
                             else
                             {
-                                if (errorTmp != EImportExportError.None)
+                                if (errorTmp != EImportExportError.NoError)
                                 {
                                     dataInfo = "Err01: ";
                                     dataInfo += " " + errorInfoTmp + " ";

@@ -51,8 +51,8 @@ namespace BriveVan.Processes
                         if (towConfig.DbVersion == 1
                             && towConfig.ColumnsConfigurationList != null
                             && towConfig.ColumnsConfigurationList.Count > 0
-                            && towConfig.Mode == (int)EImportExportMode.IMPORT
-                            && towConfig.ObjectTypeId == (int)EObjectType.TOW)
+                            && towConfig.Mode == (int)EImportExportFileMode.Import
+                            && towConfig.ObjectTypeId == (int)EImportExportObjectType.Tow)
                         {
                             erroredLines = DoImportTowFile(parcConn, dbConn, importFile, towConfig);
                             // S'il y a des erreurs dans le fichier, les indiquer dans un fichier d'erreurs
@@ -100,7 +100,7 @@ namespace BriveVan.Processes
                     if (towConfig.DbVersion == 1
                         && towConfig.ColumnsConfigurationList != null
                         && towConfig.ColumnsConfigurationList.Count > 0
-                        && towConfig.ObjectTypeId == (int)EObjectType.TOW)
+                        && towConfig.ObjectTypeId == (int)EImportExportObjectType.Tow)
                     {
                         erroredLines = DoImportTowFile(parcConn, dbConn, importFile, towConfig);
                         // S'il y a des erreurs dans le fichier, les indiquer dans un fichier d'erreurs
@@ -139,7 +139,7 @@ namespace BriveVan.Processes
                     if (towConfig.DbVersion == 1
                         && towConfig.ColumnsConfigurationList != null
                         && towConfig.ColumnsConfigurationList.Count > 0
-                        && towConfig.ObjectTypeId == (int)EObjectType.TOW)
+                        && towConfig.ObjectTypeId == (int)EImportExportObjectType.Tow)
                     {
                         // The result stays false when the configuration is null or rejected, and
                         // when an exception is logged.

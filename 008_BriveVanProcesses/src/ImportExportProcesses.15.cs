@@ -82,7 +82,7 @@ namespace BriveVan.Processes {
               // The expected fixed-width length is the sum of index plus length over all columns,
               // not the end of the last column. For columns (0,5) and (5,3) this gives 13, and any
               // line whose length differs is skipped.
-              lineConfigLength += (cfg.ColumnIndex + cfg.ColumnLength);
+              lineConfigLength += (cfg.ColumnIndex + cfg.FieldSize);
             });
           }
           fam = ApplicationParcDao.GetParcFamilyByFamilyMaterialOfDb(parcConn, 2);
@@ -129,8 +129,8 @@ namespace BriveVan.Processes {
                     // A column that runs past the line end yields an empty field rather than
                     // throwing, so positions in currentLineList still line up with the
                     // configuration.
-                    if ((cfg.ColumnIndex + cfg.ColumnLength) <= currentLine.Length) {
-                      currentLineTmp = currentLine.Substring(cfg.ColumnIndex, cfg.ColumnLength);
+                    if ((cfg.ColumnIndex + cfg.FieldSize) <= currentLine.Length) {
+                      currentLineTmp = currentLine.Substring(cfg.ColumnIndex, cfg.FieldSize);
                     }
                     currentLineList.Insert(index, currentLineTmp);
                     index++;
@@ -193,7 +193,7 @@ namespace BriveVan.Processes {
                           // 12,5 under a culture that uses a comma as the decimal separator. Under
                           // a dot-decimal culture the replaced text may parse differently. An
                           // empty or unparsable cell stores 0.
-                          if (!string.IsNullOrEmpty(currentLineList[cfg.ColumnPosition - 1]) && double.TryParse(currentLineList[cfg.ColumnPosition - 1].Replace(".", ","), out valueTmp)) {
+                          if (!string.IsNullOrEmpty(currentLineList[cfg.ColumnIndex - 1]) && double.TryParse(currentLineList[cfg.ColumnIndex - 1].Replace(".", ","), out valueTmp)) {
                             // The target is towliteSelect, which still holds the trailer from the
                             // previous line, or null on the first line. The value is not written
                             // into towImport for the current line.

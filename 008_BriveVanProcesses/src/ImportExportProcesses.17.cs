@@ -116,7 +116,7 @@ namespace BriveVan.Processes
                                                                            // its width, so the expected line length is the sum
                                                                            // of all widths; for example widths 10, 5 and 20
                                                                            // make a valid line exactly 35 characters long.
-                                                                           lineConfigLength += item.Position;
+                                                                           lineConfigLength += item.FieldSize;
                                                                        });
                     }
 
@@ -159,7 +159,7 @@ namespace BriveVan.Processes
                             if (!String.IsNullOrEmpty(currentLine))
                             {
                                 //2. check line length configuration
-                                if (VehicleConfig.Separator == (Int32)SL_Tools.Enums.EImportExportDelimiter.FixedLength)
+                                if (VehicleConfig.Separator == (Int32)SL_Tools.Enums.EImportExportDelimiter.None)
                                 {
                                     // Only fixed-width lines are checked against the summed width.
                                     // A line of any other length is blanked and skipped silently,
@@ -173,7 +173,7 @@ namespace BriveVan.Processes
                             if (!String.IsNullOrEmpty(currentLine))
                             {
                                 //3. read and decoding fields value                              
-                                if (VehicleConfig.Separator != (Int32)SL_Tools.Enums.EImportExportDelimiter.FixedLength)
+                                if (VehicleConfig.Separator != (Int32)SL_Tools.Enums.EImportExportDelimiter.None)
                                 {
                                     // Delimited lines are split on every character of the
                                     // separator string, and empty entries are kept. This keeps
@@ -194,20 +194,20 @@ namespace BriveVan.Processes
                                                                                        // the rest of the line is taken instead, so a short
                                                                                        // last column does not throw. For example, with 3
                                                                                        // characters left and a width of 5, all 3 are used.
-                                                                                       if (((currentLine.Length - index) < columnConfig.Position) && (index < currentLine.Length))
+                                                                                       if (((currentLine.Length - index) < columnConfig.FieldSize) && (index < currentLine.Length))
                                                                                        {
                                                                                            fieldTmp = currentLine.Substring(index);
                                                                                        }
                                                                                        else
                                                                                        {
-                                                                                           fieldTmp = currentLine.Substring(index, columnConfig.Position);
+                                                                                           fieldTmp = currentLine.Substring(index, columnConfig.FieldSize);
                                                                                        }
 
                                                                                        fields.Add(fieldTmp);
                                                                                        // The offset moves forward by the configured width
                                                                                        // even when fewer characters were read, so columns
                                                                                        // stay aligned with the configuration.
-                                                                                       index = index + columnConfig.Position;
+                                                                                       index = index + columnConfig.FieldSize;
                                                                                    });
                                 }
                                 // Fields are cleaned of spaces before any mapping, so the label
@@ -220,19 +220,19 @@ namespace BriveVan.Processes
                                 vehicleDataObj = SetPropertiesInVehicleDataObject(fields, VehicleConfig, out lineErr, out lineErrInfo, null);
 
                                 //4.2 Gray card data
-                                if (lineErr == SL_Tools.Enums.EImportExportError.NO_ERROR)
+                                if (lineErr == SL_Tools.Enums.EImportExportError.NoError)
                                 {
                                     grayCardInParcDataObj = SetPropertiesInGrayCardDataObject(fields, VehicleConfig, out lineErr, out lineErrInfo, null);
                                 }
 
                                 //4.2 FGroup data
-                                if (lineErr == SL_Tools.Enums.EImportExportError.NO_ERROR)
+                                if (lineErr == SL_Tools.Enums.EImportExportError.NoError)
                                 {
                                     fGroupInDataObj = SetPropertiesInFGroupDataObject(fields, VehicleConfig, out lineErr, out lineErrInfo);
                                 }
 
                                 //4.3 Financing data
-                                if (lineErr == SL_Tools.Enums.EImportExportError.NO_ERROR)
+                                if (lineErr == SL_Tools.Enums.EImportExportError.NoError)
                                 {
                                     vehicleFinancingInParcDataObj = SetPropertiesInFinancingDataObject(fields, VehicleConfig, out lineErr, out lineErrInfo, null);
                                 }
@@ -316,7 +316,7 @@ namespace BriveVan.Processes
                                                                                                    // Column Order is 1-based. The bounds check below
                                                                                                    // skips columns that lie past the end of a short
                                                                                                    // line.
-                                                                                                   colIndex = columnConfig.Order - 1;
+                                                                                                   colIndex = columnConfig.ColumnIndex - 1;
                                                                                                    if ((colIndex + 1) <= fields.Count &&
                                                                                                        !String.IsNullOrEmpty(fields[colIndex]))
                                                                                                    {
@@ -399,7 +399,7 @@ namespace BriveVan.Processes
                                                                                                                             LineNumber = nLine,
                                                                                                                             DataInformation = logMsg
                                                                                                                         },
-                                                                                                                        SL_Tools.Enums.EImportExportError.IMPORT_ALREADY_EXIST_LINE));
+                                                                                                                        SL_Tools.Enums.EImportExportError.ExistingLineInDb));
                                         }
                                     }
 
@@ -555,7 +555,7 @@ namespace BriveVan.Processes
                                                                                                                                         LineNumber = nLine,
                                                                                                                                         DataInformation = logMsg
                                                                                                                                         },
-                                                                                                                                    SL_Tools.Enums.EImportExportError.IMPORT_ALREADY_EXIST_LINE));
+                                                                                                                                    SL_Tools.Enums.EImportExportError.ExistingLineInDb));
                                             }
                                         }
 
@@ -669,7 +669,7 @@ namespace BriveVan.Processes
                                                                                                                                         LineNumber = nLine,
                                                                                                                                         DataInformation = logMsg
                                                                                                                                         },
-                                                                                                                                    SL_Tools.Enums.EImportExportError.IMPORT_ALREADY_EXIST_LINE));
+                                                                                                                                    SL_Tools.Enums.EImportExportError.ExistingLineInDb));
                                             }
                                         }
 
@@ -726,7 +726,7 @@ namespace BriveVan.Processes
                                             bool freefieldValueChanged = false;
                                             VehicleConfig.ColumnsConfigurationList.ForEach(columnConfig =>
                                                                                            {
-                                                                                               colIndex = columnConfig.Order - 1;
+                                                                                               colIndex = columnConfig.ColumnIndex - 1;
 
                                                                                                switch (columnConfig.ObjectType)
                                                                                                {
@@ -757,7 +757,7 @@ namespace BriveVan.Processes
                                 }
                                 else
                                 {
-                                    if (lineErr != SL_Tools.Enums.EImportExportError.NO_ERROR)
+                                    if (lineErr != SL_Tools.Enums.EImportExportError.NoError)
                                     {
                                         logMsg = "Err01: ";
 
@@ -788,7 +788,7 @@ namespace BriveVan.Processes
                     // This runs when either connection string is missing or a context could not be
                     // opened. The result then holds one Err00 entry, whose line number is 0.
                     lineErr = SL_Tools.Enums.EImportExportError.IMPORT_DATABASECONNECTION_FAILURE;
-                    if (lineErr != SL_Tools.Enums.EImportExportError.NO_ERROR)
+                    if (lineErr != SL_Tools.Enums.EImportExportError.NoError)
                     {
                         logMsg = "Err00: ";
 

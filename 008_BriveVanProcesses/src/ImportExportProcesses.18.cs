@@ -272,7 +272,7 @@ namespace BriveVan.Processes
                     if (otherEquipmentConfig.DbVersion == 1
                         && otherEquipmentConfig.ColumnsConfigurationList != null
                         && otherEquipmentConfig.ColumnsConfigurationList.Count > 0
-                        && otherEquipmentConfig.Mode == (int)EImportExportMode.Import
+                        && otherEquipmentConfig.Mode == (int)EImportExportFileMode.Import
                         && otherEquipmentConfig.ObjectTypeId == (int)EFmTransport.OTHEREQUIPMENT)
                     {
                         alErrorDetail = DoImportOtherEquipmentFile(parcConn, dbConn, importFile, otherEquipmentConfig);
@@ -504,7 +504,7 @@ namespace BriveVan.Processes
                 {
                     otherEquipmentConfig.ColumnsConfigurationList.ForEach(c =>
                     {
-                        lineConfigLength = lineConfigLength + c.Length;
+                        lineConfigLength = lineConfigLength + c.FieldSize;
                     });
                 }
 
@@ -533,7 +533,7 @@ namespace BriveVan.Processes
 
                         if (!string.IsNullOrEmpty(currentLine))
                         {
-                            if (otherEquipmentConfig.Separator == (int)EImportExportDelimiter.FIELDS_HAVE_A_FIX_LENGHT)
+                            if (otherEquipmentConfig.Separator == (int)EImportExportDelimiter.None)
                             {
                                 // In fixed-width mode a line whose length is not exactly the sum
                                 // of the column widths is dropped without any error. With widths
@@ -547,7 +547,7 @@ namespace BriveVan.Processes
 
                         if (!string.IsNullOrEmpty(currentLine))
                         {
-                            if (otherEquipmentConfig.Separator != (int)EImportExportDelimiter.FIELDS_HAVE_A_FIX_LENGHT)
+                            if (otherEquipmentConfig.Separator != (int)EImportExportDelimiter.None)
                             {
                                 // Every character of the delimiter string is a separator on its
                                 // own. Quoted fields are not handled, so a separator inside a
@@ -564,11 +564,11 @@ namespace BriveVan.Processes
                                     // A column with length 0, or one longer than the whole line,
                                     // is skipped without moving the offset. The remaining columns
                                     // then map to the wrong fields list positions.
-                                    if (conf.Length > 0 && conf.Length <= currentLine.Length)
+                                    if (conf.FieldSize > 0 && conf.FieldSize <= currentLine.Length)
                                     {
-                                        fieldTmp = currentLine.Substring(index, conf.Length);
+                                        fieldTmp = currentLine.Substring(index, conf.FieldSize);
                                         fields.Add(fieldTmp);
-                                        index = index + conf.Length;
+                                        index = index + conf.FieldSize;
                                     }
                                 });
                             }
@@ -645,7 +645,7 @@ namespace BriveVan.Processes
                             {
                                 // A null object with error NONE is a line skipped on purpose, not
                                 // a failure, and writes nothing to the error file.
-                                if (error != EImportExportError.NONE)
+                                if (error != EImportExportError.NoError)
                                 {
                                     lineInErreur = "Err01: " ;
                                     lineInErreur = lineInErreur +" "+ info+" ";

@@ -128,7 +128,7 @@ namespace BriveVan.Processes
                 {
                     gateConfig.ColumnsConfigurationList.ForEach((item) =>
                     {
-                        lineConfigLength += item.Length;
+                        lineConfigLength += item.FieldSize;
                     });
 
                 }
@@ -175,7 +175,7 @@ namespace BriveVan.Processes
                         //Validation Longueur de la ligne (si pas de séparateur)
                         if (!String.IsNullOrEmpty(line_data))
                         {
-                            if (gateConfig.Separator == (int)EImportExportDelimiter.No)
+                            if (gateConfig.Separator == (int)EImportExportDelimiter.None)
                             {
                                 if (line_data.Length != lineConfigLength)
                                 {
@@ -186,7 +186,7 @@ namespace BriveVan.Processes
 
                         if (!String.IsNullOrEmpty(line_data))
                         {
-                            if (gateConfig.Separator != (int)EImportExportDelimiter.No)
+                            if (gateConfig.Separator != (int)EImportExportDelimiter.None)
                             {
                                 // Every character of the separator string is treated as its own
                                 // delimiter.
@@ -204,8 +204,8 @@ namespace BriveVan.Processes
                                 // run past the end of the line.
                                 gateConfig.ColumnsConfigurationList.ForEach((ImportExportColumnConfig) =>
                                 {
-                                    fields.Add(line_data.Substring(index, ImportExportColumnConfig.Length));
-                                    index = index + ImportExportColumnConfig.Length;
+                                    fields.Add(line_data.Substring(index, ImportExportColumnConfig.FieldSize));
+                                    index = index + ImportExportColumnConfig.FieldSize;
                                 });
                             }
                             // Fields are trimmed before parsing, so lookups later in the method
@@ -333,7 +333,7 @@ namespace BriveVan.Processes
                                         // with "$UTA$", that field is split into number, motorway
                                         // and name.
                                         const int targetColumnId = 7;
-                                        var importExportColumnConfig = gateConfig.ColumnsConfigurationList.Find(s => s.OrderNumber == targetColumnId);
+                                        var importExportColumnConfig = gateConfig.ColumnsConfigurationList.Find(s => s.ColumnIndex == targetColumnId);
                                         if (importExportColumnConfig != null && !string.IsNullOrEmpty(importExportColumnConfig.Notes) && importExportColumnConfig.Notes.StartsWith("$UTA$"))
                                         {
                                             var gateValueSplitted = new List<string>();
@@ -456,7 +456,7 @@ namespace BriveVan.Processes
                                         // Column 11 holds the exit gate name and follows the same
                                         // "$UTA$" split rule as column 7.
                                         const int targetColumnId = 11;
-                                        var importExportColumnConfig = gateConfig.ColumnsConfigurationList.Find(s => s.OrderNumber == targetColumnId);
+                                        var importExportColumnConfig = gateConfig.ColumnsConfigurationList.Find(s => s.ColumnIndex == targetColumnId);
                                         if (importExportColumnConfig != null && !string.IsNullOrEmpty(importExportColumnConfig.Notes) && importExportColumnConfig.Notes.StartsWith("$UTA$"))
                                         {
                                             gateValueSplitted = SplitUTAGate(lineRead.ExitGateName);
@@ -879,7 +879,7 @@ namespace BriveVan.Processes
                                 // Lines dropped by a filter or the date rule leave error at
                                 // Noerror and are skipped without a report. Only parse failures
                                 // become Err03 entries.
-                                if (error != EImportExportError.Noerror)
+                                if (error != EImportExportError.NoError)
                                 {
                                     messageErrorInformations = errorList3;
                                     messageErrorInformations = messageErrorInformations + " " + lineErrorInformations + " ";

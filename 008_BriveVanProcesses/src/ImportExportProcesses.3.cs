@@ -73,7 +73,7 @@ namespace BriveVan.Processes
                             // either comparison changes which card wins when both dates are set.
                             list = listC.FindAll(
                                  c => c.SellDate >= dt1
-                                 && (c.ExpirationDate <= Constants.EmptyValues.DATETIME || c.ExpirationDate >= dt1)
+                                 && (c.ValidityEnd <= Constants.EmptyValues.DATETIME || c.ValidityEnd >= dt1)
                              );
                         }
                         if (list == null || list.Count == 0)
@@ -82,7 +82,7 @@ namespace BriveVan.Processes
                             {
                                 list = listC.FindAll(
                                     c => (c.SellDate <= dt2)
-                                    && (c.ExpirationDate <= Constants.EmptyValues.DATETIME || c.ExpirationDate >= dt2)
+                                    && (c.ValidityEnd <= Constants.EmptyValues.DATETIME || c.ValidityEnd >= dt2)
                                 );
                             }
                         }
@@ -638,8 +638,8 @@ namespace BriveVan.Processes
                         if (fuelLineConfig.DbVersion == 1
                             && fuelLineConfig.ColumnsConfigurationList != null
                             && fuelLineConfig.ColumnsConfigurationList.Count > 0
-                            && fuelLineConfig.Mode == (int)SL_Tools.Enums.EImportExportMode.IMPORT
-                            && fuelLineConfig.ObjectTypeId == (int)SL_Tools.Enums.EImportExportObjectType.FUEL
+                            && fuelLineConfig.Mode == (int)EImportExportFileMode.Import
+                            && fuelLineConfig.ObjectTypeId == (int)SL_Tools.Enums.EImportExportObjectType.FuelLine
                             )
                         {
                             listError = DoImportFuelFile(parcConn, dbConn, importFile, fuelLineConfig);
@@ -674,7 +674,7 @@ namespace BriveVan.Processes
                     if (fuelLineConfig.DbVersion == 1
                         && fuelLineConfig.ColumnsConfigurationList != null
                         && fuelLineConfig.ColumnsConfigurationList.Count > 0
-                        && fuelLineConfig.ObjectTypeId == (int)SL_Tools.Enums.EImportExportObjectType.FUEL
+                        && fuelLineConfig.ObjectTypeId == (int)SL_Tools.Enums.EImportExportObjectType.FuelLine
                         )
                     {
                         listError = DoImportFuelFile(parcConn, dbConn, importFile, fuelLineConfig);
@@ -711,7 +711,7 @@ namespace BriveVan.Processes
                     if (fuelLineConfig.DbVersion == 1
                         && fuelLineConfig.ColumnsConfigurationList != null
                         && fuelLineConfig.ColumnsConfigurationList.Count > 0
-                        && fuelLineConfig.ObjectTypeId == (int)SL_Tools.Enums.EImportExportObjectType.FUEL
+                        && fuelLineConfig.ObjectTypeId == (int)SL_Tools.Enums.EImportExportObjectType.FuelLine
                         )
                     {
                         ret = DoExportFuelFile(parcConn, dbConn, exportFile, fuelLineConfig, fuelLineList);

@@ -128,7 +128,7 @@ namespace BriveVan.Processes
                 lineConfigLength = 0;
                 if (fuelConfig.ColumnsConfigurationList != null && fuelConfig.ColumnsConfigurationList.Count > 0)
                 {
-                    fuelConfig.ColumnsConfigurationList.ForEach(co => { lineConfigLength += co.Length; });
+                    fuelConfig.ColumnsConfigurationList.ForEach(co => { lineConfigLength += co.FieldSize; });
                 }
 
                 listProductSearch = LoadListKvpSearchEFuelProductCode(parcConn);
@@ -175,7 +175,7 @@ namespace BriveVan.Processes
                             // A line whose length does not match the current configuration is
                             // skipped silently. This protects against files written with an older
                             // column layout.
-                            if (fuelConfig.Separator == (byte)EImportExportDelimiter.FIXEDSIZE)
+                            if (fuelConfig.Separator == (byte)EImportExportDelimiter.None)
                             {
                                 //Il arrive que l'on change la configuration on ne connait pas l'ancienne taille des lignes 
                                 if (!(currentLine.Length == lineConfigLength))
@@ -187,7 +187,7 @@ namespace BriveVan.Processes
 
                         if (!String.IsNullOrEmpty(currentLine))
                         {
-                            if (fuelConfig.Separator != (byte)EImportExportDelimiter.FIXEDSIZE)
+                            if (fuelConfig.Separator != (byte)EImportExportDelimiter.None)
                             {
                                 fields = currentLine.Split(GeneralEnumsTools.GetSeparatorStrOfImportExportDelimiter(
                                                                    (EImportExportDelimiter)fuelConfig.Separator).ToCharArray()).ToList();
@@ -213,12 +213,12 @@ namespace BriveVan.Processes
                                     if (currentLine.Length > index)
                                     {
                                         fieldTmp = currentLine.Substring(index,
-                                                                         (currentLine.Length >= index + co.Length)
-                                                                             ? co.Length
+                                                                         (currentLine.Length >= index + co.FieldSize)
+                                                                             ? co.FieldSize
                                                                              : currentLine.Length - index);
                                     }
                                     fields.Add(fieldTmp);
-                                    index += co.Length;
+                                    index += co.FieldSize;
                                 });
                             }
 
@@ -825,7 +825,7 @@ namespace BriveVan.Processes
                                         {
                                             restoLine = "Err03: ";
                                             restoLine += GetDataInformationVehicleMaterialNotFound(lineRead.VRN, lineRead.VehicleCard, lineRead.PersonIdentity, lineRead.ID_F_Person);
-                                            result.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(new IImportExportErrorData { LineNumber = line, DataInformation = restoLine }, EImportExportError.MATERIAL_NOTFOUND));
+                                            result.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(new IImportExportErrorData { LineNumber = line, DataInformation = restoLine }, EImportExportError.MaterialNotFound));
                                         }
                                     }
 
@@ -985,14 +985,14 @@ namespace BriveVan.Processes
                                             {
                                                 restoLine = "Err05: ";
                                                 restoLine += GetDataInformationVehicleMaterialNotFound(lineRead.VRN, lineRead.VehicleCard, lineRead.PersonIdentity, lineRead.ID_F_Person);
-                                                result.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(new IImportExportErrorData { LineNumber = line, DataInformation = restoLine }, EImportExportError.MATERIAL_NOTFOUND));
+                                                result.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(new IImportExportErrorData { LineNumber = line, DataInformation = restoLine }, EImportExportError.MaterialNotFound));
                                             }
                                         }
                                         else
                                         {
                                             restoLine = "Err06: ";
                                             restoLine += GetDataInformationVehicleMaterialNotFound(lineRead.VRN, lineRead.VehicleCard, lineRead.PersonIdentity, lineRead.ID_F_Person);
-                                            result.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(new IImportExportErrorData { LineNumber = line, DataInformation = restoLine }, EImportExportError.MATERIAL_NOTFOUND));
+                                            result.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(new IImportExportErrorData { LineNumber = line, DataInformation = restoLine }, EImportExportError.MaterialNotFound));
                                         }
                                     }
                                 }
@@ -1050,7 +1050,7 @@ namespace BriveVan.Processes
                             {
                                 // NULL means the line was dropped on purpose, for example by a
                                 // filter, and it is not reported.
-                                if (importError != EImportExportError.NULL)
+                                if (importError != EImportExportError.NoError)
                                 {
                                     errorInformation = "Err01: ";
                                     errorInformation = errorInformation + " " + restoLine + " ";

@@ -418,9 +418,9 @@ namespace BriveVan.Processes
                                 // The card is looked up as it stood at the time of the fill, so a
                                 // card reassigned later links the line to the vehicle it had then.
                                 fAccreditedCard = GetFuelCardByFuelCardNumberFromFAccreditedCard(parcConn, fln.CardNumber, fln.TakingTime);
-                                if (fAccreditedCard != null && !string.IsNullOrEmpty(fAccreditedCard.ID_FV_Vehicle))
+                                if (fAccreditedCard != null && !string.IsNullOrEmpty(fAccreditedCard.ID_Material))
                                 {
-                                    vehicleParc = vehicleProcesses.GetVehicleParcByIdVehicleParc(parcConn, fAccreditedCard.ID_FV_Vehicle);
+                                    vehicleParc = vehicleProcesses.GetVehicleParcByIdVehicleParc(parcConn, fAccreditedCard.ID_Material);
                                 }
                             }
                             //Vérification VRN, si égale attribue le véhicule à la ligne de fuel, sinon recherche num de carte dans les PA firmes, si pas trouvée recherche sur les PA.

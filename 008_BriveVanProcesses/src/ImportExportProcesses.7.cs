@@ -32,7 +32,7 @@ namespace BriveVan.Processes
         {
             List<KeyValuePair<IImportExportErrorData, EImportExportError>> retErrorDataList = new List<KeyValuePair<IImportExportErrorData, EImportExportError>>();
             int lineCount = 0;
-            EImportExportError error = EImportExportError.Nothing;
+            EImportExportError error = EImportExportError.NoError;
             string errorInfo = string.Empty;
             int lineConfigLength = 0;
             List<string> filterStartLineToImport = null;
@@ -65,14 +65,14 @@ namespace BriveVan.Processes
                 {
                     assoMatConfig.ColumnsConfigurationList.ForEach(v =>
                     {
-                        if (v.ValueLength > 0)
+                        if (v.FieldSize > 0)
                         {
-                            lineConfigLength += v.ValueLength;
+                            lineConfigLength += v.FieldSize;
                         }
                         // For delimited files, each column with ColumnNumber > 0 also adds one
                         // separator length. For example, lengths 5, 10 and 8 in fixed mode give
                         // 23. The total is only compared in fixed mode.
-                        if (assoMatConfig.Separator != Convert.ToInt32(EImportExportDelimiter.Delimiter_Fixed) &&
+                        if (assoMatConfig.Separator != Convert.ToInt32(EImportExportDelimiter.None) &&
                             v.ColumnNumber > 0)
                         {
                             lineConfigLength += GeneralEnumsTools.GetSeparatorStrOfImportExportDelimiter((EImportExportDelimiter)assoMatConfig.Separator).Length;
@@ -119,7 +119,7 @@ namespace BriveVan.Processes
                             {
                                 #region Validate lineConfigLength
 
-                                if (assoMatConfig.Separator == Convert.ToInt32(EImportExportDelimiter.Delimiter_Fixed))
+                                if (assoMatConfig.Separator == Convert.ToInt32(EImportExportDelimiter.None))
                                 {
                                     // In fixed mode, a line whose length differs from the
                                     // configured total is skipped with no error entry. For
@@ -138,7 +138,7 @@ namespace BriveVan.Processes
                             {
                                 #region Decode separator
 
-                                if (assoMatConfig.Separator != Convert.ToInt32(EImportExportDelimiter.Delimiter_Fixed))
+                                if (assoMatConfig.Separator != Convert.ToInt32(EImportExportDelimiter.None))
                                 {
                                     fields = (currentLine.Split(GeneralEnumsTools.GetSeparatorStrOfImportExportDelimiter(
                                         (EImportExportDelimiter)assoMatConfig.Separator).ToCharArray())).ToList();
@@ -153,14 +153,14 @@ namespace BriveVan.Processes
                                     int index = 0;
                                     assoMatConfig.ColumnsConfigurationList.ForEach(v =>
                                     {
-                                        if (v.ValueLength > 0)
+                                        if (v.FieldSize > 0)
                                         {
                                             // Clamps the last slice, so a short line yields a
                                             // truncated final field instead of an out-of-range
                                             // exception.
-                                            if (index + v.ValueLength <= currentLine.Length)
+                                            if (index + v.FieldSize <= currentLine.Length)
                                             {
-                                                fieldTmp = currentLine.Substring(index, v.ValueLength);
+                                                fieldTmp = currentLine.Substring(index, v.FieldSize);
                                             }
                                             else
                                             {
@@ -170,7 +170,7 @@ namespace BriveVan.Processes
                                             // The offset moves by the configured length even when
                                             // the slice was clamped. Columns with length 0 take no
                                             // characters and add no field.
-                                            index = index + v.ValueLength;
+                                            index = index + v.FieldSize;
                                         }
                                     });
 
@@ -322,7 +322,7 @@ namespace BriveVan.Processes
                                                         // translator reported an error for this line. A tow
                                                         // or vehicle that is not found, on an otherwise
                                                         // valid line, leaves no trace.
-                                                        if (error != EImportExportError.Nothing)
+                                                        if (error != EImportExportError.NoError)
                                                         {
                                                             dataInfoError = "Err01: ";
                                                             dataInfoError = dataInfoError + " " + errorInfo + " ";
@@ -360,7 +360,7 @@ namespace BriveVan.Processes
                                                     }
                                                     else if (!retErrorDataList.Exists(v => v.Key.LineNumber == lineCount))
                                                     {
-                                                        if (error != EImportExportError.Nothing)
+                                                        if (error != EImportExportError.NoError)
                                                         {
                                                             dataInfoError = "Err02: ";
                                                             dataInfoError = dataInfoError + " " + errorInfo + " ";
@@ -373,7 +373,7 @@ namespace BriveVan.Processes
                                             }
                                             else
                                             {
-                                                if (error != EImportExportError.Nothing)
+                                                if (error != EImportExportError.NoError)
                                                 {
                                                     dataInfoError = "Err03: ";
                                                     dataInfoError = dataInfoError + " " + errorInfo + " ";
@@ -384,7 +384,7 @@ namespace BriveVan.Processes
                                         }
                                         else
                                         {
-                                            if (error != EImportExportError.Nothing)
+                                            if (error != EImportExportError.NoError)
                                             {
                                                 dataInfoError = "Err04: ";
                                                 dataInfoError = dataInfoError + " " + errorInfo + " ";
@@ -457,7 +457,7 @@ namespace BriveVan.Processes
                                                     }
                                                     else
                                                     {
-                                                        if (error != EImportExportError.Nothing)
+                                                        if (error != EImportExportError.NoError)
                                                         {
                                                             dataInfoError = "Err07: ";
                                                             dataInfoError = dataInfoError + " " + errorInfo + " ";
@@ -489,7 +489,7 @@ namespace BriveVan.Processes
                                                         // reported again.
                                                         if (!retErrorDataList.Exists(v => v.Key.LineNumber == lineCount))
                                                         {
-                                                            if (error != EImportExportError.Nothing)
+                                                            if (error != EImportExportError.NoError)
                                                             {
                                                                 dataInfoError = "Err08: ";
                                                                 dataInfoError = dataInfoError + " " + errorInfo + " ";
@@ -502,7 +502,7 @@ namespace BriveVan.Processes
                                             }
                                             else
                                             {
-                                                if (error != EImportExportError.Nothing)
+                                                if (error != EImportExportError.NoError)
                                                 {
                                                     dataInfoError = "Err09: ";
                                                     dataInfoError = dataInfoError + " " + errorInfo + " ";
@@ -513,7 +513,7 @@ namespace BriveVan.Processes
                                         }
                                         else
                                         {
-                                            if (error != EImportExportError.Nothing)
+                                            if (error != EImportExportError.NoError)
                                             {
                                                 dataInfoError = "Err10: ";
                                                 dataInfoError = dataInfoError + " " + errorInfo + " ";
@@ -526,7 +526,7 @@ namespace BriveVan.Processes
                                     }
                                     else
                                     {
-                                        if (error != EImportExportError.Nothing)
+                                        if (error != EImportExportError.NoError)
                                         {
                                             dataInfoError = "Err05: ";
                                             dataInfoError = dataInfoError + " " + errorInfo + " ";
@@ -537,7 +537,7 @@ namespace BriveVan.Processes
                                 }
                                 else
                                 {
-                                    if (error != EImportExportError.Nothing)
+                                    if (error != EImportExportError.NoError)
                                     {
                                         dataInfoError = "Err06: ";
                                         dataInfoError = dataInfoError + " " + errorInfo + " ";

@@ -121,7 +121,7 @@ namespace BriveVan.Processes
 
                         // testabilite du fichier de config
                         if (alerteConfig.DbVersion == 1 && alerteConfig.ColumnsConfigurationList != null && alerteConfig.ColumnsConfigurationList.Count > 0
-                           && alerteConfig.Mode == (int)EImportExportMode.Import && alerteConfig.ObjectTypeId == (int)EImportExportObjectType.Alerte)
+                           && alerteConfig.Mode == (int)EImportExportFileMode.Import && alerteConfig.ObjectTypeId == (int)EImportExportObjectType.Alerte)
                         {
                         }
                     }
@@ -196,7 +196,7 @@ namespace BriveVan.Processes
         {
             int lineCounter = 0;
             List<KeyValuePair<IImportExportErrorData, EImportExportError>> datasError = new List<KeyValuePair<IImportExportErrorData, EImportExportError>>();
-            EImportExportError errorLine = EImportExportError.None;
+            EImportExportError errorLine = EImportExportError.NoError;
             string errorLineInfo = string.Empty;
             List<string> filterStartLineToImport = null;
             List<string> filterStartLineToNotImport = null;
@@ -245,7 +245,7 @@ namespace BriveVan.Processes
                     // Position + Widht counts; columns must be listed in position order for this
                     // to be the full fixed-width line length. Example: columns at 0/5, 5/10, 15/3
                     // give 18.
-                    alerteConfig.ColumnsConfigurationList.ForEach(o => lineConfigLength = Convert.ToInt32(o.Position) + Convert.ToInt32(o.Widht));
+                    alerteConfig.ColumnsConfigurationList.ForEach(o => lineConfigLength = Convert.ToInt32(o.Position) + Convert.ToInt32(o.FieldSize));
                 }
 
 
@@ -284,7 +284,7 @@ namespace BriveVan.Processes
                         if (!string.IsNullOrEmpty(currentLine))
                         {
                             // test filtre FixLength longueur
-                            if (alerteConfig.Separator == (int)EImportExportDelimiter.FixLength)
+                            if (alerteConfig.Separator == (int)EImportExportDelimiter.None)
                             {
                                 // In fixed-width mode a line of any other length than the
                                 // configuration is dropped without an error.
@@ -302,7 +302,7 @@ namespace BriveVan.Processes
                             // null or empty manage in DecodeFiltersPartFromLine
                             // The fields are read according to the separator character. 
                             // Space and the double model are removed at the beginning and at the end of each field.
-                            if (alerteConfig.Separator != (int)EImportExportDelimiter.FixLength)
+                            if (alerteConfig.Separator != (int)EImportExportDelimiter.None)
                             {
                                 fields = currentLine.Split(GeneralEnumsTools.GetSeparatorStrOfImportExportDelimiter(
                                     (EImportExportDelimiter)(alerteConfig.Separator)).ToCharArray()).ToList();
@@ -321,9 +321,9 @@ namespace BriveVan.Processes
                                         // yields an empty string, so the field list always keeps
                                         // one entry per configured column and indexes stay aligned
                                         // with the configuration.
-                                        if (index == Convert.ToInt32(c.Position) && currentLine.Length >= (index + Convert.ToInt32(c.Widht)))
+                                        if (index == Convert.ToInt32(c.Position) && currentLine.Length >= (index + Convert.ToInt32(c.FieldSize)))
                                         {
-                                            fieldTmp = currentLine.Substring(index, Convert.ToInt32(c.Widht));
+                                            fieldTmp = currentLine.Substring(index, Convert.ToInt32(c.FieldSize));
                                             // Remove space and double model at the beginning and at the end of the field
                                             fieldTmp = fieldTmp.Trim();
                                         }
@@ -333,7 +333,7 @@ namespace BriveVan.Processes
                                         // The offset grows by each width even when the column was
                                         // skipped, so a gap or overlap in Position values empties
                                         // every following column, not just one.
-                                        index += Convert.ToInt32(c.Widht);
+                                        index += Convert.ToInt32(c.FieldSize);
 
                                     });
                             }
@@ -632,7 +632,7 @@ namespace BriveVan.Processes
                             {
                                 // A line dropped by the column filter leaves errorLine at None and
                                 // is skipped silently; only parse errors are reported as Err01.
-                                if (errorLine != EImportExportError.None)
+                                if (errorLine != EImportExportError.NoError)
                                 {
                                     infoToDisplay = "Err01: ";
                                     infoToDisplay = infoToDisplay + " " + errorLineInfo + " ";

@@ -50,7 +50,7 @@ namespace BriveVan.Processes
 
                         // The file-based entry only loads and checks the configuration. It always
                         // returns true.
-                        if (odometeurConfig.DbVersion == 1 && odometeurConfig.ColumnsConfigurationList != null && odometeurConfig.ColumnsConfigurationList.Count > 0 && odometeurConfig.Mode == (int)EImportExportMode.AutoImport && odometeurConfig.ObjectTypeId == (int)EImportExportType.ImportOdometer)
+                        if (odometeurConfig.DbVersion == 1 && odometeurConfig.ColumnsConfigurationList != null && odometeurConfig.ColumnsConfigurationList.Count > 0 && odometeurConfig.Mode == (int)EImportExportFileMode.Import && odometeurConfig.ObjectTypeId == (int)EImportExportObjectType.Odometeur)
                         {
                         }
                     }
@@ -84,7 +84,7 @@ namespace BriveVan.Processes
                     // Import only runs for configuration version 1, with at least one column and
                     // the odometer import type. Unlike the file-based entry, Mode is not checked
                     // here.
-                    if (odometeurConfig.DbVersion == 1 && odometeurConfig.ColumnsConfigurationList != null && odometeurConfig.ColumnsConfigurationList.Count > 0 && odometeurConfig.ObjectTypeId == (int)EImportExportType.ImportOdometer)
+                    if (odometeurConfig.DbVersion == 1 && odometeurConfig.ColumnsConfigurationList != null && odometeurConfig.ColumnsConfigurationList.Count > 0 && odometeurConfig.ObjectTypeId == (int)EImportExportObjectType.Odometeur)
                     {
                         errorCollection = DoImportOdometerFile(parcConn, dbConn, importFile, odometeurConfig);
                         // The recalculation runs after every import, before errors are checked.
@@ -198,7 +198,7 @@ namespace BriveVan.Processes
                                 // fields: field 1 is the material, field 2 is the date and field 3
                                 // is the kilometres. Lines with any other field count are skipped
                                 // without a message.
-                                messageCollection = line.Split(GeneralEnumsTools.GetLabelOfImportExportDelimiter(EImportExportDelimiter.tab).ToCharArray()).ToList();
+                                messageCollection = line.Split(GeneralEnumsTools.GetLabelOfImportExportDelimiter(EImportExportDelimiter.Tabulator).ToCharArray()).ToList();
 
                                 if (messageCollection != null && messageCollection.Count == 4)
                                 {
@@ -423,8 +423,8 @@ namespace BriveVan.Processes
                 {
                     odometeurConfig.ColumnsConfigurationList.ForEach(x =>
                     {
-                        if (x.SizeResult > lineConfigLength)
-                            lineConfigLength = x.SizeResult;
+                        if (x.FieldSize > lineConfigLength)
+                            lineConfigLength = x.FieldSize;
                     });
                 }
 
@@ -455,7 +455,7 @@ namespace BriveVan.Processes
 
                         if (!string.IsNullOrEmpty(currentLine))
                         {
-                            if (odometeurConfig.Separator == (int)EImportExportDelimiter.none)
+                            if (odometeurConfig.Separator == (int)EImportExportDelimiter.None)
                             {
                                 // In fixed-width mode, any line whose length differs from the
                                 // widest configured SizeResult is blanked and silently skipped. It
@@ -471,7 +471,7 @@ namespace BriveVan.Processes
                         if (!string.IsNullOrEmpty(currentLine))
                         {
                             //decoupage de la ligne courante par le separateur de colonne
-                            if (odometeurConfig.Separator != (int)EImportExportDelimiter.none)
+                            if (odometeurConfig.Separator != (int)EImportExportDelimiter.None)
                             {
                                 fields = currentLine.Split(GeneralEnumsTools.GetSeparatorStrOfImportExportDelimiter((EImportExportDelimiter)odometeurConfig.Separator).ToCharArray()).ToList();
                             }
@@ -498,12 +498,12 @@ namespace BriveVan.Processes
                                     }
                                     else
                                     {
-                                        if (x.SizeResult > 0 && !string.IsNullOrEmpty(currentLine))
+                                        if (x.FieldSize > 0 && !string.IsNullOrEmpty(currentLine))
                                         {
                                             // If the column would run past the end of the line, it
                                             // is cut at the line end instead of throwing.
-                                            if ((x.FirstCharacterIndex + x.SizeResult) <= currentLine.Length)
-                                                fields.Add(currentLine.Substring(x.FirstCharacterIndex, x.SizeResult));
+                                            if ((x.FirstCharacterIndex + x.FieldSize) <= currentLine.Length)
+                                                fields.Add(currentLine.Substring(x.FirstCharacterIndex, x.FieldSize));
                                             else
                                                 fields.Add(currentLine.Substring(x.FirstCharacterIndex, currentLine.Length - x.FirstCharacterIndex));
                                         }
@@ -683,13 +683,13 @@ namespace BriveVan.Processes
                                     else
                                     {
                                         error = "Err02: " + Strings.MATERIAL + " = " + odometerData.Material;
-                                        errorCollection.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(new IImportExportErrorData() { LineNumber = lineNb, DataInformation = error }, EImportExportError.MatrialNotFound));
+                                        errorCollection.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(new IImportExportErrorData() { LineNumber = lineNb, DataInformation = error }, EImportExportError.MaterialNotFound));
                                     }
                                 }
                                 else
                                 {
                                     error = "Err03: " + Strings.MATERIAL + " = " + odometerData.Material;
-                                    errorCollection.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(new IImportExportErrorData() { LineNumber = lineNb, DataInformation = error }, EImportExportError.MatrialNotFound));
+                                    errorCollection.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(new IImportExportErrorData() { LineNumber = lineNb, DataInformation = error }, EImportExportError.MaterialNotFound));
                                 }
                             }
                             else
@@ -697,7 +697,7 @@ namespace BriveVan.Processes
                                 // A line that failed parsing is only reported when
                                 // SetPropertiesInOdometeurDataDataObject returned an error code
                                 // other than None.
-                                if (importError != EImportExportError.None)
+                                if (importError != EImportExportError.NoError)
                                 {
                                     error = "Err02: ";
                                     error += " " + errorInformation + " ";

@@ -222,17 +222,17 @@ namespace BriveVan.Processes
                                     // needs IDVehicle to still be 0.
                                     if ((gateLine.FacceditedCardCode != null) && ((int)gateLine.IDVehicle == 0) && listFAccreditedCards != null)
                                     {
-                                        fAccreditedCard = listFAccreditedCards.Find(c => c.FAccreditedCardCode == gateLine.FacceditedCardCode);
+                                        fAccreditedCard = listFAccreditedCards.Find(c => c.Number == gateLine.FacceditedCardCode);
 
                                         if (fAccreditedCard != null)
                                         {
-                                            if (fAccreditedCard.IDVehicleParc != null)
+                                            if (fAccreditedCard.ID_Material != null)
                                             {
                                                 // The card only names a vehicle ID; the vehicle must
                                                 // still be in the given fleet list and not dismissed
                                                 // to be linked.
                                                 vehicleParc = listVehicleParc.Find(
-                                                    v => v.ID == fAccreditedCard.IDVehicleParc);
+                                                    v => v.ID == fAccreditedCard.ID_Material);
 
                                                 if (vehicleParc != null)
                                                 {
