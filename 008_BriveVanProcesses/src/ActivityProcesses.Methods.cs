@@ -6,10 +6,7 @@ using System.Text;
 using System.Data;
 using System.Data.Linq;
 
-    using SL_ToolsSLV.ConstantDatabase;
     using SL_ToolsSLV.Constants;
-    using SL_ToolsSLV.CostantFunctional;
-    using SL_ToolsSLV.Parameters;
 
     using SL_Tools.Connection;
     using SL_Tools.Conversion;
@@ -17,15 +14,10 @@ using System.Data.Linq;
     using SL_Business.Objects;
 
     using SoltaRix.Objects;
-    using SoltaRix.Adapters;
 
     using SL_IContainers.IObjectsDAL;
 
     using MisaFen.IObjects;
-    using MisaFen.IContainer;
-    using MisaFen.IContainerHeadCommon;
-    using MisaFen.IManagerViews;
-    using MisaFen.IManagerProcesses;
 
     using SL_DAL;
 
@@ -2851,7 +2843,7 @@ namespace BriveVan.Processes
                     {
                         // The data context is disposed at the end of the block. The ToList inside
                         // it runs the query before that happens.
-                        using (DataClasses1SolidDB1DataContext2 dc = new DataClasses1SolidDB1DataContext2(connectionString))
+                        using (DataClasses1SolidDB1DataContext dc = new DataClasses1SolidDB1DataContext(connectionString))
                         {
                             listCodeStr = dc.P_Bonuses.Where(p => p.EffectDate == dateEffect).Select(p => p.Code).ToList();
 

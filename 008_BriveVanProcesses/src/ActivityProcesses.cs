@@ -1,5 +1,4 @@
     using SoltaRix.Objects;    
-    using SoltaRix.Adapters;
     using SL_DAL;
 namespace BriveVan.Processes
 {

@@ -2,7 +2,6 @@ namespace BriveVan.Processes
 {
     using SL_Business.Objects;
     using SL_DAL;
-    using SL_Processes.DbProcesses;
     using SL_Tools;
     using SL_Tools.Connection;
     using System;

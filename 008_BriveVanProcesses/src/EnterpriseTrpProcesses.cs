@@ -11,7 +11,6 @@ using System.Windows;
 using SL_Tools.Conversion;
 using SL_Tools.Misc;
 using SL_IContainers.IObjectsDAL;
-using Languages.Controls.Screen;
 using SL_Tools.Date;
 using System.Text;
 
@@ -1210,7 +1209,7 @@ namespace BriveVan.Processes
                     dbConnectionStr = DbConnectionManager.GetConnectionString(solidConn);
                     if(!string.IsNullOrEmpty(dbConnectionStr))
                     {
-                        using(DataClasses1SolidDB1DataContext2 dbSolid = new DataClasses1SolidDB1DataContext2(dbConnectionStr))
+                        using(DataClasses1SolidDB1DataContext dbSolid = new DataClasses1SolidDB1DataContext(dbConnectionStr))
                         {
                             if(!string.IsNullOrEmpty(enterpriseId))
                             {
@@ -1245,7 +1244,7 @@ namespace BriveVan.Processes
                     dbConnectionStr = DbConnectionManager.GetConnectionString(solidConn);
                     if(!string.IsNullOrEmpty(dbConnectionStr))
                     {
-                        using(DataClasses1SolidDB1DataContext2 dbSolid = new DataClasses1SolidDB1DataContext2(dbConnectionStr))
+                        using(DataClasses1SolidDB1DataContext dbSolid = new DataClasses1SolidDB1DataContext(dbConnectionStr))
                         {
                             if(!string.IsNullOrEmpty(fCardEnterprise.PK_FCE))
                             {
@@ -1276,7 +1275,7 @@ namespace BriveVan.Processes
             return retour;
         }
 
-        private F_CardEnterprise AddNewFCardEnterprise(SL_IContainers.IObjectsDAL.DataClasses1SolidDB1DataContext2 dbSolid, F_CardEnterprise fCardEnterprise, string enterpriseId)
+        private F_CardEnterprise AddNewFCardEnterprise(SL_IContainers.IObjectsDAL.DataClasses1SolidDB1DataContext dbSolid, F_CardEnterprise fCardEnterprise, string enterpriseId)
         {
             F_CardEnterprise retour = null;
             try
@@ -1323,7 +1322,7 @@ namespace BriveVan.Processes
                     dbConnectionStr = DbConnectionManager.GetConnectionString(solidConn);
                     if(!string.IsNullOrEmpty(dbConnectionStr))
                     {
-                        using(DataClasses1SolidDB1DataContext2 dbSolid = new DataClasses1SolidDB1DataContext2(dbConnectionStr))
+                        using(DataClasses1SolidDB1DataContext dbSolid = new DataClasses1SolidDB1DataContext(dbConnectionStr))
                         {
                             if(!string.IsNullOrEmpty(fCardEnterprise.PK_FCE))
                             {
@@ -1361,7 +1360,7 @@ namespace BriveVan.Processes
                     dbConnectionStr = DbConnectionManager.GetConnectionString(solidConn);
                     if(!string.IsNullOrEmpty(dbConnectionStr))
                     {
-                        using(DataClasses1SolidDB1DataContext2 dbSolid = new DataClasses1SolidDB1DataContext2(dbConnectionStr))
+                        using(DataClasses1SolidDB1DataContext dbSolid = new DataClasses1SolidDB1DataContext(dbConnectionStr))
                         {
                             // Existing cards are loaded through this context so the property
                             // copies below are tracked and written by the single SubmitChanges.
@@ -1416,7 +1415,7 @@ namespace BriveVan.Processes
                     dbConnectionStr = DbConnectionManager.GetConnectionString(solidConn);
                     if(!string.IsNullOrEmpty(dbConnectionStr))
                     {
-                        using(DataClasses1SolidDB1DataContext2 dbSolid = new DataClasses1SolidDB1DataContext2(dbConnectionStr))
+                        using(DataClasses1SolidDB1DataContext dbSolid = new DataClasses1SolidDB1DataContext(dbConnectionStr))
                         {
                             listFCardEnterpriseExisting = dbSolid.F_CardEnterprises.Where(fce => string.Compare(enterpriseId, fce.ID_F_Enterprise, true) == 0).ToList();
                             if(listFCardEnterpriseExisting != null && listFCardEnterpriseExisting.Count > 0)

@@ -6,16 +6,13 @@ using Solid.Tools;
 using Solid.Tools.Logs;
 using SoltaRix.Objects;
 using SL_DAL;
-using MisaFen.ITransport;
 using SL_Business.Objects;
 using SL_IContainers.IObjectsDAL;
 using SL_Tools.Connection;
 using System.Data.Linq;
 using System.Data;
-using SL_IContainers.IObjectsBaseDAL;
 using SL_Tools.Misc;
 using SL_ToolsSLV.Constants;
-using SL_ToolsSLV.Tools;
 using Languages;
 namespace BriveVan.Processes
 {
@@ -680,15 +677,7 @@ namespace BriveVan.Processes
             }
             return pkId;
         }
-        #region IDisposable Members
-
-        public void Dispose()
-        {
-            // There is no finalizer and nothing is released, so this only suppresses finalization.
-            GC.SuppressFinalize(this);
-        }
-
-        #endregion
+        // IDisposable.Dispose: built once, in PersonTrpProcesses.7.cs
 
         #endregion
     }

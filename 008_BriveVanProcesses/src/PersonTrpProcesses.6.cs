@@ -13,9 +13,6 @@ using System.Data.Linq;
 using System.Data;
 using SL_IContainers;
 using SL_IContainers.IObjectsDAL;
-using Solid.Tools.Exceptions;
-using SL_ToolsSLV.Confidential;
-using SL_Tools.Configs.Messages;
 
 namespace BriveVan.Processes
 {

@@ -9,7 +9,6 @@ using Solid.Tools.Logs;
 using SL_Tools.Connection;
 using SL_DAL;
 
-using SoltaRix.Methodes;
 
 using MisaFen.IObjects;
 
@@ -85,7 +84,7 @@ namespace BriveVan.Processes
                     {
                         String serialNumber = iPersonTrp.SerialNumber.Trim();
 
-                        using (DataClasses1SolidDB1DataContext2 dataSolid = new DataClasses1SolidDB1DataContext2(strConnection))
+                        using (DataClasses1SolidDB1DataContext dataSolid = new DataClasses1SolidDB1DataContext(strConnection))
                         {
                             // SingleOrDefault throws if two persons share the serial number
                             // case-insensitively, which lands in the catch and returns false.

@@ -2,8 +2,6 @@ using Solid.Tools.Logs;
 using SoltaRix.Objects;
 using SL_DAL;
 using SL_IContainers.IObjectsDAL;
-using BriveVan.Interfaces;
-using BriveVan.Properties;
 using SL_Tools.Connection;
 using SL_Tools.Misc;
 using SL_Tools.Request;
@@ -11,12 +9,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using SL_ToolsSLV.Language;
 using System.Windows.Ink;
 using SL_Business;
 using SL_ToolsSLV.Constants;
-using SL_ToolsSLV.InformationBox;
-using SL_ToolsSLV.ProcessNotification;
 
 namespace BriveVan.Processes
 {
@@ -35,7 +30,7 @@ namespace BriveVan.Processes
         /// <param name="beginDate"></param>
         /// <param name="endDate"></param>
         /// <param name="enterpriseId"></param>
-        private void AffectInOutPersonActivityForPeriod(DataClasses1SolidDB1DataContext2 dbSolid,
+        private void AffectInOutPersonActivityForPeriod(DataClasses1SolidDB1DataContext dbSolid,
             string personId, DateTime beginDate, DateTime endDate, string enterpriseId)
         {
             #region Declarations
@@ -256,7 +251,7 @@ namespace BriveVan.Processes
 
                     if (!string.IsNullOrEmpty(solidDbConnString))
                     {
-                        using (DataClasses1SolidDB1DataContext2 dbSolid = new DataClasses1SolidDB1DataContext2(solidDbConnString))
+                        using (DataClasses1SolidDB1DataContext dbSolid = new DataClasses1SolidDB1DataContext(solidDbConnString))
                         {
                             #region Enregistrement de la carte
 
@@ -380,7 +375,7 @@ namespace BriveVan.Processes
 
                     if (!string.IsNullOrEmpty(solidDbConnString))
                     {
-                        using (DataClasses1SolidDB1DataContext2 dbSolid = new DataClasses1SolidDB1DataContext2(solidDbConnString))
+                        using (DataClasses1SolidDB1DataContext dbSolid = new DataClasses1SolidDB1DataContext(solidDbConnString))
                         {
                             #region Get the current person
 

@@ -6,8 +6,6 @@ using Solid.Tools.Logs;
 
 using SoltaRix.Objects;
 using SL_IContainers.IObjectsDAL;
-using SL_IContainers.IObjectsInfo;
-using SL_IContainers.IObjectsInterface;
 
 using SL_Tools.Connection;
 

@@ -17,27 +17,7 @@ namespace BriveVan.Processes
   /// </summary>
   public partial class VehicleTrpProcesses : IDisposable
 	{
-    #region Properties of Dao
-
-    /// <summary>
-    /// Associated material Dao
-    /// </summary>
-    public static FkBusinessObjectDao AssociatedMaterialDao
-    {
-      // This returns the shared DAO from DaoManager, the same instance for every caller.
-      get { return DaoManager.AssociatedMaterialDao; }
-    }
-
-    /// <summary>
-    /// Business line Dao
-    /// </summary>
-    public static FkBusinessObjectDao BusinessLineDao
-    {
-      // This returns the shared DAO from DaoManager, the same instance for every caller.
-      get { return DaoManager.BusinessLineDao; }
-    }
-
-    #endregion
+    // AssociatedMaterialDao and BusinessLineDao: built once, in VehicleTrpProcesses.cs
 
     #region Methods
 

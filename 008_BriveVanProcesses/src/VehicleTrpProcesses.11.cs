@@ -15,11 +15,9 @@ namespace BriveVan.Processes
     /// <summary>
     /// Dispose only clears the static DAO fields, which every instance shares.
     /// </summary>
-    public class VehicleTrpProcesses : IDisposable
+    public partial class VehicleTrpProcesses : IDisposable
     {
-        private static FkBusinessObjectDao _vehicleDao;
-        private static VehicleParcProcesses _vehicleParcDao;
-        private static FkBusinessObjectDao _vehicleGroupDao;
+        // _vehicleDao, _vehicleParcDao, _vehicleGroupDao: declared once, in VehicleTrpProcesses.14.cs
 
         public void Dispose()
         {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Solid.Tools.Logs;
-using SL_Business.Interfaces;
 using SL_Tools.Connection;
 using SL_IContainers.IObjects;
 using SL_IContainers.IObjectsDAL;
@@ -77,7 +76,7 @@ namespace BriveVan.Processes
                             vehicleId = GetVehicleId(solidConn, parcConn, vrn, new List<int>() { 2, 3 });
                         }
 
-                        using (DataClasses1SolidDB1DataContext2 db = new DataClasses1SolidDB1DataContext2(connStr))
+                        using (DataClasses1SolidDB1DataContext db = new DataClasses1SolidDB1DataContext(connStr))
                         {
                             // retrieves Having vehicle
                             if (!string.IsNullOrEmpty(vehicleId))
@@ -308,7 +307,7 @@ namespace BriveVan.Processes
                             vehicleId = GetVehicleId(solidConn, parcConn, vrn, new List<int>() { 2, 3 });
                         }
 
-                        using (DataClasses1SolidDB1DataContext2 db = new DataClasses1SolidDB1DataContext2(connStr))
+                        using (DataClasses1SolidDB1DataContext db = new DataClasses1SolidDB1DataContext(connStr))
                         {
                             // retrieves Having vehicle
                             if (!string.IsNullOrEmpty(vehicleId))

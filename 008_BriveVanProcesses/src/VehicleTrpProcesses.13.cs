@@ -10,20 +10,11 @@ using SL_DAL;
 
 using SL_Tools.Misc;
 using Solid.Tools.Logs;
-using SL_Tools.Messages;
-using SL_Tools.Localization;
 using SL_Tools.Connection;
-using SL_Tools.SAPml;
-using SL_Tools.SAPml.Data;
 
-using SL_IContainers.IObjectsBusiness;
 using SL_IContainers.IObjectsDAL;
-using SL_IContainers.IObjectsProcesses;
 
-using BriveVan.Languages;
 
-using SL_IContainersTransport.IObjectsBus;
-using SL_IContainersTransport.IObjectsDAL;
 
 namespace BriveVan.Processes
 {
@@ -79,7 +70,7 @@ namespace BriveVan.Processes
                                         {
                                             if (!String.IsNullOrEmpty(solidConnStr))
                                             {
-                                                using (DataClasses1SolidDB1DataContext2 dbSolid = new DataClasses1SolidDB1DataContext2(solidConnStr))
+                                                using (DataClasses1SolidDB1DataContext dbSolid = new DataClasses1SolidDB1DataContext(solidConnStr))
                                                 {
                                                     lm.ForEach(delegate(string vin)
                                                     {
@@ -167,7 +158,7 @@ namespace BriveVan.Processes
                             solidConnStr = DbConnectionManager.GetConnectionString(solidConn);
                             if (!String.IsNullOrEmpty(solidConnStr))
                             {
-                                using (DataClasses1SolidDB1DataContext2 dbSolid = new DataClasses1SolidDB1DataContext2(solidConnStr))
+                                using (DataClasses1SolidDB1DataContext dbSolid = new DataClasses1SolidDB1DataContext(solidConnStr))
                                 {
                                     // Only active vehicles are listed here, unlike the parc
                                     // queries, which do not filter on activity.

@@ -1,17 +1,12 @@
 namespace BriveVan.Processes
 {
     using SL_Business.Objects;
-    using SL_Business.Objects.FkManager;
     using SoltaRix.Objects;
     using SL_DAL;
     using SL_IContainers.IObjectsDAL;
-    using SL_ToolsSLV.Security;
     using SL_Tools.Connection;
-    using SL_Tools.Data;
     using SL_Tools.Enums;
     using SL_Tools.Misc;
-    using SL_Tools.Thread;
-    using SL_Tools.XmlFilesTool;
     using Solid.Tools.Logs;
     using System;
     using System.Collections.Generic;
@@ -97,7 +92,7 @@ namespace BriveVan.Processes
                                         {
                                             if (!string.IsNullOrEmpty(solidCon))
                                             {
-                                                using (DataClasses1SolidDB1DataContext2 dbSolid = new DataClasses1SolidDB1DataContext2(solidCon))
+                                                using (DataClasses1SolidDB1DataContext dbSolid = new DataClasses1SolidDB1DataContext(solidCon))
                                                 {
                                                     // A parc vehicle is listed only if a V_Vehicles row
                                                     // with the same key exists in the solid database.
@@ -176,7 +171,7 @@ namespace BriveVan.Processes
 
                                 if (!string.IsNullOrEmpty(solidCon))
                                 {
-                                    using (DataClasses1SolidDB1DataContext2 dbSolid = new DataClasses1SolidDB1DataContext2(solidCon))
+                                    using (DataClasses1SolidDB1DataContext dbSolid = new DataClasses1SolidDB1DataContext(solidCon))
                                     {
                                         // In the solid-only path, inactive vehicles are excluded.
                                         // The VRN is used as the key when matching against

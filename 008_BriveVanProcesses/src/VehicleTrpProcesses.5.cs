@@ -9,30 +9,22 @@ using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 
 using SL_IContainers.IObjectsDAL;
-using MisaFen.ModelsTools;
 using SL_IContainers.IObjects;
-using SL_IContainers.IObjectsDAL.Bases;
 using Solid.Tools.Logs;
 
 using SL_DAL;
 
-using SL_ToolsSLV.Enums;
 using SL_Tools.Connection;
-using SL_ToolsSLV.Application;
 using SL_ToolsSLV.Constants;
 using SL_Tools.Enums;
 using SL_Tools.Enums.ParcEnums;
 using SL_Tools.Misc;
 
-using SL_ToolsSLV.BaseParc;
 
 using SL_Processes;
 
-using SL_Tools.Enums.VehicleWorkRegimeEnums;
 
 using SL_ToolsSLV;
-using SL_ToolsSLV.Culture;
-using SoltaRix.Processes;
 
 namespace BriveVan.Processes
 {

@@ -5,12 +5,10 @@ using System.Data.Linq;
 using System.Linq.Expressions;
 using SL_IContainers.IObjectsDAL;
 using SL_DAL;
-using SL_Tools.Database;
 using SL_Tools.Connection;
 using SL_Tools.Enums;
 using SL_ToolsSLV.Constants;
 using Solid.Tools.Logs;
-using SL_Tools.Data;
 using SL_ToolsSLV;
 
 

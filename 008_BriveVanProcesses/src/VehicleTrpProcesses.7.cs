@@ -5,10 +5,8 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using SL_ToolsSLV.Constants;
-using SL_Tools.Models;
 using SL_Tools.Connection;
 using SL_Tools.Enums;
-using SL_Tools.Structures;
 using SL_IContainers.IObjectsDAL;
 using IObjectsDAL = SL_IContainers.IObjectsDAL;
 

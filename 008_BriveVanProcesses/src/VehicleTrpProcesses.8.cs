@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using SL_DAL;
 using SL_IContainers;
+using IObjectsDAL = SL_IContainers.IObjectsDAL;
 using SL_Tools.Connection;
 using SL_ToolsSLV.Constants;
 using Solid.Tools.Logs;

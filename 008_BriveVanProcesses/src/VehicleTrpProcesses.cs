@@ -8,9 +8,7 @@ using SL_Business.Objects;
 using SoltaRix.Objects;
 using SL_DAL;
 using SL_Tools.Connection;
-using SL_Processes.Business;
 using System.Windows;
-using SL_Business.Init;
 using SL_ToolsSLV.Constants;
 using SL_Processes.Processes;
 

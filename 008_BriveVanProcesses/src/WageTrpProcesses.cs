@@ -558,7 +558,7 @@ namespace BriveVan.Processes
                     if (!string.IsNullOrEmpty(solidConnectionString))
                     {
                         // DataContext takes a connection string                
-                        using (DataClasses1SolidDB1DataContext2 solidContext = new DataClasses1SolidDB1DataContext2(solidConnectionString))
+                        using (DataClasses1SolidDB1DataContext solidContext = new DataClasses1SolidDB1DataContext(solidConnectionString))
                         {
                             if (!String.IsNullOrEmpty(fContractsGroupsCodeId))
                             {
