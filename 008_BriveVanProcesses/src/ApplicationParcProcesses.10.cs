@@ -42,7 +42,7 @@ namespace BriveVan.Processes
                     {
                         // The context is disposed at the end of the block, so the tires returned
                         // are detached copies.
-                        using (DataClasses1SolidParcDB1DataContext2 dataBaseParc = new DataClasses1SolidParcDB1DataContext2(connectionStr))
+                        using (DataClasses1SolidParcDB1DataContext dataBaseParc = new DataClasses1SolidParcDB1DataContext(connectionStr))
                         {
                             listTire = dataBaseParc.F_Tires.Where(f => string.Compare(tireNumber, f.Number, true) == 0).ToList();
                             if (listTire != null && listTire.Count > 0)

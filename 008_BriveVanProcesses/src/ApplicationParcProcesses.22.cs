@@ -52,8 +52,8 @@ namespace BriveVan.Processes
                         // lookup finds nothing, towId stays empty and the method returns false
                         // with no change.
                         if (string.IsNullOrEmpty(towId)) towId = GetTowId(solidConn, parcConn, vrn, new List<int> { 1, 2 });
-                        using (DataClasses1SolidDB1DataContext2 context = new DataClasses1SolidDB1DataContext2(connStringSolid))
-                        using (DataClasses1SolidParcDB1DataContext2 contextParc = new DataClasses1SolidParcDB1DataContext2(connStringParc))
+                        using (DataClasses1SolidDB1DataContext context = new DataClasses1SolidDB1DataContext(connStringSolid))
+                        using (DataClasses1SolidParcDB1DataContext contextParc = new DataClasses1SolidParcDB1DataContext(connStringParc))
                         {
                             // The key is compared with string.Compare so the query is turned into
                             // SQL. SingleOrDefault throws if the key occurs twice.

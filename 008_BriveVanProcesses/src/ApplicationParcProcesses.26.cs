@@ -395,7 +395,7 @@ namespace BriveVan.Processes
                             {
                                 // The data context is disposed as soon as the results are
                                 // materialized by ToList.
-                                using (var dataClasses = new DataClasses1SolidParcDB1DataContext2(tmpConnection))
+                                using (var dataClasses = new DataClasses1SolidParcDB1DataContext(tmpConnection))
                                 {
                                     var query = dataClasses.R_ArticleMovings;
                                     tmpRAMLst = query.Where(ram => ram.ID_F_Store == fStoreId && ram.Reference.ToLower().Contains(searchReference.ToLower())).ToList();

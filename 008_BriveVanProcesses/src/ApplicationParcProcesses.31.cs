@@ -7,6 +7,7 @@ using SL_Tools.Connection;
 using SL_Business.Objects;
 using SoltaRix.Objects;
 using SL_Tools.Enums;
+using MisaFen.IObjects;
 
 namespace BriveVan.Processes
 {

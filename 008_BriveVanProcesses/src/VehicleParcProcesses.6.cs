@@ -42,7 +42,7 @@ namespace BriveVan.Processes
                 // result null.
                 switch ((EMaterialModel)materialModel)
                 {
-                    case EMaterialModel.VehicleParc:
+                    case EMaterialModel.Motor:
                         // Liste des materiels en fonction du financement
                         sqlWhere.Append(" where " + VehicleParc.ID_FinancingFullStr + " in ( ");
                         foreach (string idFinaItem in idFinancing)
@@ -116,7 +116,7 @@ namespace BriveVan.Processes
                             mReturnlst = chassisLst.Select(ch => ch.PkId).ToList();
                         }
                         break;
-                    case EMaterialModel.OtherEquipment:
+                    case EMaterialModel.Other:
                         // Liste des materiels en fonction du financement
                         sqlWhere.Append(" where " + OtherEquipment.ID_FinancingFullStr + " in ( ");
                         foreach (string idFinaItem in idFinancing)
@@ -158,7 +158,7 @@ namespace BriveVan.Processes
                 List<string> listColumnsToGet = new List<string>();
                 switch ((EMaterialModel)materialModel)
                 {
-                    case EMaterialModel.VehicleParc:
+                    case EMaterialModel.Motor:
                         listColumnsToGet.Add(VehicleParc.ID_GrayCardFullStr);
                         // Filters on the primary key of the vehicle table, so at most the first
                         // row is read.
@@ -187,7 +187,7 @@ namespace BriveVan.Processes
                             mReturnString = chassisLst[0].ID_GrayCard;
                         }
                         break;
-                    case EMaterialModel.OtherEquipment:
+                    case EMaterialModel.Other:
                         break;
                 }
             }
@@ -235,7 +235,7 @@ namespace BriveVan.Processes
                 // needs its own case here.
                 switch (materialModel)
                 {
-                    case (int)EMaterialModel.VehicleParc:
+                    case (int)EMaterialModel.Motor:
                         // Only the key and financing columns are loaded. Other properties of the
                         // row are not read.
                         listColumnsToGet = new List<string>() { "F_VehicleParc.PK_FV", VehicleParc.ID_FinancingFullStr };
@@ -267,7 +267,7 @@ namespace BriveVan.Processes
                             mReturnString = chassisLst[0].ID_Financing;
                         }
                         break;
-                    case (int)EMaterialModel.OtherEquipment:
+                    case (int)EMaterialModel.Other:
                         listColumnsToGet = new List<string>() { "F_OtherEquipment.PK_OM", OtherEquipment.ID_FinancingFullStr };
                         parameters = new Dictionary<string, object>();
                         parameters.Add("F_OtherEquipment.PK_OM", materialId);

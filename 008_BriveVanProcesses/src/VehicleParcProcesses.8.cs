@@ -57,7 +57,7 @@ namespace BriveVan.Processes
                         {
                             // The context is disposed at the end of the block, so every query in
                             // it is materialised with ToList() before the block exits.
-                            using (var ctxSolid = new DataClasses1SolidDB1DataContext2(stringConnectionSolid))
+                            using (var ctxSolid = new DataClasses1SolidDB1DataContext(stringConnectionSolid))
                             {
                                 //chercher le km dans la table F_Vehicles
                                 //executer la requette
@@ -271,7 +271,7 @@ namespace BriveVan.Processes
                             //Ouvrir la base de données où se trouve la table
                             if (!string.IsNullOrEmpty(stringConnectionParc))
                             {
-                                using (var ctxParc = new DataClasses1SolidParcDB1DataContext2(stringConnectionParc))
+                                using (var ctxParc = new DataClasses1SolidParcDB1DataContext(stringConnectionParc))
                                 {
                                     #region select compteur kilométrique
 
