@@ -5,6 +5,7 @@ using System.Text;
 using System.Linq.Expressions;
 
 using SoltaRix.Objects;
+using SL_Business.Objects;
 using SL_Tools.Connection;
 using MisaFen.IObjects;
 using SL_DAL;
