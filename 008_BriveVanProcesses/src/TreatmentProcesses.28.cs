@@ -200,7 +200,7 @@ namespace BriveVan.Processes {
                                 // other database. Enterprise keys come from dbSolidDb, but the
                                 // links are written to dbParc, so the two contexts are never in
                                 // one transaction.
-                                F_EnterprisesIds.ForEach(eBusinessType => dbParc.C_WorkshopLinks.InsertOnSubmit(new C_WorkshopLink() { PK_CWL = Guid.NewGuid().ToString(), ID_Link = eBusinessType, ID_F_Workshop = fWorkshopTmp.PK_FW, WorshopLinkType = (byte)BusinessTypeCaller.Enterprise }));
+                                F_EnterprisesIds.ForEach(eBusinessType => dbParc.C_WorkshopLinks.InsertOnSubmit(new C_WorkshopLink() { PK_CWL = Guid.NewGuid().ToString(), ID_LINK = eBusinessType, ID_F_Workshop = fWorkshopTmp.PK_FW, WorshopLinkType = (byte)SL_Tools.Enums.ParcEnums.EWorshopLinkType.Enterprise }));
                                 // Save the F_Workshop links.
                                 dbParc.SubmitChanges();
 
@@ -354,7 +354,7 @@ namespace BriveVan.Processes {
                                     // Create the link between the created F_Workshop and F_Enterprise.
                                     string fEnterpriseTmp = Workspace.Instance.CurrentProfessionalCircleId;
                                     if (!string.IsNullOrEmpty(fEnterpriseTmp)) {
-                                        dbParc.C_WorkshopLinks.InsertOnSubmit(new C_WorkshopLink() { PK_CWL = Guid.NewGuid().ToString(), ID_Link = fEnterpriseTmp, ID_F_Workshop = F_WorkshopTmpForSave.PK_FW, WorshopLinkType = (byte)BusinessTypeCaller.Enterprise });
+                                        dbParc.C_WorkshopLinks.InsertOnSubmit(new C_WorkshopLink() { PK_CWL = Guid.NewGuid().ToString(), ID_LINK = fEnterpriseTmp, ID_F_Workshop = F_WorkshopTmpForSave.PK_FW, WorshopLinkType = (byte)SL_Tools.Enums.ParcEnums.EWorshopLinkType.Enterprise });
                                     }
                                 }
                                 // fWorkshopTmp is shared across iterations, so it is cleared to

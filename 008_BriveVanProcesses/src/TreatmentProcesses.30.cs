@@ -8,6 +8,7 @@ using SL_Tools.Misc;
 using SL_IContainers.IObjectsDAL;
 using Solid.Tools.Logs;
 using SL_Tools.Enums;
+using ParcEnums = SL_Tools.Enums.ParcEnums;
 using SL_DAL;
 
 namespace BriveVan.Processes
@@ -202,7 +203,7 @@ namespace BriveVan.Processes
                         dbConnectionString = DbConnectionManager.GetConnectionString(parcConn);
                     if ((!string.IsNullOrEmpty(dbConnectionString)))
                     {
-                        using (DataClasses1SolidParcDB1DataContext2 dC = new DataClasses1SolidParcDB1DataContext2(dbConnectionString))
+                        using (DataClasses1SolidParcDB1DataContext dC = new DataClasses1SolidParcDB1DataContext(dbConnectionString))
                         {
                             // Only bills whose BillDate falls in the same year and month as
                             // dtRefMonth are summed. The day and time of dtRefMonth are ignored.
@@ -236,7 +237,7 @@ namespace BriveVan.Processes
                         dbConnectionString = DbConnectionManager.GetConnectionString(parcConn);
                     if ((!string.IsNullOrEmpty(dbConnectionString)))
                     {
-                        using (DataClasses1SolidParcDB1DataContext2 dC = new DataClasses1SolidParcDB1DataContext2(dbConnectionString))
+                        using (DataClasses1SolidParcDB1DataContext dC = new DataClasses1SolidParcDB1DataContext(dbConnectionString))
                         {
                             // This is year-to-date: Month <= dtRefMonth.Month within the same
                             // year. A reference month of 3 sums bills from months 1, 2 and 3 of

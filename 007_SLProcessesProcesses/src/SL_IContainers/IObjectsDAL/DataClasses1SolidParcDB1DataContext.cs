@@ -1,0 +1,119 @@
+#pragma warning disable 1591
+
+namespace SL_IContainers.IObjectsDAL
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+
+	/// <summary>
+	/// Contexte LINQ to SQL de la base du parc. Les connexions passent par DataContextConnection,
+	/// comme celles de DataClasses1SolidDB1DataContext.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="SOLIDPARCDB1")]
+	public partial class DataClasses1SolidParcDB1DataContext : System.Data.Linq.DataContext
+	{
+		
+		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
+		
+		public DataClasses1SolidParcDB1DataContext(string connection) : 
+				base(DataContextConnection.Create(connection), mappingSource)
+		{
+		}
+		
+		public DataClasses1SolidParcDB1DataContext(System.Data.IDbConnection connection) : 
+				base(connection, mappingSource)
+		{
+		}
+		
+		public DataClasses1SolidParcDB1DataContext(string connection, System.Data.Linq.Mapping.MappingSource mappingSource) : 
+				base(DataContextConnection.Create(connection), mappingSource)
+		{
+		}
+		
+		public DataClasses1SolidParcDB1DataContext(System.Data.IDbConnection connection, System.Data.Linq.Mapping.MappingSource mappingSource) : 
+				base(connection, mappingSource)
+		{
+		}
+		
+		public System.Data.Linq.Table<F_Workshop> F_Workshops
+		{
+			get
+			{
+				return this.GetTable<F_Workshop>();
+			}
+		}
+		
+		public System.Data.Linq.Table<F_Store> F_Stores
+		{
+			get
+			{
+				return this.GetTable<F_Store>();
+			}
+		}
+		
+		public System.Data.Linq.Table<C_WorkshopLink> C_WorkshopLinks
+		{
+			get
+			{
+				return this.GetTable<C_WorkshopLink>();
+			}
+		}
+		
+		public System.Data.Linq.Table<F_Third> F_Thirds
+		{
+			get
+			{
+				return this.GetTable<F_Third>();
+			}
+		}
+		
+		public System.Data.Linq.Table<F_Gate> F_Gates
+		{
+			get
+			{
+				return this.GetTable<F_Gate>();
+			}
+		}
+		
+		public System.Data.Linq.Table<R_FST_FW> R_FST_FWs
+		{
+			get
+			{
+				return this.GetTable<R_FST_FW>();
+			}
+		}
+		
+		public System.Data.Linq.Table<R_FW_ClassificationLine> R_FW_ClassificationLines
+		{
+			get
+			{
+				return this.GetTable<R_FW_ClassificationLine>();
+			}
+		}
+		
+		public System.Data.Linq.Table<R_MaterialTransportFunction> R_MaterialTransportFunctions
+		{
+			get
+			{
+				return this.GetTable<R_MaterialTransportFunction>();
+			}
+		}
+		
+		public System.Data.Linq.Table<R_Maintenance> R_Maintenances
+		{
+			get
+			{
+				return this.GetTable<R_Maintenance>();
+			}
+		}
+		
+		public System.Data.Linq.Table<QualaZo.IObjectsDAL.P_RegionRateFR> P_RegionRateFRs
+		{
+			get
+			{
+				return this.GetTable<QualaZo.IObjectsDAL.P_RegionRateFR>();
+			}
+		}
+	}
+}
+#pragma warning restore 1591
