@@ -455,7 +455,7 @@ namespace BriveVan.Processes {
                                 // item.
                                 if (iQueryableF_WorkshopTmp != null && iQueryableF_WorkshopTmp.Count() > 1) {
 
-                                    ApplicationParcProcesses refApplicationParcProcesses = DAO.GetApplicationParc();
+                                    ApplicationParcProcesses refApplicationParcProcesses = ApplicationParcDao;
                                     F_Store fStoreTmp = refApplicationParcProcesses.GetFirstStore(parcConn);
                                     IQueryable<R_FST_FW> tmplklkl = dbParc.R_FST_FWs.Select(rFstFw => rFstFw);
                                     if (fStoreTmp != null && tmplklkl != null && tmplklkl.Count() > 0) {

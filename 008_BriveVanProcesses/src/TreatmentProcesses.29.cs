@@ -486,7 +486,7 @@ namespace BriveVan.Processes {
                             dbParc.F_Stores.Attach(fStoreTmp);
                             // The result is stored but not read before the depot is deleted, and
                             // each call opens a further context per depot.
-                            listCArticleStore = GetAllCArticleStoreByStoreId(parcConn, fStoreTmp.PK_FST);
+                            listCArticleStore = ApplicationParcDao.GetListCArticleStoreByStoreId(parcConn, fStoreTmp.PK_FST);
                             dbParc.F_Stores.DeleteOnSubmit(fStoreTmp);
                         });
                         dbParc.SubmitChanges();

@@ -35,7 +35,7 @@ namespace BriveVan.Processes
                 // The context only covers the fleet database; addresses are deleted through the
                 // main connection and links and articles through their own calls, so these steps
                 // do not share one unit of work.
-                using (DataClasses1SolidParcDB1DataContext dbParc = new DataClasses1SolidParcDB1DataContext(parcConn.ConnectionString))
+                using (DataClasses1SolidParcDB1DataContext dbParc = new DataClasses1SolidParcDB1DataContext(SL_DAL.DbConnectionManager.GetConnectionString(parcConn)))
                 {
                     F_Store fStoreTmp = dbParc.F_Stores.FirstOrDefault(f => f.PK_FST == fStore.PK_FST);
                     // Links, addresses and articles are removed only when the store still exists
@@ -49,7 +49,7 @@ namespace BriveVan.Processes
                         DeleteListCWorkshopLinkByLinkId(parcConn, fStore.PK_FST);
 
                         // Supprimer les Addresse link
-                        DeleteAllAddressByEAddressLinkType(solidConn, fStore.PK_FST, (byte)EAddressLinkType.StoreAddress);
+                        DeleteAllAddressByEAddressLinkType(solidConn, fStore.PK_FST, (byte)SL_Tools.Enums.EAddressLinkType.FStore);
 
                         // Recupérer les articles pour la store dans la database parc
                         List<C_ArticleStore> listCArticleStore = ApplicationParcDao.GetListCArticleStoreByStoreId(parcConn, fStore.PK_FST);
