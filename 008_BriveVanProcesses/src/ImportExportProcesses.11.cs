@@ -575,7 +575,7 @@ namespace BriveVan.Processes
                                 tireDAOTemp = ObjectConverter.GetOutObjectFromInObject<ITire, Tire>(tireDATemp);
                                 tireFromFileList.Add(tireDAOTemp);
                             }
-                            else if (errorEI != EImportExportError.MRK_SUCCESSFUL) // Si on est null et que le type d'erreur n'est pas mrksucessful alors on doit remplir la liste des lignes en erreur
+                            else if (errorEI != EImportExportError.NoError) // Si on est null et que le type d'erreur n'est pas mrksucessful alors on doit remplir la liste des lignes en erreur
                             {
                                 dataFailedInformation = "Err01: ";
                                 dataFailedInformation = dataFailedInformation + " " + errorInfo + " ";

@@ -144,7 +144,7 @@ namespace BriveVan.Processes
                                     dataInfo = "Err02: " + ";" + Strings.SIRETNUMBER + " = " + third2Add.SIREN;
 
                                     errorList.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(
-                                        new IImportExportErrorData { LineNumber = line, DataInformation = dataInfo }, EImportExportError.ERROR_UNIQUE));
+                                        new IImportExportErrorData { LineNumber = line, DataInformation = dataInfo }, EImportExportError.ExistingLineInDb));
                                 }
                                 else
                                 {
@@ -666,7 +666,7 @@ namespace BriveVan.Processes
                                     dataInfo = "Err02: " + Strings.CHASSIS + " = " + chassis2Add.VRN;
 
                                     errorList.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(
-                                        new IImportExportErrorData { LineNumber = line, DataInformation = dataInfo }, EImportExportError.ERROR_UNIQUE));
+                                        new IImportExportErrorData { LineNumber = line, DataInformation = dataInfo }, EImportExportError.ExistingLineInDb));
                                 }
                                 else
                                 {

@@ -787,7 +787,7 @@ namespace BriveVan.Processes
                 {
                     // This runs when either connection string is missing or a context could not be
                     // opened. The result then holds one Err00 entry, whose line number is 0.
-                    lineErr = SL_Tools.Enums.EImportExportError.IMPORT_DATABASECONNECTION_FAILURE;
+                    lineErr = SL_Tools.Enums.EImportExportError.ConnectionError;
                     if (lineErr != SL_Tools.Enums.EImportExportError.NoError)
                     {
                         logMsg = "Err00: ";

@@ -634,7 +634,7 @@ namespace BriveVan.Processes
                                     {
                                         LineNumber = lineNb,
                                         DataInformation = lineInErreur
-                                    }, EImportExportError.OTHEREQUIPMENT_IN_DB));
+                                    }, EImportExportError.ExistingLineInDb));
                                 }
                                 else
                                 {

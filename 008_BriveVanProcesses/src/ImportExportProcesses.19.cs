@@ -286,37 +286,37 @@ namespace BriveVan.Processes
                     switch (kvp.Value)
                     {
                         case EImportExportError.LineNbTooLow:
-                            lines.Append("Failed : " + kvp.Key.Line + " for this reason : Line number is below at " + ImportExportError.MIM_LINE_LENGTH + "\n\n");
+                            lines.Append("Failed : " + kvp.Key.LineNumber + " for this reason : Line number is below at " + ImportExportError.MIM_LINE_LENGTH + "\n\n");
                             break;
                         case EImportExportError.EntryGateNotFound:
-                            lines.Append("Failed : " + kvp.Key.Line + " for this reason : Entry gate not found\n\n");
+                            lines.Append("Failed : " + kvp.Key.LineNumber + " for this reason : Entry gate not found\n\n");
                             break;
                         case EImportExportError.ExitGateNotFound:
-                            lines.Append("Failed : " + kvp.Key.Line + " for this reason : Exit gate not found\n\n");
+                            lines.Append("Failed : " + kvp.Key.LineNumber + " for this reason : Exit gate not found\n\n");
                             break;
                         case EImportExportError.EntryAndExitGatesIdentical:
-                            lines.Append("Failed : " + kvp.Key.Line + " for this reason : Entry gate and Exit gate are identical\n\n");
+                            lines.Append("Failed : " + kvp.Key.LineNumber + " for this reason : Entry gate and Exit gate are identical\n\n");
                             break;
                         case EImportExportError.PersonNotFound:
-                            lines.Append("Failed : " + kvp.Key.Line + " for this reason : Person not found\n\n");
+                            lines.Append("Failed : " + kvp.Key.LineNumber + " for this reason : Person not found\n\n");
                             break;
                         case EImportExportError.ImportExportIdentityTypeNotFound:
-                            lines.Append("Failed : " + kvp.Key.Line + " for this reason : Imoprt/Export Identity type not found\n\n");
+                            lines.Append("Failed : " + kvp.Key.LineNumber + " for this reason : Imoprt/Export Identity type not found\n\n");
                             break;
                         case EImportExportError.CardTypeNotFound:
-                            lines.Append("Failed : " + kvp.Key.Line + " for this reason : Card Type not found\n\n");
+                            lines.Append("Failed : " + kvp.Key.LineNumber + " for this reason : Card Type not found\n\n");
                             break;
                         case EImportExportError.CardIsExpired:
-                            lines.Append("Failed : " + kvp.Key.Line + " for this reason : Card is expired\n\n");
+                            lines.Append("Failed : " + kvp.Key.LineNumber + " for this reason : Card is expired\n\n");
                             break;
                         case EImportExportError.PersonBadge:
-                            lines.Append("Failed : " + kvp.Key.Line + " for this reason : Person badge\n\n");
+                            lines.Append("Failed : " + kvp.Key.LineNumber + " for this reason : Person badge\n\n");
                             break;
                         case EImportExportError.BadgeTypeNotFound:
-                            lines.Append("Failed : " + kvp.Key.Line + " for this reason : Badge Type not found\n\n");
+                            lines.Append("Failed : " + kvp.Key.LineNumber + " for this reason : Badge Type not found\n\n");
                             break;
                         default:
-                            lines.Append("Failed : " + kvp.Key.Line + " for this reason : Line Id not found\n\n");
+                            lines.Append("Failed : " + kvp.Key.LineNumber + " for this reason : Line Id not found\n\n");
                             break;
                     }
                 });

@@ -281,7 +281,7 @@ namespace BriveVan.Processes
                                                                                     lineRead.TakingTime.ToString(
                                                                                           FormatStringValues.DefaultInstance.GetFormatString(FormatStringValues.FormatStringsEnum.ShortDateTime))
                                                                         },
-                                                                        EImportExportError.TAKING_DATENOTINTERVALENOTUSE));
+                                                                        EImportExportError.TakingDateNotInIntervalNotUsed));
                                     continue;
                                 }
 
@@ -977,7 +977,7 @@ namespace BriveVan.Processes
                                                         restoLine = "Err04: ";
                                                         restoLine += lineReadTosave.TakingTime.ToString(FormatStringValues.DefaultInstance.GetFormatString(FormatStringValues.FormatStringsEnum.ShortDateTime));
                                                         restoLine += "; VRN = " + lineReadTosave.VRN;
-                                                        result.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(new IImportExportErrorData { LineNumber = line, DataInformation = restoLine }, EImportExportError.DATE_ALREADYEXISTINDATABASE));
+                                                        result.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(new IImportExportErrorData { LineNumber = line, DataInformation = restoLine }, EImportExportError.ExistingLineInDb));
                                                     }
                                                 }
                                             }
@@ -1009,7 +1009,7 @@ namespace BriveVan.Processes
                                         restoLine = "Err07: ";
                                         restoLine += lineReadTosave.TakingTime.ToString(FormatStringValues.DefaultInstance.GetFormatString(FormatStringValues.FormatStringsEnum.ShortDateTime));
                                         restoLine += "; VRN = " + lineReadTosave.VRN;
-                                        result.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(new IImportExportErrorData { LineNumber = line, DataInformation = restoLine }, EImportExportError.DATE_ALREADYEXISTINDATABASE));
+                                        result.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(new IImportExportErrorData { LineNumber = line, DataInformation = restoLine }, EImportExportError.ExistingLineInDb));
                                     }
                                 }
 

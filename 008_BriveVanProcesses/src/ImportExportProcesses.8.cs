@@ -616,7 +616,7 @@ namespace BriveVan.Processes
                                         // vehicle or other equipment.
                                         infoToDisplay = "Err02: " + Languages.Strings.MATERIAL + " = " + lineRead.Material;
                                         datasError.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>
-                                            (new IImportExportErrorData { LineNumber = lineCounter, DataInformation = infoToDisplay }, EImportExportError.DataNotCorrect));
+                                            (new IImportExportErrorData { LineNumber = lineCounter, DataInformation = infoToDisplay }, EImportExportError.WrongValue));
                                     }
                                     #endregion Vérification asset
                                 }
@@ -625,7 +625,7 @@ namespace BriveVan.Processes
                                     // Err03: the line was parsed but carries no material.
                                     infoToDisplay = "Err03: " + Languages.Strings.MATERIAL + " = " + lineRead.Material;
                                     datasError.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>
-                                        (new IImportExportErrorData { LineNumber = lineCounter, DataInformation = infoToDisplay }, EImportExportError.DataNotCorrect));
+                                        (new IImportExportErrorData { LineNumber = lineCounter, DataInformation = infoToDisplay }, EImportExportError.WrongValue));
                                 }
                             }
                             else
