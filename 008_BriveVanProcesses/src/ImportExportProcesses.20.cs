@@ -163,9 +163,9 @@ namespace BriveVan.Processes
             
             #region tranform string config format
             
-            if (fuelConfig.ListImportExportColumnConfigs != null)
+            if (fuelConfig.ColumnsConfigurationList != null)
             {
-                fuelConfig.ListImportExportColumnConfigs.ForEach(importExportColumnConfig2 =>
+                fuelConfig.ColumnsConfigurationList.ForEach(importExportColumnConfig2 =>
                 {
                     if (importExportColumnConfig2 != null && !string.IsNullOrEmpty(importExportColumnConfig2.FieldOperationFormat))
                     {
