@@ -18,10 +18,9 @@ using Solid.Tools.Logs;
 using SL_Processes.Processes;
 
 using SL_IContainers.IObjects;
+using QualaZo.IObjects;
 using SL_IContainers.IObjectsDAL;
-using SL_IContainers.Processes;
 using MisaFen.BusinessObject;
-using MisaFen.ObjectsResult;
 
 using SL_Business;
 using SL_Business.Objects;

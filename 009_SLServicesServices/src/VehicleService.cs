@@ -5,7 +5,6 @@ using SL_Exception;
 using SL_IContainers.IObjects;
 using SL_Processes.Processes;
 using SL_Tools.Conversion;
-using SL_Tools.Extensions;
 using SL_Tools.Connection;
 using System;
 using System.Collections.Generic;

@@ -3,6 +3,8 @@ using SL_ContractServices.Contracts;
 using SL_Exception;
 using SL_IContainers.IObjects;
 using SL_Processes.Processes;
+using SL_WebServices;
+using QualaZo.IObjects;
 using System;
 using System.Collections.Generic;
 
