@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
+using System.ServiceModel.Description;
 using System.Threading;
 
 namespace Start
@@ -53,6 +54,13 @@ namespace Start
                 }
                 Uri address = new Uri(new Uri(baseAddress), service.Name);
                 ServiceHost host = new ServiceHost(service, address);
+                // Mono's ServiceHost does not take the behaviour attributes of the service class
+                // ([ServiceBehavior], [ExceptionBehavior]): put them into the description as a web host would.
+                foreach (IServiceBehavior behavior in service.GetCustomAttributes(true).OfType<IServiceBehavior>())
+                {
+                    host.Description.Behaviors.Remove(behavior.GetType());
+                    host.Description.Behaviors.Add(behavior);
+                }
                 BasicHttpBinding binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
                 binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
                 binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;

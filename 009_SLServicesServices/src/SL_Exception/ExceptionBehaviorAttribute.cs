@@ -70,7 +70,7 @@ namespace SL_Exception
             {
                 return;
             }
-            FaultException faultException = new FaultException(error.Message);
+            FaultException faultException = new FaultException(new FaultReason(error.Message), new FaultCode("Receiver"));
             fault = Message.CreateMessage(version, faultException.CreateMessageFault(), faultException.Action);
         }
 
