@@ -7,8 +7,7 @@ using SL_Tools.Connection;
 using SL_Business.Objects;
 using SoltaRix.Objects;
 using SL_Tools.Enums;
-using SL_Tools.Exceptions;
-using SL_Tools.Tools;
+using MisaFen.IObjects;
 
 namespace BriveVan.Processes
 {
