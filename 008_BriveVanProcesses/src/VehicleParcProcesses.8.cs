@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Solid.Tools.Logs;
 using SoltaRix.Objects;
 using SL_DAL;
-using BriveVan.Constants;
 using SL_Tools.Connection;
 using SL_ToolsSLV.Constants;
 using SL_IContainers.IObjectsDAL;
@@ -58,7 +57,7 @@ namespace BriveVan.Processes
                         {
                             // The context is disposed at the end of the block, so every query in
                             // it is materialised with ToList() before the block exits.
-                            using (var ctxSolid = new DataClasses1SolidDB1DataContext2(stringConnectionSolid))
+                            using (var ctxSolid = new DataClasses1SolidDB1DataContext(stringConnectionSolid))
                             {
                                 //chercher le km dans la table F_Vehicles
                                 //executer la requette
@@ -272,7 +271,7 @@ namespace BriveVan.Processes
                             //Ouvrir la base de données où se trouve la table
                             if (!string.IsNullOrEmpty(stringConnectionParc))
                             {
-                                using (var ctxParc = new DataClasses1SolidParcDB1DataContext2(stringConnectionParc))
+                                using (var ctxParc = new DataClasses1SolidParcDB1DataContext(stringConnectionParc))
                                 {
                                     #region select compteur kilométrique
 
