@@ -92,7 +92,7 @@ namespace SL_Processes.Processes
                                     // S'il y a des scripts : ils ont toujours un script de création, update ou/et sp 
                                     // Exécution des scripts pour SolidDB
                                     if (scriptsFiles != null && scriptsFiles.Length > 0)
-                                        errorDB = StorageProcedure.ExecuteStorageProcedureFile(connectionStringSolidDB, "SOLIDDB" + dbNumber, scriptsFiles, string.Empty);
+                                        errorDB = StorageProcedure.ExecuteStorageProcedureFile(connectionStringSolidDB, "SOLIDDB" + dbNumber, scriptsFiles, string.Empty, null);
 
                                     // On calcul le chemin pour les scripts sql de mise à jour pour SolidDBTmp
                                     // On récupère les scripts
@@ -105,7 +105,7 @@ namespace SL_Processes.Processes
                                     // S'il y a des scripts : ils ont toujours un script de création, update ou/et sp 
                                     // Exécution des scripts pour SolidTmpDB
                                     if (scriptsFiles != null && scriptsFiles.Length > 0)
-                                        errorDB = StorageProcedure.ExecuteStorageProcedureFile(connectionStringSolidDBTmp, "SOLIDTMP" + dbNumber, scriptsFiles, string.Empty);
+                                        errorDB = StorageProcedure.ExecuteStorageProcedureFile(connectionStringSolidDBTmp, "SOLIDTMP" + dbNumber, scriptsFiles, string.Empty, null);
 
                                     // On calcul le chemin pour les scripts sql de mise à jour pour SolidDBArchi
                                     // On récupère les scripts
@@ -118,7 +118,7 @@ namespace SL_Processes.Processes
                                     // S'il y a des scripts : ils ont toujours un script de création, update ou/et sp 
                                     // Exécution des scripts pour SolidDBArchi
                                     if (scriptsFiles != null && scriptsFiles.Length > 0)
-                                        errorDB = StorageProcedure.ExecuteStorageProcedureFile(connectionStringSolidDBArchi, "FENVARO" + dbNumber, scriptsFiles, string.Empty);
+                                        errorDB = StorageProcedure.ExecuteStorageProcedureFile(connectionStringSolidDBArchi, "FENVARO" + dbNumber, scriptsFiles, string.Empty, null);
 
                                     // On calcul le chemin pour les scripts sql de mise à jour pour SolidDBParc si elle existe
                                     if (!string.IsNullOrEmpty(connectionStringSolidParcDB))
@@ -171,7 +171,7 @@ namespace SL_Processes.Processes
                                                         Thread.CurrentThread.Join(TimeSpan.FromSeconds(1));
 
                                                         // Exécution des scripts pour SolidDBParc
-                                                        errorDB = StorageProcedure.ExecuteStorageProcedureFile(connectionsStringsDbParc, databaseShortName, scriptsFiles, string.Empty);
+                                                        errorDB = StorageProcedure.ExecuteStorageProcedureFile(connectionsStringsDbParc, databaseShortName, scriptsFiles, string.Empty, null);
                                                     }
                                                 }
                                             }
@@ -343,7 +343,7 @@ namespace SL_Processes.Processes
             string dirPath = string.Empty;
             P_DescriptionSpid objDescription = null;
 
-            DataClassesSpidDataContext contextSpidDB = null;
+            DataClassesSpidDataContext2 contextSpidDB = null;
 
             try
             {
@@ -390,7 +390,7 @@ namespace SL_Processes.Processes
                                     if (scriptsFiles != null && scriptsFiles.Length > 0)
                                     {
                                         // Exécution des scripts pour SolidSPID
-                                        errorDB = StorageProcedure.ExecuteStorageProcedureFile(connectionStringSolidSPID, "SOLIDSPID" + dbNumber, scriptsFiles, string.Empty);
+                                        errorDB = StorageProcedure.ExecuteStorageProcedureFile(connectionStringSolidSPID, "SOLIDSPID" + dbNumber, scriptsFiles, string.Empty, null);
                                     }
 
                                     // Si c'est la dernière version, on vide le flag pour contrôler la version de SolidSPID
@@ -420,7 +420,7 @@ namespace SL_Processes.Processes
                 if (errorDB && errorDBUpdatedToLast)
                 {
                     // On met à jour la version en cours 
-                    contextSpidDB = new DataClassesSpidDataContext(connectionStringSolidSPID);
+                    contextSpidDB = new DataClassesSpidDataContext2(connectionStringSolidSPID);
                     // The SPID description table is expected to hold a single row; only the first
                     // is read and given the new version.
                     objDescription = contextSpidDB.P_DescriptionSpids.Select(pDescription => pDescription).Take(1).SingleOrDefault();
@@ -880,18 +880,18 @@ namespace SL_Processes.Processes
                         string[] scriptRebuildIndexes = new string[] { pathIncludeScriptsMaintenance + Path.DirectorySeparatorChar + scriptMaintenanceName };
 
                         // SolidDB
-                        ret = StorageProcedure.ExecuteStorageProcedureFile(connectionStringSolidDb, databaseShortName, scriptRebuildIndexes, string.Empty);
+                        ret = StorageProcedure.ExecuteStorageProcedureFile(connectionStringSolidDb, databaseShortName, scriptRebuildIndexes, string.Empty, null);
                         // globalRet starts from the SolidDB result and can only be lowered by the
                         // Archi and Tmp runs.
                         globalRet = ret;
 
                         // SolidDBArchi
-                        ret = StorageProcedure.ExecuteStorageProcedureFile(connectionStringSolidDBArchi, databaseShortName, scriptRebuildIndexes, string.Empty);
+                        ret = StorageProcedure.ExecuteStorageProcedureFile(connectionStringSolidDBArchi, databaseShortName, scriptRebuildIndexes, string.Empty, null);
                         // A failure on one database does not stop the rebuild on the next ones.
                         if (!ret) globalRet = ret;
 
                         // SolidDBTmp
-                        ret = StorageProcedure.ExecuteStorageProcedureFile(connectionStringSolidDBTmp, databaseShortName, scriptRebuildIndexes, string.Empty);
+                        ret = StorageProcedure.ExecuteStorageProcedureFile(connectionStringSolidDBTmp, databaseShortName, scriptRebuildIndexes, string.Empty, null);
                         if (!ret) globalRet = ret;
 
                         // SolidDBParc
@@ -901,7 +901,7 @@ namespace SL_Processes.Processes
                             databaseShortNameSDBP = new AppConnectionString(connectionStringSolidParcDB).DataBaseName;
 
                             // On l'appel
-                            ret = StorageProcedure.ExecuteStorageProcedureFile(connectionStringSolidParcDB, databaseShortNameSDBP, scriptRebuildIndexes, string.Empty);
+                            ret = StorageProcedure.ExecuteStorageProcedureFile(connectionStringSolidParcDB, databaseShortNameSDBP, scriptRebuildIndexes, string.Empty, null);
                         }
                     }
                 }
@@ -948,7 +948,7 @@ namespace SL_Processes.Processes
                         string[] scriptRebuildIndexes = new string[] { pathIncludeScriptsMaintenance + Path.DirectorySeparatorChar + scriptMaintenanceName };
 
                         // SolidSPID
-                        ret = StorageProcedure.ExecuteStorageProcedureFile(connectionStringSolidSPID, databaseShortName, scriptRebuildIndexes, string.Empty);
+                        ret = StorageProcedure.ExecuteStorageProcedureFile(connectionStringSolidSPID, databaseShortName, scriptRebuildIndexes, string.Empty, null);
                         globalRet = ret;
                     }
                 }
@@ -1018,7 +1018,7 @@ namespace SL_Processes.Processes
 
                                     // S'il y a des scripts, on les execute
                                     if (scriptsFiles != null && scriptsFiles.Length > 0)
-                                        bRet = StorageProcedure.ExecuteStorageProcedureFile(connectionStringSolidDBParam, "SOLIDPARAM", scriptsFiles, string.Empty);
+                                        bRet = StorageProcedure.ExecuteStorageProcedureFile(connectionStringSolidDBParam, "SOLIDPARAM", scriptsFiles, string.Empty, null);
 
                                     // Si c'est la dernière version, on vide le flag pour contrôler la version de SolidParam
                                     if (dbVersion == 589)

@@ -213,7 +213,7 @@ namespace SL_Processes.Processes
             {
                 // This deletes every Description with Version 1, not just the rows from the last
                 // test. Errors are logged and not rethrown.
-                DescriptionDao.DeleteAllByCriteria(appConn, Description.VersionFullStr, 1);
+                DescriptionDao.DeleteAllByCriteria<Description>(appConn, Description.VersionFullStr, 1);
 
             }
             catch (Exception ex)
@@ -234,7 +234,7 @@ namespace SL_Processes.Processes
             {
                 // This deletes every DescriptionPA with Version 1, not just the rows from the last
                 // test. Errors are logged and not rethrown.
-                DescriptionPADao.DeleteAllByCriteria(appConn, DescriptionPA.VersionFullStr, 1);
+                DescriptionPADao.DeleteAllByCriteria<DescriptionPA>(appConn, DescriptionPA.VersionFullStr, 1);
 
             }
             catch (Exception ex)
@@ -350,15 +350,15 @@ namespace SL_Processes.Processes
                     // Each database type sets exactly one of the five flags: Hist first, Templates
                     // second, Archi third, Solid fourth, ParcStock fifth. A type not listed leaves
                     // the result false.
-                    if (eDatabaseType == SL_Tools.Connection.AppConnectionString.EDatabaseType.Solid)
+                    if (eDatabaseType == SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParam)
                         ret = SetDatabaseSolidVersion(dbConn, numVersionInput, false, false, false, true, false);
-                    if (eDatabaseType == SL_Tools.Connection.AppConnectionString.EDatabaseType.ParcStock)
+                    if (eDatabaseType == SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB)
                         ret = SetDatabaseSolidVersion(dbConn, numVersionInput, false, false, false, false, true);
-                    if (eDatabaseType == SL_Tools.Connection.AppConnectionString.EDatabaseType.Solid_Hist)
+                    if (eDatabaseType == SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidDB)
                         ret = SetDatabaseSolidVersion(dbConn, numVersionInput, true, false, false, false, false);
-                    if (eDatabaseType == SL_Tools.Connection.AppConnectionString.EDatabaseType.Solid_Templates)
-                        ret = SetDatabaseSolidVersion(dbConn, numVersionInput, false, true, false, false, false);
                     if (eDatabaseType == SL_Tools.Connection.AppConnectionString.EDatabaseType.FenvaRo)
+                        ret = SetDatabaseSolidVersion(dbConn, numVersionInput, false, true, false, false, false);
+                    if (eDatabaseType == SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidTmp)
                         ret = SetDatabaseSolidVersion(dbConn, numVersionInput, false, false, true, false, false);
 
                 }
@@ -617,7 +617,7 @@ namespace SL_Processes.Processes
                 {
                     // The delete selects on the primary key column, so each call removes at most
                     // the rows sharing that document's id.
-                    if (!DocumentsDao.DeleteAllByCriteria(appConn, DocumentsDao.GetPrimaryKeyColumn(), document.PkId))
+                    if (!DocumentsDao.DeleteAllByCriteria<Document>(appConn, DocumentsDao.GetPrimaryKeyColumn(), document.PkId))
                     {
                         retValue = false;
                         error = Languages.Strings.THEDOCUMENT + " " + document.Name + " " + Languages.Strings.COULDNOTBEDELETED;

@@ -33,12 +33,12 @@ namespace SL_Processes.Processes
         public ConnectionTestResult TestNewConnectionSolidSpid(string serverName, bool windowsAuthentification, 
             string userName, string userPswd, string databaseName , ref int dbVersion, ref bool canNotUpdateDatabase)
         {
-            ConnectionTestResult connectionResult = ConnectionTestResult.ConnectionFailed;
+            ConnectionTestResult connectionResult = ConnectionTestResult.ServerNok;
             string tableName = "P_DescriptionSpid";
             string pConnectionStringParam = string.Empty;
             IObjectsDAL.P_DescriptionSpid descriptionSpid = null;
             //DataContext de SolidParam on va vérifier si la connexion PARAM est OK
-            IObjectsDAL.DataClassesSpidDataContext dataBaseParam = null;
+            IObjectsDAL.DataClassesSpidDataContext2 dataBaseParam = null;
             try
             {
                 pConnectionStringParam = DatabaseToolsProcesses.GetConnectionsStringFromConnectionInfo(serverName, windowsAuthentification, userName, userPswd, databaseName);
@@ -47,7 +47,7 @@ namespace SL_Processes.Processes
                     //On vérifie que les identifiants ne sont pas tronqués
                     if (!windowsAuthentification && ((string.IsNullOrEmpty(userName)) || (string.IsNullOrEmpty(userPswd))))
                     {
-                        connectionResult = ConnectionTestResult.ConnectionFailed;
+                        connectionResult = ConnectionTestResult.ServerNok;
                     }
                     else
                     {
@@ -57,7 +57,7 @@ namespace SL_Processes.Processes
                             if (DatabaseToolsProcesses.TableExistOnDatabase(serverName, windowsAuthentification, 
                                 userName, userPswd, databaseName, tableName))
                             {
-                                dataBaseParam = new IObjectsDAL.DataClassesSpidDataContext(pConnectionStringParam);
+                                dataBaseParam = new IObjectsDAL.DataClassesSpidDataContext2(pConnectionStringParam);
                                 // Take(1) before SingleOrDefault means a table with several rows
                                 // does not throw; only the first row is read.
                                 descriptionSpid = (from pDescription in dataBaseParam.P_DescriptionSpids
@@ -72,16 +72,16 @@ namespace SL_Processes.Processes
                                     // callers can use to trigger a conversion.
                                     if (dbVersion != 110)
                                     {
-                                        connectionResult = ConnectionTestResult.ConnectionOnlyDatabase;
+                                        connectionResult = ConnectionTestResult.ServerOk_DatabaseExist_TableOk_VersionNok;
                                     }
                                     else
                                     {
                                         connectionResult = ConnectionTestResult.ConnectionOk;
                                     }
                                 }
-                                else connectionResult = ConnectionTestResult.SolidParamAlreadyExist;
+                                else connectionResult = ConnectionTestResult.ServerOk_DatabaseExist_TableNoExist;
                             }
-                            else connectionResult = ConnectionTestResult.SolidParamAlreadyExist;
+                            else connectionResult = ConnectionTestResult.ServerOk_DatabaseExist_TableNoExist;
                         }
                         else
                         {
@@ -90,11 +90,11 @@ namespace SL_Processes.Processes
                                 //On vérifie si la base de données chargé en paramétre existe
                                 if (DatabaseToolsProcesses.DatabaseExistOnServer(serverName, windowsAuthentification, userName, userPswd, databaseName))
                                 {
-                                    connectionResult = ConnectionTestResult.ConnectionOtherDatabaseAlreadyExist;
+                                    connectionResult = ConnectionTestResult.ServerOk_DatabaseExist_AndNok;
                                 }
-                                else connectionResult = ConnectionTestResult.DatabaseParamNotExistOnServer;
+                                else connectionResult = ConnectionTestResult.ServerOk_DatabaseNoExist;
                             }
-                            else connectionResult = ConnectionTestResult.ConnectionFailed;
+                            else connectionResult = ConnectionTestResult.ServerNok;
                         }
                     }
                 }
@@ -131,7 +131,7 @@ namespace SL_Processes.Processes
         public ConnectionTestResult TestNewConnectionToDatabase(string serverName, bool windowsAuthentification,
             string userName, string userPswd, ref int dbVersion, string databaseName, ref bool canNotUpdateDatabase)
         {
-            ConnectionTestResult connectionResult = ConnectionTestResult.ConnectionFailed;
+            ConnectionTestResult connectionResult = ConnectionTestResult.ServerNok;
             string connectionString = string.Empty;
             string tableName = string.Empty;
             bool flagSolidParam = true;
@@ -155,7 +155,7 @@ namespace SL_Processes.Processes
                 //On vérifie que les identifiants ne sont pas tronqués
                 if (!windowsAuthentification && ((string.IsNullOrEmpty(userName)) || (string.IsNullOrEmpty(userPswd))))
                 {
-                    connectionResult = ConnectionTestResult.ConnectionFailed;
+                    connectionResult = ConnectionTestResult.ServerNok;
                 }
                 else
                 {
@@ -176,14 +176,14 @@ namespace SL_Processes.Processes
                             // version is above 0.
                             if (dbVersion != 589)
                             {
-                                connectionResult = ConnectionTestResult.ConnectionOnlyDatabase;
+                                connectionResult = ConnectionTestResult.ServerOk_DatabaseExist_TableOk_VersionNok;
                             }
                             else
                             {
                                 connectionResult = ConnectionTestResult.ConnectionOk;
                             }
                         }
-                        else connectionResult = ConnectionTestResult.SolidParamAlreadyExist;
+                        else connectionResult = ConnectionTestResult.ServerOk_DatabaseExist_TableNoExist;
                     }
                     else
                     {
@@ -195,11 +195,11 @@ namespace SL_Processes.Processes
                             //On vérifie si la base de données chargé en paramétre existe
                             if (DatabaseToolsProcesses.DatabaseExistOnServer(serverName, windowsAuthentification, userName, userPswd, databaseName))
                             {
-                                connectionResult = ConnectionTestResult.ConnectionOtherDatabaseAlreadyExist;
+                                connectionResult = ConnectionTestResult.ServerOk_DatabaseExist_AndNok;
                             }
-                            else connectionResult = ConnectionTestResult.DatabaseParamNotExistOnServer;
+                            else connectionResult = ConnectionTestResult.ServerOk_DatabaseNoExist;
                         }
-                        else connectionResult = ConnectionTestResult.ConnectionFailed;
+                        else connectionResult = ConnectionTestResult.ServerNok;
                     }
                 }
             }
@@ -384,7 +384,7 @@ namespace SL_Processes.Processes
                         {
                             // The sizes read here are not passed to CreateDB, which reads the
                             // SOLIDPARAM defaults again itself.
-                            DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.ODatabaseSOLIDPARAM, 
+                            DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.SolidParam, 
                                 ref paramPrimaryFileInitialSizeMo, ref paramPrimaryFileGrowthSizeMo, ref paramLogFileInitialSizeMo, ref paramLogFileGrowthSizeMo);
                         }
                         //Else use _listIDatabaseSettingsAllDefault
@@ -399,7 +399,7 @@ namespace SL_Processes.Processes
                             // creation result is returned.
                             actionIsOk = DeleteDatabaseSolidParam(connectionStringInstance);
                             //Get GetDatabaseDefaultsOptions
-                            DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.ODatabaseSOLIDPARAM, 
+                            DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.SolidParam, 
                                 ref paramPrimaryFileInitialSizeMo, ref paramPrimaryFileGrowthSizeMo, ref paramLogFileInitialSizeMo, ref paramLogFileGrowthSizeMo);
                             //Actions d'Update
                             actionIsOk = CreateDB(flagSolidParam, databaseName, pathIncludeScripts, connectionStringInstance, _listIDatabaseSettingsAllDefault);
@@ -528,7 +528,7 @@ namespace SL_Processes.Processes
                     case 1:
                         connectionStringInstance = DatabaseToolsProcesses.GetConnectionsStringFromConnectionInfo(serverName, windowsAuthentification, userName, userPswd, string.Empty);
                         //Get GetDatabaseDefaultsOptions
-                        DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.ODatabaseSOLIDSPID, ref paramPrimaryFileInitialSizeMo, ref paramPrimaryFileGrowthSizeMo, ref paramLogFileInitialSizeMo, ref paramLogFileGrowthSizeMo);
+                        DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.SolidSpid, ref paramPrimaryFileInitialSizeMo, ref paramPrimaryFileGrowthSizeMo, ref paramLogFileInitialSizeMo, ref paramLogFileGrowthSizeMo);
                         //On créé la database SPID
                         actionIsOk = CreateDB_SOLIDSPID(serverName, windowsAuthentification, userName, userPswd, databaseName, pathIncludeScripts, paramPrimaryFileInitialSizeMo, paramPrimaryFileGrowthSizeMo, paramLogFileInitialSizeMo, paramLogFileGrowthSizeMo);
                         break;
@@ -632,7 +632,7 @@ namespace SL_Processes.Processes
                     if (solidParam)
                     {
                         //Get GetDatabaseDefaultsOptions if solidParam
-                        DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.ODatabaseSOLIDPARAM, ref paramPrimaryFileInitialSizeMo, ref paramPrimaryFileGrowthSizeMo, ref paramLogFileInitialSizeMo, ref paramLogFileGrowthSizeMo);
+                        DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.SolidParam, ref paramPrimaryFileInitialSizeMo, ref paramPrimaryFileGrowthSizeMo, ref paramLogFileInitialSizeMo, ref paramLogFileGrowthSizeMo);
                         createOk = DatabaseToolsProcesses.CreateDB("SOLIDPARAM", connectionStringSrc, paramPrimaryFileInitialSizeMo, paramPrimaryFileGrowthSizeMo, paramLogFileInitialSizeMo, paramLogFileGrowthSizeMo);
                         if (createOk)
                         {

@@ -80,7 +80,7 @@ namespace SL_Processes.Processes
                     objDatabase.CompletePath = completePath;
 
                     // Sauvegarde les informations sur database
-                    if (this.SaveDatabase(appConn, objDatabase))
+                    if (SaveDatabase(appConn, objDatabase))
                     {
                         newIdDatabase = objDatabase.ShortName;
                     }
@@ -133,14 +133,14 @@ namespace SL_Processes.Processes
 
 
 
-                DatabaseToolsProcesses.GetConnectionInfoFromConnectionString(connectionStringSrc, out serverName, out windowsAuthentification, out userName, out userPswd, out databaseName);
+                DatabaseToolsProcesses.GetConnectionInfoFromConnectionString(connectionStringSrc, ref serverName, ref windowsAuthentification, ref userName, ref userPswd, ref databaseName);
                 #endregion
 
                 #region KeyName
 
                 if (!addParcToExistingSolidDB)
                 {
-                    if (!DatabaseToolsProcesses.Connect(connectionStringSrc, out sqlDbConnection))
+                    if (!DatabaseToolsProcesses.Connect(connectionStringSrc, ref sqlDbConnection))
                     {
                         return newIdDatabase;
                     }
@@ -175,7 +175,7 @@ namespace SL_Processes.Processes
 
                 if (creationTableDone)
                 {
-                    if (DatabaseToolsProcesses.Connect(connectionStringSrc, out sqlDbConnection))
+                    if (DatabaseToolsProcesses.Connect(connectionStringSrc, ref sqlDbConnection))
                     {
                         if (!string.IsNullOrEmpty(databaseName) && databaseName.Contains("SOLIDPARCDB") && DatabaseToolsProcesses.DatabaseExistOnServer(databaseName, true, sqlDbConnection))
                         {
@@ -246,25 +246,25 @@ namespace SL_Processes.Processes
                 {
                     return result;
                 }
-                if (DatabaseToolsProcesses.Connect(connectionStringSrc, out dbConnexion))
+                if (DatabaseToolsProcesses.Connect(connectionStringSrc, ref dbConnexion))
                 {
                     DatabaseToolsProcesses.Disconnect(dbConnexion);
 
                     if (solidParam)
                     {
-                        DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.SOLIDPARAM, out primaryFileInitialSizeMo, out primaryFileGrowthSizeMo, out logFileInitialSizeMo, out logFileGrowthSizeMo);
+                        DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.SolidParam, ref primaryFileInitialSizeMo, ref primaryFileGrowthSizeMo, ref logFileInitialSizeMo, ref logFileGrowthSizeMo);
                         result = DatabaseToolsProcesses.CreateDB("SOLIDPARAM", connectionStringSrc, primaryFileInitialSizeMo, primaryFileGrowthSizeMo, logFileInitialSizeMo, logFileGrowthSizeMo);
                         if (result)
                         {
                             #region Update SOLIDPARAM PramDescription && Date
 
                             // Contruction d'une chaine pour la récuperation de la connection de a la base de donnée SOLIDPARAM
-                            DatabaseToolsProcesses.GetConnectionInfoFromConnectionString(connectionStringSrc, out serverName, out windowsAuthentication, out userName, out userPswd, out databaseName);
+                            DatabaseToolsProcesses.GetConnectionInfoFromConnectionString(connectionStringSrc, ref serverName, ref windowsAuthentication, ref userName, ref userPswd, ref databaseName);
                             connectionStringCible = DatabaseToolsProcesses.GetConnectionsStringFromConnectionInfo(serverName, windowsAuthentication, userName, userPswd, "SOLIDPARAM");
 
                             // Création des storage procedures
                             string[] tableauStorageObject = { "SP_CreateAddon.sql", "SP_CreateTables.sql" };
-                            result = StorageProcedure.ExecuteStorageProcedureFile(connectionStringCible, "SOLIDPARAM", tableauStorageObject, pathIncludeScripts);
+                            result = StorageProcedure.ExecuteStorageProcedureFile(connectionStringCible, "SOLIDPARAM", tableauStorageObject, pathIncludeScripts, null);
 
                             // Creation des tables depuis les fichiers xml
                             tablesNameList = new List<string>();
@@ -290,7 +290,7 @@ namespace SL_Processes.Processes
                                 objDescriptionP.Version = 589;
                                 objDescriptionP.CreationDate = DateTime.Now;
                                 objDescriptionP.ModificationDate = objDescriptionP.CreationDate;
-                                this.SaveDescriptionP(appConnectionString, objDescriptionP);
+                                SaveDescriptionP(appConnectionString, objDescriptionP);
                             }
                             #endregion
 
@@ -303,7 +303,7 @@ namespace SL_Processes.Processes
                     }
                     else
                     {
-                        DatabaseToolsProcesses.GetConnectionInfoFromConnectionString(connectionStringSrc, out serverName, out windowsAuthentication, out userName, out userPswd, out databaseName);
+                        DatabaseToolsProcesses.GetConnectionInfoFromConnectionString(connectionStringSrc, ref serverName, ref windowsAuthentication, ref userName, ref userPswd, ref databaseName);
                         primaryFileInitialSizeMo = IDatabaseSettings.GeFileInitialSizeMo(listIDatabaseSettings, "SOLIDPARCDB", true);
                         primaryFileGrowthSizeMo = IDatabaseSettings.GeFileGrowthSizeMo(listIDatabaseSettings, "SOLIDPARCDB", true);
                         logFileInitialSizeMo = IDatabaseSettings.GeFileInitialSizeMo(listIDatabaseSettings, "SOLIDPARCDB", false);
@@ -316,7 +316,7 @@ namespace SL_Processes.Processes
 
                             // Création des storage procedures
                             string[] tableauStorageObject = { "SPA_CreateAddon.sql", "SPA_CreateTables.sql" };
-                            result = StorageProcedure.ExecuteStorageProcedureFile(connectionStringCible, "SOLIDPARCDB" + databaseEndName, tableauStorageObject, pathIncludeScripts);
+                            result = StorageProcedure.ExecuteStorageProcedureFile(connectionStringCible, "SOLIDPARCDB" + databaseEndName, tableauStorageObject, pathIncludeScripts, null);
 
 
                             #region Creation des tables depuis les fichiers xml     
@@ -351,7 +351,7 @@ namespace SL_Processes.Processes
                             result = TableXMLTable.DefaultInstance.UpdateTableFromXmlFile(connectionStringCible, tablesNameList, tableNameDicoXmlFile, pathIncludeScripts);
 
                             // Entrée de la version de la base de donnée
-                            if (!string.IsNullOrEmpty(connectionStringCible) && DatabaseToolsProcesses.Connect(connectionStringCible, out dbConnexion))
+                            if (!string.IsNullOrEmpty(connectionStringCible) && DatabaseToolsProcesses.Connect(connectionStringCible, ref dbConnexion))
                             {
                                 SqlRequest = "UPDATE [dbo].[P_DescriptionParc] SET [Version] = ";
                                 SqlRequest += 589.ToString();
@@ -415,7 +415,7 @@ namespace SL_Processes.Processes
 
                 #region Sauvegarde les informations sur database
 
-                if (this.SaveDatabase(appConn, objDatabase))
+                if (SaveDatabase(appConn, objDatabase))
                 {
                     newIdDatabase = objDatabase.ShortName;
                 }
@@ -429,7 +429,7 @@ namespace SL_Processes.Processes
                     // Construction d'une chaine pour la connection à la base de données SOLIDPARCDBxxxx
                     var databaseConnectionString = DatabaseToolsProcesses.GetConnectionsStringFromConnectionInfo(serverName, windowsAuthentification, userName, userPswd, databaseShortName);
                     // Vérification de l'ouverture de la connexion
-                    if (!string.IsNullOrEmpty(databaseConnectionString) && DatabaseToolsProcesses.Connect(databaseConnectionString, out sqlDbConnection))
+                    if (!string.IsNullOrEmpty(databaseConnectionString) && DatabaseToolsProcesses.Connect(databaseConnectionString, ref sqlDbConnection))
                     {
                         DatabaseToolsProcesses.Disconnect(sqlDbConnection);
 
@@ -441,12 +441,12 @@ namespace SL_Processes.Processes
                             objDescriptionPA.CreationDate = DateTime.Now;
                             objDescriptionPA.ModificationDate = objDescriptionPA.CreationDate;
                             objDescriptionPA.LongName = objDatabase.LongName;
-                            var result = this.SaveDescriptionPA(appConnectionString, objDescriptionPA);
+                            var result = SaveDescriptionPA(appConnectionString, objDescriptionPA);
                             if (!string.IsNullOrEmpty(result) && string.IsNullOrEmpty(databaseLongName))
                             {
                                 databaseLongName = objDescriptionPA.LongName;
                                 objDatabase.LongName = databaseLongName;
-                                if (this.SaveDatabase(appConn, objDatabase))
+                                if (SaveDatabase(appConn, objDatabase))
                                 {
                                     newIdDatabase = objDatabase.ShortName;
                                 }
@@ -585,7 +585,7 @@ namespace SL_Processes.Processes
             {
                 if (!string.IsNullOrEmpty(connectionString))
                 {
-                    if (DatabaseToolsProcesses.Connect(connectionString, out sqlDbConnection) && DatabaseToolsProcesses.DbConnectionIsReady(sqlDbConnection))
+                    if (DatabaseToolsProcesses.Connect(connectionString, ref sqlDbConnection) && DatabaseToolsProcesses.DbConnectionIsReady(sqlDbConnection))
                     {
                         if (!string.IsNullOrEmpty(solidParamDataBaseName))
                         {
@@ -656,7 +656,7 @@ namespace SL_Processes.Processes
             {
                 if (!string.IsNullOrEmpty(serverName))
                 {
-                    if (DatabaseToolsProcesses.Connect(serverName, userName, userPswd, windowsAuthentification, string.Empty, out sqlDbConnection))
+                    if (DatabaseToolsProcesses.Connect(serverName, userName, userPswd, windowsAuthentification, string.Empty, ref sqlDbConnection))
                     {
                         connectionString = DatabaseToolsProcesses.GetConnectionsStringFromConnectionInfo(serverName, windowsAuthentification, userName, userPswd, string.Empty);
                         DeleteDatabaseSolidParam(connectionString);
@@ -708,11 +708,11 @@ namespace SL_Processes.Processes
             P_DescriptionSpid objDescriptionSpid = null;
             Dictionary<String, String> tableNameDicoXmlFile = null;
             DbConnection sqlDbConnection = null;
-            DataClassesSpidDataContext dataContext = null;
+            DataClassesSpidDataContext2 dataContext = null;
 
             try
             {
-                if (DatabaseToolsProcesses.Connect(serverName, userName, userPswd, windowsAuthentification, string.Empty, out sqlDbConnection) && DatabaseToolsProcesses.DbConnectionIsReady(sqlDbConnection))
+                if (DatabaseToolsProcesses.Connect(serverName, userName, userPswd, windowsAuthentification, string.Empty, ref sqlDbConnection) && DatabaseToolsProcesses.DbConnectionIsReady(sqlDbConnection))
                 {
                     // Construction d'une chaine pour la connection à la base de données principal 'master'
                     connectionString = DatabaseToolsProcesses.GetConnectionsStringFromConnectionInfo(serverName, windowsAuthentification, userName, userPswd, string.Empty);
@@ -724,13 +724,13 @@ namespace SL_Processes.Processes
                         #region Création des storage procedures
 
                         connectionString = DatabaseToolsProcesses.GetConnectionsStringFromConnectionInfo(serverName, windowsAuthentification, userName, userPswd, dbSpidName);
-                        result = StorageProcedure.ExecuteStorageProcedureFile(connectionString, dbSpidName, tableauStorageObject, pathIncludeScripts);
+                        result = StorageProcedure.ExecuteStorageProcedureFile(connectionString, dbSpidName, tableauStorageObject, pathIncludeScripts, null);
 
                         #region Entrée de la version de la base de donnée
 
                         if (!string.IsNullOrEmpty(connectionString))
                         {
-                            dataContext = new DataClassesSpidDataContext(connectionString);
+                            dataContext = new DataClassesSpidDataContext2(connectionString);
                             objDescriptionSpid = (from pDescription in dataContext.P_DescriptionSpids
                                                   select pDescription).Take(1).SingleOrDefault();
 

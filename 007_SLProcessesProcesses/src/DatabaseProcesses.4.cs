@@ -8,6 +8,7 @@ using SL_Business.Objects;
 using SL_Tools.Connection;
 using SL_Tools.Misc;
 using SL_Tools.Request;
+using SL_Globals = SL_Tools.GeneralTools.Globals;
 using Solid.Tools.Logs;
 
 namespace SL_Processes.Processes
@@ -36,7 +37,7 @@ namespace SL_Processes.Processes
 
             try
             {
-                if (DatabaseToolsProcesses.Connect(serverName, userName, userPswd, windowsAuthentification, "", out con) &&
+                if (DatabaseToolsProcesses.Connect(serverName, userName, userPswd, windowsAuthentification, "", ref con) &&
                     DatabaseToolsProcesses.DbConnectionIsReady(con))
                 {
                     fullConectionString = DatabaseToolsProcesses.GetConnectionsStringFromConnectionInfo(serverName,
@@ -67,7 +68,7 @@ namespace SL_Processes.Processes
                             fullConectionString,
                             dbArchiName,
                             fileNames,
-                            pathIncludeScripts);
+                            pathIncludeScripts, null);
 
                         // Load all description A tables
                         tablesNameToCheck = new List<String>();
@@ -83,7 +84,7 @@ namespace SL_Processes.Processes
 
                         // Edition d'une description de data base
                         var appConn = new AppConnectionString(fullConectionString);
-                        description = DatabaseProcesses.LoadDescriptionA(appConn);
+                        description = this.LoadDescriptionA(appConn);
                         if (description != null)
                         {
                             // Every newly created archive database is stamped with the fixed
@@ -134,7 +135,7 @@ namespace SL_Processes.Processes
             Dictionary<string, string> dicTablesNameFileName = null;
             try
             {
-                if (DatabaseToolsProcesses.Connect(serverName, userName, userPswd, windowsAuthentification, "", out con) &&
+                if (DatabaseToolsProcesses.Connect(serverName, userName, userPswd, windowsAuthentification, "", ref con) &&
                     DatabaseToolsProcesses.DbConnectionIsReady(con))
                 {
                     fullConectionString = DatabaseToolsProcesses.GetConnectionsStringFromConnectionInfo(serverName,
@@ -163,7 +164,7 @@ namespace SL_Processes.Processes
                             fullConectionString,
                             dbTmpName,
                             fileNames,
-                            pathIncludeScripts);
+                            pathIncludeScripts, null);
 
                         // Load the description TMP table
                         tablesNameToCheck = new List<String>();
@@ -176,7 +177,7 @@ namespace SL_Processes.Processes
 
                         // Edition d'une description de data base
                         var appConn = new AppConnectionString(fullConectionString);
-                        description = DatabaseProcesses.LoadDescriptionTMP(appConn);
+                        description = this.LoadDescriptionTMP(appConn);
                         if (description != null)
                         {
                             // Every newly created temporary database is stamped with the fixed
@@ -220,7 +221,7 @@ namespace SL_Processes.Processes
             try
             {
                 // On fait le mode simple du log si demande
-                if (DatabaseToolsProcesses.Connect(connectionString, out con))
+                if (DatabaseToolsProcesses.Connect(connectionString, ref con))
                 {
                     // Simple recovery is only ever switched on here. When logSimplyMode is false,
                     // the recovery model is left as it is rather than reset.
@@ -231,13 +232,13 @@ namespace SL_Processes.Processes
                 }
 
                 // On regle l'auto close de la base
-                if (DatabaseToolsProcesses.Connect(connectionString, out con))
+                if (DatabaseToolsProcesses.Connect(connectionString, ref con))
                 {
                     DatabaseToolsProcesses.DoDatabaseAutoClose(databaseName, con, autoClose);
                 }
 
                 // On regle l'auto shrink de la base
-                if (DatabaseToolsProcesses.Connect(connectionString, out con))
+                if (DatabaseToolsProcesses.Connect(connectionString, ref con))
                 {
                     DatabaseToolsProcesses.DoDatabaseAutoShrink(databaseName, con, autoShrink);
                 }
@@ -272,7 +273,7 @@ namespace SL_Processes.Processes
             try
             {
                 // We do shrink for the data base
-                if (DatabaseToolsProcesses.Connect(connectionString, out con))
+                if (DatabaseToolsProcesses.Connect(connectionString, ref con))
                 {
                     // The result is false when the connection cannot be opened or when an
                     // exception is logged.
@@ -390,7 +391,7 @@ namespace SL_Processes.Processes
                                                                                                                 userName,
                                                                                                                 userPswd,
                                                                                                                 databaseShortName);
-                            description = DatabaseProcesses.LoadDescription(new AppConnectionString(databaseConectionString));
+                            description = this.LoadDescription(new AppConnectionString(databaseConectionString));
                             if (description != null)
                             {
                                 databaseLongName = description.LongName;
@@ -476,7 +477,7 @@ namespace SL_Processes.Processes
                                 // The sizes are passed by ref, so later steps see whatever these
                                 // defaults set. The temporary step below fetches its own Tmp
                                 // defaults before it uses them.
-                                DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.Archi,
+                                DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.FenvaRo,
                                                                           ref primaryFileInitialSizeMo,
                                                                           ref primaryFileGrowthSizeMo,
                                                                           ref logFileInitialSizeMo,
@@ -532,7 +533,7 @@ namespace SL_Processes.Processes
 
                             if (!ret)
                             {
-                                DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.Tmp,
+                                DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.SolidTmp,
                                                                           ref primaryFileInitialSizeMo,
                                                                           ref primaryFileGrowthSizeMo,
                                                                           ref logFileInitialSizeMo,
@@ -689,7 +690,7 @@ namespace SL_Processes.Processes
                                                                                                                     userName,
                                                                                                                     userPswd,
                                                                                                                     databaseShortName);
-                                description = DatabaseProcesses.LoadDescription(new AppConnectionString(databaseConectionString));
+                                description = this.LoadDescription(new AppConnectionString(databaseConectionString));
                                 if (description != null)
                                 {
                                     databaseLongName = description.LongName;
@@ -769,7 +770,7 @@ namespace SL_Processes.Processes
 
                             if (!ret)
                             {
-                                DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.Archi,
+                                DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.FenvaRo,
                                                                           ref primaryFileInitialSizeMo,
                                                                           ref primaryFileGrowthSizeMo,
                                                                           ref logFileInitialSizeMo,
@@ -822,7 +823,7 @@ namespace SL_Processes.Processes
 
                             if (!ret)
                             {
-                                DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.Tmp,
+                                DatabasesTools.GetDatabaseDefaultsOptions(AppConnectionString.EDatabaseType.SolidTmp,
                                                                           ref primaryFileInitialSizeMo,
                                                                           ref primaryFileGrowthSizeMo,
                                                                           ref logFileInitialSizeMo,
@@ -876,7 +877,7 @@ namespace SL_Processes.Processes
 
             try
             {
-                if (DatabaseToolsProcesses.Connect(serverName, userName, userPassword, windowsAuthentification, "", out con))
+                if (DatabaseToolsProcesses.Connect(serverName, userName, userPassword, windowsAuthentification, "", ref con))
                 {
                     // The checks run in this order, and the first match wins. Any baseName that
                     // contains none of the three names gives an empty list. A null baseName
@@ -927,12 +928,12 @@ namespace SL_Processes.Processes
 
                 if (!string.IsNullOrEmpty(dbShortName) && !string.IsNullOrEmpty(serverName))
                 {
-                    databases = DatabaseProcesses.DatabaseDao.GetByParams<Database>(appCon, pValues: pValues);
+                    databases = DatabaseProcesses.DatabaseDao.GetByParams<Database>(appCon, null, null, pValues, null, null);
                     if (databases == null || databases.Count == 0)
                     {
                         // The same lookup is tried once more, with identical parameters, when the
                         // first one returns nothing.
-                        databases = DatabaseProcesses.DatabaseDao.GetByParams<Database>(appCon, pValues: pValues);
+                        databases = DatabaseProcesses.DatabaseDao.GetByParams<Database>(appCon, null, null, pValues, null, null);
                     }
 
                     if (databases != null && databases.Count > 0)

@@ -47,7 +47,7 @@ namespace SL_Processes.Processes
             DbConnection sqlConnection = null;
             try
             {
-                if (DatabaseToolsProcesses.Connect(serverName, userName, userPassword, windowsAuthentification, string.Empty, out sqlConnection))
+                if (DatabaseToolsProcesses.Connect(serverName, userName, userPassword, windowsAuthentification, string.Empty, ref sqlConnection))
                 {
                     // The sibling bases are named by replacing SOLIDDB in the given name, so a
                     // suffix such as a number carries over. Each later backup runs only if the
@@ -287,7 +287,7 @@ namespace SL_Processes.Processes
                                                                                                         windowsAuthentification,
                                                                                                         userName, userPassword, baseName);
 
-                if (!string.IsNullOrEmpty(connectionString) && DatabaseToolsProcesses.Connect(connectionString, out sqlConnection))
+                if (!string.IsNullOrEmpty(connectionString) && DatabaseToolsProcesses.Connect(connectionString, ref sqlConnection))
                 {
                     Result = DatabaseToolsProcesses.BackupDB(backupRootOnServer, baseName, true, backupMark, sqlConnection);
 
@@ -691,7 +691,7 @@ namespace SL_Processes.Processes
             DbConnection sqlConnection = null;
             try
             {
-                if (DatabaseToolsProcesses.Connect(serverName, userName, userPassword, windowsAuthentification, string.Empty, out sqlConnection))
+                if (DatabaseToolsProcesses.Connect(serverName, userName, userPassword, windowsAuthentification, string.Empty, ref sqlConnection))
                 {
                     if (DatabaseToolsProcesses.DbConnectionIsReady(sqlConnection))
                     {
@@ -779,7 +779,7 @@ namespace SL_Processes.Processes
 
             try
             {
-                if (DatabaseToolsProcesses.Connect(serverName, userName, userPassword, windowsAuthentification, string.Empty, out sqlConnection))
+                if (DatabaseToolsProcesses.Connect(serverName, userName, userPassword, windowsAuthentification, string.Empty, ref sqlConnection))
                 {
                     // A SOLIDPARAM backup is always restored into a base named SOLIDPARAM,
                     // whatever baseName holds.
@@ -840,7 +840,7 @@ namespace SL_Processes.Processes
                                                                                                   outDatabase.UserName, outDatabase.Password, string.Empty);
                                             if (!string.IsNullOrEmpty(connectionString))
                                             {
-                                                if (DatabaseToolsProcesses.Connect(connectionString, out sqlConnectionParc))
+                                                if (DatabaseToolsProcesses.Connect(connectionString, ref sqlConnectionParc))
                                                 {
                                                     // The result of this restore is not assigned to
                                                     // Result, so its outcome does not affect the
@@ -906,7 +906,7 @@ namespace SL_Processes.Processes
 
             try
             {
-                if (DatabaseToolsProcesses.Connect(serverName, userName, userPassword, windowsAuthentification, string.Empty, out sqlConnection))
+                if (DatabaseToolsProcesses.Connect(serverName, userName, userPassword, windowsAuthentification, string.Empty, ref sqlConnection))
                 {
                     if (DatabaseToolsProcesses.DatabaseExistOnServer(dbName, false, sqlConnection))
                     {

@@ -440,7 +440,7 @@ namespace SL_Processes.Processes
 
             try
             {
-                if (DatabaseToolsProcesses.Connect(connectionStringSrc, out connSrc))
+                if (DatabaseToolsProcesses.Connect(connectionStringSrc, ref connSrc))
                 {
                     if (DatabaseToolsProcesses.DbConnectionIsReady(connSrc))
                     {
@@ -560,7 +560,7 @@ namespace SL_Processes.Processes
                         sqlString = DatabaseToolsProcesses.GetConnectionsStringFromConnectionInfo(appConn.ServerName, appConn.WindowsAuthentification, appConn.UserName, appConn.UserPassword, appConn.DataBaseName);
                         if (!string.IsNullOrEmpty(sqlString))
                         {
-                            if (DatabaseToolsProcesses.Connect(sqlString, out connSrc))
+                            if (DatabaseToolsProcesses.Connect(sqlString, ref connSrc))
                             {
                                 if (DatabaseToolsProcesses.DbConnectionIsReady(connSrc))
                                 {

@@ -24,6 +24,13 @@ namespace SL_Business.Objects
 
         #endregion
 
+        #region Fichiers
+
+        /// <summary>Extension des fichiers XML des tables de paramètres (nom de la table + extension).</summary>
+        public const string ParamTableExtension = ".xml";
+
+        #endregion
+
         #region Comparaisons
 
         /// <summary>Valeur de ignoreCase pour string.Compare: comparaison sans tenir compte de la casse.</summary>

@@ -206,6 +206,27 @@ namespace SL_Business.Objects
             set { _ID_Bank_Account = value; }
         }
 
+        private string _Fonction = SL_ToolsSLV.Constants.EmptyValues.STRING;
+        public string Fonction
+        {
+            get { return _Fonction; }
+            set { _Fonction = value; }
+        }
+
+        private byte[] _PersonImg = null;
+        public byte[] PersonImg
+        {
+            get { return _PersonImg; }
+            set { _PersonImg = value; }
+        }
+
+        private byte[] _PersonVignette = null;
+        public byte[] PersonVignette
+        {
+            get { return _PersonVignette; }
+            set { _PersonVignette = value; }
+        }
+
         #endregion
 
         #region 3) Init and free object
@@ -248,7 +269,10 @@ namespace SL_Business.Objects
                 ID_PersonLicenceTsl,
                 ID_PersonTypeTsl,
                 AuditTimeStampTsl,
-                ID_Bank_AccountTsl
+                ID_Bank_AccountTsl,
+                FonctionTsl,
+                PersonImgTsl,
+                PersonVignetteTsl
             };
         }
 
@@ -291,6 +315,9 @@ namespace SL_Business.Objects
         public static readonly string ID_PersonTypeFullStr = DatatableName + ".ID_PersonType";
         public static readonly string AuditTimeStampFullStr = DatatableName + ".AuditTimeStamp";
         public static readonly string ID_Bank_AccountFullStr = DatatableName + ".ID_Bank_Account";
+        public static readonly string FonctionFullStr = DatatableName + ".Fonction";
+        public static readonly string PersonImgFullStr = DatatableName + ".PersonImg";
+        public static readonly string PersonVignetteFullStr = DatatableName + ".PersonVignette";
 
         public static readonly List<string> AllPropertiesFullStr = new List<string>()
         {
@@ -321,7 +348,10 @@ namespace SL_Business.Objects
             ID_PersonLicenceFullStr,
             ID_PersonTypeFullStr,
             AuditTimeStampFullStr,
-            ID_Bank_AccountFullStr
+            ID_Bank_AccountFullStr,
+            FonctionFullStr,
+            PersonImgFullStr,
+            PersonVignetteFullStr
         };
         #endregion
 
@@ -354,6 +384,9 @@ namespace SL_Business.Objects
         public static readonly string ID_PersonTypeTsl = "ID_PersonType";
         public static readonly string AuditTimeStampTsl = "AuditTimeStamp";
         public static readonly string ID_Bank_AccountTsl = "ID_Bank_Account";
+        public static readonly string FonctionTsl = "Fonction";
+        public static readonly string PersonImgTsl = "PersonImg";
+        public static readonly string PersonVignetteTsl = "PersonVignette";
 
         public static readonly List<string> AllPropertiesTsl = new List<string>()
         {
@@ -385,7 +418,10 @@ namespace SL_Business.Objects
             ID_PersonLicenceTsl,
             ID_PersonTypeTsl,
             AuditTimeStampTsl,
-            ID_Bank_AccountTsl
+            ID_Bank_AccountTsl,
+            FonctionTsl,
+            PersonImgTsl,
+            PersonVignetteTsl
         };
         #endregion
         #endregion

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace SL_IContainers.IObjectsDAL
 {
 	/// <summary>
-	/// Contexte LINQ to SQL de la base SPID pour les absences reçues du planificateur d'absences.
+	/// Contexte LINQ to SQL de la base SPID : absences reçues du planificateur d'absences, description (version) de la base.
 	/// </summary>
 	public partial class DataClassesSpidDataContext2 : System.Data.Linq.DataContext
 	{
@@ -27,6 +27,14 @@ namespace SL_IContainers.IObjectsDAL
 			get
 			{
 				return this.GetTable<T_AbsencePlanner>();
+			}
+		}
+		
+		public System.Data.Linq.Table<P_DescriptionSpid> P_DescriptionSpids
+		{
+			get
+			{
+				return this.GetTable<P_DescriptionSpid>();
 			}
 		}
 	}
