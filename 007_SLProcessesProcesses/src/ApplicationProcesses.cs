@@ -91,10 +91,7 @@ namespace SL_Processes.Processes
             // The second key carries its own "and (" prefix, so the DAO takes filter keys as
             // written into the condition text; keep that prefix if this filter is edited.
             whereFilters.Add("and (" + SL_Business.Objects.Document.TargetTypeFullStr, targetType);
-            ret = DocumentDao.GetByParams<SL_Business.Objects.Document>(appConn, selectStatements: selectStatements,
-                                                                    whereFilters: whereFilters,
-                                                                    joins: null,
-                                                                    orderByStatementsDesc: null);
+            ret = DocumentDao.GetByParams<SL_Business.Objects.Document>(appConn, selectStatements, null, whereFilters, null, null);
             // A null result and an empty list both mean no document for this target and type.
             return (ret != null) && (ret.Count > 0);
         }
@@ -170,7 +167,7 @@ namespace SL_Processes.Processes
             DataClassesFenvaRoDataContext dbFenvaRo = null;
             string iD_DataDBTargetDest = string.Empty;
             Document document = null;
-            EDocumentTargetType targetTypeBD = EDocumentTargetType.Tiers;
+            EDocumentTargetType targetTypeBD = EDocumentTargetType.DriverFile;
             try
             {
                 if (solidConn != null)
@@ -203,8 +200,8 @@ namespace SL_Processes.Processes
                     // iD_DataDBTargetDest empty, so no document is saved.
                     switch (eSSDataType)
                     {
-                        case (int)ESSDataType.superLogin_Person_Physical:
-                            targetTypeBD = EDocumentTargetType.Tiers;
+                        case (int)ESSDataType.Person:
+                            targetTypeBD = EDocumentTargetType.DriverFile;
                             if (dbSolid != null)
                             {
                                 // SingleOrDefault returns null when the person is missing, which
@@ -213,29 +210,29 @@ namespace SL_Processes.Processes
                                 iD_DataDBTargetDest = (from id in dbSolid.F_Persons select id.PK_FP).Where(s => s == iD_DataDBTargetSource).SingleOrDefault();
                             }
                             break;
-                        case (int)ESSDataType.superLogin_Vehicule:
-                            targetTypeBD = EDocumentTargetType.Vehicule;
+                        case (int)ESSDataType.Vehicle:
+                            targetTypeBD = EDocumentTargetType.VehicleFile;
                             if (dbSolid != null)
                             {
                                 iD_DataDBTargetDest = (from id in dbSolid.F_Vehicles select id.PK_FV).Where(s => s == iD_DataDBTargetSource).SingleOrDefault();
                             }
                             break;
-                        case (int)ESSDataType.superLogin_towDriver_Remorque:
-                            targetTypeBD = EDocumentTargetType.Remorque;
+                        case (int)ESSDataType.Tow:
+                            targetTypeBD = EDocumentTargetType.TowFile;
                             if (dbSolidParc != null)
                             {
                                 iD_DataDBTargetDest = (from id in dbSolidParc.F_Tows select id.PK_FT).Where(s => s == iD_DataDBTargetSource).SingleOrDefault();
                             }
                             break;
-                        case (int)ESSDataType.superLogin_towDriver_Chassi:
-                            targetTypeBD = EDocumentTargetType.Chassi;
+                        case (int)ESSDataType.Chassis:
+                            targetTypeBD = EDocumentTargetType.ChassisFile;
                             if (dbSolidParc != null)
                             {
                                 iD_DataDBTargetDest = (from id in dbSolidParc.F_Chassis select id.PK_FC).Where(s => s == iD_DataDBTargetSource).SingleOrDefault();
                             }
                             break;
-                        case (int)ESSDataType.superLogin_towDriver_other:
-                            targetTypeBD = EDocumentTargetType.MaterielDivers;
+                        case (int)ESSDataType.OtherEquipment:
+                            targetTypeBD = EDocumentTargetType.OtherFile;
                             if (dbSolidParc != null)
                             {
                                 iD_DataDBTargetDest = (from id in dbSolidParc.F_OtherEquipment select id.PK_OM).Where(s => s == iD_DataDBTargetSource).SingleOrDefault();
@@ -265,16 +262,16 @@ namespace SL_Processes.Processes
                     // Raw data marks a stored image. ResiseDocGED only picks documents of this
                     // data type, so PDFs are switched to others below and are never decoded as
                     // images there.
-                    document.DataType = (byte)EDocumentDataType.rowData;
+                    document.DataType = (byte)EDocumentDataType.Image;
                     document.Data = dataArray;
                     // The comparison is exact and case-sensitive: "pdf" or "Pdf" falls into the
                     // image branch, and its decode failure gives the one-byte thumbnail.
                     if (docTypeFichier == "PDF")
                     {
-                        document.DataType = (byte)EDocumentDataType.others;
+                        document.DataType = (byte)EDocumentDataType.Pdf;
                         int dataByteSize = 0;
                         // Pictogramme PDF
-                        document.DataVignette = SL_Tools.Conversion.PrimitiveTypeConverter.GetBytes("89504E470D0A1A0A0000000D4948445200000020000000200806000000737A7AF4000000017352474200AECE1CE90000000467414D410000B18F0BFC6105000000097048597300000EC300000EC301C76FA86400000540494441545847C5575B6C1B4514BD6B7B13C7B1EB382989D3F268A11141A9104A80AA5201F181D4A479B5A53421BC84F8AAC4077F45FDE1A79F48BCD43F2A412928850269899D0829521ABE428BDA8088A02001220F2B8E95A7DF5E73CF78C78FDD3531118891AE6767EEDDB967CEBD33774DF43F37C5E0DFFEF1A5CF6FBB3DEEBD942552F0A33745B7942F14C63618523211A7B1E05868291239FBD9F02717F8B595EDECADF6F295B1EC769B96D5B2E7CE5FD45E7BFD8D77D8B9BF1200768391EBE4E0B3A71FB8BFA592774D360A53E1F3D52BAA6BC7813BEFBABBE5CFC5B9EB6B91C82A1B16A834526E183B4F0E0C6D1B00D65A5D5DA396D6FDE4F1FA5A5D4EE7C1742C7D636EFE8F30AB34AB5D1919700E0E0E9D6EDD260370B0BEBE461E8F9B763636917FF73DBB535AEAA95AAFF7875F7F9A9D6775DA088233A8B495E5AA82A0681A6F32AB91DB69A71A55A17DF7EDA1A1175FD97BE8B1272F3DF3C24B4FF312EE2D0154E0A7AC09002492495A5898A7C8D23CAD86E6C89189D191AEEEBA8E8E83EFF71F3FF11CBFBCA37801E331F47E391258E9EBED3439492412140A8568666686F894503A9D2697CB45E170989A9A9A28168B515B5B1B2D2E86A8AABA9AE26C1F8F43E2422291084D5DBB76FBA30B1FF4F0E23F974B4CEF175703654F613299CC6E251B1B1BD9780276996C3CAD6513492D1B4B65B2695EF5ADB7DF4322B6B3E4436F628001ACF477E718989E9EA6542A45A0D666B3891EBB8E46A3E476BB458F79BBDDCEC9B74EAAAA522693A16AA7933637A2D4E8F753437D03D5EFBC837576BEA8C6A9B7FBF0A3BCF40D792A2C000419C061016069698914BEF2A480763884C091C3E110A190638446D370852AA2B73B5452ABAAA8A6C6C5CF0C2010A4FEDEAE03BCF4F5B20046BE0AAEF41EC90198989820A69CAA781191601C5738458333343082F8631E6C255914C5269C1E7AFC0961075300083280A33900602083F7CD49C800FA7400CBCBCB62F70000E758AC9801E8000CD4C3B9C7B343EC1AEC108360D7C23948410802A31500B8C2007A7400535353C2291CC95D7B3C1E91D500C509277AD86C6E6E320B2AC558E7ADABA3E570849A77EDA2FA8606F2FB9B19988373A0020023A31C82AE5C0870ECB063348402CF32EE927200C8E9EC7C07A4841EC1416E68224C0A3536F949E5F9E03F05303939C9B1AC11F4836AECB49ACF38E846E6A38743C43C1A8BB26385127CF66B6B6BF5101033544D0FB5B79343650638078E197240ECAEA879AF8E0681FB3F91CB230150826398AF41A65A20D2D2EF3343C09C1423BC629DD5BBB0C7BC4555360110E9D65C9F23A57D5F411622B9F9AD74567AACC3F3FAC92DA1DCCC00D402ADDECBDD158F8DBAAE4788BEFBA5C090515FBC8621E66500E80CF8B9972216D5C7C5CFE5F4816F89A4E83656A5DEFC3D00AB669D81F3E34452CE0CE4E6A54E3E5BCD0120ECA5E46DCC10AC3F488018EDDD530529C746A50CB15D653900905639509CE9C618BF7A8EE8D3335BE6404521103B97992CB3DED8C3E6C4D9827CF366E184FCDDBB1608CCC588BF07FA5A170CB9FAEF0C87BF6FA481633D5B544306D0D9D5C9D7ACA896FADD81BA56322C8C716DEA554F988B71AE5C173FA3507D3D1EA0C1E3A5002C4F01CA270A4941720B635EF6998C46B76EDDA4D9D91FF3F7764E0FC7A5CEC53BCC756539808AC737358A8CCA050465540A2A9A9DE7D0E34BA7BDE3616ADBFF20CFA9C21E0507DF03361EDB1C55DC3BB8C7B3CAC50B7BCDEF378FC594031F5E1CBE59E7F3ED11DFF8D0EAFF6750E98A0625BB113AFE3F20A897A1D21F641850CAC3CB4BBF9D7AF9F9A36C3223173302E03A4AF7B2E0DBDDFA96DC7E3E622B1B2CBFB3AC49007F01E47F2FF576BAF8DD0000000049454E44AE426082", ref dataByteSize);
+                        document.DataVignette = SL_Tools.Conversion.PrimitiveTypeConverter.GetBytes("89504E470D0A1A0A0000000D4948445200000020000000200806000000737A7AF4000000017352474200AECE1CE90000000467414D410000B18F0BFC6105000000097048597300000EC300000EC301C76FA86400000540494441545847C5575B6C1B4514BD6B7B13C7B1EB382989D3F268A11141A9104A80AA5201F181D4A479B5A53421BC84F8AAC4077F45FDE1A79F48BCD43F2A412928850269899D0829521ABE428BDA8088A02001220F2B8E95A7DF5E73CF78C78FDD3531118891AE6767EEDDB967CEBD33774DF43F37C5E0DFFEF1A5CF6FBB3DEEBD942552F0A33745B7942F14C63618523211A7B1E05868291239FBD9F02717F8B595EDECADF6F295B1EC769B96D5B2E7CE5FD45E7BFD8D77D8B9BF1200768391EBE4E0B3A71FB8BFA592774D360A53E1F3D52BAA6BC7813BEFBABBE5CFC5B9EB6B91C82A1B16A834526E183B4F0E0C6D1B00D65A5D5DA396D6FDE4F1FA5A5D4EE7C1742C7D636EFE8F30AB34AB5D1919700E0E0E9D6EDD260370B0BEBE461E8F9B763636917FF73DBB535AEAA95AAFF7875F7F9A9D6775DA088233A8B495E5AA82A0681A6F32AB91DB69A71A55A17DF7EDA1A1175FD97BE8B1272F3DF3C24B4FF312EE2D0154E0A7AC09002492495A5898A7C8D23CAD86E6C89189D191AEEEBA8E8E83EFF71F3FF11CBFBCA37801E331F47E391258E9EBED3439492412140A8568666686F894503A9D2697CB45E170989A9A9A28168B515B5B1B2D2E86A8AABA9AE26C1F8F43E2422291084D5DBB76FBA30B1FF4F0E23F974B4CEF175703654F613299CC6E251B1B1BD9780276996C3CAD6513492D1B4B65B2695EF5ADB7DF4322B6B3E4436F628001ACF477E718989E9EA6542A45A0D666B3891EBB8E46A3E476BB458F79BBDDCEC9B74EAAAA522693A16AA7933637A2D4E8F753437D03D5EFBC837576BEA8C6A9B7FBF0A3BCF40D792A2C000419C061016069698914BEF2A480763884C091C3E110A190638446D370852AA2B73B5452ABAAA8A6C6C5CF0C2010A4FEDEAE03BCF4F5B20046BE0AAEF41EC90198989820A69CAA781191601C5738458333343082F8631E6C255914C5269C1E7AFC0961075300083280A33900602083F7CD49C800FA7400CBCBCB62F70000E758AC9801E8000CD4C3B9C7B343EC1AEC108360D7C23948410802A31500B8C2007A7400535353C2291CC95D7B3C1E91D500C509277AD86C6E6E320B2AC558E7ADABA3E570849A77EDA2FA8606F2FB9B19988373A0020023A31C82AE5C0870ECB063348402CF32EE927200C8E9EC7C07A4841EC1416E68224C0A3536F949E5F9E03F05303939C9B1AC11F4836AECB49ACF38E846E6A38743C43C1A8BB26385127CF66B6B6BF5101033544D0FB5B79343650638078E197240ECAEA879AF8E0681FB3F91CB230150826398AF41A65A20D2D2EF3343C09C1423BC629DD5BBB0C7BC4555360110E9D65C9F23A57D5F411622B9F9AD74567AACC3F3FAC92DA1DCCC00D402ADDECBDD158F8DBAAE4788BEFBA5C090515FBC8621E66500E80CF8B9972216D5C7C5CFE5F4816F89A4E83656A5DEFC3D00AB669D81F3E34452CE0CE4E6A54E3E5BCD0120ECA5E46DCC10AC3F488018EDDD530529C746A50CB15D653900905639509CE9C618BF7A8EE8D3335BE6404521103B97992CB3DED8C3E6C4D9827CF366E184FCDDBB1608CCC588BF07FA5A170CB9FAEF0C87BF6FA481633D5B544306D0D9D5C9D7ACA896FADD81BA56322C8C716DEA554F988B71AE5C173FA3507D3D1EA0C1E3A5002C4F01CA270A4941720B635EF6998C46B76EDDA4D9D91FF3F7764E0FC7A5CEC53BCC756539808AC737358A8CCA050465540A2A9A9DE7D0E34BA7BDE3616ADBFF20CFA9C21E0507DF03361EDB1C55DC3BB8C7B3CAC50B7BCDEF378FC594031F5E1CBE59E7F3ED11DFF8D0EAFF6750E98A0625BB113AFE3F20A897A1D21F641850CAC3CB4BBF9D7AF9F9A36C3223173302E03A4AF7B2E0DBDDFA96DC7E3E622B1B2CBFB3AC49007F01E47F2FF576BAF8DD0000000049454E44AE426082", out dataByteSize);
                     }
                     else
                     {
@@ -320,16 +317,16 @@ namespace SL_Processes.Processes
                         {
                             // Equipment targets (vehicle, trailer, chassis, other equipment) first
                             // look for the code among the shared equipment document types.
-                            if ((document.TargetType == (byte)EDocumentTargetType.Vehicule) ||
-                                (document.TargetType == (byte)EDocumentTargetType.Remorque) ||
-                                (document.TargetType == (byte)EDocumentTargetType.Chassi) ||
-                                (document.TargetType == (byte)EDocumentTargetType.MaterielDivers))
+                            if ((document.TargetType == (byte)EDocumentTargetType.VehicleFile) ||
+                                (document.TargetType == (byte)EDocumentTargetType.TowFile) ||
+                                (document.TargetType == (byte)EDocumentTargetType.ChassisFile) ||
+                                (document.TargetType == (byte)EDocumentTargetType.OtherFile))
                             {
                                 // This query needs the archive context. Without an archive
                                 // connection string, dbFenvaRo is null, the query throws and
                                 // the catch returns documentId.
                                 id_T_DocumentsType = (from t in dbFenvaRo.T_DocumentsTypes
-                                                      where t.Code == documentTypeCode && t.TargetType == (int)EDocumentTargetType.Types_documents_materiels
+                                                      where t.Code == documentTypeCode && t.TargetType == (int)EDocumentTargetType.MaterialDocumentsTypes
                                                       select t.PK_TDT).FirstOrDefault();
                                 if (!string.IsNullOrEmpty(id_T_DocumentsType))
                                 {
@@ -337,7 +334,7 @@ namespace SL_Processes.Processes
                                     // TargetType is changed to Types_documents_materiels, not just
                                     // its type link. The purge in DeleteNotLinkedIDocument scans
                                     // none of the eight types it lists for this value.
-                                    document.TargetType = (byte)EDocumentTargetType.Types_documents_materiels;
+                                    document.TargetType = (byte)EDocumentTargetType.MaterialDocumentsTypes;
                                 }
                             }
                             // The fallback looks up the code under the document's own target type.
@@ -401,7 +398,7 @@ namespace SL_Processes.Processes
             DataClasses1SolidDB1DataContext dbSolid = null;
             DataClassesFenvaRoDataContext dbFenvaRo = null;
             string iD_DataDBTargetDest = string.Empty;
-            EDocumentTargetType eDocumentTargetType = EDocumentTargetType.Tiers;
+            EDocumentTargetType eDocumentTargetType = EDocumentTargetType.DriverFile;
             try
             {
                 if (solidConn != null)
@@ -436,8 +433,8 @@ namespace SL_Processes.Processes
                     #region Get all documents without target
                     if (dbSolid != null)
                     {
-                        // 1 - EDocumentTargetType.Tiers <=> ESSDataType.superLogin_Person_Physical
-                        eDocumentTargetType = EDocumentTargetType.Tiers;
+                        // 1 - EDocumentTargetType.DriverFile <=> ESSDataType.Person
+                        eDocumentTargetType = EDocumentTargetType.DriverFile;
                         var resDocTierss = dbFenvaRo.T_Documents.Where(tDocument => tDocument.TargetType == (int)eDocumentTargetType).Select(tDocument => new { pkId = tDocument.PK_TD, idTarget = tDocument.ID_Target });
                         // Count() runs its own query before the foreach runs the select again, so
                         // each pass reads the archive table twice.
@@ -470,8 +467,8 @@ namespace SL_Processes.Processes
                     }
                     if (dbSolid != null)
                     {
-                        // 2 - EDocumentTargetType.Vehicule <=> ESSDataType.superLogin_Vehicule
-                        eDocumentTargetType = EDocumentTargetType.Vehicule;
+                        // 2 - EDocumentTargetType.VehicleFile <=> ESSDataType.Vehicle
+                        eDocumentTargetType = EDocumentTargetType.VehicleFile;
                         var resDocVehicules = dbFenvaRo.T_Documents.Where(tDocument => tDocument.TargetType == (int)eDocumentTargetType).Select(tDocument => new { pkId = tDocument.PK_TD, idTarget = tDocument.ID_Target });
                         if ((resDocVehicules != null) && (resDocVehicules.Count() > 0))
                         {
@@ -492,8 +489,8 @@ namespace SL_Processes.Processes
                     }
                     if (dbSolidParc != null)
                     {
-                        // 3 - EDocumentTargetType.Remorque <=> ESSDataType.superLogin_towDriver_Remorque
-                        eDocumentTargetType = EDocumentTargetType.Remorque;
+                        // 3 - EDocumentTargetType.TowFile <=> ESSDataType.Tow
+                        eDocumentTargetType = EDocumentTargetType.TowFile;
                         var resDocRemorques = dbFenvaRo.T_Documents.Where(tDocument => tDocument.TargetType == (int)eDocumentTargetType).Select(tDocument => new { pkId = tDocument.PK_TD, idTarget = tDocument.ID_Target });
                         if ((resDocRemorques != null) && (resDocRemorques.Count() > 0))
                         {
@@ -514,8 +511,8 @@ namespace SL_Processes.Processes
                     }
                     if (dbSolidParc != null)
                     {
-                        // 4 - EDocumentTargetType.Chassi <=> ESSDataType.superLogin_towDriver_Chassi
-                        eDocumentTargetType = EDocumentTargetType.Chassi;
+                        // 4 - EDocumentTargetType.ChassisFile <=> ESSDataType.Chassis
+                        eDocumentTargetType = EDocumentTargetType.ChassisFile;
                         var resDocChassis = dbFenvaRo.T_Documents.Where(tDocument => tDocument.TargetType == (int)eDocumentTargetType).Select(tDocument => new { pkId = tDocument.PK_TD, idTarget = tDocument.ID_Target });
                         if ((resDocChassis != null) && (resDocChassis.Count() > 0))
                         {
@@ -536,8 +533,8 @@ namespace SL_Processes.Processes
                     }
                     if (dbSolidParc != null)
                     {
-                        // 5 - EDocumentTargetType.MaterielDivers <=> ESSDataType.superLogin_towDriver_other
-                        eDocumentTargetType = EDocumentTargetType.MaterielDivers;
+                        // 5 - EDocumentTargetType.OtherFile <=> ESSDataType.OtherEquipment
+                        eDocumentTargetType = EDocumentTargetType.OtherFile;
                         var resDocMaterielDiverss = dbFenvaRo.T_Documents.Where(tDocument => tDocument.TargetType == (int)eDocumentTargetType).Select(tDocument => new { pkId = tDocument.PK_TD, idTarget = tDocument.ID_Target });
                         if ((resDocMaterielDiverss != null) && (resDocMaterielDiverss.Count() > 0))
                         {
@@ -559,8 +556,8 @@ namespace SL_Processes.Processes
                     // Incident documents are checked against maintenance records.
                     if (dbSolidParc != null)
                     {
-                        // 6 - EDocumentTargetType.Incident <=> ESSDataType.superLogin_towDriver_Intervention
-                        eDocumentTargetType = EDocumentTargetType.Incident;
+                        // 6 - EDocumentTargetType.Maintenance <=> ESSDataType.superLogin_towDriver_Intervention
+                        eDocumentTargetType = EDocumentTargetType.Maintenance;
                         var resDocIncidents = dbFenvaRo.T_Documents.Where(tDocument => tDocument.TargetType == (int)eDocumentTargetType).Select(tDocument => new { pkId = tDocument.PK_TD, idTarget = tDocument.ID_Target });
                         if ((resDocIncidents != null) && (resDocIncidents.Count() > 0))
                         {
@@ -582,8 +579,8 @@ namespace SL_Processes.Processes
                     // Repair documents are checked against sinister records.
                     if (dbSolidParc != null)
                     {
-                        // 7 - EDocumentTargetType.Reparation <=> ESSDataType.superLogin_towDriver_Reparation
-                        eDocumentTargetType = EDocumentTargetType.Reparation;
+                        // 7 - EDocumentTargetType.SinisterDetail <=> ESSDataType.superLogin_towDriver_Reparation
+                        eDocumentTargetType = EDocumentTargetType.SinisterDetail;
                         var resDocReparations = dbFenvaRo.T_Documents.Where(tDocument => tDocument.TargetType == (int)eDocumentTargetType).Select(tDocument => new { pkId = tDocument.PK_TD, idTarget = tDocument.ID_Target });
                         if ((resDocReparations != null) && (resDocReparations.Count() > 0))
                         {
@@ -605,8 +602,8 @@ namespace SL_Processes.Processes
                     // Tire documents are checked against the tire table.
                     if (dbSolidParc != null)
                     {
-                        // 8 - EDocumentTargetType.pneumatique <=> ESSDataType.superLogin_towDriver_Pneumatique
-                        eDocumentTargetType = EDocumentTargetType.pneumatique;
+                        // 8 - EDocumentTargetType.Tire <=> ESSDataType.superLogin_towDriver_Pneumatique
+                        eDocumentTargetType = EDocumentTargetType.Tire;
                         var resDocTires = dbFenvaRo.T_Documents.Where(tDocument => tDocument.TargetType == (int)eDocumentTargetType).Select(tDocument => new { pkId = tDocument.PK_TD, idTarget = tDocument.ID_Target });
                         if ((resDocTires != null) && (resDocTires.Count() > 0))
                         {
@@ -676,10 +673,7 @@ namespace SL_Processes.Processes
             Dictionary<string, object> whereFilters = new Dictionary<string, object>();
             whereFilters.Add(SL_Business.Objects.Document.ID_TargetFullStr, iD_Target);
             whereFilters.Add("and (" + SL_Business.Objects.Document.TargetTypeFullStr, targetType);
-            ret = DocumentDao.GetByParams<SL_Business.Objects.Document>(appConn, selectStatements: selectStatements,
-                                                                    whereFilters: whereFilters,
-                                                                    joins: null,
-                                                                    orderByStatementsDesc: null).OrderBy(doc => doc.Name).ToList();
+            ret = DocumentDao.GetByParams<SL_Business.Objects.Document>(appConn, selectStatements, null, whereFilters, null, null).OrderBy(doc => doc.Name).ToList();
             return ret;
         }
         public List<SL_Business.Objects.Document> GetAllDocumentByTargetType(AppConnectionString appConn, byte targetType)
@@ -1150,11 +1144,8 @@ namespace SL_Processes.Processes
                     // at a time below rather than all at once.
                     selectStatements.Add("T_Document.PK_TD");
                     whereFilters = new Dictionary<string, object>();
-                    whereFilters.Add(SL_Business.Objects.Document.DataTypeFullStr, (byte)EDocumentDataType.rowData);
-                    listDocument = DocumentDao.GetByParams<Document>(appConn, selectStatements: selectStatements,
-                                                                            whereFilters: whereFilters,
-                                                                            joins: null,
-                                                                            orderByStatementsDesc: null);
+                    whereFilters.Add(SL_Business.Objects.Document.DataTypeFullStr, (byte)EDocumentDataType.Image);
+                    listDocument = DocumentDao.GetByParams<Document>(appConn, selectStatements, null, whereFilters, null, null);
                     if (listDocument != null && listDocument.Count > 0)
                     {
                         listDocument.ForEach(d =>
@@ -1247,7 +1238,7 @@ namespace SL_Processes.Processes
         public F_SolidScan GetSolidScanByIndex(AppConnectionString solidParamConn, int solidScanIndex, bool isForParc)
         {
             // Class de mappage de la BDD
-            DataClassesSolidParamDataContext2 dbSolidParam = null;
+            DataClassesSolidParamDataContext dbSolidParam = null;
             string connstr = string.Empty;
             F_SolidScan fSolidScan = null;
             try
@@ -1258,7 +1249,7 @@ namespace SL_Processes.Processes
                 }
                 if (!string.IsNullOrEmpty(connstr))
                 {
-                    dbSolidParam = new DataClassesSolidParamDataContext2(connstr);
+                    dbSolidParam = new DataClassesSolidParamDataContext(connstr);
                     try
                     {
                         if (isForParc)
@@ -1304,7 +1295,7 @@ namespace SL_Processes.Processes
                 }
                 if (!string.IsNullOrEmpty(connstr))
                 {
-                    using (DataClassesSolidParamDataContext2 dbSolidParam = new DataClassesSolidParamDataContext2(connstr))
+                    using (DataClassesSolidParamDataContext dbSolidParam = new DataClassesSolidParamDataContext(connstr))
                     {
                         if (isForParc)
                         {
@@ -1342,7 +1333,7 @@ namespace SL_Processes.Processes
         {
             F_SolidScan ret = null;
             // Class de mappage de la BDD
-            DataClassesSolidParamDataContext2 dbSolidParam = null;
+            DataClassesSolidParamDataContext dbSolidParam = null;
             string connstr = string.Empty;
             try
             {
@@ -1352,7 +1343,7 @@ namespace SL_Processes.Processes
                 }
                 if (!string.IsNullOrEmpty(connstr))
                 {
-                    dbSolidParam = new DataClassesSolidParamDataContext2(connstr);
+                    dbSolidParam = new DataClassesSolidParamDataContext(connstr);
                     if (dbSolidParam != null)
                     {
                         ret = dbSolidParam.F_SolidScans.Where(f => f.PK_SS == fSolidScan.PK_SS).FirstOrDefault();
@@ -1394,7 +1385,7 @@ namespace SL_Processes.Processes
                 }
                 if (!string.IsNullOrEmpty(connstr))
                 {
-                    using (DataClassesSolidParamDataContext2 dbSolidParam = new DataClassesSolidParamDataContext2(connstr))
+                    using (DataClassesSolidParamDataContext dbSolidParam = new DataClassesSolidParamDataContext(connstr))
                     {
                         if (dbSolidParam != null)
                         {

@@ -22,6 +22,10 @@ namespace SL_Tools.Enums
 		GateLine = 14,
 		PeriodKilometerData = 15,
 		Workshop = 16,
-		Store = 17
+		Store = 17,
+		/// <summary>
+		/// Types de documents communs à tous les matériels (véhicule, remorque, châssis, matériel divers)
+		/// </summary>
+		MaterialDocumentsTypes = 18
 	}
 }
