@@ -46,6 +46,14 @@ namespace SoltaRix.Objects
         }
         DateTime _EffectivePeriodEnd = EmptyValues.DATETIME;
 
+        public static readonly string ID_F_EnterpriseFullStr = OtherExpense.DatatableName + ".ID_F_Enterprise";
+        public string ID_F_Enterprise
+        {
+            get { return _ID_F_Enterprise; }
+            set { _ID_F_Enterprise = value; }
+        }
+        string _ID_F_Enterprise = EmptyValues.STRING;
+
         public static readonly string AuditTimeStampFullStr = OtherExpense.DatatableName + ".AuditTimeStamp";
         public DateTime AuditTimeStamp
         {
@@ -58,12 +66,14 @@ namespace SoltaRix.Objects
         public static readonly string ID_DriverTsl = "ID_Driver";
         public static readonly string EffectivePeriodBeginTsl = "EffectivePeriodBegin";
         public static readonly string EffectivePeriodEndTsl = "EffectivePeriodEnd";
+        public static readonly string ID_F_EnterpriseTsl = "ID_F_Enterprise";
         public static readonly string AuditTimeStampTsl = "AuditTimeStamp";
 
         public static readonly List<string> AllPropertiesFullStr = new List<string>(){ID_HardwareFullStr,
                                                                     ID_DriverFullStr,
                                                                     EffectivePeriodBeginFullStr,
                                                                     EffectivePeriodEndFullStr,
+                                                                    ID_F_EnterpriseFullStr,
                                                                     AuditTimeStampFullStr};
 
         public static readonly List<string> AllPropertiesTsl = new List<string>(){FkBusinessObject.PkIdPropertyName,
@@ -71,6 +81,7 @@ namespace SoltaRix.Objects
                                                                     ID_DriverTsl,
                                                                     EffectivePeriodBeginTsl,
                                                                     EffectivePeriodEndTsl,
+                                                                    ID_F_EnterpriseTsl,
                                                                     AuditTimeStampTsl};
 
         public OtherExpense():base()
@@ -88,6 +99,7 @@ namespace SoltaRix.Objects
                                                   ID_DriverTsl,
                                                   EffectivePeriodBeginTsl,
                                                   EffectivePeriodEndTsl,
+                                                  ID_F_EnterpriseTsl,
                                                   AuditTimeStampTsl};
         }
 

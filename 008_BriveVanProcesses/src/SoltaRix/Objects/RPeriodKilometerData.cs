@@ -62,6 +62,14 @@ namespace SoltaRix.Objects
         }
         int _KilometerFinish = EmptyValues.INT32;
 
+        public static readonly string ID_F_EnterpriseFullStr = RPeriodKilometerData.DatatableName + ".ID_F_Enterprise";
+        public string ID_F_Enterprise
+        {
+            get { return _ID_F_Enterprise; }
+            set { _ID_F_Enterprise = value; }
+        }
+        string _ID_F_Enterprise = EmptyValues.STRING;
+
         public static readonly string AuditTimeStampFullStr = RPeriodKilometerData.DatatableName + ".AuditTimeStamp";
         public DateTime AuditTimeStamp
         {
@@ -76,6 +84,7 @@ namespace SoltaRix.Objects
         public static readonly string EndDateTsl = "EndDate";
         public static readonly string KilometerStartTsl = "KilometerStart";
         public static readonly string KilometerFinishTsl = "KilometerFinish";
+        public static readonly string ID_F_EnterpriseTsl = "ID_F_Enterprise";
         public static readonly string AuditTimeStampTsl = "AuditTimeStamp";
 
         public static readonly List<string> AllPropertiesFullStr = new List<string>(){ID_MaterialFullStr,
@@ -84,6 +93,7 @@ namespace SoltaRix.Objects
                                                                     EndDateFullStr,
                                                                     KilometerStartFullStr,
                                                                     KilometerFinishFullStr,
+                                                                    ID_F_EnterpriseFullStr,
                                                                     AuditTimeStampFullStr};
 
         public static readonly List<string> AllPropertiesTsl = new List<string>(){FkBusinessObject.PkIdPropertyName,
@@ -93,6 +103,7 @@ namespace SoltaRix.Objects
                                                                     EndDateTsl,
                                                                     KilometerStartTsl,
                                                                     KilometerFinishTsl,
+                                                                    ID_F_EnterpriseTsl,
                                                                     AuditTimeStampTsl};
 
         public RPeriodKilometerData():base()
@@ -112,6 +123,7 @@ namespace SoltaRix.Objects
                                                   EndDateTsl,
                                                   KilometerStartTsl,
                                                   KilometerFinishTsl,
+                                                  ID_F_EnterpriseTsl,
                                                   AuditTimeStampTsl};
         }
 
