@@ -1,4 +1,5 @@
 namespace MisaFen.IObjects {
+    using System.Collections.Generic;
     using System.Runtime.Serialization;
 
     /// <summary>
@@ -198,5 +199,30 @@ namespace MisaFen.IObjects {
 
         [DataMember]
         public bool IsClosed { get; set; }
+
+        /// <summary>
+        /// Contrôle des champs avant le transfert, comme Maintenance.ControlFields : les coûts et
+        /// durées négatifs sont ramenés à 0. Une liste nulle ou vide et les éléments nuls sont ignorés.
+        /// </summary>
+        public static void ControlFields(List<IMaintenance> listIMaintenance)
+        {
+            if (listIMaintenance != null && listIMaintenance.Count > 0)
+            {
+                listIMaintenance.ForEach(delegate(IMaintenance iMaintenance)
+                {
+                    if (iMaintenance != null)
+                    {
+                        if (iMaintenance.ExpectedCost < 0d) iMaintenance.ExpectedCost = 0d;
+                        if (iMaintenance.RealCost < 0d) iMaintenance.RealCost = 0d;
+                        if (iMaintenance.RealCostInternal < 0d) iMaintenance.RealCostInternal = 0d;
+                        if (iMaintenance.RealCostTTC < 0d) iMaintenance.RealCostTTC = 0d;
+                        if (iMaintenance.Duration < 0) iMaintenance.Duration = 0;
+                        if (iMaintenance.DurationReal < 0) iMaintenance.DurationReal = 0;
+                        if (iMaintenance.DurationRealInternal < 0) iMaintenance.DurationRealInternal = 0;
+                        if (iMaintenance.DurationPerson < 0) iMaintenance.DurationPerson = 0;
+                    }
+                });
+            }
+        }
     }
 }
