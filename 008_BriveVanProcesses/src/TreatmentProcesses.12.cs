@@ -608,6 +608,7 @@ namespace BriveVan.Processes
 
             return id_Material_String;
         }
+        // EscapeSqlLiteral : la copie construite est dans TreatmentProcesses.5.cs
 
         #endregion Methodes
     }

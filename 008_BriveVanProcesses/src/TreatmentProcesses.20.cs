@@ -557,6 +557,7 @@ namespace BriveVan.Processes
         }
         #endregion
         #endregion
+        // EscapeSqlValue : la copie construite est dans TreatmentProcesses.6.cs
 
     }
 }

@@ -63,6 +63,7 @@ namespace BriveVan.Processes
                 }
             }
         }
+        // DeleteAllAddressByEAddressLinkType : la copie construite est dans TreatmentProcesses.30.cs
 
         #endregion
 

@@ -27,6 +27,8 @@ namespace BriveVan.Processes
 
         #endregion
 
+        // EscapeSqlLiteral : la copie construite est dans TreatmentProcesses.5.cs
+
         #region Maintenance
 
         public List<Maintenance> GetAllMaintenanceByAdministrativeStatusIdAndMaterialIdListInPeriodOfDb(AppConnectionString appConn, string idAdministrativeStatus, List<string> idVehicles, DateTime begin, DateTime end)

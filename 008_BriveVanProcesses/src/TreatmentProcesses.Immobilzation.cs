@@ -379,6 +379,7 @@ namespace BriveVan.Processes
         }
 
         #region Worshops
+        // DeleteListCWorkshopLinkByWorkshopId : la copie construite est dans TreatmentProcesses.29.cs
 
         public int DeleteAllAddressByEAddressLinkType(SL_Tools.Connection.AppConnectionString solidConn, string fWorkshopId, int eWorshopLinkType)
         {
