@@ -114,6 +114,14 @@ namespace SL_IContainers.IObjectsDAL
 				return this.GetTable<QualaZo.IObjectsDAL.P_RegionRateFR>();
 			}
 		}
+		
+		public System.Data.Linq.Table<F_PersonParc> F_PersonParcs
+		{
+			get
+			{
+				return this.GetTable<F_PersonParc>();
+			}
+		}
 	}
 }
 #pragma warning restore 1591
