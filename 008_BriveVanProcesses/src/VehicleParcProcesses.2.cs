@@ -296,7 +296,7 @@ namespace BriveVan.Processes
                 resultat = listTow.Find(veh => LanguageTools.GetMixedVrn(veh.VRN) == vrn);
                 if (resultat == null)
                 {
-                    resultat = listTow.Find(veh => LanguageTools.GetMixedVrn(veh.OldVRN) == vrn);
+                    resultat = listTow.Find(veh => LanguageTools.GetMixedVrn(veh.OldVrn) == vrn);
                 }
                 if (resultat == null)
                 {

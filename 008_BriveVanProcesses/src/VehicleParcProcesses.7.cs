@@ -59,7 +59,7 @@ namespace BriveVan.Processes
           {
             returnValue = listVehicleParc.Find
               (
-              vp => vp.VRNOld == vrn
+              vp => vp.OldVRN == vrn
               );
           }
           if (returnValue == null)
@@ -97,7 +97,7 @@ namespace BriveVan.Processes
           {
             returnValue = listTow.Find
               (
-              t => t.VRNOld == vrn
+              t => t.OldVrn == vrn
               );
           }
           if (returnValue == null)
@@ -136,7 +136,7 @@ namespace BriveVan.Processes
           {
             returnValue = listChassis.Find
               (
-              c => c.VRNOld == vrn
+              c => c.OldVRN == vrn
               );
           }
         }

@@ -122,6 +122,30 @@ namespace SL_IContainers.IObjectsDAL
 				return this.GetTable<F_PersonParc>();
 			}
 		}
+		
+		public System.Data.Linq.Table<R_FuelLine> R_FuelLine
+		{
+			get
+			{
+				return this.GetTable<R_FuelLine>();
+			}
+		}
+		
+		public System.Data.Linq.Table<R_GateLine> R_GateLines
+		{
+			get
+			{
+				return this.GetTable<R_GateLine>();
+			}
+		}
+		
+		public System.Data.Linq.Table<R_PeriodKilometerData> R_PeriodKilometerDatas
+		{
+			get
+			{
+				return this.GetTable<R_PeriodKilometerData>();
+			}
+		}
 	}
 }
 #pragma warning restore 1591
