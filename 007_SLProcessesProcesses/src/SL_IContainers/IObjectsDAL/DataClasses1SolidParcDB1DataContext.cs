@@ -146,6 +146,22 @@ namespace SL_IContainers.IObjectsDAL
 				return this.GetTable<R_PeriodKilometerData>();
 			}
 		}
+		
+		public System.Data.Linq.Table<F_Tow> F_Tows
+		{
+			get
+			{
+				return this.GetTable<F_Tow>();
+			}
+		}
+		
+		public System.Data.Linq.Table<P_ParcControl> P_ParcControls
+		{
+			get
+			{
+				return this.GetTable<P_ParcControl>();
+			}
+		}
 	}
 }
 #pragma warning restore 1591

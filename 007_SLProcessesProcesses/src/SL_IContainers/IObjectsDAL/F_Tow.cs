@@ -1,0 +1,173 @@
+using System;
+using System.ComponentModel;
+
+namespace SL_IContainers.IObjectsDAL
+{
+    /// <summary>
+    /// Remorque du parc (table F_Tow), colonnes lues et écrites par les traitements du parc.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.TableAttribute(Name = "dbo.F_Tow")]
+    public class F_Tow : INotifyPropertyChanging, INotifyPropertyChanged
+    {
+
+        private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+
+        private string _PK_FT;
+        private string _ID_FE_Enterprise;
+        private DateTime? _EntryDate;
+        private DateTime? _LeaveDate;
+        private DateTime? _OldVRNDate;
+        private int? _MaxLengthCharge;
+        private DateTime? _AuditTimeStamp;
+
+        public F_Tow()
+        {
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_PK_FT", DbType = "VarChar(36) NOT NULL", CanBeNull = false, IsPrimaryKey = true)]
+        public string PK_FT
+        {
+            get
+            {
+                return this._PK_FT;
+            }
+            set
+            {
+                if ((this._PK_FT != value))
+                {
+                    this.SendPropertyChanging();
+                    this._PK_FT = value;
+                    this.SendPropertyChanged("PK_FT");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_ID_FE_Enterprise", DbType = "VarChar(36)")]
+        public string ID_FE_Enterprise
+        {
+            get
+            {
+                return this._ID_FE_Enterprise;
+            }
+            set
+            {
+                if ((this._ID_FE_Enterprise != value))
+                {
+                    this.SendPropertyChanging();
+                    this._ID_FE_Enterprise = value;
+                    this.SendPropertyChanged("ID_FE_Enterprise");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_EntryDate", DbType = "DateTime")]
+        public DateTime? EntryDate
+        {
+            get
+            {
+                return this._EntryDate;
+            }
+            set
+            {
+                if ((this._EntryDate != value))
+                {
+                    this.SendPropertyChanging();
+                    this._EntryDate = value;
+                    this.SendPropertyChanged("EntryDate");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_LeaveDate", DbType = "DateTime")]
+        public DateTime? LeaveDate
+        {
+            get
+            {
+                return this._LeaveDate;
+            }
+            set
+            {
+                if ((this._LeaveDate != value))
+                {
+                    this.SendPropertyChanging();
+                    this._LeaveDate = value;
+                    this.SendPropertyChanged("LeaveDate");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_OldVRNDate", DbType = "DateTime")]
+        public DateTime? OldVRNDate
+        {
+            get
+            {
+                return this._OldVRNDate;
+            }
+            set
+            {
+                if ((this._OldVRNDate != value))
+                {
+                    this.SendPropertyChanging();
+                    this._OldVRNDate = value;
+                    this.SendPropertyChanged("OldVRNDate");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_MaxLengthCharge", DbType = "Int")]
+        public int? MaxLengthCharge
+        {
+            get
+            {
+                return this._MaxLengthCharge;
+            }
+            set
+            {
+                if ((this._MaxLengthCharge != value))
+                {
+                    this.SendPropertyChanging();
+                    this._MaxLengthCharge = value;
+                    this.SendPropertyChanged("MaxLengthCharge");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_AuditTimeStamp", DbType = "DateTime")]
+        public DateTime? AuditTimeStamp
+        {
+            get
+            {
+                return this._AuditTimeStamp;
+            }
+            set
+            {
+                if ((this._AuditTimeStamp != value))
+                {
+                    this.SendPropertyChanging();
+                    this._AuditTimeStamp = value;
+                    this.SendPropertyChanged("AuditTimeStamp");
+                }
+            }
+        }
+
+        public event PropertyChangingEventHandler PropertyChanging;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected virtual void SendPropertyChanging()
+        {
+            if ((this.PropertyChanging != null))
+            {
+                this.PropertyChanging(this, emptyChangingEventArgs);
+            }
+        }
+
+        protected virtual void SendPropertyChanged(String propertyName)
+        {
+            if ((this.PropertyChanged != null))
+            {
+                this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}
