@@ -4,7 +4,7 @@ using System.ComponentModel;
 namespace SL_IContainers.IObjectsDAL
 {
     /// <summary>
-    /// Remorque (table F_Tow) ; seule la clé est lue ici (documents rattachés).
+    /// Remorque du parc (table F_Tow), colonnes lues et écrites par les traitements du parc.
     /// </summary>
     [global::System.Data.Linq.Mapping.TableAttribute(Name = "dbo.F_Tow")]
     public class F_Tow : INotifyPropertyChanging, INotifyPropertyChanged
@@ -13,6 +13,12 @@ namespace SL_IContainers.IObjectsDAL
         private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
 
         private string _PK_FT;
+        private string _ID_FE_Enterprise;
+        private DateTime? _EntryDate;
+        private DateTime? _LeaveDate;
+        private DateTime? _OldVRNDate;
+        private int? _MaxLengthCharge;
+        private DateTime? _AuditTimeStamp;
 
         public F_Tow()
         {
@@ -32,6 +38,114 @@ namespace SL_IContainers.IObjectsDAL
                     this.SendPropertyChanging();
                     this._PK_FT = value;
                     this.SendPropertyChanged("PK_FT");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_ID_FE_Enterprise", DbType = "VarChar(36)")]
+        public string ID_FE_Enterprise
+        {
+            get
+            {
+                return this._ID_FE_Enterprise;
+            }
+            set
+            {
+                if ((this._ID_FE_Enterprise != value))
+                {
+                    this.SendPropertyChanging();
+                    this._ID_FE_Enterprise = value;
+                    this.SendPropertyChanged("ID_FE_Enterprise");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_EntryDate", DbType = "DateTime")]
+        public DateTime? EntryDate
+        {
+            get
+            {
+                return this._EntryDate;
+            }
+            set
+            {
+                if ((this._EntryDate != value))
+                {
+                    this.SendPropertyChanging();
+                    this._EntryDate = value;
+                    this.SendPropertyChanged("EntryDate");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_LeaveDate", DbType = "DateTime")]
+        public DateTime? LeaveDate
+        {
+            get
+            {
+                return this._LeaveDate;
+            }
+            set
+            {
+                if ((this._LeaveDate != value))
+                {
+                    this.SendPropertyChanging();
+                    this._LeaveDate = value;
+                    this.SendPropertyChanged("LeaveDate");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_OldVRNDate", DbType = "DateTime")]
+        public DateTime? OldVRNDate
+        {
+            get
+            {
+                return this._OldVRNDate;
+            }
+            set
+            {
+                if ((this._OldVRNDate != value))
+                {
+                    this.SendPropertyChanging();
+                    this._OldVRNDate = value;
+                    this.SendPropertyChanged("OldVRNDate");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_MaxLengthCharge", DbType = "Int")]
+        public int? MaxLengthCharge
+        {
+            get
+            {
+                return this._MaxLengthCharge;
+            }
+            set
+            {
+                if ((this._MaxLengthCharge != value))
+                {
+                    this.SendPropertyChanging();
+                    this._MaxLengthCharge = value;
+                    this.SendPropertyChanged("MaxLengthCharge");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_AuditTimeStamp", DbType = "DateTime")]
+        public DateTime? AuditTimeStamp
+        {
+            get
+            {
+                return this._AuditTimeStamp;
+            }
+            set
+            {
+                if ((this._AuditTimeStamp != value))
+                {
+                    this.SendPropertyChanging();
+                    this._AuditTimeStamp = value;
+                    this.SendPropertyChanged("AuditTimeStamp");
                 }
             }
         }
