@@ -6,18 +6,10 @@ namespace SL_IContainers.IObjectsDAL
 	using System.Data.Linq.Mapping;
 
 	/// <summary>
-	/// Tables du parc auxquelles se rattachent les documents (remorques, châssis, matériels divers, sinistres, pneumatiques)
+	/// Tables du parc auxquelles se rattachent les documents (châssis, matériels divers, sinistres, pneumatiques)
 	/// </summary>
 	public partial class DataClasses1SolidParcDB1DataContext
 	{
-		public System.Data.Linq.Table<F_Tow> F_Tows
-		{
-			get
-			{
-				return this.GetTable<F_Tow>();
-			}
-		}
-		
 		public System.Data.Linq.Table<F_Chassis> F_Chassis
 		{
 			get
