@@ -646,7 +646,7 @@ namespace BriveVan.Processes
                         // other-time lines. It is left out of every other event type.
                         if ((int)uiMDTPData.ListParamString[i].Key == (int)MDTPParamString.ManualDriverDeclaration)
                         {
-                            if (uiMDTPData.EventType == MDTPEvent.StartDuringThePeriod || uiMDTPData.EventType == MDTPEvent.StartAndEndOfTheD1Period || (int)uiMDTPData.EventType == (int)MDTPEvent.Other)
+                            if (uiMDTPData.EventType == MDTPEvent.StartDuringThePeriod || uiMDTPData.EventType == MDTPEvent.StartAndEndOfTheD1Period || (int)uiMDTPData.EventType == (int)MDTPEvent.Othertime)
                             {
                                 flag = true;
                             }
@@ -816,7 +816,7 @@ namespace BriveVan.Processes
                 tAcquisition.Signature = true;
 
                 //1 = wrong, 0 = correct
-                if (uiMDTP_File.FailureStateValues == MDTPFailureStateValues.Wrong)
+                if (uiMDTP_File.FailureStateValues == MDTPFailureStateValues.HaveFailure)
                 {
                     tAcquisition.Signature = false;
                 }
@@ -952,12 +952,12 @@ namespace BriveVan.Processes
                                         // A wrong line also clears the previous line, so the next
                                         // good line is never merged with a line read before the
                                         // error.
-                                        if (uiMDTP_Data.FailureStateValues == MDTPFailureStateValues.Wrong)
+                                        if (uiMDTP_Data.FailureStateValues == MDTPFailureStateValues.HaveFailure)
                                         {
                                             //Ligne KO
                                             listUIMDTP_DataWithFailure.Add(uiMDTP_Data);
                                             listStrFailureUIMDTP_Data.Add(strLine);
-                                            uiMDTP_File.FailureStateValues = MDTPFailureStateValues.Wrong;
+                                            uiMDTP_File.FailureStateValues = MDTPFailureStateValues.HaveFailure;
 
                                             uiMDTP_DataPrevious = null;
                                             // This line number is unique by construction, because
@@ -966,7 +966,7 @@ namespace BriveVan.Processes
                                         }
                                         else
                                         {
-                                            if (uiMDTP_Data.EventType != MDTPEvent.EndOfRecord)
+                                            if (uiMDTP_Data.EventType != MDTPEvent.None)
                                             {
                                                 //On peut commencer à analyser le fichier car en amont on a une ligne de définition correct
                                                 recordEquals = false;
@@ -992,10 +992,10 @@ namespace BriveVan.Processes
                                                                     {
                                                                         uiMDTP_DataPrevious.ListParamDouble = new List<SL_KeyValuePair<MDTPParamDouble, double>>();
                                                                     }
-                                                                    doubleParam = GetInfoParamDoubleFromUIMDTPData(uiMDTP_Data, MDTPParamDouble.GPSLatitude);
-                                                                    uiMDTP_DataPrevious.ListParamDouble.Add(new SL_KeyValuePair<MDTPParamDouble, double>(MDTPParamDouble.GPSLatitude, doubleParam));
-                                                                    doubleParam = GetInfoParamDoubleFromUIMDTPData(uiMDTP_Data, MDTPParamDouble.GPSLongitude);
-                                                                    uiMDTP_DataPrevious.ListParamDouble.Add(new SL_KeyValuePair<MDTPParamDouble, double>(MDTPParamDouble.GPSLongitude, doubleParam));
+                                                                    doubleParam = GetInfoParamDoubleFromUIMDTPData(uiMDTP_Data, MDTPParamDouble.Latitude);
+                                                                    uiMDTP_DataPrevious.ListParamDouble.Add(new SL_KeyValuePair<MDTPParamDouble, double>(MDTPParamDouble.Latitude, doubleParam));
+                                                                    doubleParam = GetInfoParamDoubleFromUIMDTPData(uiMDTP_Data, MDTPParamDouble.Longitude);
+                                                                    uiMDTP_DataPrevious.ListParamDouble.Add(new SL_KeyValuePair<MDTPParamDouble, double>(MDTPParamDouble.Longitude, doubleParam));
                                                                 }
                                                             }
                                                         }
@@ -1065,7 +1065,7 @@ namespace BriveVan.Processes
                                     // If the last line read is not an end-of-record line, every
                                     // good line is discarded and the whole file is copied aside as
                                     // faulty.
-                                    if (uiMDTP_Data != null && uiMDTP_Data.EventType != MDTPEvent.EndOfRecord)
+                                    if (uiMDTP_Data != null && uiMDTP_Data.EventType != MDTPEvent.None)
                                     {
                                         listUIMDTP_Data = new List<UIMDTP_Data>();
                                         //enregistreur - pour le moment nous sauvegardons le fichier non lisible dans un sous répertoire 
@@ -1211,7 +1211,7 @@ namespace BriveVan.Processes
                                                             tXMDTPImport.HaveFailure = this.SetDurationActivities(uiMDTP_File_OneDriverOneFile.ListDataActivities, paramSolidDB.XMDTPLongerWaitingTime, paramSolidDB.XMDTPLongerEventThreshold, paramSolidDB.XMDTPLongerWorkTime, paramSolidDB.XMDTPLongerDrivingTime);
                                                             if (tXMDTPImport.HaveFailure)
                                                             {
-                                                                uiMDTP_File.FailureStateValues = MDTPFailureStateValues.Wrong;
+                                                                uiMDTP_File.FailureStateValues = MDTPFailureStateValues.HaveFailure;
                                                             }
 
 
@@ -1522,7 +1522,7 @@ namespace BriveVan.Processes
                 uiMDTP_Data = new UIMDTP_Data();
                 uiMDTP_Data.LineNumber = countLine;
 
-                uiMDTP_Data.FailureStateValues = MDTPFailureStateValues.Correct;
+                uiMDTP_Data.FailureStateValues = MDTPFailureStateValues.NoFailure;
 
                 strLineDatas = line.Split(MDTP_SEPARATOR);
 
@@ -1765,7 +1765,7 @@ namespace BriveVan.Processes
                         {
                             if(intEventNature==0)
                             {
-                                uiMDTP_Data.EventType = MDTPEvent.EndOfRecord;
+                                uiMDTP_Data.EventType = MDTPEvent.None;
                                 uiMDTP_Data.CheckSum = strLineDatas[1];
                             }
                             else
@@ -1789,7 +1789,7 @@ namespace BriveVan.Processes
 
                 if (!flagFill)
                 {
-                    uiMDTP_Data.FailureStateValues = MDTPFailureStateValues.Wrong;
+                    uiMDTP_Data.FailureStateValues = MDTPFailureStateValues.HaveFailure;
                 }
                 else
                 {
@@ -1818,12 +1818,12 @@ namespace BriveVan.Processes
                 {
                     if (uiMDTP_Data.ListParamDouble != null && uiMDTP_Data.ListParamDouble.Count > 0)
                     {
-                        doubleParam = GetInfoParamDoubleFromUIMDTPData(uiMDTP_Data, MDTPParamDouble.GPSLatitude);
+                        doubleParam = GetInfoParamDoubleFromUIMDTPData(uiMDTP_Data, MDTPParamDouble.Latitude);
                         // A position counts as set only when both latitude and longitude are
                         // nonzero, so a coordinate of exactly 0 reads as missing.
                         if (doubleParam != 0)
                         {
-                            doubleParam = GetInfoParamDoubleFromUIMDTPData(uiMDTP_Data, MDTPParamDouble.GPSLongitude);
+                            doubleParam = GetInfoParamDoubleFromUIMDTPData(uiMDTP_Data, MDTPParamDouble.Longitude);
                             if (doubleParam != 0)
                             {
                                 flag = true;
@@ -1933,7 +1933,7 @@ namespace BriveVan.Processes
             try
             {
                 sousDossier = Path.Combine(destinationFolder, MDTP_BADMDTPFILE);
-                sousDossier.CreatePathIfNecessary();
+                PathTools.CreatePathIfNecessary(sousDossier);
                 // Path.Combine returns mdtpFile unchanged when it is rooted, so a full path is
                 // copied as given.
                 fichierSource = Path.Combine(destinationFolder, mdtpFile);
@@ -2020,7 +2020,7 @@ namespace BriveVan.Processes
             {
                 if (listLines != null && listLines.Count > 0)
                 {
-                    listLinesNew = listLines.FindAll(dt => dt.EventType == MDTPEvent.Other);
+                    listLinesNew = listLines.FindAll(dt => dt.EventType == MDTPEvent.Othertime);
                 }
             }
             catch (Exception ex)
@@ -2085,7 +2085,7 @@ namespace BriveVan.Processes
                                             {
                                                 if (listUIMDTP_Data[i].Duration > xMDTPLongerEventThreshold)
                                                 {
-                                                    listUIMDTP_Data[i].FailureStateValues = MDTPFailureStateValues.Wrong;
+                                                    listUIMDTP_Data[i].FailureStateValues = MDTPFailureStateValues.HaveFailure;
                                                     flag = true;
                                                 }
                                             }
@@ -2099,7 +2099,7 @@ namespace BriveVan.Processes
                                             {
                                                 if (listUIMDTP_Data[i].Duration > xMDTPLongerEventThreshold)
                                                 {
-                                                    listUIMDTP_Data[i].FailureStateValues = MDTPFailureStateValues.Wrong;
+                                                    listUIMDTP_Data[i].FailureStateValues = MDTPFailureStateValues.HaveFailure;
                                                     flag = true;
                                                 }
                                             }
@@ -2113,7 +2113,7 @@ namespace BriveVan.Processes
                                             {
                                                 if (listUIMDTP_Data[i].Duration > xMDTPLongerEventThreshold)
                                                 {
-                                                    listUIMDTP_Data[i].FailureStateValues = MDTPFailureStateValues.Wrong;
+                                                    listUIMDTP_Data[i].FailureStateValues = MDTPFailureStateValues.HaveFailure;
                                                     flag = true;
                                                 }
                                             }
