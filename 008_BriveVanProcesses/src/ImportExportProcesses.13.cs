@@ -601,7 +601,7 @@ namespace BriveVan.Processes
                                     // configured Index rather than at the running offset, so
                                     // columns may overlap or leave gaps; the local index counter
                                     // is not used for the cut.
-                                    fieldTmp = line2Write.Substring(item.Index, item.FieldSize);
+                                    fieldTmp = line2Write.Substring(item.FirstCharacterIndex, item.FieldSize);
                                     fields2Write.Add(fieldTmp);
                                     index += item.FieldSize;
                                 });

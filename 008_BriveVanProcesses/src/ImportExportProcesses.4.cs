@@ -97,7 +97,7 @@ namespace BriveVan.Processes
 
                 var listVehicleToChange = new List<VehicleParc>();
 
-                var listVehicle = default(List<VehicleParc>);
+                var listVehicle = default(VehicleParc);
                 var listVehicleActif = default(List<VehicleParc>);
 
                 // listVehicleToSearch holds every vehicle and is used for the partial VRN search

@@ -73,7 +73,7 @@ namespace BriveVan.Processes
                         // separator length. For example, lengths 5, 10 and 8 in fixed mode give
                         // 23. The total is only compared in fixed mode.
                         if (assoMatConfig.Separator != Convert.ToInt32(EImportExportDelimiter.None) &&
-                            v.ColumnNumber > 0)
+                            v.ColumnIndex > 0)
                         {
                             lineConfigLength += GeneralEnumsTools.GetSeparatorStrOfImportExportDelimiter((EImportExportDelimiter)assoMatConfig.Separator).Length;
                         }

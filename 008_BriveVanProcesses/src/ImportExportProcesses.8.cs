@@ -245,7 +245,7 @@ namespace BriveVan.Processes
                     // Position + Widht counts; columns must be listed in position order for this
                     // to be the full fixed-width line length. Example: columns at 0/5, 5/10, 15/3
                     // give 18.
-                    alerteConfig.ColumnsConfigurationList.ForEach(o => lineConfigLength = Convert.ToInt32(o.Position) + Convert.ToInt32(o.FieldSize));
+                    alerteConfig.ColumnsConfigurationList.ForEach(o => lineConfigLength = Convert.ToInt32(o.FirstCharacterIndex) + Convert.ToInt32(o.FieldSize));
                 }
 
 
@@ -321,7 +321,7 @@ namespace BriveVan.Processes
                                         // yields an empty string, so the field list always keeps
                                         // one entry per configured column and indexes stay aligned
                                         // with the configuration.
-                                        if (index == Convert.ToInt32(c.Position) && currentLine.Length >= (index + Convert.ToInt32(c.FieldSize)))
+                                        if (index == Convert.ToInt32(c.FirstCharacterIndex) && currentLine.Length >= (index + Convert.ToInt32(c.FieldSize)))
                                         {
                                             fieldTmp = currentLine.Substring(index, Convert.ToInt32(c.FieldSize));
                                             // Remove space and double model at the beginning and at the end of the field

@@ -24,6 +24,16 @@ namespace SL_Business.Objects
         /// </summary>
         public int FieldSize { get; set; }
 
+        /// <summary>
+        /// Premier caractère du champ dans la ligne (fichiers à longueur fixe)
+        /// </summary>
+        public int FirstCharacterIndex { get; set; }
+
+        /// <summary>
+        /// Texte après lequel commence le champ, s'il figure dans la ligne (fichiers à longueur fixe)
+        /// </summary>
+        public string Term { get; set; }
+
         public int FieldFormat { get; set; }
 
         public int SourceColumnId { get; set; }
