@@ -618,7 +618,7 @@ namespace BriveVan.Processes
                     // returns true.
                     actionObjNotNull = e =>
                     {
-                        lineToExport = DaImportExportTranslator.GetExportLineFromExportConfig(e, fkConfig);
+                        lineToExport = DaImportExportTranslator.GetExportLineFromBusinessObject(e, fkConfig);
                         sWrite.WriteLine(lineToExport);
                     };
                     kilometerList.ForEach(actionObjNotNull);

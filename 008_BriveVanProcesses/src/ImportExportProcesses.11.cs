@@ -636,7 +636,7 @@ namespace BriveVan.Processes
                     {
                         #region Implémentation
                         tire = ObjectConverter.GetOutObjectFromInObject<Tire, ITire>(fkda);
-                        lineToExport = DaImportExportTranslator.GetWriteStringFromBusinessObject<Tire>(fkConfig, tire); // on commance par récupérer la chaine de caractère correspondante
+                        lineToExport = DaImportExportTranslator.GetExportLineFromBusinessObject<Tire>(tire, fkConfig); // on commance par récupérer la chaine de caractère correspondante
 
                         sWrite.WriteLine(lineToExport);
                         #endregion

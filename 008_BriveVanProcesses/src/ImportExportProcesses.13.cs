@@ -212,7 +212,7 @@ namespace BriveVan.Processes
                     thirdlist.ForEach(item =>
                     {
                         third = item;
-                        DaImportExportTranslator.SetPropertiesInImportExportFormatedString(fkConfig, third, out lineToExport);
+                        lineToExport = DaImportExportTranslator.GetExportLineFromBusinessObject(third, fkConfig);
                         if (!string.IsNullOrEmpty(lineToExport))
                         {
                             sWrite.WriteLine(lineToExport);
@@ -726,7 +726,7 @@ namespace BriveVan.Processes
                     chassislist.ForEach(item =>
                     {
                         chassis = item;
-                        DaImportExportTranslator.SetPropertiesInImportExportFormatedString(fkConfig, chassis, out lineToExport);
+                        lineToExport = DaImportExportTranslator.GetExportLineFromBusinessObject(chassis, fkConfig);
                         if(!string.IsNullOrEmpty(lineToExport))
                         {
                             sWrite.WriteLine(lineToExport);

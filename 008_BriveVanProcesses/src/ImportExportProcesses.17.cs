@@ -857,7 +857,7 @@ namespace BriveVan.Processes
 
                     Vehiclelist.ForEach(vehicle =>
                     {
-                        lineToExport = SL_DAL.DaImportExportTranslator.GetExportLineFromExportConfig(vehicle, fkConfig);
+                        lineToExport = SL_DAL.DaImportExportTranslator.GetExportLineFromBusinessObject(vehicle, fkConfig);
                         sWrite.WriteLine(lineToExport);
                     });
                 }
