@@ -618,7 +618,7 @@ namespace BriveVan.Processes
                     // returns true.
                     actionObjNotNull = e =>
                     {
-                        lineToExport = DaImportExportTranslator.GetExportLineFromBusinessObject(e, fkConfig);
+                        lineToExport = DaImportExportTranslator.GetExportLineFromBusinessObject(e.GetOutObjectFromInObject<RPeriodKilometerData, IRPeriodKilometerData>(), fkConfig);
                         sWrite.WriteLine(lineToExport);
                     };
                     kilometerList.ForEach(actionObjNotNull);

@@ -212,7 +212,7 @@ namespace BriveVan.Processes
                     thirdlist.ForEach(item =>
                     {
                         third = item;
-                        lineToExport = DaImportExportTranslator.GetExportLineFromBusinessObject(third, fkConfig);
+                        lineToExport = DaImportExportTranslator.GetExportLineFromBusinessObject(third.GetOutObjectFromInObject<Third, IThird>(), fkConfig);
                         if (!string.IsNullOrEmpty(lineToExport))
                         {
                             sWrite.WriteLine(lineToExport);
@@ -726,7 +726,7 @@ namespace BriveVan.Processes
                     chassislist.ForEach(item =>
                     {
                         chassis = item;
-                        lineToExport = DaImportExportTranslator.GetExportLineFromBusinessObject(chassis, fkConfig);
+                        lineToExport = DaImportExportTranslator.GetExportLineFromBusinessObject(chassis.GetOutObjectFromInObject<Chassis, IChassis>(), fkConfig);
                         if(!string.IsNullOrEmpty(lineToExport))
                         {
                             sWrite.WriteLine(lineToExport);

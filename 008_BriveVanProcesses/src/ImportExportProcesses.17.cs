@@ -857,7 +857,7 @@ namespace BriveVan.Processes
 
                     Vehiclelist.ForEach(vehicle =>
                     {
-                        lineToExport = SL_DAL.DaImportExportTranslator.GetExportLineFromBusinessObject(vehicle, fkConfig);
+                        lineToExport = SL_DAL.DaImportExportTranslator.GetExportLineFromBusinessObject(SL_Tools.Conversion.ObjectConverter.GetOutObjectFromInObject<VehicleParc, IVehicleParc>(vehicle), fkConfig);
                         sWrite.WriteLine(lineToExport);
                     });
                 }

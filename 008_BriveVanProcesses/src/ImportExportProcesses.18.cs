@@ -766,7 +766,7 @@ namespace BriveVan.Processes
 
                     otherEquipmentlist.ForEach(equipment =>
                     {   
-                        lineToExport = DaImportExportTranslator.GetExportLineFromBusinessObject(equipment, fkConfig);                        
+                        lineToExport = DaImportExportTranslator.GetExportLineFromBusinessObject(equipment.GetOutObjectFromInObject<OtherEquipment, IOtherEquipment>(), fkConfig);                        
                         // A business object that produces no text is left out of the file, and no
                         // error is reported for it.
                         if (!string.IsNullOrEmpty(lineToExport))
