@@ -410,14 +410,14 @@ namespace BriveVan.Processes
                                             parcControlTmp.Label = lineRead.LabelAlerte;
                                             parcControlTmp.Code = lineRead.CodeAlerte;
 
-                                            parcControlTmp.ControlTargetType = (byte)EControlTargetType.AllMaterial;
+                                            parcControlTmp.ControlTargetType = (byte)EControlTargetType.All;
 
                                             parcControlTmp.AuditTimeStamp = today.Date;
 
                                             // Config alerte
                                             if (lineRead.OdometerAlerte > 0 && lineRead.DateAlerte.Year > 1)
                                             {
-                                                parcControlTmp.AlertType = (byte)EAlertType.DateAndOdometerControl;
+                                                parcControlTmp.AlertType = (byte)EAlertType.KilometerAndTimeAlert;
                                                 // valeurs par defaut
                                                 parcControlTmp.AlertKmBefore = 0;
                                                 parcControlTmp.OdometerPeriodicityType = (byte)EPeriodicityType.NotPeriodic;
@@ -425,20 +425,20 @@ namespace BriveVan.Processes
                                             }
                                             else if (lineRead.OdometerAlerte > 0)
                                             {
-                                                parcControlTmp.AlertType = (byte)EAlertType.OdometerControl;
+                                                parcControlTmp.AlertType = (byte)EAlertType.KilometerAlert;
                                                 // valeurs par defaut
                                                 parcControlTmp.AlertKmBefore = 0;
                                                 parcControlTmp.OdometerPeriodicityType = (byte)EPeriodicityType.NotPeriodic;
                                             }
                                             else if (lineRead.DateAlerte.Year > 1)
                                             {
-                                                parcControlTmp.AlertType = (byte)EAlertType.DateControl;
+                                                parcControlTmp.AlertType = (byte)EAlertType.TimeAlert;
                                                 // valeurs par defaut
                                                 parcControlTmp.TimePeriodicityType = (byte)EPeriodicityType.NotPeriodic;
                                             }
                                             else if (lineRead.TimeAlerte > 0)
                                             {
-                                                parcControlTmp.AlertType = (byte)EAlertType.TimeControl;
+                                                parcControlTmp.AlertType = (byte)EAlertType.HourAlert;
                                                 // valeurs par defaut
                                                 parcControlTmp.AlertHrBefore = 0;
                                                 parcControlTmp.HourPeriodicityType = (byte)EPeriodicityType.NotPeriodic;
@@ -478,17 +478,17 @@ namespace BriveVan.Processes
 
                                         switch (parcControlTmp.AlertType)
                                         {
-                                            case (byte)EAlertType.DateControl:
+                                            case (byte)EAlertType.TimeAlert:
                                                 hardwareControlTmp.PerformedDate = lineRead.DateAlerte;
                                                 break;
-                                            case (byte)EAlertType.OdometerControl:
+                                            case (byte)EAlertType.KilometerAlert:
                                                 hardwareControlTmp.PerformedKm = lineRead.OdometerAlerte;
                                                 break;
-                                            case (byte)EAlertType.DateAndOdometerControl:
+                                            case (byte)EAlertType.KilometerAndTimeAlert:
                                                 hardwareControlTmp.PerformedDate = lineRead.DateAlerte;
                                                 hardwareControlTmp.PerformedKm = lineRead.OdometerAlerte;
                                                 break;
-                                            case (byte)EAlertType.TimeControl:
+                                            case (byte)EAlertType.HourAlert:
                                                 // TimeAlerte is in hours and PerformedTime in
                                                 // seconds. Example: 2 hours gives 7200.
                                                 hardwareControlTmp.PerformedTime = lineRead.TimeAlerte * 60 * 60;
@@ -516,17 +516,17 @@ namespace BriveVan.Processes
 
                                         switch (parcControlTmp.AlertType)
                                         {
-                                            case (byte)EAlertType.DateControl:
+                                            case (byte)EAlertType.TimeAlert:
                                                 hardwareControlTmp.PerformedDate = lineRead.DateAlerte;
                                                 break;
-                                            case (byte)EAlertType.OdometerControl:
+                                            case (byte)EAlertType.KilometerAlert:
                                                 hardwareControlTmp.PerformedKm = lineRead.OdometerAlerte;
                                                 break;
-                                            case (byte)EAlertType.DateAndOdometerControl:
+                                            case (byte)EAlertType.KilometerAndTimeAlert:
                                                 hardwareControlTmp.PerformedDate = lineRead.DateAlerte;
                                                 hardwareControlTmp.PerformedKm = lineRead.OdometerAlerte;
                                                 break;
-                                            case (byte)EAlertType.TimeControl:
+                                            case (byte)EAlertType.HourAlert:
                                                 hardwareControlTmp.PerformedTime = lineRead.TimeAlerte * 60 * 60;
                                                 break;
                                             case (byte)EAlertType.HourMemberControl:
@@ -550,21 +550,21 @@ namespace BriveVan.Processes
 
                                         hardwareControlTmp.ID_ParcControl = parcControlTmp.PkId;
 
-                                        hardwareControlTmp.MaterialModel = (byte)EMaterialModel.VehicleParc;
+                                        hardwareControlTmp.MaterialModel = (byte)EMaterialModel.Motor;
 
                                         switch (parcControlTmp.AlertType)
                                         {
-                                            case (byte)EAlertType.DateControl:
+                                            case (byte)EAlertType.TimeAlert:
                                                 hardwareControlTmp.PerformedDate = lineRead.DateAlerte;
                                                 break;
-                                            case (byte)EAlertType.OdometerControl:
+                                            case (byte)EAlertType.KilometerAlert:
                                                 hardwareControlTmp.PerformedKm = lineRead.OdometerAlerte;
                                                 break;
-                                            case (byte)EAlertType.DateAndOdometerControl:
+                                            case (byte)EAlertType.KilometerAndTimeAlert:
                                                 hardwareControlTmp.PerformedDate = lineRead.DateAlerte;
                                                 hardwareControlTmp.PerformedKm = lineRead.OdometerAlerte;
                                                 break;
-                                            case (byte)EAlertType.TimeControl:
+                                            case (byte)EAlertType.HourAlert:
                                                 hardwareControlTmp.PerformedTime = lineRead.TimeAlerte * 60 * 60;
                                                 break;
                                             case (byte)EAlertType.HourMemberControl:
@@ -589,17 +589,17 @@ namespace BriveVan.Processes
 
                                         switch (parcControlTmp.AlertType)
                                         {
-                                            case (byte)EAlertType.DateControl:
+                                            case (byte)EAlertType.TimeAlert:
                                                 hardwareControlTmp.PerformedDate = lineRead.DateAlerte;
                                                 break;
-                                            case (byte)EAlertType.OdometerControl:
+                                            case (byte)EAlertType.KilometerAlert:
                                                 hardwareControlTmp.PerformedKm = lineRead.OdometerAlerte;
                                                 break;
-                                            case (byte)EAlertType.DateAndOdometerControl:
+                                            case (byte)EAlertType.KilometerAndTimeAlert:
                                                 hardwareControlTmp.PerformedDate = lineRead.DateAlerte;
                                                 hardwareControlTmp.PerformedKm = lineRead.OdometerAlerte;
                                                 break;
-                                            case (byte)EAlertType.TimeControl:
+                                            case (byte)EAlertType.HourAlert:
                                                 hardwareControlTmp.PerformedTime = lineRead.TimeAlerte * 60 * 60;
                                                 break;
                                             case (byte)EAlertType.HourMemberControl:
