@@ -429,12 +429,12 @@ namespace BriveVan.Processes
                                                 // there is one and off the vehicle otherwise.
                                                 mainHardware = veh.PkId;
                                                 mainLabel = veh.VRN;
-                                                mainType = (byte)EnumHardwareMainType.Vehicle;
+                                                mainType = (byte)EMaterialModel.Motor;
                                                 if (firstTow != null)
                                                 {
                                                     mainHardware = firstTow.PkId;
                                                     mainLabel = firstTow.VRN;
-                                                    mainType = (byte)EnumHardwareMainType.Tow;
+                                                    mainType = (byte)EMaterialModel.Tow;
                                                     // Each new record is a separate copy of the parsed
                                                     // line, so the first-tow and second-tow records can
                                                     // take different main and attached values.
@@ -447,10 +447,10 @@ namespace BriveVan.Processes
                                                         assoMatToMerge.BeginDate = GMT.ComputeLocalDate(assoMatToMerge.BeginDate, false, paramParcDB.GMTTime, paramParcDB.SummerTime);
                                                         assoMatToMerge.MainLabel = veh.VRN;
                                                         assoMatToMerge.ID_MainHardware = veh.PkId;
-                                                        assoMatToMerge.MainType = (byte)EnumHardwareMainType.Vehicle;
+                                                        assoMatToMerge.MainType = (byte)EMaterialModel.Motor;
                                                         assoMatToMerge.AttachedLabel = (firstTow as Tow).VRN;
                                                         assoMatToMerge.ID_AttachedHardware = firstTow.PkId;
-                                                        assoMatToMerge.AttachedType = (byte)EnumHardwareMainType.Tow;
+                                                        assoMatToMerge.AttachedType = (byte)EMaterialModel.Tow;
                                                         assoMatToMerge.InputTypeSource = (byte)EnumInputSourceType.InputSourceType_9560;
                                                         assoMatToMerge.AuditTimeStamp = importDate;
                                                         retAssoMatList.Add(assoMatToMerge);
@@ -477,7 +477,7 @@ namespace BriveVan.Processes
                                                         assoMatToMerge2.MainType = mainType;
                                                         assoMatToMerge2.AttachedLabel = (secondTow as Tow).VRN;
                                                         assoMatToMerge2.ID_AttachedHardware = secondTow.PkId;
-                                                        assoMatToMerge2.AttachedType = (byte)EnumHardwareMainType.Tow;
+                                                        assoMatToMerge2.AttachedType = (byte)EMaterialModel.Tow;
                                                         assoMatToMerge2.InputTypeSource = (byte)EnumInputSourceType.InputSourceType_9560;
                                                         assoMatToMerge2.AuditTimeStamp = importDate;
                                                         retAssoMatList.Add(assoMatToMerge2);
