@@ -60,7 +60,7 @@ namespace BriveVan.Processes
                                     for (int i = 0; i < listVehicleId.Count; i++)
                                     {
                                         // Null entries and vehicles without an id are skipped.
-                                        ret = listVehicleParc.Find(vp => vp != null && !string.IsNullOrEmpty(vp.ID_VehicleParc) && vp.ID_VehicleParc.Equals(listVehicleId[i]));
+                                        ret = listVehicleParc.Find(vp => vp != null && !string.IsNullOrEmpty(vp.PkId) && vp.PkId.Equals(listVehicleId[i]));
                                         if (ret != null)
                                         {
                                             break;
@@ -406,11 +406,11 @@ namespace BriveVan.Processes
                         listFuelLines.ForEach(fln =>
                         {
                             vehicleParc = null;
-                            if (!string.IsNullOrEmpty(fln.Register))
+                            if (!string.IsNullOrEmpty(fln.VRN))
                             {
                                 // The registration is compared case-insensitively through ToLower
                                 // on both sides.
-                                vehicleParc = listVehicleParc.Find(v => v != null && !string.IsNullOrEmpty(v.VRN) && v.VRN.ToLower().Equals(fln.Register.ToLower()));
+                                vehicleParc = listVehicleParc.Find(v => v != null && !string.IsNullOrEmpty(v.VRN) && v.VRN.ToLower().Equals(fln.VRN.ToLower()));
                             }
                             //Si pas trouvé le véhicule par le VRN => recherche dans les Fuel Card Number.
                             if (vehicleParc == null && !string.IsNullOrEmpty(fln.CardNumber))
@@ -428,7 +428,7 @@ namespace BriveVan.Processes
                             {
                                 // Only lines that received a vehicle are saved. The others stay
                                 // without a vehicle for a later run.
-                                fln.ID_Vehicle = vehicleParc.ID_VehicleParc;
+                                fln.ID_Vehicle = vehicleParc.PkId;
                                 listFuelLineToSave.Add(fln);
                             }
                         });
