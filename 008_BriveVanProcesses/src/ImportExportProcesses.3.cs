@@ -36,7 +36,7 @@ namespace BriveVan.Processes
             {
                 if (listFAccreditedCard != null && listFAccreditedCard.Count > 0)
                 {
-                    listC = listFAccreditedCard.FindAll(c => c.CardNumber == cardNumber);
+                    listC = listFAccreditedCard.FindAll(c => c.NumberInt32 == cardNumber);
                 }
                 if (listC != null && listC.Count > 0)
                 {
@@ -47,16 +47,16 @@ namespace BriveVan.Processes
                                  && searchAccreditivesCardCompany == true
                                  && !string.IsNullOrEmpty(filterAccreditivesCardCompany))
                     {
-                        listC = listC.FindAll(c => c.ServicePKID == filterService
-                                             && c.CompanyPKID == filterAccreditivesCardCompany);
+                        listC = listC.FindAll(c => c.Service == filterService
+                                             && c.Company == filterAccreditivesCardCompany);
                     }
                     else if (searchAccreditivesCardService && !string.IsNullOrEmpty(filterService))
                     {
-                        listC = listC.FindAll(c => c.ServicePKID == filterService);
+                        listC = listC.FindAll(c => c.Service == filterService);
                     }
                     else if (searchAccreditivesCardCompany && !string.IsNullOrEmpty(filterAccreditivesCardCompany))
                     {
-                        listC = listC.FindAll(c => c.CompanyPKID == filterAccreditivesCardCompany);
+                        listC = listC.FindAll(c => c.Company == filterAccreditivesCardCompany);
                     }
 
                     if (listC != null && listC.Count > 0)
@@ -66,23 +66,23 @@ namespace BriveVan.Processes
                         // A date at or below the empty-date constant counts as unset and skips
                         // that pass. A card whose expiration is at or below that constant counts
                         // as never expiring.
-                        if (dt1.Ticks > Constants.EmptyValues.DATETIME.Ticks)
+                        if (dt1.Ticks > SL_ToolsSLV.Constants.EmptyValues.DATETIME.Ticks)
                         {
                             // The dt1 pass requires the card to have been sold on or after dt1,
                             // while the dt2 pass requires it sold on or before dt2. Changing
                             // either comparison changes which card wins when both dates are set.
                             list = listC.FindAll(
-                                 c => c.SellDate >= dt1
-                                 && (c.ValidityEnd <= Constants.EmptyValues.DATETIME || c.ValidityEnd >= dt1)
+                                 c => c.ValidityBegin >= dt1
+                                 && (c.ValidityEnd <= SL_ToolsSLV.Constants.EmptyValues.DATETIME || c.ValidityEnd >= dt1)
                              );
                         }
                         if (list == null || list.Count == 0)
                         {
-                            if (dt2.Ticks > Constants.EmptyValues.DATETIME.Ticks)
+                            if (dt2.Ticks > SL_ToolsSLV.Constants.EmptyValues.DATETIME.Ticks)
                             {
                                 list = listC.FindAll(
-                                    c => (c.SellDate <= dt2)
-                                    && (c.ValidityEnd <= Constants.EmptyValues.DATETIME || c.ValidityEnd >= dt2)
+                                    c => (c.ValidityBegin <= dt2)
+                                    && (c.ValidityEnd <= SL_ToolsSLV.Constants.EmptyValues.DATETIME || c.ValidityEnd >= dt2)
                                 );
                             }
                         }

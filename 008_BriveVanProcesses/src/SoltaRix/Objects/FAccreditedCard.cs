@@ -181,6 +181,19 @@ namespace SoltaRix.Objects
             get { return _Service; }
             set { _Service = value; }
         }
+
+        /// <summary>
+        /// Numéro de la carte lu comme entier (0 s'il n'est pas numérique) ; n'est pas une colonne.
+        /// </summary>
+        public int NumberInt32
+        {
+            get
+            {
+                int number = 0;
+                int.TryParse(Number, out number);
+                return number;
+            }
+        }
         #endregion Properties
 
         #region Methods
