@@ -102,8 +102,8 @@ namespace BriveVan.Processes
                 // Two vehicle lists. The full list (inactive vehicles too) is used to match plates
                 // and grows as vehicles are created. The activated-only list is used only for the
                 // card-based vehicle search.
-                var lAllVehicleParc = Dao.VehicleParcDao.GetAllVehicleParcOfDbWithParcPropertiesVRNOdometerKmAndVIN(dbConn, parcConn);
-                var lAllVehicleParcOnlyActivated = Dao.VehicleParcDao.GetAllActivatedVehicleParcOfDbWithParcPropertiesVRNOdometerKmAndVIN(dbConn, parcConn);
+                var lAllVehicleParc = VehicleParcDao.GetAllVehicleParcOfDbWithParcPropertiesVRNOdometerKmAndVIN(dbConn, parcConn);
+                var lAllVehicleParcOnlyActivated = VehicleParcDao.GetAllActivatedVehicleParcOfDbWithParcPropertiesVRNOdometerKmAndVIN(dbConn, parcConn);
 
                 // Same query with different flags: the first call returns person cards and the
                 // second returns vehicle cards.
@@ -568,7 +568,7 @@ namespace BriveVan.Processes
                                     // comes from the transport person with the same id.
                                     if (lFAccreditedCard != null && !string.IsNullOrEmpty(lFAccreditedCard.ID_Person))
                                     {
-                                        lPersonParc = Dao.PersonParcDao.GetPersonParcById(dbConn, parcConn, lFAccreditedCard.ID_Person);
+                                        lPersonParc = PersonParcDao.GetPersonParcById(dbConn, parcConn, lFAccreditedCard.ID_Person);
                                         if (lPersonParc != null)
                                         {
                                             if (lPersonParc != null && !string.IsNullOrEmpty(lPersonParc.PkId))
