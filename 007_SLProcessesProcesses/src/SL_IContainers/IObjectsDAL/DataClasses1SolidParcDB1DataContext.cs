@@ -114,6 +114,54 @@ namespace SL_IContainers.IObjectsDAL
 				return this.GetTable<QualaZo.IObjectsDAL.P_RegionRateFR>();
 			}
 		}
+		
+		public System.Data.Linq.Table<F_PersonParc> F_PersonParcs
+		{
+			get
+			{
+				return this.GetTable<F_PersonParc>();
+			}
+		}
+		
+		public System.Data.Linq.Table<R_FuelLine> R_FuelLine
+		{
+			get
+			{
+				return this.GetTable<R_FuelLine>();
+			}
+		}
+		
+		public System.Data.Linq.Table<R_GateLine> R_GateLines
+		{
+			get
+			{
+				return this.GetTable<R_GateLine>();
+			}
+		}
+		
+		public System.Data.Linq.Table<R_PeriodKilometerData> R_PeriodKilometerDatas
+		{
+			get
+			{
+				return this.GetTable<R_PeriodKilometerData>();
+			}
+		}
+		
+		public System.Data.Linq.Table<F_Tow> F_Tows
+		{
+			get
+			{
+				return this.GetTable<F_Tow>();
+			}
+		}
+		
+		public System.Data.Linq.Table<P_ParcControl> P_ParcControls
+		{
+			get
+			{
+				return this.GetTable<P_ParcControl>();
+			}
+		}
 	}
 }
 #pragma warning restore 1591
