@@ -11,6 +11,7 @@ using System.Windows;
 using SL_Tools.Conversion;
 using SL_Tools.Misc;
 using SL_IContainers.IObjectsDAL;
+using QualaZo.IObjectsDAL;
 using SL_Tools.Date;
 using System.Text;
 
@@ -1463,7 +1464,7 @@ namespace BriveVan.Processes
                     dbConnectionStr = DbConnectionManager.GetConnectionString(parcConn);
                     if(!string.IsNullOrEmpty(dbConnectionStr))
                     {
-                        using(DataClasses1SolidParcDB1DataContext2 dbParc = new DataClasses1SolidParcDB1DataContext2(dbConnectionStr))
+                        using(DataClasses1SolidParcDB1DataContext dbParc = new DataClasses1SolidParcDB1DataContext(dbConnectionStr))
                         {
                             if(!string.IsNullOrEmpty(enterpriseId))
                             {
@@ -1479,7 +1480,7 @@ namespace BriveVan.Processes
                         {
                             // Month labels are filled in memory after the context is disposed,
                             // from the month of DtRefMonth. They are not stored.
-                            retour.ForEach(fb => fb.MonthLabel = DateTools.GetMonthName((DateTools.EMonth)fb.DtRefMonth.Month));
+                            retour.ForEach(fb => fb.MonthLabel = SL_Tools.Constants.Generals.MonthOfDateLabel(fb.DtRefMonth.Month));
                         }
                     }
                 }
@@ -1507,7 +1508,7 @@ namespace BriveVan.Processes
                     dbConnectionStr = DbConnectionManager.GetConnectionString(parcConn);
                     if(!string.IsNullOrEmpty(dbConnectionStr))
                     {
-                        using(DataClasses1SolidParcDB1DataContext2 dbParc = new DataClasses1SolidParcDB1DataContext2(dbConnectionStr))
+                        using(DataClasses1SolidParcDB1DataContext dbParc = new DataClasses1SolidParcDB1DataContext(dbConnectionStr))
                         {
                             listFBudgetEnterpriseExisting = dbParc.F_BudgetEnterprises.Where(fce => string.Compare(enterpriseId, fce.ID_F_Enterprise, true) == 0).ToList();
                             listFBudgetEnterprise.ForEach(fb =>
@@ -1552,7 +1553,7 @@ namespace BriveVan.Processes
             return retour;
         }
 
-        private F_BudgetEnterprise AddNewFBudgetEnterprise(DataClasses1SolidParcDB1DataContext2 dbParc, F_BudgetEnterprise fBudgetEnterprise, string enterpriseId)
+        private F_BudgetEnterprise AddNewFBudgetEnterprise(DataClasses1SolidParcDB1DataContext dbParc, F_BudgetEnterprise fBudgetEnterprise, string enterpriseId)
         {
             F_BudgetEnterprise retour = null;
             try
@@ -1595,7 +1596,7 @@ namespace BriveVan.Processes
                     dbConnectionStr = DbConnectionManager.GetConnectionString(parcConn);
                     if(!string.IsNullOrEmpty(dbConnectionStr))
                     {
-                        using(DataClasses1SolidParcDB1DataContext2 dbParc = new DataClasses1SolidParcDB1DataContext2(dbConnectionStr))
+                        using(DataClasses1SolidParcDB1DataContext dbParc = new DataClasses1SolidParcDB1DataContext(dbConnectionStr))
                         {
 
                             listFBudgetEnterpriseExisting = dbParc.F_BudgetEnterprises.Where(fb => string.Compare(enterpriseId, fb.ID_F_Enterprise, true) == 0).ToList();

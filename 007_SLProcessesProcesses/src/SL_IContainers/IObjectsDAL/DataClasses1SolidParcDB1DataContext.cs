@@ -107,6 +107,14 @@ namespace SL_IContainers.IObjectsDAL
 			}
 		}
 		
+		public System.Data.Linq.Table<QualaZo.IObjectsDAL.F_BudgetEnterprise> F_BudgetEnterprises
+		{
+			get
+			{
+				return this.GetTable<QualaZo.IObjectsDAL.F_BudgetEnterprise>();
+			}
+		}
+		
 		public System.Data.Linq.Table<QualaZo.IObjectsDAL.P_RegionRateFR> P_RegionRateFRs
 		{
 			get
