@@ -677,7 +677,15 @@ namespace BriveVan.Processes
             }
             return pkId;
         }
-        // IDisposable.Dispose: built once, in PersonTrpProcesses.7.cs
+        #region IDisposable Members
+
+        public void Dispose()
+        {
+            // There is no finalizer and nothing is released, so this only suppresses finalization.
+            GC.SuppressFinalize(this);
+        }
+
+        #endregion
 
         #endregion
     }

@@ -1,4 +1,5 @@
 using SL_IContainers.IObjectsDAL;
+using QualaZo.IObjectsDAL;
 using Solid.Tools.Logs;
 using System;
 using System.Linq;

@@ -7,6 +7,7 @@ using System.Linq;
 using Solid.Tools.Logs;
 using SL_DAL;
 using SL_IContainers.IObjectsDAL;
+using QualaZo.IObjectsDAL;
 using SL_Tools;
 using SL_Tools.Connection;
 using SL_Tools.Enums;
@@ -83,7 +84,7 @@ namespace BriveVan.Processes
                         cObjectAddress.ID_F_Person = personId;
                         cObjectAddress.ID_LINK = personId;
                         cObjectAddress.AuditTimeStamp = DateTime.Now;
-                        cObjectAddress.AddressLinkType = (byte)(EAddressLinkType.Address);
+                        cObjectAddress.AddressLinkType = (byte)(EAddressLinkType.Person);
 
                         dbSolid.C_ObjectAddresses.InsertOnSubmit(cObjectAddress);
 

@@ -13,6 +13,7 @@ using System.Data.Linq;
 using System.Data;
 using SL_IContainers;
 using SL_IContainers.IObjectsDAL;
+using QualaZo.IObjectsDAL;
 
 namespace BriveVan.Processes
 {

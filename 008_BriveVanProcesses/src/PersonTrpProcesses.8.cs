@@ -61,7 +61,7 @@ namespace BriveVan.Processes
 
             // Starts at Out but is overwritten whenever a category string is given; a value of 0
             // after the switch means the category is not recognised and is ignored.
-            Byte ePersonType = (Byte)PersonType.Out;
+            Byte ePersonType = (Byte)SL_Tools.Enums.EPersonType.Driver;
 
             try
             {
@@ -194,31 +194,31 @@ namespace BriveVan.Processes
                                     switch (iPersonTrp.ID_PersonType.ToUpper())
                                     {
                                         case "LONGUE DISTANCE":
-                                            ePersonType = (Byte)PersonType.OutLongueDistance;
+                                            ePersonType = (Byte)SL_Tools.Enums.EPersonType.Driver;
                                             break;
                                         case "COURTE DISTANCE":
-                                            ePersonType = (Byte)PersonType.OutCourteDistance;
+                                            ePersonType = (Byte)SL_Tools.Enums.EPersonType.ShortDistanceDriver;
                                             break;
                                         case "LONGUE DISTANCE DEM":
-                                            ePersonType = (Byte)PersonType.OutLongueDistanceDem;
+                                            ePersonType = (Byte)SL_Tools.Enums.EPersonType.LongDistanceRemover;
                                             break;
                                         case "COURTE DISTANCE DEM":
-                                            ePersonType = (Byte)PersonType.OutCourteDistanceDem;
+                                            ePersonType = (Byte)SL_Tools.Enums.EPersonType.ShortDistanceRemover;
                                             break;
                                         case "CONDUCTEUR DE CAR":
-                                            ePersonType = (Byte)PersonType.OutCoachDriver;
+                                            ePersonType = (Byte)SL_Tools.Enums.EPersonType.BusDriver;
                                             break;
                                         case "EXPRESS":
-                                            ePersonType = (Byte)PersonType.Express;
+                                            ePersonType = (Byte)SL_Tools.Enums.EPersonType.ExpressTransporter;
                                             break;
                                         case "RESPONSABLE":
-                                            ePersonType = (Byte)PersonType.Manager;
+                                            ePersonType = (Byte)SL_Tools.Enums.EPersonType.Manager;
                                             break;
                                         case "AUTRE":
-                                            ePersonType = (Byte)PersonType.Other;
+                                            ePersonType = (Byte)SL_Tools.Enums.EPersonType.Other;
                                             break;
                                         case "SEDENTAIRE":
-                                            ePersonType = (Byte)PersonType.InsideOutside;
+                                            ePersonType = (Byte)SL_Tools.Enums.EPersonType.Sedentary;
                                             break;
                                         default:
                                             ePersonType = 0;
@@ -393,7 +393,7 @@ namespace BriveVan.Processes
                                             fAddress.AddressLabel = String.Empty;
                                             fAddress.AuditTimeStamp = DateTime.Now;
                                             fAddress.City = iAddress.City;
-                                            fAddress.DefaultType = (Byte)AddressDefaultType.None;
+                                            fAddress.DefaultType = (Byte)SL_Tools.Enums.EAdresseDefaultTypeEnum.None;
                                             fAddress.EMail = iAddress.EMail;
                                             fAddress.Fax = String.Empty;
                                             fAddress.ID_PC_Country = cuontryId;
@@ -418,7 +418,7 @@ namespace BriveVan.Processes
                                             // is Person and there is no enterprise.
                                             cObjectAddress.ID_LINK = fPerson.PK_FP;
                                             cObjectAddress.AuditTimeStamp = DateTime.Now;
-                                            cObjectAddress.AddressLinkType = (Byte)AddressLinkType.Person;
+                                            cObjectAddress.AddressLinkType = (Byte)SL_Tools.Enums.EAddressLinkType.Person;
 
                                             dataSolid.C_ObjectAddresses.InsertOnSubmit(cObjectAddress);
                                             dataSolid.SubmitChanges();

@@ -23,6 +23,42 @@ namespace BriveVan.Processes
     {
         #region AffectInOutPersonActivityForPeriod
         /// <summary>
+        /// Rattache les activités de la personne à l'entreprise de chacune de ses périodes d'entrée / sortie
+        /// (C_PersonInOut), lues après leur enregistrement, sur une connexion propre à la base SOLID.
+        /// </summary>
+        /// <param name="solidConn"></param>
+        /// <param name="parcConn"></param>
+        /// <param name="personId"></param>
+        private void AffectInOutPersonActivityForPeriod(AppConnectionString solidConn, AppConnectionString parcConn, string personId)
+        {
+            string solidDbConnString = string.Empty;
+
+            try
+            {
+                if (solidConn != null && !string.IsNullOrEmpty(personId))
+                {
+                    solidDbConnString = DbConnectionManager.GetConnectionString(solidConn);
+                }
+
+                if (!string.IsNullOrEmpty(solidDbConnString))
+                {
+                    using (DataClasses1SolidDB1DataContext dbSolid = new DataClasses1SolidDB1DataContext(solidDbConnString))
+                    {
+                        List<C_PersonInOut> personInOuts = dbSolid.C_PersonInOuts.Where(pio => pio.ID_F_Person == personId).OrderBy(pio => pio.DateEntry).ToList();
+                        foreach (C_PersonInOut personInOut in personInOuts)
+                        {
+                            AffectInOutPersonActivityForPeriod(dbSolid, personId, personInOut.DateEntry, personInOut.DateLeave, personInOut.ID_F_Enterprise);
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
+            }
+        }
+
+        /// <summary>
         ///  Methode private AffectInOutPersonActivityForPeriod
         /// </summary>
         /// <param name="dbSolid"></param>

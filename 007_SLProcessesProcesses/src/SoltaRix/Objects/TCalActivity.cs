@@ -5,8 +5,9 @@ namespace SoltaRix.Objects
 {
 	/// <summary>
 	/// Activité calculée d'une journée (T_CalActivity, clé PK_TCA) d'un conducteur (ID_F_Person) ou d'un véhicule
-	/// (ID_FV_Vehicle), issue d'une donnée source (PK_DSD_D_SourceData, TypeDataSource); mêmes colonnes que son objet
-	/// d'échange ITCalActivity. DatabaseProcesses y cherche les doublons (personne, véhicule, Slot, source, dates, DayDistance).
+	/// (ID_FV_Vehicle), issue d'une donnée source (PK_DSD_D_SourceData, TypeDataSource); colonnes de son objet d'échange
+	/// ITCalActivity, plus Km et ID_Material que TreatmentProcesses lit (odomètre du véhicule par jour).
+	/// DatabaseProcesses y cherche les doublons (personne, véhicule, Slot, source, dates, DayDistance).
 	/// </summary>
 	public class TCalActivity : SL_Business.Objects.FkBusinessObject, IDisposable
 	{
@@ -475,6 +476,34 @@ namespace SoltaRix.Objects
 				_IsActiveLocked = value;
 			}
 		}
+		public static readonly string KmTsl = "Km";
+		public static readonly string KmFullStr = DatatableName + "." + KmTsl;
+		private double _Km = SL_ToolsSLV.Constants.EmptyValues.DOUBLE;
+		public double Km
+		{
+			get
+			{
+				return _Km;
+			}
+			set
+			{
+				_Km = value;
+			}
+		}
+		public static readonly string ID_MaterialTsl = "ID_Material";
+		public static readonly string ID_MaterialFullStr = DatatableName + "." + ID_MaterialTsl;
+		private string _ID_Material = SL_ToolsSLV.Constants.EmptyValues.STRING;
+		public string ID_Material
+		{
+			get
+			{
+				return _ID_Material;
+			}
+			set
+			{
+				_ID_Material = value;
+			}
+		}
 
 		public TCalActivity()
 		{
@@ -520,7 +549,9 @@ namespace SoltaRix.Objects
 				TotalOccasionnelTsl,
 				MaxDrivingTsl,
 				ID_F_EnterpriseTsl,
-				IsActiveLockedTsl
+				IsActiveLockedTsl,
+				KmTsl,
+				ID_MaterialTsl
 			};
 		}
 
@@ -562,7 +593,9 @@ namespace SoltaRix.Objects
 			TotalOccasionnelFullStr,
 			MaxDrivingFullStr,
 			ID_F_EnterpriseFullStr,
-			IsActiveLockedFullStr
+			IsActiveLockedFullStr,
+			KmFullStr,
+			ID_MaterialFullStr
 		};
 
 		/// <summary>
@@ -603,7 +636,9 @@ namespace SoltaRix.Objects
 			TotalOccasionnelTsl,
 			MaxDrivingTsl,
 			ID_F_EnterpriseTsl,
-			IsActiveLockedTsl
+			IsActiveLockedTsl,
+			KmTsl,
+			ID_MaterialTsl
 		};
 	}
 }
