@@ -677,15 +677,7 @@ namespace BriveVan.Processes
             }
             return pkId;
         }
-        #region IDisposable Members
-
-        public void Dispose()
-        {
-            // There is no finalizer and nothing is released, so this only suppresses finalization.
-            GC.SuppressFinalize(this);
-        }
-
-        #endregion
+        // IDisposable.Dispose: built once, in PersonTrpProcesses.7.cs
 
         #endregion
     }

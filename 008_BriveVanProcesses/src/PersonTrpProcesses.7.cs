@@ -538,6 +538,17 @@ namespace BriveVan.Processes
             return deleted;
         }
 
-        // IDisposable.Dispose: built once, in PersonTrpProcesses.2.cs
+        /// <summary>
+        /// Implement member IDispose.Dispose
+        /// </summary>
+        public void Dispose()
+        {
+            // Dispose only drops the DAO references, so any later call through these fields on
+            // this instance would find them null.
+            _personDao = null;
+            _personTypeDao = null;
+            _addressDao = null;
+            _FCardDao = null;
+        }
     } // End of class PersonTrpProcesses
 } // End of namespace BriveVan.Processes
