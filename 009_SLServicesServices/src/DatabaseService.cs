@@ -88,7 +88,7 @@ namespace SL_Services.Services
         {
             Description description = null;
 
-            AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SOLIDDB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             description = DatabaseProcesses.LoadDescription(csIn);
 
@@ -99,7 +99,7 @@ namespace SL_Services.Services
         {
             string valueReturned = string.Empty;
 
-            AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SOLIDDB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             Description description = ObjectConverter.GetOutObjectFromInObject<Description, IDescription>(iDescription);
 
@@ -117,7 +117,7 @@ namespace SL_Services.Services
         {
             DescriptionA descriptionA = null;
 
-            AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FENVARO, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
 
             descriptionA = DatabaseProcesses.LoadDescriptionA(csIn);
 
@@ -128,7 +128,7 @@ namespace SL_Services.Services
         {
             string valueReturned = string.Empty;
 
-            AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FENVARO, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
 
             DescriptionA descriptionA = ObjectConverter.GetOutObjectFromInObject<DescriptionA, IDescriptionA>(iDescriptionA);
 
@@ -146,7 +146,7 @@ namespace SL_Services.Services
         {
             DescriptionPA descriptionPA = null;
 
-            AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SOLIDPARCDB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             descriptionPA = DatabaseProcesses.LoadDescriptionPA(csIn);
 
@@ -157,7 +157,7 @@ namespace SL_Services.Services
         {
             string valueReturned = string.Empty;
 
-            AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SOLIDPARCDB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             DescriptionPA descriptionPA = ObjectConverter.GetOutObjectFromInObject<DescriptionPA, IDescriptionPA>(iDescriptionPA);
 
@@ -175,7 +175,7 @@ namespace SL_Services.Services
         {
             DescriptionTMP descriptionTMP = null;
 
-            AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SOLIDTEMPDB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidTmp, ref _connDBList, ref _relationsBetweenDB);
 
             descriptionTMP = DatabaseProcesses.LoadDescriptionTMP(csIn);
 
@@ -186,7 +186,7 @@ namespace SL_Services.Services
         {
             string valueReturned = string.Empty;
 
-            AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SOLIDTEMPDB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidTmp, ref _connDBList, ref _relationsBetweenDB);
 
             DescriptionTMP descriptionTMP = ObjectConverter.GetOutObjectFromInObject<DescriptionTMP, IDescriptionTMP>(iDescriptionTMP);
 
@@ -368,7 +368,7 @@ namespace SL_Services.Services
             {
                 if (!String.IsNullOrEmpty(idDatabase))
                 {
-                    AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, idDatabase, AppConnectionString.EDatabaseType.SOLIDDB, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, idDatabase, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
                     listIIdLibis = DatabaseProcesses.GetListISplitData(csIn);
                 }
@@ -389,7 +389,7 @@ namespace SL_Services.Services
             {
                 if (!String.IsNullOrEmpty(idDatabase))
                 {
-                    AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, idDatabase, AppConnectionString.EDatabaseType.SOLIDDB, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, idDatabase, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
                     toSearchSplitDataRetourned = DatabaseProcesses.SearchSplitData(csIn, iSplitData, dtBegin, dtEnd);
                 }
@@ -410,7 +410,7 @@ namespace SL_Services.Services
             {
                 if (!String.IsNullOrEmpty(idDatabase))
                 {
-                    AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, idDatabase, AppConnectionString.EDatabaseType.SOLIDDB, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, idDatabase, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
                     toSearchSplitDataRetourned = DatabaseProcesses.SplitData(csIn, iSplitData, dtBegin, dtEnd);
                 }
@@ -635,12 +635,12 @@ namespace SL_Services.Services
         {
             AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, datababasePkId, databaseType, ref _connDBList, ref _relationsBetweenDB);
 
-            if (databaseType == AppConnectionString.EDatabaseType.SOLIDDB)
+            if (databaseType == AppConnectionString.EDatabaseType.SolidDB)
             {
                 DatabaseProcesses.LaunchSpeedDatabaseTestSolid(csIn, ref speedWrite, ref speedRead);
             }
 
-            if (databaseType == AppConnectionString.EDatabaseType.SOLIDPARCDB)
+            if (databaseType == AppConnectionString.EDatabaseType.SolidParcDB)
             {
                 DatabaseProcesses.LaunchSpeedDatabaseTestParc(csIn, ref speedWrite, ref speedRead);
             }
@@ -650,12 +650,12 @@ namespace SL_Services.Services
         {
             AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, datababasePkId, databaseType, ref _connDBList, ref _relationsBetweenDB);
 
-            if (databaseType == AppConnectionString.EDatabaseType.SOLIDDB)
+            if (databaseType == AppConnectionString.EDatabaseType.SolidDB)
             {
                 DatabaseProcesses.DeleteSpeedDatabaseTestSolid(csIn);
             }
 
-            if (databaseType == AppConnectionString.EDatabaseType.SOLIDPARCDB)
+            if (databaseType == AppConnectionString.EDatabaseType.SolidParcDB)
             {
                 DatabaseProcesses.DeleteSpeedDatabaseTestParc(csIn);
             }
@@ -736,7 +736,7 @@ namespace SL_Services.Services
                 if (numVersionInput > 0 && (!String.IsNullOrEmpty(parcDBId) || !String.IsNullOrEmpty(solidDBId)))
                 {
                     csInWork = SessionService.GetAppConnectionString();
-                    valueReturned = DatabaseProcesses.DbUpdate(csInWork, AppConnectionString.EDatabaseType.SOLIDPARAM, numVersionInput);
+                    valueReturned = DatabaseProcesses.DbUpdate(csInWork, AppConnectionString.EDatabaseType.SolidParam, numVersionInput);
 
                     if (valueReturned)
                     {
@@ -745,7 +745,7 @@ namespace SL_Services.Services
                         if (!String.IsNullOrEmpty(parcDBId))
                         {
                             // Base Parc à Updater
-                            csInWork = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, parcDBId, AppConnectionString.EDatabaseType.SOLIDPARCDB, ref _connDBList, ref _relationsBetweenDB);
+                            csInWork = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, parcDBId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                         }
                         else
                         {
@@ -758,13 +758,13 @@ namespace SL_Services.Services
                                 }
 
                                 // Base Parc à Updater
-                                csInWork = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDBIdLinkedWithParcDb, AppConnectionString.EDatabaseType.SOLIDPARCDB, ref _connDBList, ref _relationsBetweenDB);
+                                csInWork = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDBIdLinkedWithParcDb, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                             }
                         }
 
                         if (csInWork != null)
                         {
-                            valueReturned = DatabaseProcesses.DbUpdate(csInWork, AppConnectionString.EDatabaseType.SOLIDPARCDB, numVersionInput);
+                            valueReturned = DatabaseProcesses.DbUpdate(csInWork, AppConnectionString.EDatabaseType.SolidParcDB, numVersionInput);
                         }
                     }
 
@@ -776,7 +776,7 @@ namespace SL_Services.Services
                         if (!String.IsNullOrEmpty(solidDBId))
                         {
                             // Base Solid à Updater
-                            csInWork = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDBId, AppConnectionString.EDatabaseType.SOLIDDB, ref _connDBList, ref _relationsBetweenDB);
+                            csInWork = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDBId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                         }
                         else
                         {
@@ -789,13 +789,13 @@ namespace SL_Services.Services
                                 }
 
                                 // Base Solid à Updater
-                                csInWork = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDBIdLinkedWithParcDb, AppConnectionString.EDatabaseType.SOLIDDB, ref _connDBList, ref _relationsBetweenDB);
+                                csInWork = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDBIdLinkedWithParcDb, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                             }
                         }
 
                         if (csInWork != null)
                         {
-                            valueReturned = DatabaseProcesses.DbUpdate(csInWork, AppConnectionString.EDatabaseType.SOLIDDB, numVersionInput);
+                            valueReturned = DatabaseProcesses.DbUpdate(csInWork, AppConnectionString.EDatabaseType.SolidDB, numVersionInput);
                         }
                     }
 
@@ -807,10 +807,10 @@ namespace SL_Services.Services
                     {
                         if (!String.IsNullOrEmpty(solidDBId))
                         {
-                            csInWork = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDBId, AppConnectionString.EDatabaseType.FENVARO, ref _connDBList, ref _relationsBetweenDB);
+                            csInWork = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDBId, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
                             if (csInWork != null)
                             {
-                                valueReturned = DatabaseProcesses.DbUpdate(csInWork, AppConnectionString.EDatabaseType.FENVARO, numVersionInput);
+                                valueReturned = DatabaseProcesses.DbUpdate(csInWork, AppConnectionString.EDatabaseType.FenvaRo, numVersionInput);
                             }
                         }
                     }
@@ -820,10 +820,10 @@ namespace SL_Services.Services
                     {
                         if (!String.IsNullOrEmpty(solidDBId))
                         {
-                            csInWork = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDBId, AppConnectionString.EDatabaseType.SOLIDTEMPDB, ref _connDBList, ref _relationsBetweenDB);
+                            csInWork = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDBId, AppConnectionString.EDatabaseType.SolidTmp, ref _connDBList, ref _relationsBetweenDB);
                             if (csInWork != null)
                             {
-                                valueReturned = DatabaseProcesses.DbUpdate(csInWork, AppConnectionString.EDatabaseType.SOLIDTEMPDB, numVersionInput);
+                                valueReturned = DatabaseProcesses.DbUpdate(csInWork, AppConnectionString.EDatabaseType.SolidTmp, numVersionInput);
                             }
                         }
                     }
@@ -895,7 +895,7 @@ namespace SL_Services.Services
             {
                 if (!string.IsNullOrEmpty(solidDBId))
                 {
-                    csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDBId, AppConnectionString.EDatabaseType.SOLIDDB, ref _connDBList, ref _relationsBetweenDB);
+                    csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDBId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                     IP_ParamDBToReturn = DatabaseProcesses.GetPParamDBOfDb(csIn);
                 }
             }
@@ -918,7 +918,7 @@ namespace SL_Services.Services
             {
                 if (!String.IsNullOrEmpty(solidDBId) && !String.IsNullOrEmpty(id_P_Countries))
                 {
-                    csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDBId, AppConnectionString.EDatabaseType.SOLIDDB, ref _connDBList, ref _relationsBetweenDB);
+                    csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDBId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                     valueToReturn = DatabaseProcesses.GetCountryWageOfDb(csIn, id_P_Countries);
                 }
             }
@@ -979,7 +979,7 @@ namespace SL_Services.Services
         {
             List<Document> documentsList = null;
 
-            AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FENVARO, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
 
             documentsList = DatabaseProcesses.loadDocuments(csIn);
 
@@ -992,7 +992,7 @@ namespace SL_Services.Services
 
             try
             {
-                AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FENVARO, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
 
                 valueReturned = DatabaseProcesses.DeleteDocumentsInArchiSolid(csIn, idDocumentList, ref errorList);
             }
@@ -1010,7 +1010,7 @@ namespace SL_Services.Services
 
             try
             {
-                AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SOLIDDB, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
                 driver = DatabaseProcesses.loadDriverData(csIn, idDriver);
             }
@@ -1028,7 +1028,7 @@ namespace SL_Services.Services
 
             try
             {
-                AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SOLIDDB, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
                 vehiculeReturned = DatabaseProcesses.loadVehicleData(csIn, idVehicle);
             }
@@ -1046,7 +1046,7 @@ namespace SL_Services.Services
 
             try
             {
-                AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SOLIDPARCDB, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                 chassis = DatabaseProcesses.loadChassisData(csIn, idChassis);
             }
@@ -1064,7 +1064,7 @@ namespace SL_Services.Services
 
             try
             {
-                AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SOLIDPARCDB, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                 tow = DatabaseProcesses.loadTowData(csIn, idTow);
             }
@@ -1082,7 +1082,7 @@ namespace SL_Services.Services
 
             try
             {
-                AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SOLIDPARCDB, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString csIn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                 otherEquipment = DatabaseProcesses.loadOtherEuipementData(csIn, idOtherEquipment);
             }

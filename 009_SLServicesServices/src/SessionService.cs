@@ -893,7 +893,7 @@ namespace SL_Services.Services
                 IUserHistory iUserHistory = null;
                 // Preparation de l'objet en récupérant les informations "statiques" de la DB
                 if (!String.IsNullOrEmpty(userName) &&
-                    (eUserHistoryModules != EUserHistoryModules.none))
+                    (eUserHistoryModules != EUserHistoryModules.None))
                 {
                     iUserHistory = new IUserHistory();
                     iUserHistory.UserName = userName;
