@@ -96,7 +96,7 @@ namespace SL_Services.Services
 
             if (!string.IsNullOrEmpty(db) && !string.IsNullOrEmpty(idDocument))
             {
-                AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
                 ret = ApplicationProcesses.IsDocumentGEDExisting(connectionString, idDocument);
             }
 
@@ -117,9 +117,9 @@ namespace SL_Services.Services
             {
                 // The call needs three connections for the same db (OG, FS and SQL), so the
                 // document data can span three stores.
-                AppConnectionString ogConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db,AppConnectionString.EDatabaseType.OG, ref _connDBList, ref _relationsBetweenDB);
-                AppConnectionString fsConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FS, ref _connDBList, ref _relationsBetweenDB);
-                AppConnectionString sqlConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db,AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString ogConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db,AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString fsConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString sqlConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db,AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
 
                 ret = ApplicationProcesses.AddOrModifyIDocument(ogConnectionString, fsConnectionString, sqlConnectionString,
                     eSSDataType, iD_DataDBTargetSource, docName, docTypeFichier, dataArray, documentId, documentTypeCode);
@@ -148,9 +148,9 @@ namespace SL_Services.Services
 
             try
             {
-                AppConnectionString ogConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.OG, ref _connDBList, ref _relationsBetweenDB);
-                AppConnectionString fsConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FS, ref _connDBList, ref _relationsBetweenDB);
-                AppConnectionString sqlConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString ogConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString fsConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString sqlConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
 
                 ret = ApplicationProcesses.DeleteNotLinkedIDocument(ogConnectionString, fsConnectionString, sqlConnectionString);
 
@@ -170,7 +170,7 @@ namespace SL_Services.Services
         /// </summary>
         public bool ExistDocumentOfTargetIdAndTargetType(string db, string iD_Target, byte targetType)
         {
-            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationProcesses.ExistDocumentOfTargetIdAndTargetType(connectionString, iD_Target, targetType);
         }
 
@@ -178,7 +178,7 @@ namespace SL_Services.Services
         {
             Document document = null;
             
-            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
             document = ApplicationProcesses.GetDocumentById(connectionString, iDocument);
             
             // The result goes through the converter even when document is null, so what a client
@@ -190,7 +190,7 @@ namespace SL_Services.Services
         {
             List<Document> documents = null;
             
-            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
             documents = ApplicationProcesses.GetAllDocumentOfDb(connectionString);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IDocument,Document>(documents);
@@ -200,7 +200,7 @@ namespace SL_Services.Services
         {
             List<Document> documents = null;
 
-            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
             documents = ApplicationProcesses.GetAllDocumentByTargetId(connectionString, iD_Target);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IDocument, Document>(documents);
@@ -210,7 +210,7 @@ namespace SL_Services.Services
         {
             List<Document> documents = null;
 
-            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
             documents = ApplicationProcesses.GetAllDocumentByTargetIdAndTartType(connectionString, iD_Target, targetType);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IDocument, Document>(documents);
@@ -224,7 +224,7 @@ namespace SL_Services.Services
         {
             List<string> documents = null;
 
-            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
             documents = ApplicationProcesses.GetAllDocumentIdByTargetIdAndTartType(connectionString, iD_Target, targetType, documentTypeCode);
 
             return documents;
@@ -234,7 +234,7 @@ namespace SL_Services.Services
         {
             int pDocumentLength = 0;
             
-            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
             pDocumentLength = ApplicationProcesses.GetIDocumentLengthById(connectionString, documentId);
 
             return pDocumentLength;
@@ -244,7 +244,7 @@ namespace SL_Services.Services
         {
             List<Document> documents = null;
 
-            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
             documents = ApplicationProcesses.GetAllDocumentByTargetType(connectionString, targetType);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IDocument, Document>(documents);
@@ -254,7 +254,7 @@ namespace SL_Services.Services
         {
             List<Document> documents = null;
 
-            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
             // The dataType argument is passed to the lookup by target type, so it is matched
             // against the target type, not a separate data type.
             documents = ApplicationProcesses.GetAllDocumentByTargetType(connectionString, dataType);
@@ -266,7 +266,7 @@ namespace SL_Services.Services
         {
             List<T_DocumentsType> listT_DocumentsType = null;
 
-            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
             listT_DocumentsType = ApplicationProcesses.GetListT_DocumentsTypeByTargetType(connectionString, eDocumentTargetType);
 
             return listT_DocumentsType;
@@ -276,7 +276,7 @@ namespace SL_Services.Services
         {
             List<T_DocumentsType> listT_DocumentsType = null;
 
-            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
             listT_DocumentsType = ApplicationProcesses.GetListT_DocumentsType(connectionString);
 
             return listT_DocumentsType;
@@ -284,7 +284,7 @@ namespace SL_Services.Services
 
         public void DeleteListT_DocumentsType(string db, List<T_DocumentsType> listT_DocumentsType)
         {
-            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
             ApplicationProcesses.DeleteListT_DocumentsType(connectionString, listT_DocumentsType);
         }
 
@@ -292,7 +292,7 @@ namespace SL_Services.Services
         {
             List<T_DocumentsType> result = null;
 
-            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
             result = ApplicationProcesses.SaveListT_DocumentsType(connectionString, listT_DocumentsType);
 
             return result;
@@ -302,7 +302,7 @@ namespace SL_Services.Services
         {
             string ret = string.Empty;
 
-            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
             ret = ApplicationProcesses.SaveIDocumentInDb(connectionString, iDocument);
 
             return ret;
@@ -318,7 +318,7 @@ namespace SL_Services.Services
 
             if (listIDocument != null && listIDocument.Count > 0)
             {
-                connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+                connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
                 listRet = ApplicationProcesses.SaveIDocumentListInDb(connectionString, listIDocument);
             }
 
@@ -335,7 +335,7 @@ namespace SL_Services.Services
 
             if (!string.IsNullOrEmpty(idDocument))
             {
-                connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+                connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
                 ret = ApplicationProcesses.DeleteDocumentInDb(connectionString, idDocument);
             }
 
@@ -349,7 +349,7 @@ namespace SL_Services.Services
 
             if (!string.IsNullOrEmpty(iD_Target))
             {
-                connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+                connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
                 ret = ApplicationProcesses.DeleteDocumentByID_Target(connectionString, iD_Target);
             }
 
@@ -366,7 +366,7 @@ namespace SL_Services.Services
 
             if (listIDocument != null && listIDocument.Count > 0)
             {
-                connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+                connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
                 ret = ApplicationProcesses.DeleteDocumentListInDb(connectionString, listIDocument);
             }
 
@@ -382,7 +382,7 @@ namespace SL_Services.Services
 
             if (!string.IsNullOrEmpty(db))
             {
-                AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SQL, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
                 ret = ApplicationProcesses.ResiseDocGED(connectionString);
             }
 
@@ -520,7 +520,7 @@ namespace SL_Services.Services
             List<Glossary> listGlossary =null;
 
             // Glossary data lives in the OG store, not the SQL store used for documents.
-            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.OG, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listGlossary = ApplicationProcesses.GetAllGlossary_ByTypeGlossaryOfDB(connectionString, typeGlossary);
 
             // An empty result is returned as null, not as an empty list, so callers must check for
@@ -539,7 +539,7 @@ namespace SL_Services.Services
 
             if (!string.IsNullOrEmpty(idGlossary))
             {
-                AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.OG, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 ret = ApplicationProcesses.DeleteGlossaryByIdInDb(connectionString, idGlossary);
             }
 
@@ -558,7 +558,7 @@ namespace SL_Services.Services
             if (iGlossary != null)
             {
                 pGlossary = ObjectConverter.GetOutObjectFromInObject<Glossary,IGlossary>(iGlossary);
-                AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.OG, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 pRetIdGlossary = ApplicationProcesses.SaveGlossaryInDb(connectionString, pGlossary);
             }
 

@@ -62,7 +62,7 @@ namespace SL_Services.Services
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
                 this.MyConnectionString,
                 db, 
-                AppConnectionString.EDatabaseType.SqlServer,
+                AppConnectionString.EDatabaseType.SolidDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 

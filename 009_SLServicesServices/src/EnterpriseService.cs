@@ -67,7 +67,7 @@ namespace SL_Services.Services
         {
             List<SL_Business.Objects.Enterprise> _listEnterprises = null;
 
-            AppConnectionString connSQL = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.BUSINESS, ref EnterpriseService._connDBList, ref EnterpriseService._relationsBetweenDB);
+            AppConnectionString connSQL = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref EnterpriseService._connDBList, ref EnterpriseService._relationsBetweenDB);
 
             _listEnterprises = EnterpriseProcesses.GetAll(connSQL);
 
@@ -80,7 +80,7 @@ namespace SL_Services.Services
         {
             List<SL_Business.Objects.Enterprise> _listEnterprises = null;
 
-            AppConnectionString connSQL = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.BUSINESS, ref EnterpriseService._connDBList, ref EnterpriseService._relationsBetweenDB);
+            AppConnectionString connSQL = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref EnterpriseService._connDBList, ref EnterpriseService._relationsBetweenDB);
 
             _listEnterprises = EnterpriseProcesses.GetAllActivatedEnterpriseOfDb(connSQL);
 

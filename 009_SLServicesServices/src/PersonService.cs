@@ -63,7 +63,7 @@ namespace SL_Services.Services
             AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(
                 this.MyConnectionString,
                 db,
-                AppConnectionString.EDatabaseType.SqlServer,
+                AppConnectionString.EDatabaseType.SolidDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -82,7 +82,7 @@ namespace SL_Services.Services
             AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(
                 this.MyConnectionString,
                 db,
-                AppConnectionString.EDatabaseType.SqlServer,
+                AppConnectionString.EDatabaseType.SolidDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -95,7 +95,7 @@ namespace SL_Services.Services
             AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(
                 this.MyConnectionString,
                 db,
-                AppConnectionString.EDatabaseType.SqlServer,
+                AppConnectionString.EDatabaseType.SolidDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -108,7 +108,7 @@ namespace SL_Services.Services
             AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(
                 this.MyConnectionString,
                 db,
-                AppConnectionString.EDatabaseType.SqlServer,
+                AppConnectionString.EDatabaseType.SolidDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -128,7 +128,7 @@ namespace SL_Services.Services
                     AppConnectionString connStr = SessionProcesses.GetConnectionStringForDatabase(
                         this.MyConnectionString,
                         solidDB,
-                        AppConnectionString.EDatabaseType.SqlServer,
+                        AppConnectionString.EDatabaseType.SolidDB,
                         ref _connDBList,
                         ref _relationsBetweenDB);
 
@@ -165,7 +165,7 @@ namespace SL_Services.Services
                     AppConnectionString connStr = SessionProcesses.GetConnectionStringForDatabase(
                         this.MyConnectionString,
                         solidDB,
-                        AppConnectionString.EDatabaseType.SqlServer,
+                        AppConnectionString.EDatabaseType.SolidDB,
                         ref _connDBList,
                         ref _relationsBetweenDB);
 
@@ -202,7 +202,7 @@ namespace SL_Services.Services
                     AppConnectionString connStr = SessionProcesses.GetConnectionStringForDatabase(
                         this.MyConnectionString,
                         solidDB,
-                        AppConnectionString.EDatabaseType.SqlServer,
+                        AppConnectionString.EDatabaseType.SolidDB,
                         ref _connDBList,
                         ref _relationsBetweenDB);
 
@@ -241,7 +241,7 @@ namespace SL_Services.Services
                     AppConnectionString connStr = SessionProcesses.GetConnectionStringForDatabase(
                         this.MyConnectionString,
                         solidDB,
-                        AppConnectionString.EDatabaseType.SqlServer,
+                        AppConnectionString.EDatabaseType.SolidDB,
                         ref _connDBList,
                         ref _relationsBetweenDB);
 
@@ -271,7 +271,7 @@ namespace SL_Services.Services
                 AppConnectionString connStr = SessionProcesses.GetConnectionStringForDatabase(
                     this.MyConnectionString,
                     solidDB,
-                    AppConnectionString.EDatabaseType.SqlServer,
+                    AppConnectionString.EDatabaseType.SolidDB,
                     ref _connDBList,
                     ref _relationsBetweenDB);
 

@@ -104,14 +104,14 @@ namespace SL_Services.Services
         #region FillDataset
         public DataSet FillDataset(string dbParc, string reqSQL)
         {
-            AppConnectionString connSQLParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,AppConnectionString.EDatabaseType.PARC, ref ReportService._connDBList, ref ReportService._relationsBetweenDB);
+            AppConnectionString connSQLParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,AppConnectionString.EDatabaseType.SolidParcDB, ref ReportService._connDBList, ref ReportService._relationsBetweenDB);
 
             string dbBuisiness = string.Empty;
             if ((ReportService._relationsBetweenDB != null) && (ReportService._relationsBetweenDB.Exists(kvp => kvp.Key == dbParc)))
             {
                 dbBuisiness = ReportService._relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connSQLBusiness = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbBuisiness,AppConnectionString.EDatabaseType.BUSINESS, ref ReportService._connDBList, ref ReportService._relationsBetweenDB);
+            AppConnectionString connSQLBusiness = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbBuisiness,AppConnectionString.EDatabaseType.SolidDB, ref ReportService._connDBList, ref ReportService._relationsBetweenDB);
 
             return ReportProcesses.FillDataset(connSQLParc, reqSQL);
         }

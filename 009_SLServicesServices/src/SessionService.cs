@@ -696,7 +696,7 @@ namespace SL_Services.Services
             // The monitoring entry is written through the Logs-type connection that
             // GetConnectionStringForDatabase resolves for db. That call can update the shared
             // static lists through the ref parameters.
-            AppConnectionString connString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Logs,
+            AppConnectionString connString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB,
                                                                                                 ref _connDBList, ref _relationsBetweenDB);
 
             // Preparation de l'objet en récupérant les informations "statiques" de la DB
@@ -727,14 +727,14 @@ namespace SL_Services.Services
         /// </summary>
         public string SaveIMonitoringUser(string db, IMonitoringUser iMonitoringUser)
         {
-            AppConnectionString connString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Logs,
+            AppConnectionString connString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB,
                                                                                     ref _connDBList, ref _relationsBetweenDB);
             return SessionProcesses.SaveMonitoringUserInDb(connString, iMonitoringUser);
         }
 
         public bool SaveIMonitoringUserList(string db, List<IMonitoringUser> iMonitoringUserList)
         {
-            AppConnectionString connString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Logs,
+            AppConnectionString connString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB,
                                                                                     ref _connDBList, ref _relationsBetweenDB);
             return SessionProcesses.SaveMonitoringUserListInDb(connString, iMonitoringUserList);
         }
@@ -861,7 +861,7 @@ namespace SL_Services.Services
             string userHistoryId = String.Empty;
             // User history goes through the Connection-type connection, while monitoring uses the
             // Logs type.
-            AppConnectionString connString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDBId, AppConnectionString.EDatabaseType.Connection,
+            AppConnectionString connString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDBId, AppConnectionString.EDatabaseType.SolidDB,
                                                                                         ref _connDBList, ref _relationsBetweenDB);
 
             userHistoryId = SessionProcesses.SaveIUserHistory(connString, iUserHistory);
@@ -887,7 +887,7 @@ namespace SL_Services.Services
             // anything, and returns an empty string.
             if (!string.IsNullOrEmpty(solidDBId))
             {
-                AppConnectionString connString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDBId, AppConnectionString.EDatabaseType.Connection,
+                AppConnectionString connString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDBId, AppConnectionString.EDatabaseType.SolidDB,
                                                                                         ref _connDBList, ref _relationsBetweenDB);
 
                 IUserHistory iUserHistory = null;
@@ -928,14 +928,14 @@ namespace SL_Services.Services
         {
             // Here solidDBId is not checked for being empty, unlike in AddUserHistory. It goes
             // straight to the connection lookup.
-            AppConnectionString connString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDBId, AppConnectionString.EDatabaseType.Connection,
+            AppConnectionString connString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDBId, AppConnectionString.EDatabaseType.SolidDB,
                                                                                         ref _connDBList, ref _relationsBetweenDB);
             SessionProcesses.DeleteAllIUserHistoryBeforeDate(connString, dtRef);
         }
 
         public void DeleteAllIUserHistoryFromUserName(string solidDBId, string userName)
         {
-            AppConnectionString connString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDBId, AppConnectionString.EDatabaseType.Connection,
+            AppConnectionString connString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDBId, AppConnectionString.EDatabaseType.SolidDB,
                                                                                         ref _connDBList, ref _relationsBetweenDB);
             SessionProcesses.DeleteAllIUserHistoryFromUserName(connString, userName);
         }

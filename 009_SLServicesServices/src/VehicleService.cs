@@ -76,7 +76,7 @@ namespace SL_Services.Services
         public List<IVehicle> GetAllVehicleOfDb(string db)
         {
             List<Vehicle> ret = null;
-            AppConnectionString agoraSysConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SOLIDINDUSTRIE, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString agoraSysConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             ret = VehicleProcesses.GetAll(agoraSysConnStr);
             var list = ret.GetListObjectsOutListFromInList<IVehicle, Vehicle>();
 
@@ -90,7 +90,7 @@ namespace SL_Services.Services
         public List<IVehicle> GetAllActivatedVehicleOfDb(string db)
         {
             List<Vehicle> ret = null;
-            AppConnectionString agoraSysConnStr1 = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SOLIDINDUSTRIE, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString agoraSysConnStr1 = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             ret = VehicleProcesses.GetAllActivatedVehicleOfDb(agoraSysConnStr1);
             var list = ret.GetListObjectsOutListFromInList<IVehicle, Vehicle>();
 
@@ -127,7 +127,7 @@ namespace SL_Services.Services
             {
                 if (!string.IsNullOrEmpty(enterpriseId))
                 {
-                    AppConnectionString sysConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDB, AppConnectionString.EDatabaseType.SOLIDINDUSTRIE, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString sysConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDB, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                     retVehicleInOut = VehicleProcesses.GetAllIVehicleInOutEnterpriseByEnterpriseID(sysConnStr, enterpriseId);
                 }
                 // Skipping the conversion for an empty result keeps the return value null, so
@@ -159,7 +159,7 @@ namespace SL_Services.Services
             {
                 if (!string.IsNullOrEmpty(vehicleId))
                 {
-                    AppConnectionString sysConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDB, AppConnectionString.EDatabaseType.SOLIDINDUSTRIE, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString sysConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDB, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                     retVehicleInOut = VehicleProcesses.GetAllVehicleInOutEnterpriseByVehicleID(sysConnStr, vehicleId);
                 }
                 if (retVehicleInOut != null && retVehicleInOut.Count > 0)
@@ -185,7 +185,7 @@ namespace SL_Services.Services
             List<VehicleInOut> retVehicleInOut = null;
             try
             {
-                AppConnectionString sysConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDB, AppConnectionString.EDatabaseType.SOLIDINDUSTRIE, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString sysConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDB, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 retVehicleInOut = VehicleProcesses.GetAllVehicleInOutEnterprise(sysConnStr);
                 if (retVehicleInOut != null && retVehicleInOut.Count > 0)
                 {
@@ -214,7 +214,7 @@ namespace SL_Services.Services
                 // failed save.
                 if (listIVehicleInOut != null && listIVehicleInOut.Count > 0)
                 {
-                    AppConnectionString sysConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDB, AppConnectionString.EDatabaseType.SOLIDINDUSTRIE, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString sysConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDB, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                     list = listIVehicleInOut.GetListObjectsOutListFromInList<VehicleInOut, IVehicleInOut>();
                     // The list is passed by ref and may be replaced, so ids are read only after
                     // the save reports success.
@@ -249,7 +249,7 @@ namespace SL_Services.Services
             {
                 if (listIVehicleInOut != null && listIVehicleInOut.Count > 0)
                 {
-                    AppConnectionString sysConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDB, AppConnectionString.EDatabaseType.SOLIDINDUSTRIE, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString sysConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDB, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                     list = listIVehicleInOut.GetListObjectsOutListFromInList<VehicleInOut, IVehicleInOut>();
                     ret = VehicleProcesses.DeleteListVehicleInOutEnterprise(sysConnStr, list);
                 }
