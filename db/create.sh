@@ -1,0 +1,49 @@
+#!/bin/bash
+# Creates the parameter database SOLIDPARAM and the customer database SOLIDDB1 on this machine's PostgreSQL (run as root).
+set -euo pipefail
+
+HERE=$(cd "$(dirname "$0")" && pwd)
+ROLE=dbuser
+PASSWORD=solid
+PARAM_DB=SOLIDPARAM
+CUSTOMER_DB=SOLIDDB1
+
+if ! ls /usr/lib/postgresql/*/bin/postgres >/dev/null 2>&1; then
+    apt-get update
+    DEBIAN_FRONTEND=noninteractive apt-get install -y postgresql
+fi
+
+VERSION=$(ls /usr/lib/postgresql | sort -n | tail -1)
+if ! pg_lsclusters -h | awk '{print $1, $2}' | grep -qx "$VERSION main"; then
+    pg_createcluster "$VERSION" main
+fi
+if ! pg_lsclusters -h | awk '$1 == "'"$VERSION"'" && $2 == "main" {print $4}' | grep -qx online; then
+    pg_ctlcluster "$VERSION" main start
+fi
+
+as_postgres() {
+    (cd / && PGOPTIONS='-c client_min_messages=warning' runuser -u postgres -- psql -X -q -v ON_ERROR_STOP=1 "$@")
+}
+
+as_postgres -d postgres <<SQL
+DO \$\$
+BEGIN
+    IF EXISTS (SELECT 1 FROM pg_roles WHERE rolname = '$ROLE') THEN
+        ALTER ROLE $ROLE LOGIN PASSWORD '$PASSWORD';
+    ELSE
+        CREATE ROLE $ROLE LOGIN PASSWORD '$PASSWORD';
+    END IF;
+END
+\$\$;
+SQL
+
+for pair in "$PARAM_DB:param.sql" "$CUSTOMER_DB:customer.sql"; do
+    db=${pair%%:*}
+    file=${pair#*:}
+    as_postgres -d postgres -c "DROP DATABASE IF EXISTS \"$db\" WITH (FORCE)"
+    as_postgres -d postgres -c "CREATE DATABASE \"$db\" OWNER $ROLE ENCODING 'UTF8' TEMPLATE template0"
+    as_postgres -d "$db" -c "UPDATE pg_catalog.pg_cast SET castcontext = 'a' WHERE castsource = 'integer'::regtype AND casttarget = 'boolean'::regtype"
+    as_postgres -d "$db" -c "SET ROLE $ROLE" -f "$HERE/$file"
+done
+
+echo "databases $PARAM_DB and $CUSTOMER_DB created on 127.0.0.1 for role $ROLE"

@@ -1,0 +1,413 @@
+-- Parameter database (SOLIDPARAM): databases, versions, logins, users, hosts; seed for the start.
+CREATE SCHEMA dbo;
+
+CREATE FUNCTION public.bool_eq_int(boolean, integer) RETURNS boolean AS 'SELECT $1 = ($2 <> 0)' LANGUAGE sql IMMUTABLE;
+CREATE FUNCTION public.bool_ne_int(boolean, integer) RETURNS boolean AS 'SELECT $1 <> ($2 <> 0)' LANGUAGE sql IMMUTABLE;
+CREATE OPERATOR public.= (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = public.bool_eq_int, NEGATOR = OPERATOR(public.<>));
+CREATE OPERATOR public.<> (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = public.bool_ne_int, NEGATOR = OPERATOR(public.=));
+
+CREATE TABLE dbo.F_ConnectionHost (
+    PK_CH varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_Host varchar,
+    ID_F_Database varchar,
+    CreationTimeStamp timestamp
+);
+
+CREATE TABLE dbo.F_Database (
+    PK_Dt varchar(36) NOT NULL PRIMARY KEY,
+    ShortName varchar,
+    LongName varchar,
+    Server varchar,
+    WindowsAuthentication boolean,
+    UserName varchar,
+    Password varchar,
+    SharedPath varchar,
+    CompletePath varchar
+);
+
+CREATE TABLE dbo.F_GroupUsers (
+    PK_FGU varchar(36) NOT NULL PRIMARY KEY,
+    Pswd varchar,
+    Profile bigint,
+    Settings bytea,
+    Widgets bytea,
+    GroupName varchar,
+    Language smallint,
+    ID_F_Database varchar,
+    ID_F_Environnement varchar,
+    ParcProfile varchar,
+    SolidProfile varchar
+);
+
+CREATE TABLE dbo.F_Host (
+    PK_Th varchar(36) NOT NULL PRIMARY KEY,
+    PCName varchar,
+    ShowInterface boolean,
+    AutoCalibration boolean,
+    BOLID boolean,
+    SaveBmpCentre boolean,
+    DiskBeginsAfterBreak boolean,
+    CompleteDiskImage boolean,
+    InvertScan boolean,
+    ScanThreshold integer,
+    xp1 integer,
+    yp1 integer,
+    xs1 integer,
+    ys1 integer,
+    x1 integer,
+    y1 integer,
+    x2 integer,
+    y2 integer,
+    x3 integer,
+    y3 integer,
+    x4 integer,
+    y4 integer,
+    x5 integer,
+    y5 integer,
+    x6 integer,
+    y6 integer,
+    ALow1 integer,
+    AHigh1 integer,
+    ALow2 integer,
+    AHigh2 integer,
+    ALow3 integer,
+    AHigh3 integer,
+    ALow4 integer,
+    AHigh4 integer,
+    ALow5 integer,
+    AHigh5 integer,
+    ALow6 integer,
+    AHigh6 integer,
+    ALow7 integer,
+    AHigh7 integer,
+    ALow8 integer,
+    AHigh8 integer,
+    ALow9 integer,
+    AHigh9 integer,
+    ALow10 integer,
+    AHigh10 integer,
+    DBoxPort smallint,
+    DBoxSpeed integer,
+    DBoxTypeDownload smallint,
+    DBoxLanguage smallint,
+    DBoxOption1 smallint,
+    DBoxOption2 smallint,
+    DBoxOption3 smallint,
+    DBoxOption4 smallint,
+    DBoxOption5 smallint,
+    DBoxKeepData smallint,
+    DKeyName varchar,
+    OptacKeyName varchar,
+    ID_PK_Lg varchar,
+    Path1B varchar,
+    PathMDTP varchar,
+    KeepDataInDBox boolean,
+    KeepDataInDKey boolean,
+    KeepDataInOptac boolean,
+    KeepDataIn1B boolean,
+    KeepDataInMDTP boolean,
+    SolidScanUsed boolean,
+    SolidScanIndex integer,
+    ID_PK_LgParc varchar,
+    PCSCReadersUsed varchar,
+    MainWindowState smallint,
+    SolidScanUsedParc boolean,
+    SolidScanIndexParc integer,
+    WindowSize varchar
+);
+
+CREATE TABLE dbo.F_Login (
+    PK_Lg varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_ParamUser varchar,
+    Pswd varchar,
+    Profile bigint,
+    ID_F_Database varchar,
+    ID_F_GroupUsers varchar,
+    ID_FP_Person varchar,
+    ID_FE_Enterprise varchar,
+    ID_FV_Vehicle varchar,
+    PeriodBegin timestamp,
+    PeriodEnd timestamp,
+    ID_F_Tour varchar,
+    SwitchTourActive boolean,
+    ID_F_Level varchar,
+    ID_F_Group varchar,
+    ID_F_Activity varchar,
+    ID_F_Environnement varchar,
+    ParcProfile varchar,
+    SolidProfile varchar,
+    Widgets bytea,
+    ArchiveShowBegin timestamp,
+    ArchiveShowEnd timestamp
+);
+
+CREATE TABLE dbo.F_ParamUser (
+    PK_Pm varchar(36) NOT NULL PRIMARY KEY,
+    UserName varchar,
+    ActiveDirectoryLogin varchar,
+    Language smallint,
+    Initial varchar,
+    Settings bytea,
+    ExploitOffsetFirstMonthYear smallint,
+    ExploitSelectedWorkingDay timestamp,
+    ExploitSelectedPeriod smallint,
+    HourMinuteDecimal boolean,
+    InterfaceBackcolor integer,
+    InterfaceForeColor integer,
+    InterfaceControlBackColor integer,
+    ExploitIDToolbarModeDrawing integer,
+    GotoHistoryAutoConnect boolean,
+    Widgets bytea,
+    UserImg bytea,
+    Telephone varchar,
+    EMail varchar,
+    InterfaceControlForeColor integer,
+    FilesDownloadDefaultPath varchar,
+    AutoImportRootPath varchar,
+    AutoExportRootPath varchar,
+    Export1BRootPath varchar,
+    PosSpliterReports integer,
+    PosSpliterGraphs integer,
+    ID_P_ReportList_LastUsed varchar,
+    ID_T_Graph_LastUsed varchar,
+    ParametersArray bytea,
+    ExportWageRootPath varchar,
+    FilterDrivingDurationDay integer,
+    ShowingColumnsInfringements varchar,
+    ActiveDirectoryGroup varchar,
+    ExploitStartHourDisplayDay integer,
+    ExportMDTPRootPath varchar,
+    ExportMDTPOthertimes boolean,
+    ExportMDTPLocalization boolean,
+    ExportMDTPCompress boolean
+);
+
+CREATE TABLE dbo.F_SolidScan (
+    PK_SS varchar(36) NOT NULL PRIMARY KEY,
+    ScanIndex integer NOT NULL DEFAULT 0,
+    RemoteAdress varchar,
+    RemotePort varchar,
+    Parc boolean,
+    DateLastUsed timestamp,
+    Comment varchar
+);
+
+CREATE TABLE dbo.P_DescriptionP (
+    PK_Desc varchar(36) NOT NULL PRIMARY KEY,
+    LongName varchar,
+    Version integer,
+    CreationDate timestamp,
+    ModificationDate timestamp,
+    Integrity varchar,
+    BackupRootOnServer varchar,
+    BackupLastDate timestamp,
+    BackupDaysAlarm boolean,
+    BackupNbDaysAlarm integer,
+    BackupAutomatic boolean,
+    BackupAutoNbDays integer,
+    BackupMaxDBFilesCount integer,
+    CanNotUpdateDatabase boolean,
+    BackupRootDuplicate varchar
+);
+
+CREATE TABLE dbo.T_UserHistory (
+    PK_TUH varchar(36) NOT NULL PRIMARY KEY,
+    DateClosed timestamp,
+    HistoryRecord varchar,
+    UserName varchar,
+    Module integer,
+    AuditTimeStamp timestamp
+);
+
+COMMENT ON COLUMN dbo.F_ConnectionHost.PK_CH IS 'PK_CH';
+COMMENT ON COLUMN dbo.F_ConnectionHost.ID_F_Host IS 'ID_F_Host';
+COMMENT ON COLUMN dbo.F_ConnectionHost.ID_F_Database IS 'ID_F_Database';
+COMMENT ON COLUMN dbo.F_ConnectionHost.CreationTimeStamp IS 'CreationTimeStamp';
+COMMENT ON COLUMN dbo.F_Database.PK_Dt IS 'PK_Dt';
+COMMENT ON COLUMN dbo.F_Database.ShortName IS 'ShortName';
+COMMENT ON COLUMN dbo.F_Database.LongName IS 'LongName';
+COMMENT ON COLUMN dbo.F_Database.Server IS 'Server';
+COMMENT ON COLUMN dbo.F_Database.WindowsAuthentication IS 'WindowsAuthentication';
+COMMENT ON COLUMN dbo.F_Database.UserName IS 'UserName';
+COMMENT ON COLUMN dbo.F_Database.Password IS 'Password';
+COMMENT ON COLUMN dbo.F_Database.SharedPath IS 'SharedPath';
+COMMENT ON COLUMN dbo.F_Database.CompletePath IS 'CompletePath';
+COMMENT ON COLUMN dbo.F_GroupUsers.PK_FGU IS 'PK_FGU';
+COMMENT ON COLUMN dbo.F_GroupUsers.Pswd IS 'Pswd';
+COMMENT ON COLUMN dbo.F_GroupUsers.Profile IS 'Profile';
+COMMENT ON COLUMN dbo.F_GroupUsers.Settings IS 'Settings';
+COMMENT ON COLUMN dbo.F_GroupUsers.Widgets IS 'Widgets';
+COMMENT ON COLUMN dbo.F_GroupUsers.GroupName IS 'GroupName';
+COMMENT ON COLUMN dbo.F_GroupUsers.Language IS 'Language';
+COMMENT ON COLUMN dbo.F_GroupUsers.ID_F_Database IS 'ID_F_Database';
+COMMENT ON COLUMN dbo.F_GroupUsers.ID_F_Environnement IS 'ID_F_Environnement';
+COMMENT ON COLUMN dbo.F_GroupUsers.ParcProfile IS 'ParcProfile';
+COMMENT ON COLUMN dbo.F_GroupUsers.SolidProfile IS 'SolidProfile';
+COMMENT ON COLUMN dbo.F_Host.PK_Th IS 'PK_Th';
+COMMENT ON COLUMN dbo.F_Host.PCName IS 'PCName';
+COMMENT ON COLUMN dbo.F_Host.ShowInterface IS 'ShowInterface';
+COMMENT ON COLUMN dbo.F_Host.AutoCalibration IS 'AutoCalibration';
+COMMENT ON COLUMN dbo.F_Host.BOLID IS 'BOLID';
+COMMENT ON COLUMN dbo.F_Host.SaveBmpCentre IS 'SaveBmpCentre';
+COMMENT ON COLUMN dbo.F_Host.DiskBeginsAfterBreak IS 'DiskBeginsAfterBreak';
+COMMENT ON COLUMN dbo.F_Host.CompleteDiskImage IS 'CompleteDiskImage';
+COMMENT ON COLUMN dbo.F_Host.InvertScan IS 'InvertScan';
+COMMENT ON COLUMN dbo.F_Host.ScanThreshold IS 'ScanThreshold';
+COMMENT ON COLUMN dbo.F_Host.xp1 IS 'xp1';
+COMMENT ON COLUMN dbo.F_Host.yp1 IS 'yp1';
+COMMENT ON COLUMN dbo.F_Host.xs1 IS 'xs1';
+COMMENT ON COLUMN dbo.F_Host.ys1 IS 'ys1';
+COMMENT ON COLUMN dbo.F_Host.x1 IS 'x1';
+COMMENT ON COLUMN dbo.F_Host.y1 IS 'y1';
+COMMENT ON COLUMN dbo.F_Host.x2 IS 'x2';
+COMMENT ON COLUMN dbo.F_Host.y2 IS 'y2';
+COMMENT ON COLUMN dbo.F_Host.x3 IS 'x3';
+COMMENT ON COLUMN dbo.F_Host.y3 IS 'y3';
+COMMENT ON COLUMN dbo.F_Host.x4 IS 'x4';
+COMMENT ON COLUMN dbo.F_Host.y4 IS 'y4';
+COMMENT ON COLUMN dbo.F_Host.x5 IS 'x5';
+COMMENT ON COLUMN dbo.F_Host.y5 IS 'y5';
+COMMENT ON COLUMN dbo.F_Host.x6 IS 'x6';
+COMMENT ON COLUMN dbo.F_Host.y6 IS 'y6';
+COMMENT ON COLUMN dbo.F_Host.ALow1 IS 'ALow1';
+COMMENT ON COLUMN dbo.F_Host.AHigh1 IS 'AHigh1';
+COMMENT ON COLUMN dbo.F_Host.ALow2 IS 'ALow2';
+COMMENT ON COLUMN dbo.F_Host.AHigh2 IS 'AHigh2';
+COMMENT ON COLUMN dbo.F_Host.ALow3 IS 'ALow3';
+COMMENT ON COLUMN dbo.F_Host.AHigh3 IS 'AHigh3';
+COMMENT ON COLUMN dbo.F_Host.ALow4 IS 'ALow4';
+COMMENT ON COLUMN dbo.F_Host.AHigh4 IS 'AHigh4';
+COMMENT ON COLUMN dbo.F_Host.ALow5 IS 'ALow5';
+COMMENT ON COLUMN dbo.F_Host.AHigh5 IS 'AHigh5';
+COMMENT ON COLUMN dbo.F_Host.ALow6 IS 'ALow6';
+COMMENT ON COLUMN dbo.F_Host.AHigh6 IS 'AHigh6';
+COMMENT ON COLUMN dbo.F_Host.ALow7 IS 'ALow7';
+COMMENT ON COLUMN dbo.F_Host.AHigh7 IS 'AHigh7';
+COMMENT ON COLUMN dbo.F_Host.ALow8 IS 'ALow8';
+COMMENT ON COLUMN dbo.F_Host.AHigh8 IS 'AHigh8';
+COMMENT ON COLUMN dbo.F_Host.ALow9 IS 'ALow9';
+COMMENT ON COLUMN dbo.F_Host.AHigh9 IS 'AHigh9';
+COMMENT ON COLUMN dbo.F_Host.ALow10 IS 'ALow10';
+COMMENT ON COLUMN dbo.F_Host.AHigh10 IS 'AHigh10';
+COMMENT ON COLUMN dbo.F_Host.DBoxPort IS 'DBoxPort';
+COMMENT ON COLUMN dbo.F_Host.DBoxSpeed IS 'DBoxSpeed';
+COMMENT ON COLUMN dbo.F_Host.DBoxTypeDownload IS 'DBoxTypeDownload';
+COMMENT ON COLUMN dbo.F_Host.DBoxLanguage IS 'DBoxLanguage';
+COMMENT ON COLUMN dbo.F_Host.DBoxOption1 IS 'DBoxOption1';
+COMMENT ON COLUMN dbo.F_Host.DBoxOption2 IS 'DBoxOption2';
+COMMENT ON COLUMN dbo.F_Host.DBoxOption3 IS 'DBoxOption3';
+COMMENT ON COLUMN dbo.F_Host.DBoxOption4 IS 'DBoxOption4';
+COMMENT ON COLUMN dbo.F_Host.DBoxOption5 IS 'DBoxOption5';
+COMMENT ON COLUMN dbo.F_Host.DBoxKeepData IS 'DBoxKeepData';
+COMMENT ON COLUMN dbo.F_Host.DKeyName IS 'DKeyName';
+COMMENT ON COLUMN dbo.F_Host.OptacKeyName IS 'OptacKeyName';
+COMMENT ON COLUMN dbo.F_Host.ID_PK_Lg IS 'ID_PK_Lg';
+COMMENT ON COLUMN dbo.F_Host.Path1B IS 'Path1B';
+COMMENT ON COLUMN dbo.F_Host.PathMDTP IS 'PathMDTP';
+COMMENT ON COLUMN dbo.F_Host.KeepDataInDBox IS 'KeepDataInDBox';
+COMMENT ON COLUMN dbo.F_Host.KeepDataInDKey IS 'KeepDataInDKey';
+COMMENT ON COLUMN dbo.F_Host.KeepDataInOptac IS 'KeepDataInOptac';
+COMMENT ON COLUMN dbo.F_Host.KeepDataIn1B IS 'KeepDataIn1B';
+COMMENT ON COLUMN dbo.F_Host.KeepDataInMDTP IS 'KeepDataInMDTP';
+COMMENT ON COLUMN dbo.F_Host.SolidScanUsed IS 'SolidScanUsed';
+COMMENT ON COLUMN dbo.F_Host.SolidScanIndex IS 'SolidScanIndex';
+COMMENT ON COLUMN dbo.F_Host.ID_PK_LgParc IS 'ID_PK_LgParc';
+COMMENT ON COLUMN dbo.F_Host.PCSCReadersUsed IS 'PCSCReadersUsed';
+COMMENT ON COLUMN dbo.F_Host.MainWindowState IS 'MainWindowState';
+COMMENT ON COLUMN dbo.F_Host.SolidScanUsedParc IS 'SolidScanUsedParc';
+COMMENT ON COLUMN dbo.F_Host.SolidScanIndexParc IS 'SolidScanIndexParc';
+COMMENT ON COLUMN dbo.F_Host.WindowSize IS 'WindowSize';
+COMMENT ON COLUMN dbo.F_Login.PK_Lg IS 'PK_Lg';
+COMMENT ON COLUMN dbo.F_Login.ID_F_ParamUser IS 'ID_F_ParamUser';
+COMMENT ON COLUMN dbo.F_Login.Pswd IS 'Pswd';
+COMMENT ON COLUMN dbo.F_Login.Profile IS 'Profile';
+COMMENT ON COLUMN dbo.F_Login.ID_F_Database IS 'ID_F_Database';
+COMMENT ON COLUMN dbo.F_Login.ID_F_GroupUsers IS 'ID_F_GroupUsers';
+COMMENT ON COLUMN dbo.F_Login.ID_FP_Person IS 'ID_FP_Person';
+COMMENT ON COLUMN dbo.F_Login.ID_FE_Enterprise IS 'ID_FE_Enterprise';
+COMMENT ON COLUMN dbo.F_Login.ID_FV_Vehicle IS 'ID_FV_Vehicle';
+COMMENT ON COLUMN dbo.F_Login.PeriodBegin IS 'PeriodBegin';
+COMMENT ON COLUMN dbo.F_Login.PeriodEnd IS 'PeriodEnd';
+COMMENT ON COLUMN dbo.F_Login.ID_F_Tour IS 'ID_F_Tour';
+COMMENT ON COLUMN dbo.F_Login.SwitchTourActive IS 'SwitchTourActive';
+COMMENT ON COLUMN dbo.F_Login.ID_F_Level IS 'ID_F_Level';
+COMMENT ON COLUMN dbo.F_Login.ID_F_Group IS 'ID_F_Group';
+COMMENT ON COLUMN dbo.F_Login.ID_F_Activity IS 'ID_F_Activity';
+COMMENT ON COLUMN dbo.F_Login.ID_F_Environnement IS 'ID_F_Environnement';
+COMMENT ON COLUMN dbo.F_Login.ParcProfile IS 'ParcProfile';
+COMMENT ON COLUMN dbo.F_Login.SolidProfile IS 'SolidProfile';
+COMMENT ON COLUMN dbo.F_Login.Widgets IS 'Widgets';
+COMMENT ON COLUMN dbo.F_Login.ArchiveShowBegin IS 'ArchiveShowBegin';
+COMMENT ON COLUMN dbo.F_Login.ArchiveShowEnd IS 'ArchiveShowEnd';
+COMMENT ON COLUMN dbo.F_ParamUser.PK_Pm IS 'PK_Pm';
+COMMENT ON COLUMN dbo.F_ParamUser.UserName IS 'UserName';
+COMMENT ON COLUMN dbo.F_ParamUser.ActiveDirectoryLogin IS 'ActiveDirectoryLogin';
+COMMENT ON COLUMN dbo.F_ParamUser.Language IS 'Language';
+COMMENT ON COLUMN dbo.F_ParamUser.Initial IS 'Initial';
+COMMENT ON COLUMN dbo.F_ParamUser.Settings IS 'Settings';
+COMMENT ON COLUMN dbo.F_ParamUser.ExploitOffsetFirstMonthYear IS 'ExploitOffsetFirstMonthYear';
+COMMENT ON COLUMN dbo.F_ParamUser.ExploitSelectedWorkingDay IS 'ExploitSelectedWorkingDay';
+COMMENT ON COLUMN dbo.F_ParamUser.ExploitSelectedPeriod IS 'ExploitSelectedPeriod';
+COMMENT ON COLUMN dbo.F_ParamUser.HourMinuteDecimal IS 'HourMinuteDecimal';
+COMMENT ON COLUMN dbo.F_ParamUser.InterfaceBackcolor IS 'InterfaceBackcolor';
+COMMENT ON COLUMN dbo.F_ParamUser.InterfaceForeColor IS 'InterfaceForeColor';
+COMMENT ON COLUMN dbo.F_ParamUser.InterfaceControlBackColor IS 'InterfaceControlBackColor';
+COMMENT ON COLUMN dbo.F_ParamUser.ExploitIDToolbarModeDrawing IS 'ExploitIDToolbarModeDrawing';
+COMMENT ON COLUMN dbo.F_ParamUser.GotoHistoryAutoConnect IS 'GotoHistoryAutoConnect';
+COMMENT ON COLUMN dbo.F_ParamUser.Widgets IS 'Widgets';
+COMMENT ON COLUMN dbo.F_ParamUser.UserImg IS 'UserImg';
+COMMENT ON COLUMN dbo.F_ParamUser.Telephone IS 'Telephone';
+COMMENT ON COLUMN dbo.F_ParamUser.EMail IS 'EMail';
+COMMENT ON COLUMN dbo.F_ParamUser.InterfaceControlForeColor IS 'InterfaceControlForeColor';
+COMMENT ON COLUMN dbo.F_ParamUser.FilesDownloadDefaultPath IS 'FilesDownloadDefaultPath';
+COMMENT ON COLUMN dbo.F_ParamUser.AutoImportRootPath IS 'AutoImportRootPath';
+COMMENT ON COLUMN dbo.F_ParamUser.AutoExportRootPath IS 'AutoExportRootPath';
+COMMENT ON COLUMN dbo.F_ParamUser.Export1BRootPath IS 'Export1BRootPath';
+COMMENT ON COLUMN dbo.F_ParamUser.PosSpliterReports IS 'PosSpliterReports';
+COMMENT ON COLUMN dbo.F_ParamUser.PosSpliterGraphs IS 'PosSpliterGraphs';
+COMMENT ON COLUMN dbo.F_ParamUser.ID_P_ReportList_LastUsed IS 'ID_P_ReportList_LastUsed';
+COMMENT ON COLUMN dbo.F_ParamUser.ID_T_Graph_LastUsed IS 'ID_T_Graph_LastUsed';
+COMMENT ON COLUMN dbo.F_ParamUser.ParametersArray IS 'ParametersArray';
+COMMENT ON COLUMN dbo.F_ParamUser.ExportWageRootPath IS 'ExportWageRootPath';
+COMMENT ON COLUMN dbo.F_ParamUser.FilterDrivingDurationDay IS 'FilterDrivingDurationDay';
+COMMENT ON COLUMN dbo.F_ParamUser.ShowingColumnsInfringements IS 'ShowingColumnsInfringements';
+COMMENT ON COLUMN dbo.F_ParamUser.ActiveDirectoryGroup IS 'ActiveDirectoryGroup';
+COMMENT ON COLUMN dbo.F_ParamUser.ExploitStartHourDisplayDay IS 'ExploitStartHourDisplayDay';
+COMMENT ON COLUMN dbo.F_ParamUser.ExportMDTPRootPath IS 'ExportMDTPRootPath';
+COMMENT ON COLUMN dbo.F_ParamUser.ExportMDTPOthertimes IS 'ExportMDTPOthertimes';
+COMMENT ON COLUMN dbo.F_ParamUser.ExportMDTPLocalization IS 'ExportMDTPLocalization';
+COMMENT ON COLUMN dbo.F_ParamUser.ExportMDTPCompress IS 'ExportMDTPCompress';
+COMMENT ON COLUMN dbo.F_SolidScan.PK_SS IS 'PK_SS';
+COMMENT ON COLUMN dbo.F_SolidScan.ScanIndex IS 'ScanIndex';
+COMMENT ON COLUMN dbo.F_SolidScan.RemoteAdress IS 'RemoteAdress';
+COMMENT ON COLUMN dbo.F_SolidScan.RemotePort IS 'RemotePort';
+COMMENT ON COLUMN dbo.F_SolidScan.Parc IS 'Parc';
+COMMENT ON COLUMN dbo.F_SolidScan.DateLastUsed IS 'DateLastUsed';
+COMMENT ON COLUMN dbo.F_SolidScan.Comment IS 'Comment';
+COMMENT ON COLUMN dbo.P_DescriptionP.PK_Desc IS 'PK_Desc';
+COMMENT ON COLUMN dbo.P_DescriptionP.LongName IS 'LongName';
+COMMENT ON COLUMN dbo.P_DescriptionP.Version IS 'Version';
+COMMENT ON COLUMN dbo.P_DescriptionP.CreationDate IS 'CreationDate';
+COMMENT ON COLUMN dbo.P_DescriptionP.ModificationDate IS 'ModificationDate';
+COMMENT ON COLUMN dbo.P_DescriptionP.Integrity IS 'Integrity';
+COMMENT ON COLUMN dbo.P_DescriptionP.BackupRootOnServer IS 'BackupRootOnServer';
+COMMENT ON COLUMN dbo.P_DescriptionP.BackupLastDate IS 'BackupLastDate';
+COMMENT ON COLUMN dbo.P_DescriptionP.BackupDaysAlarm IS 'BackupDaysAlarm';
+COMMENT ON COLUMN dbo.P_DescriptionP.BackupNbDaysAlarm IS 'BackupNbDaysAlarm';
+COMMENT ON COLUMN dbo.P_DescriptionP.BackupAutomatic IS 'BackupAutomatic';
+COMMENT ON COLUMN dbo.P_DescriptionP.BackupAutoNbDays IS 'BackupAutoNbDays';
+COMMENT ON COLUMN dbo.P_DescriptionP.BackupMaxDBFilesCount IS 'BackupMaxDBFilesCount';
+COMMENT ON COLUMN dbo.P_DescriptionP.CanNotUpdateDatabase IS 'CanNotUpdateDatabase';
+COMMENT ON COLUMN dbo.P_DescriptionP.BackupRootDuplicate IS 'BackupRootDuplicate';
+COMMENT ON COLUMN dbo.T_UserHistory.PK_TUH IS 'PK_TUH';
+COMMENT ON COLUMN dbo.T_UserHistory.DateClosed IS 'DateClosed';
+COMMENT ON COLUMN dbo.T_UserHistory.HistoryRecord IS 'HistoryRecord';
+COMMENT ON COLUMN dbo.T_UserHistory.UserName IS 'UserName';
+COMMENT ON COLUMN dbo.T_UserHistory.Module IS 'Module';
+COMMENT ON COLUMN dbo.T_UserHistory.AuditTimeStamp IS 'AuditTimeStamp';
+
+INSERT INTO dbo.P_DescriptionP (PK_Desc, LongName, Version, CreationDate, ModificationDate, BackupDaysAlarm, BackupAutomatic, CanNotUpdateDatabase)
+VALUES ('6f1c2a8e-3b4d-4e5f-9a0b-1c2d3e4f5a6b', 'SOLIDPARAM', 589, LOCALTIMESTAMP, LOCALTIMESTAMP, false, false, false);
+
+INSERT INTO dbo.F_Database (PK_Dt, ShortName, LongName, Server, WindowsAuthentication, UserName, Password, SharedPath, CompletePath)
+VALUES ('0b7e5d3c-2a19-4f08-8e6d-5c4b3a291807', 'SOLIDDB1', 'SOLIDDB1', '127.0.0.1', false, 'dbuser', 'solid', '', '');
