@@ -30,6 +30,32 @@ CREATE TABLE dbo.C_ArticleStore (
     MinimumStockQuantity double precision NOT NULL DEFAULT 0
 );
 
+CREATE TABLE dbo.C_AssociatedMaterial (
+    PK_CAM varchar(36) NOT NULL PRIMARY KEY,
+    ID_MainHardware varchar,
+    ID_AttachedHardware varchar,
+    ID_SecondAttachedHardware varchar,
+    MainType smallint,
+    AttachedType smallint,
+    BeginDate timestamp,
+    EndDate timestamp,
+    BeginOdometerKm integer,
+    EndOdometerKm integer,
+    AttachedDocument bytea,
+    Longitude double precision,
+    Latitude double precision,
+    Country smallint,
+    Localization varchar,
+    LongitudeDisconnected double precision,
+    LatitudeDisconnected double precision,
+    CountryDisconnected smallint,
+    LocalizationDisconnected varchar,
+    InputTypeSource smallint,
+    Description varchar,
+    ActionType smallint,
+    AuditTimeStamp timestamp
+);
+
 CREATE TABLE dbo.C_CheckListRepairOrder (
     PK_CCR varchar(36) NOT NULL PRIMARY KEY,
     ID_Document varchar,
@@ -453,6 +479,19 @@ CREATE TABLE dbo.F_DriverLicence (
 
 CREATE TABLE dbo.F_Enterprise (
     PK_FE varchar(36) NOT NULL PRIMARY KEY,
+    Code varchar,
+    Name varchar,
+    ID_FP_Manager varchar,
+    MaxPayedVacationDays smallint,
+    EndVacationDate timestamp,
+    NbPerson integer,
+    DeleguePersonnel boolean,
+    EnterpriseImg bytea,
+    ID_PPT_PersonType varchar,
+    AuditTimeStamp timestamp,
+    EnterpriseVignette bytea,
+    DateCreate timestamp,
+    Inactive boolean,
     FolderArchiveCard1B varchar,
     FolderCopyMDTP varchar,
     DP_AccesArticle10 smallint,
@@ -472,20 +511,7 @@ CREATE TABLE dbo.F_Enterprise (
     NightTimeBegin integer,
     NightTimeEnd integer,
     NightTimeActive boolean,
-    SiretNumber varchar,
-    Code varchar,
-    Name varchar,
-    ID_FP_Manager varchar,
-    MaxPayedVacationDays smallint,
-    EndVacationDate timestamp,
-    NbPerson integer,
-    DeleguePersonnel boolean,
-    EnterpriseImg bytea,
-    ID_PPT_PersonType varchar,
-    AuditTimeStamp timestamp,
-    EnterpriseVignette bytea,
-    DateCreate timestamp,
-    Inactive boolean
+    SiretNumber varchar
 );
 
 CREATE TABLE dbo.F_Financing (
@@ -549,6 +575,14 @@ CREATE TABLE dbo.F_GrayCard (
     ImmatCountry varchar,
     CarbonEmission integer,
     CritAir integer
+);
+
+CREATE TABLE dbo.F_Group (
+    PK_FG varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_Activity varchar,
+    Label varchar,
+    Code varchar,
+    GroupType smallint
 );
 
 CREATE TABLE dbo.F_HardwareControl (
@@ -788,6 +822,34 @@ CREATE TABLE dbo.F_Tank (
     AuditTimeStamp timestamp
 );
 
+CREATE TABLE dbo.F_Third (
+    PK_FT varchar(36) NOT NULL PRIMARY KEY,
+    ThirdName varchar,
+    Reference varchar,
+    SIREN varchar,
+    ID_DefaultContact varchar,
+    ID_MainAddress varchar,
+    ID_BankAccount varchar,
+    ID_BillingProfile varchar,
+    Currency smallint,
+    DebtorAccountNb varchar,
+    CreditAccountNb varchar,
+    Balance double precision,
+    PaymentMode smallint,
+    VATNb varchar,
+    VATTypeNb varchar,
+    FinalDateCalculValue integer,
+    FinalDateCalculType smallint,
+    TermDaysNb integer,
+    BillingCopies integer,
+    PrintSpecification boolean,
+    Comments varchar,
+    ThirdImg bytea,
+    AuditTimeStamp timestamp,
+    AccountingCode varchar,
+    Inactive boolean
+);
+
 CREATE TABLE dbo.F_Tire (
     PK_FTI varchar(36) NOT NULL PRIMARY KEY,
     Description varchar,
@@ -819,27 +881,83 @@ CREATE TABLE dbo.F_Tire (
     DisassemblyKm integer
 );
 
+CREATE TABLE dbo.F_Tow (
+    PK_FT varchar(36) NOT NULL PRIMARY KEY,
+    Code varchar,
+    VRN varchar,
+    OldVrn varchar,
+    OldVRNDate timestamp,
+    OdometerKm integer,
+    OwnerName varchar,
+    Description varchar,
+    MaxWeightCharge integer,
+    MaxVolumeCharge integer,
+    MaxLitrageCharge integer,
+    MaxLengthCharge double precision,
+    InsideHeight double precision,
+    InsideWidth double precision,
+    InsideLength double precision,
+    OutsideHeight double precision,
+    OutsideWidth double precision,
+    OutsideLength double precision,
+    EntranceHeight double precision,
+    Comments varchar,
+    EntryDate timestamp,
+    LeaveDate timestamp,
+    OdometerKmEntry integer,
+    OdometerKmLeave integer,
+    WarrantyDate timestamp,
+    WarrantyKm integer,
+    BuildDate timestamp,
+    OutOfService timestamp,
+    MaintenanceBirthdayDt timestamp,
+    ProvidedAnnualKm integer,
+    IdentifiantParc varchar,
+    ID_Family varchar,
+    ID_SubFamily varchar,
+    ID_Unit varchar,
+    ID_FE_Enterprise varchar,
+    ID_Financing varchar,
+    ID_GrayCard varchar,
+    ID_P_ParamKilometerCostCalcul varchar,
+    TowImg bytea,
+    TowVignette bytea,
+    AuditTimeStamp timestamp
+);
+
 CREATE TABLE dbo.F_Vehicle (
     PK_FV varchar(36) NOT NULL PRIMARY KEY,
     Code varchar,
-    VRN varchar,
+    Description varchar,
     VIN varchar,
+    VRN varchar,
     OldVRN varchar,
     OldVRNDate timestamp,
-    Telephone varchar,
-    Description varchar,
-    CommunityLicenses varchar,
-    ID_FE_Enterprise varchar,
-    ID_P_VehicleBrand varchar,
     ID_VM varchar,
+    Telephone varchar,
+    OdometerKm integer,
+    VehicleImg bytea,
+    AuditTimeStamp timestamp,
+    VULocation varchar,
+    VUPlateLocation varchar,
+    VehicleVignette bytea,
+    DateCreate timestamp,
     Inactive boolean NOT NULL DEFAULT false,
     DateEntry timestamp,
     DateLeave timestamp,
-    DateLastReadingTachy timestamp,
-    DateUpdateOdometer timestamp,
-    OdometerKm integer,
+    ID_FE_Enterprise varchar,
     OdometerKmEntry integer,
-    AuditTimeStamp timestamp
+    OdometerKmLeave integer,
+    CommunityLicenses varchar,
+    NbEnterpriseInOut integer,
+    DateUpdateOdometer timestamp,
+    OdometerInDay integer,
+    ID_PDT_DiskType varchar,
+    DiskKm integer,
+    ScannerThreshold smallint,
+    ArchiveStatut smallint,
+    DateLastReadingTachy timestamp,
+    ID_P_VehicleBrand varchar
 );
 
 CREATE TABLE dbo.F_VehicleControl (
@@ -849,6 +967,51 @@ CREATE TABLE dbo.F_VehicleControl (
     DateControl timestamp,
     KmControl integer,
     AuditTimeStamp timestamp
+);
+
+CREATE TABLE dbo.F_VehicleParc (
+    PK_FV varchar(36) NOT NULL PRIMARY KEY,
+    ID_Financing varchar,
+    Comments varchar,
+    BoardComputerKmActivated boolean,
+    DiskKmActivated boolean,
+    ID_CabinType varchar,
+    MinFuelConsumer double precision,
+    MaxFuelConsumer double precision,
+    BoardComputerId varchar,
+    GPRSBoardComputer varchar,
+    ID_ChronoType varchar,
+    ID_GrayCard varchar,
+    KilometerCostingAmount double precision,
+    KilometerCostingBegin timestamp,
+    KilometerCostingEnd timestamp,
+    IdentifiantParc varchar,
+    WarrantyDate timestamp,
+    WarrantyKm integer,
+    RealKilometerCostingAmount double precision,
+    MaintenanceBirthdayDt timestamp,
+    ForecastWorkTime integer,
+    ForecastUseRate double precision,
+    ID_Family varchar,
+    ID_SubFamily varchar,
+    ID_Unit varchar,
+    ProvidedAnnualKm integer,
+    MaterialModel smallint,
+    UsingHour integer,
+    ProvidedAnnualHr integer,
+    HourEntry integer,
+    HourLeave integer,
+    ID_P_ParamKilometerCostCalcul varchar,
+    Class integer,
+    TIPPParameter smallint,
+    TIPPActivated boolean,
+    ID_P_Consumables varchar,
+    NbAxles smallint,
+    DateUpdateUsingHour timestamp,
+    TSVR_Declared boolean,
+    TICPE_Previous boolean,
+    TICPE_Status smallint,
+    TICPE_StatusCustom varchar
 );
 
 CREATE TABLE dbo.P_AccreditedCardType (
@@ -1033,10 +1196,6 @@ CREATE TABLE dbo.P_ContractsOvertimes (
 
 CREATE TABLE dbo.P_Country (
     PK_PC varchar(36) NOT NULL PRIMARY KEY,
-    MaxCardDays smallint,
-    CardWarningDays smallint,
-    MaxTachoDays smallint,
-    TachoWarningDays smallint,
     CodeNumeric smallint,
     NationNumeric smallint NOT NULL DEFAULT 0,
     NationAlpha varchar,
@@ -1045,7 +1204,11 @@ CREATE TABLE dbo.P_Country (
     FirstDayOfWeek smallint,
     GMTTime integer,
     SummerTime boolean,
-    LCID integer
+    LCID integer,
+    MaxCardDays smallint,
+    CardWarningDays smallint,
+    MaxTachoDays smallint,
+    TachoWarningDays smallint
 );
 
 CREATE TABLE dbo.P_DatesControl (
@@ -1187,6 +1350,13 @@ CREATE TABLE dbo.P_Gate (
     EntryExit smallint,
     MaxRide smallint,
     ID_P_GateCompany varchar
+);
+
+CREATE TABLE dbo.P_Glossary (
+    PK_PG varchar(36) NOT NULL PRIMARY KEY,
+    Libelle varchar,
+    Code varchar,
+    TypeGlossary smallint
 );
 
 CREATE TABLE dbo.P_GlossaryParc (
@@ -2100,6 +2270,95 @@ CREATE TABLE dbo.R_FreeFieldS (
     DataNum integer,
     DataDate timestamp,
     DataBool boolean
+);
+
+CREATE TABLE dbo.R_FuelLine (
+    PK_RFL varchar(36) NOT NULL PRIMARY KEY,
+    ContractNumber varchar,
+    VehicleCard integer,
+    DriverCard integer,
+    ProductCode integer,
+    ProductName varchar,
+    Volume double precision,
+    TakingTime timestamp,
+    CountryCode varchar,
+    StationNumber varchar,
+    StationName varchar,
+    InvoiceTime timestamp,
+    InvoiceNumber varchar,
+    AbductionVATRate double precision,
+    AbductionCurrencyCode varchar,
+    AbductionWithoutVATAmount double precision,
+    AbductionVATAmount double precision,
+    AbductionAmount double precision,
+    PaymentCurrencyCode varchar,
+    PaymentWithoutVATAmount double precision,
+    PaymentVATAmount double precision,
+    PaymentAmount double precision,
+    OdometerValue integer,
+    VRN varchar,
+    ArticleType varchar,
+    Service varchar,
+    UnitPrice double precision,
+    Duration integer,
+    TraveledKm integer,
+    FuelKmConsuming double precision,
+    OdometerHourValue double precision,
+    TraveledHour double precision,
+    FuelHourConsuming double precision,
+    InputTypeSource smallint,
+    PersonIdentity varchar,
+    ID_Vehicle varchar,
+    ID_F_Person varchar,
+    ID_P_FuelStation varchar,
+    Refueling boolean,
+    RefuelingVolume double precision,
+    RefuelingTravelerKm integer,
+    RefuelingPaymentAmount double precision,
+    Source varchar,
+    AuditTimeStamp timestamp,
+    ID_F_Enterprise varchar
+);
+
+CREATE TABLE dbo.R_GateLine (
+    PK_RGL varchar(36) NOT NULL PRIMARY KEY,
+    CodeEnr varchar,
+    SubFleet varchar,
+    PAN varchar,
+    Day timestamp,
+    ExitDate timestamp,
+    Company varchar,
+    EntryGate integer,
+    EntryGateName varchar,
+    EntryHighway varchar,
+    EntryDistributor integer,
+    ExitGate integer,
+    ExitGateName varchar,
+    ExitHighway varchar,
+    ExitDistributor integer,
+    OdometerValue integer,
+    ClassNumber integer,
+    VRN varchar,
+    Service varchar,
+    Quantity double precision,
+    VATRate double precision,
+    DutyFreeAmount double precision,
+    VATAmount double precision,
+    Amount double precision,
+    Type varchar,
+    BadgeNumber varchar,
+    BadgeType varchar,
+    Country varchar,
+    Currency varchar,
+    PerformedKilometer integer,
+    PersonIdentity varchar,
+    DriverCard integer,
+    VehicleCard integer,
+    ID_Vehicle varchar,
+    ID_F_Person varchar,
+    ID_F_Enterprise varchar,
+    Source varchar,
+    AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.R_Immobilization (
@@ -3028,6 +3287,15 @@ CREATE TABLE dbo.T_TimeClock (
     ID_F_Enterprise varchar
 );
 
+CREATE TABLE dbo.T_UserHistory (
+    PK_TUH varchar(36) NOT NULL PRIMARY KEY,
+    DateClosed timestamp,
+    HistoryRecord varchar,
+    UserName varchar,
+    Module integer,
+    AuditTimeStamp timestamp
+);
+
 CREATE TABLE dbo.T_UsersControlsP (
     PK_TUC varchar(36) NOT NULL PRIMARY KEY,
     IdentUC varchar
@@ -3062,6 +3330,29 @@ COMMENT ON COLUMN dbo.C_ArticleStore.ID_F_Store IS 'ID_F_Store';
 COMMENT ON COLUMN dbo.C_ArticleStore.StockQuantity IS 'StockQuantity';
 COMMENT ON COLUMN dbo.C_ArticleStore.StockQuantityFuture IS 'StockQuantityFuture';
 COMMENT ON COLUMN dbo.C_ArticleStore.MinimumStockQuantity IS 'MinimumStockQuantity';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.PK_CAM IS 'PK_CAM';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.ID_MainHardware IS 'ID_MainHardware';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.ID_AttachedHardware IS 'ID_AttachedHardware';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.ID_SecondAttachedHardware IS 'ID_SecondAttachedHardware';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.MainType IS 'MainType';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.AttachedType IS 'AttachedType';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.BeginDate IS 'BeginDate';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.EndDate IS 'EndDate';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.BeginOdometerKm IS 'BeginOdometerKm';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.EndOdometerKm IS 'EndOdometerKm';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.AttachedDocument IS 'AttachedDocument';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.Longitude IS 'Longitude';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.Latitude IS 'Latitude';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.Country IS 'Country';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.Localization IS 'Localization';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.LongitudeDisconnected IS 'LongitudeDisconnected';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.LatitudeDisconnected IS 'LatitudeDisconnected';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.CountryDisconnected IS 'CountryDisconnected';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.LocalizationDisconnected IS 'LocalizationDisconnected';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.InputTypeSource IS 'InputTypeSource';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.Description IS 'Description';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.ActionType IS 'ActionType';
+COMMENT ON COLUMN dbo.C_AssociatedMaterial.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.C_CheckListRepairOrder.PK_CCR IS 'PK_CCR';
 COMMENT ON COLUMN dbo.C_CheckListRepairOrder.ID_Document IS 'ID_Document';
 COMMENT ON COLUMN dbo.C_CheckListRepairOrder.ID_RepairOrder IS 'ID_RepairOrder';
@@ -3388,6 +3679,19 @@ COMMENT ON COLUMN dbo.F_DriverLicence.ID_Driver IS 'ID_Driver';
 COMMENT ON COLUMN dbo.F_DriverLicence.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.F_DriverLicence.LicenceNumber IS 'LicenceNumber';
 COMMENT ON COLUMN dbo.F_Enterprise.PK_FE IS 'PK_FE';
+COMMENT ON COLUMN dbo.F_Enterprise.Code IS 'Code';
+COMMENT ON COLUMN dbo.F_Enterprise.Name IS 'Name';
+COMMENT ON COLUMN dbo.F_Enterprise.ID_FP_Manager IS 'ID_FP_Manager';
+COMMENT ON COLUMN dbo.F_Enterprise.MaxPayedVacationDays IS 'MaxPayedVacationDays';
+COMMENT ON COLUMN dbo.F_Enterprise.EndVacationDate IS 'EndVacationDate';
+COMMENT ON COLUMN dbo.F_Enterprise.NbPerson IS 'NbPerson';
+COMMENT ON COLUMN dbo.F_Enterprise.DeleguePersonnel IS 'DeleguePersonnel';
+COMMENT ON COLUMN dbo.F_Enterprise.EnterpriseImg IS 'EnterpriseImg';
+COMMENT ON COLUMN dbo.F_Enterprise.ID_PPT_PersonType IS 'ID_PPT_PersonType';
+COMMENT ON COLUMN dbo.F_Enterprise.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.F_Enterprise.EnterpriseVignette IS 'EnterpriseVignette';
+COMMENT ON COLUMN dbo.F_Enterprise.DateCreate IS 'DateCreate';
+COMMENT ON COLUMN dbo.F_Enterprise.Inactive IS 'Inactive';
 COMMENT ON COLUMN dbo.F_Enterprise.FolderArchiveCard1B IS 'FolderArchiveCard1B';
 COMMENT ON COLUMN dbo.F_Enterprise.FolderCopyMDTP IS 'FolderCopyMDTP';
 COMMENT ON COLUMN dbo.F_Enterprise.DP_AccesArticle10 IS 'DP_AccesArticle10';
@@ -3408,19 +3712,6 @@ COMMENT ON COLUMN dbo.F_Enterprise.NightTimeBegin IS 'NightTimeBegin';
 COMMENT ON COLUMN dbo.F_Enterprise.NightTimeEnd IS 'NightTimeEnd';
 COMMENT ON COLUMN dbo.F_Enterprise.NightTimeActive IS 'NightTimeActive';
 COMMENT ON COLUMN dbo.F_Enterprise.SiretNumber IS 'SiretNumber';
-COMMENT ON COLUMN dbo.F_Enterprise.Code IS 'Code';
-COMMENT ON COLUMN dbo.F_Enterprise.Name IS 'Name';
-COMMENT ON COLUMN dbo.F_Enterprise.ID_FP_Manager IS 'ID_FP_Manager';
-COMMENT ON COLUMN dbo.F_Enterprise.MaxPayedVacationDays IS 'MaxPayedVacationDays';
-COMMENT ON COLUMN dbo.F_Enterprise.EndVacationDate IS 'EndVacationDate';
-COMMENT ON COLUMN dbo.F_Enterprise.NbPerson IS 'NbPerson';
-COMMENT ON COLUMN dbo.F_Enterprise.DeleguePersonnel IS 'DeleguePersonnel';
-COMMENT ON COLUMN dbo.F_Enterprise.EnterpriseImg IS 'EnterpriseImg';
-COMMENT ON COLUMN dbo.F_Enterprise.ID_PPT_PersonType IS 'ID_PPT_PersonType';
-COMMENT ON COLUMN dbo.F_Enterprise.AuditTimeStamp IS 'AuditTimeStamp';
-COMMENT ON COLUMN dbo.F_Enterprise.EnterpriseVignette IS 'EnterpriseVignette';
-COMMENT ON COLUMN dbo.F_Enterprise.DateCreate IS 'DateCreate';
-COMMENT ON COLUMN dbo.F_Enterprise.Inactive IS 'Inactive';
 COMMENT ON COLUMN dbo.F_Financing.PK_FF IS 'PK_FF';
 COMMENT ON COLUMN dbo.F_Financing.PurchasePrice IS 'PurchasePrice';
 COMMENT ON COLUMN dbo.F_Financing.HaveCredit IS 'HaveCredit';
@@ -3478,6 +3769,11 @@ COMMENT ON COLUMN dbo.F_GrayCard.IdentificationNumberMaterial IS 'Identification
 COMMENT ON COLUMN dbo.F_GrayCard.ImmatCountry IS 'ImmatCountry';
 COMMENT ON COLUMN dbo.F_GrayCard.CarbonEmission IS 'CarbonEmission';
 COMMENT ON COLUMN dbo.F_GrayCard.CritAir IS 'CritAir';
+COMMENT ON COLUMN dbo.F_Group.PK_FG IS 'PK_FG';
+COMMENT ON COLUMN dbo.F_Group.ID_F_Activity IS 'ID_F_Activity';
+COMMENT ON COLUMN dbo.F_Group.Label IS 'Label';
+COMMENT ON COLUMN dbo.F_Group.Code IS 'Code';
+COMMENT ON COLUMN dbo.F_Group.GroupType IS 'GroupType';
 COMMENT ON COLUMN dbo.F_HardwareControl.PK_HC IS 'PK_HC';
 COMMENT ON COLUMN dbo.F_HardwareControl.ID_ParcControl IS 'ID_ParcControl';
 COMMENT ON COLUMN dbo.F_HardwareControl.StartDate IS 'StartDate';
@@ -3679,6 +3975,31 @@ COMMENT ON COLUMN dbo.F_Tank.TankNumber IS 'TankNumber';
 COMMENT ON COLUMN dbo.F_Tank.Volume IS 'Volume';
 COMMENT ON COLUMN dbo.F_Tank.EnergyType IS 'EnergyType';
 COMMENT ON COLUMN dbo.F_Tank.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.F_Third.PK_FT IS 'PK_FT';
+COMMENT ON COLUMN dbo.F_Third.ThirdName IS 'ThirdName';
+COMMENT ON COLUMN dbo.F_Third.Reference IS 'Reference';
+COMMENT ON COLUMN dbo.F_Third.SIREN IS 'SIREN';
+COMMENT ON COLUMN dbo.F_Third.ID_DefaultContact IS 'ID_DefaultContact';
+COMMENT ON COLUMN dbo.F_Third.ID_MainAddress IS 'ID_MainAddress';
+COMMENT ON COLUMN dbo.F_Third.ID_BankAccount IS 'ID_BankAccount';
+COMMENT ON COLUMN dbo.F_Third.ID_BillingProfile IS 'ID_BillingProfile';
+COMMENT ON COLUMN dbo.F_Third.Currency IS 'Currency';
+COMMENT ON COLUMN dbo.F_Third.DebtorAccountNb IS 'DebtorAccountNb';
+COMMENT ON COLUMN dbo.F_Third.CreditAccountNb IS 'CreditAccountNb';
+COMMENT ON COLUMN dbo.F_Third.Balance IS 'Balance';
+COMMENT ON COLUMN dbo.F_Third.PaymentMode IS 'PaymentMode';
+COMMENT ON COLUMN dbo.F_Third.VATNb IS 'VATNb';
+COMMENT ON COLUMN dbo.F_Third.VATTypeNb IS 'VATTypeNb';
+COMMENT ON COLUMN dbo.F_Third.FinalDateCalculValue IS 'FinalDateCalculValue';
+COMMENT ON COLUMN dbo.F_Third.FinalDateCalculType IS 'FinalDateCalculType';
+COMMENT ON COLUMN dbo.F_Third.TermDaysNb IS 'TermDaysNb';
+COMMENT ON COLUMN dbo.F_Third.BillingCopies IS 'BillingCopies';
+COMMENT ON COLUMN dbo.F_Third.PrintSpecification IS 'PrintSpecification';
+COMMENT ON COLUMN dbo.F_Third.Comments IS 'Comments';
+COMMENT ON COLUMN dbo.F_Third.ThirdImg IS 'ThirdImg';
+COMMENT ON COLUMN dbo.F_Third.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.F_Third.AccountingCode IS 'AccountingCode';
+COMMENT ON COLUMN dbo.F_Third.Inactive IS 'Inactive';
 COMMENT ON COLUMN dbo.F_Tire.PK_FTI IS 'PK_FTI';
 COMMENT ON COLUMN dbo.F_Tire.Description IS 'Description';
 COMMENT ON COLUMN dbo.F_Tire.RecommendedSpeed IS 'RecommendedSpeed';
@@ -3707,32 +4028,127 @@ COMMENT ON COLUMN dbo.F_Tire.ID_F_Store IS 'ID_F_Store';
 COMMENT ON COLUMN dbo.F_Tire.ID_F_StoreParent IS 'ID_F_StoreParent';
 COMMENT ON COLUMN dbo.F_Tire.DisassemblyDate IS 'DisassemblyDate';
 COMMENT ON COLUMN dbo.F_Tire.DisassemblyKm IS 'DisassemblyKm';
+COMMENT ON COLUMN dbo.F_Tow.PK_FT IS 'PK_FT';
+COMMENT ON COLUMN dbo.F_Tow.Code IS 'Code';
+COMMENT ON COLUMN dbo.F_Tow.VRN IS 'VRN';
+COMMENT ON COLUMN dbo.F_Tow.OldVrn IS 'OldVrn';
+COMMENT ON COLUMN dbo.F_Tow.OldVRNDate IS 'OldVRNDate';
+COMMENT ON COLUMN dbo.F_Tow.OdometerKm IS 'OdometerKm';
+COMMENT ON COLUMN dbo.F_Tow.OwnerName IS 'OwnerName';
+COMMENT ON COLUMN dbo.F_Tow.Description IS 'Description';
+COMMENT ON COLUMN dbo.F_Tow.MaxWeightCharge IS 'MaxWeightCharge';
+COMMENT ON COLUMN dbo.F_Tow.MaxVolumeCharge IS 'MaxVolumeCharge';
+COMMENT ON COLUMN dbo.F_Tow.MaxLitrageCharge IS 'MaxLitrageCharge';
+COMMENT ON COLUMN dbo.F_Tow.MaxLengthCharge IS 'MaxLengthCharge';
+COMMENT ON COLUMN dbo.F_Tow.InsideHeight IS 'InsideHeight';
+COMMENT ON COLUMN dbo.F_Tow.InsideWidth IS 'InsideWidth';
+COMMENT ON COLUMN dbo.F_Tow.InsideLength IS 'InsideLength';
+COMMENT ON COLUMN dbo.F_Tow.OutsideHeight IS 'OutsideHeight';
+COMMENT ON COLUMN dbo.F_Tow.OutsideWidth IS 'OutsideWidth';
+COMMENT ON COLUMN dbo.F_Tow.OutsideLength IS 'OutsideLength';
+COMMENT ON COLUMN dbo.F_Tow.EntranceHeight IS 'EntranceHeight';
+COMMENT ON COLUMN dbo.F_Tow.Comments IS 'Comments';
+COMMENT ON COLUMN dbo.F_Tow.EntryDate IS 'EntryDate';
+COMMENT ON COLUMN dbo.F_Tow.LeaveDate IS 'LeaveDate';
+COMMENT ON COLUMN dbo.F_Tow.OdometerKmEntry IS 'OdometerKmEntry';
+COMMENT ON COLUMN dbo.F_Tow.OdometerKmLeave IS 'OdometerKmLeave';
+COMMENT ON COLUMN dbo.F_Tow.WarrantyDate IS 'WarrantyDate';
+COMMENT ON COLUMN dbo.F_Tow.WarrantyKm IS 'WarrantyKm';
+COMMENT ON COLUMN dbo.F_Tow.BuildDate IS 'BuildDate';
+COMMENT ON COLUMN dbo.F_Tow.OutOfService IS 'OutOfService';
+COMMENT ON COLUMN dbo.F_Tow.MaintenanceBirthdayDt IS 'MaintenanceBirthdayDt';
+COMMENT ON COLUMN dbo.F_Tow.ProvidedAnnualKm IS 'ProvidedAnnualKm';
+COMMENT ON COLUMN dbo.F_Tow.IdentifiantParc IS 'IdentifiantParc';
+COMMENT ON COLUMN dbo.F_Tow.ID_Family IS 'ID_Family';
+COMMENT ON COLUMN dbo.F_Tow.ID_SubFamily IS 'ID_SubFamily';
+COMMENT ON COLUMN dbo.F_Tow.ID_Unit IS 'ID_Unit';
+COMMENT ON COLUMN dbo.F_Tow.ID_FE_Enterprise IS 'ID_FE_Enterprise';
+COMMENT ON COLUMN dbo.F_Tow.ID_Financing IS 'ID_Financing';
+COMMENT ON COLUMN dbo.F_Tow.ID_GrayCard IS 'ID_GrayCard';
+COMMENT ON COLUMN dbo.F_Tow.ID_P_ParamKilometerCostCalcul IS 'ID_P_ParamKilometerCostCalcul';
+COMMENT ON COLUMN dbo.F_Tow.TowImg IS 'TowImg';
+COMMENT ON COLUMN dbo.F_Tow.TowVignette IS 'TowVignette';
+COMMENT ON COLUMN dbo.F_Tow.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.F_Vehicle.PK_FV IS 'PK_FV';
 COMMENT ON COLUMN dbo.F_Vehicle.Code IS 'Code';
-COMMENT ON COLUMN dbo.F_Vehicle.VRN IS 'VRN';
+COMMENT ON COLUMN dbo.F_Vehicle.Description IS 'Description';
 COMMENT ON COLUMN dbo.F_Vehicle.VIN IS 'VIN';
+COMMENT ON COLUMN dbo.F_Vehicle.VRN IS 'VRN';
 COMMENT ON COLUMN dbo.F_Vehicle.OldVRN IS 'OldVRN';
 COMMENT ON COLUMN dbo.F_Vehicle.OldVRNDate IS 'OldVRNDate';
-COMMENT ON COLUMN dbo.F_Vehicle.Telephone IS 'Telephone';
-COMMENT ON COLUMN dbo.F_Vehicle.Description IS 'Description';
-COMMENT ON COLUMN dbo.F_Vehicle.CommunityLicenses IS 'CommunityLicenses';
-COMMENT ON COLUMN dbo.F_Vehicle.ID_FE_Enterprise IS 'ID_FE_Enterprise';
-COMMENT ON COLUMN dbo.F_Vehicle.ID_P_VehicleBrand IS 'ID_P_VehicleBrand';
 COMMENT ON COLUMN dbo.F_Vehicle.ID_VM IS 'ID_VM';
+COMMENT ON COLUMN dbo.F_Vehicle.Telephone IS 'Telephone';
+COMMENT ON COLUMN dbo.F_Vehicle.OdometerKm IS 'OdometerKm';
+COMMENT ON COLUMN dbo.F_Vehicle.VehicleImg IS 'VehicleImg';
+COMMENT ON COLUMN dbo.F_Vehicle.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.F_Vehicle.VULocation IS 'VULocation';
+COMMENT ON COLUMN dbo.F_Vehicle.VUPlateLocation IS 'VUPlateLocation';
+COMMENT ON COLUMN dbo.F_Vehicle.VehicleVignette IS 'VehicleVignette';
+COMMENT ON COLUMN dbo.F_Vehicle.DateCreate IS 'DateCreate';
 COMMENT ON COLUMN dbo.F_Vehicle.Inactive IS 'Inactive';
 COMMENT ON COLUMN dbo.F_Vehicle.DateEntry IS 'DateEntry';
 COMMENT ON COLUMN dbo.F_Vehicle.DateLeave IS 'DateLeave';
-COMMENT ON COLUMN dbo.F_Vehicle.DateLastReadingTachy IS 'DateLastReadingTachy';
-COMMENT ON COLUMN dbo.F_Vehicle.DateUpdateOdometer IS 'DateUpdateOdometer';
-COMMENT ON COLUMN dbo.F_Vehicle.OdometerKm IS 'OdometerKm';
+COMMENT ON COLUMN dbo.F_Vehicle.ID_FE_Enterprise IS 'ID_FE_Enterprise';
 COMMENT ON COLUMN dbo.F_Vehicle.OdometerKmEntry IS 'OdometerKmEntry';
-COMMENT ON COLUMN dbo.F_Vehicle.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.F_Vehicle.OdometerKmLeave IS 'OdometerKmLeave';
+COMMENT ON COLUMN dbo.F_Vehicle.CommunityLicenses IS 'CommunityLicenses';
+COMMENT ON COLUMN dbo.F_Vehicle.NbEnterpriseInOut IS 'NbEnterpriseInOut';
+COMMENT ON COLUMN dbo.F_Vehicle.DateUpdateOdometer IS 'DateUpdateOdometer';
+COMMENT ON COLUMN dbo.F_Vehicle.OdometerInDay IS 'OdometerInDay';
+COMMENT ON COLUMN dbo.F_Vehicle.ID_PDT_DiskType IS 'ID_PDT_DiskType';
+COMMENT ON COLUMN dbo.F_Vehicle.DiskKm IS 'DiskKm';
+COMMENT ON COLUMN dbo.F_Vehicle.ScannerThreshold IS 'ScannerThreshold';
+COMMENT ON COLUMN dbo.F_Vehicle.ArchiveStatut IS 'ArchiveStatut';
+COMMENT ON COLUMN dbo.F_Vehicle.DateLastReadingTachy IS 'DateLastReadingTachy';
+COMMENT ON COLUMN dbo.F_Vehicle.ID_P_VehicleBrand IS 'ID_P_VehicleBrand';
 COMMENT ON COLUMN dbo.F_VehicleControl.PK_FVC IS 'PK_FVC';
 COMMENT ON COLUMN dbo.F_VehicleControl.ID_Vehicle IS 'ID_Vehicle';
 COMMENT ON COLUMN dbo.F_VehicleControl.ID_PDC_DatesControl IS 'ID_PDC_DatesControl';
 COMMENT ON COLUMN dbo.F_VehicleControl.DateControl IS 'DateControl';
 COMMENT ON COLUMN dbo.F_VehicleControl.KmControl IS 'KmControl';
 COMMENT ON COLUMN dbo.F_VehicleControl.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.F_VehicleParc.PK_FV IS 'PK_FV';
+COMMENT ON COLUMN dbo.F_VehicleParc.ID_Financing IS 'ID_Financing';
+COMMENT ON COLUMN dbo.F_VehicleParc.Comments IS 'Comments';
+COMMENT ON COLUMN dbo.F_VehicleParc.BoardComputerKmActivated IS 'BoardComputerKmActivated';
+COMMENT ON COLUMN dbo.F_VehicleParc.DiskKmActivated IS 'DiskKmActivated';
+COMMENT ON COLUMN dbo.F_VehicleParc.ID_CabinType IS 'ID_CabinType';
+COMMENT ON COLUMN dbo.F_VehicleParc.MinFuelConsumer IS 'MinFuelConsumer';
+COMMENT ON COLUMN dbo.F_VehicleParc.MaxFuelConsumer IS 'MaxFuelConsumer';
+COMMENT ON COLUMN dbo.F_VehicleParc.BoardComputerId IS 'BoardComputerId';
+COMMENT ON COLUMN dbo.F_VehicleParc.GPRSBoardComputer IS 'GPRSBoardComputer';
+COMMENT ON COLUMN dbo.F_VehicleParc.ID_ChronoType IS 'ID_ChronoType';
+COMMENT ON COLUMN dbo.F_VehicleParc.ID_GrayCard IS 'ID_GrayCard';
+COMMENT ON COLUMN dbo.F_VehicleParc.KilometerCostingAmount IS 'KilometerCostingAmount';
+COMMENT ON COLUMN dbo.F_VehicleParc.KilometerCostingBegin IS 'KilometerCostingBegin';
+COMMENT ON COLUMN dbo.F_VehicleParc.KilometerCostingEnd IS 'KilometerCostingEnd';
+COMMENT ON COLUMN dbo.F_VehicleParc.IdentifiantParc IS 'IdentifiantParc';
+COMMENT ON COLUMN dbo.F_VehicleParc.WarrantyDate IS 'WarrantyDate';
+COMMENT ON COLUMN dbo.F_VehicleParc.WarrantyKm IS 'WarrantyKm';
+COMMENT ON COLUMN dbo.F_VehicleParc.RealKilometerCostingAmount IS 'RealKilometerCostingAmount';
+COMMENT ON COLUMN dbo.F_VehicleParc.MaintenanceBirthdayDt IS 'MaintenanceBirthdayDt';
+COMMENT ON COLUMN dbo.F_VehicleParc.ForecastWorkTime IS 'ForecastWorkTime';
+COMMENT ON COLUMN dbo.F_VehicleParc.ForecastUseRate IS 'ForecastUseRate';
+COMMENT ON COLUMN dbo.F_VehicleParc.ID_Family IS 'ID_Family';
+COMMENT ON COLUMN dbo.F_VehicleParc.ID_SubFamily IS 'ID_SubFamily';
+COMMENT ON COLUMN dbo.F_VehicleParc.ID_Unit IS 'ID_Unit';
+COMMENT ON COLUMN dbo.F_VehicleParc.ProvidedAnnualKm IS 'ProvidedAnnualKm';
+COMMENT ON COLUMN dbo.F_VehicleParc.MaterialModel IS 'MaterialModel';
+COMMENT ON COLUMN dbo.F_VehicleParc.UsingHour IS 'UsingHour';
+COMMENT ON COLUMN dbo.F_VehicleParc.ProvidedAnnualHr IS 'ProvidedAnnualHr';
+COMMENT ON COLUMN dbo.F_VehicleParc.HourEntry IS 'HourEntry';
+COMMENT ON COLUMN dbo.F_VehicleParc.HourLeave IS 'HourLeave';
+COMMENT ON COLUMN dbo.F_VehicleParc.ID_P_ParamKilometerCostCalcul IS 'ID_P_ParamKilometerCostCalcul';
+COMMENT ON COLUMN dbo.F_VehicleParc.Class IS 'Class';
+COMMENT ON COLUMN dbo.F_VehicleParc.TIPPParameter IS 'TIPPParameter';
+COMMENT ON COLUMN dbo.F_VehicleParc.TIPPActivated IS 'TIPPActivated';
+COMMENT ON COLUMN dbo.F_VehicleParc.ID_P_Consumables IS 'ID_P_Consumables';
+COMMENT ON COLUMN dbo.F_VehicleParc.NbAxles IS 'NbAxles';
+COMMENT ON COLUMN dbo.F_VehicleParc.DateUpdateUsingHour IS 'DateUpdateUsingHour';
+COMMENT ON COLUMN dbo.F_VehicleParc.TSVR_Declared IS 'TSVR_Declared';
+COMMENT ON COLUMN dbo.F_VehicleParc.TICPE_Previous IS 'TICPE_Previous';
+COMMENT ON COLUMN dbo.F_VehicleParc.TICPE_Status IS 'TICPE_Status';
+COMMENT ON COLUMN dbo.F_VehicleParc.TICPE_StatusCustom IS 'TICPE_StatusCustom';
 COMMENT ON COLUMN dbo.P_AccreditedCardType.PK_PACT IS 'PK_PACT';
 COMMENT ON COLUMN dbo.P_AccreditedCardType.Label IS 'Label';
 COMMENT ON COLUMN dbo.P_AccreditedCardType.Code IS 'Code';
@@ -3896,10 +4312,6 @@ COMMENT ON COLUMN dbo.P_ContractsOvertimes.Overtimes_UseReferenceDate IS 'Overti
 COMMENT ON COLUMN dbo.P_ContractsOvertimes.RCRTrimesterTake IS 'RCRTrimesterTake';
 COMMENT ON COLUMN dbo.P_ContractsOvertimes.BalanceHSThresholdMax IS 'BalanceHSThresholdMax';
 COMMENT ON COLUMN dbo.P_Country.PK_PC IS 'PK_PC';
-COMMENT ON COLUMN dbo.P_Country.MaxCardDays IS 'MaxCardDays';
-COMMENT ON COLUMN dbo.P_Country.CardWarningDays IS 'CardWarningDays';
-COMMENT ON COLUMN dbo.P_Country.MaxTachoDays IS 'MaxTachoDays';
-COMMENT ON COLUMN dbo.P_Country.TachoWarningDays IS 'TachoWarningDays';
 COMMENT ON COLUMN dbo.P_Country.CodeNumeric IS 'CodeNumeric';
 COMMENT ON COLUMN dbo.P_Country.NationNumeric IS 'NationNumeric';
 COMMENT ON COLUMN dbo.P_Country.NationAlpha IS 'NationAlpha';
@@ -3909,6 +4321,10 @@ COMMENT ON COLUMN dbo.P_Country.FirstDayOfWeek IS 'FirstDayOfWeek';
 COMMENT ON COLUMN dbo.P_Country.GMTTime IS 'GMTTime';
 COMMENT ON COLUMN dbo.P_Country.SummerTime IS 'SummerTime';
 COMMENT ON COLUMN dbo.P_Country.LCID IS 'LCID';
+COMMENT ON COLUMN dbo.P_Country.MaxCardDays IS 'MaxCardDays';
+COMMENT ON COLUMN dbo.P_Country.CardWarningDays IS 'CardWarningDays';
+COMMENT ON COLUMN dbo.P_Country.MaxTachoDays IS 'MaxTachoDays';
+COMMENT ON COLUMN dbo.P_Country.TachoWarningDays IS 'TachoWarningDays';
 COMMENT ON COLUMN dbo.P_DatesControl.PK_PDC IS 'PK_PDC';
 COMMENT ON COLUMN dbo.P_DatesControl.NumberDaysAlarm IS 'NumberDaysAlarm';
 COMMENT ON COLUMN dbo.P_DatesControl.LabelID IS 'LabelID';
@@ -4017,6 +4433,10 @@ COMMENT ON COLUMN dbo.P_Gate.Forbidden IS 'Forbidden';
 COMMENT ON COLUMN dbo.P_Gate.EntryExit IS 'EntryExit';
 COMMENT ON COLUMN dbo.P_Gate.MaxRide IS 'MaxRide';
 COMMENT ON COLUMN dbo.P_Gate.ID_P_GateCompany IS 'ID_P_GateCompany';
+COMMENT ON COLUMN dbo.P_Glossary.PK_PG IS 'PK_PG';
+COMMENT ON COLUMN dbo.P_Glossary.Libelle IS 'Libelle';
+COMMENT ON COLUMN dbo.P_Glossary.Code IS 'Code';
+COMMENT ON COLUMN dbo.P_Glossary.TypeGlossary IS 'TypeGlossary';
 COMMENT ON COLUMN dbo.P_GlossaryParc.PK_PGP IS 'PK_PGP';
 COMMENT ON COLUMN dbo.P_GlossaryParc.Libelle IS 'Libelle';
 COMMENT ON COLUMN dbo.P_GlossaryParc.Code IS 'Code';
@@ -4822,6 +5242,89 @@ COMMENT ON COLUMN dbo.R_FreeFieldS.DataFloat IS 'DataFloat';
 COMMENT ON COLUMN dbo.R_FreeFieldS.DataNum IS 'DataNum';
 COMMENT ON COLUMN dbo.R_FreeFieldS.DataDate IS 'DataDate';
 COMMENT ON COLUMN dbo.R_FreeFieldS.DataBool IS 'DataBool';
+COMMENT ON COLUMN dbo.R_FuelLine.PK_RFL IS 'PK_RFL';
+COMMENT ON COLUMN dbo.R_FuelLine.ContractNumber IS 'ContractNumber';
+COMMENT ON COLUMN dbo.R_FuelLine.VehicleCard IS 'VehicleCard';
+COMMENT ON COLUMN dbo.R_FuelLine.DriverCard IS 'DriverCard';
+COMMENT ON COLUMN dbo.R_FuelLine.ProductCode IS 'ProductCode';
+COMMENT ON COLUMN dbo.R_FuelLine.ProductName IS 'ProductName';
+COMMENT ON COLUMN dbo.R_FuelLine.Volume IS 'Volume';
+COMMENT ON COLUMN dbo.R_FuelLine.TakingTime IS 'TakingTime';
+COMMENT ON COLUMN dbo.R_FuelLine.CountryCode IS 'CountryCode';
+COMMENT ON COLUMN dbo.R_FuelLine.StationNumber IS 'StationNumber';
+COMMENT ON COLUMN dbo.R_FuelLine.StationName IS 'StationName';
+COMMENT ON COLUMN dbo.R_FuelLine.InvoiceTime IS 'InvoiceTime';
+COMMENT ON COLUMN dbo.R_FuelLine.InvoiceNumber IS 'InvoiceNumber';
+COMMENT ON COLUMN dbo.R_FuelLine.AbductionVATRate IS 'AbductionVATRate';
+COMMENT ON COLUMN dbo.R_FuelLine.AbductionCurrencyCode IS 'AbductionCurrencyCode';
+COMMENT ON COLUMN dbo.R_FuelLine.AbductionWithoutVATAmount IS 'AbductionWithoutVATAmount';
+COMMENT ON COLUMN dbo.R_FuelLine.AbductionVATAmount IS 'AbductionVATAmount';
+COMMENT ON COLUMN dbo.R_FuelLine.AbductionAmount IS 'AbductionAmount';
+COMMENT ON COLUMN dbo.R_FuelLine.PaymentCurrencyCode IS 'PaymentCurrencyCode';
+COMMENT ON COLUMN dbo.R_FuelLine.PaymentWithoutVATAmount IS 'PaymentWithoutVATAmount';
+COMMENT ON COLUMN dbo.R_FuelLine.PaymentVATAmount IS 'PaymentVATAmount';
+COMMENT ON COLUMN dbo.R_FuelLine.PaymentAmount IS 'PaymentAmount';
+COMMENT ON COLUMN dbo.R_FuelLine.OdometerValue IS 'OdometerValue';
+COMMENT ON COLUMN dbo.R_FuelLine.VRN IS 'VRN';
+COMMENT ON COLUMN dbo.R_FuelLine.ArticleType IS 'ArticleType';
+COMMENT ON COLUMN dbo.R_FuelLine.Service IS 'Service';
+COMMENT ON COLUMN dbo.R_FuelLine.UnitPrice IS 'UnitPrice';
+COMMENT ON COLUMN dbo.R_FuelLine.Duration IS 'Duration';
+COMMENT ON COLUMN dbo.R_FuelLine.TraveledKm IS 'TraveledKm';
+COMMENT ON COLUMN dbo.R_FuelLine.FuelKmConsuming IS 'FuelKmConsuming';
+COMMENT ON COLUMN dbo.R_FuelLine.OdometerHourValue IS 'OdometerHourValue';
+COMMENT ON COLUMN dbo.R_FuelLine.TraveledHour IS 'TraveledHour';
+COMMENT ON COLUMN dbo.R_FuelLine.FuelHourConsuming IS 'FuelHourConsuming';
+COMMENT ON COLUMN dbo.R_FuelLine.InputTypeSource IS 'InputTypeSource';
+COMMENT ON COLUMN dbo.R_FuelLine.PersonIdentity IS 'PersonIdentity';
+COMMENT ON COLUMN dbo.R_FuelLine.ID_Vehicle IS 'ID_Vehicle';
+COMMENT ON COLUMN dbo.R_FuelLine.ID_F_Person IS 'ID_F_Person';
+COMMENT ON COLUMN dbo.R_FuelLine.ID_P_FuelStation IS 'ID_P_FuelStation';
+COMMENT ON COLUMN dbo.R_FuelLine.Refueling IS 'Refueling';
+COMMENT ON COLUMN dbo.R_FuelLine.RefuelingVolume IS 'RefuelingVolume';
+COMMENT ON COLUMN dbo.R_FuelLine.RefuelingTravelerKm IS 'RefuelingTravelerKm';
+COMMENT ON COLUMN dbo.R_FuelLine.RefuelingPaymentAmount IS 'RefuelingPaymentAmount';
+COMMENT ON COLUMN dbo.R_FuelLine.Source IS 'Source';
+COMMENT ON COLUMN dbo.R_FuelLine.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.R_FuelLine.ID_F_Enterprise IS 'ID_F_Enterprise';
+COMMENT ON COLUMN dbo.R_GateLine.PK_RGL IS 'PK_RGL';
+COMMENT ON COLUMN dbo.R_GateLine.CodeEnr IS 'CodeEnr';
+COMMENT ON COLUMN dbo.R_GateLine.SubFleet IS 'SubFleet';
+COMMENT ON COLUMN dbo.R_GateLine.PAN IS 'PAN';
+COMMENT ON COLUMN dbo.R_GateLine.Day IS 'Day';
+COMMENT ON COLUMN dbo.R_GateLine.ExitDate IS 'ExitDate';
+COMMENT ON COLUMN dbo.R_GateLine.Company IS 'Company';
+COMMENT ON COLUMN dbo.R_GateLine.EntryGate IS 'EntryGate';
+COMMENT ON COLUMN dbo.R_GateLine.EntryGateName IS 'EntryGateName';
+COMMENT ON COLUMN dbo.R_GateLine.EntryHighway IS 'EntryHighway';
+COMMENT ON COLUMN dbo.R_GateLine.EntryDistributor IS 'EntryDistributor';
+COMMENT ON COLUMN dbo.R_GateLine.ExitGate IS 'ExitGate';
+COMMENT ON COLUMN dbo.R_GateLine.ExitGateName IS 'ExitGateName';
+COMMENT ON COLUMN dbo.R_GateLine.ExitHighway IS 'ExitHighway';
+COMMENT ON COLUMN dbo.R_GateLine.ExitDistributor IS 'ExitDistributor';
+COMMENT ON COLUMN dbo.R_GateLine.OdometerValue IS 'OdometerValue';
+COMMENT ON COLUMN dbo.R_GateLine.ClassNumber IS 'ClassNumber';
+COMMENT ON COLUMN dbo.R_GateLine.VRN IS 'VRN';
+COMMENT ON COLUMN dbo.R_GateLine.Service IS 'Service';
+COMMENT ON COLUMN dbo.R_GateLine.Quantity IS 'Quantity';
+COMMENT ON COLUMN dbo.R_GateLine.VATRate IS 'VATRate';
+COMMENT ON COLUMN dbo.R_GateLine.DutyFreeAmount IS 'DutyFreeAmount';
+COMMENT ON COLUMN dbo.R_GateLine.VATAmount IS 'VATAmount';
+COMMENT ON COLUMN dbo.R_GateLine.Amount IS 'Amount';
+COMMENT ON COLUMN dbo.R_GateLine.Type IS 'Type';
+COMMENT ON COLUMN dbo.R_GateLine.BadgeNumber IS 'BadgeNumber';
+COMMENT ON COLUMN dbo.R_GateLine.BadgeType IS 'BadgeType';
+COMMENT ON COLUMN dbo.R_GateLine.Country IS 'Country';
+COMMENT ON COLUMN dbo.R_GateLine.Currency IS 'Currency';
+COMMENT ON COLUMN dbo.R_GateLine.PerformedKilometer IS 'PerformedKilometer';
+COMMENT ON COLUMN dbo.R_GateLine.PersonIdentity IS 'PersonIdentity';
+COMMENT ON COLUMN dbo.R_GateLine.DriverCard IS 'DriverCard';
+COMMENT ON COLUMN dbo.R_GateLine.VehicleCard IS 'VehicleCard';
+COMMENT ON COLUMN dbo.R_GateLine.ID_Vehicle IS 'ID_Vehicle';
+COMMENT ON COLUMN dbo.R_GateLine.ID_F_Person IS 'ID_F_Person';
+COMMENT ON COLUMN dbo.R_GateLine.ID_F_Enterprise IS 'ID_F_Enterprise';
+COMMENT ON COLUMN dbo.R_GateLine.Source IS 'Source';
+COMMENT ON COLUMN dbo.R_GateLine.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.R_Immobilization.PK_IM IS 'PK_IM';
 COMMENT ON COLUMN dbo.R_Immobilization.BeginImmobilization IS 'BeginImmobilization';
 COMMENT ON COLUMN dbo.R_Immobilization.EndImmobilization IS 'EndImmobilization';
@@ -5616,6 +6119,12 @@ COMMENT ON COLUMN dbo.T_TimeClock.ID_F_Person IS 'ID_F_Person';
 COMMENT ON COLUMN dbo.T_TimeClock.DtEvent IS 'DtEvent';
 COMMENT ON COLUMN dbo.T_TimeClock.Type IS 'Type';
 COMMENT ON COLUMN dbo.T_TimeClock.ID_F_Enterprise IS 'ID_F_Enterprise';
+COMMENT ON COLUMN dbo.T_UserHistory.PK_TUH IS 'PK_TUH';
+COMMENT ON COLUMN dbo.T_UserHistory.DateClosed IS 'DateClosed';
+COMMENT ON COLUMN dbo.T_UserHistory.HistoryRecord IS 'HistoryRecord';
+COMMENT ON COLUMN dbo.T_UserHistory.UserName IS 'UserName';
+COMMENT ON COLUMN dbo.T_UserHistory.Module IS 'Module';
+COMMENT ON COLUMN dbo.T_UserHistory.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.T_UsersControlsP.PK_TUC IS 'PK_TUC';
 COMMENT ON COLUMN dbo.T_UsersControlsP.IdentUC IS 'IdentUC';
 COMMENT ON COLUMN dbo.T_XMDTPImport.PK_XMDTP_Import IS 'PK_XMDTP_Import';

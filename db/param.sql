@@ -210,15 +210,6 @@ CREATE TABLE dbo.P_DescriptionP (
     BackupRootDuplicate varchar
 );
 
-CREATE TABLE dbo.T_UserHistory (
-    PK_TUH varchar(36) NOT NULL PRIMARY KEY,
-    DateClosed timestamp,
-    HistoryRecord varchar,
-    UserName varchar,
-    Module integer,
-    AuditTimeStamp timestamp
-);
-
 COMMENT ON COLUMN dbo.F_ConnectionHost.PK_CH IS 'PK_CH';
 COMMENT ON COLUMN dbo.F_ConnectionHost.ID_F_Host IS 'ID_F_Host';
 COMMENT ON COLUMN dbo.F_ConnectionHost.ID_F_Database IS 'ID_F_Database';
@@ -399,12 +390,6 @@ COMMENT ON COLUMN dbo.P_DescriptionP.BackupAutoNbDays IS 'BackupAutoNbDays';
 COMMENT ON COLUMN dbo.P_DescriptionP.BackupMaxDBFilesCount IS 'BackupMaxDBFilesCount';
 COMMENT ON COLUMN dbo.P_DescriptionP.CanNotUpdateDatabase IS 'CanNotUpdateDatabase';
 COMMENT ON COLUMN dbo.P_DescriptionP.BackupRootDuplicate IS 'BackupRootDuplicate';
-COMMENT ON COLUMN dbo.T_UserHistory.PK_TUH IS 'PK_TUH';
-COMMENT ON COLUMN dbo.T_UserHistory.DateClosed IS 'DateClosed';
-COMMENT ON COLUMN dbo.T_UserHistory.HistoryRecord IS 'HistoryRecord';
-COMMENT ON COLUMN dbo.T_UserHistory.UserName IS 'UserName';
-COMMENT ON COLUMN dbo.T_UserHistory.Module IS 'Module';
-COMMENT ON COLUMN dbo.T_UserHistory.AuditTimeStamp IS 'AuditTimeStamp';
 
 INSERT INTO dbo.P_DescriptionP (PK_Desc, LongName, Version, CreationDate, ModificationDate, BackupDaysAlarm, BackupAutomatic, CanNotUpdateDatabase)
 VALUES ('6f1c2a8e-3b4d-4e5f-9a0b-1c2d3e4f5a6b', 'SOLIDPARAM', 589, LOCALTIMESTAMP, LOCALTIMESTAMP, false, false, false);
