@@ -43,7 +43,7 @@ for pair in "$PARAM_DB:param.sql" "$CUSTOMER_DB:customer.sql"; do
     as_postgres -d postgres -c "DROP DATABASE IF EXISTS \"$db\" WITH (FORCE)"
     as_postgres -d postgres -c "CREATE DATABASE \"$db\" OWNER $ROLE ENCODING 'UTF8' TEMPLATE template0"
     as_postgres -d "$db" -c "UPDATE pg_catalog.pg_cast SET castcontext = 'a' WHERE castsource = 'integer'::regtype AND casttarget = 'boolean'::regtype"
-    as_postgres -d "$db" -c "SET ROLE $ROLE" -f "$HERE/$file"
+    as_postgres -d "$db" -c "SET ROLE $ROLE" -f - < "$HERE/$file"
 done
 
 echo "databases $PARAM_DB and $CUSTOMER_DB created on 127.0.0.1 for role $ROLE"
