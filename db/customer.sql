@@ -81,6 +81,12 @@ CREATE TABLE dbo.C_MaintenanceGroupLinks (
     AuditTimeStamp timestamp
 );
 
+CREATE TABLE dbo.C_Maintenance_FHardwareControl (
+    PK_CMFHC varchar(36) NOT NULL PRIMARY KEY,
+    ID_RMaintenance varchar,
+    ID_FHardwareControl varchar
+);
+
 CREATE TABLE dbo.C_ObjectAddress (
     PK_COA varchar(36) NOT NULL PRIMARY KEY,
     ID_Address varchar,
@@ -589,10 +595,13 @@ CREATE TABLE dbo.F_HardwareControl (
     PK_HC varchar(36) NOT NULL PRIMARY KEY,
     ID_ParcControl varchar,
     StartDate timestamp,
+    StartTime double precision,
     StartKm integer,
     ProvidedDate timestamp,
+    ProvidedTime double precision,
     ProvidedKm integer,
     PerformedDate timestamp,
+    PerformedTime double precision,
     PerformedKm integer,
     ID_Hardware varchar,
     AuditTimeStamp timestamp,
@@ -602,14 +611,12 @@ CREATE TABLE dbo.F_HardwareControl (
     CalculateLevelDate timestamp,
     PreviousAlertDate timestamp,
     PreviousAlertKm integer,
+    PreviousAlertTime double precision,
     RestKmBeforeProvided integer,
     RestKmBeforeProvidedInPercent double precision,
     RestHrBeforeProvided integer,
     RestHrBeforeProvidedInPercent double precision,
-    StartTime double precision,
-    ProvidedTime double precision,
-    PerformedTime double precision,
-    PreviousAlertTime double precision
+    AlertImage bytea
 );
 
 CREATE TABLE dbo.F_MaintenanceContract (
@@ -751,6 +758,39 @@ CREATE TABLE dbo.F_PersonParcControl (
     PerformedDate timestamp,
     ID_Person varchar,
     AuditTimeStamp timestamp
+);
+
+CREATE TABLE dbo.F_RepairOrder (
+    PK_RO varchar(36) NOT NULL PRIMARY KEY,
+    RepairOrderNumber varchar,
+    Label varchar,
+    RepairOrderType smallint,
+    ID_F_Store varchar,
+    AuditTimeStamp timestamp
+);
+
+CREATE TABLE dbo.F_RepairOrderLine (
+    PK_ROL varchar(36) NOT NULL PRIMARY KEY,
+    Label varchar,
+    AuditTimeStamp timestamp,
+    RepairOrderLineCode varchar,
+    WorkDuration double precision,
+    HourCost double precision,
+    ID_Article varchar,
+    ID_RepairOrder varchar,
+    ArticleForcingPrice double precision,
+    ArticleCount double precision,
+    RealCost double precision,
+    IsChecked boolean,
+    DisplayOrder integer,
+    ExpectedCost double precision,
+    FixedCost double precision,
+    AccountingCode integer,
+    ID_PVAT varchar,
+    VATRate double precision,
+    RealCostTTC double precision,
+    ProfitRate double precision,
+    TireDisponibility varchar
 );
 
 CREATE TABLE dbo.F_StorageAreas (
@@ -920,6 +960,15 @@ CREATE TABLE dbo.F_Tow (
     ID_Financing varchar,
     ID_GrayCard varchar,
     ID_P_ParamKilometerCostCalcul varchar,
+    BoardComputerKmActivated boolean,
+    BoardComputerId varchar,
+    KilometerCostingAmount double precision,
+    KilometerCostingBegin timestamp,
+    KilometerCostingEnd timestamp,
+    RealKilometerCostingAmount double precision,
+    MaterialModel smallint,
+    UsingHour integer,
+    NbAxles smallint,
     TowImg bytea,
     TowVignette bytea,
     AuditTimeStamp timestamp
@@ -1018,6 +1067,13 @@ CREATE TABLE dbo.P_AccreditedCardType (
     PK_PACT varchar(36) NOT NULL PRIMARY KEY,
     Label varchar,
     Code varchar,
+    AuditTimeStamp timestamp
+);
+
+CREATE TABLE dbo.P_AdministrativeStatus (
+    PK_AS varchar(36) NOT NULL PRIMARY KEY,
+    LabelCustom varchar,
+    Code smallint,
     AuditTimeStamp timestamp
 );
 
@@ -1249,6 +1305,24 @@ CREATE TABLE dbo.P_DescriptionA (
     Integrity varchar
 );
 
+CREATE TABLE dbo.P_DescriptionPA (
+    PK_Desc varchar(36) NOT NULL PRIMARY KEY,
+    LongName varchar,
+    Version integer,
+    CreationDate timestamp,
+    ModificationDate timestamp,
+    Integrity varchar,
+    BackupRootOnServer varchar,
+    BackupLastDate timestamp,
+    BackupDaysAlarm boolean,
+    BackupNbDaysAlarm integer,
+    BackupAutomatic boolean,
+    BackupAutoNbDays integer,
+    BackupMaxDBFilesCount integer,
+    CanNotUpdateDatabase boolean,
+    BackupRootDuplicate varchar
+);
+
 CREATE TABLE dbo.P_DescriptionParc (
     PK_PDPA varchar(36) NOT NULL PRIMARY KEY,
     LongName varchar,
@@ -1277,6 +1351,15 @@ CREATE TABLE dbo.P_DescriptionSpid (
     CanNotUpdateDatabase boolean,
     BackupRootOnServer varchar,
     BackupLastDate timestamp
+);
+
+CREATE TABLE dbo.P_DescriptionTMP (
+    PK_Desc varchar(36) NOT NULL PRIMARY KEY,
+    LongName varchar,
+    Version integer,
+    CreationDate timestamp,
+    ModificationDate timestamp,
+    Integrity varchar
 );
 
 CREATE TABLE dbo.P_Expenses (
@@ -1724,6 +1807,22 @@ CREATE TABLE dbo.P_TireOrigine (
     NbDayRed integer,
     NbDayOrange integer,
     AuditTimeStamp timestamp
+);
+
+CREATE TABLE dbo.P_Unavailability (
+    PK_PU varchar(36) NOT NULL PRIMARY KEY,
+    Label varchar,
+    DisplayColor integer,
+    Code varchar,
+    DefaultDuration integer
+);
+
+CREATE TABLE dbo.P_VAT (
+    PK_PVAT varchar(36) NOT NULL PRIMARY KEY,
+    Name varchar,
+    Code integer,
+    DefaultValue boolean,
+    AccountingCode integer
 );
 
 CREATE TABLE dbo.P_VAT_Rates (
@@ -2727,6 +2826,13 @@ CREATE TABLE dbo.R_MaintenanceCause (
     AnswerByWorkshopManager boolean
 );
 
+CREATE TABLE dbo.R_MaintenanceGroup (
+    PK_MG varchar(36) NOT NULL PRIMARY KEY,
+    Label varchar,
+    ExpiryDate timestamp,
+    AuditTimeStamp timestamp
+);
+
 CREATE TABLE dbo.R_Mapping (
     PK_M integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
     ID_DataType integer,
@@ -2753,6 +2859,32 @@ CREATE TABLE dbo.R_MaterialRequest (
     SourceLabel varchar,
     RequestPerformed smallint,
     ID_Maintenance varchar
+);
+
+CREATE TABLE dbo.R_MechanicianPlanning (
+    PK_MP varchar(36) NOT NULL PRIMARY KEY,
+    ID_Mechanician varchar,
+    DateBegin timestamp,
+    DateEnd timestamp,
+    TimeBegin integer,
+    TimeEnd integer,
+    Duration integer,
+    ID_Maintenance varchar,
+    IsTicking boolean,
+    HourCost double precision,
+    RealCost double precision
+);
+
+CREATE TABLE dbo.R_PeriodKilometerData (
+    PK_PKD varchar(36) NOT NULL PRIMARY KEY,
+    ID_Material varchar,
+    MaterialModel smallint,
+    BeginDate timestamp,
+    EndDate timestamp,
+    KilometerStart integer,
+    KilometerFinish integer,
+    AuditTimeStamp timestamp,
+    ID_F_Enterprise varchar
 );
 
 CREATE TABLE dbo.R_PersonMonthChargedPay (
@@ -3244,10 +3376,24 @@ CREATE TABLE dbo.T_GraphParams (
 
 CREATE TABLE dbo.T_InsertExtract (
     PK_IE varchar(36) NOT NULL PRIMARY KEY,
-    ID_FV_Vehicle varchar,
+    Type smallint,
+    BeginDate timestamp,
     EndDate timestamp,
+    EntryTypeDailyworkPeriod smallint,
+    OdometerStart integer,
     OdometerEnd integer,
-    ID_F_Enterprise varchar
+    NationBegin smallint,
+    RegionBegin smallint,
+    NationEnd smallint,
+    RegionEnd smallint,
+    SlotNumber smallint,
+    AuditTimeStamp timestamp,
+    ID_FP_Person varchar,
+    ID_FV_Vehicle varchar,
+    ID_F_Enterprise varchar,
+    DistanceDriving integer,
+    FullCardNumber varchar,
+    PK_TIE varchar
 );
 
 CREATE TABLE dbo.T_Inventory (
@@ -3366,6 +3512,9 @@ COMMENT ON COLUMN dbo.C_MaintenanceGroupLinks.PK_CMGL IS 'PK_CMGL';
 COMMENT ON COLUMN dbo.C_MaintenanceGroupLinks.ID_Maintenance IS 'ID_Maintenance';
 COMMENT ON COLUMN dbo.C_MaintenanceGroupLinks.ID_MaintenanceGroup IS 'ID_MaintenanceGroup';
 COMMENT ON COLUMN dbo.C_MaintenanceGroupLinks.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.C_Maintenance_FHardwareControl.PK_CMFHC IS 'PK_CMFHC';
+COMMENT ON COLUMN dbo.C_Maintenance_FHardwareControl.ID_RMaintenance IS 'ID_RMaintenance';
+COMMENT ON COLUMN dbo.C_Maintenance_FHardwareControl.ID_FHardwareControl IS 'ID_FHardwareControl';
 COMMENT ON COLUMN dbo.C_ObjectAddress.PK_COA IS 'PK_COA';
 COMMENT ON COLUMN dbo.C_ObjectAddress.ID_Address IS 'ID_Address';
 COMMENT ON COLUMN dbo.C_ObjectAddress.ID_LINK IS 'ID_LINK';
@@ -3777,10 +3926,13 @@ COMMENT ON COLUMN dbo.F_Group.GroupType IS 'GroupType';
 COMMENT ON COLUMN dbo.F_HardwareControl.PK_HC IS 'PK_HC';
 COMMENT ON COLUMN dbo.F_HardwareControl.ID_ParcControl IS 'ID_ParcControl';
 COMMENT ON COLUMN dbo.F_HardwareControl.StartDate IS 'StartDate';
+COMMENT ON COLUMN dbo.F_HardwareControl.StartTime IS 'StartTime';
 COMMENT ON COLUMN dbo.F_HardwareControl.StartKm IS 'StartKm';
 COMMENT ON COLUMN dbo.F_HardwareControl.ProvidedDate IS 'ProvidedDate';
+COMMENT ON COLUMN dbo.F_HardwareControl.ProvidedTime IS 'ProvidedTime';
 COMMENT ON COLUMN dbo.F_HardwareControl.ProvidedKm IS 'ProvidedKm';
 COMMENT ON COLUMN dbo.F_HardwareControl.PerformedDate IS 'PerformedDate';
+COMMENT ON COLUMN dbo.F_HardwareControl.PerformedTime IS 'PerformedTime';
 COMMENT ON COLUMN dbo.F_HardwareControl.PerformedKm IS 'PerformedKm';
 COMMENT ON COLUMN dbo.F_HardwareControl.ID_Hardware IS 'ID_Hardware';
 COMMENT ON COLUMN dbo.F_HardwareControl.AuditTimeStamp IS 'AuditTimeStamp';
@@ -3790,14 +3942,12 @@ COMMENT ON COLUMN dbo.F_HardwareControl.RestDaysBeforeProvidedInPercent IS 'Rest
 COMMENT ON COLUMN dbo.F_HardwareControl.CalculateLevelDate IS 'CalculateLevelDate';
 COMMENT ON COLUMN dbo.F_HardwareControl.PreviousAlertDate IS 'PreviousAlertDate';
 COMMENT ON COLUMN dbo.F_HardwareControl.PreviousAlertKm IS 'PreviousAlertKm';
+COMMENT ON COLUMN dbo.F_HardwareControl.PreviousAlertTime IS 'PreviousAlertTime';
 COMMENT ON COLUMN dbo.F_HardwareControl.RestKmBeforeProvided IS 'RestKmBeforeProvided';
 COMMENT ON COLUMN dbo.F_HardwareControl.RestKmBeforeProvidedInPercent IS 'RestKmBeforeProvidedInPercent';
 COMMENT ON COLUMN dbo.F_HardwareControl.RestHrBeforeProvided IS 'RestHrBeforeProvided';
 COMMENT ON COLUMN dbo.F_HardwareControl.RestHrBeforeProvidedInPercent IS 'RestHrBeforeProvidedInPercent';
-COMMENT ON COLUMN dbo.F_HardwareControl.StartTime IS 'StartTime';
-COMMENT ON COLUMN dbo.F_HardwareControl.ProvidedTime IS 'ProvidedTime';
-COMMENT ON COLUMN dbo.F_HardwareControl.PerformedTime IS 'PerformedTime';
-COMMENT ON COLUMN dbo.F_HardwareControl.PreviousAlertTime IS 'PreviousAlertTime';
+COMMENT ON COLUMN dbo.F_HardwareControl.AlertImage IS 'AlertImage';
 COMMENT ON COLUMN dbo.F_MaintenanceContract.PK_FMC IS 'PK_FMC';
 COMMENT ON COLUMN dbo.F_MaintenanceContract.CostPer100Km IS 'CostPer100Km';
 COMMENT ON COLUMN dbo.F_MaintenanceContract.BeginContract IS 'BeginContract';
@@ -3918,6 +4068,33 @@ COMMENT ON COLUMN dbo.F_PersonParcControl.ProvidedDate IS 'ProvidedDate';
 COMMENT ON COLUMN dbo.F_PersonParcControl.PerformedDate IS 'PerformedDate';
 COMMENT ON COLUMN dbo.F_PersonParcControl.ID_Person IS 'ID_Person';
 COMMENT ON COLUMN dbo.F_PersonParcControl.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.F_RepairOrder.PK_RO IS 'PK_RO';
+COMMENT ON COLUMN dbo.F_RepairOrder.RepairOrderNumber IS 'RepairOrderNumber';
+COMMENT ON COLUMN dbo.F_RepairOrder.Label IS 'Label';
+COMMENT ON COLUMN dbo.F_RepairOrder.RepairOrderType IS 'RepairOrderType';
+COMMENT ON COLUMN dbo.F_RepairOrder.ID_F_Store IS 'ID_F_Store';
+COMMENT ON COLUMN dbo.F_RepairOrder.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.PK_ROL IS 'PK_ROL';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.Label IS 'Label';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.RepairOrderLineCode IS 'RepairOrderLineCode';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.WorkDuration IS 'WorkDuration';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.HourCost IS 'HourCost';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.ID_Article IS 'ID_Article';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.ID_RepairOrder IS 'ID_RepairOrder';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.ArticleForcingPrice IS 'ArticleForcingPrice';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.ArticleCount IS 'ArticleCount';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.RealCost IS 'RealCost';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.IsChecked IS 'IsChecked';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.DisplayOrder IS 'DisplayOrder';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.ExpectedCost IS 'ExpectedCost';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.FixedCost IS 'FixedCost';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.AccountingCode IS 'AccountingCode';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.ID_PVAT IS 'ID_PVAT';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.VATRate IS 'VATRate';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.RealCostTTC IS 'RealCostTTC';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.ProfitRate IS 'ProfitRate';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.TireDisponibility IS 'TireDisponibility';
 COMMENT ON COLUMN dbo.F_StorageAreas.PK_FSA IS 'PK_FSA';
 COMMENT ON COLUMN dbo.F_StorageAreas.Name IS 'Name';
 COMMENT ON COLUMN dbo.F_StorageAreas.Code IS 'Code';
@@ -4066,6 +4243,15 @@ COMMENT ON COLUMN dbo.F_Tow.ID_FE_Enterprise IS 'ID_FE_Enterprise';
 COMMENT ON COLUMN dbo.F_Tow.ID_Financing IS 'ID_Financing';
 COMMENT ON COLUMN dbo.F_Tow.ID_GrayCard IS 'ID_GrayCard';
 COMMENT ON COLUMN dbo.F_Tow.ID_P_ParamKilometerCostCalcul IS 'ID_P_ParamKilometerCostCalcul';
+COMMENT ON COLUMN dbo.F_Tow.BoardComputerKmActivated IS 'BoardComputerKmActivated';
+COMMENT ON COLUMN dbo.F_Tow.BoardComputerId IS 'BoardComputerId';
+COMMENT ON COLUMN dbo.F_Tow.KilometerCostingAmount IS 'KilometerCostingAmount';
+COMMENT ON COLUMN dbo.F_Tow.KilometerCostingBegin IS 'KilometerCostingBegin';
+COMMENT ON COLUMN dbo.F_Tow.KilometerCostingEnd IS 'KilometerCostingEnd';
+COMMENT ON COLUMN dbo.F_Tow.RealKilometerCostingAmount IS 'RealKilometerCostingAmount';
+COMMENT ON COLUMN dbo.F_Tow.MaterialModel IS 'MaterialModel';
+COMMENT ON COLUMN dbo.F_Tow.UsingHour IS 'UsingHour';
+COMMENT ON COLUMN dbo.F_Tow.NbAxles IS 'NbAxles';
 COMMENT ON COLUMN dbo.F_Tow.TowImg IS 'TowImg';
 COMMENT ON COLUMN dbo.F_Tow.TowVignette IS 'TowVignette';
 COMMENT ON COLUMN dbo.F_Tow.AuditTimeStamp IS 'AuditTimeStamp';
@@ -4153,6 +4339,10 @@ COMMENT ON COLUMN dbo.P_AccreditedCardType.PK_PACT IS 'PK_PACT';
 COMMENT ON COLUMN dbo.P_AccreditedCardType.Label IS 'Label';
 COMMENT ON COLUMN dbo.P_AccreditedCardType.Code IS 'Code';
 COMMENT ON COLUMN dbo.P_AccreditedCardType.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.P_AdministrativeStatus.PK_AS IS 'PK_AS';
+COMMENT ON COLUMN dbo.P_AdministrativeStatus.LabelCustom IS 'LabelCustom';
+COMMENT ON COLUMN dbo.P_AdministrativeStatus.Code IS 'Code';
+COMMENT ON COLUMN dbo.P_AdministrativeStatus.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.P_BolidEvent.PK_PBE IS 'PK_PBE';
 COMMENT ON COLUMN dbo.P_BolidEvent.Code IS 'Code';
 COMMENT ON COLUMN dbo.P_BolidEvent.Title IS 'Title';
@@ -4354,6 +4544,21 @@ COMMENT ON COLUMN dbo.P_DescriptionA.Version IS 'Version';
 COMMENT ON COLUMN dbo.P_DescriptionA.CreationDate IS 'CreationDate';
 COMMENT ON COLUMN dbo.P_DescriptionA.ModificationDate IS 'ModificationDate';
 COMMENT ON COLUMN dbo.P_DescriptionA.Integrity IS 'Integrity';
+COMMENT ON COLUMN dbo.P_DescriptionPA.PK_Desc IS 'PK_Desc';
+COMMENT ON COLUMN dbo.P_DescriptionPA.LongName IS 'LongName';
+COMMENT ON COLUMN dbo.P_DescriptionPA.Version IS 'Version';
+COMMENT ON COLUMN dbo.P_DescriptionPA.CreationDate IS 'CreationDate';
+COMMENT ON COLUMN dbo.P_DescriptionPA.ModificationDate IS 'ModificationDate';
+COMMENT ON COLUMN dbo.P_DescriptionPA.Integrity IS 'Integrity';
+COMMENT ON COLUMN dbo.P_DescriptionPA.BackupRootOnServer IS 'BackupRootOnServer';
+COMMENT ON COLUMN dbo.P_DescriptionPA.BackupLastDate IS 'BackupLastDate';
+COMMENT ON COLUMN dbo.P_DescriptionPA.BackupDaysAlarm IS 'BackupDaysAlarm';
+COMMENT ON COLUMN dbo.P_DescriptionPA.BackupNbDaysAlarm IS 'BackupNbDaysAlarm';
+COMMENT ON COLUMN dbo.P_DescriptionPA.BackupAutomatic IS 'BackupAutomatic';
+COMMENT ON COLUMN dbo.P_DescriptionPA.BackupAutoNbDays IS 'BackupAutoNbDays';
+COMMENT ON COLUMN dbo.P_DescriptionPA.BackupMaxDBFilesCount IS 'BackupMaxDBFilesCount';
+COMMENT ON COLUMN dbo.P_DescriptionPA.CanNotUpdateDatabase IS 'CanNotUpdateDatabase';
+COMMENT ON COLUMN dbo.P_DescriptionPA.BackupRootDuplicate IS 'BackupRootDuplicate';
 COMMENT ON COLUMN dbo.P_DescriptionParc.PK_PDPA IS 'PK_PDPA';
 COMMENT ON COLUMN dbo.P_DescriptionParc.LongName IS 'LongName';
 COMMENT ON COLUMN dbo.P_DescriptionParc.Version IS 'Version';
@@ -4378,6 +4583,12 @@ COMMENT ON COLUMN dbo.P_DescriptionSpid.Integrity IS 'Integrity';
 COMMENT ON COLUMN dbo.P_DescriptionSpid.CanNotUpdateDatabase IS 'CanNotUpdateDatabase';
 COMMENT ON COLUMN dbo.P_DescriptionSpid.BackupRootOnServer IS 'BackupRootOnServer';
 COMMENT ON COLUMN dbo.P_DescriptionSpid.BackupLastDate IS 'BackupLastDate';
+COMMENT ON COLUMN dbo.P_DescriptionTMP.PK_Desc IS 'PK_Desc';
+COMMENT ON COLUMN dbo.P_DescriptionTMP.LongName IS 'LongName';
+COMMENT ON COLUMN dbo.P_DescriptionTMP.Version IS 'Version';
+COMMENT ON COLUMN dbo.P_DescriptionTMP.CreationDate IS 'CreationDate';
+COMMENT ON COLUMN dbo.P_DescriptionTMP.ModificationDate IS 'ModificationDate';
+COMMENT ON COLUMN dbo.P_DescriptionTMP.Integrity IS 'Integrity';
 COMMENT ON COLUMN dbo.P_Expenses.PK_CE IS 'PK_CE';
 COMMENT ON COLUMN dbo.P_Expenses.DriverNumberType IS 'DriverNumberType';
 COMMENT ON COLUMN dbo.P_Expenses.LabelID IS 'LabelID';
@@ -4753,6 +4964,16 @@ COMMENT ON COLUMN dbo.P_TireOrigine.NbKmOrange IS 'NbKmOrange';
 COMMENT ON COLUMN dbo.P_TireOrigine.NbDayRed IS 'NbDayRed';
 COMMENT ON COLUMN dbo.P_TireOrigine.NbDayOrange IS 'NbDayOrange';
 COMMENT ON COLUMN dbo.P_TireOrigine.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.P_Unavailability.PK_PU IS 'PK_PU';
+COMMENT ON COLUMN dbo.P_Unavailability.Label IS 'Label';
+COMMENT ON COLUMN dbo.P_Unavailability.DisplayColor IS 'DisplayColor';
+COMMENT ON COLUMN dbo.P_Unavailability.Code IS 'Code';
+COMMENT ON COLUMN dbo.P_Unavailability.DefaultDuration IS 'DefaultDuration';
+COMMENT ON COLUMN dbo.P_VAT.PK_PVAT IS 'PK_PVAT';
+COMMENT ON COLUMN dbo.P_VAT.Name IS 'Name';
+COMMENT ON COLUMN dbo.P_VAT.Code IS 'Code';
+COMMENT ON COLUMN dbo.P_VAT.DefaultValue IS 'DefaultValue';
+COMMENT ON COLUMN dbo.P_VAT.AccountingCode IS 'AccountingCode';
 COMMENT ON COLUMN dbo.P_VAT_Rates.PK_PVATRates IS 'PK_PVATRates';
 COMMENT ON COLUMN dbo.P_VAT_Rates.ID_P_VAT IS 'ID_P_VAT';
 COMMENT ON COLUMN dbo.P_VAT_Rates.Rate IS 'Rate';
@@ -5640,6 +5861,10 @@ COMMENT ON COLUMN dbo.R_MaintenanceCause.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.R_MaintenanceCause.AnswerDate IS 'AnswerDate';
 COMMENT ON COLUMN dbo.R_MaintenanceCause.ID_Mechanician IS 'ID_Mechanician';
 COMMENT ON COLUMN dbo.R_MaintenanceCause.AnswerByWorkshopManager IS 'AnswerByWorkshopManager';
+COMMENT ON COLUMN dbo.R_MaintenanceGroup.PK_MG IS 'PK_MG';
+COMMENT ON COLUMN dbo.R_MaintenanceGroup.Label IS 'Label';
+COMMENT ON COLUMN dbo.R_MaintenanceGroup.ExpiryDate IS 'ExpiryDate';
+COMMENT ON COLUMN dbo.R_MaintenanceGroup.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.R_Mapping.PK_M IS 'PK_M';
 COMMENT ON COLUMN dbo.R_Mapping.ID_DataType IS 'ID_DataType';
 COMMENT ON COLUMN dbo.R_Mapping.SearchField IS 'SearchField';
@@ -5662,6 +5887,26 @@ COMMENT ON COLUMN dbo.R_MaterialRequest.SourceType IS 'SourceType';
 COMMENT ON COLUMN dbo.R_MaterialRequest.SourceLabel IS 'SourceLabel';
 COMMENT ON COLUMN dbo.R_MaterialRequest.RequestPerformed IS 'RequestPerformed';
 COMMENT ON COLUMN dbo.R_MaterialRequest.ID_Maintenance IS 'ID_Maintenance';
+COMMENT ON COLUMN dbo.R_MechanicianPlanning.PK_MP IS 'PK_MP';
+COMMENT ON COLUMN dbo.R_MechanicianPlanning.ID_Mechanician IS 'ID_Mechanician';
+COMMENT ON COLUMN dbo.R_MechanicianPlanning.DateBegin IS 'DateBegin';
+COMMENT ON COLUMN dbo.R_MechanicianPlanning.DateEnd IS 'DateEnd';
+COMMENT ON COLUMN dbo.R_MechanicianPlanning.TimeBegin IS 'TimeBegin';
+COMMENT ON COLUMN dbo.R_MechanicianPlanning.TimeEnd IS 'TimeEnd';
+COMMENT ON COLUMN dbo.R_MechanicianPlanning.Duration IS 'Duration';
+COMMENT ON COLUMN dbo.R_MechanicianPlanning.ID_Maintenance IS 'ID_Maintenance';
+COMMENT ON COLUMN dbo.R_MechanicianPlanning.IsTicking IS 'IsTicking';
+COMMENT ON COLUMN dbo.R_MechanicianPlanning.HourCost IS 'HourCost';
+COMMENT ON COLUMN dbo.R_MechanicianPlanning.RealCost IS 'RealCost';
+COMMENT ON COLUMN dbo.R_PeriodKilometerData.PK_PKD IS 'PK_PKD';
+COMMENT ON COLUMN dbo.R_PeriodKilometerData.ID_Material IS 'ID_Material';
+COMMENT ON COLUMN dbo.R_PeriodKilometerData.MaterialModel IS 'MaterialModel';
+COMMENT ON COLUMN dbo.R_PeriodKilometerData.BeginDate IS 'BeginDate';
+COMMENT ON COLUMN dbo.R_PeriodKilometerData.EndDate IS 'EndDate';
+COMMENT ON COLUMN dbo.R_PeriodKilometerData.KilometerStart IS 'KilometerStart';
+COMMENT ON COLUMN dbo.R_PeriodKilometerData.KilometerFinish IS 'KilometerFinish';
+COMMENT ON COLUMN dbo.R_PeriodKilometerData.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.R_PeriodKilometerData.ID_F_Enterprise IS 'ID_F_Enterprise';
 COMMENT ON COLUMN dbo.R_PersonMonthChargedPay.PK_RPCP IS 'PK_RPCP';
 COMMENT ON COLUMN dbo.R_PersonMonthChargedPay.ID_Person IS 'ID_Person';
 COMMENT ON COLUMN dbo.R_PersonMonthChargedPay.BeginMonth IS 'BeginMonth';
@@ -6087,10 +6332,24 @@ COMMENT ON COLUMN dbo.T_Graph.ID_F_GroupUsers IS 'ID_F_GroupUsers';
 COMMENT ON COLUMN dbo.T_GraphParams.PK_GraphParams IS 'PK_GraphParams';
 COMMENT ON COLUMN dbo.T_GraphParams.ID_Graph IS 'ID_Graph';
 COMMENT ON COLUMN dbo.T_InsertExtract.PK_IE IS 'PK_IE';
-COMMENT ON COLUMN dbo.T_InsertExtract.ID_FV_Vehicle IS 'ID_FV_Vehicle';
+COMMENT ON COLUMN dbo.T_InsertExtract.Type IS 'Type';
+COMMENT ON COLUMN dbo.T_InsertExtract.BeginDate IS 'BeginDate';
 COMMENT ON COLUMN dbo.T_InsertExtract.EndDate IS 'EndDate';
+COMMENT ON COLUMN dbo.T_InsertExtract.EntryTypeDailyworkPeriod IS 'EntryTypeDailyworkPeriod';
+COMMENT ON COLUMN dbo.T_InsertExtract.OdometerStart IS 'OdometerStart';
 COMMENT ON COLUMN dbo.T_InsertExtract.OdometerEnd IS 'OdometerEnd';
+COMMENT ON COLUMN dbo.T_InsertExtract.NationBegin IS 'NationBegin';
+COMMENT ON COLUMN dbo.T_InsertExtract.RegionBegin IS 'RegionBegin';
+COMMENT ON COLUMN dbo.T_InsertExtract.NationEnd IS 'NationEnd';
+COMMENT ON COLUMN dbo.T_InsertExtract.RegionEnd IS 'RegionEnd';
+COMMENT ON COLUMN dbo.T_InsertExtract.SlotNumber IS 'SlotNumber';
+COMMENT ON COLUMN dbo.T_InsertExtract.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.T_InsertExtract.ID_FP_Person IS 'ID_FP_Person';
+COMMENT ON COLUMN dbo.T_InsertExtract.ID_FV_Vehicle IS 'ID_FV_Vehicle';
 COMMENT ON COLUMN dbo.T_InsertExtract.ID_F_Enterprise IS 'ID_F_Enterprise';
+COMMENT ON COLUMN dbo.T_InsertExtract.DistanceDriving IS 'DistanceDriving';
+COMMENT ON COLUMN dbo.T_InsertExtract.FullCardNumber IS 'FullCardNumber';
+COMMENT ON COLUMN dbo.T_InsertExtract.PK_TIE IS 'PK_TIE';
 COMMENT ON COLUMN dbo.T_Inventory.PK_TI IS 'PK_TI';
 COMMENT ON COLUMN dbo.T_Inventory.ID_F_Article IS 'ID_F_Article';
 COMMENT ON COLUMN dbo.T_Inventory.DateRefInventory IS 'DateRefInventory';

@@ -175,11 +175,89 @@ CREATE TABLE dbo.F_ParamUser (
     FilterDrivingDurationDay integer,
     ShowingColumnsInfringements varchar,
     ActiveDirectoryGroup varchar,
-    ExploitStartHourDisplayDay integer,
-    ExportMDTPRootPath varchar,
-    ExportMDTPOthertimes boolean,
-    ExportMDTPLocalization boolean,
-    ExportMDTPCompress boolean
+    _ExploitStartHourDisplayDay integer,
+    _ExportMDTPRootPath varchar,
+    _ExportMDTPOthertimes boolean,
+    _ExportMDTPLocalization boolean,
+    _ExportMDTPCompress boolean
+);
+
+CREATE TABLE dbo.F_ParcParamUser (
+    PK_PPU varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_ParamUser varchar,
+    ApplicationMainPeriodBegin timestamp,
+    ApplicationMainPeriodEnd timestamp,
+    CalendarAlertPeriodBegin timestamp,
+    CalendarAlertPeriodEnd timestamp,
+    CalendarSelectedPeriodBegin timestamp,
+    CalendarSelectedPeriodEnd timestamp,
+    CalendarShowingItems varchar,
+    ID_DatabaseLastUsed varchar,
+    ImageDefaultDirectoryPath varchar,
+    ImageDefaultType integer,
+    ID_EnterpriseLastUsed varchar,
+    ID_DriverLastUsed varchar,
+    MaterialModelLastUsed smallint,
+    ID_GroupLastUsed varchar,
+    ID_MaterialLastUsed varchar,
+    ID_MotorLastUsed varchar,
+    ID_SubFamilyMotorLastUsed varchar,
+    ID_UnitMotorLastUsed varchar,
+    ID_TowLastUsed varchar,
+    ID_SubFamilyTowLastUsed varchar,
+    ID_UnitTowLastUsed varchar,
+    ID_ChassisLastUsed varchar,
+    ID_SubFamilyChassisLastUsed varchar,
+    ID_UnitChassisLastUsed varchar,
+    ID_OtherEqLastUsed varchar,
+    ID_SubFamilyOtherEqLastUsed varchar,
+    ID_UnitOtherEqLastUsed varchar,
+    ID_ThirdLastUsed varchar,
+    ID_SubFamilyThirdLastUsed varchar,
+    StatusForBilling smallint,
+    ReportFirstDayOfWeek smallint,
+    ID_PReportListLastUsed varchar,
+    ID_GraphLastUsed varchar,
+    TimeShowingMode smallint,
+    ApplicationBackColor varchar,
+    ApplicationFontColor varchar,
+    ControlsBackColor varchar,
+    ControlsFontColor varchar,
+    WidgetPeriodShowed smallint,
+    CalendarSinistersPeriodBegin timestamp,
+    CalendarSinistersPeriodEnd timestamp,
+    WidgetKmAlertVisibility boolean,
+    WidgetTimeAlertVisibility boolean,
+    WidgetKmAndTimeVisibility boolean,
+    WidgetMessagesAlertsVisibility boolean,
+    WidgetHourVisibility boolean,
+    ID_Mechanician varchar,
+    ID_MechanicianGroup varchar,
+    SwitchWorkshopActive boolean,
+    CalendarDisplayMode smallint,
+    Settings bytea,
+    SelectedMaterialMotor varchar,
+    SelectedMaterialTow varchar,
+    SelectedMaterialChassis varchar,
+    SelectedMaterialOther varchar,
+    ID_F_EnterpriseEstimate varchar,
+    ID_F_AddressEnterpriseEstimate varchar,
+    EstimateValidity integer,
+    BusinessResponsibleName varchar,
+    BusinessResponsiblePhone varchar,
+    ID_F_WorkshopUsed varchar,
+    ID_F_StoreUsed varchar,
+    WidgetExpenseCurrentMonthVisibility boolean,
+    WidgetExpenseCumulEndMonthVisibility boolean,
+    WidgetArticleOrderAlertVisibility boolean,
+    WidgetHourDateVisibility boolean
+);
+
+CREATE TABLE dbo.F_ReportGroupUsers (
+    PK_FRGU varchar(36) NOT NULL PRIMARY KEY,
+    ID_FRGU_Parent varchar,
+    ID_F_GroupUsers varchar,
+    ID_F_Database varchar
 );
 
 CREATE TABLE dbo.F_SolidScan (
@@ -363,11 +441,83 @@ COMMENT ON COLUMN dbo.F_ParamUser.ExportWageRootPath IS 'ExportWageRootPath';
 COMMENT ON COLUMN dbo.F_ParamUser.FilterDrivingDurationDay IS 'FilterDrivingDurationDay';
 COMMENT ON COLUMN dbo.F_ParamUser.ShowingColumnsInfringements IS 'ShowingColumnsInfringements';
 COMMENT ON COLUMN dbo.F_ParamUser.ActiveDirectoryGroup IS 'ActiveDirectoryGroup';
-COMMENT ON COLUMN dbo.F_ParamUser.ExploitStartHourDisplayDay IS 'ExploitStartHourDisplayDay';
-COMMENT ON COLUMN dbo.F_ParamUser.ExportMDTPRootPath IS 'ExportMDTPRootPath';
-COMMENT ON COLUMN dbo.F_ParamUser.ExportMDTPOthertimes IS 'ExportMDTPOthertimes';
-COMMENT ON COLUMN dbo.F_ParamUser.ExportMDTPLocalization IS 'ExportMDTPLocalization';
-COMMENT ON COLUMN dbo.F_ParamUser.ExportMDTPCompress IS 'ExportMDTPCompress';
+COMMENT ON COLUMN dbo.F_ParamUser._ExploitStartHourDisplayDay IS '_ExploitStartHourDisplayDay';
+COMMENT ON COLUMN dbo.F_ParamUser._ExportMDTPRootPath IS '_ExportMDTPRootPath';
+COMMENT ON COLUMN dbo.F_ParamUser._ExportMDTPOthertimes IS '_ExportMDTPOthertimes';
+COMMENT ON COLUMN dbo.F_ParamUser._ExportMDTPLocalization IS '_ExportMDTPLocalization';
+COMMENT ON COLUMN dbo.F_ParamUser._ExportMDTPCompress IS '_ExportMDTPCompress';
+COMMENT ON COLUMN dbo.F_ParcParamUser.PK_PPU IS 'PK_PPU';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_F_ParamUser IS 'ID_F_ParamUser';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ApplicationMainPeriodBegin IS 'ApplicationMainPeriodBegin';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ApplicationMainPeriodEnd IS 'ApplicationMainPeriodEnd';
+COMMENT ON COLUMN dbo.F_ParcParamUser.CalendarAlertPeriodBegin IS 'CalendarAlertPeriodBegin';
+COMMENT ON COLUMN dbo.F_ParcParamUser.CalendarAlertPeriodEnd IS 'CalendarAlertPeriodEnd';
+COMMENT ON COLUMN dbo.F_ParcParamUser.CalendarSelectedPeriodBegin IS 'CalendarSelectedPeriodBegin';
+COMMENT ON COLUMN dbo.F_ParcParamUser.CalendarSelectedPeriodEnd IS 'CalendarSelectedPeriodEnd';
+COMMENT ON COLUMN dbo.F_ParcParamUser.CalendarShowingItems IS 'CalendarShowingItems';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_DatabaseLastUsed IS 'ID_DatabaseLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ImageDefaultDirectoryPath IS 'ImageDefaultDirectoryPath';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ImageDefaultType IS 'ImageDefaultType';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_EnterpriseLastUsed IS 'ID_EnterpriseLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_DriverLastUsed IS 'ID_DriverLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.MaterialModelLastUsed IS 'MaterialModelLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_GroupLastUsed IS 'ID_GroupLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_MaterialLastUsed IS 'ID_MaterialLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_MotorLastUsed IS 'ID_MotorLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_SubFamilyMotorLastUsed IS 'ID_SubFamilyMotorLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_UnitMotorLastUsed IS 'ID_UnitMotorLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_TowLastUsed IS 'ID_TowLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_SubFamilyTowLastUsed IS 'ID_SubFamilyTowLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_UnitTowLastUsed IS 'ID_UnitTowLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_ChassisLastUsed IS 'ID_ChassisLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_SubFamilyChassisLastUsed IS 'ID_SubFamilyChassisLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_UnitChassisLastUsed IS 'ID_UnitChassisLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_OtherEqLastUsed IS 'ID_OtherEqLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_SubFamilyOtherEqLastUsed IS 'ID_SubFamilyOtherEqLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_UnitOtherEqLastUsed IS 'ID_UnitOtherEqLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_ThirdLastUsed IS 'ID_ThirdLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_SubFamilyThirdLastUsed IS 'ID_SubFamilyThirdLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.StatusForBilling IS 'StatusForBilling';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ReportFirstDayOfWeek IS 'ReportFirstDayOfWeek';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_PReportListLastUsed IS 'ID_PReportListLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_GraphLastUsed IS 'ID_GraphLastUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.TimeShowingMode IS 'TimeShowingMode';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ApplicationBackColor IS 'ApplicationBackColor';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ApplicationFontColor IS 'ApplicationFontColor';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ControlsBackColor IS 'ControlsBackColor';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ControlsFontColor IS 'ControlsFontColor';
+COMMENT ON COLUMN dbo.F_ParcParamUser.WidgetPeriodShowed IS 'WidgetPeriodShowed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.CalendarSinistersPeriodBegin IS 'CalendarSinistersPeriodBegin';
+COMMENT ON COLUMN dbo.F_ParcParamUser.CalendarSinistersPeriodEnd IS 'CalendarSinistersPeriodEnd';
+COMMENT ON COLUMN dbo.F_ParcParamUser.WidgetKmAlertVisibility IS 'WidgetKmAlertVisibility';
+COMMENT ON COLUMN dbo.F_ParcParamUser.WidgetTimeAlertVisibility IS 'WidgetTimeAlertVisibility';
+COMMENT ON COLUMN dbo.F_ParcParamUser.WidgetKmAndTimeVisibility IS 'WidgetKmAndTimeVisibility';
+COMMENT ON COLUMN dbo.F_ParcParamUser.WidgetMessagesAlertsVisibility IS 'WidgetMessagesAlertsVisibility';
+COMMENT ON COLUMN dbo.F_ParcParamUser.WidgetHourVisibility IS 'WidgetHourVisibility';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_Mechanician IS 'ID_Mechanician';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_MechanicianGroup IS 'ID_MechanicianGroup';
+COMMENT ON COLUMN dbo.F_ParcParamUser.SwitchWorkshopActive IS 'SwitchWorkshopActive';
+COMMENT ON COLUMN dbo.F_ParcParamUser.CalendarDisplayMode IS 'CalendarDisplayMode';
+COMMENT ON COLUMN dbo.F_ParcParamUser.Settings IS 'Settings';
+COMMENT ON COLUMN dbo.F_ParcParamUser.SelectedMaterialMotor IS 'SelectedMaterialMotor';
+COMMENT ON COLUMN dbo.F_ParcParamUser.SelectedMaterialTow IS 'SelectedMaterialTow';
+COMMENT ON COLUMN dbo.F_ParcParamUser.SelectedMaterialChassis IS 'SelectedMaterialChassis';
+COMMENT ON COLUMN dbo.F_ParcParamUser.SelectedMaterialOther IS 'SelectedMaterialOther';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_F_EnterpriseEstimate IS 'ID_F_EnterpriseEstimate';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_F_AddressEnterpriseEstimate IS 'ID_F_AddressEnterpriseEstimate';
+COMMENT ON COLUMN dbo.F_ParcParamUser.EstimateValidity IS 'EstimateValidity';
+COMMENT ON COLUMN dbo.F_ParcParamUser.BusinessResponsibleName IS 'BusinessResponsibleName';
+COMMENT ON COLUMN dbo.F_ParcParamUser.BusinessResponsiblePhone IS 'BusinessResponsiblePhone';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_F_WorkshopUsed IS 'ID_F_WorkshopUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.ID_F_StoreUsed IS 'ID_F_StoreUsed';
+COMMENT ON COLUMN dbo.F_ParcParamUser.WidgetExpenseCurrentMonthVisibility IS 'WidgetExpenseCurrentMonthVisibility';
+COMMENT ON COLUMN dbo.F_ParcParamUser.WidgetExpenseCumulEndMonthVisibility IS 'WidgetExpenseCumulEndMonthVisibility';
+COMMENT ON COLUMN dbo.F_ParcParamUser.WidgetArticleOrderAlertVisibility IS 'WidgetArticleOrderAlertVisibility';
+COMMENT ON COLUMN dbo.F_ParcParamUser.WidgetHourDateVisibility IS 'WidgetHourDateVisibility';
+COMMENT ON COLUMN dbo.F_ReportGroupUsers.PK_FRGU IS 'PK_FRGU';
+COMMENT ON COLUMN dbo.F_ReportGroupUsers.ID_FRGU_Parent IS 'ID_FRGU_Parent';
+COMMENT ON COLUMN dbo.F_ReportGroupUsers.ID_F_GroupUsers IS 'ID_F_GroupUsers';
+COMMENT ON COLUMN dbo.F_ReportGroupUsers.ID_F_Database IS 'ID_F_Database';
 COMMENT ON COLUMN dbo.F_SolidScan.PK_SS IS 'PK_SS';
 COMMENT ON COLUMN dbo.F_SolidScan.ScanIndex IS 'ScanIndex';
 COMMENT ON COLUMN dbo.F_SolidScan.RemoteAdress IS 'RemoteAdress';
