@@ -2,7 +2,9 @@
 // hands PostgreSQL that text as rewritten by TSqlRewriter, with its parameters (NpgsqlParameter,
 // named "@name" as in T-SQL). String parameters go untyped, so that PostgreSQL, like SQL Server,
 // reads them as the type of the column they meet ('12' for an integer column, NULL for a date).
+// Its readers name the result columns as SQL Server does (StandInDataReader).
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.Common;
@@ -119,7 +121,9 @@ namespace SqlServerStandIn
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
             PrepareText();
-            return _Inner.ExecuteReader(behavior);
+            Dictionary<long, string> declared = _Connection != null && _Connection.State == ConnectionState.Open
+                ? DeclaredColumnNames.Of(_Connection.Inner) : new Dictionary<long, string>();
+            return new StandInDataReader(_Inner.ExecuteReader(behavior), declared, _CommandText);
         }
 
         public override void Prepare()
