@@ -1,0 +1,16 @@
+// Stand-in for System.Windows.MessageBoxImage (WPF, PresentationFramework): same members and values.
+namespace System.Windows
+{
+    public enum MessageBoxImage
+    {
+        None = 0,
+        Hand = 16,
+        Stop = 16,
+        Error = 16,
+        Question = 32,
+        Exclamation = 48,
+        Warning = 48,
+        Asterisk = 64,
+        Information = 64
+    }
+}
