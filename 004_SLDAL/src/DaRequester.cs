@@ -82,7 +82,7 @@ namespace SL_DAL
                                             Thread.CurrentThread.Join(100);
                                             da.Fill(result);
                                         }
-                                        catch(System.Data.SqlClient.SqlException)
+                                        catch(DbException)
                                         {
                                             if (cmd.Connection.State == System.Data.ConnectionState.Closed)
                                             { 
@@ -175,7 +175,7 @@ namespace SL_DAL
                                             Thread.CurrentThread.Join(100);
                                             da.Fill(result);
                                         }
-                                        catch(System.Data.SqlClient.SqlException)
+                                        catch(DbException)
                                         {
                                             if (cmd.Connection.State == System.Data.ConnectionState.Closed)
                                             { 

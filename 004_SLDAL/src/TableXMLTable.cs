@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Data;
+using System.Data.Common;
 using System.IO;
 using Solid.Tools.Logs;
 using Languages;
@@ -36,10 +36,13 @@ namespace SL_DAL
             }
         }
 
+        /// <summary>The provider registered under the code's SQL Server provider name (DbProviderFactories).</summary>
+        private static DbProviderFactory Factory => DbProviderFactories.GetFactory(SL_ToolsSLV.Constants.Constants.SQLSERVER_DBPROVIDER_FACTORY);
+
         private string connectionString = string.Empty;
-        private SqlConnection sqlConnection = null;
-        private SqlDataAdapter sqlDataAdapter = null;
-        private SqlCommandBuilder sqlCommandBuilder = null;
+        private DbConnection sqlConnection = null;
+        private DbDataAdapter sqlDataAdapter = null;
+        private DbCommandBuilder sqlCommandBuilder = null;
         private DataSet dataSet = new DataSet();
 
         public TableXMLTable()
@@ -55,7 +58,7 @@ namespace SL_DAL
         public bool UpdateTableFromXmlFile(string connectionString, List<string> listOfTables, Dictionary<string, string> dicTablesFileNames, string pathScripts)
         {
             bool ret = false;
-            SqlConnection sqlConnectionForDeleteAll = new SqlConnection();
+            DbConnection sqlConnectionForDeleteAll = Factory.CreateConnection();
             string filename = string.Empty;
 
             try
@@ -116,13 +119,15 @@ namespace SL_DAL
             {
                 if (sqlConnection == null)
                 {
-                    sqlConnection = new SqlConnection(connectionString);
+                    sqlConnection = Factory.CreateConnection();
+                    sqlConnection.ConnectionString = connectionString;
                 }
 
                 if (sqlConnection.State == ConnectionState.Open)
                 {
                     sqlConnection.Close();
-                    sqlConnection = new SqlConnection(connectionString);
+                    sqlConnection = Factory.CreateConnection();
+                    sqlConnection.ConnectionString = connectionString;
                 }
                 sqlConnection.Open();
             }
@@ -141,8 +146,11 @@ namespace SL_DAL
         {
             try
             {
-                this.sqlDataAdapter = new SqlDataAdapter("Select * From " + tableName, this.sqlConnection);
-                this.sqlCommandBuilder = new SqlCommandBuilder(this.sqlDataAdapter);
+                this.sqlDataAdapter = Factory.CreateDataAdapter();
+                this.sqlDataAdapter.SelectCommand = this.sqlConnection.CreateCommand();
+                this.sqlDataAdapter.SelectCommand.CommandText = "Select * From " + tableName;
+                this.sqlCommandBuilder = Factory.CreateCommandBuilder();
+                this.sqlCommandBuilder.DataAdapter = this.sqlDataAdapter;
                 // A new data set per table keeps rows from the previous table out of this table's
                 // update.
                 this.dataSet = new DataSet();

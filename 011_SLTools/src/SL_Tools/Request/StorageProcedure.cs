@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Data;
-using System.Data.SqlClient;
 using System.Data.Common;
 using System.IO;
 using System.Threading;
@@ -16,6 +15,9 @@ namespace SL_Tools.Request
     {
         private string procedureName;
         public static int CommandTimeout = 180;
+
+        /// <summary>The provider registered under the code's SQL Server provider name (DbProviderFactories).</summary>
+        private static DbProviderFactory Factory => DbProviderFactories.GetFactory(SL_ToolsSLV.Constants.Constants.SQLSERVER_DBPROVIDER_FACTORY);
 
         private const string INITIAL_CATALOG = "Initial Catalog";
         private const string PASSWORD = "Password";
@@ -63,8 +65,9 @@ namespace SL_Tools.Request
                 ilistLen = listOfFiles.Length;
                 if (ilistLen > 0)
                 {
-                    using (SqlConnection con = new SqlConnection(connectionString))
+                    using (DbConnection con = Factory.CreateConnection())
                     {
+                        con.ConnectionString = connectionString;
                         iCount = 0;
                         while (con.State != ConnectionState.Open && iCount <= 5)
                         {
@@ -133,7 +136,7 @@ namespace SL_Tools.Request
             return flagError;
         }
 
-        public bool DeployAndExecuteStorageProcedure(SqlConnection con, string filename, string procName, string databaseName, Dictionary<string, string> dictReplaceInQuery)
+        public bool DeployAndExecuteStorageProcedure(DbConnection con, string filename, string procName, string databaseName, Dictionary<string, string> dictReplaceInQuery)
         {
             Boolean flagExec = false;
             string fileText = string.Empty;
@@ -160,7 +163,7 @@ namespace SL_Tools.Request
             return flagExec;
         }
 
-        public bool DeployAndExecuteStorageProcedureFromRequest(SqlConnection con, string myRequest, string procName, string databaseName, Dictionary<string, string> dictReplaceInQuery)
+        public bool DeployAndExecuteStorageProcedureFromRequest(DbConnection con, string myRequest, string procName, string databaseName, Dictionary<string, string> dictReplaceInQuery)
         {
             Boolean flagExec = false;
             try
@@ -178,12 +181,12 @@ namespace SL_Tools.Request
             return flagExec;
         }
 
-        private bool DeployStorageProcedure(SqlConnection con, string filename, string procName, string databaseName, bool fromFile, string myRequest, Dictionary<string, string> dictReplaceInQuery)
+        private bool DeployStorageProcedure(DbConnection con, string filename, string procName, string databaseName, bool fromFile, string myRequest, Dictionary<string, string> dictReplaceInQuery)
         {
             Boolean flag = true;
             string sqlCommand = string.Empty;
             string fileText = string.Empty;
-            SqlDataReader rdr = null;
+            DbDataReader rdr = null;
 
             // init the procedure name
             InitProcName(procName);
@@ -221,7 +224,8 @@ namespace SL_Tools.Request
                         sqlCommand = sqlCommand + fileText;
 
                         // deploy the procedure
-                        SqlCommand cmdStd = new SqlCommand(sqlCommand, con);
+                        DbCommand cmdStd = con.CreateCommand();
+                        cmdStd.CommandText = sqlCommand;
                         cmdStd.CommandTimeout = CommandTimeout;
                         rdr = cmdStd.ExecuteReader();
                         rdr.Close();
@@ -231,7 +235,7 @@ namespace SL_Tools.Request
                         flag = false;
                     }
                 }
-                catch (SqlException ex)
+                catch (DbException ex)
                 {
                     LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
                     flag = false;
@@ -250,11 +254,11 @@ namespace SL_Tools.Request
         public bool ExecuteStorageProcedure(string connectionString, string procedureScript)
         {
             Boolean flag = false;
-            SqlConnection con = new SqlConnection();
+            DbConnection con = Factory.CreateConnection();
 
             try
             {
-                con = new SqlConnection(connectionString);
+                con.ConnectionString = connectionString;
                 con.Open();
                 flag = ExecuteStorageProcedure(con, procedureScript);
             }
@@ -271,7 +275,7 @@ namespace SL_Tools.Request
             return flag;
         }
 
-        private bool ExecuteStorageProcedure(SqlConnection con, string procedureName)
+        private bool ExecuteStorageProcedure(DbConnection con, string procedureName)
         {
             Boolean flag = true;
             string sqlCommand = string.Empty;
@@ -281,9 +285,13 @@ namespace SL_Tools.Request
                 {
                     sqlCommand = procedureName;
                     // execute the procedure
-                    new SqlCommand(sqlCommand, con) { CommandType = CommandType.StoredProcedure, CommandTimeout = 6000 }.ExecuteNonQuery();
+                    DbCommand cmdProc = con.CreateCommand();
+                    cmdProc.CommandText = sqlCommand;
+                    cmdProc.CommandType = CommandType.StoredProcedure;
+                    cmdProc.CommandTimeout = 6000;
+                    cmdProc.ExecuteNonQuery();
                 }
-                catch (SqlException ex)
+                catch (DbException ex)
                 {
                     LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
                     flag = false;
@@ -298,7 +306,7 @@ namespace SL_Tools.Request
         public bool ExecuteCommandText(string connectionString, string commandScript, bool showSQLErrorMessage)
         {
             Boolean flag = false;
-            SqlConnection con = new SqlConnection();
+            DbConnection con = Factory.CreateConnection();
 
             try
             {
@@ -322,7 +330,7 @@ namespace SL_Tools.Request
                     }
                     newCnnxString = SetConnectionsString(DataSource, InitialCatalog, userName, password);
                 }
-                con = new SqlConnection(newCnnxString);
+                con.ConnectionString = newCnnxString;
                 con.Open();
                 flag = ExecuteCommandText(con, commandScript);
             }
@@ -439,7 +447,7 @@ namespace SL_Tools.Request
         public DataSet ExecuteCommandTextSelect(string connectionString, string commandScript, bool showSQLErrorMessage)
         {
             DataSet ds = null;
-            SqlConnection con = new SqlConnection();
+            DbConnection con = Factory.CreateConnection();
 
             try
             {
@@ -463,7 +471,7 @@ namespace SL_Tools.Request
                     }
                     newCnnxString = SetConnectionsString(DataSource, InitialCatalog, userName, password);
                 }
-                con = new SqlConnection(newCnnxString);
+                con.ConnectionString = newCnnxString;
                 con.Open();
                 ds = ExecuteCommandTextSelect(con, commandScript);
             }
@@ -541,7 +549,7 @@ namespace SL_Tools.Request
             return resListStr;
         }
 
-        private bool ExecuteCommandText(SqlConnection con, string commandText)
+        private bool ExecuteCommandText(DbConnection con, string commandText)
         {
             Boolean flag = true;
             string sqlCommand = string.Empty;
@@ -553,11 +561,12 @@ namespace SL_Tools.Request
                     sqlCommand = commandText;
 
                     // execute the command
-                    SqlCommand cmdStd = new SqlCommand(sqlCommand, con);
+                    DbCommand cmdStd = con.CreateCommand();
+                    cmdStd.CommandText = sqlCommand;
                     cmdStd.CommandTimeout = CommandTimeout; // increase the timeout for specifics associations
                     cmdStd.ExecuteNonQuery();
                 }
-                catch (SqlException ex)
+                catch (DbException ex)
                 {
                     LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
                     flag = false;
@@ -569,12 +578,12 @@ namespace SL_Tools.Request
             return flag;
         }
 
-        private DataSet ExecuteCommandTextSelect(SqlConnection con, string commandText)
+        private DataSet ExecuteCommandTextSelect(DbConnection con, string commandText)
         {
             DataSet resDs = null;
             string sqlCommand = string.Empty;
-            SqlCommand cmdStd = null;
-            SqlDataAdapter sqlDa = null;
+            DbCommand cmdStd = null;
+            DbDataAdapter sqlDa = null;
             if (con.State == ConnectionState.Open)
             {
                 try
@@ -582,15 +591,16 @@ namespace SL_Tools.Request
                     sqlCommand = commandText;
 
                     // execute the command
-                    cmdStd = new SqlCommand(sqlCommand, con);
+                    cmdStd = con.CreateCommand();
+                    cmdStd.CommandText = sqlCommand;
                     cmdStd.CommandTimeout = CommandTimeout; // increase the timeout for specifics associations
 
-                    sqlDa = new SqlDataAdapter();
+                    sqlDa = Factory.CreateDataAdapter();
                     sqlDa.SelectCommand = cmdStd;
                     resDs = new DataSet();
                     sqlDa.Fill(resDs);
                 }
-                catch (SqlException ex)
+                catch (DbException ex)
                 {
                     LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
                     resDs = null;
@@ -616,7 +626,7 @@ namespace SL_Tools.Request
                     sr.Close();
                 }
             }
-            catch (SqlException ex)
+            catch (DbException ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
                 filetext = string.Empty;
@@ -634,21 +644,22 @@ namespace SL_Tools.Request
             ProcedureName = procName;
         }
 
-        private void DeleteStorageProcedure(SqlConnection con, string procName)
+        private void DeleteStorageProcedure(DbConnection con, string procName)
         {
             if (con.State == ConnectionState.Open)
             {
-                SqlDataReader rdr = null;
+                DbDataReader rdr = null;
                 try
                 {
                     // delete it if already exist
                     string sqlCommand = "IF OBJECT_ID ( 'dbo." + procName + "', 'P' ) IS NOT NULL DROP PROCEDURE dbo." + procName;
-                    SqlCommand cmdStd = new SqlCommand(sqlCommand, con);
+                    DbCommand cmdStd = con.CreateCommand();
+                    cmdStd.CommandText = sqlCommand;
                     cmdStd.CommandTimeout = CommandTimeout;
                     rdr = cmdStd.ExecuteReader();
                     rdr.Close();
                 }
-                catch (SqlException ex)
+                catch (DbException ex)
                 {
                     LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
                     if (rdr != null)
@@ -662,12 +673,12 @@ namespace SL_Tools.Request
         public static bool ExecuteStorageProcedureFromRequest(string connectionString, string databaseName, string sqlRequest, Dictionary<string, string> dictReplaceInQuery)
         {
             Boolean execStatus = false;
-            SqlConnection con = new SqlConnection();
+            DbConnection con = Factory.CreateConnection();
             try
             {
                 if (!String.IsNullOrEmpty(sqlRequest.Trim()))
                 {
-                    con = new SqlConnection(connectionString);
+                    con.ConnectionString = connectionString;
                     con.Open();
                     execStatus = true;
                     if (DefaultInstance.DeployAndExecuteStorageProcedureFromRequest(con, sqlRequest, string.Empty, databaseName, dictReplaceInQuery))
