@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
+using System.Data.Common;
 using System.Linq;
 using System.Runtime.Remoting.Lifetime;
 
@@ -591,8 +591,9 @@ namespace SL_Processes.Processes
                 }
 
                 // One connection serves all generic tables and is disposed even if a table fails.
-                using (SqlConnection connAllUsers = new SqlConnection(appConnLocal.SQLConnectionString))
+                using (DbConnection connAllUsers = appConnLocal.ConnectionFactory.CreateConnection())
                 {
+                    connAllUsers.ConnectionString = appConnLocal.SQLConnectionString;
                     connAllUsers.Open();
                     tablesName.ForEach(str =>
                         new SqlProcessGenerateXMLSchema().GenerateDataTableXMLFile(connAllUsers, dirBackup + dicTablesNameFileName[str], str));
@@ -643,9 +644,9 @@ namespace SL_Processes.Processes
 			// The connection is opened only for a managed server with a positive IdPConnection.
 			// Otherwise the variable is null, which using allows. The calls below are given
 			// appConnLocal rather than this connection.
-			using (var connAll = (appConnLocal.IsManageServer && (appConnLocal.IdPConnection > 0)) ? new SqlConnection(appConnLocal.SQLConnectionString) : null)
+			using (DbConnection connAll = (appConnLocal.IsManageServer && (appConnLocal.IdPConnection > 0)) ? appConnLocal.ConnectionFactory.CreateConnection() : null)
 			{
-				if (connAll != null) connAll.Open();
+				if (connAll != null) { connAll.ConnectionString = appConnLocal.SQLConnectionString; connAll.Open(); }
 				#region [B-110418-1223] Backup PParameters to Constants tables.
 				try
 				{

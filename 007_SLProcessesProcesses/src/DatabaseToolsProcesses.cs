@@ -882,7 +882,7 @@ namespace SL_Processes.Processes
         {
             bool bRet = false;
             DataTable dataTable = new DataTable("Tables");
-            SqlCommand cmd = null;
+            DbCommand cmd = null;
             string connectionString = string.Empty;
 
             try
@@ -890,7 +890,7 @@ namespace SL_Processes.Processes
                 connectionString = GetConnectionsStringFromConnectionInfo(serverName, windowsAuthentification, userName, userPswd, databaseName);
                 if (!string.IsNullOrEmpty(connectionString))
                 {
-                    using (SqlConnection connection = new SqlConnection(connectionString))
+                    using (DbConnection connection = CreateConnection(connectionString))
 			        {
 			            if (connection != null)
 			            {
@@ -901,7 +901,10 @@ namespace SL_Processes.Processes
                                 cmd.CommandText = "select table_name as Name from INFORMATION_SCHEMA.Tables where TABLE_TYPE = 'BASE TABLE' AND TABLE_NAME = @tableName";
                                 // The table name is passed as a parameter. A null name is sent as
                                 // an empty string, which matches no table.
-                                cmd.Parameters.AddWithValue("@tableName", tableName ?? string.Empty);
+                                DbParameter tableNameParameter = cmd.CreateParameter();
+                                tableNameParameter.ParameterName = "@tableName";
+                                tableNameParameter.Value = tableName ?? string.Empty;
+                                cmd.Parameters.Add(tableNameParameter);
 
                                 // The query is tried at most twice. It stops early once the table
                                 // is found. A failed open or query on the first pass is swallowed
@@ -968,7 +971,7 @@ namespace SL_Processes.Processes
         {
             bool bRet = false;
             SqlConnectionStringBuilder conStrBuilder = new SqlConnectionStringBuilder();
-            SqlConnection connection = null;
+            DbConnection connection = null;
 
             try
             {
@@ -984,7 +987,7 @@ namespace SL_Processes.Processes
                     }
                     conStrBuilder.IntegratedSecurity = windowsAuthentification;
                     conStrBuilder.InitialCatalog = databaseName;
-                    connection = new SqlConnection(conStrBuilder.ConnectionString);
+                    connection = CreateConnection(conStrBuilder.ConnectionString);
                     connection.Open();
                     bRet = (connection.State == ConnectionState.Open);
                     // The connection is only a probe, so it is closed immediately and disposed in
@@ -1816,10 +1819,10 @@ namespace SL_Processes.Processes
                     dataSet = new DataSet();
                     sqlAdapter.Fill(dataSet);
                 }
-                catch (SqlException sEx)
+                catch (DbException sEx)
                 {
                     // The log call's flag is the inverse of displayMessageBoxError. Only
-                    // SqlException is caught, so other errors propagate.
+                    // DbException is caught, so other errors propagate.
                     LogsTool.New(sEx.TargetSite.DeclaringType.FullName + "\n" 
                         + sEx.TargetSite.Name + "() " + sEx.Message + " " + sEx.StackTrace, !displayMessageBoxError);
                     dataSet = null;
@@ -1857,7 +1860,7 @@ namespace SL_Processes.Processes
             {
                 if (DbConnectionIsReady(dbConnection) && !string.IsNullOrEmpty(commandText))
                 {
-                    // ret is set before execution. Only a SqlException resets it, so other
+                    // ret is set before execution. Only a DbException resets it, so other
                     // exceptions propagate to the caller.
                     bRet = true;
                     sqlRequest = commandText;
@@ -1866,12 +1869,12 @@ namespace SL_Processes.Processes
                     if (commandTimeout <= 0) { commandTimeout = DaRequester.CommandTimeout; }
                     sqlCommand.CommandTimeout = commandTimeout;
                     sqlCommand.CommandText = sqlRequest;
-                    // The affected-row count is not used. Success means only that no SqlException
+                    // The affected-row count is not used. Success means only that no DbException
                     // occurred.
                     int nbTransaction = sqlCommand.ExecuteNonQuery();
                 }
             }
-            catch (SqlException sEx)
+            catch (DbException sEx)
             {
                 LogsTool.New(sEx.TargetSite.DeclaringType.FullName + "\n" + sEx.TargetSite.Name + "() " + sEx.Message + " " + sEx.StackTrace, !displayMessageBoxError);
                 bRet = false;
@@ -1900,7 +1903,7 @@ namespace SL_Processes.Processes
                     dataTable = new DataTable();
                     sqlAdapter.Fill(dataTable);
                 }
-                catch (SqlException sEx)
+                catch (DbException sEx)
                 {
                     // A SQL error is shown in a message box and null is returned. This needs a UI
                     // thread that can show dialogs.
