@@ -1,6 +1,7 @@
 // Stand-in for System.Data.SqlClient.SqlClientFactory (SQL Server's ADO.NET provider factory).
 // Registered under the invariant name "System.Data.SqlClient" (Register, called by the start), it
-// gives connections, commands, parameters and data adapters that hand the work to PostgreSQL (Npgsql).
+// gives connections, commands, parameters, data adapters and command builders that hand the work to
+// PostgreSQL (Npgsql).
 using System.Data;
 using System.Data.Common;
 using System.Reflection;
@@ -61,6 +62,11 @@ namespace SqlServerStandIn
         public override DbDataAdapter CreateDataAdapter()
         {
             return new StandInDataAdapter();
+        }
+
+        public override DbCommandBuilder CreateCommandBuilder()
+        {
+            return new StandInCommandBuilder();
         }
 
         public override bool CanCreateDataSourceEnumerator => true;
