@@ -1,0 +1,34 @@
+using System;
+using SL_Business.Objects;
+using SL_DAL;
+using Xunit;
+
+namespace Fleet.Tests
+{
+    public class DalTests
+    {
+        [Fact]
+        public void RecordIsInsertedReadBackUpdatedAndDeletedThroughTheDao()
+        {
+            FkBusinessObjectDao dao = new FkBusinessObjectDao();
+            dao.InitFkBusinessObjectDao<ConnectionHost>();
+            ConnectionHost host = new ConnectionHost { ID_F_Host = "host-1", ID_F_Database = "db-" + Guid.NewGuid().ToString("N") };
+
+            Assert.True(dao.Insert(ref host, Database.Param));
+            Assert.False(string.IsNullOrEmpty(host.PkId));
+
+            ConnectionHost read = dao.GetById<ConnectionHost>(Database.Param, host.PkId);
+            Assert.Equal("host-1", read.ID_F_Host);
+            Assert.Equal(host.PkId, read.PkId);
+
+            read.ID_F_Host = "host-2";
+            Assert.True(dao.Save(ref read, Database.Param));
+            ConnectionHost found = dao.GetByCriteria<ConnectionHost>(Database.Param, "ID_F_Database", host.ID_F_Database);
+            Assert.Equal("host-2", found.ID_F_Host);
+            Assert.Equal(host.PkId, found.PkId);
+
+            Assert.True(dao.Delete(found, Database.Param));
+            Assert.Null(dao.GetById<ConnectionHost>(Database.Param, host.PkId));
+        }
+    }
+}
