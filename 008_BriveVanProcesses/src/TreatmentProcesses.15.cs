@@ -5,6 +5,8 @@ using SoltaRix.Objects;
 using SL_DAL;
 using MisaFen.IObjects;
 using SL_Tools.Enums;
+using SL_ToolsSLV.Resources.Commun;
+using SL_ToolsSLV.Resources.Transport;
 using SL_ToolsSLV.Time;
 using SL_Tools.Connection;
 using System.Text;
