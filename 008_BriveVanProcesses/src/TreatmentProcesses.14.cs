@@ -101,10 +101,10 @@ namespace BriveVan.Processes
                         #region Switch MaterialModel
                         switch ((EMaterialModel)hardwareControl.MaterialModel)
                         {
-                            case EMaterialModel.Vehicle:
+                            case EMaterialModel.Motor:
                                 if (vehicles != null)
                                 {
-                                    vehicle = vehicles.Find(predVehicle_1 ?? (predVehicle_1 = veh_ => veh_.ID_Vehicle == hardwareControl.ID_Hardware));
+                                    vehicle = vehicles.Find(predVehicle_1 ?? (predVehicle_1 = veh_ => veh_.PkId == hardwareControl.ID_Hardware));
                                     if (vehicle != null)
                                     {
                                         identifiantParc = vehicle.IdentifiantParc;
@@ -116,7 +116,7 @@ namespace BriveVan.Processes
                             case EMaterialModel.Tow:
                                 if (tows != null)
                                 {
-                                    tw = tows.Find(predTw_1 ?? (predTw_1 = t => t.ID_Tow == hardwareControl.ID_Hardware));
+                                    tw = tows.Find(predTw_1 ?? (predTw_1 = t => t.PkId == hardwareControl.ID_Hardware));
                                     if (tw != null)
                                     {
                                         identifiantParc = tw.IdentifiantParc;
@@ -128,7 +128,7 @@ namespace BriveVan.Processes
                             case EMaterialModel.Chassis:
                                 if (chassis != null)
                                 {
-                                    chass = chassis.Find(predChass_1 ?? (predChass_1 = ch => ch.ID_Chassis == hardwareControl.ID_Hardware));
+                                    chass = chassis.Find(predChass_1 ?? (predChass_1 = ch => ch.PkId == hardwareControl.ID_Hardware));
                                     if (chass != null)
                                     {
                                         identifiantParc = chass.IdentifiantParc;
@@ -137,10 +137,10 @@ namespace BriveVan.Processes
                                     }
                                 }
                                 break;
-                            case EMaterialModel.OtherEquipment:
+                            case EMaterialModel.Other:
                                 if (others != null)
                                 {
-                                    othr = others.Find(predOhter_1 ?? (predOhter_1 = o => o.ID_OtherEquipment == hardwareControl.ID_Hardware));
+                                    othr = others.Find(predOhter_1 ?? (predOhter_1 = o => o.PkId == hardwareControl.ID_Hardware));
                                     if (othr != null)
                                     {
                                         identifiantParc = othr.IdentifiantParc;
@@ -164,13 +164,13 @@ namespace BriveVan.Processes
                         // KMOUDATE it is blocked only when both km and date are still below the
                         // start, so either one being reached lets it through. HEUROUKM and other
                         // types are never blocked here.
-                        if (parcCtrl.AlertType == (int)EControleType.KM && odometerKm < hardwareControl.StartKm)
+                        if (parcCtrl.AlertType == (int)EAlertType.KilometerAlert && odometerKm < hardwareControl.StartKm)
                             isMaintenanceValid = false;
-                        else if (parcCtrl.AlertType == (int)EControleType.DATE && today.Ticks < hardwareControl.StartDate.Ticks)
+                        else if (parcCtrl.AlertType == (int)EAlertType.TimeAlert && today.Ticks < hardwareControl.StartDate.Ticks)
                             isMaintenanceValid = false;
-                        else if (parcCtrl.AlertType == (int)EControleType.KMOUDATE && odometerKm < hardwareControl.StartKm && today.Ticks < hardwareControl.StartDate.Ticks)
+                        else if (parcCtrl.AlertType == (int)EAlertType.KilometerAndTimeAlert && odometerKm < hardwareControl.StartKm && today.Ticks < hardwareControl.StartDate.Ticks)
                             isMaintenanceValid = false;
-                        else if (parcCtrl.AlertType == (int)EControleType.HEURE && measuredWorkingHours < hardwareControl.StartTime)
+                        else if (parcCtrl.AlertType == (int)EAlertType.HourAlert && measuredWorkingHours < hardwareControl.StartTime)
                             isMaintenanceValid = false;
 
 
@@ -275,7 +275,7 @@ namespace BriveVan.Processes
                                     // default, so it is always billed.
                                     switch ((EMaterialModel)hardwareControl.MaterialModel)
                                     {
-                                        case EMaterialModel.Vehicle:
+                                        case EMaterialModel.Motor:
                                             if (vehicle != null)
                                             {
                                                 maintenance.IsWarranty = MaterialIsWarranty(maintenance.ExpiryDate, maintenance.ExpiryKm, vehicle.WarrantyDate, vehicle.WarrantyKm);
@@ -398,7 +398,7 @@ namespace BriveVan.Processes
         {
             if (control != null)
             {
-                int idParcCtrl = control.ID_ParcControl;
+                string idParcCtrl = control.ID_ParcControl;
                 string idMaterial = control.ID_Hardware;
                 // parcCtrls must not be null. Find is called on it with no check.
                 ParcControl parcCtrl = parcCtrls.Find(pc => pc.PkId == idParcCtrl);
@@ -410,7 +410,7 @@ namespace BriveVan.Processes
                     control.CalculateLevelDate = StartDate;
                     if (parcCtrl != null)
                     {
-                        if (parcCtrl.AlertType == (int)EControleType.DATE)
+                        if (parcCtrl.AlertType == (int)EAlertType.TimeAlert)
                         {
                             int restDaysBeforeProvided = 0;
                             double restDaysBeforeProvidedInPercent = 0;
@@ -437,7 +437,7 @@ namespace BriveVan.Processes
                             control.RestDaysBeforeProvided = restDaysBeforeProvided;
                             control.RestDaysBeforeProvidedInPercent = restDaysBeforeProvidedInPercent;
                         }
-                        else if (parcCtrl.AlertType == (int)EControleType.HEURE)
+                        else if (parcCtrl.AlertType == (int)EAlertType.HourAlert)
                         {
                             int actualValueHour = GetHourActualValue(idMaterial, control, vehicles, chassis, tows, others);
 
@@ -489,7 +489,7 @@ namespace BriveVan.Processes
                             control.RestHrBeforeProvided = restHrBeforeProvided;
                             control.RestHrBeforeProvidedInPercent = Math.Round(restHrBeforeProvidedInPercent, 2);
                         }
-                        else if (parcCtrl.AlertType == (int)EControleType.KM)
+                        else if (parcCtrl.AlertType == (int)EAlertType.KilometerAlert)
                         {
                             double usingAnnualHour = 0;
                             int actualValueKm = GetOdometerActualValue(idMaterial, control, vehicles, chassis, tows, others, ref usingAnnualHour);
@@ -517,7 +517,7 @@ namespace BriveVan.Processes
                             control.RestKmBeforeProvided = restKmBeforeProvided;
                             control.RestKmBeforeProvidedInPercent = restKmBeforeProvidedInPercent;
                         }
-                        else if (parcCtrl.AlertType == (int)EControleType.KMOUDATE)
+                        else if (parcCtrl.AlertType == (int)EAlertType.KilometerAndTimeAlert)
                         {
                             #region DATE
                             int restDaysBeforeProvided = 0;
@@ -604,7 +604,7 @@ namespace BriveVan.Processes
                             control.RestKmBeforeProvided = restKmBeforeProvided;
                             control.RestKmBeforeProvidedInPercent = restKmBeforeProvidedInPercent;
                         }
-                        else if (parcCtrl.AlertType == (int)EControleType.HEUROUKM)
+                        else if (parcCtrl.AlertType == (int)EAlertType.HourAndDateAlerte)
                         {
                             #region DATE
                             int restDaysBeforeProvided = 0;
@@ -693,12 +693,12 @@ namespace BriveVan.Processes
                     // Fields still holding the library's empty INT32 or DOUBLE marker are reset to
                     // 0 before the control leaves, so the marker is not treated as a real reading
                     // or remainder.
-                    if (control.StartTime == SL_ToolsGARNEMEX.Constants.EmptyValues.INT32) control.StartTime = 0;
-                    if (control.ProvidedTime == SL_ToolsGARNEMEX.Constants.EmptyValues.INT32) control.ProvidedTime = 0;
-                    if (control.PerformedTime == SL_ToolsGARNEMEX.Constants.EmptyValues.INT32) control.PerformedTime = 0;
-                    if (control.PreviousAlertTime == SL_ToolsGARNEMEX.Constants.EmptyValues.INT32) control.PreviousAlertTime = 0;
-                    if (control.RestHrBeforeProvided == SL_ToolsGARNEMEX.Constants.EmptyValues.INT32) control.RestHrBeforeProvided = 0;
-                    if (control.RestHrBeforeProvidedInPercent == SL_ToolsGARNEMEX.Constants.EmptyValues.DOUBLE) control.RestHrBeforeProvidedInPercent = 0;
+                    if (control.StartTime == SL_ToolsSLV.Constants.EmptyValues.INT32) control.StartTime = 0;
+                    if (control.ProvidedTime == SL_ToolsSLV.Constants.EmptyValues.INT32) control.ProvidedTime = 0;
+                    if (control.PerformedTime == SL_ToolsSLV.Constants.EmptyValues.INT32) control.PerformedTime = 0;
+                    if (control.PreviousAlertTime == SL_ToolsSLV.Constants.EmptyValues.INT32) control.PreviousAlertTime = 0;
+                    if (control.RestHrBeforeProvided == SL_ToolsSLV.Constants.EmptyValues.INT32) control.RestHrBeforeProvided = 0;
+                    if (control.RestHrBeforeProvidedInPercent == SL_ToolsSLV.Constants.EmptyValues.DOUBLE) control.RestHrBeforeProvidedInPercent = 0;
 
 
 
@@ -735,11 +735,11 @@ namespace BriveVan.Processes
             Chassis cha = null;
             Tow tw = null;
             OtherEquipment oth = null;
-            if (control.MaterialModel == (int)EMaterialModel.Vehicle)
+            if (control.MaterialModel == (int)EMaterialModel.Motor)
             {
                 if (vehicles != null)
                 {
-                    vehicle = vehicles.Find(predVehicle_1 ?? (predVehicle_1 = v => v.ID_Vehicle == idMaterial));
+                    vehicle = vehicles.Find(predVehicle_1 ?? (predVehicle_1 = v => v.PkId == idMaterial));
                     if (vehicle != null)
                     {
                         actualHour = vehicle.UsingHour;
@@ -750,7 +750,7 @@ namespace BriveVan.Processes
             {
                 if (chassis != null)
                 {
-                    cha = chassis.Find(predChassis_1 ?? (predChassis_1 = c => c.ID_Chassis == idMaterial));
+                    cha = chassis.Find(predChassis_1 ?? (predChassis_1 = c => c.PkId == idMaterial));
                     if (cha != null)
                     {
                         actualHour = cha.UsingHour;
@@ -761,7 +761,7 @@ namespace BriveVan.Processes
             {
                 if (tows != null)
                 {
-                    tw = tows.Find(predTow_1 ?? (predTow_1 = t => t.ID_Tow == idMaterial));
+                    tw = tows.Find(predTow_1 ?? (predTow_1 = t => t.PkId == idMaterial));
                     if (tw != null)
                     {
 
@@ -769,11 +769,11 @@ namespace BriveVan.Processes
                     }
                 }
             }
-            else if (control.MaterialModel == (int)EMaterialModel.OtherEquipment)
+            else if (control.MaterialModel == (int)EMaterialModel.Other)
             {
                 if (others != null)
                 {
-                    oth = others.Find(predOtherEquipment_1 ?? (predOtherEquipment_1 = o => o.ID_OtherEquipment == idMaterial));
+                    oth = others.Find(predOtherEquipment_1 ?? (predOtherEquipment_1 = o => o.PkId == idMaterial));
                     if (oth != null)
                     {
                         actualHour = oth.UsingHour;

@@ -41,11 +41,11 @@ namespace BriveVan.Processes
 
             #region Vehicle
 
-            if (control.MaterialModel == (int)EModel.VEHICLE)
+            if (control.MaterialModel == (int)EMaterialModel.Motor)
             {
                 if (vehicles != null)
                 {
-                    vehicle = vehicles.Find(v => v.ID == idMaterial);
+                    vehicle = vehicles.Find(v => v.PkId == idMaterial);
                     if (vehicle != null)
                     {
                         retInt = vehicle.OdometerKm;
@@ -67,11 +67,11 @@ namespace BriveVan.Processes
             #endregion
 
             #region Chassis
-            else if (control.MaterialModel == (int)EModel.CHASSIS)
+            else if (control.MaterialModel == (int)EMaterialModel.Chassis)
             {
                 if (chassis != null)
                 {
-                    chassisMat = chassis.Find(c => c.ID == idMaterial);
+                    chassisMat = chassis.Find(c => c.PkId == idMaterial);
                     if (chassisMat != null)
                     {
                         retInt = chassisMat.OdometerKm;
@@ -91,11 +91,11 @@ namespace BriveVan.Processes
             #endregion
 
             #region Tow
-            else if (control.MaterialModel == (int)EModel.TOW)
+            else if (control.MaterialModel == (int)EMaterialModel.Tow)
             {
                 if (tows != null)
                 {
-                    tow = tows.Find(t => t.ID == idMaterial);
+                    tow = tows.Find(t => t.PkId == idMaterial);
                     if (tow != null)
                     {
                         retInt = tow.OdometerKm;
