@@ -298,7 +298,7 @@ namespace BriveVan.Processes
 
                 // The date window applies only when alertType is not Date. It is half-open: a
                 // provided date equal to begin is kept, and one equal to end is excluded.
-                if (alertType != EAlertType.Date)
+                if (alertType != EAlertType.TimeAlert)
                 {
                     builder.Append("and (");
                     builder.Append("_(_" + HardwareControl.ProvidedDateFullStr + " >= " + SqlKeyWords.ConvertDate(begin) + "_)_");

@@ -80,7 +80,7 @@ namespace BriveVan.Processes
             // rajout du nombre de jour
             retDate = retDate.AddDays(finalDateValue);
             // verification des options de passage au dernier jour du mois
-            if (calculType == EFinalDateCalculType.EndOfMonth)
+            if (calculType == EFinalDateCalculType.EndMonthDays)
             {
                 // The month is taken after the days were added, so the result can fall in a later
                 // month. If the start is the 20th and 15 days are added, the date lands early in

@@ -779,16 +779,16 @@ namespace BriveVan.Processes
                     {
                         switch ((EParcDataCalendarType)dataType)
                         {
-                            case EParcDataCalendarType.Alert:
+                            case EParcDataCalendarType.Alerts:
                                 lstdates = GetAllDataDatesForCalendarOfAlertsOfDb(parcConn);
                                 break;
-                            case EParcDataCalendarType.Maintenance:
+                            case EParcDataCalendarType.Maintenances:
                                 lstdates = GetAllDataDatesForCalendarOfMaintenancesOfDb(parcConn);
                                 break;
-                            case EParcDataCalendarType.Sinister:
+                            case EParcDataCalendarType.Sinisters:
                                 lstdates = GetAllDataDatesForCalendarOfSinistersOfDb(parcConn);
                                 break;
-                            case EParcDataCalendarType.Immobilisation:
+                            case EParcDataCalendarType.Immobilizations:
                                 lstdates = GetAllDataDatesForCalendarOfImmobilizationsOfDb(parcConn);
                                 break;
                             default:
