@@ -10,6 +10,7 @@ using SL_Tools.Connection;
 using Solid.Tools.Logs;
 using SL_IContainers.IObjects;
 using SL_IContainers.IObjectsDAL;
+using QualaZo.IObjectsDAL;
 using SL_Tools;
 using MisaFen.IObjects;
 using SoltaRix.Objects;

@@ -307,7 +307,7 @@ namespace BriveVan.Processes
                                     // Both bounds are inclusive. When periods overlap, the first
                                     // one in list order wins; with no period covering the date,
                                     // the default is returned.
-                                    if (currentTowInOut.BeginDate <= dt && currentTowInOut.EndDate >= dt)
+                                    if (currentTowInOut.DateEntry <= dt && currentTowInOut.DateLeave >= dt)
                                         return true;
                                     else
                                         return false;

@@ -10,6 +10,7 @@ using SL_DAL;
 using BriveVan.Processes;
 
 using SL_IContainers.IObjectsDAL;
+using QualaZo.IObjectsDAL;
 #endregion
 
 namespace BriveVan.Processes

@@ -13,6 +13,7 @@ using SL_Business.Objects;
 using System.Linq;
 using SL_Tools.Conversion;
 using SL_IContainers.IObjectsDAL;
+using QualaZo.IObjectsDAL;
 using System.Transactions;
 using SL_IContainers.IObjects;
 using Solid.Tools.Logs;

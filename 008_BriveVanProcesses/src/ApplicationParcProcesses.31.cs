@@ -3,6 +3,7 @@ using System.Data.Linq;
 using System.Linq;
 using System.Collections.Generic;
 using SL_IContainers.IObjectsDAL;
+using QualaZo.IObjectsDAL;
 using SL_Tools.Connection;
 using SL_Business.Objects;
 using SoltaRix.Objects;

@@ -11,6 +11,7 @@ using System.Data.Linq;
 using SL_DAL;
 using SL_Tools.Connection;
 using SL_IContainers.IObjectsDAL;
+using QualaZo.IObjectsDAL;
 using Solid.Tools.Logs;
 
 namespace BriveVan.Processes

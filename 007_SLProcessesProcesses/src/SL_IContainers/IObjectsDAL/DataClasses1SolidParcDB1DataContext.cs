@@ -162,6 +162,30 @@ namespace SL_IContainers.IObjectsDAL
 				return this.GetTable<P_ParcControl>();
 			}
 		}
+		
+		public System.Data.Linq.Table<QualaZo.IObjectsDAL.F_Article> F_Articles
+		{
+			get
+			{
+				return this.GetTable<QualaZo.IObjectsDAL.F_Article>();
+			}
+		}
+		
+		public System.Data.Linq.Table<QualaZo.IObjectsDAL.F_StorageArea> F_StorageAreas
+		{
+			get
+			{
+				return this.GetTable<QualaZo.IObjectsDAL.F_StorageArea>();
+			}
+		}
+		
+		public System.Data.Linq.Table<QualaZo.IObjectsDAL.F_Tire> F_Tires
+		{
+			get
+			{
+				return this.GetTable<QualaZo.IObjectsDAL.F_Tire>();
+			}
+		}
 	}
 }
 #pragma warning restore 1591

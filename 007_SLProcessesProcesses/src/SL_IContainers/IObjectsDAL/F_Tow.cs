@@ -13,6 +13,7 @@ namespace SL_IContainers.IObjectsDAL
         private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
 
         private string _PK_FT;
+        private string _VRN;
         private string _ID_FE_Enterprise;
         private DateTime? _EntryDate;
         private DateTime? _LeaveDate;
@@ -38,6 +39,24 @@ namespace SL_IContainers.IObjectsDAL
                     this.SendPropertyChanging();
                     this._PK_FT = value;
                     this.SendPropertyChanged("PK_FT");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_VRN", DbType = "NVarChar(50)")]
+        public string VRN
+        {
+            get
+            {
+                return this._VRN;
+            }
+            set
+            {
+                if ((this._VRN != value))
+                {
+                    this.SendPropertyChanging();
+                    this._VRN = value;
+                    this.SendPropertyChanged("VRN");
                 }
             }
         }

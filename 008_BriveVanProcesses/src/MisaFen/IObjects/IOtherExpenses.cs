@@ -22,5 +22,7 @@ namespace MisaFen.IObjects
         public DateTime EffectivePeriodEnd { get; set; }
         [DataMember]
         public DateTime AuditTimeStamp { get; set; }
+        [DataMember]
+        public string Reference { get; set; }
     }
 }

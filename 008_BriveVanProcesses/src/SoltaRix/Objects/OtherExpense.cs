@@ -54,24 +54,35 @@ namespace SoltaRix.Objects
         }
         DateTime _AuditTimeStamp = EmptyValues.DATETIME;
 
+        public static readonly string ReferenceFullStr = OtherExpense.DatatableName + ".Reference";
+        public string Reference
+        {
+            get { return _Reference; }
+            set { _Reference = value; }
+        }
+        string _Reference = EmptyValues.STRING;
+
         public static readonly string ID_HardwareTsl = "ID_Hardware";
         public static readonly string ID_DriverTsl = "ID_Driver";
         public static readonly string EffectivePeriodBeginTsl = "EffectivePeriodBegin";
         public static readonly string EffectivePeriodEndTsl = "EffectivePeriodEnd";
         public static readonly string AuditTimeStampTsl = "AuditTimeStamp";
+        public static readonly string ReferenceTsl = "Reference";
 
         public static readonly List<string> AllPropertiesFullStr = new List<string>(){ID_HardwareFullStr,
                                                                     ID_DriverFullStr,
                                                                     EffectivePeriodBeginFullStr,
                                                                     EffectivePeriodEndFullStr,
-                                                                    AuditTimeStampFullStr};
+                                                                    AuditTimeStampFullStr,
+                                                                    ReferenceFullStr};
 
         public static readonly List<string> AllPropertiesTsl = new List<string>(){FkBusinessObject.PkIdPropertyName,
                                                                     ID_HardwareTsl,
                                                                     ID_DriverTsl,
                                                                     EffectivePeriodBeginTsl,
                                                                     EffectivePeriodEndTsl,
-                                                                    AuditTimeStampTsl};
+                                                                    AuditTimeStampTsl,
+                                                                    ReferenceTsl};
 
         public OtherExpense():base()
         {
@@ -88,7 +99,8 @@ namespace SoltaRix.Objects
                                                   ID_DriverTsl,
                                                   EffectivePeriodBeginTsl,
                                                   EffectivePeriodEndTsl,
-                                                  AuditTimeStampTsl};
+                                                  AuditTimeStampTsl,
+                                                  ReferenceTsl};
         }
 
         public new void Dispose()
