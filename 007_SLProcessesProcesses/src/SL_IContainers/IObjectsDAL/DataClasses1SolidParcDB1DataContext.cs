@@ -186,6 +186,62 @@ namespace SL_IContainers.IObjectsDAL
 				return this.GetTable<QualaZo.IObjectsDAL.F_Tire>();
 			}
 		}
+		
+		public System.Data.Linq.Table<R_ArticleMoving> R_ArticleMovings
+		{
+			get
+			{
+				return this.GetTable<R_ArticleMoving>();
+			}
+		}
+		
+		public System.Data.Linq.Table<C_ArticleStorageArea> C_ArticleStorageAreas
+		{
+			get
+			{
+				return this.GetTable<C_ArticleStorageArea>();
+			}
+		}
+		
+		public System.Data.Linq.Table<C_ArticleEqualityReference> C_ArticleEqualityReferences
+		{
+			get
+			{
+				return this.GetTable<C_ArticleEqualityReference>();
+			}
+		}
+		
+		public System.Data.Linq.Table<P_Consumable> P_Consumables
+		{
+			get
+			{
+				return this.GetTable<P_Consumable>();
+			}
+		}
+		
+		public System.Data.Linq.Table<F_Order> F_Orders
+		{
+			get
+			{
+				return this.GetTable<F_Order>();
+			}
+		}
+		
+		public System.Data.Linq.Table<C_OrderOfParcControl> C_OrderOfParcControls
+		{
+			get
+			{
+				return this.GetTable<C_OrderOfParcControl>();
+			}
+		}
+		
+		public System.Data.Linq.Table<F_RepairOrder> F_RepairOrders
+		{
+			get
+			{
+				return this.GetTable<F_RepairOrder>();
+			}
+		}
 	}
 }
 #pragma warning restore 1591
