@@ -212,7 +212,7 @@ namespace BriveVan.Processes
                     thirdlist.ForEach(item =>
                     {
                         third = item;
-                        DaImportExportTranslator.SetPropertiesInImportExportFormatedString(fkConfig, third, out lineToExport);
+                        lineToExport = DaImportExportTranslator.GetExportLineFromBusinessObject(third.GetOutObjectFromInObject<Third, IThird>(), fkConfig);
                         if (!string.IsNullOrEmpty(lineToExport))
                         {
                             sWrite.WriteLine(lineToExport);
@@ -601,7 +601,7 @@ namespace BriveVan.Processes
                                     // configured Index rather than at the running offset, so
                                     // columns may overlap or leave gaps; the local index counter
                                     // is not used for the cut.
-                                    fieldTmp = line2Write.Substring(item.Index, item.FieldSize);
+                                    fieldTmp = line2Write.Substring(item.FirstCharacterIndex, item.FieldSize);
                                     fields2Write.Add(fieldTmp);
                                     index += item.FieldSize;
                                 });
@@ -726,7 +726,7 @@ namespace BriveVan.Processes
                     chassislist.ForEach(item =>
                     {
                         chassis = item;
-                        DaImportExportTranslator.SetPropertiesInImportExportFormatedString(fkConfig, chassis, out lineToExport);
+                        lineToExport = DaImportExportTranslator.GetExportLineFromBusinessObject(chassis.GetOutObjectFromInObject<Chassis, IChassis>(), fkConfig);
                         if(!string.IsNullOrEmpty(lineToExport))
                         {
                             sWrite.WriteLine(lineToExport);
