@@ -46,6 +46,14 @@ namespace SoltaRix.Objects
         }
         DateTime _EffectivePeriodEnd = EmptyValues.DATETIME;
 
+        public static readonly string ID_F_EnterpriseFullStr = OtherExpense.DatatableName + ".ID_F_Enterprise";
+        public string ID_F_Enterprise
+        {
+            get { return _ID_F_Enterprise; }
+            set { _ID_F_Enterprise = value; }
+        }
+        string _ID_F_Enterprise = EmptyValues.STRING;
+
         public static readonly string AuditTimeStampFullStr = OtherExpense.DatatableName + ".AuditTimeStamp";
         public DateTime AuditTimeStamp
         {
@@ -66,6 +74,7 @@ namespace SoltaRix.Objects
         public static readonly string ID_DriverTsl = "ID_Driver";
         public static readonly string EffectivePeriodBeginTsl = "EffectivePeriodBegin";
         public static readonly string EffectivePeriodEndTsl = "EffectivePeriodEnd";
+        public static readonly string ID_F_EnterpriseTsl = "ID_F_Enterprise";
         public static readonly string AuditTimeStampTsl = "AuditTimeStamp";
         public static readonly string ReferenceTsl = "Reference";
 
@@ -73,6 +82,7 @@ namespace SoltaRix.Objects
                                                                     ID_DriverFullStr,
                                                                     EffectivePeriodBeginFullStr,
                                                                     EffectivePeriodEndFullStr,
+                                                                    ID_F_EnterpriseFullStr,
                                                                     AuditTimeStampFullStr,
                                                                     ReferenceFullStr};
 
@@ -81,6 +91,7 @@ namespace SoltaRix.Objects
                                                                     ID_DriverTsl,
                                                                     EffectivePeriodBeginTsl,
                                                                     EffectivePeriodEndTsl,
+                                                                    ID_F_EnterpriseTsl,
                                                                     AuditTimeStampTsl,
                                                                     ReferenceTsl};
 
@@ -99,6 +110,7 @@ namespace SoltaRix.Objects
                                                   ID_DriverTsl,
                                                   EffectivePeriodBeginTsl,
                                                   EffectivePeriodEndTsl,
+                                                  ID_F_EnterpriseTsl,
                                                   AuditTimeStampTsl,
                                                   ReferenceTsl};
         }
