@@ -187,14 +187,6 @@ namespace SL_IContainers.IObjectsDAL
 			}
 		}
 		
-		public System.Data.Linq.Table<QualaZo.IObjectsDAL.F_Tire> F_Tires
-		{
-			get
-			{
-				return this.GetTable<QualaZo.IObjectsDAL.F_Tire>();
-			}
-		}
-		
 		public System.Data.Linq.Table<R_ArticleMoving> R_ArticleMovings
 		{
 			get
