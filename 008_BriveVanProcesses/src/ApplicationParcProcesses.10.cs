@@ -322,7 +322,7 @@ namespace BriveVan.Processes
                     // The "_(_" and "_)_" markers stand in for brackets in the clause passed to
                     // GetByParams; the clause is given as text, not as parameters.
                     sb.Append(" where _(_ ");
-                    sb.Append(RArticleMoving.MovingTypeFullStr + " = " + (byte)RArticleMoving.MovingType.Entry + "_)_");
+                    sb.Append(RArticleMoving.MovingTypeFullStr + " = " + (byte)SL_Tools.Enums.EArticleMovingType.Enter + "_)_");
                     // The store id goes into the SQL text, so single quotes are doubled to keep it
                     // inside one literal.
                     sb.Append("and (" + RArticleMoving.ID_F_StoreFullStr + " = '" + fStoreId.Replace("'", "''") + "'_)_");
