@@ -54,7 +54,7 @@ namespace BriveVan.Processes
                             parcConnStr = DbConnectionManager.GetConnectionString(parcConn);
                             if (!String.IsNullOrEmpty(parcConnStr))
                             {
-                                using (DataClasses1SolidParcDB1DataContext2 dbParc = new DataClasses1SolidParcDB1DataContext2(parcConnStr))
+                                using (DataClasses1SolidParcDB1DataContext dbParc = new DataClasses1SolidParcDB1DataContext(parcConnStr))
                                 {
                                     #region Tracteurs
 

@@ -72,7 +72,7 @@ namespace BriveVan.Processes
                             // result for every equipment type in this branch.
                             if (!string.IsNullOrEmpty(parcCon))
                             {
-                                using (DataClasses1SolidParcDB1DataContext2 dbParc = new DataClasses1SolidParcDB1DataContext2(parcCon))
+                                using (DataClasses1SolidParcDB1DataContext dbParc = new DataClasses1SolidParcDB1DataContext(parcCon))
                                 {
                                     List<string> ids = null;
 

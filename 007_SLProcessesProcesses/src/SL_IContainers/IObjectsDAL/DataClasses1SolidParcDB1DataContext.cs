@@ -107,6 +107,14 @@ namespace SL_IContainers.IObjectsDAL
 			}
 		}
 		
+		public System.Data.Linq.Table<F_VehicleParc> F_VehicleParcs
+		{
+			get
+			{
+				return this.GetTable<F_VehicleParc>();
+			}
+		}
+		
 		public System.Data.Linq.Table<QualaZo.IObjectsDAL.F_BudgetEnterprise> F_BudgetEnterprises
 		{
 			get
