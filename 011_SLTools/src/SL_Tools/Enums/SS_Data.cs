@@ -89,6 +89,28 @@ namespace SL_Tools.Enums
         Inactive,
         InOutEnterprise,
         /// <summary>
+        /// Other names of the fields above, as the person field read and write pieces name them
+        /// (each reads or writes the same column as the member it equals); no new field numbers.
+        /// </summary>
+        FirstName = Name,
+        Mobile = TelMobile,
+        ZipCode = PostCode,
+        PassCardId = QualificationCardNumber,
+        QualificationCardNo = QualificationCardNumber,
+        CardNumberIdentification = SmartcardNumber,
+        BadgeNo = BoardComputerCardId,
+        Licence = LicenceNumber,
+        LastReadingReal = LicenceDeliveryDate,
+        Birthday = BirthDay,
+        LastReading = DateLastReadingCard,
+        LastComputeDate = DateSeniority,
+        WageClosing = DateWageClosing,
+        Control = ControlDateSolid,
+        Content = ControlDateSolid,
+        Dismissed = Inactive,
+        CompanyCode = InOutEnterprise,
+        Enterprise = InOutEnterprise,
+        /// <summary>
         /// Othertimes = 1000 and GED = 3000 come from ESSDataFieldGlobal; per-type fields must stay
         /// below 1000.
         /// </summary>
