@@ -10,14 +10,6 @@ namespace SL_IContainers.IObjectsDAL
 	/// </summary>
 	public partial class DataClasses1SolidParcDB1DataContext
 	{
-		public System.Data.Linq.Table<F_Tow> F_Tows
-		{
-			get
-			{
-				return this.GetTable<F_Tow>();
-			}
-		}
-		
 		public System.Data.Linq.Table<F_Chassis> F_Chassis
 		{
 			get
