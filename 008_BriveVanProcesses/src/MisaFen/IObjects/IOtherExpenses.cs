@@ -21,6 +21,10 @@ namespace MisaFen.IObjects
         [DataMember]
         public DateTime EffectivePeriodEnd { get; set; }
         [DataMember]
+        public string ID_F_Enterprise { get; set; }
+        [DataMember]
         public DateTime AuditTimeStamp { get; set; }
+        [DataMember]
+        public string Reference { get; set; }
     }
 }

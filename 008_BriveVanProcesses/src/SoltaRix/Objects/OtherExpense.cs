@@ -62,19 +62,29 @@ namespace SoltaRix.Objects
         }
         DateTime _AuditTimeStamp = EmptyValues.DATETIME;
 
+        public static readonly string ReferenceFullStr = OtherExpense.DatatableName + ".Reference";
+        public string Reference
+        {
+            get { return _Reference; }
+            set { _Reference = value; }
+        }
+        string _Reference = EmptyValues.STRING;
+
         public static readonly string ID_HardwareTsl = "ID_Hardware";
         public static readonly string ID_DriverTsl = "ID_Driver";
         public static readonly string EffectivePeriodBeginTsl = "EffectivePeriodBegin";
         public static readonly string EffectivePeriodEndTsl = "EffectivePeriodEnd";
         public static readonly string ID_F_EnterpriseTsl = "ID_F_Enterprise";
         public static readonly string AuditTimeStampTsl = "AuditTimeStamp";
+        public static readonly string ReferenceTsl = "Reference";
 
         public static readonly List<string> AllPropertiesFullStr = new List<string>(){ID_HardwareFullStr,
                                                                     ID_DriverFullStr,
                                                                     EffectivePeriodBeginFullStr,
                                                                     EffectivePeriodEndFullStr,
                                                                     ID_F_EnterpriseFullStr,
-                                                                    AuditTimeStampFullStr};
+                                                                    AuditTimeStampFullStr,
+                                                                    ReferenceFullStr};
 
         public static readonly List<string> AllPropertiesTsl = new List<string>(){FkBusinessObject.PkIdPropertyName,
                                                                     ID_HardwareTsl,
@@ -82,7 +92,8 @@ namespace SoltaRix.Objects
                                                                     EffectivePeriodBeginTsl,
                                                                     EffectivePeriodEndTsl,
                                                                     ID_F_EnterpriseTsl,
-                                                                    AuditTimeStampTsl};
+                                                                    AuditTimeStampTsl,
+                                                                    ReferenceTsl};
 
         public OtherExpense():base()
         {
@@ -100,7 +111,8 @@ namespace SoltaRix.Objects
                                                   EffectivePeriodBeginTsl,
                                                   EffectivePeriodEndTsl,
                                                   ID_F_EnterpriseTsl,
-                                                  AuditTimeStampTsl};
+                                                  AuditTimeStampTsl,
+                                                  ReferenceTsl};
         }
 
         public new void Dispose()
