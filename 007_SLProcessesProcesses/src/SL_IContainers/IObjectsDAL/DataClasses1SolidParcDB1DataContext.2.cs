@@ -34,7 +34,6 @@ namespace SL_IContainers.IObjectsDAL
 			}
 		}
 
-		// F_Tires : la table est déclarée dans DataClasses1SolidParcDB1DataContext.cs
 	}
 }
 #pragma warning restore 1591
