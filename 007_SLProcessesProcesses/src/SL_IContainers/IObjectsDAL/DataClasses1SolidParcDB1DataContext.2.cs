@@ -33,7 +33,14 @@ namespace SL_IContainers.IObjectsDAL
 				return this.GetTable<R_Sinister>();
 			}
 		}
-
+		
+		public System.Data.Linq.Table<QualaZo.IObjectsDAL.F_Tire> F_Tires
+		{
+			get
+			{
+				return this.GetTable<QualaZo.IObjectsDAL.F_Tire>();
+			}
+		}
 	}
 }
 #pragma warning restore 1591
