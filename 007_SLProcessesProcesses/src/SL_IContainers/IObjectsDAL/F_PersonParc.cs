@@ -15,6 +15,7 @@ namespace SL_IContainers.IObjectsDAL
         private string _PK_FP;
         private bool _IsMechanician;
         private string _BoardComputerCardId;
+        private System.Nullable<System.DateTime> _AuditTimeStamp;
 
         public F_PersonParc()
         {
@@ -70,6 +71,24 @@ namespace SL_IContainers.IObjectsDAL
                     this.SendPropertyChanging();
                     this._BoardComputerCardId = value;
                     this.SendPropertyChanged("BoardComputerCardId");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_AuditTimeStamp", DbType = "DateTime")]
+        public System.Nullable<System.DateTime> AuditTimeStamp
+        {
+            get
+            {
+                return this._AuditTimeStamp;
+            }
+            set
+            {
+                if ((this._AuditTimeStamp != value))
+                {
+                    this.SendPropertyChanging();
+                    this._AuditTimeStamp = value;
+                    this.SendPropertyChanged("AuditTimeStamp");
                 }
             }
         }
