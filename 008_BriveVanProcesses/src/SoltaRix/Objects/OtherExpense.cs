@@ -46,6 +46,14 @@ namespace SoltaRix.Objects
         }
         DateTime _EffectivePeriodEnd = EmptyValues.DATETIME;
 
+        public static readonly string ID_F_EnterpriseFullStr = OtherExpense.DatatableName + ".ID_F_Enterprise";
+        public string ID_F_Enterprise
+        {
+            get { return _ID_F_Enterprise; }
+            set { _ID_F_Enterprise = value; }
+        }
+        string _ID_F_Enterprise = EmptyValues.STRING;
+
         public static readonly string AuditTimeStampFullStr = OtherExpense.DatatableName + ".AuditTimeStamp";
         public DateTime AuditTimeStamp
         {
@@ -54,24 +62,38 @@ namespace SoltaRix.Objects
         }
         DateTime _AuditTimeStamp = EmptyValues.DATETIME;
 
+        public static readonly string ReferenceFullStr = OtherExpense.DatatableName + ".Reference";
+        public string Reference
+        {
+            get { return _Reference; }
+            set { _Reference = value; }
+        }
+        string _Reference = EmptyValues.STRING;
+
         public static readonly string ID_HardwareTsl = "ID_Hardware";
         public static readonly string ID_DriverTsl = "ID_Driver";
         public static readonly string EffectivePeriodBeginTsl = "EffectivePeriodBegin";
         public static readonly string EffectivePeriodEndTsl = "EffectivePeriodEnd";
+        public static readonly string ID_F_EnterpriseTsl = "ID_F_Enterprise";
         public static readonly string AuditTimeStampTsl = "AuditTimeStamp";
+        public static readonly string ReferenceTsl = "Reference";
 
         public static readonly List<string> AllPropertiesFullStr = new List<string>(){ID_HardwareFullStr,
                                                                     ID_DriverFullStr,
                                                                     EffectivePeriodBeginFullStr,
                                                                     EffectivePeriodEndFullStr,
-                                                                    AuditTimeStampFullStr};
+                                                                    ID_F_EnterpriseFullStr,
+                                                                    AuditTimeStampFullStr,
+                                                                    ReferenceFullStr};
 
         public static readonly List<string> AllPropertiesTsl = new List<string>(){FkBusinessObject.PkIdPropertyName,
                                                                     ID_HardwareTsl,
                                                                     ID_DriverTsl,
                                                                     EffectivePeriodBeginTsl,
                                                                     EffectivePeriodEndTsl,
-                                                                    AuditTimeStampTsl};
+                                                                    ID_F_EnterpriseTsl,
+                                                                    AuditTimeStampTsl,
+                                                                    ReferenceTsl};
 
         public OtherExpense():base()
         {
@@ -88,7 +110,9 @@ namespace SoltaRix.Objects
                                                   ID_DriverTsl,
                                                   EffectivePeriodBeginTsl,
                                                   EffectivePeriodEndTsl,
-                                                  AuditTimeStampTsl};
+                                                  ID_F_EnterpriseTsl,
+                                                  AuditTimeStampTsl,
+                                                  ReferenceTsl};
         }
 
         public new void Dispose()
