@@ -63,6 +63,15 @@ namespace SoltaRix.Objects
 			set { _ChassisNumber =value; }
 		}
 
+		private string _VRN = SL_ToolsSLV.Constants.EmptyValues.STRING;
+
+		/// <summary> VRN : immatriculation du matériel </summary>
+		public string VRN
+		{
+			get { return _VRN; }
+			set { _VRN = value; }
+		}
+
 		/// <summary>
 		/// DateTime cannot be null, so an unset date holds EmptyValues.DATETIME; test against that
 		/// constant to tell an empty date from a real one.
@@ -435,6 +444,7 @@ namespace SoltaRix.Objects
 															NameTsl,
 															IdentifiantParcTsl,
 															ChassisNumberTsl,
+															VRNTsl,
 															OutOfServiceDateTsl,
 															ValidityDateTsl,
 															AcquisistionTsl,
@@ -495,6 +505,7 @@ namespace SoltaRix.Objects
 		public static readonly string NameFullStr = "F_OtherEquipment.Name" ;
 		public static readonly string IdentifiantParcFullStr = "F_OtherEquipment.IdentifiantParc" ;
 		public static readonly string ChassisNumberFullStr = "F_OtherEquipment.ChassisNumber" ;
+		public static readonly string VRNFullStr = "F_OtherEquipment.VRN" ;
 		public static readonly string OutOfServiceDateFullStr = "F_OtherEquipment.OutOfServiceDate" ;
 		public static readonly string ValidityDateFullStr = "F_OtherEquipment.ValidityDate" ;
 		public static readonly string AcquisistionFullStr = "F_OtherEquipment.Acquisistion" ;
@@ -543,6 +554,7 @@ namespace SoltaRix.Objects
 				NameFullStr,
 				IdentifiantParcFullStr,
 				ChassisNumberFullStr,
+				VRNFullStr,
 				OutOfServiceDateFullStr,
 				ValidityDateFullStr,
 				AcquisistionFullStr,
@@ -591,6 +603,7 @@ namespace SoltaRix.Objects
 		public static readonly string NameTsl = "Name" ;
 		public static readonly string IdentifiantParcTsl = "IdentifiantParc" ;
 		public static readonly string ChassisNumberTsl = "ChassisNumber" ;
+		public static readonly string VRNTsl = "VRN" ;
 		public static readonly string OutOfServiceDateTsl = "OutOfServiceDate" ;
 		public static readonly string ValidityDateTsl = "ValidityDate" ;
 		public static readonly string AcquisistionTsl = "Acquisistion" ;
@@ -643,6 +656,7 @@ namespace SoltaRix.Objects
 				NameTsl,
 				IdentifiantParcTsl,
 				ChassisNumberTsl,
+				VRNTsl,
 				OutOfServiceDateTsl,
 				ValidityDateTsl,
 				AcquisistionTsl,

@@ -37,6 +37,17 @@ namespace SoltaRix.Objects
         }
         string _OldVrn = EmptyValues.STRING;
 
+        public static readonly string VRNSinisterFullStr = Tow.DatatableName + ".VRNSinister";
+        /// <summary>
+        /// Immatriculation donnée dans un sinistre ; troisième clé de recherche d'une remorque par immatriculation.
+        /// </summary>
+        public string VRNSinister
+        {
+            get { return _VRNSinister; }
+            set { _VRNSinister = value; }
+        }
+        string _VRNSinister = EmptyValues.STRING;
+
         public static readonly string OldVRNDateFullStr = Tow.DatatableName + ".OldVRNDate";
         public DateTime OldVRNDate
         {
@@ -408,6 +419,7 @@ namespace SoltaRix.Objects
         public static readonly List<string> AllPropertiesFullStr = new List<string>(){CodeFullStr,
                                                                          VRNFullStr,
                                                                          OldVrnFullStr,
+                                                                         VRNSinisterFullStr,
                                                                          OldVRNDateFullStr,
                                                                          OdometerKmFullStr,
                                                                          OwnerNameFullStr,
@@ -458,6 +470,7 @@ namespace SoltaRix.Objects
         public static readonly string CodeTsl = "Code";
         public static readonly string VRNTsl = "VRN";
         public static readonly string OldVrnTsl = "OldVrn";
+        public static readonly string VRNSinisterTsl = "VRNSinister";
         public static readonly string OldVRNDateTsl = "OldVRNDate";
         public static readonly string OdometerKmTsl = "OdometerKm";
         public static readonly string OwnerNameTsl = "OwnerName";
@@ -508,6 +521,7 @@ namespace SoltaRix.Objects
                                                                     CodeTsl,
                                                                     VRNTsl,
                                                                     OldVrnTsl,
+                                                                    VRNSinisterTsl,
                                                                     OldVRNDateTsl,
                                                                     OdometerKmTsl,
                                                                     OwnerNameTsl,
@@ -569,6 +583,7 @@ namespace SoltaRix.Objects
          _allPropertiesSaving = new List<string>(){CodeTsl,
                                                   VRNTsl,
                                                   OldVrnTsl,
+                                                  VRNSinisterTsl,
                                                   OldVRNDateTsl,
                                                   OdometerKmTsl,
                                                   OwnerNameTsl,

@@ -29,6 +29,10 @@ namespace SoltaRix.Objects
 
         #region Datatable fields
         public string Comments { get { return _Comments; } set { _Comments = value; } }
+        /// <summary>
+        /// Immatriculation donnée dans un sinistre ; troisième clé de recherche d'un véhicule par immatriculation.
+        /// </summary>
+        public string VRNSinister { get { return _VRNSinister; } set { _VRNSinister = value; } }
         public bool BoardComputerKmActivated { get { return _BoardComputerKmActivated; } set { _BoardComputerKmActivated = value; } }
         public bool DiskKmActivated { get { return _DiskKmActivated; } set { _DiskKmActivated = value; } }
         public string ID_CabinType { get { return _ID_CabinType; } set { _ID_CabinType = value; } }
@@ -98,6 +102,7 @@ namespace SoltaRix.Objects
         /// the library's empty marker in every text column.
         /// </summary>
         private String _Comments = EmptyValues.STRING;
+        private String _VRNSinister = EmptyValues.STRING;
         private bool _BoardComputerKmActivated = false;
         private bool _DiskKmActivated = false;
         private String _ID_CabinType = EmptyValues.STRING;
@@ -177,6 +182,7 @@ namespace SoltaRix.Objects
             _allPropertiesSaving = new List<string>() {
                 ID_FinancingTsl, 
                 CommentsFullTsl, 
+                VRNSinisterTsl, 
                 BoardComputerKmActivatedTsl, 
                 DiskKmActivatedTsl, 
                 ID_CabinTypeTsl, 
@@ -226,6 +232,7 @@ namespace SoltaRix.Objects
         #region Formatted properties
         //Field definition
         public static readonly string CommentsFullStr = DatatableName + ".Comments";
+        public static readonly string VRNSinisterFullStr = DatatableName + ".VRNSinister";
         /// <summary>
         /// Each FullStr is "F_VehicleParc.Column". Examples are "F_VehicleParc.ClassFullStr"
         /// resolving to F_VehicleParc.Class, for use in filters and select lists that name the
@@ -313,6 +320,7 @@ namespace SoltaRix.Objects
             VehicleTrp.DateLastReadingTachyFullStr, 
             ID_FinancingFullStr, 
             CommentsFullStr, 
+            VRNSinisterFullStr, 
             BoardComputerKmActivatedFullStr, 
             DiskKmActivatedFullStr, 
             ID_CabinTypeFullStr, 
@@ -373,6 +381,7 @@ namespace SoltaRix.Objects
         #region Properties as literal strings
         //Field definition
         public static readonly string CommentsFullTsl = "Comments";
+        public static readonly string VRNSinisterTsl = "VRNSinister";
         /// <summary>
         /// Each Tsl is the bare column name. It must match both the column in F_VehicleParc and the
         /// property name, because the same string is used for reading and for writing.
@@ -455,6 +464,7 @@ namespace SoltaRix.Objects
 
             ID_FinancingTsl, 
             CommentsFullTsl, 
+            VRNSinisterTsl, 
             BoardComputerKmActivatedTsl, 
             DiskKmActivatedTsl, 
             ID_CabinTypeTsl, 

@@ -16,14 +16,7 @@ namespace BriveVan.Processes
 {
     public partial class VehicleParcProcesses : IDisposable
     {
-        /// <summary>
-        /// Doubles every single quote so an id can sit inside a quoted SQL literal in the IN lists
-        /// below without ending it early. A null id stays null.
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
+        // EscapeSqlValue: one copy, in VehicleParcProcesses.6.cs
 
         /// <summary>
         /// Get the activated's VehicleParcPartial of database where datalastmodif >= dtLastLoading

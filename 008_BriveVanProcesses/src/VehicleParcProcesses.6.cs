@@ -635,7 +635,15 @@ namespace BriveVan.Processes
         }
         #endregion
         #region sql values
-        // EscapeSqlValue: one copy, in VehicleParcProcesses.2.cs
+        /// <summary>
+        /// Doubles every single quote so a value can be placed inside a '...' SQL literal. For
+        /// example, O'Neil becomes O''Neil. A null value stays null. Every IN list and equality
+        /// test built in this class passes its ids through here before quoting them.
+        /// </summary>
+        private static string EscapeSqlValue(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
         #endregion
     }
 }
