@@ -439,8 +439,8 @@ namespace BriveVan.Processes
                             // overlapping periods. Periods with an empty company are skipped so
                             // they never replace the default with an empty value.
                             currentVehicleInOut = listIVehicleInOut.Find((c) =>
-                                dt.Ticks >= c.IN1.Ticks
-                                && dt.Ticks <= c.OUT1.Ticks
+                                dt.Ticks >= c.DateEntry.Ticks
+                                && dt.Ticks <= c.DateLeave.Ticks
                                 && String.IsNullOrEmpty( c.ID_F_Enterprise) == false
                                 );                            
                                 if (currentVehicleInOut != null)

@@ -107,6 +107,22 @@ namespace SL_IContainers.IObjectsDAL
 			}
 		}
 		
+		public System.Data.Linq.Table<F_GrayCard> F_GrayCards
+		{
+			get
+			{
+				return this.GetTable<F_GrayCard>();
+			}
+		}
+		
+		public System.Data.Linq.Table<F_Financing> F_Financings
+		{
+			get
+			{
+				return this.GetTable<F_Financing>();
+			}
+		}
+		
 		public System.Data.Linq.Table<F_VehicleParc> F_VehicleParcs
 		{
 			get
