@@ -423,6 +423,16 @@ namespace SL_DAL
         }
 
         /// <summary>
+        /// Ramène tous les objets stockés en BDD correspondants au où que l'on demande, sans group by ni order by
+        /// </summary>
+        /// <typeparam name="T">BusinessObject a rechercher</typeparam>
+        /// <returns>Retourne la liste des objets récupérés, NULL sinon</returns>
+        public List<T> GetByParams<T>(AppConnectionString connStr, List<string> columns_select, List<string> clause_from, Dictionary<string, Object> clause_where) where T : FkBusinessObject
+        {
+            return GetByParams<T>(connStr, columns_select, clause_from, clause_where, null, null);
+        }
+
+        /// <summary>
         /// Ramène tous les objets stockés en BDD correspondants au où que l'on demande
         /// </summary>
         /// <typeparam name="T">BusinessObject a rechercher</typeparam>
@@ -521,6 +531,16 @@ namespace SL_DAL
             // The last argument is the literal true, so the fastConn parameter of this overload is
             // ignored here.
             return DaTranslator.GetByParams<T>(columns_select, clause_from, clause_where, clause_groupBy, clause_orderBy, connStr, true);
+        }
+
+        /// <summary>
+        /// Ramène tous les objets stockés en BDD correspondants au where que l'on demande, sans group by ni order by
+        /// </summary>
+        /// <typeparam name="T">BusinessObject a rechercher</typeparam>
+        /// <returns>Retourne la liste des objets récupérés, NULL sinon</returns>
+        public List<T> GetWithJoin<T>(AppConnectionString connStr, List<string> columns_select, Dictionary<string, string> clause_join, Dictionary<string, Object> clause_where) where T : FkBusinessObject
+        {
+            return GetWithJoin<T>(connStr, columns_select, clause_join, clause_where, null, null);
         }
 
         /// <summary>
