@@ -145,7 +145,7 @@ namespace RenteFen.Services
             // Every method follows this pattern: resolve the Solid connection for db through the
             // shared caches, call the matching process, then convert the concrete objects to their
             // interfaces.
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivity = ActivityService.ActivityProcesses.GetAllRCalActivityOfDb(conn);// List<RCalActivity>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivity, RCalActivity>(listRCalActivity);
@@ -160,7 +160,7 @@ namespace RenteFen.Services
         {
             List<RCalActivity> listRCalActivity = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivity = ActivityService.ActivityProcesses.GetAllRCalActivityInPeriodOfDb(conn, begin, end);// List<RCalActivity>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivity, RCalActivity>(listRCalActivity);
@@ -175,7 +175,7 @@ namespace RenteFen.Services
         {
             List<RCalActivity> listRCalActivity = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivity = ActivityService.ActivityProcesses.GetAllRCalActivityByIdDriverOfDb(conn, driverId);// List<RCalActivity>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivity, RCalActivity>(listRCalActivity);
@@ -190,7 +190,7 @@ namespace RenteFen.Services
         {
             List<RCalActivity> listRCalActivity = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivity = ActivityService.ActivityProcesses.GetAllRCalActivityByIdDriverInPeriodOfDb(conn, driverId, begin, end);// List<RCalActivity>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivity, RCalActivity>(listRCalActivity);
@@ -205,7 +205,7 @@ namespace RenteFen.Services
         {
             List<RCalActivity> listRCalActivity = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivity = ActivityService.ActivityProcesses.GetAllRCalActivityByIdDriverWithoutChronoOfDb(conn, driverId);// List<RCalActivity>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivity, RCalActivity>(listRCalActivity);
@@ -220,7 +220,7 @@ namespace RenteFen.Services
         {
             List<RCalActivity> listRCalActivity = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivity = ActivityService.ActivityProcesses.GetAllRCalActivityByIdDriverInPeriodWithoutChronoOfDb(conn, driverId, begin, end);// List<RCalActivity>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivity, RCalActivity>(listRCalActivity);
@@ -235,7 +235,7 @@ namespace RenteFen.Services
         {
             List<RCalActivity> listRCalActivity = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivity = ActivityService.ActivityProcesses.GetAllRCalActivityByIdDriverListOfDb(conn, driverIdLst);// List<RCalActivity>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivity, RCalActivity>(listRCalActivity);
@@ -250,7 +250,7 @@ namespace RenteFen.Services
         {
             List<RCalActivity> listRCalActivity = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivity = ActivityService.ActivityProcesses.GetAllRCalActivityByIdDriverListInPeriodOfDb(conn, driverIdLst, begin, end);// List<RCalActivity>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivity, RCalActivity>(listRCalActivity);
@@ -265,7 +265,7 @@ namespace RenteFen.Services
         {
             List<RCalActivity> listRCalActivity = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivity = ActivityService.ActivityProcesses.GetAllRCalActivityByIdDriverListWithoutChronoOfDb(conn, driverIdLst);// List<RCalActivity>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivity, RCalActivity>(listRCalActivity);
@@ -280,7 +280,7 @@ namespace RenteFen.Services
         {
             List<RCalActivity> listRCalActivity = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivity = ActivityService.ActivityProcesses.GetAllRCalActivityByIdDriverListInPeriodWithoutChronoOfDb(conn, driverIdLst, begin, end);// List<RCalActivity>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivity, RCalActivity>(listRCalActivity);
@@ -293,7 +293,7 @@ namespace RenteFen.Services
         public string SaveRCalActivityInDb(string db, IRCalActivity activity)
         {
             // Returns whatever identifier string the process gives for the saved record.
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ActivityService.ActivityProcesses.SaveRCalActivityInDb(conn, activity);
         }
 
@@ -304,7 +304,7 @@ namespace RenteFen.Services
         public List<string> SaveRCalActivityListInDb(string db, List<IRCalActivity> activityList)
         {
             // Returns one string per saved item, as produced by the process.
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ActivityService.ActivityProcesses.SaveRCalActivityListInDb(conn, activityList);
         }
 
@@ -315,7 +315,7 @@ namespace RenteFen.Services
         public bool DeleteRCalActivityInDb(string db, string activityId)
         {
             // The result is the process's success flag; nothing is checked here before the delete.
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ActivityService.ActivityProcesses.DeleteRCalActivityInDb(conn, activityId);
         }
 
@@ -326,7 +326,7 @@ namespace RenteFen.Services
         public bool DeleteRCalActivityForDriverIdInDb(string db, string driverId)
         {
             // Removes every activity linked to the driver, not a single record.
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ActivityService.ActivityProcesses.DeleteRCalActivityForDriverIdInDb(conn, driverId);
         }
         #endregion RCalActivity
@@ -342,7 +342,7 @@ namespace RenteFen.Services
         {
             List<RCalActivityVehicle> listRCalActivityVehicle = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivityVehicle = ActivityService.ActivityProcesses.GetAllRCalActivityVehicleOfDb(conn);// List<RCalActivityVehicle>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivityVehicle, RCalActivityVehicle>(listRCalActivityVehicle);
@@ -357,7 +357,7 @@ namespace RenteFen.Services
         {
             List<RCalActivityVehicle> listRCalActivityVehicle = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivityVehicle = ActivityService.ActivityProcesses.GetAllRCalActivityVehicleInPeriodOfDb(conn, begin, end);// List<RCalActivityVehicle>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivityVehicle, RCalActivityVehicle>(listRCalActivityVehicle);
@@ -372,7 +372,7 @@ namespace RenteFen.Services
         {
             List<RCalActivityVehicle> listRCalActivityVehicle = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivityVehicle = ActivityService.ActivityProcesses.GetAllRCalActivityVehicleByIdDriverOfDb(conn, driverId);// List<RCalActivityVehicle>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivityVehicle, RCalActivityVehicle>(listRCalActivityVehicle);
@@ -387,7 +387,7 @@ namespace RenteFen.Services
         {
             List<RCalActivityVehicle> listRCalActivityVehicle = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivityVehicle = ActivityService.ActivityProcesses.GetAllRCalActivityVehicleByIdVehicleOfDb(conn, vehicleId);// List<RCalActivityVehicle>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivityVehicle, RCalActivityVehicle>(listRCalActivityVehicle);
@@ -402,7 +402,7 @@ namespace RenteFen.Services
         {
             List<RCalActivityVehicle> listRCalActivityVehicle = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivityVehicle = ActivityService.ActivityProcesses.GetAllRCalActivityVehicleByIdDriverInPeriodOfDb(conn, driverId, begin, end);// List<RCalActivityVehicle>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivityVehicle, RCalActivityVehicle>(listRCalActivityVehicle);
@@ -417,7 +417,7 @@ namespace RenteFen.Services
         {
             List<RCalActivityVehicle> listRCalActivityVehicle = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivityVehicle = ActivityService.ActivityProcesses.GetAllRCalActivityVehicleByIdVehicleInPeriodOfDb(conn, vehicleId, begin, end);// List<RCalActivityVehicle>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivityVehicle, RCalActivityVehicle>(listRCalActivityVehicle);
@@ -432,7 +432,7 @@ namespace RenteFen.Services
         {
             List<RCalActivityVehicle> listRCalActivityVehicle = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivityVehicle = ActivityService.ActivityProcesses.GetAllRCalActivityVehicleByIdDriverWithoutChronoOfDb(conn, driverId);// List<RCalActivityVehicle>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivityVehicle, RCalActivityVehicle>(listRCalActivityVehicle);
@@ -447,7 +447,7 @@ namespace RenteFen.Services
         {
             List<RCalActivityVehicle> listRCalActivityVehicle = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivityVehicle = ActivityService.ActivityProcesses.GetAllRCalActivityVehicleByIdVehicleWithoutChronoOfDb(conn, vehicleId);// List<RCalActivityVehicle>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivityVehicle, RCalActivityVehicle>(listRCalActivityVehicle);
@@ -462,7 +462,7 @@ namespace RenteFen.Services
         {
             List<RCalActivityVehicle> listRCalActivityVehicle = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivityVehicle = ActivityService.ActivityProcesses.GetAllRCalActivityVehicleByIdDriverInPeriodWithoutChronoOfDb(conn, driverId, begin, end);// List<RCalActivityVehicle>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivityVehicle, RCalActivityVehicle>(listRCalActivityVehicle);
@@ -477,7 +477,7 @@ namespace RenteFen.Services
         {
             List<RCalActivityVehicle> listRCalActivityVehicle = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivityVehicle = ActivityService.ActivityProcesses.GetAllRCalActivityVehicleByIdVehicleInPeriodWithoutChronoOfDb(conn, vehicleId, begin, end);// List<RCalActivityVehicle>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivityVehicle, RCalActivityVehicle>(listRCalActivityVehicle);
@@ -492,7 +492,7 @@ namespace RenteFen.Services
         {
             List<RCalActivityVehicle> listRCalActivityVehicle = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivityVehicle = ActivityService.ActivityProcesses.GetAllRCalActivityVehicleByIdDriverListOfDb(conn, driverIdLst);// List<RCalActivityVehicle>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivityVehicle, RCalActivityVehicle>(listRCalActivityVehicle);
@@ -507,7 +507,7 @@ namespace RenteFen.Services
         {
             List<RCalActivityVehicle> listRCalActivityVehicle = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivityVehicle = ActivityService.ActivityProcesses.GetAllRCalActivityVehicleByIdVehicleListOfDb(conn, vehicleIdLst);// List<RCalActivityVehicle>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivityVehicle, RCalActivityVehicle>(listRCalActivityVehicle);
@@ -522,7 +522,7 @@ namespace RenteFen.Services
         {
             List<RCalActivityVehicle> listRCalActivityVehicle = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivityVehicle = ActivityService.ActivityProcesses.GetAllRCalActivityVehicleByIdDriverListInPeriodOfDb(conn, driverIdLst, begin, end);// List<RCalActivityVehicle>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivityVehicle, RCalActivityVehicle>(listRCalActivityVehicle);
@@ -537,7 +537,7 @@ namespace RenteFen.Services
         {
             List<RCalActivityVehicle> listRCalActivityVehicle = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivityVehicle = ActivityService.ActivityProcesses.GetAllRCalActivityVehicleByIdVehicleListInPeriodOfDb(conn, vehicleIdLst, begin, end);// List<RCalActivityVehicle>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivityVehicle, RCalActivityVehicle>(listRCalActivityVehicle);
@@ -556,7 +556,7 @@ namespace RenteFen.Services
             List<IRCalActivityVehicle> iListRCalActivityVehicle = null;
             List<RCalActivityVehicle> listRCalActivityVehicle = null;
 
-            AppConnectionString connSolid = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connSolid = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivityVehicle = ActivityService.ActivityProcesses.GetAllRCalActivityVehiclePartialByVehicleIdInPeriodOfDb(connSolid, vehicleId, begin, end);// List<RCalActivityVehicle>
 
             // Conversion runs only for a non-empty list; null or zero rows both leave the result
@@ -581,7 +581,7 @@ namespace RenteFen.Services
             List<IRCalActivityVehicle> iListRCalActivityVehicle = null;
             List<RCalActivityVehicle> listRCalActivityVehicle = null;
 
-            AppConnectionString connSolid = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connSolid = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivityVehicle = ActivityService.ActivityProcesses.GetAllRCalActivityVehiclePartialByPersonIdInPeriodOfDb(connSolid, personId, begin, end);// List<RCalActivityVehicle>
 
             // Null or empty results from the process both leave the returned value null.
@@ -601,7 +601,7 @@ namespace RenteFen.Services
         {
             List<RCalActivityVehicle> listRCalActivityVehicle = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivityVehicle = ActivityService.ActivityProcesses.GetAllRCalActivityVehicleByIdDriverListWithoutChronoOfDb(conn, driverIdLst);// List<RCalActivityVehicle>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivityVehicle, RCalActivityVehicle>(listRCalActivityVehicle);
@@ -616,7 +616,7 @@ namespace RenteFen.Services
         {
             List<RCalActivityVehicle> listRCalActivityVehicle = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivityVehicle = ActivityService.ActivityProcesses.GetAllRCalActivityVehicleByIdVehicleListWithoutChronoOfDb(conn, vehicleIdLst);// List<RCalActivityVehicle>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivityVehicle, RCalActivityVehicle>(listRCalActivityVehicle);
@@ -631,7 +631,7 @@ namespace RenteFen.Services
         {
             List<RCalActivityVehicle> listRCalActivityVehicle = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivityVehicle = ActivityService.ActivityProcesses.GetAllRCalActivityVehicleByIdDriverListInPeriodWithoutChronoOfDb(conn, driverIdLst, begin, end);// List<RCalActivityVehicle>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivityVehicle, RCalActivityVehicle>(listRCalActivityVehicle);
@@ -646,7 +646,7 @@ namespace RenteFen.Services
         {
             List<RCalActivityVehicle> listRCalActivityVehicle = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listRCalActivityVehicle = ActivityService.ActivityProcesses.GetAllRCalActivityVehicleByIdVehicleListInPeriodWithoutChronoOfDb(conn, vehicleIdLst, begin, end);// List<RCalActivityVehicle>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRCalActivityVehicle, RCalActivityVehicle>(listRCalActivityVehicle);
@@ -658,7 +658,7 @@ namespace RenteFen.Services
         /// <param name="db">base de données d'où provient les données de type SolidDatabaseId</param>
         public string SaveRCalActivityVehicleInDb(string db, IRCalActivityVehicle activity)
         {
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ActivityService.ActivityProcesses.SaveRCalActivityVehicleInDb(conn, activity);
         }
 
@@ -668,7 +668,7 @@ namespace RenteFen.Services
         /// <param name="db">base de données d'où provient les données de type SolidDatabaseId</param>
         public List<string> SaveRCalActivityVehicleListInDb(string db, List<IRCalActivityVehicle> activityList)
         {
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ActivityService.ActivityProcesses.SaveRCalActivityVehicleListInDb(conn, activityList);
         }
 
@@ -678,7 +678,7 @@ namespace RenteFen.Services
         /// <param name="db">base de données d'où provient les données de type SolidDatabaseId</param>
         public bool DeleteRCalActivityVehicleInDb(string db, string activityId)
         {
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ActivityService.ActivityProcesses.DeleteRCalActivityVehicleInDb(conn, activityId);
         }
 
@@ -689,7 +689,7 @@ namespace RenteFen.Services
         public bool DeleteRCalActivityVehicleForDriverIdInDb(string db, string driverId)
         {
             // Removes every vehicle activity linked to the driver.
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ActivityService.ActivityProcesses.DeleteRCalActivityVehicleForDriverIdInDb(conn, driverId);
         }
 
@@ -700,7 +700,7 @@ namespace RenteFen.Services
         public bool DeleteRCalActivityVehicleForVehicleIdInDb(string db, string vehicleId)
         {
             // Removes every vehicle activity linked to the vehicle.
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ActivityService.ActivityProcesses.DeleteRCalActivityVehicleForVehicleIdInDb(conn, vehicleId);
         }
         #endregion RCalActivityVehicle
@@ -720,7 +720,7 @@ namespace RenteFen.Services
 
             // The connection is resolved even when idVehicle is empty, although it is then not
             // used.
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             // An empty or null vehicle id skips the query and yields 0 days.
             if (!string.IsNullOrEmpty(idVehicle))
@@ -753,7 +753,7 @@ namespace RenteFen.Services
         {
             List<BolidEvent> listIBolidEvent = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listIBolidEvent = ActivityService.BolidProcesses.GetAllBolidEventOfDb(conn);// List<IBolidEvent>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IBolidEvent, BolidEvent>(listIBolidEvent);
@@ -768,7 +768,7 @@ namespace RenteFen.Services
         {
             List<BolidEvent> listIBolidEvent = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listIBolidEvent = ActivityService.BolidProcesses.GetAllBolidEventWithDateEventInPeriodOfDb(conn, begin, end);// List<IBolidEvent>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IBolidEvent, BolidEvent>(listIBolidEvent);
@@ -783,7 +783,7 @@ namespace RenteFen.Services
         {
             List<BolidEvent> listIBolidEvent = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listIBolidEvent = ActivityService.BolidProcesses.GetAllBolidEventWithDateTreatmentInPeriodOfDb(conn, begin, end);// List<IBolidEvent>
 
             return ObjectConverter.GetListObjectsOutListFromInList<IBolidEvent, BolidEvent>(listIBolidEvent);
@@ -802,7 +802,7 @@ namespace RenteFen.Services
             DateTime begin = specificDate.AddMinutes(-1);
             DateTime end = specificDate.AddMinutes(+1);
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             // Reuses the period query on treatment date, so the boundaries follow whatever
             // inclusion that query applies.
             listIBolidEvent = ActivityService.BolidProcesses.GetAllBolidEventWithDateTreatmentInPeriodOfDb(conn, begin, end);
@@ -814,7 +814,7 @@ namespace RenteFen.Services
         {
             BolidEvent bolidEvent = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             bolidEvent = ActivityService.BolidProcesses.GetBolidEventById(conn, idBolidEvent);
 
             // Converts a single object; the result for an unknown id depends on what the process
@@ -827,7 +827,7 @@ namespace RenteFen.Services
         /// </summary>
         public bool IsIBolidEventExist(string db, DateTime dtevent, string personId, string pBolidEventId)
         {
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ActivityService.BolidProcesses.IsBolidEventExist(conn, dtevent, personId, pBolidEventId);
         }
 
@@ -835,7 +835,7 @@ namespace RenteFen.Services
         {
             List<BolidEvent> listBolidEvent = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listBolidEvent = ActivityService.BolidProcesses.GetAllBolidEventByID_P_BolidEvent(conn, iD_P_PBolidEvent);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IBolidEvent, BolidEvent>(listBolidEvent);
@@ -845,7 +845,7 @@ namespace RenteFen.Services
         {
             List<BolidEvent> listBolidEvent = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listBolidEvent = ActivityService.BolidProcesses.GetAllBolidEventByID_Person(conn, iD_Person);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IBolidEvent, BolidEvent>(listBolidEvent);
@@ -855,7 +855,7 @@ namespace RenteFen.Services
         {
             List<BolidEvent> listBolidEvent = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listBolidEvent = ActivityService.BolidProcesses.GetAllBolidEventByID_PersonListInPeriodOfDb(conn, listID_Person, begin, end);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IBolidEvent, BolidEvent>(listBolidEvent);
@@ -865,7 +865,7 @@ namespace RenteFen.Services
         {
             List<BolidEvent> listBolidEvent = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listBolidEvent = ActivityService.BolidProcesses.GetAllBolidEventByID_Vehicule(conn, iD_Vehicule);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IBolidEvent, BolidEvent>(listBolidEvent);
@@ -874,7 +874,7 @@ namespace RenteFen.Services
         #region Delete
         public bool DeleteIBolidEventInDb(string db, string iD_IBolidEvent)
         {
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ActivityService.BolidProcesses.DeleteBolidEventInDb(conn, iD_IBolidEvent);
         }
 
@@ -886,7 +886,7 @@ namespace RenteFen.Services
         {
             List<BolidEvent> listBolidEvent = ObjectConverter.GetListObjectsOutListFromInList<BolidEvent, IBolidEvent>(listIBolidEvent);
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ActivityService.BolidProcesses.DeleteBolidEventListInDb(conn, listBolidEvent);
         }
         #endregion Delete
@@ -899,7 +899,7 @@ namespace RenteFen.Services
         {
             BolidEvent bolidEvent = ObjectConverter.GetOutObjectFromInObject<BolidEvent, IBolidEvent>(iBolidEvent);
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ActivityService.BolidProcesses.SaveBolidEventInDb(conn, bolidEvent);
         }
 
@@ -911,7 +911,7 @@ namespace RenteFen.Services
         {
             List<BolidEvent> listBolidEvent = ObjectConverter.GetListObjectsOutListFromInList<BolidEvent, IBolidEvent>(listIBolidEvent);
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ActivityService.BolidProcesses.SaveBolidEventListInDb(conn, listBolidEvent);
         }
         #endregion Save
@@ -923,7 +923,7 @@ namespace RenteFen.Services
         /// </summary>
         public void AffectInOutPersonActivityForPeriodT_BolidEvent(string db, string personId, DateTime beginDate, DateTime endDate, string enterpriseId)
         {
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             ActivityService.BolidProcesses.AffectInOutPersonActivityForPeriodT_BolidEvent(conn, personId, beginDate, endDate, enterpriseId);
         }
         #endregion AffectInOutPersonActivityForPeriodT_BolidEvent
@@ -935,7 +935,7 @@ namespace RenteFen.Services
         {
             List<PBolidEvent> listPBolidEvent = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listPBolidEvent = ActivityService.BolidProcesses.GetAllPBolidEventOfDb(conn);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IPBolidEvent, PBolidEvent>(listPBolidEvent);
@@ -945,7 +945,7 @@ namespace RenteFen.Services
         {
             PBolidEvent listPBolidEvent = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listPBolidEvent = ActivityService.BolidProcesses.GetPBolidEventById(conn, idPBolidEvent);
 
             return ObjectConverter.GetOutObjectFromInObject<IPBolidEvent, PBolidEvent>(listPBolidEvent);
@@ -955,7 +955,7 @@ namespace RenteFen.Services
         {
             List<PBolidEvent> listPBolidEvent = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listPBolidEvent = ActivityService.BolidProcesses.GetAllPBolidEventByCode(conn, code);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IPBolidEvent, PBolidEvent>(listPBolidEvent);
@@ -965,7 +965,7 @@ namespace RenteFen.Services
         {
             List<PBolidEvent> listPBolidEvent = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listPBolidEvent = ActivityService.BolidProcesses.GetAllPBolidEventByCodeList(conn, listCode);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IPBolidEvent, PBolidEvent>(listPBolidEvent);
@@ -975,7 +975,7 @@ namespace RenteFen.Services
         {
             List<PBolidEvent> listPBolidEvent = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listPBolidEvent = ActivityService.BolidProcesses.GetAllPBolidEventByEBolidMessageType(conn, bolidMessageType);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IPBolidEvent, PBolidEvent>(listPBolidEvent);
@@ -985,7 +985,7 @@ namespace RenteFen.Services
         {
             List<PBolidEvent> listPBolidEvent = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listPBolidEvent = ActivityService.BolidProcesses.GetAllPBolidEventByIdSoftwareTarget(conn, applicationIxdaLio);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IPBolidEvent, PBolidEvent>(listPBolidEvent);
@@ -994,7 +994,7 @@ namespace RenteFen.Services
         #region Delete
         public bool DeleteIPBolidEventInDb(string db, string iD_IPBolidEvent)
         {
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ActivityService.BolidProcesses.DeletePBolidEventInDb(conn, iD_IPBolidEvent);
         }
 
@@ -1002,7 +1002,7 @@ namespace RenteFen.Services
         {
             List<PBolidEvent> listPBolidEvent = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listPBolidEvent = ObjectConverter.GetListObjectsOutListFromInList<PBolidEvent, IPBolidEvent>(listIPBolidEvent);
             return ActivityService.BolidProcesses.DeletePBolidEventListInDb(conn, listPBolidEvent);
         }
@@ -1017,7 +1017,7 @@ namespace RenteFen.Services
         {
             PBolidEvent listPBolidEvent = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listPBolidEvent = ObjectConverter.GetOutObjectFromInObject<PBolidEvent, IPBolidEvent>(iPBolidEvent);
             return ActivityService.BolidProcesses.SavePBolidEventInDb(conn, listPBolidEvent);
         }
@@ -1030,7 +1030,7 @@ namespace RenteFen.Services
         {
             List<PBolidEvent> listPBolidEvent = null;
 
-            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             listPBolidEvent = ObjectConverter.GetListObjectsOutListFromInList<PBolidEvent, IPBolidEvent>(listIPBolidEvent);
             return ActivityService.BolidProcesses.SavePBolidEventListInDb(conn, listPBolidEvent);
         }
@@ -1085,7 +1085,7 @@ namespace RenteFen.Services
                // An empty database id skips the query entirely.
                if (!string.IsNullOrEmpty(solidDatabaseId))
                 {
-                    AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                     listRCalDatas = ActivityService.ActivityProcesses.GetAllRCalDatasPersonUnavailabilityChangedPartial(conn, dateLastSynchro, personDataTypeID, dtBegin, dtEnd, listUnavailabilityCodes);
                     if (listRCalDatas != null && listRCalDatas.Count > 0)
                     {
@@ -1117,7 +1117,7 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId))
                 {
-                    AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                     rCalDatas = ActivityService.ActivityProcesses.GetRCalDatasPersonUnavailabilityPartial(conn, personId, dt);
                     if (rCalDatas != null)
                     {
@@ -1145,7 +1145,7 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId))
                 {
-                    AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                     // All duration and parameter arguments are passed through unchanged; this
                     // layer does no range checks on them.
                     rowsAffected = ActivityService.ActivityProcesses.SetRCalDatasPersonUnavailability(conn, personId, dt, dayPosition, duration, othertimeShortStr, personDurationOnDay, personDurationHalfDay, averageAbsenceDayDuration, averageAbsenceHalfDayDuration, pParamDB, listPContractsOthertime);
@@ -1170,7 +1170,7 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId))
                 {
-                    AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString conn = ActivityService.SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                     result = ActivityService.ActivityProcesses.GetPBonusCodeMaxByDateEffect(conn, dateEffect);
                 }
             }

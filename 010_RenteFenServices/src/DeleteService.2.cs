@@ -37,7 +37,7 @@ namespace RenteFen.Services
             // The connection is resolved from MyConnectionString and db. _connDBList and
             // _relationsBetweenDB are passed by ref, so this call can replace the instance's
             // shared connection state for every later call on the same service object.
-            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CSLD_ComptaAnalytique_Data, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             List<Insurance> _ListInsurancesByIdVehicle = new List<Insurance>();
             _ListInsurancesByIdVehicle = p_VehicleParcProcesses.GetAllInsuranceByMaterialIdOfDb(appConnectionStringCal, vehiclePkId);
             if (_ListInsurancesByIdVehicle != null && _ListInsurancesByIdVehicle.Count > 0)
@@ -61,7 +61,7 @@ namespace RenteFen.Services
         {
             List<String> isUpdated = new List<String>();
             VehicleParcProcesses p_VehicleParcProcesses = new VehicleParcProcesses();
-            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CSLD_ComptaAnalytique_Data, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             List<Insurance> _ListInsurancesByIdVehicle = new List<Insurance>();
             _ListInsurancesByIdVehicle = p_VehicleParcProcesses.GetAllInsuranceByMaterialIdOfDb(appConnectionStringCal, vehiclePkId);
             if (_ListInsurancesByIdVehicle != null && _ListInsurancesByIdVehicle.Count > 0)
@@ -88,7 +88,7 @@ namespace RenteFen.Services
         {
             Boolean isDeleted = false;
             TreatmentProcesses p_TreatmentProcesses = new TreatmentProcesses();
-            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CSLD_ComptaAnalytique_Data, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             List<MaintenanceContract> _listMaintenanceContractsByVehicleId = new List<MaintenanceContract>();
             _listMaintenanceContractsByVehicleId = p_TreatmentProcesses.GetAllMaintenanceContractByMaterialIdOfDb(appConnectionStringCal, vehiclePkId);
             if (_listMaintenanceContractsByVehicleId != null && _listMaintenanceContractsByVehicleId.Count > 0)
@@ -109,7 +109,7 @@ namespace RenteFen.Services
         {
             Boolean isDeleted = false;
             ApplicationParcProcesses p_ApplicationParcProcesses = new ApplicationParcProcesses();
-            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CSLD_ComptaAnalytique_Data, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             List<Tank> _ListTanksByIdVehicle = new List<Tank>();
             _ListTanksByIdVehicle = p_ApplicationParcProcesses.GetAllTankByMaterialId(appConnectionStringCal, vehiclePkId);
             if (_ListTanksByIdVehicle != null && _ListTanksByIdVehicle.Count > 0)
@@ -131,7 +131,7 @@ namespace RenteFen.Services
         {
             Boolean isDeleted = false;
             ApplicationParcProcesses p_ApplicationParcProcesses = new ApplicationParcProcesses();
-            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CSLD_ComptaAnalytique_Data, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             List<OtherExpense> _ListOtherExpensesByIdVehicle = new List<OtherExpense>();
             _ListOtherExpensesByIdVehicle = p_ApplicationParcProcesses.GetAllOtherExpensesFromMaterialIdOfDb(appConnectionStringCal, vehiclePkId);
             if (_ListOtherExpensesByIdVehicle != null && _ListOtherExpensesByIdVehicle.Count > 0)
@@ -153,7 +153,7 @@ namespace RenteFen.Services
         {
             Boolean isDeleted = false;
             TreatmentProcesses p_TreatmentProcesses = new TreatmentProcesses();
-            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CSLD_ComptaAnalytique_Data, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             List<RImmobilization> _listImmobilizationsByVehicleId = new List<RImmobilization>();
             _listImmobilizationsByVehicleId = p_TreatmentProcesses.GetAllImmobilizationByMaterialIdOfDb(appConnectionStringCal, materialID);
             if (_listImmobilizationsByVehicleId != null && _listImmobilizationsByVehicleId.Count > 0)
@@ -171,7 +171,7 @@ namespace RenteFen.Services
         {
             Boolean isDeleted = false;
             TreatmentProcesses p_TreatmentProcesses = new TreatmentProcesses();
-            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CSLD_ComptaAnalytique_Data, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // No records are fetched or converted here. Deletion is delegated by material id, and
             // the result of that call is returned as is.
             isDeleted = p_TreatmentProcesses.DeleteeRCalDatasMaterialByMaterialIdInDb(appConnectionStringCal, materialId);
@@ -182,7 +182,7 @@ namespace RenteFen.Services
         {
             Boolean isDeleted = false;
             TreatmentProcesses p_TreatmentProcesses = new TreatmentProcesses();
-            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CSLD_ComptaAnalytique_Data, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // The deletion is delegated by material id with a true flag, and the result of that
             // call is returned directly.
             isDeleted = p_TreatmentProcesses.DeleteKilometerCostCalculMaterialIdInDb(appConnectionStringCal, materialId, true);
@@ -198,7 +198,7 @@ namespace RenteFen.Services
             {
                 // This is the only method here that uses CSLD_CALCULATION_DATA. Every other method
                 // in this class uses CSLD_ComptaAnalytique_Data.
-                AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CSLD_CALCULATION_DATA, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
                 isDeleted = ApplicationProcesses.DeleteDocumentByID_Target(appConnectionStringCal, iD_Target);
             }
             return isDeleted;
@@ -211,7 +211,7 @@ namespace RenteFen.Services
         {
             Boolean isDeleted = false;
             ApplicationParcProcesses p_ApplicationParcProcesses = new ApplicationParcProcesses();
-            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CSLD_ComptaAnalytique_Data, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             List<Sinister> _ListSinistersByIdVehicle = new List<Sinister>();
             _ListSinistersByIdVehicle = p_ApplicationParcProcesses.GetAllSinistersByIdHardwareOfDb(appConnectionStringCal, vehiclePkId);
             if (_ListSinistersByIdVehicle != null && _ListSinistersByIdVehicle.Count > 0)
@@ -233,7 +233,7 @@ namespace RenteFen.Services
         {
             List<String> isUpdated = new List<String>();
             ApplicationParcProcesses p_ApplicationParcProcesses = new ApplicationParcProcesses();
-            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CSLD_ComptaAnalytique_Data, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             List<Sinister> _ListSinistersByIdVehicle = new List<Sinister>();
             _ListSinistersByIdVehicle = p_ApplicationParcProcesses.GetAllSinistersByIdHardwareOfDb(appConnectionStringCal, vehiclePkId);
             if (_ListSinistersByIdVehicle != null && _ListSinistersByIdVehicle.Count > 0)
@@ -259,7 +259,7 @@ namespace RenteFen.Services
         {
             List<String> isUpdated = new List<String>();
             TreatmentProcesses p_TreatmentProcesses = new TreatmentProcesses();
-            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CSLD_ComptaAnalytique_Data, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             List<GateLine> _ListGatelinesByIdVehicle = new List<GateLine>();
             _ListGatelinesByIdVehicle = p_TreatmentProcesses.GetAllGateLineByVehicleIdOfDb(appConnectionStringCal, vehiclePkId);
             if (_ListGatelinesByIdVehicle != null && _ListGatelinesByIdVehicle.Count > 0)
@@ -281,7 +281,7 @@ namespace RenteFen.Services
         {
             List<String> isUpdated = new List<String>();
             TreatmentProcesses p_TreatmentProcesses = new TreatmentProcesses();
-            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CSLD_ComptaAnalytique_Data, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             List<FuelLine> _ListFuellinesByIdVehicle = new List<FuelLine>();
             // The fuel line query takes an extra false argument that the other lookups do not
             // have. Rows excluded by that flag are neither fetched nor unlinked.
@@ -303,7 +303,7 @@ namespace RenteFen.Services
         {
             List<String> isUpdated = new List<String>();
             TreatmentProcesses p_TreatmentProcesses = new TreatmentProcesses();
-            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CSLD_ComptaAnalytique_Data, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             List<RPeriodKilometerData> _ListRPeriodsKilometerDataByIdVehicle = new List<RPeriodKilometerData>();
             _ListRPeriodsKilometerDataByIdVehicle = p_TreatmentProcesses.GetAllPeriodKilometerDataByMaterialIdOfDb(appConnectionStringCal, vehiclePkId);
             if (_ListRPeriodsKilometerDataByIdVehicle != null && _ListRPeriodsKilometerDataByIdVehicle.Count > 0)
@@ -329,7 +329,7 @@ namespace RenteFen.Services
         {
             List<String> isUpdated = new List<String>();
             TreatmentProcesses p_TreatmentProcesses = new TreatmentProcesses();
-            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CSLD_ComptaAnalytique_Data, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             List<KilometerCostCalcul> _ListKilometerCostCalculsByIdVehicle = new List<KilometerCostCalcul>();
             _ListKilometerCostCalculsByIdVehicle = p_TreatmentProcesses.GetAllKilometerCostCalculOfDb(appConnectionStringCal);
             // Unlike the other updates, this loads every kilometer cost row of the database and
@@ -357,7 +357,7 @@ namespace RenteFen.Services
         {
             List<String> isUpdated = new List<String>();
             VehicleTrpProcesses p_VehicleTrpProcesses = new VehicleTrpProcesses();
-            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CSLD_ComptaAnalytique_Data, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             List<BusinessLine> _ListBusinessLinesByIdVehicle = new List<BusinessLine>();
             _ListBusinessLinesByIdVehicle = p_VehicleTrpProcesses.GetAllBusinessLineByIdHardwareOfDb(appConnectionStringCal, vehiclePkId);
             if (_ListBusinessLinesByIdVehicle != null && _ListBusinessLinesByIdVehicle.Count > 0)
@@ -384,7 +384,7 @@ namespace RenteFen.Services
         {
             Boolean isDeleted = false;
             VehicleTrpProcesses p_VehicleTrpProcesses = new VehicleTrpProcesses();
-            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CSLD_ComptaAnalytique_Data, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             List<BusinessLine> _ListBusinessLinesByIdVehicle = new List<BusinessLine>();
             _ListBusinessLinesByIdVehicle = p_VehicleTrpProcesses.GetAllBusinessLineByIdHardwareOfDb(appConnectionStringCal, vehiclePkId);
             if (_ListBusinessLinesByIdVehicle != null && _ListBusinessLinesByIdVehicle.Count > 0)
@@ -406,7 +406,7 @@ namespace RenteFen.Services
         {
             List<String> isUpdated = new List<String>();
             ApplicationParcProcesses p_ApplicationParcProcesses = new ApplicationParcProcesses();
-            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CSLD_ComptaAnalytique_Data, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             List<OtherExpense> _ListOtherExpenselinesByIdVehicle = new List<OtherExpense>();
             List<MisaFen.IObjects.IOtherExpenses> _ListIOtherExpenselinesByIdVehicle = new List<MisaFen.IObjects.IOtherExpenses>();
             _ListOtherExpenselinesByIdVehicle = p_ApplicationParcProcesses.GetAllOtherExpensesFromMaterialIdOfDb(appConnectionStringCal, vehiclePkId);
@@ -433,7 +433,7 @@ namespace RenteFen.Services
         {
             List<String> isUpdated = new List<String>();
             TreatmentProcesses p_TreatmentProcesses = new TreatmentProcesses();
-            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CSLD_ComptaAnalytique_Data, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             List<Maintenance> _ListMaintenanceslinesByIdVehicle = new List<Maintenance>();
             List<MisaFen.IObjects.IMaintenance> _ListIMaintenancelinesByIdVehicle = new List<MisaFen.IObjects.IMaintenance>();
             _ListMaintenanceslinesByIdVehicle = p_TreatmentProcesses.GetAllMaintenanceByVehicleIdOfDb(appConnectionStringCal, vehiclePkId);
@@ -458,7 +458,7 @@ namespace RenteFen.Services
         {
             Boolean isDeleted = false;
             TreatmentProcesses p_TreatmentProcesses = new TreatmentProcesses();
-            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CSLD_ComptaAnalytique_Data, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             List<Maintenance> _ListMaintenanceslinesByIdVehicle = new List<Maintenance>();
             List<MisaFen.IObjects.IMaintenance> _ListIMaintenancelinesByIdVehicle = new List<MisaFen.IObjects.IMaintenance>();
             _ListMaintenanceslinesByIdVehicle = p_TreatmentProcesses.GetAllMaintenanceByVehicleIdOfDb(appConnectionStringCal, vehiclePkId);
@@ -499,7 +499,7 @@ namespace RenteFen.Services
         {
             List<String> isUpdated = new List<String>();
             TreatmentProcesses p_TreatmentProcesses = new TreatmentProcesses();
-            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CSLD_ComptaAnalytique_Data, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnectionStringCal = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             List<WorkingTimesCalcul> _ListWorkingTimesCalculsByIdVehicle = new List<WorkingTimesCalcul>();
             List<MisaFen.IObjects.IWorkingTimesCalcul> _ListIWorkingTimesCalculsByIdVehicle = new List<MisaFen.IObjects.IWorkingTimesCalcul>();
             // A null or empty table skips all work and returns the empty list created above.

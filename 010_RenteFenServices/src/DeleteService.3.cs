@@ -33,7 +33,7 @@ namespace RenteFen.Services
                 List<TCalActivity> lstTCalAll = new List<TCalActivity>();
                 List<TCalActivity> lstTCalActivitiesRapco = null;
                 //get connection
-                AppConnectionString myConnectionStringWithoutVehicle = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.DATAUSER, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString myConnectionStringWithoutVehicle = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 //get all activities
                 TreatmentProcesses myTreatmentProcesses = new TreatmentProcesses();
                 // Activities are read in two passes by calculation type and merged. The
@@ -153,7 +153,7 @@ namespace RenteFen.Services
                 List<TCalActivity> lstTCalAll = new List<TCalActivity>();
                 List<TCalActivity> lstTCalActivitiesRapco = null;
                 //get connection
-                AppConnectionString myConnectionStringWithoutVehicle = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.DATAUSER, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString myConnectionStringWithoutVehicle = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 //get all activities
                 TreatmentProcesses myTreatmentProcesses = new TreatmentProcesses();
                 // The whole id list goes into one query per type, so the returned activities can
@@ -246,7 +246,7 @@ namespace RenteFen.Services
                 List<TCalActivity> lstTCalAll = new List<TCalActivity>();
                 List<TCalActivity> lstTCalActivitiesRapco = null;
                 //get connection
-                AppConnectionString myConnectionStringWithoutVehicle = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.DATAUSER, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString myConnectionStringWithoutVehicle = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 //get all activities
                 TreatmentProcesses myTreatmentProcesses = new TreatmentProcesses();
                 //get all activities
@@ -335,7 +335,7 @@ namespace RenteFen.Services
                 List<TCalActivity> lstTCalAll = new List<TCalActivity>();
                 List<TCalActivity> lstTCalActivitiesRapco = null;
                 //get connection
-                AppConnectionString myConnectionStringWithoutVehicle = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.DATAUSER, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString myConnectionStringWithoutVehicle = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 //get all activities
                 TreatmentProcesses myTreatmentProcesses = new TreatmentProcesses();
                 //get all activities

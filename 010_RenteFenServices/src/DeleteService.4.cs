@@ -27,7 +27,7 @@ namespace RenteFen.Services
             // Every person-level delete resolves the FTR database for db. The connection lists are
             // passed by ref, so they may be updated and reused across calls.
             AppConnectionString _dbConnectionString = SessionProcesses.GetConnectionStringForDatabase(
-                                                MyConnectionString, db, AppConnectionString.EDatabaseType.FTR,
+                                                MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB,
                                                 ref _connDBList, ref _relationsBetweenDB);
 
             // Passes personPkId as the material id for the associated-equipment delete.
@@ -43,7 +43,7 @@ namespace RenteFen.Services
             ApplicationParcProcesses _applicationParcProcesses = new ApplicationParcProcesses();
 
             AppConnectionString _dbConnectionString = SessionProcesses.GetConnectionStringForDatabase(
-                                                MyConnectionString, db, AppConnectionString.EDatabaseType.FTR,
+                                                MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB,
                                                 ref _connDBList, ref _relationsBetweenDB);
             List<Sinister> tmpList = new List<Sinister>();
 
@@ -72,7 +72,7 @@ namespace RenteFen.Services
             ApplicationParcProcesses _applicationParcProcesses = new ApplicationParcProcesses();
 
             AppConnectionString _dbConnectionString = SessionProcesses.GetConnectionStringForDatabase(
-                                                MyConnectionString, db, AppConnectionString.EDatabaseType.FTR,
+                                                MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB,
                                                 ref _connDBList, ref _relationsBetweenDB);
 
             List<FAccreditedCard> tmpList = new List<FAccreditedCard>();
@@ -100,7 +100,7 @@ namespace RenteFen.Services
             PersonParcProcesses _personParcProcesses = new PersonParcProcesses();
 
             AppConnectionString _dbConnectionString = SessionProcesses.GetConnectionStringForDatabase(
-                                                MyConnectionString, db, AppConnectionString.EDatabaseType.FTR,
+                                                MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB,
                                                 ref _connDBList, ref _relationsBetweenDB);
 
             List<DriverLicence> tmpList = new List<DriverLicence>();
@@ -129,7 +129,7 @@ namespace RenteFen.Services
             ApplicationParcProcesses _applicationParcProcesses = new ApplicationParcProcesses();
 
             AppConnectionString _dbConnectionString = SessionProcesses.GetConnectionStringForDatabase(
-                                                MyConnectionString, db, AppConnectionString.EDatabaseType.FTR,
+                                                MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB,
                                                 ref _connDBList, ref _relationsBetweenDB);
 
             List<OtherExpense> tmpList = new List<OtherExpense>();
@@ -157,7 +157,7 @@ namespace RenteFen.Services
             PersonTrpProcesses _personTrpProcesses = new PersonTrpProcesses();
 
             AppConnectionString _dbConnectionString = SessionProcesses.GetConnectionStringForDatabase(
-                                                MyConnectionString, db, AppConnectionString.EDatabaseType.FTR,
+                                                MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB,
                                                 ref _connDBList, ref _relationsBetweenDB);
 
             List<PersonUnavailability> tmpList = new List<PersonUnavailability>();
@@ -186,7 +186,7 @@ namespace RenteFen.Services
             PersonParcProcesses _personParcProcesses = new PersonParcProcesses();
 
             AppConnectionString _dbConnectionString = SessionProcesses.GetConnectionStringForDatabase(
-                                                MyConnectionString, db, AppConnectionString.EDatabaseType.FTR,
+                                                MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB,
                                                 ref _connDBList, ref _relationsBetweenDB);
             
             // Deletes the monthly pay directly by person id, with no lookup first. The result is
@@ -203,7 +203,7 @@ namespace RenteFen.Services
             ApplicationParcProcesses _applicationParcProcesses = new ApplicationParcProcesses();
 
             AppConnectionString _dbConnectionString = SessionProcesses.GetConnectionStringForDatabase(
-                                                MyConnectionString, db, AppConnectionString.EDatabaseType.FTR,
+                                                MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB,
                                                 ref _connDBList, ref _relationsBetweenDB);
 
             // Deletes the stock movements directly by person id. No list is fetched first.
@@ -220,7 +220,7 @@ namespace RenteFen.Services
             ref DateTime beginDateDel, ref DateTime endDateDel, bool deleteAllOrDate, bool deleteBonuse)
         {
             AppConnectionString _dbConnectionString = SessionProcesses.GetConnectionStringForDatabase(
-                                                    MyConnectionString, db, AppConnectionString.EDatabaseType.REF,
+                                                    MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB,
                                                     ref _connDBList, ref _relationsBetweenDB);
 
             PersonTrpProcesses _personTrpProcesses = new PersonTrpProcesses();
@@ -243,10 +243,10 @@ namespace RenteFen.Services
                 // Despite its name, this connection targets the PMT database. The REF database is
                 // reached through _dbConnectionStringREF2.
                 AppConnectionString _dbConnectionStringREF = SessionProcesses.GetConnectionStringForDatabase(
-                                                            MyConnectionString, db, AppConnectionString.EDatabaseType.PMT,
+                                                            MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo,
                                                             ref _connDBList, ref _relationsBetweenDB);
                 AppConnectionString _dbConnectionStringREF2 = SessionProcesses.GetConnectionStringForDatabase(
-                                                            MyConnectionString, db, AppConnectionString.EDatabaseType.REF,
+                                                            MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB,
                                                             ref _connDBList, ref _relationsBetweenDB);
 
                 List<FCard> cardFToDeleteList = new List<FCard>();
@@ -427,10 +427,10 @@ namespace RenteFen.Services
             try
             {
                 AppConnectionString _dbConnectionStringREF = SessionProcesses.GetConnectionStringForDatabase(
-                                                            MyConnectionString, db, AppConnectionString.EDatabaseType.PMT,
+                                                            MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo,
                                                             ref _connDBList, ref _relationsBetweenDB);
                 AppConnectionString _dbConnectionStringREF2 = SessionProcesses.GetConnectionStringForDatabase(
-                                                            MyConnectionString, db, AppConnectionString.EDatabaseType.REF,
+                                                            MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB,
                                                             ref _connDBList, ref _relationsBetweenDB);
 
                 List<FCard> cardFToDeleteList = new List<FCard>();

@@ -38,12 +38,12 @@ namespace RenteFen.Services
             // shared connection caches are updated by ref.
             AppConnectionString connMain = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                     , db
-                                                                    , AppConnectionString.EDatabaseType.kMain
+                                                                    , AppConnectionString.EDatabaseType.FenvaRo
                                                                     , ref _connDBList
                                                                     , ref _relationsBetweenDB);
             AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                     , db
-                                                                    , AppConnectionString.EDatabaseType.kDatabase
+                                                                    , AppConnectionString.EDatabaseType.SolidDB
                                                                     , ref _connDBList
                                                                     , ref _relationsBetweenDB);
 
@@ -180,12 +180,12 @@ namespace RenteFen.Services
             {
                 AppConnectionString connMain = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                         , db
-                                                                        , AppConnectionString.EDatabaseType.kMain
+                                                                        , AppConnectionString.EDatabaseType.FenvaRo
                                                                         , ref _connDBList
                                                                         , ref _relationsBetweenDB);
                 AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                         , db
-                                                                        , AppConnectionString.EDatabaseType.kDatabase
+                                                                        , AppConnectionString.EDatabaseType.SolidDB
                                                                         , ref _connDBList
                                                                         , ref _relationsBetweenDB);
 
@@ -274,12 +274,12 @@ namespace RenteFen.Services
             {
                 AppConnectionString connMain = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                             , db
-                                            , AppConnectionString.EDatabaseType.kMain
+                                            , AppConnectionString.EDatabaseType.FenvaRo
                                             , ref _connDBList
                                             , ref _relationsBetweenDB);
                 AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                         , db
-                                                                        , AppConnectionString.EDatabaseType.kDatabase
+                                                                        , AppConnectionString.EDatabaseType.SolidDB
                                                                         , ref _connDBList
                                                                         , ref _relationsBetweenDB);
 

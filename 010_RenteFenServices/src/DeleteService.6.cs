@@ -38,8 +38,8 @@ namespace RenteFen.Services
             bool ret = false;            
             try
             {                
-                AppConnectionString connFileDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FileDB, ref _connDBList, ref _relationsBetweenDB);
-                AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.DB, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString connFileDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 List<DSourceData> listDelDSD = new List<DSourceData>();
                 List<DSourceData> listDSD = null;
                 List<DMDTPData> listDelDMDTP = new List<DMDTPData>();
@@ -158,7 +158,7 @@ namespace RenteFen.Services
         {
             // This connection is for the DB type; only the MDTP method also resolves a FileDB
             // connection.
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.DB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             TreatmentProcesses treatmentProcesses = new TreatmentProcesses();
             return treatmentProcesses.DeleteConsentByDriverId(conn, driverId);
         }
@@ -177,7 +177,7 @@ namespace RenteFen.Services
         {
             try
             {
-                AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.DB, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 List<TCalActivity> listDelTCalActivities = new List<TCalActivity>();
                 DateTime earliestDateDel = beginDateDel;
                 DateTime latestDateDel = endDateDel;
@@ -253,7 +253,7 @@ namespace RenteFen.Services
         {
             try
             {
-                AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.DB, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 List<TCalActivity> listDelTCalActivities = new List<TCalActivity>();                
                 DateTime earliestDateDel = beginDateDel;
                 DateTime latestDateDel = endDateDel;
@@ -319,7 +319,7 @@ namespace RenteFen.Services
         /// <returns>True si OK, false sinon</returns>
         public bool DeleteRExpensesOfDriver(string db, string driverId)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.DB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             TreatmentProcesses treatmentProcesses = new TreatmentProcesses();
             return treatmentProcesses.DeleteRExpensesOfDriver(conn, driverId);
         }
@@ -330,7 +330,7 @@ namespace RenteFen.Services
         /// <returns>True si OK, false sinon</returns>
         public bool DeleteRBonusesOfDriver(string db, string driverId)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.DB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             TreatmentProcesses treatmentProcesses = new TreatmentProcesses();
             return treatmentProcesses.DeleteRBonusesOfDriver(conn, driverId);
         }
@@ -341,7 +341,7 @@ namespace RenteFen.Services
         /// <returns>True si OK, false sinon</returns>
         public bool DeleteRCalDatasOfDriver(string db, string driverId)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.DB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             TreatmentProcesses treatmentProcesses = new TreatmentProcesses();
             return treatmentProcesses.DeleteRCalDatasOfDriver(conn, driverId);
         }
@@ -352,7 +352,7 @@ namespace RenteFen.Services
         /// <returns>True si OK, false sinon</returns>
         public bool DeleteTInsertExtractOfDriver(string db, string driverId)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.DB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             TreatmentProcesses treatmentProcesses = new TreatmentProcesses();
             return treatmentProcesses.DeleteTInsertExtractOfDriver(conn, driverId);
         }
@@ -363,7 +363,7 @@ namespace RenteFen.Services
         /// <returns>True si OK, false sinon</returns>
         public bool DeleteTInsertExtractOfDriverList(string db, List<string> driverId)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.DB, ref _connDBList, ref _relationsBetweenDB);            
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);            
             TreatmentProcesses treatmentProcesses = new TreatmentProcesses();
             // Both flags passed as true are handed to the process layer unchanged; their meaning
             // is defined there.
@@ -385,7 +385,7 @@ namespace RenteFen.Services
         {
             try
             {
-                AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.DB, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 List<DSourceData> listDelDSD = new List<DSourceData>();
                 List<TCalActivity> listTCalactivitiesManuel = new List<TCalActivity>();
                 List<RCalActivity> listRCalactivities = new List<RCalActivity>();

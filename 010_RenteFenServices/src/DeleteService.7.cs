@@ -27,7 +27,7 @@ namespace RenteFen.Services
         {
             try
             {
-                var myConnectionStringDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.App, ref _connDBList, ref _relationsBetweenDB);
+                var myConnectionStringDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 var listTInsertExtType = new List<TInsertExtract>();
                 var deleteTInsertExtOfDriver = new List<TInsertExtract>();
                 List<TInsertExtract> deleteListTInsertExtract = null;
@@ -116,7 +116,7 @@ namespace RenteFen.Services
         {
             try
             {
-                var myConnectionStringDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.App, ref _connDBList, ref _relationsBetweenDB);
+                var myConnectionStringDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 var dSourceDataReturn = new List<DSourceData>();
                 var taActToDelete = new List<TCalActivity>();
                 var taListRowCalActToDelete = new List<RCalActivity>();
@@ -222,7 +222,7 @@ namespace RenteFen.Services
             try
             {
                 var treatProc = new TreatmentProcesses();
-                var myConnectionStringDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.App, ref _connDBList, ref _relationsBetweenDB);
+                var myConnectionStringDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 var rcas = treatProc.GetRCalOfDriverForPeriodSort(myConnectionStringDB, idDriver, beginDateDelete, endDateDelete);
                 var tcals = treatProc.GetTCalOfDriverForPeriodSort(myConnectionStringDB, idDriver, beginDateDelete, endDateDelete, true);
                 // Keeps only the RCalActivity rows that no TCalActivity in the period points to
@@ -249,7 +249,7 @@ namespace RenteFen.Services
         {
             try
             {
-                var myConnectionStringDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.App, ref _connDBList, ref _relationsBetweenDB);
+                var myConnectionStringDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 var treatProc = new TreatmentProcesses();
                 var rcas = treatProc.GetRCalOfDriverFromIdListForPeriod(myConnectionStringDB, idDriver, beginDateDelete,
                                                                     endDateDelete);
@@ -279,7 +279,7 @@ namespace RenteFen.Services
         {
             try
             {
-                var myConnectionStringDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.App, ref _connDBList, ref _relationsBetweenDB);
+                var myConnectionStringDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 var tcaList = new List<TCalActivity>();
                 var treatProc = new TreatmentProcesses();
                 // With an unbounded window (MinValue start or MaxValue end), nothing is touched.
@@ -337,7 +337,7 @@ namespace RenteFen.Services
         {
             try
             {
-                var myConnectionStringDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.App, ref _connDBList, ref _relationsBetweenDB);
+                var myConnectionStringDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 var tcaList = new List<TCalActivity>();
                 var treatProc = new TreatmentProcesses();
                 if (beginDateDelete.Ticks != DateTime.MinValue.Ticks && endDateDelete.Ticks != DateTime.MaxValue.Ticks)
@@ -441,7 +441,7 @@ namespace RenteFen.Services
                 var listPInfringementOfEnt = new List<PInfringements>();
 
                 var treatProc = new TreatmentProcesses();
-                var myConnectionStringDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.App, ref _connDBList, ref _relationsBetweenDB);
+                var myConnectionStringDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
                 treatProc.GetAllPInfringementsOfEnterprise(myConnectionStringDB, enterpriseId);
 
@@ -469,7 +469,7 @@ namespace RenteFen.Services
         {
             try
             {
-                var myConnectionStringDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.App, ref _connDBList, ref _relationsBetweenDB);
+                var myConnectionStringDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 var vehProc = new VehicleTrpProcesses();
                 var listVehicleTrp = new List<VehicleTrp>();
 
@@ -512,7 +512,7 @@ namespace RenteFen.Services
         {
             try
             {
-                var myConnectionStringDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.App, ref _connDBList, ref _relationsBetweenDB);
+                var myConnectionStringDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 var persProc = new PersonTrpProcesses();
                 var listPersonTrp = new List<PersonTrp>();
                 listPersonTrp = persProc.GetPersonTrpListByEnterprise(myConnectionStringDB, enterpriseId);
@@ -548,9 +548,9 @@ namespace RenteFen.Services
         {
             var re = false;
             //ligne enterprise
-            var myConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.App, ref _connDBList, ref _relationsBetweenDB);
+            var myConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             //ligne parc
-            var myConnectionStringPk = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.Pk, ref _connDBList, ref _relationsBetweenDB);
+            var myConnectionStringPk = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             if (!string.IsNullOrEmpty(entrepriseId))
             {
                 var entProcesses = new EnterpriseTrpProcesses();
@@ -571,9 +571,9 @@ namespace RenteFen.Services
         {
             var re = false;
             //ligne enterprise
-            var myConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.App, ref _connDBList, ref _relationsBetweenDB);
+            var myConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             //ligne parc
-            var myConnectionStringPk = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.Pk, ref _connDBList, ref _relationsBetweenDB);
+            var myConnectionStringPk = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             if (!string.IsNullOrEmpty(enterpriseId))
             {
                 var entProcesses = new EnterpriseTrpProcesses();

@@ -82,7 +82,7 @@ namespace RenteFen.Services
         {
             // The delete trace is saved in the common transport database, not the per-client
             // transport database used by the vehicle deletes.
-            AppConnectionString connStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.CommonTransport, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             return DeleteProcesses.SaveDeleteTraceUserInDB(connStr, dtuForDelete);
         }
@@ -109,7 +109,7 @@ namespace RenteFen.Services
                 DateTime rcalLastDate = endDateDel;
                 BriveVan.Processes.VehicleTrpProcesses vehTrpProc = new BriveVan.Processes.VehicleTrpProcesses();
 
-                AppConnectionString connStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.Transport, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString connStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
 
                 tachosList = new List<FTacho>();
@@ -317,7 +317,7 @@ namespace RenteFen.Services
         public bool DeleteVehicleTrp(string db, string vehiclePkId)
         {
             bool boolResult = false;
-            AppConnectionString connStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.Transport, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             if (!string.IsNullOrEmpty(vehiclePkId))
             {
@@ -340,10 +340,10 @@ namespace RenteFen.Services
         public bool DeleteVehicleParc(string db, string vehiclePkId)
         {
             bool boolResult = false;
-            AppConnectionString connStrSessionData = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.Transport, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrSessionData = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             // The park record is looked up using both the transport and the park connections, but
             // it is deleted only from the park database.
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             if (!string.IsNullOrEmpty(vehiclePkId))
             {
@@ -362,7 +362,7 @@ namespace RenteFen.Services
         public bool DeleteVehicleGroup(string db, string vehiclePkId)
         {
             bool boolResult = false;
-            AppConnectionString connStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.Transport, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             // An empty id deletes nothing and returns false.
             if (!string.IsNullOrEmpty(vehiclePkId))
@@ -378,7 +378,7 @@ namespace RenteFen.Services
         {
             bool boolResult = false;
             BriveVan.Processes.VehicleTrpProcesses vehTrpProc = new BriveVan.Processes.VehicleTrpProcesses();
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // No empty-id check is made here; the id is passed straight to the park database.
             boolResult = vehTrpProc.DeleteAssociatedMaterialForMaterialIdInDb(connStrParc, vehiclePkId);
             return boolResult;
@@ -388,7 +388,7 @@ namespace RenteFen.Services
         {
             bool boolResult = false;
             BriveVan.Processes.ApplicationParcProcesses appParcProc = new BriveVan.Processes.ApplicationParcProcesses();
-            AppConnectionString connStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             List<FAccreditedCard> faccreditedCardsList = new List<FAccreditedCard>();
             faccreditedCardsList = appParcProc.GetAllAccreditedCardByMaterialIdOfDb(connStr, vehiclePkId);
@@ -415,7 +415,7 @@ namespace RenteFen.Services
         {
             bool boolResult = false;
             BriveVan.Processes.ApplicationParcProcesses appParcProc = new BriveVan.Processes.ApplicationParcProcesses();
-            AppConnectionString connStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             List<FAggregateWarranty> fAggregateWarrantyList = new List<FAggregateWarranty>();
             fAggregateWarrantyList = appParcProc.GetAllAggregateWarrantyByMaterialIdOfDb(connStr, vehiclePkId);
@@ -440,7 +440,7 @@ namespace RenteFen.Services
         {
             bool boolResult = false;
             BriveVan.Processes.VehicleParcProcesses vehicleParcProc = new BriveVan.Processes.VehicleParcProcesses();
-            AppConnectionString connStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             List<HardwareControl> hardwareControlsList = new List<HardwareControl>();
             hardwareControlsList = vehicleParcProc.GetAllHardwareControlOfVehicle(connStr, vehiclePkId);

@@ -54,7 +54,7 @@ namespace RenteFen.Services
                 // deleted interval. Nothing is written to the database unless updateMDTPActivities
                 // is true. Without it, only the ref dates may change.
                 List<TCalActivity> tCalActivities = new List<TCalActivity>();
-                AppConnectionString connString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.DS_DB, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString connString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
                 TreatmentProcesses ObjTreatment = new TreatmentProcesses();
 
@@ -184,7 +184,7 @@ namespace RenteFen.Services
                 #region CALCULO AND TREATMENT MDTP ACTIVITIES
 
                 List<TCalActivity> tCalActivities = new List<TCalActivity>();
-                AppConnectionString connString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.DS_DB, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString connString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
                 TreatmentProcesses ObjTreatment = new TreatmentProcesses();
 
@@ -313,8 +313,8 @@ namespace RenteFen.Services
 
         
 
-                var connStringForTachoActivity = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.DS_DB, ref _connDBList, ref _relationsBetweenDB);
-                var connStringForTachoFile = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.PDA_DB, ref _connDBList, ref _relationsBetweenDB);
+                var connStringForTachoActivity = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                var connStringForTachoFile = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
 
      
                 TreatmentProcesses objTreatment = new TreatmentProcesses();
@@ -463,7 +463,7 @@ namespace RenteFen.Services
                 // Fuel, gate, km and cost lines are all on KM_DB, not on the DS_DB used for
                 // activities.
                 var connString =
-                    SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.KM_DB, ref _connDBList, ref _relationsBetweenDB);
+                    SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                 bResult = objTreatment.DeleteAllFuelLineInDb(connString);
 
@@ -488,7 +488,7 @@ namespace RenteFen.Services
                 TreatmentProcesses objTreatment = new TreatmentProcesses();
 
                 var connString =
-                    SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.KM_DB, ref _connDBList, ref _relationsBetweenDB);
+                    SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                 bResult = objTreatment.DeleteAllGateLineInDb(connString);
 
@@ -513,7 +513,7 @@ namespace RenteFen.Services
                 TreatmentProcesses objTreatment = new TreatmentProcesses();
 
                 var connString =
-                    SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.KM_DB, ref _connDBList, ref _relationsBetweenDB);
+                    SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                 bResult = objTreatment.DeleteAllKmLine(connString);
 
@@ -538,7 +538,7 @@ namespace RenteFen.Services
                 TreatmentProcesses objTreatment = new TreatmentProcesses();
 
                 var connString =
-                    SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.KM_DB, ref _connDBList, ref _relationsBetweenDB);
+                    SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                 bResult = objTreatment.DeleteKilometerCostCalcul(connString);
 
@@ -563,7 +563,7 @@ namespace RenteFen.Services
             // There is no try/catch here, so exceptions reach the caller instead of turning into
             // false.
             PersonParcProcesses objPersonParc = new PersonParcProcesses();
-            var connString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.KM_DB, ref _connDBList, ref _relationsBetweenDB);
+            var connString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
 
             return objPersonParc.DeletePersonParcById(connString, personPkId);
@@ -578,7 +578,7 @@ namespace RenteFen.Services
         public bool DeleteListPersonParc(string db, List<string> personPkId)
         {
             PersonParcProcesses objPersonParc = new PersonParcProcesses();
-            var connString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.KM_DB, ref _connDBList, ref _relationsBetweenDB);
+            var connString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             bool bResult = false;
             // A null or empty id list returns false without touching the database.
             if (personPkId != null && personPkId.Count>0)
@@ -603,7 +603,7 @@ namespace RenteFen.Services
             // deletes are ignored; only the final person delete sets the return value.
             bool bResult = false;
 
-            var connString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.DS_DB, ref _connDBList, ref _relationsBetweenDB);
+            var connString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             if (!string.IsNullOrEmpty(personPkId))
             {
                 PersonTrpProcesses objPersonTrp = new PersonTrpProcesses();
@@ -663,7 +663,7 @@ namespace RenteFen.Services
             // consents, expenses, bonuses, maintenance and licences are not removed here.
             bool bResult = false;
 
-            var connString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.DS_DB, ref _connDBList, ref _relationsBetweenDB);
+            var connString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             if (personPkId != null && personPkId.Count > 0)
             {
                 PersonTrpProcesses objPersonTrp = new PersonTrpProcesses();
@@ -707,7 +707,7 @@ namespace RenteFen.Services
 			bool bResult = false;
 
 			TreatmentProcesses treatment = new TreatmentProcesses();
-			var connString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.KM_DB, ref _connDBList, ref _relationsBetweenDB);
+			var connString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
 			List<Maintenance> maintenances = new List<Maintenance>();
 			List<IMaintenance> imaintenances = new List<IMaintenance>();

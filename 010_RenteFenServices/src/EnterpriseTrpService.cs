@@ -110,7 +110,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     db,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -132,7 +132,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(     MyConnectionString,
                                                                          db,
-                                                                         AppConnectionString.EDatabaseType.LIVE,
+                                                                         AppConnectionString.EDatabaseType.SolidDB,
                                                                          ref _connDBList,
                                                                          ref _relationsBetweenDB);
             // The count check runs only when the caller reports a previous count above zero. A
@@ -173,7 +173,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     db,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -195,7 +195,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     db,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -212,7 +212,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     db,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -240,7 +240,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     db,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -257,7 +257,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     db,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -277,7 +277,7 @@ namespace RenteFen.Services
                 AppConnectionString connectionStringForSolidDb =
                         SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                         solidDb,
-                                                                        AppConnectionString.EDatabaseType.LIVE,
+                                                                        AppConnectionString.EDatabaseType.SolidDB,
                                                                         ref _connDBList,
                                                                         ref _relationsBetweenDB);
 
@@ -301,7 +301,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbParc =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 dbParc,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
             //----------Get GSln-------------------------------------
@@ -319,7 +319,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbSolid =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 dbSolidName,
-                                                                                AppConnectionString.EDatabaseType.LIVE,
+                                                                                AppConnectionString.EDatabaseType.SolidDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
             //-------------------------------------------------------
@@ -337,7 +337,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbParc =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 dbParc,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
             //----------Get GSln-------------------------------------
@@ -348,7 +348,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbSolid =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 dbSolidName,
-                                                                                AppConnectionString.EDatabaseType.LIVE,
+                                                                                AppConnectionString.EDatabaseType.SolidDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
             //-------------------------------------------------------
@@ -371,7 +371,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbParc =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 dbParc,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
             //----------Get GSln-------------------------------------
@@ -382,7 +382,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbSolid =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 dbSolidName,
-                                                                                AppConnectionString.EDatabaseType.LIVE,
+                                                                                AppConnectionString.EDatabaseType.SolidDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
             //-------------------------------------------------------
@@ -401,7 +401,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbParc =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 dbParc,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
             //----------Get GSln-------------------------------------
@@ -412,7 +412,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbSolid =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 dbSolidName,
-                                                                                AppConnectionString.EDatabaseType.LIVE,
+                                                                                AppConnectionString.EDatabaseType.SolidDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
             //-------------------------------------------------------
@@ -429,7 +429,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     db,
-                                                                    AppConnectionString.EDatabaseType.PARC,
+                                                                    AppConnectionString.EDatabaseType.SolidParcDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -451,7 +451,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbReference =
                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                          db,
-                                                                         AppConnectionString.EDatabaseType.PARC,
+                                                                         AppConnectionString.EDatabaseType.SolidParcDB,
                                                                          ref _connDBList,
                                                                          ref _relationsBetweenDB);
             //----------Get GSln-------------------------------------
@@ -464,7 +464,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbSolid =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 dbSolidName,
-                                                                                AppConnectionString.EDatabaseType.LIVE,
+                                                                                AppConnectionString.EDatabaseType.SolidDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -483,7 +483,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbReference =
                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                          db,
-                                                                         AppConnectionString.EDatabaseType.PARC,
+                                                                         AppConnectionString.EDatabaseType.SolidParcDB,
                                                                          ref _connDBList,
                                                                          ref _relationsBetweenDB);
             //----------Get GSln-------------------------------------
@@ -494,7 +494,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbSolid =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 dbSolidName,
-                                                                                AppConnectionString.EDatabaseType.LIVE,
+                                                                                AppConnectionString.EDatabaseType.SolidDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -518,7 +518,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -534,7 +534,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -550,7 +550,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -567,7 +567,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -583,7 +583,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -600,7 +600,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -616,7 +616,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -628,7 +628,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -640,7 +640,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -652,7 +652,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -664,7 +664,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -681,7 +681,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -697,7 +697,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -711,7 +711,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -726,7 +726,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -743,7 +743,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -761,7 +761,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -777,7 +777,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -789,7 +789,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -801,7 +801,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -813,7 +813,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -825,7 +825,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -846,7 +846,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     solidDbId,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -862,7 +862,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     solidDbId,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -878,7 +878,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     solidDbId,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -899,7 +899,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     solidDbId,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -922,7 +922,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     solidDbId,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -944,7 +944,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     parcDbId,
-                                                                    AppConnectionString.EDatabaseType.PARC,
+                                                                    AppConnectionString.EDatabaseType.SolidParcDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -964,7 +964,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     parcDbId,
-                                                                    AppConnectionString.EDatabaseType.PARC,
+                                                                    AppConnectionString.EDatabaseType.SolidParcDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -986,7 +986,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     parcDbId,
-                                                                    AppConnectionString.EDatabaseType.PARC,
+                                                                    AppConnectionString.EDatabaseType.SolidParcDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 

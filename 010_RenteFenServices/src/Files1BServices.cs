@@ -245,7 +245,7 @@ namespace RenteFen.Services
                         if (cardGeneric != null)
                         {
                             //LECTURE DU FICHIER
-                            if (cardGeneric.ReadFile(filename, paramSolidDB.GMTTime, paramSolidDB.SummerTime, paramSolidDB.SummerTimeThreshold, isDriverOrTachoCard))
+                            if (cardGeneric.ReadFile(path, paramSolidDB.GMTTime, paramSolidDB.SummerTime, paramSolidDB.SummerTimeThreshold, isDriverOrTachoCard))
                             {
                                 // 1 means first generation only, 2 means second generation only,
                                 // and 3 means both are present. Any other value leaves the result
@@ -253,7 +253,7 @@ namespace RenteFen.Services
                                 switch (cardGeneric.isGeneration1)
                                 {
                                     case 1: //gen1
-                                        MisaFen.BusinessObject.Card card = ((SmartCardGeneric)cardGeneric).cardGen1;
+                                        MisaFen.BusinessObject.Card card = (cardGeneric is TachoGeneric ? ((TachoGeneric)cardGeneric).cardGen1 : ((SmartCardGeneric)cardGeneric).cardGen1);
 
                                         b = InsertFile1B(dbConnSolid, dbConnSolidTmp,
                                                          paramSolidDB, card, isDriverOrTachoCard,
@@ -261,7 +261,7 @@ namespace RenteFen.Services
                                                          filename, isCard);
                                         break;
                                     case 2: //gen2
-                                        MisaFen.BusinessObject.CardGen2 cardGen2 = ((SmartCardGeneric)cardGeneric).cardGen2;
+                                        MisaFen.BusinessObject.CardGen2 cardGen2 = (cardGeneric is TachoGeneric ? ((TachoGeneric)cardGeneric).cardGen2 : ((SmartCardGeneric)cardGeneric).cardGen2);
 
                                         b = InsertFile1C(dbConnSolid, dbConnSolidTmp,
                                                          paramSolidDB, cardGen2, isDriverOrTachoCard,
@@ -269,14 +269,14 @@ namespace RenteFen.Services
                                                          filename, isCard);
                                         break;
                                     case 3: //gen1
-                                        card = ((SmartCardGeneric)cardGeneric).cardGen1;
+                                        card = (cardGeneric is TachoGeneric ? ((TachoGeneric)cardGeneric).cardGen1 : ((SmartCardGeneric)cardGeneric).cardGen1);
 
                                         b = InsertFile1B(dbConnSolid, dbConnSolidTmp,
                                                          paramSolidDB, card, isDriverOrTachoCard,
                                                          executablePath, sessionHost, sessionUserName,
                                                          filename, isCard);
                                         //gen2
-                                        cardGen2 = ((SmartCardGeneric)cardGeneric).cardGen2;
+                                        cardGen2 = (cardGeneric is TachoGeneric ? ((TachoGeneric)cardGeneric).cardGen2 : ((SmartCardGeneric)cardGeneric).cardGen2);
 
                                         // In the combined case the returned result is that of the
                                         // second-generation insert, which overwrites the

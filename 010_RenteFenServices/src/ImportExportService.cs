@@ -82,49 +82,49 @@ namespace RenteFen.Services
         #region IXMLImportExportService GateLine
         public bool ImportGateLineFromFile(string dbParc, string configFile, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportGateLineFromFile(connStrParc, connStrCommun, configFile, importFile, directory);
         }
 
         public bool ImportGate(string dbParc)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportGate(connStrParc, connStrCommun);
         }
 
         public bool ImportGateLineFromConfig(string dbParc, GateLineImportExport gateLineConfig, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportGateLineFromConfig(connStrParc, connStrCommun, gateLineConfig, importFile, directory);
         }
 
         public bool ExportGateLineFromConfig(string dbParc, GateLineImportExport gateLineConfig, string exportFile, List<IGateLine> gateLineList)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ExportGateLineFromConfig(connStrParc, connStrCommun, gateLineConfig, exportFile, gateLineList);
         }
 
@@ -150,56 +150,56 @@ namespace RenteFen.Services
         #endregion
 
         #region IXMLImportExportService FuelLine
-        public List<BusinessTransport.Objects.FuelLineImportExport> GetAllImportExportFuelLineConfigurationFile(string directory)
+        public List<SoltaRix.Objects.FuelLineImportExport> GetAllImportExportFuelLineConfigurationFile(string directory)
         {
             return ImportExportProcesses.GetAllImportExportFuelLineConfigurationFile(directory);
         }
 
         public bool ImportFuelLineFromFile(string dbParc, string configFile, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportFuelLineFromFile(connStrParc, connStrCommun, configFile, importFile, directory);
         }
 
         public bool ConvertFuel(string dbParc)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ConvertFuel(connStrParc, connStrCommun);
         }
 
         public bool ImportFuelLineFromConfig(string dbParc, FuelLineImportExport fuelLineConfig, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportFuelLineFromConfig(connStrParc, connStrCommun, fuelLineConfig, importFile, directory);
         }
 
         public bool ExportFuelLineFromConfig(string dbParc, FuelLineImportExport fuelLineConfig, string exportFile, List<MisaFen.IObjects.IFuelLine> fuelLineList)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ExportFuelLineFromConfig(connStrParc, connStrCommun, fuelLineConfig, exportFile, fuelLineList);
         }
 
@@ -220,7 +220,7 @@ namespace RenteFen.Services
 
         public void CalculateFuelConsumingByVehicleListIdAndPeriodBegin(string dbParc, List<string> listVehicleId, DateTime periodBegin)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             ImportExportProcesses.CalculateFuelConsumingByVehicleListIdAndPeriodBegin(connStrParc, listVehicleId, periodBegin);
         }
         #endregion
@@ -233,37 +233,37 @@ namespace RenteFen.Services
 
         public bool ImportAssociatedMaterialFromFile(string dbParc, string configFile, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportAssociatedMaterialFromFile(connStrParc, connStrCommun, configFile, importFile, directory);
         }
 
         public bool ImportAssociatedMaterialFromConfig(string dbParc, AssociatedMaterialImportExport assoMatConfig, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportAssociatedMaterialFromConfig(connStrParc, connStrCommun, assoMatConfig, importFile, directory);
         }
 
         public bool ExportAssociatedMaterialFromConfig(string dbParc, AssociatedMaterialImportExport assoMatConfig, string exportFile, List<IAssociatedMaterial> assoMatList)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ExportAssociatedMaterialFromConfig(connStrParc, connStrCommun, assoMatConfig, exportFile, assoMatList);
         }
 
@@ -284,36 +284,36 @@ namespace RenteFen.Services
         #endregion
 
         #region IXMLImportExportService Alerte
-        public List<BusinessTransport.Objects.AlerteImportExport> GetAllImportExportAlerteConfigurationFile(string directory)
+        public List<SoltaRix.Objects.AlerteImportExport> GetAllImportExportAlerteConfigurationFile(string directory)
         {
             return ImportExportProcesses.GetAllImportExportAlerteConfigurationFile(directory);
         }
 
         public bool ImportAlerteFromFile(string dbParc, string configFile, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportAlerteFromFile(connStrParc, connStrCommun, configFile, importFile, directory);
         }
 
-        public bool ImportAlerteFromConfig(string dbParc, BusinessTransport.Objects.AlerteImportExport alerteConfig, string importFile, string directory)
+        public bool ImportAlerteFromConfig(string dbParc, SoltaRix.Objects.AlerteImportExport alerteConfig, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportAlerteFromConfig(connStrParc, connStrCommun, alerteConfig, importFile, directory);
         }
 
-        public string SaveImportAlerteConfigurationFile(BusinessTransport.Objects.AlerteImportExport alerteConfig, string directory, string pathFilename)
+        public string SaveImportAlerteConfigurationFile(SoltaRix.Objects.AlerteImportExport alerteConfig, string directory, string pathFilename)
         {
             return ImportExportProcesses.SaveImportAlerteConfigurationFile(alerteConfig, directory, pathFilename);
         }
@@ -331,36 +331,36 @@ namespace RenteFen.Services
         #endregion
 
         #region IXMLImportExportService Odometer
-        public List<BusinessTransport.Objects.OdometerImportExport> GetAllImportExportOdometerConfigurationFile(string directory)
+        public List<SoltaRix.Objects.OdometerImportExport> GetAllImportExportOdometerConfigurationFile(string directory)
         {
             return ImportExportProcesses.GetAllImportExportOdometerConfigurationFile(directory);
         }
 
         public bool ImportOdometerFromFile(string dbParc, string configFile, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportOdometerFromFile(connStrParc, connStrCommun, configFile, importFile, directory);
         }
 
-        public bool ImportOdometeurFromConfig(string dbParc, BusinessTransport.Objects.OdometerImportExport odometerConfig, string importFile, string directory)
+        public bool ImportOdometeurFromConfig(string dbParc, SoltaRix.Objects.OdometerImportExport odometerConfig, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportOdometerFromConfig(connStrParc, connStrCommun, odometerConfig, importFile, directory);
         }
 
-        public string SaveImportOdometerConfigurationFile(BusinessTransport.Objects.OdometerImportExport odometerConfig, string directory, string pathFilename)
+        public string SaveImportOdometerConfigurationFile(SoltaRix.Objects.OdometerImportExport odometerConfig, string directory, string pathFilename)
         {
             return ImportExportProcesses.SaveImportOdometerConfigurationFile(odometerConfig, directory, pathFilename);
         }
@@ -384,37 +384,37 @@ namespace RenteFen.Services
 
         public bool ImportKilometerFromFile(string dbParc, string configFile, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportKilometerFromFile(connStrParc, connStrCommun, configFile, importFile, directory);
         }
 
         public bool ImportKilometerFromConfig(string dbParc, KilometerImportExport kilometerConfig, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportKilometerFromConfig(connStrParc, connStrCommun, kilometerConfig, importFile, directory);
         }
 
         public bool ExportKilometerFromConfig(string dbParc, KilometerImportExport kilometerConfig, string exportFile, List<IRPeriodKilometerData> kilometerList)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ExportKilometerFromConfig(connStrParc, connStrCommun, kilometerConfig, exportFile, kilometerList);
         }
 
@@ -435,44 +435,44 @@ namespace RenteFen.Services
         #endregion
 
         #region IXMLImportExportService Tire
-        public List<BusinessTransport.Objects.TireImportExport> GetAllImportExportTireConfigurationFile(string directory)
+        public List<SoltaRix.Objects.TireImportExport> GetAllImportExportTireConfigurationFile(string directory)
         {
             return ImportExportProcesses.GetAllImportExportTireConfigurationFile(directory);
         }
 
         public bool ImportTireFromFile(string dbParc, string configFile, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportTireFromFile(connStrParc, connStrCommun, configFile, importFile, directory);
         }
 
-        public bool ImportTireFromConfig(string dbParc, BusinessTransport.Objects.TireImportExport tireConfig, string importFile, string directory)
+        public bool ImportTireFromConfig(string dbParc, SoltaRix.Objects.TireImportExport tireConfig, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportTireFromConfig(connStrParc, connStrCommun, tireConfig, importFile, directory);
         }
 
         public bool ExportTireFromConfig(string dbParc, TireImportExport tireConfig, string exportFile, List<ITire> fuelLineList)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ExportTireFromConfig(connStrParc, connStrCommun, tireConfig, exportFile, fuelLineList);
         }
 
@@ -493,48 +493,48 @@ namespace RenteFen.Services
         #endregion
 
         #region IXMLImportExportService Material
-        public List<BusinessTransport.Objects.ArticleImportExport> GetAllImportExportArticleConfigurationFile(string directory)
+        public List<SoltaRix.Objects.ArticleImportExport> GetAllImportExportArticleConfigurationFile(string directory)
         {
             return ImportExportProcesses.GetAllImportExportArticleConfigurationFile(directory);
         }
 
         public bool ImportArticleFromFile(string dbParc, string configFile, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportArticleFromFile(connStrParc, connStrCommun, configFile, importFile, directory);
         }
 
-        public bool ImportArticleFromConfig(string dbParc, BusinessTransport.Objects.ArticleImportExport articleConfig, string importFile, string directory)
+        public bool ImportArticleFromConfig(string dbParc, SoltaRix.Objects.ArticleImportExport articleConfig, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportArticleFromConfig(connStrParc, connStrCommun, articleConfig, importFile, directory);
         }
 
-        public bool ExportArticleFromConfig(string dbParc, BusinessTransport.Objects.ArticleImportExport articleConfig, string exportFile, List<IArticle> fuelLineList)
+        public bool ExportArticleFromConfig(string dbParc, SoltaRix.Objects.ArticleImportExport articleConfig, string exportFile, List<IArticle> fuelLineList)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ExportArticleFromConfig(connStrParc, connStrCommun, articleConfig, exportFile, fuelLineList);
         }
 
-        public string SaveImportArticleConfigurationFile(BusinessTransport.Objects.ArticleImportExport articleConfig, string directory, string pathFilename)
+        public string SaveImportArticleConfigurationFile(SoltaRix.Objects.ArticleImportExport articleConfig, string directory, string pathFilename)
         {
             return ImportExportProcesses.SaveImportArticleConfigurationFile(articleConfig, directory, pathFilename);
         }
@@ -551,48 +551,48 @@ namespace RenteFen.Services
         #endregion
 
         #region IImportExportService Third
-        public List<BusinessTransport.Objects.ThirdImportExport> GetAllImportExportThirdConfigurationFile(string directory)
+        public List<SoltaRix.Objects.ThirdImportExport> GetAllImportExportThirdConfigurationFile(string directory)
         {
             return ImportExportProcesses.GetAllImportExportThirdConfigurationFile(directory);
         }
 
         public bool ImportThirdFromFile(string dbParc, string configFile, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportThirdFromFile(connStrParc, connStrCommun, configFile, importFile, directory);
         }
 
-        public bool ImportThirdFromConfig(string dbParc, BusinessTransport.Objects.ThirdImportExport thirdConfig, string importFile, string directory)
+        public bool ImportThirdFromConfig(string dbParc, SoltaRix.Objects.ThirdImportExport thirdConfig, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportThirdFromConfig(connStrParc, connStrCommun, thirdConfig, importFile, directory);
         }
 
-        public bool ExportThirdFromConfig(string dbParc, BusinessTransport.Objects.ThirdImportExport thirdConfig, string exportFile, List<IThird> fuelLineList)
+        public bool ExportThirdFromConfig(string dbParc, SoltaRix.Objects.ThirdImportExport thirdConfig, string exportFile, List<IThird> fuelLineList)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ExportThirdFromConfig(connStrParc, connStrCommun, thirdConfig, exportFile, fuelLineList);
         }
 
-        public string SaveImportThirdConfigurationFile(BusinessTransport.Objects.ThirdImportExport thirdConfig, string directory, string pathFilename)
+        public string SaveImportThirdConfigurationFile(SoltaRix.Objects.ThirdImportExport thirdConfig, string directory, string pathFilename)
         {
             return ImportExportProcesses.SaveImportThirdConfigurationFile(thirdConfig, directory, pathFilename);
         }
@@ -609,48 +609,48 @@ namespace RenteFen.Services
         #endregion
 
         #region IImportExportService Chassis
-        public List<BusinessTransport.Objects.ChassisImportExport> GetAllImportExportChassisConfigurationFile(string directory)
+        public List<SoltaRix.Objects.ChassisImportExport> GetAllImportExportChassisConfigurationFile(string directory)
         {
             return ImportExportProcesses.GetAllImportExportChassisConfigurationFile(directory);
         }
 
         public bool ImportChassisFromFile(string dbParc, string configFile, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportChassisFromFile(connStrParc, connStrCommun, configFile, importFile, directory);
         }
 
-        public bool ImportChassisFromConfig(string dbParc, BusinessTransport.Objects.ChassisImportExport chassisConfig, string importFile, string directory)
+        public bool ImportChassisFromConfig(string dbParc, SoltaRix.Objects.ChassisImportExport chassisConfig, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportChassisFromConfig(connStrParc, connStrCommun, chassisConfig, importFile, directory);
         }
 
-        public bool ExportChassisFromConfig(string dbParc, BusinessTransport.Objects.ChassisImportExport chassisConfig, string exportFile, List<IChassis> fuelLineList)
+        public bool ExportChassisFromConfig(string dbParc, SoltaRix.Objects.ChassisImportExport chassisConfig, string exportFile, List<IChassis> fuelLineList)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ExportChassisFromConfig(connStrParc, connStrCommun, chassisConfig, exportFile, fuelLineList);
         }
 
-        public string SaveImportChassisConfigurationFile(BusinessTransport.Objects.ChassisImportExport chassisConfig, string directory, string pathFilename)
+        public string SaveImportChassisConfigurationFile(SoltaRix.Objects.ChassisImportExport chassisConfig, string directory, string pathFilename)
         {
             return ImportExportProcesses.SaveImportChassisConfigurationFile(chassisConfig, directory, pathFilename);
         }
@@ -667,48 +667,48 @@ namespace RenteFen.Services
         #endregion
 
         #region IImportExportService Tow
-        public List<BusinessTransport.Objects.TowImportExport> GetAllImportExportTowConfigurationFile(string directory)
+        public List<SoltaRix.Objects.TowImportExport> GetAllImportExportTowConfigurationFile(string directory)
         {
             return ImportExportProcesses.GetAllImportExportTowConfigurationFile(directory);
         }
 
         public bool ImportTowFromFile(string dbParc, string configFile, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportTowFromFile(connStrParc, connStrCommun, configFile, importFile, directory);
         }
 
-        public bool ImportTowFromConfig(string dbParc, BusinessTransport.Objects.TowImportExport towConfig, string importFile, string directory)
+        public bool ImportTowFromConfig(string dbParc, SoltaRix.Objects.TowImportExport towConfig, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportTowFromConfig(connStrParc, connStrCommun, towConfig, importFile, directory);
         }
 
-        public bool ExportTowFromConfig(string dbParc, BusinessTransport.Objects.TowImportExport towConfig, string exportFile, List<ITow> fuelLineList)
+        public bool ExportTowFromConfig(string dbParc, SoltaRix.Objects.TowImportExport towConfig, string exportFile, List<ITow> fuelLineList)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ExportTowFromConfig(connStrParc, connStrCommun, towConfig, exportFile, fuelLineList);
         }
 
-        public string SaveImportTowConfigurationFile(BusinessTransport.Objects.TowImportExport towConfig, string directory, string pathFilename)
+        public string SaveImportTowConfigurationFile(SoltaRix.Objects.TowImportExport towConfig, string directory, string pathFilename)
         {
             return ImportExportProcesses.SaveImportTowConfigurationFile(towConfig, directory, pathFilename);
         }
@@ -725,48 +725,48 @@ namespace RenteFen.Services
         #endregion
 
         #region IImportExportService
-        public List<BusinessTransport.Objects.VehicleImportExport> GetAllImportExportVehicleConfigurationFile(string directory)
+        public List<SoltaRix.Objects.VehicleImportExport> GetAllImportExportVehicleConfigurationFile(string directory)
         {
             return ImportExportProcesses.GetAllImportExportVehicleConfigurationFile(directory);
         }
 
         public bool ImportVehicleFromFile(string dbParc, string configFile, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportVehicleFromFile(connStrParc, connStrCommun, configFile, importFile, directory);
         }
 
-        public bool ImportVehicleFromConfig(string dbParc, BusinessTransport.Objects.VehicleImportExport VehicleConfig, string importFile, string directory)
+        public bool ImportVehicleFromConfig(string dbParc, SoltaRix.Objects.VehicleImportExport VehicleConfig, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportVehicleFromConfig(connStrParc, connStrCommun, VehicleConfig, importFile, directory);
         }
 
-        public bool ExportVehicleFromConfig(string dbParc, BusinessTransport.Objects.VehicleImportExport VehicleConfig, string exportFile, List<IVehicleParc> listVehicleParc)
+        public bool ExportVehicleFromConfig(string dbParc, SoltaRix.Objects.VehicleImportExport VehicleConfig, string exportFile, List<IVehicleParc> listVehicleParc)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ExportVehicleFromConfig(connStrParc, connStrCommun, VehicleConfig, exportFile, listVehicleParc);
         }
 
-        public string SaveImportVehicleConfigurationFile(BusinessTransport.Objects.VehicleImportExport VehicleConfig, string directory, string pathFilename)
+        public string SaveImportVehicleConfigurationFile(SoltaRix.Objects.VehicleImportExport VehicleConfig, string directory, string pathFilename)
         {
             return ImportExportProcesses.SaveImportVehicleConfigurationFile(VehicleConfig, directory, pathFilename);
         }
@@ -793,48 +793,48 @@ namespace RenteFen.Services
         #endregion
 
         #region IImportExportService OtherEquipment
-        public List<BusinessTransport.Objects.OtherEquipmentImportExport> GetAllImportExportOtherEquipmentConfigurationFile(string directory)
+        public List<SoltaRix.Objects.OtherEquipmentImportExport> GetAllImportExportOtherEquipmentConfigurationFile(string directory)
         {
             return ImportExportProcesses.GetAllImportExportOtherEquipmentConfigurationFile(directory);
         }
 
         public bool ImportOtherEquipmentFromFile(string dbParc, string configFile, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportOtherEquipmentFromFile(connStrParc, connStrCommun, configFile, importFile, directory);
         }
 
-        public bool ImportOtherEquipmentFromConfig(string dbParc, BusinessTransport.Objects.OtherEquipmentImportExport otherEquipmentConfig, string importFile, string directory)
+        public bool ImportOtherEquipmentFromConfig(string dbParc, SoltaRix.Objects.OtherEquipmentImportExport otherEquipmentConfig, string importFile, string directory)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ImportOtherEquipmentFromConfig(connStrParc, connStrCommun, otherEquipmentConfig, importFile, directory);
         }
 
-        public bool ExportOtherEquipmentFromConfig(string dbParc, BusinessTransport.Objects.OtherEquipmentImportExport otherEquipmentConfig, string exportFile, List<IOtherEquipment> fuelLineList)
+        public bool ExportOtherEquipmentFromConfig(string dbParc, SoltaRix.Objects.OtherEquipmentImportExport otherEquipmentConfig, string exportFile, List<IOtherEquipment> fuelLineList)
         {
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string dbCommum = string.Empty;
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return ImportExportProcesses.ExportOtherEquipmentFromConfig(connStrParc, connStrCommun, otherEquipmentConfig, exportFile, fuelLineList);
         }
 
-        public string SaveImportOtherEquipmentConfigurationFile(BusinessTransport.Objects.OtherEquipmentImportExport otherEquipmentConfig, string directory, string pathFilename)
+        public string SaveImportOtherEquipmentConfigurationFile(SoltaRix.Objects.OtherEquipmentImportExport otherEquipmentConfig, string directory, string pathFilename)
         {
             return ImportExportProcesses.SaveImportOtherEquipmentConfigurationFile(otherEquipmentConfig, directory, pathFilename);
         }
@@ -881,9 +881,9 @@ namespace RenteFen.Services
                     && !string.IsNullOrEmpty(originalFilename)
                     && null != datasFile && datasFile.Length > 1)
                 {
-                    connStrSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
-                    connStrDatas = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.Datas, ref _connDBList, ref _relationsBetweenDB);
-                    connStrPictures = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.Pictures, ref _connDBList, ref _relationsBetweenDB);
+                    connStrSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                    connStrDatas = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
+                    connStrPictures = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.SolidTmp, ref _connDBList, ref _relationsBetweenDB);
 
                     if (null != connStrSolid)
                     {
@@ -922,9 +922,9 @@ namespace RenteFen.Services
                     && !string.IsNullOrEmpty(originalFilename)
                     && null != datasFile && datasFile.Length > 1)
                 {
-                    connStrSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
-                    connStrDatas = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.Datas, ref _connDBList, ref _relationsBetweenDB);
-                    connStrPictures = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.Pictures, ref _connDBList, ref _relationsBetweenDB);
+                    connStrSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                    connStrDatas = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
+                    connStrPictures = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.SolidTmp, ref _connDBList, ref _relationsBetweenDB);
 
                     if (null != connStrSolid)
                     {
@@ -962,118 +962,118 @@ namespace RenteFen.Services
             SL_Business.Objects.FkImportExportBase fkImportExportBaseLoad = GetImportExportFile(fileConfig, true);
             string error = string.Empty;
             string dbCommum = string.Empty;
-            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             if ((null != _relationsBetweenDB) && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 dbCommum = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.Commun, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connStrCommun = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbCommum, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             if (null != fkImportExportBaseLoad)
             {
                 switch ((SL_Tools.Enums.EImportExportObjectType)fkImportExportBaseLoad.ObjectTypeId)
                 {
                     case SL_Tools.Enums.EImportExportObjectType.FuelLine:
-                        BusinessTransport.Objects.FuelLineImportExport fuelLineConfig = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.FuelLineImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
+                        SoltaRix.Objects.FuelLineImportExport fuelLineConfig = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.FuelLineImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
                         returned = ImportExportProcesses.ImportFuelLineFromConfig(connStrParc, connStrCommun, fuelLineConfig, fileImport, directory);
                         if (!returned)
                         {
-                            error = Path.Combine(directory, BusinessTransport.Objects.FuelLineImportExport.ERROR_FILE_PATH);
+                            error = Path.Combine(directory, SoltaRix.Objects.FuelLineImportExport.ERROR_FILE_PATH);
                         }
                         break;
                     case SL_Tools.Enums.EImportExportObjectType.GateLine:
-                        BusinessTransport.Objects.GateLineImportExport gateConfig = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.GateLineImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
+                        SoltaRix.Objects.GateLineImportExport gateConfig = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.GateLineImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
                         returned = ImportExportProcesses.ImportGateLineFromConfig(connStrParc, connStrCommun, gateConfig, fileImport, directory);
                         if (!returned)
                         {
-                            error = Path.Combine(directory, BusinessTransport.Objects.GateLineImportExport.ERROR_FILE_PATH);
+                            error = Path.Combine(directory, SoltaRix.Objects.GateLineImportExport.ERROR_FILE_PATH);
                         }
                         break;
                     case SL_Tools.Enums.EImportExportObjectType.Tire:
-                        BusinessTransport.Objects.TireImportExport tireConfig = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.TireImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
+                        SoltaRix.Objects.TireImportExport tireConfig = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.TireImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
                         returned = ImportExportProcesses.ImportTireFromConfig(connStrParc, connStrCommun, tireConfig, fileImport, directory);
                         if (!returned)
                         {
-                            error = Path.Combine(directory, BusinessTransport.Objects.TireImportExport.ERROR_FILE_PATH);
+                            error = Path.Combine(directory, SoltaRix.Objects.TireImportExport.ERROR_FILE_PATH);
                         }
                         break;
                     case SL_Tools.Enums.EImportExportObjectType.Article:
-                        BusinessTransport.Objects.ArticleImportExport articleConfig = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.ArticleImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
+                        SoltaRix.Objects.ArticleImportExport articleConfig = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.ArticleImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
                         returned = ImportExportProcesses.ImportArticleFromConfig(connStrParc, connStrCommun, articleConfig, fileImport, directory);
                         if (!returned)
                         {
-                            error = Path.Combine(directory, BusinessTransport.Objects.ArticleImportExport.ERROR_FILE_PATH);
+                            error = Path.Combine(directory, SoltaRix.Objects.ArticleImportExport.ERROR_FILE_PATH);
                         }
                         break;
                     case SL_Tools.Enums.EImportExportObjectType.Third:
-                        BusinessTransport.Objects.ThirdImportExport thirdConfig = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.ThirdImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
+                        SoltaRix.Objects.ThirdImportExport thirdConfig = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.ThirdImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
                         returned = ImportExportProcesses.ImportThirdFromConfig(connStrParc, connStrCommun, thirdConfig, fileImport, directory);
                         if (!returned)
                         {
-                            error = Path.Combine(directory, BusinessTransport.Objects.ThirdImportExport.ERROR_FILE_PATH);
+                            error = Path.Combine(directory, SoltaRix.Objects.ThirdImportExport.ERROR_FILE_PATH);
                         }
                         break;
                     case SL_Tools.Enums.EImportExportObjectType.Chassis:
-                        BusinessTransport.Objects.ChassisImportExport chassisConfig = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.ChassisImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
+                        SoltaRix.Objects.ChassisImportExport chassisConfig = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.ChassisImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
                         returned = ImportExportProcesses.ImportChassisFromConfig(connStrParc, connStrCommun, chassisConfig, fileImport, directory);
                         if (!returned)
                         {
-                            error = Path.Combine(directory, BusinessTransport.Objects.ChassisImportExport.ERROR_FILE_PATH);
+                            error = Path.Combine(directory, SoltaRix.Objects.ChassisImportExport.ERROR_FILE_PATH);
                         }
                         break;
                     case SL_Tools.Enums.EImportExportObjectType.Tow:
-                        BusinessTransport.Objects.TowImportExport towConfig = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.TowImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
+                        SoltaRix.Objects.TowImportExport towConfig = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.TowImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
                         returned = ImportExportProcesses.ImportTowFromConfig(connStrParc, connStrCommun, towConfig, fileImport, directory);
                         if (!returned)
                         {
-                            error = Path.Combine(directory, BusinessTransport.Objects.TowImportExport.ERROR_FILE_PATH);
+                            error = Path.Combine(directory, SoltaRix.Objects.TowImportExport.ERROR_FILE_PATH);
                         }
                         break;
                     case SL_Tools.Enums.EImportExportObjectType.VehicleParc:
-                        BusinessTransport.Objects.VehicleImportExport vehicleConfig = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.VehicleImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
+                        SoltaRix.Objects.VehicleImportExport vehicleConfig = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.VehicleImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
                         returned = ImportExportProcesses.ImportVehicleFromConfig(connStrParc, connStrCommun, vehicleConfig, fileImport, directory);
                         if (!returned)
                         {
-                            error = Path.Combine(directory, BusinessTransport.Objects.TowImportExport.ERROR_FILE_PATH);
+                            error = Path.Combine(directory, SoltaRix.Objects.TowImportExport.ERROR_FILE_PATH);
                         }
                         break;
                     case SL_Tools.Enums.EImportExportObjectType.OtherEquipment:
-                        BusinessTransport.Objects.OtherEquipmentImportExport otherEquipmentConfig = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.OtherEquipmentImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
+                        SoltaRix.Objects.OtherEquipmentImportExport otherEquipmentConfig = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.OtherEquipmentImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
                         returned = ImportExportProcesses.ImportOtherEquipmentFromConfig(connStrParc, connStrCommun, otherEquipmentConfig, fileImport, directory);
                         if (!returned)
                         {
-                            error = Path.Combine(directory, BusinessTransport.Objects.OtherEquipmentImportExport.ERROR_FILE_PATH);
+                            error = Path.Combine(directory, SoltaRix.Objects.OtherEquipmentImportExport.ERROR_FILE_PATH);
                         }
                         break;
                     case SL_Tools.Enums.EImportExportObjectType.AssociatedMaterial:
-                        BusinessTransport.Objects.AssociatedMaterialImportExport assoMatConfig = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.AssociatedMaterialImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
+                        SoltaRix.Objects.AssociatedMaterialImportExport assoMatConfig = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.AssociatedMaterialImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
                         returned = ImportExportProcesses.ImportAssociatedMaterialFromConfig(connStrParc, connStrCommun, assoMatConfig, fileImport, directory);
                         if (!returned)
                         {
-                            error = Path.Combine(directory, BusinessTransport.Objects.FuelLineImportExport.ERROR_FILE_PATH);
+                            error = Path.Combine(directory, SoltaRix.Objects.FuelLineImportExport.ERROR_FILE_PATH);
                         }
                         break;
                     case SL_Tools.Enums.EImportExportObjectType.Kilometer:
-                        KilometerImportExport kilometerConfig = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.KilometerImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
+                        KilometerImportExport kilometerConfig = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.KilometerImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
                         returned = ImportExportProcesses.ImportKilometerFromConfig(connStrParc, connStrCommun, kilometerConfig, fileImport, directory);
                         if (!returned)
                         {
-                            error = Path.Combine(directory, BusinessTransport.Objects.KilometerImportExport.ERROR_FILE_PATH);
+                            error = Path.Combine(directory, SoltaRix.Objects.KilometerImportExport.ERROR_FILE_PATH);
                         }
                         break;
                     case SL_Tools.Enums.EImportExportObjectType.Odometer:
-                        BusinessTransport.Objects.OdometerImportExport odometerConfig = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.OdometerImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
+                        SoltaRix.Objects.OdometerImportExport odometerConfig = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.OdometerImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
                         returned = ImportExportProcesses.ImportOdometerFromConfig(connStrParc, connStrCommun, odometerConfig, fileImport, directory);
                         if (!returned)
                         {
-                            error = Path.Combine(directory, BusinessTransport.Objects.OdometerImportExport.ERROR_FILE_PATH);
+                            error = Path.Combine(directory, SoltaRix.Objects.OdometerImportExport.ERROR_FILE_PATH);
                         }
                         break;
                     case SL_Tools.Enums.EImportExportObjectType.Alerte:
-                        BusinessTransport.Objects.AlerteImportExport alertConfig = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.AlerteImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
+                        SoltaRix.Objects.AlerteImportExport alertConfig = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.AlerteImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
                         returned = ImportExportProcesses.ImportAlerteFromConfig(connStrParc, connStrCommun, alertConfig, fileImport, directory);
                         if (!returned)
                         {
-                            error = Path.Combine(directory, BusinessTransport.Objects.AlerteImportExport.ERROR_FILE_PATH);
+                            error = Path.Combine(directory, SoltaRix.Objects.AlerteImportExport.ERROR_FILE_PATH);
                         }
                         break;
 
@@ -1088,8 +1088,8 @@ namespace RenteFen.Services
 
             AppConnectionString connStrParc = null;
             AppConnectionString connStrSolid = null;
-            connStrSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
-            connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            connStrSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+            connStrParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             log = ImportExportProcesses.UpdateOdometerFromSpid(connStrParc, connStrSolid, listOdometerLineToUpdate, firstLineIsHeader);
 
             return log;
@@ -1118,48 +1118,48 @@ namespace RenteFen.Services
                             switch (item.ObjectTypeId)
                             {
                                 case (byte)SL_Tools.Enums.EImportExportObjectType.GateLine:
-                                    BusinessTransport.Objects.GateLineImportExport gate = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.GateLineImportExport, SL_Business.Objects.FkImportExportBase>(item);
+                                    SoltaRix.Objects.GateLineImportExport gate = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.GateLineImportExport, SL_Business.Objects.FkImportExportBase>(item);
                                     gate.InitGateLineImportExport();
                                     item = gate;
                                     break;
                                 case (byte)SL_Tools.Enums.EImportExportObjectType.FuelLine:
-                                    BusinessTransport.Objects.FuelLineImportExport fuel = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.FuelLineImportExport, SL_Business.Objects.FkImportExportBase>(item);
+                                    SoltaRix.Objects.FuelLineImportExport fuel = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.FuelLineImportExport, SL_Business.Objects.FkImportExportBase>(item);
                                     fuel.InitFuelLineImportExport();
                                     item = fuel;
                                     break;
                                 case (byte)SL_Tools.Enums.EImportExportObjectType.Tire:
-                                    BusinessTransport.Objects.TireImportExport tire = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.TireImportExport, SL_Business.Objects.FkImportExportBase>(item);
+                                    SoltaRix.Objects.TireImportExport tire = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.TireImportExport, SL_Business.Objects.FkImportExportBase>(item);
                                     tire.InitTireImportExport();
                                     item = tire;
                                     break;
 
                                 case (byte)SL_Tools.Enums.EImportExportObjectType.Article:
-                                    BusinessTransport.Objects.ArticleImportExport article = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.ArticleImportExport, SL_Business.Objects.FkImportExportBase>(item);
+                                    SoltaRix.Objects.ArticleImportExport article = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.ArticleImportExport, SL_Business.Objects.FkImportExportBase>(item);
                                     article.InitArticleImportExport();
                                     item = article;
                                     break;
                                 case (byte)SL_Tools.Enums.EImportExportObjectType.Third:
-                                    BusinessTransport.Objects.ThirdImportExport third = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.ThirdImportExport, SL_Business.Objects.FkImportExportBase>(item);
+                                    SoltaRix.Objects.ThirdImportExport third = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.ThirdImportExport, SL_Business.Objects.FkImportExportBase>(item);
                                     third.InitThirdImportExport();
                                     item = third;
                                     break;
                                 case (byte)SL_Tools.Enums.EImportExportObjectType.Chassis:
-                                    BusinessTransport.Objects.ChassisImportExport chassis = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.ChassisImportExport, SL_Business.Objects.FkImportExportBase>(item);
+                                    SoltaRix.Objects.ChassisImportExport chassis = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.ChassisImportExport, SL_Business.Objects.FkImportExportBase>(item);
                                     chassis.InitChassisImportExport();
                                     item = chassis;
                                     break;
                                 case (byte)SL_Tools.Enums.EImportExportObjectType.Tow:
-                                    BusinessTransport.Objects.TowImportExport tow = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.TowImportExport, SL_Business.Objects.FkImportExportBase>(item);
+                                    SoltaRix.Objects.TowImportExport tow = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.TowImportExport, SL_Business.Objects.FkImportExportBase>(item);
                                     tow.InitTowImportExport();
                                     item = tow;
                                     break;
                                 case (byte)SL_Tools.Enums.EImportExportObjectType.VehicleParc:
-                                    BusinessTransport.Objects.VehicleImportExport vehicle = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.VehicleImportExport, SL_Business.Objects.FkImportExportBase>(item);
+                                    SoltaRix.Objects.VehicleImportExport vehicle = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.VehicleImportExport, SL_Business.Objects.FkImportExportBase>(item);
                                     vehicle.InitVehicleImportExport();
                                     item = vehicle;
                                     break;
                                 case (byte)SL_Tools.Enums.EImportExportObjectType.OtherEquipment:
-                                    BusinessTransport.Objects.OtherEquipmentImportExport otherEquipment = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.OtherEquipmentImportExport, SL_Business.Objects.FkImportExportBase>(item);
+                                    SoltaRix.Objects.OtherEquipmentImportExport otherEquipment = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.OtherEquipmentImportExport, SL_Business.Objects.FkImportExportBase>(item);
                                     otherEquipment.InitOtherEquipmentImportExport();
                                     item = otherEquipment;
                                     break;
@@ -1169,17 +1169,17 @@ namespace RenteFen.Services
                                     item = solidWage;
                                     break;
                                 case (byte)SL_Tools.Enums.EImportExportObjectType.Kilometer:
-                                    BusinessTransport.Objects.KilometerImportExport kilometer = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.KilometerImportExport, SL_Business.Objects.FkImportExportBase>(item);
+                                    SoltaRix.Objects.KilometerImportExport kilometer = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.KilometerImportExport, SL_Business.Objects.FkImportExportBase>(item);
                                     kilometer.InitKilometerImportExport();
                                     item = kilometer;
                                     break;
                                 case (byte)SL_Tools.Enums.EImportExportObjectType.Odometer:
-                                    BusinessTransport.Objects.OdometerImportExport odometer = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.OdometerImportExport, SL_Business.Objects.FkImportExportBase>(item);
+                                    SoltaRix.Objects.OdometerImportExport odometer = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.OdometerImportExport, SL_Business.Objects.FkImportExportBase>(item);
                                     odometer.InitOdometerImportExport();
                                     item = odometer;
                                     break;
                                 case (byte)SL_Tools.Enums.EImportExportObjectType.Alerte:
-                                    BusinessTransport.Objects.AlerteImportExport alerte = ObjectConverter.GetOutObjectFromInObject<BusinessTransport.Objects.AlerteImportExport, SL_Business.Objects.FkImportExportBase>(item);
+                                    SoltaRix.Objects.AlerteImportExport alerte = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.AlerteImportExport, SL_Business.Objects.FkImportExportBase>(item);
                                     alerte.InitAlerteImportExport();
                                     item = alerte;
                                     break;

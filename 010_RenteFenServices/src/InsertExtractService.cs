@@ -106,7 +106,7 @@ namespace RenteFen.Services
             // MyConnectionString is the base connection for the lookup. The database type is
             // always CanalisaSQLServer, so db is resolved only as that kind of database.
             AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db,
-               SL_Tools.Connection.AppConnectionString.EDatabaseType.CanalisaSQLServer, 
+               SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidDB, 
                ref _connDBList, ref _relationsBetweenDB);
             output = InsertExtractProcesses.GetAllInsertExtractOfDb(con);
 
@@ -120,7 +120,7 @@ namespace RenteFen.Services
         {
             List<TInsertExtract> output = null;
             AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db,
-               SL_Tools.Connection.AppConnectionString.EDatabaseType.CanalisaSQLServer,
+               SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidDB,
                ref _connDBList, ref _relationsBetweenDB);
             output = InsertExtractProcesses.GetAllInsertExtractInPeriodOfDb(con, begin, end);
 
@@ -131,7 +131,7 @@ namespace RenteFen.Services
         {
             List<TInsertExtract> output = null;
             AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db,
-               SL_Tools.Connection.AppConnectionString.EDatabaseType.CanalisaSQLServer,
+               SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidDB,
                ref _connDBList, ref _relationsBetweenDB);
             output = InsertExtractProcesses.GetAllInsertExtractByIdDriverOfDb(con, driverId);
 
@@ -142,7 +142,7 @@ namespace RenteFen.Services
         {
             List<TInsertExtract> output = null;
             AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db,
-                SL_Tools.Connection.AppConnectionString.EDatabaseType.CanalisaSQLServer,
+                SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
             output = InsertExtractProcesses.GetAllInsertExtractByIdDriverInPeriodOfDb(con, driverId, begin, end);
 
@@ -153,7 +153,7 @@ namespace RenteFen.Services
         {
             List<TInsertExtract> output = null;
             AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db,
-                SL_Tools.Connection.AppConnectionString.EDatabaseType.CanalisaSQLServer,
+                SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
             output = InsertExtractProcesses.GetAllInsertExtractByIdVehicleOfDb(con, vehicleId);
 
@@ -164,7 +164,7 @@ namespace RenteFen.Services
         {
             List<TInsertExtract> output = null;
             AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db,
-                SL_Tools.Connection.AppConnectionString.EDatabaseType.CanalisaSQLServer,
+                SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
             output = InsertExtractProcesses.GetAllInsertExtractByIdVehicleInPeriodOfDb(con, vehicleId, begin, end);
 
@@ -178,7 +178,7 @@ namespace RenteFen.Services
         public string SaveInsertExtractInDb(string db, ITInsertExtract insertExt)
         {
             AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db,
-               SL_Tools.Connection.AppConnectionString.EDatabaseType.CanalisaSQLServer,
+               SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidDB,
                ref _connDBList, ref _relationsBetweenDB);
             return InsertExtractProcesses.SaveInsertExtractInDb(con, insertExt);
         }
@@ -190,7 +190,7 @@ namespace RenteFen.Services
         public List<string> SaveInsertExtractListInDb(string db, List<ITInsertExtract> insertExtList)
         {
             AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db,
-               SL_Tools.Connection.AppConnectionString.EDatabaseType.CanalisaSQLServer,
+               SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidDB,
                ref _connDBList, ref _relationsBetweenDB);
             return InsertExtractProcesses.SaveInsertExtractListInDb(con, insertExtList);
         }
@@ -198,7 +198,7 @@ namespace RenteFen.Services
         public bool DeleteInsertExtractInDb(string db, string insertExtId)
         {
             AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db,
-               SL_Tools.Connection.AppConnectionString.EDatabaseType.CanalisaSQLServer,
+               SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidDB,
                ref _connDBList, ref _relationsBetweenDB);
             return InsertExtractProcesses.DeleteInsertExtractInDb(con, insertExtId);
         }
@@ -210,7 +210,7 @@ namespace RenteFen.Services
         public bool DeleteInsertExtractForDriverIdInDb(string db, string driverId)
         {
             AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db,
-               SL_Tools.Connection.AppConnectionString.EDatabaseType.CanalisaSQLServer,
+               SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidDB,
                ref _connDBList, ref _relationsBetweenDB);
             return InsertExtractProcesses.DeleteInsertExtractForDriverIdInDb(con, driverId);
         }
@@ -218,7 +218,7 @@ namespace RenteFen.Services
         public bool DeleteInsertExtractForVehicleIdInDb(string db, string vehicleId)
         {
             AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db,
-               SL_Tools.Connection.AppConnectionString.EDatabaseType.CanalisaSQLServer,
+               SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidDB,
                ref _connDBList, ref _relationsBetweenDB);
             return InsertExtractProcesses.DeleteInsertExtractForVehicleIdInDb(con, vehicleId);
         }
@@ -235,7 +235,7 @@ namespace RenteFen.Services
       {
         AppConnectionString appConnCanalisa = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
             solidDbId,
-            AppConnectionString.EDatabaseType.CanalisaSQLServer,
+            AppConnectionString.EDatabaseType.SolidDB,
            ref _connDBList,
            ref _relationsBetweenDB);
 
@@ -271,7 +271,7 @@ namespace RenteFen.Services
       {
         AppConnectionString appConnCanalisa = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
             solidDbId,
-            AppConnectionString.EDatabaseType.CanalisaSQLServer,
+            AppConnectionString.EDatabaseType.SolidDB,
            ref _connDBList,
            ref _relationsBetweenDB);
 
@@ -303,7 +303,7 @@ namespace RenteFen.Services
       {
         AppConnectionString appConnCanalisa = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
             solidDbId,
-            AppConnectionString.EDatabaseType.CanalisaSQLServer,
+            AppConnectionString.EDatabaseType.SolidDB,
            ref _connDBList,
            ref _relationsBetweenDB);
 
@@ -335,7 +335,7 @@ namespace RenteFen.Services
       {
         AppConnectionString appConnCanalisa = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
             solidDbId,
-            AppConnectionString.EDatabaseType.CanalisaSQLServer,
+            AppConnectionString.EDatabaseType.SolidDB,
            ref _connDBList,
            ref _relationsBetweenDB);
 
@@ -361,7 +361,7 @@ namespace RenteFen.Services
     public List<string> SavePlaceSpecCondListInDb(string solidDbId, List<IPlaceSpecCond> placeSpecCondList)
     {
       AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDbId,
-         SL_Tools.Connection.AppConnectionString.EDatabaseType.CanalisaSQLServer,
+         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidDB,
          ref _connDBList, ref _relationsBetweenDB);
       return InsertExtractProcesses.SavePlaceSpecCondListInDb(con, placeSpecCondList);
     }

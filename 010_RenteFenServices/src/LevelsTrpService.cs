@@ -166,7 +166,7 @@ namespace RenteFen.Services
             if (!string.IsNullOrEmpty(idPLevel))
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 pLevel = LevelsTrpProcesses.GetPLevelById(appConn, idPLevel);
@@ -187,7 +187,7 @@ namespace RenteFen.Services
             List<PLevel> lstPLevels = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             lstPLevels = LevelsTrpProcesses.GetAllPLevelOfDb(appConn);
@@ -212,7 +212,7 @@ namespace RenteFen.Services
             if (listIPLevel != null && listIPLevel.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listPLevel = ObjectConverter.GetListObjectsOutListFromInList<PLevel, IPLevel>(listIPLevel);
@@ -234,7 +234,7 @@ namespace RenteFen.Services
             if (listIPLevel != null && listIPLevel.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listPLevel = ObjectConverter.GetListObjectsOutListFromInList<PLevel, IPLevel>(listIPLevel);
@@ -255,7 +255,7 @@ namespace RenteFen.Services
             if (listIPLevel != null && listIPLevel.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listPLevel = ObjectConverter.GetListObjectsOutListFromInList<PLevel, IPLevel>(listIPLevel);
@@ -281,7 +281,7 @@ namespace RenteFen.Services
             if (!string.IsNullOrEmpty(idFLevel))
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 fLevel = LevelsTrpProcesses.GetFLevelById(appConn, idFLevel);
@@ -302,7 +302,7 @@ namespace RenteFen.Services
             List<FLevel> lstFLevels = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             lstFLevels = LevelsTrpProcesses.GetAllFLevelOfDb(appConn);
@@ -324,7 +324,7 @@ namespace RenteFen.Services
             if (listIFLevel != null && listIFLevel.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listFLevel = ObjectConverter.GetListObjectsOutListFromInList<FLevel, IFLevel>(listIFLevel);
@@ -345,7 +345,7 @@ namespace RenteFen.Services
             if (listIFLevel != null && listIFLevel.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listFLevel = ObjectConverter.GetListObjectsOutListFromInList<FLevel, IFLevel>(listIFLevel);
@@ -365,7 +365,7 @@ namespace RenteFen.Services
             if (listIFLevel != null && listIFLevel.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listPLevel = ObjectConverter.GetListObjectsOutListFromInList<FLevel, IFLevel>(listIFLevel);
@@ -391,7 +391,7 @@ namespace RenteFen.Services
             if (!string.IsNullOrEmpty(idFActivity))
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 fLevel = LevelsTrpProcesses.GetFActivityById(appConn, idFActivity);
@@ -412,7 +412,7 @@ namespace RenteFen.Services
             List<FActivity> lstFLevels = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             lstFLevels = LevelsTrpProcesses.GetAllFActivityOfDb(appConn);
@@ -434,7 +434,7 @@ namespace RenteFen.Services
             if (listIActivity != null && listIActivity.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listFLevel = ObjectConverter.GetListObjectsOutListFromInList<FActivity, IActivity>(listIActivity);
@@ -456,7 +456,7 @@ namespace RenteFen.Services
             if (iFActivity != null)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 fAct = ObjectConverter.GetOutObjectFromInObject<FActivity, IActivity>(iFActivity);
@@ -478,7 +478,7 @@ namespace RenteFen.Services
             if (listIFActivity != null && listIFActivity.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listFLevel = ObjectConverter.GetListObjectsOutListFromInList<FActivity, IActivity>(listIFActivity);
@@ -498,7 +498,7 @@ namespace RenteFen.Services
             if (listIActivity != null && listIActivity.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listPLevel = ObjectConverter.GetListObjectsOutListFromInList<FActivity, IActivity>(listIActivity);
@@ -524,7 +524,7 @@ namespace RenteFen.Services
             if (!string.IsNullOrEmpty(idFGroup))
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 fLevel = LevelsTrpProcesses.GetFGroupById(appConn, idFGroup);
@@ -545,7 +545,7 @@ namespace RenteFen.Services
             List<FGroup> lstFGrp = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             lstFGrp = LevelsTrpProcesses.GetAllFGroupOfDb(appConn);
@@ -566,7 +566,7 @@ namespace RenteFen.Services
             List<FGroup> lstFGrp = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             lstFGrp = LevelsTrpProcesses.GetAllFGroupByGroupTypeOfDb(appConn, groupType);
@@ -585,7 +585,7 @@ namespace RenteFen.Services
             if (iFGroup != null)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 fGrp = ObjectConverter.GetOutObjectFromInObject<FGroup, IFGroup>(iFGroup);
@@ -607,7 +607,7 @@ namespace RenteFen.Services
             if (listIFGroup != null && listIFGroup.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listFLevel = ObjectConverter.GetListObjectsOutListFromInList<FGroup, IFGroup>(listIFGroup);
@@ -628,7 +628,7 @@ namespace RenteFen.Services
             if (listIFGroup != null && listIFGroup.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listFLevel = ObjectConverter.GetListObjectsOutListFromInList<FGroup, IFGroup>(listIFGroup);
@@ -648,7 +648,7 @@ namespace RenteFen.Services
             if (listIFGroup != null && listIFGroup.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listPLevel = ObjectConverter.GetListObjectsOutListFromInList<FGroup, IFGroup>(listIFGroup);
@@ -672,7 +672,7 @@ namespace RenteFen.Services
             List<CVehicleGroup> listCVehicleGroups = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listCVehicleGroups = LevelsTrpProcesses.GetAllCVehicleGroupOfDb(appConn);
@@ -692,7 +692,7 @@ namespace RenteFen.Services
             List<CVehicleGroup> listCVehGrp = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listCVehGrp = LevelsTrpProcesses.GetAllCVehicleGroupByVehicleId(appConn, vehicleId);
@@ -712,7 +712,7 @@ namespace RenteFen.Services
             List<CVehicleGroup> listCVehGrp = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listCVehGrp = LevelsTrpProcesses.GetAllCVehicleGroupByGroupId(appConn, groupId);
@@ -732,7 +732,7 @@ namespace RenteFen.Services
             List<CVehicleGroup> listCVG;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listCVG = LevelsTrpProcesses.GetAllCVehicleGroupByActivityIdOfDb(appConn, idActivity);
@@ -746,7 +746,7 @@ namespace RenteFen.Services
         public int GetVehicleCountOfActivityIdOfDb(string db, string idActivity)
         {
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             return LevelsTrpProcesses.GetVehicleCountOfActivityIdOfDb(appConn, idActivity);
@@ -758,7 +758,7 @@ namespace RenteFen.Services
         public int GetVehicleCountOfActivityIdInEnterpriseOfDb(string db, string idActivity, string idEnterprise)
         {
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             return LevelsTrpProcesses.GetVehicleCountOfActivityIdInEnterpriseOfDb(appConn, idActivity, idEnterprise);
@@ -772,7 +772,7 @@ namespace RenteFen.Services
             List<CVehicleGroup> listCVG;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listCVG = LevelsTrpProcesses.GetAllCVehicleGroupByVehicleIdListOfDb(appConn, idVehicleLst);
@@ -786,7 +786,7 @@ namespace RenteFen.Services
             List<FGroup> lstFGrp2 = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             lstFGrp2 = LevelsTrpProcesses.GetAllFGroupByVehicleId(appConn, vehicleId);
@@ -804,7 +804,7 @@ namespace RenteFen.Services
         public string SaveCVehicleGroupInDb(string db, ICVehicleGroup cvehicleGroup)
         {
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             return LevelsTrpProcesses.SaveCVehicleGroupInDb(appConn, cvehicleGroup);
@@ -821,7 +821,7 @@ namespace RenteFen.Services
             if (listICVehicleGroup != null && listICVehicleGroup.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listCVehicleGroup = ObjectConverter.GetListObjectsOutListFromInList<CVehicleGroup, ICVehicleGroup>(listICVehicleGroup);
@@ -842,7 +842,7 @@ namespace RenteFen.Services
             if (listICVehicleGroup != null && listICVehicleGroup.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listCVehicleGroup = ObjectConverter.GetListObjectsOutListFromInList<CVehicleGroup, ICVehicleGroup>(listICVehicleGroup);
@@ -859,7 +859,7 @@ namespace RenteFen.Services
             if (listICVehicleGroup != null && listICVehicleGroup.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listCVehicleGroup = ObjectConverter.GetListObjectsOutListFromInList<CVehicleGroup, ICVehicleGroup>(listICVehicleGroup);
@@ -880,7 +880,7 @@ namespace RenteFen.Services
             if (!string.IsNullOrEmpty(vehicleId))
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 lRet = LevelsTrpProcesses.DeleteCVehicleGroupsForVehicleIdInDb(appConn, vehicleId);
@@ -896,7 +896,7 @@ namespace RenteFen.Services
             if (!string.IsNullOrEmpty(groupId))
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 lRet = LevelsTrpProcesses.DeleteCVehicleGroupsForGroupIdInDb(appConn, groupId);
@@ -910,7 +910,7 @@ namespace RenteFen.Services
         public int DDoubleCVehicleGroupInDb(string db)
         {
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             return LevelsTrpProcesses.DDoubleCVehicleGroupInDb(appConn);
@@ -929,7 +929,7 @@ namespace RenteFen.Services
             List<CPersonGroup> listCPersonGroups = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listCPersonGroups = LevelsTrpProcesses.GetAllCPersonGroupOfDb(appConn);
@@ -949,7 +949,7 @@ namespace RenteFen.Services
             List<CPersonGroup> listCVehGrp = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listCVehGrp = LevelsTrpProcesses.GetAllCPersonGroupByPersonId(appConn, personId);
@@ -968,7 +968,7 @@ namespace RenteFen.Services
             List<CPersonGroup> listCPG;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listCPG = LevelsTrpProcesses.GetAllCPersonGroupsByActivityIdOfDb(appConn, idActivity);
@@ -981,7 +981,7 @@ namespace RenteFen.Services
             List<CPersonGroup> listCPG;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listCPG = LevelsTrpProcesses.GetAllCPersonGroupsByPersonIdListOfDb(appConn, idPersonLst);
@@ -998,7 +998,7 @@ namespace RenteFen.Services
             List<FGroup> lstFGrp2 = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             lstFGrp2 = LevelsTrpProcesses.GetAllFGroupByPersonId(appConn, personId);
@@ -1015,7 +1015,7 @@ namespace RenteFen.Services
         public string SaveCPersonGroupInDb(string db, ICPersonGroup cpersonGroup)
         {
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             return LevelsTrpProcesses.SaveCPersonGroupInDb(appConn, cpersonGroup);
@@ -1032,7 +1032,7 @@ namespace RenteFen.Services
             if (listICPersonGroup != null && listICPersonGroup.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listCPersonGroup = ObjectConverter.GetListObjectsOutListFromInList<CPersonGroup, ICPersonGroup>(listICPersonGroup);
@@ -1053,7 +1053,7 @@ namespace RenteFen.Services
             if (listICPersonGroup != null && listICPersonGroup.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listCPersonGroup = ObjectConverter.GetListObjectsOutListFromInList<CPersonGroup, ICPersonGroup>(listICPersonGroup);
@@ -1070,7 +1070,7 @@ namespace RenteFen.Services
             if (listICPersonGroup != null && listICPersonGroup.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listCPersonGroup = ObjectConverter.GetListObjectsOutListFromInList<CPersonGroup, ICPersonGroup>(listICPersonGroup);
@@ -1090,7 +1090,7 @@ namespace RenteFen.Services
             if (!string.IsNullOrEmpty(personId))
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 lRet = LevelsTrpProcesses.DeleteCPersonGroupsForPersonIdInDb(appConn, personId);
@@ -1106,7 +1106,7 @@ namespace RenteFen.Services
             if (!string.IsNullOrEmpty(groupId))
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 lRet = LevelsTrpProcesses.DeleteCPersonGroupsForGroupIdInDb(appConn, groupId);
@@ -1129,7 +1129,7 @@ namespace RenteFen.Services
             if (!string.IsNullOrEmpty(idFEnvironnement))
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 fLevel = LevelsTrpProcesses.GetFEnvironnementById(appConn, idFEnvironnement);
@@ -1150,7 +1150,7 @@ namespace RenteFen.Services
             List<FEnvironnement> lstFEnvironnements = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             lstFEnvironnements = LevelsTrpProcesses.GetAllFEnvironnementOfDb(appConn);
@@ -1172,7 +1172,7 @@ namespace RenteFen.Services
             if (listIFEnvironnement != null && listIFEnvironnement.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listFEnvironnement = ObjectConverter.GetListObjectsOutListFromInList<FEnvironnement, IFEnvironnement>(listIFEnvironnement);
@@ -1193,7 +1193,7 @@ namespace RenteFen.Services
             if (listIFEnvironnement != null && listIFEnvironnement.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listFEnvironnement = ObjectConverter.GetListObjectsOutListFromInList<FEnvironnement, IFEnvironnement>(listIFEnvironnement);
@@ -1213,7 +1213,7 @@ namespace RenteFen.Services
             if (listIFEnvironnement != null && listIFEnvironnement.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listPFEnvironnement = ObjectConverter.GetListObjectsOutListFromInList<FEnvironnement, IFEnvironnement>(listIFEnvironnement);
@@ -1235,7 +1235,7 @@ namespace RenteFen.Services
             List<FLevel> listFLevels = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listFLevels = LevelsTrpProcesses.GetAllIFLevelByFEnvironnementId(appConn, idFEnvironnement);
@@ -1260,7 +1260,7 @@ namespace RenteFen.Services
             if (listIFLevel != null && listIFLevel.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 // The existing links are read once, before the loop, so links added by this same
@@ -1307,7 +1307,7 @@ namespace RenteFen.Services
             if (listIFLevel != null && listIFLevel.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listCFEnvironnementFLevel = LevelsTrpProcesses.GetListCFEnvironnementFLevelByFEnvironnementId(appConn, idFEnvironnement);
@@ -1341,7 +1341,7 @@ namespace RenteFen.Services
             List<CFEnvironnementFLevel> listCFEnvironnementFLevels = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listCFEnvironnementFLevels = LevelsTrpProcesses.GetAllCFEnvironnementFLevelOfDb(appConn);
@@ -1363,7 +1363,7 @@ namespace RenteFen.Services
             if (listICFEnvironnementFLevel != null && listICFEnvironnementFLevel.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listCFEnvironnementFLevel = ObjectConverter.GetListObjectsOutListFromInList<CFEnvironnementFLevel, ICFEnvironnementFLevel>(listICFEnvironnementFLevel);
@@ -1381,7 +1381,7 @@ namespace RenteFen.Services
             if (listICFEnvironnementFLevel != null && listICFEnvironnementFLevel.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listCFEnvironnementFLevel = ObjectConverter.GetListObjectsOutListFromInList<CFEnvironnementFLevel, ICFEnvironnementFLevel>(listICFEnvironnementFLevel);
@@ -1399,7 +1399,7 @@ namespace RenteFen.Services
         public void DeleteAllICFEnvironnementFLevelOfDb(string db)
         {
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             LevelsTrpProcesses.DeleteAllICFEnvironnementFLevelOfDb(appConn);
@@ -1414,7 +1414,7 @@ namespace RenteFen.Services
             if (iCFEnvironnementFLevel != null && !string.IsNullOrEmpty(iCFEnvironnementFLevel.PkId))
             {
                 CFEnvironnementFLevel cfef = ObjectConverter.GetOutObjectFromInObject<CFEnvironnementFLevel, ICFEnvironnementFLevel>(iCFEnvironnementFLevel);
-                AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.PHOEBUSTC, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
                 LevelsTrpProcesses.UpdateICFEnvironnementFLevelPkId(appConn, cfef);
             }

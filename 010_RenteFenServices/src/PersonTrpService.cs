@@ -185,7 +185,7 @@ namespace RenteFen.Services
                 {
                     // Only the source database is needed here, so the local connection is not
                     // resolved.
-                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
                     listOT = PersonTrpProcesses.GetPersonAllR_CalDataOthertimesByCodeAndDateMin(appCS4SourceFromSolidDb, personId, codeOT, dtMinEvent);
                 }
@@ -226,8 +226,8 @@ namespace RenteFen.Services
                 {
                     // The source and local connections are both resolved for the same company id.
                     // The process layer decides which of the two holds the requested field.
-                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.LocalDatabase, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                     personInfo = PersonTrpProcesses.GetPersonInfoByESSDataField(appCS4SourceFromSolidDb, appCS4LocalFromSolidDb, personId, eSSDataFieldPerson);
                 }
             }
@@ -248,8 +248,8 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(personId))
                 {
-                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.LocalDatabase, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                     personInfo = PersonTrpProcesses.GetPersonInfoByESSDataFieldDt(appCS4SourceFromSolidDb, appCS4LocalFromSolidDb, personId, eSSDataFieldPerson, dataFieldInfo);
                 }
             }
@@ -271,8 +271,8 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(personId))
                 {
-                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.LocalDatabase, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                     personInfo = PersonTrpProcesses.GetPersonInfoByESSDataFieldBool(appCS4SourceFromSolidDb, appCS4LocalFromSolidDb, personId, eSSDataFieldPerson, dataFieldInfo);
                 }
             }
@@ -300,8 +300,8 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(personId))
                 {
-                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.LocalDatabase, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                     // On success, the process layer's status is returned directly, bypassing the
                     // local status variable.
                     return PersonTrpProcesses.SetDataTypeFileInfoPerson(appCS4SourceFromSolidDb, appCS4LocalFromSolidDb, personId, eSSDataFieldPerson, value);
@@ -347,8 +347,8 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(personId))
                 {
-                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.LocalDatabase, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                     return PersonTrpProcesses.SetDataTypeFileInfoPerson(appCS4SourceFromSolidDb, appCS4LocalFromSolidDb, personId, eSSDataFieldPerson, value, dataFieldInfo);
                 }
             }
@@ -390,8 +390,8 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(personId))
                 {
-                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.LocalDatabase, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                     return PersonTrpProcesses.SetDataTypeFileInfoPerson(appCS4SourceFromSolidDb, appCS4LocalFromSolidDb, personId, eSSDataFieldPerson, value, dataFieldInfo);
                 }
             }
@@ -416,7 +416,7 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId))
                 {
-                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                     ret = PersonTrpProcesses.GetAllPersonIdListOfDb(appCS4SourceFromSolidDb, dtNow, onlyIsActive);
                 }
             }
@@ -443,8 +443,8 @@ namespace RenteFen.Services
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(lastName) &&
                     !string.IsNullOrEmpty(name) && !string.IsNullOrEmpty(serialNumber))
                 {
-                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.LocalDatabase, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                     // The parc person object is built here, but the save below uses the
                     // connections resolved from the source (solid) database id.
@@ -490,8 +490,8 @@ namespace RenteFen.Services
                 // passed through unchanged to the process layer.
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(personIdentifier))
                 {
-                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.LocalDatabase, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                     personId = PersonTrpProcesses.GetPersonId(appCS4SourceFromSolidDb, appCS4LocalFromSolidDb, personIdentifier, listESSDataField);
                 }
             }
@@ -516,7 +516,7 @@ namespace RenteFen.Services
             {
                 // The connection string is resolved outside any empty-argument check, so an empty
                 // db goes straight to GetConnectionStringForDatabase.
-                appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+                appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 persDeleted = new List<PersonTrp>();
                 persDeleted = PersonTrpProcesses.GetPersonTrpListByEnterprise(appCS4SourceFromSolidDb, enterpriseId);
                 if (!deleteAllOrDate)
@@ -600,7 +600,7 @@ namespace RenteFen.Services
         public IPersonTrp GetById(string db, string idPers)
         {
             PersonTrp obj = null;
-            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             obj = PersonTrpProcesses.GetById(appCS4SourceFromSolidDb, idPers);
 
@@ -616,7 +616,7 @@ namespace RenteFen.Services
         public IPersonTrp GetIPersonTrpById(string db, string idPers, bool withPhoto)
         {
             PersonTrp obj = null;
-            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             obj = PersonTrpProcesses.GetIPersonTrpById(appCS4SourceFromSolidDb, idPers, withPhoto);
 
@@ -630,7 +630,7 @@ namespace RenteFen.Services
         public List<IPersonTrp> GetAllPersonOfDb(string db)
         {
             List<PersonTrp> listObj = null;
-            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonTrpProcesses.GetAll(appCS4SourceFromSolidDb);
 
@@ -644,7 +644,7 @@ namespace RenteFen.Services
         public List<IPersonTrp> GetAllActivatedPersonOfDb(string db)
         {
             List<PersonTrp> listObj = null;
-            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonTrpProcesses.GetAllActivatedPersonOfDb(appCS4SourceFromSolidDb);
 
@@ -658,7 +658,7 @@ namespace RenteFen.Services
         public List<IPersonTrp> GetAllIPersonByListId(string db, List<string> listID_Person)
         {
             List<PersonTrp> listObj = null;
-            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonTrpProcesses.GetAllPersonInListId(appCS4SourceFromSolidDb, listID_Person);
 
@@ -667,13 +667,13 @@ namespace RenteFen.Services
 
         public int GetPersonCountOfDb(string db)
         {
-            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return PersonTrpProcesses.GetPersonCountOfDb(appCS4SourceFromSolidDb);
         }
 
         public int GetActivatedPersonCountOfDb(string db)
         {
-            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             return PersonTrpProcesses.GetActivatedPersonCountOfDb(appCS4SourceFromSolidDb);
         }
 
@@ -685,7 +685,7 @@ namespace RenteFen.Services
         public List<IPersonTrp> GetAllActivatedPersonOfDbWithFullnameAndFunction(string db)
         {
             List<PersonTrp> listObj = null;
-            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonTrpProcesses.GetAllActivatedPersonOfDbWithFullnameAndFunction(appCS4SourceFromSolidDb);
             var listColDB = new List<string>() {
@@ -710,7 +710,7 @@ namespace RenteFen.Services
             FCard fcard = null;
             if (!string.IsNullOrEmpty(personId))
             {
-                AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 fcard = PersonTrpProcesses.GetFCardByPersonId(appCS4SourceFromSolidDb, personId);
 
                 if (fcard != null)
@@ -732,7 +732,7 @@ namespace RenteFen.Services
             FCard fcard = null;
             if (!string.IsNullOrEmpty(personId))
             {
-                AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 fcard = PersonTrpProcesses.GetFCardByPersonId(appCS4SourceFromSolidDb, personId);
 
                 if (fcard != null)
@@ -808,7 +808,7 @@ namespace RenteFen.Services
         public List<IAddress> GetAddressOfDriver(string db, string idPers)
         {
             List<Address> listObj = null;
-            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonTrpProcesses.GetAddressOfDriver(appCS4SourceFromSolidDb, idPers);
 
@@ -822,7 +822,7 @@ namespace RenteFen.Services
         public List<IPersonType> GetAllPersonTypeOfDb(string db)
         {
             List<PersonType> listObj = null;
-            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonTrpProcesses.GetAllPersonTypeOfDb(appCS4SourceFromSolidDb);
 
@@ -846,7 +846,7 @@ namespace RenteFen.Services
             var obj = (PersonParc)null;
             // The parc connection is resolved before the relation lookup, so this call can record
             // the parc-to-source relation that the next lines read.
-            var appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            var appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             var keyValue = string.Empty;
 
             // If no relation is recorded for dbParc, keyValue stays string.Empty and is passed on
@@ -856,7 +856,7 @@ namespace RenteFen.Services
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
             // This connection is resolved from the linked source id, not from dbParc.
-            var appCS4SourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            var appCS4SourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             obj = PersonParcProcesses.GetPersonParcById(appCS4SourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb, idPers);
 
@@ -870,14 +870,14 @@ namespace RenteFen.Services
         public List<IPersonParc> GetAllPersonParcOfDb(string dbParc)
         {
             var listObj = (List<PersonParc>)null;
-            var appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            var appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             var keyValue = string.Empty;
 
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            var appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            var appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllPersonParcOfDb(appCS4sourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb);
 
@@ -891,14 +891,14 @@ namespace RenteFen.Services
         public List<IPersonParc> GetAllActivatedPersonParcOfDb(string dbParc)
         {
             var listObj = (List<PersonParc>)null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             var keyValue = string.Empty;
 
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllActivatedPersonParcOfDb(appCS4sourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb);
 
@@ -913,14 +913,14 @@ namespace RenteFen.Services
             int nbItemsLastCount, ref bool isNbItemsCountChanged)
         {
             var listObj = (List<PersonParc>)null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             var keyValue = string.Empty;
 
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // A negative last count skips the comparison, and the incoming value of
             // isNbItemsCountChanged decides between a full and a partial load.
@@ -954,14 +954,14 @@ namespace RenteFen.Services
         public List<IPersonParc> GetAllPersonParcByIdList(string dbParc, List<string> idPers)
         {
             var listObj = (List<PersonParc>)null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             var keyValue = string.Empty;
 
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(kvp => kvp.Key ==  dbParc))
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key ==  dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllPersonParcByIdList(appCS4sourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb, idPers);
 
@@ -975,14 +975,14 @@ namespace RenteFen.Services
         public List<IPersonParc> GetAllActivatedPersonParcByIdListOfDb(string dbParc, List<string> idPers)
         {
             var listObj = (List<PersonParc>)null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             var keyValue = string.Empty;
 
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllActivatedPersonParcByIdListOfDb(appCS4sourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb, idPers);
 
@@ -997,13 +997,13 @@ namespace RenteFen.Services
         public List<IPersonParc> GetAllActivatedPersonParcOfDbWithFullnameAndFunction(string dbParc)
         {
             List<PersonParc> listObj = null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string keyValue = string.Empty;
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllActivatedPersonParcOfDbWithFullnameAndFunction(appCS4sourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb);
             // Only these properties are copied. This list uses the vignette instead of the full
@@ -1029,13 +1029,13 @@ namespace RenteFen.Services
         public List<IPersonParc> GetAllPersonParcByPersonTypeOfDbWithFullname(string dbParc, byte personType)
         {
             List<PersonParc> listObj = null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string keyValue = string.Empty;
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllPersonParcByPersonTypeOfDbWithFullname(appCS4sourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb, personType);
             // The type-filtered list copies only the id, the names and UpdateRequired. Function,
@@ -1057,13 +1057,13 @@ namespace RenteFen.Services
         public List<IPersonParc> GetAllActivatedPersonParcByIdListOfDbWithFullnameAndFunction(string dbParc, List<string> idPers)
         {
             List<PersonParc> listObj = null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string keyValue = string.Empty;
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllActivatedPersonParcByIdListOfDbWithFullnameAndFunction(appCS4sourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb, idPers);
             // This id-list variant copies the full PersonImg, while the list without ids copies
@@ -1100,13 +1100,13 @@ namespace RenteFen.Services
         {
             // The parc connection is passed first and the linked source connection second. This is
             // the reverse of the positions used in CreatePerson.
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string keyValue = string.Empty;
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return PersonParcProcesses.SavePersonParcInDb(appCS4ParcFromParcDb, appCS4sourcesolidDbLinkedToDbParc, pers);
         }
@@ -1120,7 +1120,7 @@ namespace RenteFen.Services
         {
             List<PersonParcControl> listObj = null;
             // Controls live only in the parc database, so no linked source connection is resolved.
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllPersonParcControlOfDb(appCS4ParcFromParcDb);
 
@@ -1136,7 +1136,7 @@ namespace RenteFen.Services
         public IPersonParcControl GetPersonParcControlById(string dbParc, string idCtrl)
         {
             PersonParcControl obj = null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             obj = PersonParcProcesses.GetPersonParcControlById(appCS4ParcFromParcDb, idCtrl);
 
@@ -1152,7 +1152,7 @@ namespace RenteFen.Services
         public List<IPersonParcControl> GetAllPersonParcControlByControlTypeIdOfDb(string dbParc, string ctrlParcId)
         {
             List<PersonParcControl> listObj = null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllPersonParcControlByControlTypeIdOfDb(appCS4ParcFromParcDb, ctrlParcId);
 
@@ -1168,7 +1168,7 @@ namespace RenteFen.Services
         public List<IPersonParcControl> GetAllPersonParcControlOfPerson(string dbParc, string personId)
         {
             List<PersonParcControl> listObj = null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllPersonParcControlOfPerson(appCS4ParcFromParcDb, personId);
 
@@ -1184,7 +1184,7 @@ namespace RenteFen.Services
         public string  SavePersonParcControlInDb(string dbParc, IPersonParcControl persPCtrl)
         {
             // Only the parc database is written. The returned string comes from the process layer.
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return PersonParcProcesses.SavePersonParcControlInDb(appCS4ParcFromParcDb, persPCtrl);
         }
@@ -1197,13 +1197,13 @@ namespace RenteFen.Services
         public List<IPersonParc> GetAllMechanicianOfDb(string dbParc)
         {
             List<PersonParc> listObj = null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string keyValue = string.Empty;
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllMechanicianOfDb(appCS4sourcesolidDb, appCS4ParcFromParcDb);
 
@@ -1218,14 +1218,14 @@ namespace RenteFen.Services
             int nbItemsLastCount, ref bool isNbItemsCountChanged)
         {
             var listObj = (List<PersonParc>)null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             var keyValue = string.Empty;
 
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             if (nbItemsLastCount > 0)
             {
@@ -1257,13 +1257,13 @@ namespace RenteFen.Services
         public List<IPersonParc> GetAllActivatedPersonWithoutMechanicianOfDbWithFullnameAndFunction(string dbParc)
         {
             List<PersonParc> listObj = null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string keyValue = string.Empty;
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllActivatedPersonWithoutMechanicianOfDbWithFullnameAndFunction(appCS4sourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb);
             var listColDB = new List<string>() {
@@ -1286,13 +1286,13 @@ namespace RenteFen.Services
         public List<IPersonParc> GetAllActivatedMechanicianOfDbWithFullnameAndFunction(string dbParc)
         {
             List<PersonParc> listObj = null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string keyValue = string.Empty;
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllActivatedMechanicianOfDbWithFullnameAndFunction(appCS4sourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb);
             // The mechanic list also copies WorkDayDuration, which the other parc lists leave at
@@ -1319,13 +1319,13 @@ namespace RenteFen.Services
         public List<IPersonParc> GetAllActivatedWorkshopManagersOfDbWithFullnameAndFunction(string dbParc)
         {
             List<PersonParc> listObj = null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             string keyValue = string.Empty;
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllActivatedWorkshopManagersOfDbWithFullnameAndFunction(appCS4sourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb);
             var listColDB = new List<string>() {
@@ -1352,7 +1352,7 @@ namespace RenteFen.Services
         {
             List<PersonMonthChargedPay> listObj = null;
             // Month charged pay records are read and written only in the parc database.
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllPersonMonthChargedPayOfDb(appCS4ParcFromParcDb);
 
@@ -1367,7 +1367,7 @@ namespace RenteFen.Services
         public List<IPersonMonthChargedPay> GetAllPersonMonthChargedPayInPeriodOfDb(string dbParc, DateTime begin, DateTime end)
         {
             List<PersonMonthChargedPay> listObj = null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllPersonMonthChargedPayInPeriodOfDb(appCS4ParcFromParcDb, begin, end);
 
@@ -1383,7 +1383,7 @@ namespace RenteFen.Services
         public IPersonMonthChargedPay GetPersonMonthChargedPayById(string dbParc, string idMonthChargedPay)
         {
             PersonMonthChargedPay obj = null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             obj = PersonParcProcesses.GetPersonMonthChargedPayById(appCS4ParcFromParcDb, idMonthChargedPay);
 
@@ -1399,7 +1399,7 @@ namespace RenteFen.Services
         public List<IPersonMonthChargedPay> GetAllPersonMonthChargedPayByIdList(string dbParc, List<string> idMonthChargedPayLst)
         {
             List<PersonMonthChargedPay> listObj = null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllPersonMonthChargedPayByIdList(appCS4ParcFromParcDb, idMonthChargedPayLst);
 
@@ -1415,7 +1415,7 @@ namespace RenteFen.Services
         public List<IPersonMonthChargedPay> GetAllPersonMonthChargedPayByDriverId(string dbParc, string idDriver)
         {
             List<PersonMonthChargedPay> listObj = null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllPersonMonthChargedPayByDriverId(appCS4ParcFromParcDb, idDriver);
 
@@ -1431,7 +1431,7 @@ namespace RenteFen.Services
         public List<IPersonMonthChargedPay> GetAllPersonMonthChargedPayByDriverIdInPeriod(string dbParc, string idDriver, DateTime begin, DateTime end)
         {
             List<PersonMonthChargedPay> listObj = null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllPersonMonthChargedPayByDriverIdInPeriod(appCS4ParcFromParcDb, idDriver, begin, end);
 
@@ -1447,7 +1447,7 @@ namespace RenteFen.Services
         public List<IPersonMonthChargedPay> GetAllPersonMonthChargedPayByDriverIdList(string dbParc, List<string> idPers)
         {
             List<PersonMonthChargedPay> listObj = null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllPersonMonthChargedPayByDriverIdList(appCS4ParcFromParcDb, idPers);
 
@@ -1463,7 +1463,7 @@ namespace RenteFen.Services
         public List<IPersonMonthChargedPay> GetAllPersonMonthChargedPayByDriverIdListInPeriod(string dbParc, List<string> idPers, DateTime begin, DateTime end)
         {
             List<PersonMonthChargedPay> listObj = null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllPersonMonthChargedPayByDriverIdListInPeriod(appCS4ParcFromParcDb, idPers, begin, end);
 
@@ -1479,7 +1479,7 @@ namespace RenteFen.Services
         public List<IPersonMonthChargedPay> GetAllPersonMonthChargedPayByDriverIdListAndStartOrFinishInPeriod(string dbParc, List<string> idPers, DateTime begin, DateTime end)
         {
             List<PersonMonthChargedPay> listObj = null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllPersonMonthChargedPayByDriverIdListAndStartOrFinishInPeriod(appCS4ParcFromParcDb, idPers, begin, end);
 
@@ -1494,7 +1494,7 @@ namespace RenteFen.Services
         /// <returns></returns>
         public string SavePersonMonthChargedPayInDb(string dbParc, IPersonMonthChargedPay persMonthPay)
         {
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return PersonParcProcesses.SavePersonMonthChargedPayInDb(appCS4ParcFromParcDb, persMonthPay);
         }
@@ -1507,7 +1507,7 @@ namespace RenteFen.Services
         /// <returns></returns>
         public List<string> SavePersonMonthChargedPayListInDb(string dbParc, List<IPersonMonthChargedPay> persMonthPay)
         {
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return PersonParcProcesses.SavePersonMonthChargedPayListInDb(appCS4ParcFromParcDb, persMonthPay);
         }
@@ -1519,7 +1519,7 @@ namespace RenteFen.Services
         /// <param name="id"></param>
         public bool DeletePersonMonthChargedPayInDb(string dbParc, string id)
         {
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return PersonParcProcesses.DeletePersonMonthChargedPayInDb(appCS4ParcFromParcDb, id);
         }
@@ -1531,7 +1531,7 @@ namespace RenteFen.Services
         /// <param name="idList"></param>
         public bool DeletePersonMonthChargedPayByIdListInDb(string dbParc, List<string> idList)
         {
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return PersonParcProcesses.DeletePersonMonthChargedPayByIdListInDb(appCS4ParcFromParcDb, idList);
         }
@@ -1544,7 +1544,7 @@ namespace RenteFen.Services
         /// <returns></returns>
         public bool DeletePersonMonthChargedPayByDriverIdListInDb(string dbParc, List<string> idPersLst)
         {
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return PersonParcProcesses.DeletePersonMonthChargedPayByDriverIdListInDb(appCS4ParcFromParcDb, idPersLst);
         }
@@ -1560,7 +1560,7 @@ namespace RenteFen.Services
         public IPersonLicence GetPersonLicenceByLicenceId(string db, string licenceId)
         {
             PersonLicence obj = null;
-            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             obj = PersonTrpProcesses.GetPersonLicenceByLicenceId(appCS4SourceFromSolidDb, licenceId);
             return ObjectConverter.GetOutObjectFromInObject<IPersonLicence, PersonLicence>(obj);
         }
@@ -1574,7 +1574,7 @@ namespace RenteFen.Services
         public List<IDriverLicence> GetAllDriverLicenceByDriverId(string dbParc, string driverId)
         {
             List<DriverLicence> listObj = null;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllDriverLicenceByDriverId(appCS4ParcFromParcDb, driverId);
 
@@ -1591,7 +1591,7 @@ namespace RenteFen.Services
         {
             DriverLicence obj = null;
 
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             obj = PersonParcProcesses.GetDriverLicenceById(appCS4ParcFromParcDb, driverLicenceId);
 
@@ -1606,7 +1606,7 @@ namespace RenteFen.Services
         /// <returns></returns>
         public string SaveDriverLicenceInDb(string dbParc, IDriverLicence driverLicence)
         {
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return PersonParcProcesses.SaveDriverLicenceInDb(appCS4ParcFromParcDb, driverLicence);
         }
@@ -1619,7 +1619,7 @@ namespace RenteFen.Services
         /// <returns></returns>
         public List<string> SaveDriverLicenceListInDb(string dbParc, List<IDriverLicence> driverLicenceList)
         {
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return PersonParcProcesses.SaveDriverLicenceListInDb(appCS4ParcFromParcDb, driverLicenceList);
         }
@@ -1631,7 +1631,7 @@ namespace RenteFen.Services
         /// <param name="driverLicenceId"></param>
         public bool DeleteDriverLicenceInDb(string dbParc, string driverLicenceId)
         {
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return PersonParcProcesses.DeleteDriverLicenceInDb(appCS4ParcFromParcDb, driverLicenceId);
         }
@@ -1644,7 +1644,7 @@ namespace RenteFen.Services
         /// <returns></returns>
         public bool DeleteDriverLicenceListInDb(string dbParc, List<IDriverLicence> driverLicenceList)
         {
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return PersonParcProcesses.DeleteDriverLicenceListInDb(appCS4ParcFromParcDb, driverLicenceList);
         }
@@ -1673,7 +1673,7 @@ namespace RenteFen.Services
 
                 if (!string.IsNullOrEmpty(solidDatabaseId))
                 {
-                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                     agmntId = PersonTrpProcesses.GetIdF_AgreementExpensesGroupsInSourceTable(appCS4SourceFromSolidDb, agreementExpensesGroupsName);
                 }
             }
@@ -1704,7 +1704,7 @@ namespace RenteFen.Services
 
                 if (!string.IsNullOrEmpty(solidDatabaseId))
                 {
-                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                     agmntId = PersonTrpProcesses.GetIdF_AgreementBonusesGroupsInSourceTable(appCS4SourceFromSolidDb, agreementBonusesGroupsName);
                 }
             }
@@ -1732,8 +1732,8 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId))
                 {
-                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.LocalDatabase, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                     isCorrectOperation = PersonTrpProcesses.UpdateOrCreateGPIDBPerson(appCS4SourceFromSolidDb, appCS4LocalFromSolidDb, iPersonTrp, iAddress);
                 }
             }
@@ -1755,8 +1755,8 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId))
                 {
-                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.LocalDatabase, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                     // Both connections are resolved, but the process call receives the local
                     // connection as well as the source one.
                     PersonTrpProcesses.AffectInOutPersonActivityForPeriod(appCS4SourceFromSolidDb, appCS4LocalFromSolidDb, personId);
@@ -1775,8 +1775,8 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId))
                 {
-                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.LocalDatabase, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                     // Only the source connection is passed on, although the local one is resolved
                     // just before.
                     PersonTrpProcesses.CreateFCardByCardNumberIdentification(appCS4SourceFromSolidDb, personId, lastname, firstname, cardNumberIdentification, notCreateIfPersonHaveAlreadySmartcard);
@@ -1798,8 +1798,8 @@ namespace RenteFen.Services
                 // one of them must be set. The enterprise code is always required.
                 if (!string.IsNullOrEmpty(solidDatabaseId) && (!string.IsNullOrEmpty(personId) || !string.IsNullOrEmpty(matricule)) && !string.IsNullOrEmpty(enterpriseCode))
                 {
-                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.LocalDatabase, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4LocalFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                     isCorrectOperation = PersonTrpProcesses.SetPersonEnterprise(appCS4SourceFromSolidDb, appCS4LocalFromSolidDb, personId, matricule, enterpriseCode, dtEntry, dtLeave);
                 }
             }
@@ -1820,13 +1820,13 @@ namespace RenteFen.Services
         {
             // Unavailability periods live in the parc database, even though the process object
             // used is PersonTrpProcesses.
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ObjectConverter.GetListObjectsOutListFromInList<IPersonUnavailability, PersonUnavailability>(PersonTrpProcesses.GetAllPersonUnavailabilityOfDb(appCS4ParcFromParcDb));
         }
 
         public List<IPersonUnavailability> GetAllPersonUnavailabilityInPeriodOfDb(string db, DateTime begin, DateTime end)
         {
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ObjectConverter.GetListObjectsOutListFromInList<IPersonUnavailability, PersonUnavailability>(PersonTrpProcesses.GetAllPersonUnavailabilityInPeriodOfDb(appCS4ParcFromParcDb, begin, end));
         }
 
@@ -1838,7 +1838,7 @@ namespace RenteFen.Services
         /// <returns></returns>
         public List<IPersonUnavailability> GetAllPersonUnavailabilityByPUnavailability(string db, string idPUnavailability)
         {
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ObjectConverter.GetListObjectsOutListFromInList<IPersonUnavailability, PersonUnavailability>(PersonTrpProcesses.GetAllPersonUnavailabilityByPUnavailability(appCS4ParcFromParcDb, idPUnavailability));
         }
 
@@ -1850,38 +1850,38 @@ namespace RenteFen.Services
         /// <returns></returns>
         public List<IPersonUnavailability> GetAllPersonUnavailabilityByListPUnavailability(string db, List<IPUnavailability> listIPUnavailability)
         {
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ObjectConverter.GetListObjectsOutListFromInList<IPersonUnavailability, PersonUnavailability>(PersonTrpProcesses.GetAllPersonUnavailabilityByListPUnavailability(appCS4ParcFromParcDb, listIPUnavailability));
         }
 
         public List<IPersonUnavailability> GetAllPersonUnavailabilityByMechanicianInPeriodOfDb(string db, DateTime begin, DateTime end, string mechanicianId)
         {
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ObjectConverter.GetListObjectsOutListFromInList<IPersonUnavailability, PersonUnavailability>(PersonTrpProcesses.GetAllPersonUnavailabilityByMechanicianInPeriodOfDb(appCS4ParcFromParcDb, begin, end, mechanicianId));
         }
 
         public List<IPersonUnavailability> GetAllPersonUnavailabilityByMechanicianId(string db, string idMechanician)
         {
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ObjectConverter.GetListObjectsOutListFromInList<IPersonUnavailability, PersonUnavailability>(PersonTrpProcesses.GetAllPersonUnavailabilityByMechanicianId(appCS4ParcFromParcDb, idMechanician));
         }
 
         public List<IPersonUnavailability> GetAllPersonUnavailabilityByListMechanicianId(string db, List<string> listIdMechanician)
         {
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ObjectConverter.GetListObjectsOutListFromInList<IPersonUnavailability, PersonUnavailability>(PersonTrpProcesses.GetAllPersonUnavailabilityByListMechanicianId(appCS4ParcFromParcDb, listIdMechanician));
         }
 
         public List<IPersonUnavailability> GetAllPersonUnavailabilityByListMechanicianIdInPeriodOfDb(string db, List<string> listIdMechanician, DateTime begin, DateTime end)
         {
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ObjectConverter.GetListObjectsOutListFromInList<IPersonUnavailability, PersonUnavailability>(PersonTrpProcesses.GetAllPersonUnavailabilityByListMechanicianIdInPeriodOfDb(appCS4ParcFromParcDb, listIdMechanician, begin, end));
         }
 
         public string SavePersonUnavailabilityInDb(string db, IPersonUnavailability personUnavailability)
         {
             string itemId = string.Empty;
-            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             itemId = PersonTrpProcesses.SavePersonUnavailabilityInDb(appCS4ParcFromParcDb, personUnavailability);
             return itemId;
         }
@@ -1893,7 +1893,7 @@ namespace RenteFen.Services
             List<string> resList = new List<string>();
             if (listIPersonUnavailability != null && listIPersonUnavailability.Count > 0)
             {
-                AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString appCS4ParcFromParcDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                 resList = PersonTrpProcesses.SavePersonUnavailabilityListInDb(appCS4ParcFromParcDb, listIPersonUnavailability);
             }
             return resList;
@@ -1907,7 +1907,7 @@ namespace RenteFen.Services
             {
                 // Despite the variable name, this connection points to the parc database, the same
                 // one the other unavailability methods use.
-                AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 isOK = PersonTrpProcesses.DeletePersonUnavailabilityInDb(appCS4SourceFromSolidDb, idPersonUnavailability);
             }
             return isOK;
@@ -1919,7 +1919,7 @@ namespace RenteFen.Services
             // A null or empty list returns false, so false does not always mean a failed delete.
             if (listIPersonUnavailability != null && listIPersonUnavailability.Count > 0)
             {
-                AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.PersonParcDatabase, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 isOK = PersonTrpProcesses.DeletePersonUnavailabilityListInDb(appCS4SourceFromSolidDb, listIPersonUnavailability);
             }
             return isOK;
@@ -1941,7 +1941,7 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(personId))
                 {
-                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDb, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDb, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                     idContractGroup = PersonTrpProcesses.GetContractGroupIdFromPersonId(appCS4SourceFromSolidDb, personId, countryWage); 
                 }
             }
@@ -1965,7 +1965,7 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(personId))
                 {
-                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDb, AppConnectionString.EDatabaseType.SourceDatabase, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDb, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                     PersonTrpProcesses.GetPersonDurationOnDay(appCS4SourceFromSolidDb, personId, ref personDurationOnDay, ref personDurationHalfDay);
                 }
             }

@@ -163,9 +163,9 @@ namespace RenteFen.Services
                     // Both the fleet connection and the main connection are resolved for the same
                     // database number. The caches are passed by ref, so each resolution can add
                     // entries to the shared lists.
-                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseParc,
+                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                         ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                         ref _connDBList, ref _relationsBetweenDB);
                     // The reactiveVehi flag is passed through unchanged. Its effect is decided
                     // inside VehicleTrpProcesses.
@@ -196,7 +196,7 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(code))
                 {
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseSolid,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidDB,
                         ref _connDBList, ref _relationsBetweenDB);
                     // Only the main database is needed for this lookup, so the fleet connection is
                     // not resolved.
@@ -230,7 +230,7 @@ namespace RenteFen.Services
                 // through as it is.
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(materialId) && !string.IsNullOrEmpty(code))
                 {
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseSolid,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidDB,
                                                                                                        ref _connDBList, ref _relationsBetweenDB);
 
                     // Only the main database connection is used for this query.
@@ -262,7 +262,7 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(materialId) && !string.IsNullOrEmpty(code))
                 {
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseSolid,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidDB,
                                                                                                        ref _connDBList, ref _relationsBetweenDB);
 
                     // The date and code are passed through unchanged. The choice of the nearest
@@ -299,9 +299,9 @@ namespace RenteFen.Services
                 {
                     // Both connections are resolved because the field may live in either the fleet
                     // database or the main database.
-                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseParc,
+                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidParcDB,
                                                                                                        ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseSolid,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidDB,
                                                                                                        ref _connDBList, ref _relationsBetweenDB);
 
                     // The enum and dataFieldInfo together select the field. Their interpretation
@@ -335,9 +335,9 @@ namespace RenteFen.Services
                 // When a guard fails, nothing is queried and MinValue is returned.
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(vehicleId))
                 {
-                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseParc,
+                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidParcDB,
                                                                                                        ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseSolid,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidDB,
                                                                                                        ref _connDBList, ref _relationsBetweenDB);
 
                     // The processor's result replaces the sentinel only when this call completes
@@ -372,9 +372,9 @@ namespace RenteFen.Services
                 // database.
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(vehicleId))
                 {
-                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseParc,
+                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidParcDB,
                                                                                                        ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseSolid,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidDB,
                                                                                                        ref _connDBList, ref _relationsBetweenDB);
 
                     // The sentinel is overwritten only on a successful call.
@@ -407,9 +407,9 @@ namespace RenteFen.Services
                 // If either identifier is empty, no query is made and false is returned.
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(vehicleId))
                 {
-                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseParc,
+                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidParcDB,
                                                                                                        ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseSolid,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidDB,
                                                                                                        ref _connDBList, ref _relationsBetweenDB);
 
                     // The sentinel is replaced only by the processor's own result.
@@ -442,9 +442,9 @@ namespace RenteFen.Services
                 // If an identifier is empty, the method returns double.MinValue without querying.
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(vehicleId))
                 {
-                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseParc,
+                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidParcDB,
                                                                                                        ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseSolid,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidDB,
                                                                                                        ref _connDBList, ref _relationsBetweenDB);
 
                     // The sentinel is replaced only on success.
@@ -479,9 +479,9 @@ namespace RenteFen.Services
                 {
                     // Both connections are resolved because the target field may be in either
                     // database.
-                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseParc,
+                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidParcDB,
                         ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseSolid,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidDB,
                         ref _connDBList, ref _relationsBetweenDB);
 
                     // The status code comes straight from VehicleTrpProcesses.
@@ -520,9 +520,9 @@ namespace RenteFen.Services
                 // The date value itself is not checked here.
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(vehicleId))
                 {
-                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseParc,
+                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidParcDB,
                         ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseSolid,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidDB,
                         ref _connDBList, ref _relationsBetweenDB);
 
                     // Overload resolution on the DateTime value selects the matching processor
@@ -558,9 +558,9 @@ namespace RenteFen.Services
                 // through.
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(vehicleId))
                 {
-                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseParc,
+                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidParcDB,
                         ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseSolid,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidDB,
                         ref _connDBList, ref _relationsBetweenDB);
 
                     // The int value is forwarded unchanged.
@@ -595,9 +595,9 @@ namespace RenteFen.Services
                 // Both identifiers must be non-empty before any connection is resolved.
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(vehicleId))
                 {
-                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseParc,
+                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidParcDB,
                         ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseSolid,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidDB,
                         ref _connDBList, ref _relationsBetweenDB);
 
                     // The bool overload of the processor is selected by the argument type.
@@ -631,9 +631,9 @@ namespace RenteFen.Services
                 // The double value is not checked here. NaN and infinities are passed through.
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(vehicleId))
                 {
-                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseParc,
+                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidParcDB,
                         ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseSolid,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidDB,
                         ref _connDBList, ref _relationsBetweenDB);
 
                     // The double value is forwarded unchanged.
@@ -663,7 +663,7 @@ namespace RenteFen.Services
                 // Only the fleet database is queried, so the main connection is not resolved.
                 if (!string.IsNullOrEmpty(solidDatabaseId))
                 {
-                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseParc,
+                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidParcDB,
                         ref _connDBList, ref _relationsBetweenDB);
                     // The onlyIsActive filter and dtNow are applied by VehicleTrpProcesses.
                     vehListID = VehicleTrpProcesses.GetAllVehicleIdListOfDB(appConnParc, dtNow, onlyIsActive);
@@ -691,9 +691,9 @@ namespace RenteFen.Services
             VehicleParc vehParc = null;
             // Both connections are needed because the last fallback looks up the parc identifier
             // in the main database.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // The lookups run in a fixed order: VRN, then VIN, then code, then parc identifier.
@@ -746,7 +746,7 @@ namespace RenteFen.Services
                 if (listParcIdentifier != null && listParcIdentifier.Count > 0)
                 {
                     // Only the main database holds the parc identifiers.
-                    appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseSolid,
+                    appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                     ref _connDBList, ref _relationsBetweenDB);
                     if (appConnSolid != null)
                     {
@@ -797,9 +797,9 @@ namespace RenteFen.Services
                 {
                     // Both connections are resolved because the identifier can match data held in
                     // either database.
-                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseParc,
+                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidParcDB,
                         ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseSolid,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidDB,
                         ref _connDBList, ref _relationsBetweenDB);
 
                     // The search order and the fields used come from listESSDataField inside
@@ -834,9 +834,9 @@ namespace RenteFen.Services
                 // any resulting exception is swallowed below.
                 if (!string.IsNullOrEmpty(vehicleId))
                 {
-                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, EDatabaseType.EBaseParc,
+                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, EDatabaseType.SolidParcDB,
                         ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, EDatabaseType.EBaseSolid,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, EDatabaseType.SolidDB,
                         ref _connDBList, ref _relationsBetweenDB);
 
                     // A null fleet connection keeps the caller's default.
@@ -875,9 +875,9 @@ namespace RenteFen.Services
                 // required.
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(vrn) && !string.IsNullOrEmpty(code))
                 {
-                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseParc,
+                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidParcDB,
                         ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseSolid,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidDB,
                         ref _connDBList, ref _relationsBetweenDB);
 
                     //Ajout du véhicule. Remplir les informations minimum du véhicule
@@ -921,7 +921,7 @@ namespace RenteFen.Services
             // There is no guard or try/catch, so a null or empty argument and any failure reach
             // the caller directly.
             VehicleTrp veh = null;
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Null is returned when no vehicle has this id.
@@ -942,7 +942,7 @@ namespace RenteFen.Services
         {
             // This follows the same pattern as GetById. Exceptions propagate.
             VehicleTrp veh = null;
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // The VRN-populating variant is chosen in VehicleTrpProcesses.
@@ -962,7 +962,7 @@ namespace RenteFen.Services
         {
             // The lookup uses only the fleet database.
             VehicleTrp veh = null;
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Unlike GetByVRNOrVINOrIdParc, this method has no fallback to VIN, code or parc
@@ -984,7 +984,7 @@ namespace RenteFen.Services
             List<VehicleTrp> listVeh = null;
 
             // Only the fleet connection is needed to list the vehicles.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // All vehicles are loaded, including inactive ones.
@@ -1007,7 +1007,7 @@ namespace RenteFen.Services
             List<VehicleTrp> listVeh = null;
 
             // Only the fleet connection is used.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The list of ids is forwarded unchanged.
             listVeh = VehicleTrpProcesses.GetAllVehicleTrpByIdList(appConn, listVehicleTrpId);
@@ -1026,7 +1026,7 @@ namespace RenteFen.Services
             // Only active vehicles are fetched.
             List<VehicleTrp> listVeh = null;
             // Only the fleet connection is needed.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Only active vehicles are returned by this processor call.
@@ -1054,7 +1054,7 @@ namespace RenteFen.Services
             // Only a subset of properties is returned to callers.
             List<VehicleTrp> listVeh = null;
             // Only the fleet connection is needed.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // This loads the active vehicles with the VRN and VIN populated.
@@ -1083,7 +1083,7 @@ namespace RenteFen.Services
         public int GetVehicleCountOfDb(string db)
         {
             // This counts all vehicles, active or not.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // The count is returned as produced. No guard or try/catch wraps it.
@@ -1099,7 +1099,7 @@ namespace RenteFen.Services
         public int GetCountOfVehicleByEnterpriseId(string db, string idEnterprise)
         {
             // Only the fleet database is counted.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // idEnterprise is passed through unchecked.
@@ -1114,7 +1114,7 @@ namespace RenteFen.Services
         public int GetActivatedVehicleCountOfDb(string db)
         {
             // Only active vehicles are counted.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // The count is returned directly from the processor.
@@ -1130,7 +1130,7 @@ namespace RenteFen.Services
         public int GetActivatedVehicleCountOfDbByEnterpriseId(string db, string idEnterprise)
         {
             // This counts active vehicles for one owner.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // idEnterprise is forwarded unchanged.
@@ -1157,7 +1157,7 @@ namespace RenteFen.Services
             try
             {
                 // Only the fleet connection is needed to find the company's vehicles.
-                AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+                AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                         ref _connDBList, ref _relationsBetweenDB);
                 // This empty list is replaced immediately by the processor result on the next
                 // line.
@@ -1205,7 +1205,7 @@ namespace RenteFen.Services
         public string GetID_F_EnterpriseByVehicleIdAndDate(string solidDB, string idVehicle, DateTime dt, string id_FE_EnterpriseDefault, List<IVehicleInOut> listIVehicleInOut)
         {
             // Only the fleet connection is used.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDB, EDatabaseType.EBaseParc,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDB, EDatabaseType.SolidParcDB,
                                                                                                ref _connDBList, ref _relationsBetweenDB);
             // The in/out list stays null unless the caller supplied at least one entry.
             List<VehicleInOut> listVehicleInOut = null;
@@ -1237,7 +1237,7 @@ namespace RenteFen.Services
             VehicleParc veh = null;
             // The first resolution runs before the relation lookup. It takes _relationsBetweenDB
             // by ref and can add the relation that the lookup below reads.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Test relation DB
             string db = string.Empty;
@@ -1250,7 +1250,7 @@ namespace RenteFen.Services
                 db = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
             // The connection of the other type is resolved for the linked database found above.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Fin Test
 
@@ -1273,7 +1273,7 @@ namespace RenteFen.Services
             string retour = string.Empty;
             // Only the main-type connection is needed. The grey card is looked up first, and the
             // default behaviour is used otherwise.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // idVehicle is passed through unchecked.
@@ -1294,7 +1294,7 @@ namespace RenteFen.Services
             List<VehicleParc> listVeh = null;
             // The first resolution must come before the relation lookup, because it can fill
             // _relationsBetweenDB.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
             // db stays empty when dbParc has no linked database.
             string db = string.Empty;
@@ -1306,7 +1306,7 @@ namespace RenteFen.Services
                 db = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
             // The connection for the linked database is resolved here.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Both connections are passed: the linked one first, then the one resolved from
@@ -1331,7 +1331,7 @@ namespace RenteFen.Services
             List<VehicleParc> listVeh = null;
             // Resolution comes before the relation lookup so that the relation list can be filled
             // first.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
             // db stays empty when no relation is recorded.
             string db = string.Empty;
@@ -1342,7 +1342,7 @@ namespace RenteFen.Services
                 db = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
             // The linked database connection is resolved here.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // withVignette decides whether the vignette is loaded with each vehicle.
@@ -1385,7 +1385,7 @@ namespace RenteFen.Services
             List<IVehicleParc> listReturn = null;
             List<VehicleParc> listVeh = null;
             // Resolution comes before the relation lookup, as in the other parc methods.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
             // db stays empty when dbParc has no linked database.
             string db = string.Empty;
@@ -1396,7 +1396,7 @@ namespace RenteFen.Services
                 db = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
             // This connection is also the one used for the active count below.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // The count is compared only when a previous count exists. With nbItemsLastCount at 0,
@@ -1464,7 +1464,7 @@ namespace RenteFen.Services
             // No guard or try/catch.
             List<VehicleParc> listVeh = null;
             // The first resolution can fill the relation list that is read next.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                                 ref _connDBList, ref _relationsBetweenDB);
             // db stays empty without a relation.
             string db = string.Empty;
@@ -1475,7 +1475,7 @@ namespace RenteFen.Services
                 db = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
             // The linked database connection is resolved here.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                                   ref _connDBList, ref _relationsBetweenDB);
 
             // idVehicleList is passed through unchecked.
@@ -1503,7 +1503,7 @@ namespace RenteFen.Services
             // No relation lookup is done here. Only the connection resolved from dbParc is used.
             List<VehicleParc> listVeh = null;
             // A single connection is enough for the grey card query.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                                 ref _connDBList, ref _relationsBetweenDB);
             // Only vehicles with an associated grey card are returned.
             listVeh = VehicleParcProcesses.GetAllGrayCardVehicleParcByIdListOfDb(appConnParc, idVehicleList);
@@ -1522,7 +1522,7 @@ namespace RenteFen.Services
             // The result copies only a fixed set of properties.
             List<VehicleParc> listVeh = null;
             // The first resolution can fill the relation list.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Test relation DB
             string db = string.Empty;
@@ -1533,7 +1533,7 @@ namespace RenteFen.Services
                 db = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
             // The linked database connection is resolved here.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Fin Test
 
@@ -1569,7 +1569,7 @@ namespace RenteFen.Services
             // The result copies only a fixed set of properties.
             List<VehicleParc> listVeh = null;
             // The first resolution can fill the relation list.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                                 ref _connDBList, ref _relationsBetweenDB);
             // db stays empty when no relation exists.
             string db = string.Empty;
@@ -1580,7 +1580,7 @@ namespace RenteFen.Services
                 db = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
             // The linked database connection is resolved here.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                                   ref _connDBList, ref _relationsBetweenDB);
 
             // The id list is passed through unchecked.
@@ -1616,7 +1616,7 @@ namespace RenteFen.Services
             // No property filter is applied here. All properties are converted.
             List<VehicleParc> listVeh = null;
             // The first resolution can fill the relation list.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Test relation DB
             string db = string.Empty;
@@ -1627,7 +1627,7 @@ namespace RenteFen.Services
                 db = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
             // The linked database connection is resolved here.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Fin Test
 
@@ -1654,7 +1654,7 @@ namespace RenteFen.Services
             // This variant also returns the odometer in km.
             List<VehicleParc> listVeh = null;
             // The first resolution can fill the relation list.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Test relation DB
             string db = string.Empty;
@@ -1665,7 +1665,7 @@ namespace RenteFen.Services
                 db = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
             // The linked database connection is resolved here.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Fin Test
 
@@ -1685,7 +1685,7 @@ namespace RenteFen.Services
             // This is intended for the Treatment section.
             List<VehicleParc> listVeh = null;
             // The first resolution can fill the relation list.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Test relation DB
             string db = string.Empty;
@@ -1696,7 +1696,7 @@ namespace RenteFen.Services
                 db = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
             // The linked database connection is resolved here.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Fin Test
 
@@ -1723,7 +1723,7 @@ namespace RenteFen.Services
             // Only vehicles with no company are returned.
             List<VehicleParc> listVeh = null;
             // The first resolution can fill the relation list.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Test relation DB
             string db = string.Empty;
@@ -1734,7 +1734,7 @@ namespace RenteFen.Services
                 db = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
             // The linked database connection is resolved here.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Fin Test
 
@@ -1769,7 +1769,7 @@ namespace RenteFen.Services
             // This includes inactive vehicles.
             List<VehicleParc> listVeh = null;
             // The first resolution can fill the relation list.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Test relation DB
             string db = string.Empty;
@@ -1780,7 +1780,7 @@ namespace RenteFen.Services
                 db = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
             // The linked database connection is resolved here.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Fin Test
 
@@ -1816,7 +1816,7 @@ namespace RenteFen.Services
             // This is filtered to one company.
             List<VehicleParc> listVeh = null;
             // The first resolution can fill the relation list.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Test relation DB
             string db = string.Empty;
@@ -1827,7 +1827,7 @@ namespace RenteFen.Services
                 db = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
             // The linked database connection is resolved here.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Fin Test
 
@@ -1861,7 +1861,7 @@ namespace RenteFen.Services
         public string SaveVehicleParcInDb(string dbParc, IVehicleParc veh)
         {
             // The first resolution can fill the relation list used just below.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Test relation DB
             string db = string.Empty;
@@ -1872,7 +1872,7 @@ namespace RenteFen.Services
                 db = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
             // The linked database connection is resolved here.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Fin Test
 
@@ -1888,7 +1888,7 @@ namespace RenteFen.Services
         public List<string> SaveVehicleParcListInDb(string dbParc, List<IVehicleParc> vehList)
         {
             // This follows the same relation pattern as SaveVehicleParcInDb.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Test relation DB
             string db = string.Empty;
@@ -1899,7 +1899,7 @@ namespace RenteFen.Services
                 db = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
             // The linked database connection is resolved here.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Fin Test
 
@@ -1917,7 +1917,7 @@ namespace RenteFen.Services
         {
             // The caller must include the parc identifier in propSavedLst, as the parameter doc
             // states.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Test relation DB
             string db = string.Empty;
@@ -1928,7 +1928,7 @@ namespace RenteFen.Services
                 db = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
             // The linked database connection is resolved here.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
             //-----------------------Fin Test
 
@@ -1942,7 +1942,7 @@ namespace RenteFen.Services
         public bool IsVehicleTIPPActivated(string dbParc, DateTime dtBeginSemester, DateTime dtEndSemester, byte tIPPParameter, string iD_Financing, IFinancing iFinancing, string iD_GrayCard, IGrayCard iGrayCard)
         {
             // No relation lookup is needed for this check.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // All arguments are forwarded unchanged.
@@ -1956,7 +1956,7 @@ namespace RenteFen.Services
         public void SetTIPPActivatedFromListVehicleID(string dbParc, DateTime dtBeginSemester, DateTime dtEndSemester, List<string> listVehicleID)
         {
             // Only the connection resolved from dbParc is used.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Nothing is returned. Failures propagate.
@@ -2102,9 +2102,9 @@ namespace RenteFen.Services
                 {
                     // Both connections are passed so that the insert or update covers both
                     // databases in a single call.
-                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseParc,
+                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidParcDB,
                         ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseSolid,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidDB,
                         ref _connDBList, ref _relationsBetweenDB);
 
                     // The processor decides between insert and update.
@@ -2140,9 +2140,9 @@ namespace RenteFen.Services
                 {
                     // These two resolutions are stored the other way round from most methods. The
                     // processor's parameter order must match.
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseParc,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidDB,
                         ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.EBaseSolid,
+                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidParcDB,
                         ref _connDBList, ref _relationsBetweenDB);
 
                     // The dates are passed through unchecked.
@@ -2170,12 +2170,12 @@ namespace RenteFen.Services
                 {
                     // These resolutions also use the swapped assignment order seen in
                     // SetVehicleEnterprise.
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, EDatabaseType.EBaseParc,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, EDatabaseType.SolidDB,
                         ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                         ref _connDBList, ref _relationsBetweenDB);
                     // A third connection of type EBaseTransaction is resolved for the fusion.
-                    AppConnectionString appConnCnt = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, EDatabaseType.EBaseTransaction,
+                    AppConnectionString appConnCnt = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, EDatabaseType.FenvaRo,
                         ref _connDBList, ref _relationsBetweenDB);
 
                     // The objects are converted to the concrete Vehicle type that the processor
@@ -2201,7 +2201,7 @@ namespace RenteFen.Services
             List<HardwareControl> listSinister = null;
 
             // Only the connection resolved from dbParc is used.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // All hardware controls of the database are loaded.
             listSinister = VehicleParcProcesses.GetAllHardwareControlOfDb(appConnParc);
@@ -2216,7 +2216,7 @@ namespace RenteFen.Services
             HardwareControl ctrl = null;
 
             // Single connection.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idCtrl is passed through unchecked.
             ctrl = VehicleParcProcesses.GetHardwareControlById(appConnParc, idCtrl);
@@ -2231,7 +2231,7 @@ namespace RenteFen.Services
             List<HardwareControl> listCtrl = null;
 
             // Single connection.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The filter is applied by the processor.
             listCtrl = VehicleParcProcesses.GetAllHardwareControlByControlTypeIdOfDb(appConnParc, ctrlParcId);
@@ -2246,7 +2246,7 @@ namespace RenteFen.Services
             List<HardwareControl> listCtrl = null;
 
             // Single connection.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // vehicleId is passed through unchecked.
             listCtrl = VehicleParcProcesses.GetAllHardwareControlOfVehicle(appConnParc, vehicleId);
@@ -2261,7 +2261,7 @@ namespace RenteFen.Services
             List<HardwareControl> listCtrl = null;
 
             // Single connection.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The list is passed through unchecked.
             listCtrl = VehicleParcProcesses.GetAllHardwareControlByControlTypeIdListOfDb(appConnParc, ctrlParcId);
@@ -2276,7 +2276,7 @@ namespace RenteFen.Services
             List<HardwareControl> listCtrl = null;
 
             // Single connection.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The period bounds are passed through unchecked.
             listCtrl = VehicleParcProcesses.GetAllActivatedHardwareControlByControlTypeIdListInPeriodOfDb(appConnParc, ctrlParcId, begin, end);
@@ -2291,7 +2291,7 @@ namespace RenteFen.Services
             List<HardwareControl> listCtrl = null;
 
             // Single connection.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The filter is applied by the processor.
             listCtrl = VehicleParcProcesses.GetAllNotPerformedHardwareControlByControlTypeIdOfDb(appConnParc, ctrlParcId);
@@ -2306,7 +2306,7 @@ namespace RenteFen.Services
             List<HardwareControl> listCtrl = null;
 
             // Single connection.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The period bounds are forwarded.
             listCtrl = VehicleParcProcesses.GetAllNotPerformedHardwareControlByControlTypeIdInPeriodOfDb(appConnParc, ctrlParcId, begin, end);
@@ -2321,7 +2321,7 @@ namespace RenteFen.Services
             List<HardwareControl> listCtrl = null;
 
             // Single connection.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The list is forwarded unchecked.
             listCtrl = VehicleParcProcesses.GetAllNotPerformedHardwareControlByControlTypeIdListOfDb(appConnParc, ctrlParcId);
@@ -2336,7 +2336,7 @@ namespace RenteFen.Services
             List<HardwareControl> listCtrl = null;
 
             // Single connection.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The bounds are forwarded.
             listCtrl = VehicleParcProcesses.GetAllNotPerformedHardwareControlByControlTypeIdListInPeriodOfDb(appConnParc, ctrlParcId, begin, end);
@@ -2348,7 +2348,7 @@ namespace RenteFen.Services
         public string SaveHardwareControlInDb(string dbParc, IHardwareControl hardCtrl, bool replaceExisting)
         {
             // replaceExisting decides in the processor whether an existing record is overwritten.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The id of the saved control is returned.
             return VehicleParcProcesses.SaveHardwareControlInDb(appConnParc, hardCtrl, replaceExisting);
@@ -2357,7 +2357,7 @@ namespace RenteFen.Services
         public List<string> SaveHardwareControlListInDb(string dbParc, List<IHardwareControl> hardCtrlLst, bool replaceExisting)
         {
             // The same replaceExisting rule applies to each control in the list.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The ids of the saved controls are returned.
             return VehicleParcProcesses.SaveHardwareControlListInDb(appConnParc, hardCtrlLst, replaceExisting);
@@ -2366,7 +2366,7 @@ namespace RenteFen.Services
         public bool DeleteHardwareControlInDb(string dbParc, string hardCtrlId)
         {
             // Single connection.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleParcProcesses.DeleteHardwareControlInDb(appConnParc, hardCtrlId);
@@ -2375,7 +2375,7 @@ namespace RenteFen.Services
         public bool DeleteHardwareControlListInDb(string dbParc, List<IHardwareControl> hardCtrlLst)
         {
             // The controls are passed as objects, not as ids.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleParcProcesses.DeleteHardwareControlListInDb(appConnParc, hardCtrlLst);
@@ -2384,7 +2384,7 @@ namespace RenteFen.Services
         public bool DeleteHardwareControlForMaterialIdInDb(string dbParc, string materialId)
         {
             // This removes every control of the given material.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleParcProcesses.DeleteHardwareControlForMaterialIdInDb(appConnParc, materialId);
@@ -2393,7 +2393,7 @@ namespace RenteFen.Services
         public int DDoubleVehicleHardwareControlInDb(string dbParc)
         {
             // The integer from the processor is returned unchanged.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // No arguments other than the connection are passed.
             return VehicleParcProcesses.DDoubleVehicleHardwareControlInDb(appConnParc);
@@ -2405,7 +2405,7 @@ namespace RenteFen.Services
             List<Sinister> listSinister = null;
 
             // Single connection.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idVeh is forwarded unchecked.
             listSinister = VehicleParcProcesses.GetAllSinisterByVehicleIdInDB(appConnParc, idVeh);
@@ -2420,7 +2420,7 @@ namespace RenteFen.Services
             List<Sinister> listSinister = null;
 
             // Single connection.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The list is forwarded unchecked.
             listSinister = VehicleParcProcesses.GetAllSinisterByVehicleIdListInDB(appConnParc, idVeh);
@@ -2432,7 +2432,7 @@ namespace RenteFen.Services
         public string SaveSinisterInDB(string dbParc, ISinister sinister)
         {
             // Single connection.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The id of the saved claim is returned.
             return VehicleParcProcesses.SaveSinisterInDB(appConnParc, sinister);
@@ -2448,7 +2448,7 @@ namespace RenteFen.Services
             try
             {
                 // Resolution is inside the try block, so its failures are logged as well.
-                AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+                AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
                 // All financing records are loaded.
                 listFinc = VehicleParcProcesses.GetAllFinancingOfDb(appConnParc);
@@ -2471,7 +2471,7 @@ namespace RenteFen.Services
             List<Financing> listFinc = null;
 
             // Single connection.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idThird is forwarded unchecked.
             listFinc = VehicleParcProcesses.GetAllFinancingByThirdIdInDB(appConnParc, idThird);
@@ -2483,7 +2483,7 @@ namespace RenteFen.Services
         public List<string> GetAllMaterialIDListByFinancingIdListAndMaterialModelInDB(string dbParc, List<string> idFinancing, byte materialModel)
         {
             // materialModel is forwarded as a raw byte.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's list of ids is returned.
             return VehicleParcProcesses.GetAllMaterialIDListByFinancingIdListAndMaterialModelInDB(appConnParc, idFinancing, materialModel);
@@ -2495,7 +2495,7 @@ namespace RenteFen.Services
             List<Financing> listFinc = null;
 
             // Single connection.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The id list is forwarded.
             listFinc = VehicleParcProcesses.GetFinancingByIdListInDB(appConnParc, idFinancing);
@@ -2511,7 +2511,7 @@ namespace RenteFen.Services
             Financing financing = null;
 
             // Single connection.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idFinancing is forwarded unchecked.
             financing = VehicleParcProcesses.GetFinancingOfVehicleByIdInDB(appConnParc, idFinancing);
@@ -2535,7 +2535,7 @@ namespace RenteFen.Services
             // dbParc is not checked.
             if (!string.IsNullOrEmpty(materialId))
             {
-                AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+                AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                                 ref _connDBList, ref _relationsBetweenDB);
                 // materialModel is forwarded as a byte.
                 financingId = VehicleParcProcesses.LoadIFinancingIdFromMaterialIdAndMaterialModel(appConnParc, materialId, materialModel);
@@ -2547,7 +2547,7 @@ namespace RenteFen.Services
         public string SaveFinancingInDB(string dbParc, IFinancing financing)
         {
             // Single connection.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The id of the saved financing is returned.
             return VehicleParcProcesses.SaveFinancingInDB(appConnParc, financing);
@@ -2556,7 +2556,7 @@ namespace RenteFen.Services
         public bool DeleteFinancingInDB(string dbParc, string idFinancing)
         {
             // Single connection.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleParcProcesses.DeleteFinancingInDB(appConnParc, idFinancing);
@@ -2568,7 +2568,7 @@ namespace RenteFen.Services
             List<FTacho> listTacho = null;
 
             // The connection is resolved as EBaseParc.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // All tachographs are loaded.
             listTacho = VehicleTrpProcesses.GetAllTachoOfDb(appConn);
@@ -2583,7 +2583,7 @@ namespace RenteFen.Services
             FTacho tacho = null;
 
             // EBaseParc connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idTacho is forwarded unchecked.
             tacho = VehicleTrpProcesses.GetTachoById(appConn, idTacho);
@@ -2598,7 +2598,7 @@ namespace RenteFen.Services
             FTacho tacho = null;
 
             // EBaseParc connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idVehicle is forwarded unchecked.
             tacho = VehicleTrpProcesses.GetTachoByVehicleId(appConn, idVehicle);
@@ -2610,7 +2610,7 @@ namespace RenteFen.Services
         public string SaveTachoInDb(string db, ITacho tacho)
         {
             // EBaseParc connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The id of the saved tachograph is returned.
             return VehicleTrpProcesses.SaveTachoInDb(appConn, tacho);
@@ -2619,7 +2619,7 @@ namespace RenteFen.Services
         public bool DeleteTachoInDb(string db, string tachoId)
         {
             // EBaseParc connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleTrpProcesses.DeleteTachoInDb(appConn, tachoId);
@@ -2636,7 +2636,7 @@ namespace RenteFen.Services
             List<GrayCard> listGrayCard = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // All grey cards are loaded.
             listGrayCard = VehicleParcProcesses.GetAllGrayCardOfDb(appConnSolid);
@@ -2651,7 +2651,7 @@ namespace RenteFen.Services
             List<GrayCard> listGrayCard = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idLst is forwarded unchecked.
             listGrayCard = VehicleParcProcesses.GetAllGrayCardByIdListOfDb(appConnSolid, idLst);
@@ -2666,7 +2666,7 @@ namespace RenteFen.Services
             GrayCard grayCard = null;
             
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idGrayCard is forwarded unchecked.
             grayCard = VehicleParcProcesses.GetGrayCardById(appConnSolid, idGrayCard);
@@ -2678,7 +2678,7 @@ namespace RenteFen.Services
         public string SaveGrayCardInDb(string dbParc, IGrayCard grayCard)
         {
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The id of the saved grey card is returned.
             return VehicleParcProcesses.SaveGrayCardInDb(appConnSolid, grayCard);
@@ -2687,7 +2687,7 @@ namespace RenteFen.Services
         public bool DeleteGrayCardInDb(string dbParc, string grayCardId)
         {
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleParcProcesses.DeleteGrayCardInDb(appConnSolid, grayCardId);
@@ -2696,7 +2696,7 @@ namespace RenteFen.Services
         public string GetGrayCardIdFromMaterialIdAndMaterialModelInDB(string dbParc, string materialId, byte materialModel)
         {
             // materialModel is forwarded as a byte.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The grey card id is returned.
             return VehicleParcProcesses.GetGrayCardIdFromMaterialIdAndMaterialModelInDB(appConnSolid, materialId, materialModel);
@@ -2711,7 +2711,7 @@ namespace RenteFen.Services
         public byte GetEnergyTypeFromIdGrayCard(string dbParc, string idGrayCard)
         {
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The energy type is returned as a raw byte.
             return VehicleParcProcesses.GetEnergyTypeFromIdGrayCard(appConnSolid, idGrayCard);
@@ -2723,7 +2723,7 @@ namespace RenteFen.Services
             List<Insurance> listInsurance = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // All insurances are loaded.
             listInsurance = VehicleParcProcesses.GetAllInsuranceOfDb(appConnSolid);
@@ -2738,7 +2738,7 @@ namespace RenteFen.Services
             List<Insurance> listInsurance = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idThird is forwarded unchecked.
             listInsurance = VehicleParcProcesses.GetAllInsuranceOfThirdDb(appConnSolid, idThird);
@@ -2753,7 +2753,7 @@ namespace RenteFen.Services
             List<Insurance> listInsurance = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The bounds are forwarded unchecked.
             listInsurance = VehicleParcProcesses.GetAllInsuranceInPeriodOfDb(appConnSolid, begin, end);
@@ -2770,7 +2770,7 @@ namespace RenteFen.Services
             List<Insurance> listInsurance = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // materialModel is forwarded as a byte.
             listInsurance = VehicleParcProcesses.GetAllInsuranceByMaterialModelOfDb(appConnSolid, materialModel);
@@ -2785,7 +2785,7 @@ namespace RenteFen.Services
             List<Insurance> listInsurance = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idMaterial is forwarded unchecked.
             listInsurance = VehicleParcProcesses.GetAllInsuranceByMaterialIdOfDb(appConnSolid, idMaterial);
@@ -2800,7 +2800,7 @@ namespace RenteFen.Services
             List<Insurance> listInsurance = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The bounds are forwarded.
             listInsurance = VehicleParcProcesses.GetAllInsuranceByMaterialIdInPeriodOfDb(appConnSolid, idMaterial, begin, end);
@@ -2815,7 +2815,7 @@ namespace RenteFen.Services
             List<Insurance> listInsurance = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The list is forwarded unchecked.
             listInsurance = VehicleParcProcesses.GetAllInsuranceByMaterialIdListOfDb(appConnSolid, idMaterials);
@@ -2830,7 +2830,7 @@ namespace RenteFen.Services
             List<Insurance> listInsurance = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The list is forwarded.
             listInsurance = VehicleParcProcesses.GetInsuranceByIdListInDB(appConnSolid, idInsurance);
@@ -2845,7 +2845,7 @@ namespace RenteFen.Services
             Insurance insurance = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idInsurance is forwarded unchecked.
             insurance = VehicleParcProcesses.GetInsuranceOfVehicleByIdInDB(appConnSolid, idInsurance);
@@ -2857,7 +2857,7 @@ namespace RenteFen.Services
         public string SaveInsuranceInDB(string dbParc, IInsurance insurance)
         {
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The id of the saved insurance is returned.
             return VehicleParcProcesses.SaveInsuranceInDB(appConnSolid, insurance);
@@ -2866,7 +2866,7 @@ namespace RenteFen.Services
         public List<string> SaveInsuranceListInDb(string dbParc, List<IInsurance> insuranceLst)
         {
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The ids of the saved insurances are returned.
             return VehicleParcProcesses.SaveInsuranceListInDb(appConnSolid, insuranceLst);
@@ -2875,7 +2875,7 @@ namespace RenteFen.Services
         public bool DeleteInsuranceInDb(string dbParc, string idInsurance)
         {
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleParcProcesses.DeleteInsuranceInDb(appConnSolid, idInsurance);
@@ -2884,7 +2884,7 @@ namespace RenteFen.Services
         public bool DeleteInsuranceListInDb(string dbParc, List<IInsurance> idInsuranceLst)
         {
             // The insurances are passed as objects.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleParcProcesses.DeleteInsuranceListInDb(appConnSolid, idInsuranceLst);
@@ -2896,7 +2896,7 @@ namespace RenteFen.Services
             List<PBrandTrp> listBrand = null;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // All brands are loaded.
             listBrand = VehicleTrpProcesses.GetAllBrandOfDb(appConn);
@@ -2911,7 +2911,7 @@ namespace RenteFen.Services
             PBrandTrp brand = null;
 
             // EBaseParc connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idBrand is forwarded unchecked.
             brand = VehicleTrpProcesses.GetBrandById(appConn, idBrand);
@@ -2925,10 +2925,10 @@ namespace RenteFen.Services
             // An empty string is the initial value.
             string retour = string.Empty;
             // Both connection types are resolved for the same database number.
-            AppConnectionString appConnSolidTrp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDb, EDatabaseType.EBaseParc,
+            AppConnectionString appConnSolidTrp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDb, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The main connection is resolved alongside.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDb, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDb, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // fromSolidParc and equipmentType are forwarded unchanged.
             retour = VehicleTrpProcesses.GetListMaterialUsingModel(appConnSolidTrp, appConnSolid, equipmentType, pModelId, fromSolidParc);
@@ -2941,10 +2941,10 @@ namespace RenteFen.Services
             // An empty string is the initial value.
             string retour = string.Empty;
             // Both connection types are resolved.
-            AppConnectionString appConnSolidTrp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDb, EDatabaseType.EBaseParc,
+            AppConnectionString appConnSolidTrp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDb, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The main connection is resolved alongside.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDb, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDb, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // fromSolidParc and equipmentType are forwarded unchanged.
             retour = VehicleTrpProcesses.GetListMaterialUsingBrand(appConnSolidTrp, appConnSolid, equipmentType, pBrandId, fromSolidParc);
@@ -2958,7 +2958,7 @@ namespace RenteFen.Services
             List<PBrandTrp> listBrand = null;
 
             // EBaseParc connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // equipmentType is forwarded as a byte.
             listBrand = VehicleTrpProcesses.GetAllBrandByEquipmentTypeIdOfDb(appConn, equipmentType);
@@ -2973,7 +2973,7 @@ namespace RenteFen.Services
             List<PBrandTrp> listBrand = null;
 
             // EBaseParc connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The arguments are forwarded unchecked.
             listBrand = VehicleTrpProcesses.GetAllBrandByEquipmentTypeAndIdListOfDb(appConn, idBrandLst, equipmentType);
@@ -2985,7 +2985,7 @@ namespace RenteFen.Services
         public string SaveBrandInDb(string db, IPBrandTrp brand)
         {
             // EBaseParc connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The id of the saved brand is returned.
             return VehicleTrpProcesses.SaveBrandInDb(appConn, brand);
@@ -2994,7 +2994,7 @@ namespace RenteFen.Services
         public List<string> SaveBrandListInDb(string db, List<IPBrandTrp> brand)
         {
             // EBaseParc connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The ids of the saved brands are returned.
             return VehicleTrpProcesses.SaveBrandListInDb(appConn, brand);
@@ -3006,7 +3006,7 @@ namespace RenteFen.Services
             List<PModelTrp> listModel = null;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // All models are loaded.
             listModel = VehicleTrpProcesses.GetAllModelOfDb(appConn);
@@ -3021,7 +3021,7 @@ namespace RenteFen.Services
             PModelTrp model = null;
 
             // EBaseParc connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idModel is forwarded unchecked.
             model = VehicleTrpProcesses.GetModelById(appConn, idModel);
@@ -3036,7 +3036,7 @@ namespace RenteFen.Services
             List<PModelTrp> listModel = null;
 
             // EBaseParc connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // brandId is forwarded unchecked.
             listModel = VehicleTrpProcesses.GetAllModelByBrandIdOfDb(appConn, brandId);
@@ -3051,7 +3051,7 @@ namespace RenteFen.Services
             List<PModelTrp> listModel = null;
 
             // EBaseParc connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The list is forwarded.
             listModel = VehicleTrpProcesses.GetAllModelByBrandIdListOfDb(appConn, brandIdList);
@@ -3063,7 +3063,7 @@ namespace RenteFen.Services
         public string SaveModelInDb(string db, IPModelTrp model)
         {
             // EBaseParc connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The id of the saved model is returned.
             return VehicleTrpProcesses.SaveModelInDb(appConn, model);
@@ -3072,7 +3072,7 @@ namespace RenteFen.Services
         public List<string> SaveModelListInDb(string db, List<IPModelTrp> model)
         {
             // EBaseParc connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The ids of the saved models are returned.
             return VehicleTrpProcesses.SaveModelListInDb(appConn, model);
@@ -3081,7 +3081,7 @@ namespace RenteFen.Services
         public bool DeleteModelListInDb(string dbSolid, List<IPModelTrp> listIPModelTrp)
         {
             // EBaseParc connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleTrpProcesses.DeleteModelListInDb(appConn, listIPModelTrp);
@@ -3090,7 +3090,7 @@ namespace RenteFen.Services
         public bool DeleteBrandListInDb(string dbSolid, List<IPBrandTrp> listIPBrandTrp)
         {
             // EBaseParc connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, EDatabaseType.EBaseParc,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleTrpProcesses.DeleteBrandListInDb(appConn, listIPBrandTrp);
@@ -3099,10 +3099,10 @@ namespace RenteFen.Services
         public void SaveBrandModelVehicle(string solidDB, string vehicleId, string brandId, string modelId)
         {
             // Both connections are needed to update the vehicle's brand and model.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDB, EDatabaseType.EBaseParc,
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDB, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The main connection is resolved alongside.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDB, EDatabaseType.EBaseSolid,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDB, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // Nothing is returned. Failures propagate.
             VehicleTrpProcesses.SaveBrandModelVehicle(appConnParc, appConnSolid, vehicleId, brandId, modelId);
@@ -3114,7 +3114,7 @@ namespace RenteFen.Services
             List<AssociatedMaterial> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseSolid,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // All associations are loaded.
             listAssoc = VehicleTrpProcesses.GetAllAssociatedMaterialOfDb(appConn);
@@ -3129,7 +3129,7 @@ namespace RenteFen.Services
             List<AssociatedMaterial> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseSolid,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The bounds are forwarded.
             listAssoc = VehicleTrpProcesses.GetAllAssociatedMaterialInPeriod(appConn, begin, end);
@@ -3144,7 +3144,7 @@ namespace RenteFen.Services
             List<AssociatedMaterial> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseSolid,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The arguments are forwarded.
             listAssoc = VehicleTrpProcesses.GetAllAssociatedMaterialByIdHardwareInPeriod(appConn, materialId, begin, end);
@@ -3159,7 +3159,7 @@ namespace RenteFen.Services
             List<AssociatedMaterial> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseSolid,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The arguments are forwarded.
             listAssoc = VehicleTrpProcesses.GetAllAssociatedMaterialByID_AttachedHardwareInPeriod(appConn, materialId, begin, end);
@@ -3174,7 +3174,7 @@ namespace RenteFen.Services
             List<AssociatedMaterial> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseSolid,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idhardware is forwarded unchecked.
             listAssoc = VehicleTrpProcesses.GetAllAssociatedMaterialByIDHardware(appConn, idhardware);
@@ -3189,7 +3189,7 @@ namespace RenteFen.Services
             List<AssociatedMaterial> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseSolid,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idhardware is forwarded unchecked.
             listAssoc = VehicleTrpProcesses.GetAllMainAssociatedMaterialByIDHardware(appConn, idhardware);
@@ -3204,7 +3204,7 @@ namespace RenteFen.Services
             List<AssociatedMaterial> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseSolid,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idhardware is forwarded unchecked.
             listAssoc = VehicleTrpProcesses.GetAllMainAndAttachedMaterialByIDHarware(appConn, idhardware);
@@ -3218,7 +3218,7 @@ namespace RenteFen.Services
             List<AssociatedMaterial> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseSolid,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // inputSource is forwarded as a byte.
             listAssoc = VehicleTrpProcesses.GetAllAssociatedMaterialByIDHardwareListWithoutEndDateAndInputSourceType(appConn, idhardwareLst, inputSource);
@@ -3229,7 +3229,7 @@ namespace RenteFen.Services
         public string SaveAssociatedMaterialInDb(string db, IAssociatedMaterial associatedMaterial)
         {
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseSolid,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The id of the saved association is returned.
             return VehicleTrpProcesses.SaveAssociatedMaterialInDb(appConn, associatedMaterial);
@@ -3238,7 +3238,7 @@ namespace RenteFen.Services
         public bool DeleteAssociatedMaterialInDb(string db, string associatedMaterialId)
         {
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseSolid,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleTrpProcesses.DeleteAssociatedMaterialInDb(appConn, associatedMaterialId);
@@ -3247,7 +3247,7 @@ namespace RenteFen.Services
         public bool DeleteAssociatedMaterialForMaterialIdInDb(string db, string materialId)
         {
             // This removes every association of the given material.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseSolid,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleTrpProcesses.DeleteAssociatedMaterialForMaterialIdInDb(appConn, materialId);
@@ -3256,7 +3256,7 @@ namespace RenteFen.Services
         public List<string> SaveAssociatedMaterialListInDb(string db, List<IAssociatedMaterial> associatedMaterialsLst)
         {
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseSolid,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The ids of the saved associations are returned.
             return VehicleTrpProcesses.SaveAssociatedMaterialListInDb(appConn, associatedMaterialsLst);
@@ -3268,7 +3268,7 @@ namespace RenteFen.Services
             List<BusinessLine> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseSolid,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // All business lines are loaded.
             listAssoc = VehicleTrpProcesses.GetAllBusinessLineOfDb(appConn);
@@ -3283,7 +3283,7 @@ namespace RenteFen.Services
             List<BusinessLine> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseSolid,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idhardware is forwarded unchecked.
             listAssoc = VehicleTrpProcesses.GetAllBusinessLineByIdHardwareOfDb(appConn, idhardware);
@@ -3298,7 +3298,7 @@ namespace RenteFen.Services
             List<BusinessLine> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseSolid,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // year is forwarded as it is.
             listAssoc = VehicleTrpProcesses.GetAllBusinessLineByIdHardwareAndYearOfDb(appConn, idhardware, year);
@@ -3310,7 +3310,7 @@ namespace RenteFen.Services
         public string SaveBusinessLineInDb(string db, IBusinessLine businessLine)
         {
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseSolid,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
 
             // The id of the saved business line is returned.
@@ -3320,7 +3320,7 @@ namespace RenteFen.Services
         public List<string> SaveBusinessLineListInDb(string db, List<IBusinessLine> businessLinesLst)
         {
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseSolid,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
 
             // The ids of the saved business lines are returned.
@@ -3330,7 +3330,7 @@ namespace RenteFen.Services
         public bool DeleteBusinessLineInDb(string db, string businessLineId)
         {
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseSolid,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleTrpProcesses.DeleteBusinessLineInDb(appConn, businessLineId);
@@ -3339,7 +3339,7 @@ namespace RenteFen.Services
         public bool DeleteBusinessLineForMaterialIdInDb(string db, string materialId)
         {
             // This removes every business line of the given material.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.EBaseSolid,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleTrpProcesses.DeleteBusinessLineForMaterialIdInDb(appConn, materialId);

@@ -96,7 +96,7 @@ namespace RenteFen.Services
 
             // Every public method resolves the database by dbSolid first; the database type is
             // fixed to SQL Server 2008 for all of them.
-            var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SqlServer_2008, ref _connDBList, ref _relationsBetweenDB);
+            var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             var preball = WageTrpProcesses.GetIRWageInter_PersonInformationMonthByPersonIdAndDtRefMonth(connStr, idPerson, dtRefMonth);
             if (preball != null && string.IsNullOrEmpty(preball.PkId) == false)
@@ -119,7 +119,7 @@ namespace RenteFen.Services
             List<IRWageInter_PersonInformationMonth> result = null;
 
 
-            var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SqlServer_2008, ref _connDBList, ref _relationsBetweenDB);
+            var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             List<RWageInter_PersonInformationMonth> list = WageTrpProcesses.GetIRWageInter_PersonInformationMonthByPersonId(connStr, idPerson);
 
@@ -138,7 +138,7 @@ namespace RenteFen.Services
         public string SaveIRWageInter_PersonInformationMonthInDb(string dbSolid, IRWageInter_PersonInformationMonth iRWageInter_PersonInformationMonth)
         {
 
-            var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SqlServer_2008, ref _connDBList, ref _relationsBetweenDB);
+            var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             RWageInter_PersonInformationMonth BbizObj = ObjectConverter.GetOutObjectFromInObject<RWageInter_PersonInformationMonth, IRWageInter_PersonInformationMonth>(iRWageInter_PersonInformationMonth);
 
@@ -160,7 +160,7 @@ namespace RenteFen.Services
 
             RWageInter_PersonInformationMonth BbizObj = null;
 
-            var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SqlServer_2008, ref _connDBList, ref _relationsBetweenDB);
+            var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
 
             if (iRWageInter_PersonInformationMonth != null && string.IsNullOrEmpty(iRWageInter_PersonInformationMonth.PkId) == false)
@@ -186,7 +186,7 @@ namespace RenteFen.Services
 
             List<PWageInter_WeeksTypes> pList = null;
 
-            var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SqlServer_2008, ref _connDBList, ref _relationsBetweenDB);
+            var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             pList = WageTrpProcesses.GetAllPWageInter_WeeksTypesOfDB(connStr);
 
@@ -211,7 +211,7 @@ namespace RenteFen.Services
             {
                 BbizObj = ObjectConverter.GetOutObjectFromInObject<PWageInter_WeeksTypes, IPWageInter_WeeksTypes>(iPWageInter_WeeksTypes);
 
-                var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SqlServer_2008, ref _connDBList, ref _relationsBetweenDB);
+                var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 result = WageTrpProcesses.DeletePWageInter_WeeksTypesInDB(connStr, BbizObj);
             }
 
@@ -231,7 +231,7 @@ namespace RenteFen.Services
 
             if (iPWageInter_WeeksTypes != null)
             {
-                var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SqlServer_2008, ref _connDBList, ref _relationsBetweenDB);
+                var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 BbizObj = ObjectConverter.GetOutObjectFromInObject<PWageInter_WeeksTypes, IPWageInter_WeeksTypes>(iPWageInter_WeeksTypes);
 
 
@@ -248,7 +248,7 @@ namespace RenteFen.Services
         {
             var result = new List<ITWageInter_WeeksTypes>();
 
-            var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SqlServer_2008, ref _connDBList, ref _relationsBetweenDB);
+            var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             List<TWageInter_WeeksTypes> biz = WageTrpProcesses.LoadListTWageInter_WeeksTypes_ByPersonOfPeriodOfDB(connStr, personId, beginDate, endDate);
 
             if (biz != null && biz.Count > 0)
@@ -271,7 +271,7 @@ namespace RenteFen.Services
             {
                 BbizObj = ObjectConverter.GetOutObjectFromInObject<TWageInter_WeeksTypes, ITWageInter_WeeksTypes>(iTWageInter_WeeksTypes);
 
-                var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SqlServer_2008, ref _connDBList, ref _relationsBetweenDB);
+                var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 result = WageTrpProcesses.DeleteTWageInter_WeeksTypesInDB(connStr, BbizObj);
             }
 
@@ -286,7 +286,7 @@ namespace RenteFen.Services
 
             if (iTWageInter_WeeksTypes != null)
             {
-                var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SqlServer_2008, ref _connDBList, ref _relationsBetweenDB);
+                var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
                 BbizObj = ObjectConverter.GetOutObjectFromInObject<TWageInter_WeeksTypes, ITWageInter_WeeksTypes>(iTWageInter_WeeksTypes);
 
@@ -308,7 +308,7 @@ namespace RenteFen.Services
             if (string.IsNullOrEmpty(id_IPContractsWageInter) == false)
             {
 
-                var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SqlServer_2008, ref _connDBList, ref _relationsBetweenDB);
+                var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 biz = WageTrpProcesses.GetPContractsWageInterById(connStr, id_IPContractsWageInter);
 
                 if (biz != null)
@@ -328,7 +328,7 @@ namespace RenteFen.Services
 
             if (iPContractsWageInter != null)
             {
-                var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SqlServer_2008, ref _connDBList, ref _relationsBetweenDB);
+                var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 biz = ObjectConverter.GetOutObjectFromInObject<PContractsWageInter, IPContractsWageInter>(iPContractsWageInter);
 
                 result = WageTrpProcesses.SavePContractsWageInterInDB(connStr, biz);
@@ -347,7 +347,7 @@ namespace RenteFen.Services
             {
                 biz = ObjectConverter.GetOutObjectFromInObject<PContractsWageInter, IPContractsWageInter>(iPContractsWageInter);
 
-                var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SqlServer_2008, ref _connDBList, ref _relationsBetweenDB);
+                var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 result = WageTrpProcesses.DeletePContractsWageInterInDB(connStr, biz);
             }
 
@@ -364,7 +364,7 @@ namespace RenteFen.Services
 
             List<RCalDatasWageInter> list = null;
 
-            var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SqlServer_2008, ref _connDBList, ref _relationsBetweenDB);
+            var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             list = WageTrpProcesses.LoadListRCalDatasWageInter_ByPersonOfPeriod(connStr, personId, beginDate, endDate);
 
@@ -392,7 +392,7 @@ namespace RenteFen.Services
             {
                 list = ObjectConverter.GetListObjectsOutListFromInList<RCalDatasWageInter, IRCalDatasWageInter>(listIRCalDatasWageInter);
 
-                var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SqlServer_2008, ref _connDBList, ref _relationsBetweenDB);
+                var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 result = WageTrpProcesses.SaveListRCalDatasWageInterInDb(connStr, list);
             }
 
@@ -412,7 +412,7 @@ namespace RenteFen.Services
             {
                 list = ObjectConverter.GetListObjectsOutListFromInList<RCalDatasWageInter, IRCalDatasWageInter>(listIRCalDatasWageInter);
 
-                var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SqlServer_2008, ref _connDBList, ref _relationsBetweenDB);
+                var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
                 result = WageTrpProcesses.DeleteListRCalDatasWageInterInDb(connStr, list);
             }
 
@@ -431,7 +431,7 @@ namespace RenteFen.Services
             {
                 if (string.IsNullOrEmpty(iD_FCOG_ContractsGroups) == false)
                 {
-                    var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDatabaseId, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SqlServer_2008, ref _connDBList, ref _relationsBetweenDB);
+                    var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDatabaseId, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
                     result = WageTrpProcesses.GetListKvpContractsEffectDateByID_FCOG_ContractsGroups(connStr, iD_FCOG_ContractsGroups);
                 }
@@ -459,7 +459,7 @@ namespace RenteFen.Services
             {
                 if (string.IsNullOrEmpty(fContratId) == false)
                 {
-                    var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDatabaseId, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SqlServer_2008, ref _connDBList, ref _relationsBetweenDB);
+                    var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDatabaseId, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
                     result = WageTrpProcesses.GetListP_ContractsOthertimes(connStr, fContratId);
                 }
@@ -486,7 +486,7 @@ namespace RenteFen.Services
             {
                 if (string.IsNullOrEmpty(personId) == false && (string.IsNullOrEmpty(fContractsGroupsName) == false || string.IsNullOrEmpty(fContractsGroupsCodeId) == false))
                 {
-                    var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDatabaseId, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SqlServer_2008, ref _connDBList, ref _relationsBetweenDB);
+                    var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDatabaseId, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
                     result = WageTrpProcesses.SetPersonContractGroupByFContractsGroupsName(connStr, personId, fContractsGroupsName, fContractsGroupsCodeId);
                 }
