@@ -4,21 +4,16 @@ using System.Data.SqlClient;
 
 using SL_ContractServicesTransport.Contracts;  // IDataService ICacheService
 
-using Solid.Tools.Date;
-using Solid.Tools.Array;
 
 using SL_Tools.Conversion;
 
 // prestations
 using BriveVan.Processes;
-using BriveVan.Interfaces;
 
 // Activity
 using SL_Processes.Processes;  // SessionProcesses SolidWebServiceProcesses PersonProcesses
-using SL_Processes.Interfaces;  // ISessionProcess ISolidWebServiceProcess IPersonProcess
 
 using SL_Tools.Connection;  // AppConnectionString
-using SL_Tools.CacheManager;
 using SL_Tools.Enums;
 
 // prestations
@@ -26,7 +21,6 @@ using MisaFen.IObjects;  // IRCalActivity, IRCalActivityVehicle, IGCalInterval, 
 
 using SoltaRix.Objects;  // RCalActivity, RCalActivityVehicle
 
-using Solid.Tools.Globalization;
 
 namespace RenteFen.Services
 {

@@ -13,7 +13,6 @@ using SoltaRix.Objects;
 using BriveVan.Processes;
 using SL_Processes.Processes;
 
-using SL_Exception.Core;
 
 using MisaFen.IObjects;
 #endregion

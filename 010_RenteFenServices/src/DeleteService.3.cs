@@ -6,9 +6,6 @@ using BriveVan.Processes;
 using SL_Processes.Processes;
 using System.Diagnostics;
 using SoltaRix.Objects;
-using SoltaRix.Webs;
-using SoltaRix.Generic;
-using SL_Tools.Connection.VersionHelper;
 using SL_ToolsSLV.Constants;
 using SL_ContractServicesTransport.Contracts;
 

@@ -10,7 +10,6 @@ using SL_Tools.Connection;
 using SL_Tools.Enums;
 using Solid.Tools.Logs;
 using SL_ToolsSLV.Constants;
-using SL_ToolsSLV.Enums;
 
 #endregion
 

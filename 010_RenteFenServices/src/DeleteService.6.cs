@@ -6,14 +6,7 @@ using BriveVan.Processes;
 using SL_Tools.Connection;
 using SL_ContractServicesTransport.Contracts;
 using SoltaRix.Objects;
-using RenteFen.Tools;
-using SL_Tools.PersonTrp.Coherence;
-using SL_Tools.PersonTrp;
-using SL_Tools.Activities;
-using SL_Tools.Fatigues;
-using SL_Tools.Coherence;
 using Solid.Tools.Logs;
-using Solid.Tools;
 using SL_Processes.Processes;
 using SL_ToolsSLV.Constants;
 

@@ -7,7 +7,6 @@ using SoltaRix.Objects;
 using SL_Tools.Connection;
 using BriveVan.Processes;
 using SL_Processes.Processes;
-using SL_ToolsSLV;
 
 namespace RenteFen.Services
 {

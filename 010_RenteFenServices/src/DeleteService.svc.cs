@@ -5,7 +5,6 @@ using System.ServiceModel;
 
 using SL_ContractServicesTransport.Contracts;
 
-using SL_ContactServicesTransport.Constants;
 
 using SoltaRix.Objects;
 
@@ -20,7 +19,6 @@ using SL_Processes.Processes;
 using SL_ToolsSLV.Constants;
 
 using Solid.Tools.Logs;
-using RenteFen.Constants;
 
 namespace RenteFen.Services
 {

@@ -9,6 +9,7 @@ using SL_Tools.Conversion;
 using SoltaRix.Objects;
 using BriveVan.Processes;
 using MisaFen.IObjects;
+using QualaZo.IObjectsDAL;
 using SL_IContainers.IObjectsDAL;
 using SL_ContractServicesTransport.Contracts;
 using SL_Exception;

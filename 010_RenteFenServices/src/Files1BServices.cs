@@ -5,7 +5,6 @@ using System.Linq;
 using System.IO;
 
 using SL_Tools.Connection;
-using SL_Tools.Exception;
 
 using Solid.Tools.Logs;
 
@@ -16,7 +15,6 @@ using SoltaRix.Objects;
 using BriveVan.Processes;
 
 using SL_Tools.Paths;
-using Solid.Tools.Files;
 using SL_Tools.Files;
 
 using SL_Tools.Compression;

@@ -1,8 +1,5 @@
-using SoltaRix;
 using SoltaRix.Objects;
 using SL_ContractServicesTransport.Contracts;
-using SL_ContractServicesTransport.ServiceContainers;
-using SL_ContractServicesTransport.ServiceContainers.ServiceContainerFault;
 using SL_Exception;
 using SL_Processes.Processes;
 using BriveVan.Processes;

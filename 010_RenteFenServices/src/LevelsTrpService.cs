@@ -8,14 +8,10 @@ using SL_ContractServicesTransport.Contracts;
 
 using SL_Tools.Connection;
 using SL_Tools.Conversion;
-using SL_Tools.ServiceReferenceTools;
 
-using BriveVan;
 using SL_Exception;
 
 using MisaFen.IObjects;
-using MisaFen.IObjects.WOS;
-using MisaFen.IObjects.IInput;
 
 using SoltaRix.Objects;
 

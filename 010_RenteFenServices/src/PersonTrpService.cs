@@ -9,7 +9,6 @@ namespace RenteFen.Services
 
     using SoltaRix.Objects;
     using SL_ContractServicesTransport.Contracts;
-    using SL_ContractServicesTransport.DataContract;
     using SL_Exception;
     using SL_IContainers.IObjects;
     using MisaFen.IObjects;
