@@ -142,7 +142,7 @@ namespace RenteFen.Services
 
             RWageInter_PersonInformationMonth BbizObj = ObjectConverter.GetOutObjectFromInObject<RWageInter_PersonInformationMonth, IRWageInter_PersonInformationMonth>(iRWageInter_PersonInformationMonth);
 
-            return WageTrpProcesses.SaveIRWageInter_PersonInformationMonthInDb(connStr, BbizObj);
+            return WageTrpProcesses.SaveIRWageInter_PersonInformationMonthInDb(connStr, iRWageInter_PersonInformationMonth);
 
            
         }
@@ -444,7 +444,7 @@ namespace RenteFen.Services
                 // (null or false), so a caller cannot tell a failure from an empty result; the log
                 // line assumes the exception has a TargetSite, which is null for some exceptions
                 // and would then throw inside the catch.
-                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, force: true);
+                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
             }
 
             return result;
@@ -467,7 +467,7 @@ namespace RenteFen.Services
             catch (Exception ex)
             {
 
-                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, force: true);
+                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
             }
 
             return result;
@@ -495,7 +495,7 @@ namespace RenteFen.Services
             catch (Exception ex)
             {
 
-                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, force: true);
+                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
             }
 
 
