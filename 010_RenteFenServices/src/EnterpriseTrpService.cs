@@ -9,6 +9,7 @@ using SL_Tools.Conversion;
 using SoltaRix.Objects;
 using BriveVan.Processes;
 using MisaFen.IObjects;
+using QualaZo.IObjectsDAL;
 using SL_IContainers.IObjectsDAL;
 using SL_ContractServicesTransport.Contracts;
 using SL_Exception;
@@ -110,7 +111,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     db,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -132,7 +133,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(     MyConnectionString,
                                                                          db,
-                                                                         AppConnectionString.EDatabaseType.LIVE,
+                                                                         AppConnectionString.EDatabaseType.SolidDB,
                                                                          ref _connDBList,
                                                                          ref _relationsBetweenDB);
             // The count check runs only when the caller reports a previous count above zero. A
@@ -173,7 +174,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     db,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -195,7 +196,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     db,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -212,7 +213,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     db,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -240,7 +241,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     db,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -257,7 +258,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     db,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -277,7 +278,7 @@ namespace RenteFen.Services
                 AppConnectionString connectionStringForSolidDb =
                         SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                         solidDb,
-                                                                        AppConnectionString.EDatabaseType.LIVE,
+                                                                        AppConnectionString.EDatabaseType.SolidDB,
                                                                         ref _connDBList,
                                                                         ref _relationsBetweenDB);
 
@@ -301,7 +302,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbParc =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 dbParc,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
             //----------Get GSln-------------------------------------
@@ -319,7 +320,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbSolid =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 dbSolidName,
-                                                                                AppConnectionString.EDatabaseType.LIVE,
+                                                                                AppConnectionString.EDatabaseType.SolidDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
             //-------------------------------------------------------
@@ -337,7 +338,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbParc =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 dbParc,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
             //----------Get GSln-------------------------------------
@@ -348,7 +349,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbSolid =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 dbSolidName,
-                                                                                AppConnectionString.EDatabaseType.LIVE,
+                                                                                AppConnectionString.EDatabaseType.SolidDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
             //-------------------------------------------------------
@@ -371,7 +372,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbParc =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 dbParc,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
             //----------Get GSln-------------------------------------
@@ -382,7 +383,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbSolid =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 dbSolidName,
-                                                                                AppConnectionString.EDatabaseType.LIVE,
+                                                                                AppConnectionString.EDatabaseType.SolidDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
             //-------------------------------------------------------
@@ -401,7 +402,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbParc =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 dbParc,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
             //----------Get GSln-------------------------------------
@@ -412,7 +413,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbSolid =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 dbSolidName,
-                                                                                AppConnectionString.EDatabaseType.LIVE,
+                                                                                AppConnectionString.EDatabaseType.SolidDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
             //-------------------------------------------------------
@@ -429,7 +430,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     db,
-                                                                    AppConnectionString.EDatabaseType.PARC,
+                                                                    AppConnectionString.EDatabaseType.SolidParcDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -451,7 +452,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbReference =
                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                          db,
-                                                                         AppConnectionString.EDatabaseType.PARC,
+                                                                         AppConnectionString.EDatabaseType.SolidParcDB,
                                                                          ref _connDBList,
                                                                          ref _relationsBetweenDB);
             //----------Get GSln-------------------------------------
@@ -464,7 +465,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbSolid =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 dbSolidName,
-                                                                                AppConnectionString.EDatabaseType.LIVE,
+                                                                                AppConnectionString.EDatabaseType.SolidDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -483,7 +484,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbReference =
                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                          db,
-                                                                         AppConnectionString.EDatabaseType.PARC,
+                                                                         AppConnectionString.EDatabaseType.SolidParcDB,
                                                                          ref _connDBList,
                                                                          ref _relationsBetweenDB);
             //----------Get GSln-------------------------------------
@@ -494,7 +495,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDbSolid =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 dbSolidName,
-                                                                                AppConnectionString.EDatabaseType.LIVE,
+                                                                                AppConnectionString.EDatabaseType.SolidDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -518,7 +519,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -534,7 +535,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -550,7 +551,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -567,7 +568,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -583,7 +584,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -600,7 +601,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -616,7 +617,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -628,7 +629,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -640,7 +641,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -652,7 +653,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -664,7 +665,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -681,7 +682,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -697,7 +698,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -711,7 +712,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -726,7 +727,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -743,7 +744,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -761,7 +762,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -777,7 +778,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -789,7 +790,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -801,7 +802,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -813,7 +814,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -825,7 +826,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                                 SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                 db,
-                                                                                AppConnectionString.EDatabaseType.PARC,
+                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                 ref _connDBList,
                                                                                 ref _relationsBetweenDB);
 
@@ -846,7 +847,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     solidDbId,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -862,7 +863,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     solidDbId,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -878,7 +879,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     solidDbId,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -899,7 +900,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     solidDbId,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -922,7 +923,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     solidDbId,
-                                                                    AppConnectionString.EDatabaseType.LIVE,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -944,7 +945,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     parcDbId,
-                                                                    AppConnectionString.EDatabaseType.PARC,
+                                                                    AppConnectionString.EDatabaseType.SolidParcDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -964,7 +965,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     parcDbId,
-                                                                    AppConnectionString.EDatabaseType.PARC,
+                                                                    AppConnectionString.EDatabaseType.SolidParcDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
@@ -986,7 +987,7 @@ namespace RenteFen.Services
             AppConnectionString connectionStringForDb =
                     SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                     parcDbId,
-                                                                    AppConnectionString.EDatabaseType.PARC,
+                                                                    AppConnectionString.EDatabaseType.SolidParcDB,
                                                                     ref _connDBList,
                                                                     ref _relationsBetweenDB);
 
