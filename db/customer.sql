@@ -74,6 +74,12 @@ CREATE TABLE dbo.C_ContractsGroups (
     ID_FCO_Contracts varchar
 );
 
+CREATE TABLE dbo.C_FEnvironnement_FLevel (
+    PK_CFEFL varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_Environnement varchar,
+    ID_F_Level varchar
+);
+
 CREATE TABLE dbo.C_MaintenanceGroupLinks (
     PK_CMGL varchar(36) NOT NULL PRIMARY KEY,
     ID_Maintenance varchar,
@@ -132,10 +138,24 @@ CREATE TABLE dbo.C_ThirdAddress (
     AuditTimeStamp timestamp
 );
 
+CREATE TABLE dbo.C_ThirdBank (
+    PK_CTB varchar(36) NOT NULL PRIMARY KEY,
+    ID_Third varchar,
+    ID_Bank varchar,
+    AuditTimeStamp timestamp
+);
+
 CREATE TABLE dbo.C_ThirdCategories (
     PK_CTCA varchar(36) NOT NULL PRIMARY KEY,
     ID_Third varchar,
     ID_Category varchar,
+    AuditTimeStamp timestamp
+);
+
+CREATE TABLE dbo.C_ThirdContacts (
+    PK_CTC varchar(36) NOT NULL PRIMARY KEY,
+    ID_Third varchar,
+    ID_Contact varchar,
     AuditTimeStamp timestamp
 );
 
@@ -164,6 +184,12 @@ CREATE TABLE dbo.C_VehicleInOut (
     DateLeave timestamp,
     OdometerKmEntry integer,
     OdometerKmLeave integer
+);
+
+CREATE TABLE dbo.D_CardData (
+    PK_CD varchar(36) NOT NULL PRIMARY KEY,
+    CardData bytea,
+    ID_DSD varchar
 );
 
 CREATE TABLE dbo.D_DiskData (
@@ -233,6 +259,34 @@ CREATE TABLE dbo.D_SourceData (
     Generation smallint,
     Tacho_CardNumberDownload varchar,
     Tacho_CardTypeDownload varchar
+);
+
+CREATE TABLE dbo.F_AccreditedCard (
+    PK_AC varchar(36) NOT NULL PRIMARY KEY,
+    ID_Material varchar,
+    MaterialModel smallint,
+    ValidityBegin timestamp,
+    ValidityEnd timestamp,
+    Number varchar,
+    Company varchar,
+    CardType smallint,
+    ID_Person varchar,
+    DieselService boolean,
+    GateService boolean,
+    ADBlueService boolean,
+    AllFuelService boolean,
+    WashService boolean,
+    RepairService boolean,
+    AuditTimeStamp timestamp,
+    AccessCode varchar,
+    ID_P_AccreditedCardType varchar,
+    Service varchar
+);
+
+CREATE TABLE dbo.F_Activity (
+    PK_FA varchar(36) NOT NULL PRIMARY KEY,
+    Label varchar,
+    Code varchar
 );
 
 CREATE TABLE dbo.F_ActivityCostStructure (
@@ -346,6 +400,33 @@ CREATE TABLE dbo.F_BankAccount (
     AuditTimeStamp timestamp
 );
 
+CREATE TABLE dbo.F_BillProfile (
+    PK_FBP varchar(36) NOT NULL PRIMARY KEY,
+    Label varchar,
+    TimeUnit smallint,
+    CreationDate timestamp,
+    ModificationDate timestamp,
+    DeleteDate timestamp,
+    AuditTimeStamp timestamp
+);
+
+CREATE TABLE dbo.F_BillRate (
+    PK_FBR varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_BillProfile varchar,
+    ID_Third varchar,
+    RateNature varchar,
+    RateName varchar,
+    ValidationDateBegin timestamp,
+    ValidationDateEnd timestamp,
+    RateType smallint,
+    RateUnit smallint,
+    RateCurrency smallint,
+    RatePrecision smallint,
+    Currency smallint,
+    RateUnitValue varchar,
+    AuditTimeStamp timestamp
+);
+
 CREATE TABLE dbo.F_BudgetEnterprise (
     PK_FB varchar(36) NOT NULL PRIMARY KEY,
     ID_F_Enterprise varchar,
@@ -446,6 +527,20 @@ CREATE TABLE dbo.F_Chassis (
     DateUpdateUsingHour timestamp
 );
 
+CREATE TABLE dbo.F_Contacts (
+    PK_PC varchar(36) NOT NULL PRIMARY KEY,
+    AddressCode varchar,
+    PersonInitials varchar,
+    Lastname varchar,
+    Firstname varchar,
+    ContactFunction varchar,
+    Phone varchar,
+    Fax varchar,
+    Mail varchar,
+    AuditTimeStamp timestamp,
+    IsDefaultContact boolean
+);
+
 CREATE TABLE dbo.F_Contracts (
     PK_FCO varchar(36) NOT NULL PRIMARY KEY,
     EffectDate timestamp
@@ -518,6 +613,26 @@ CREATE TABLE dbo.F_Enterprise (
     NightTimeEnd integer,
     NightTimeActive boolean,
     SiretNumber varchar
+);
+
+CREATE TABLE dbo.F_EnterpriseParc (
+    PK_FE varchar(36) NOT NULL PRIMARY KEY,
+    GlobalCost double precision,
+    OperationYearBegin timestamp,
+    OperationYearEnd timestamp,
+    RateHourCharged double precision,
+    Budget double precision,
+    NumTVA varchar,
+    Activity varchar,
+    SirenNumber varchar,
+    NumTSVR varchar,
+    AuditTimeStamp timestamp
+);
+
+CREATE TABLE dbo.F_Environnement (
+    PK_FE varchar(36) NOT NULL PRIMARY KEY,
+    Label varchar,
+    Code varchar
 );
 
 CREATE TABLE dbo.F_Financing (
@@ -616,7 +731,30 @@ CREATE TABLE dbo.F_HardwareControl (
     RestKmBeforeProvidedInPercent double precision,
     RestHrBeforeProvided integer,
     RestHrBeforeProvidedInPercent double precision,
-    AlertImage bytea
+    AlertImage bytea,
+    Is_ForMaintenanceProvider boolean
+);
+
+CREATE TABLE dbo.F_Insurance (
+    PK_FI varchar(36) NOT NULL PRIMARY KEY,
+    ID_Material varchar,
+    MaterialModel smallint,
+    ID_Third varchar,
+    ContractBeginDate timestamp,
+    ContractEndDate timestamp,
+    AuditTimeStamp timestamp
+);
+
+CREATE TABLE dbo.F_Invoice (
+    PK_FI varchar(36) NOT NULL PRIMARY KEY,
+    ID_Third varchar,
+    InvoiceDate timestamp,
+    Status smallint,
+    AuditTimeStamp timestamp
+);
+
+CREATE TABLE dbo.F_Level (
+    PK_FL varchar(36) NOT NULL PRIMARY KEY
 );
 
 CREATE TABLE dbo.F_MaintenanceContract (
@@ -714,7 +852,12 @@ CREATE TABLE dbo.F_Person (
     ID_PersonLicence varchar,
     ID_PersonType varchar,
     AuditTimeStamp timestamp,
-    ID_Bank_Account varchar
+    ID_Bank_Account varchar,
+    Fonction varchar,
+    PersonImg bytea,
+    PersonVignette bytea,
+    DateCreate timestamp,
+    SmartCardNumber varchar
 );
 
 CREATE TABLE dbo.F_PersonControl (
@@ -748,6 +891,25 @@ CREATE TABLE dbo.F_PersonLicence (
     D1 boolean,
     D1E boolean,
     DE boolean
+);
+
+CREATE TABLE dbo.F_PersonParc (
+    PK_FP varchar(36) NOT NULL PRIMARY KEY,
+    BoardComputerCardId varchar,
+    Comments varchar,
+    FamilySituation smallint,
+    UpdateRequired boolean,
+    GrossPayAmount double precision,
+    ChargedRate double precision,
+    IsMechanician boolean,
+    IsWorkshopManager boolean,
+    ID_WorkshopManager varchar,
+    ProvidedWorkTime double precision,
+    WorkedTime double precision,
+    WorkingTimeRate double precision,
+    RateHourCharged double precision,
+    WorkDayDuration integer,
+    ID_Bank_Account varchar
 );
 
 CREATE TABLE dbo.F_PersonParcControl (
@@ -790,6 +952,9 @@ CREATE TABLE dbo.F_RepairOrderLine (
     VATRate double precision,
     RealCostTTC double precision,
     ProfitRate double precision,
+    ExpectedAmount double precision,
+    QuantityUsed double precision,
+    PricePerUnit double precision,
     TireDisponibility varchar
 );
 
@@ -894,7 +1059,6 @@ CREATE TABLE dbo.F_Tire (
     PK_FTI varchar(36) NOT NULL PRIMARY KEY,
     Description varchar,
     RecommendedSpeed integer,
-    AuditTimeStamp timestamp,
     ID_Family varchar,
     ID_SubFamily varchar,
     ID_Unit varchar,
@@ -918,7 +1082,8 @@ CREATE TABLE dbo.F_Tire (
     ID_F_Store varchar,
     ID_F_StoreParent varchar,
     DisassemblyDate timestamp,
-    DisassemblyKm integer
+    DisassemblyKm integer,
+    AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.F_Tow (
@@ -1250,6 +1415,10 @@ CREATE TABLE dbo.P_ContractsOvertimes (
     BalanceHSThresholdMax integer
 );
 
+CREATE TABLE dbo.P_ContractsWageInter (
+    PK_PCWI varchar(36) NOT NULL PRIMARY KEY
+);
+
 CREATE TABLE dbo.P_Country (
     PK_PC varchar(36) NOT NULL PRIMARY KEY,
     CodeNumeric smallint,
@@ -1406,6 +1575,14 @@ CREATE TABLE dbo.P_FreeField (
     TypeField smallint NOT NULL DEFAULT 0
 );
 
+CREATE TABLE dbo.P_FreeFieldS (
+    PK_PFS varchar(36) NOT NULL PRIMARY KEY,
+    Code varchar,
+    Label varchar,
+    ID_PFFTS varchar,
+    TypeField smallint
+);
+
 CREATE TABLE dbo.P_FreeFieldTheme (
     PK_PFFT varchar(36) NOT NULL PRIMARY KEY,
     Code varchar,
@@ -1418,6 +1595,22 @@ CREATE TABLE dbo.P_FreeFieldThemeS (
     Code varchar,
     Description varchar,
     TargetType smallint
+);
+
+CREATE TABLE dbo.P_Fuel (
+    PK_PF varchar(36) NOT NULL PRIMARY KEY,
+    Id integer,
+    Label varchar,
+    ShortLabel varchar,
+    SearchText varchar,
+    PriceLiter double precision
+);
+
+CREATE TABLE dbo.P_FuelStation (
+    PK_FS varchar(36) NOT NULL PRIMARY KEY,
+    Code varchar,
+    Label varchar,
+    AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.P_Gate (
@@ -1484,6 +1677,10 @@ CREATE TABLE dbo.P_Infringements (
     AuditTimeStamp timestamp,
     PeriodType smallint,
     IsVisibleForStation boolean
+);
+
+CREATE TABLE dbo.P_Level (
+    PK_PL varchar(36) NOT NULL PRIMARY KEY
 );
 
 CREATE TABLE dbo.P_MaintenanceCauseType (
@@ -1687,6 +1884,55 @@ CREATE TABLE dbo.P_ParamDB (
     MultiCountryInfringement smallint
 );
 
+CREATE TABLE dbo.P_ParamKilometerCostCalcul (
+    PK_KCC varchar(36) NOT NULL PRIMARY KEY,
+    Code varchar,
+    Description varchar,
+    IsDefault smallint,
+    StructureCost smallint,
+    FinancingCost smallint,
+    InsuranceCost smallint,
+    ContractMaintenanceCost smallint,
+    FuelCost smallint,
+    GateCost smallint,
+    ServicingRepairCost smallint,
+    VariousCost smallint,
+    SinisterCost smallint,
+    DriverCost smallint,
+    DutyFree smallint,
+    AdditionalKmCost smallint,
+    DistributionKeysNbMonthsDistance integer,
+    DistributionKeysNbMonthsSalesRevenue integer,
+    AddAssociatedMaterialCost boolean
+);
+
+CREATE TABLE dbo.P_ParamParcDB (
+    PK_PADB varchar(36) NOT NULL PRIMARY KEY,
+    BillReportMadeState boolean,
+    OperationBeginDt timestamp,
+    OperationEndDt timestamp,
+    CRKForecastIsPreviousOperationYear boolean,
+    WorkHoursActivitiesTaken smallint,
+    AllowMessageBoxShow boolean,
+    ID_PC_Country varchar,
+    MotorShowingMode smallint,
+    ApplicationRunningMode smallint,
+    MaterialIdentificationMode smallint,
+    GMTTime integer,
+    SummerTime boolean,
+    CompanyTypeTruckOrBus smallint,
+    WearRateGreen double precision,
+    WearRateOrange double precision,
+    WearRateRed double precision,
+    PeriodSupplementaryForServicingAndRepair integer,
+    ParametersArrayParc bytea,
+    LastOrderCodeOrder varchar,
+    LastMaintenanceReference varchar,
+    FuelLineMaxKm integer,
+    LastSinisterStump varchar,
+    LastSinisterCode varchar
+);
+
 CREATE TABLE dbo.P_ParcControl (
     PK_PC varchar(36) NOT NULL PRIMARY KEY,
     Label varchar,
@@ -1724,12 +1970,37 @@ CREATE TABLE dbo.P_PersonType (
     DurationMonth integer
 );
 
+CREATE TABLE dbo.P_RegionFR (
+    PK_PRFR varchar(36) NOT NULL PRIMARY KEY,
+    NameRegion varchar
+);
+
 CREATE TABLE dbo.P_RegionRateFR (
     PK_RR varchar(36) NOT NULL PRIMARY KEY,
     RateTIPP double precision,
     NumberRegion integer,
     DateEffect timestamp,
     ETIPPTarget smallint
+);
+
+CREATE TABLE dbo.P_ReportCustomList (
+    PK_PRCL varchar(36) NOT NULL PRIMARY KEY,
+    ReadOnlySolid boolean,
+    FieldsSeparator varchar,
+    TextDelimiteur varchar,
+    ShowLevel integer,
+    ShowLevelTotal boolean,
+    ShowSubTotalLines boolean,
+    Landscape boolean,
+    InsertMemo smallint,
+    ID_T_LetterModel varchar,
+    ShowLetterModelHearder boolean,
+    ShowLetterModelFooter boolean,
+    HourMinuteDecimal smallint,
+    FontSize smallint,
+    ExportColumnsHeaders boolean,
+    ShowPagination boolean,
+    ExportEncodingTextFile smallint
 );
 
 CREATE TABLE dbo.P_ReportList (
@@ -1763,6 +2034,13 @@ CREATE TABLE dbo.P_ReportList (
     NotPrintArrayWithOutData boolean
 );
 
+CREATE TABLE dbo.P_ReportParentChild (
+    PK_PRPC varchar(36) NOT NULL PRIMARY KEY,
+    ID_P_ReportList varchar,
+    ReportTable smallint,
+    TableParent boolean
+);
+
 CREATE TABLE dbo.P_ReportTableLink (
     Pk_RTL varchar(36) NOT NULL PRIMARY KEY,
     ID_LINK varchar,
@@ -1771,6 +2049,13 @@ CREATE TABLE dbo.P_ReportTableLink (
     CriteriaFrom varchar,
     CriteriaWhere varchar,
     ShowFields varchar
+);
+
+CREATE TABLE dbo.P_SelectedMaterial (
+    PK_PSM varchar(36) NOT NULL PRIMARY KEY,
+    Description varchar,
+    MaterialModel smallint,
+    AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.P_SubFamily (
@@ -1809,12 +2094,34 @@ CREATE TABLE dbo.P_TireOrigine (
     AuditTimeStamp timestamp
 );
 
+CREATE TABLE dbo.P_TireProfile (
+    PK_PTP varchar(36) NOT NULL PRIMARY KEY,
+    Label varchar,
+    AuditTimeStamp timestamp
+);
+
+CREATE TABLE dbo.P_TireSize (
+    PK_PTS varchar(36) NOT NULL PRIMARY KEY,
+    Label varchar,
+    AuditTimeStamp timestamp
+);
+
 CREATE TABLE dbo.P_Unavailability (
     PK_PU varchar(36) NOT NULL PRIMARY KEY,
     Label varchar,
     DisplayColor integer,
     Code varchar,
     DefaultDuration integer
+);
+
+CREATE TABLE dbo.P_Unit (
+    PK_PU varchar(36) NOT NULL PRIMARY KEY,
+    Label varchar,
+    ID_Parent varchar,
+    IsBillingLevel boolean,
+    AuditTimeStamp timestamp,
+    Code varchar,
+    IsActive boolean
 );
 
 CREATE TABLE dbo.P_VAT (
@@ -2498,6 +2805,17 @@ CREATE TABLE dbo.R_Infringements (
     ID_F_Enterprise varchar
 );
 
+CREATE TABLE dbo.R_KCC_AdditionalKmCost (
+    PK_RKCC_AKC varchar(36) NOT NULL PRIMARY KEY,
+    DtRefMonth timestamp,
+    ID_Material varchar,
+    MaterialModel smallint,
+    AuditTimeStamp timestamp,
+    IsManualRecord boolean,
+    MoveRecordToNext boolean,
+    ID_Parent varchar
+);
+
 CREATE TABLE dbo.R_KCC_AssosiatedMaterial (
     PK_RKCC_AM varchar(36) NOT NULL PRIMARY KEY,
     DtRefMonth timestamp,
@@ -2875,6 +3193,16 @@ CREATE TABLE dbo.R_MechanicianPlanning (
     RealCost double precision
 );
 
+CREATE TABLE dbo.R_OtherExpenses (
+    PK_ROE varchar(36) NOT NULL PRIMARY KEY,
+    ID_Hardware varchar,
+    ID_Driver varchar,
+    EffectivePeriodBegin timestamp,
+    EffectivePeriodEnd timestamp,
+    ID_F_Enterprise varchar,
+    AuditTimeStamp timestamp
+);
+
 CREATE TABLE dbo.R_PeriodKilometerData (
     PK_PKD varchar(36) NOT NULL PRIMARY KEY,
     ID_Material varchar,
@@ -2883,8 +3211,8 @@ CREATE TABLE dbo.R_PeriodKilometerData (
     EndDate timestamp,
     KilometerStart integer,
     KilometerFinish integer,
-    AuditTimeStamp timestamp,
-    ID_F_Enterprise varchar
+    ID_F_Enterprise varchar,
+    AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.R_PersonMonthChargedPay (
@@ -2953,6 +3281,54 @@ CREATE TABLE dbo.R_RepairOrderLine (
     AccountingCode integer,
     DisplayOrder integer,
     TireDisponibility smallint
+);
+
+CREATE TABLE dbo.R_Sinisters (
+    PK_RS varchar(36) NOT NULL PRIMARY KEY,
+    SinisterDate timestamp,
+    Reference varchar,
+    ID_Hardware varchar,
+    Description varchar,
+    SinisterResponsability smallint,
+    ID_Driver varchar,
+    FolderNumber varchar,
+    SinisterCloseDate timestamp,
+    Remark varchar,
+    DamagesCausedEnterprise double precision,
+    ReceivedAmount double precision,
+    ReceivedAmountDate timestamp,
+    SinisterBalance double precision,
+    Comments varchar,
+    SinisterPlace varchar,
+    AuditTimeStamp timestamp,
+    SinisterImg bytea,
+    MaterialModel smallint,
+    Excess double precision,
+    ID_Third varchar,
+    Interim smallint,
+    MailType varchar,
+    MailDateSend timestamp,
+    ThirdParty varchar,
+    ID_PGlossaryParc_Location varchar,
+    ID_PGlossaryParc_Configuration varchar,
+    ID_PGlossaryParc_Circumstances varchar,
+    ID_PGlossaryParc_Period varchar,
+    ID_PGlossaryParc_Cause varchar,
+    ID_PGlossaryParc_DamageInternalType varchar,
+    ID_PGlossaryParc_DamageThirdPartyNature varchar,
+    DamageInternal varchar,
+    DamageThirdParty varchar,
+    DeclarationInsurance smallint,
+    DeclarationInsuranceDate timestamp,
+    DeclarationExpert smallint,
+    DeclarationInsuranceExpertDate timestamp,
+    DriverLicenceMandatory smallint,
+    GrayCardMandatory smallint,
+    PVGendarmerie smallint,
+    MaterialImmobilized smallint,
+    PolicyNumber varchar,
+    InsuranceDirectPayment double precision,
+    BillDate timestamp
 );
 
 CREATE TABLE dbo.R_SynchroEvents (
@@ -3225,6 +3601,43 @@ CREATE TABLE dbo.T_BolidEvent (
     ID_F_Enterprise varchar
 );
 
+CREATE TABLE dbo.T_CalActivity (
+    PK_TCA varchar(36) NOT NULL PRIMARY KEY,
+    PK_DSD_D_SourceData varchar,
+    Day timestamp,
+    BeginDate timestamp,
+    EndDate timestamp,
+    Duration integer,
+    DayDistance integer,
+    KmEndDate timestamp,
+    Chrono bytea,
+    AuditTimeStamp timestamp,
+    ID_F_Person varchar,
+    ID_FV_Vehicle varchar,
+    TotalDriving integer,
+    TotalWorking integer,
+    TotalWaiting integer,
+    TotalRest integer,
+    TotalDoubleCrew integer,
+    ID_R_CalActivity varchar,
+    IsActive boolean,
+    IndexCalculateRCal integer,
+    Slot integer,
+    Delay integer,
+    TypeDataSource smallint,
+    CalculateRCal boolean,
+    KmMidnight integer,
+    TotalCoupure1 integer,
+    TotalCoupure2 integer,
+    TotalCoupure3 integer,
+    TotalCoupure4 integer,
+    TotalRegulier integer,
+    TotalOccasionnel integer,
+    MaxDriving integer,
+    ID_F_Enterprise varchar,
+    IsActiveLocked boolean
+);
+
 CREATE TABLE dbo.T_CardControl (
     PK_TCC varchar(36) NOT NULL PRIMARY KEY,
     ID_FC_Card varchar,
@@ -3407,6 +3820,38 @@ CREATE TABLE dbo.T_Inventory (
     ID_F_Store varchar
 );
 
+CREATE TABLE dbo.T_LetterModel (
+    PK_TLM varchar(36) NOT NULL PRIMARY KEY,
+    LM_Title varchar,
+    LM_Header varchar,
+    LM_Footer varchar,
+    Language smallint,
+    CodeId smallint,
+    ShowSoftwareFooter boolean,
+    ShowRecordInfo boolean,
+    ReportCode varchar,
+    HeaderImage bytea,
+    FooterImage bytea,
+    HImageTop double precision,
+    HImageLeft double precision,
+    HImageWidth double precision,
+    HImageHeight double precision,
+    FImageTop double precision,
+    FImageLeft double precision,
+    FImageWidth double precision,
+    FImageHeight double precision
+);
+
+CREATE TABLE dbo.T_Location (
+    PK_TL varchar(36) NOT NULL PRIMARY KEY,
+    ID_Vehicule varchar,
+    DateBegin timestamp,
+    DateEnd timestamp,
+    RegisteredCountryCode smallint,
+    RegistrationNumber varchar,
+    Label varchar
+);
+
 CREATE TABLE dbo.T_PlaceSpecCond (
     PK_PSC varchar(36) NOT NULL PRIMARY KEY,
     TypePSC smallint,
@@ -3425,12 +3870,26 @@ CREATE TABLE dbo.T_PlaceSpecCond (
     Longitude double precision
 );
 
+CREATE TABLE dbo.T_ReportFields (
+    PK_TRF varchar(36) NOT NULL PRIMARY KEY,
+    ID_P_ReportList varchar
+);
+
 CREATE TABLE dbo.T_TimeClock (
     PK_TTC varchar(36) NOT NULL PRIMARY KEY,
     ID_F_Person varchar,
     DtEvent timestamp,
     Type smallint NOT NULL DEFAULT 0,
     ID_F_Enterprise varchar
+);
+
+CREATE TABLE dbo.T_Tooltips (
+    PK_TT varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_Person varchar,
+    ID_F_Vehicle varchar,
+    ActivityDate timestamp,
+    TypeMemo smallint,
+    AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.T_UserHistory (
@@ -3445,6 +3904,13 @@ CREATE TABLE dbo.T_UserHistory (
 CREATE TABLE dbo.T_UsersControlsP (
     PK_TUC varchar(36) NOT NULL PRIMARY KEY,
     IdentUC varchar
+);
+
+CREATE TABLE dbo.T_WageInter_WeeksTypes (
+    PK_TWIWT varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_Person varchar,
+    DateBegin timestamp,
+    DateEnd timestamp
 );
 
 CREATE TABLE dbo.T_XMDTPImport (
@@ -3508,6 +3974,9 @@ COMMENT ON COLUMN dbo.C_ContactAddress.ID_Address IS 'ID_Address';
 COMMENT ON COLUMN dbo.C_ContractsGroups.PK_CCOG IS 'PK_CCOG';
 COMMENT ON COLUMN dbo.C_ContractsGroups.ID_FCOG_ContractsGroups IS 'ID_FCOG_ContractsGroups';
 COMMENT ON COLUMN dbo.C_ContractsGroups.ID_FCO_Contracts IS 'ID_FCO_Contracts';
+COMMENT ON COLUMN dbo.C_FEnvironnement_FLevel.PK_CFEFL IS 'PK_CFEFL';
+COMMENT ON COLUMN dbo.C_FEnvironnement_FLevel.ID_F_Environnement IS 'ID_F_Environnement';
+COMMENT ON COLUMN dbo.C_FEnvironnement_FLevel.ID_F_Level IS 'ID_F_Level';
 COMMENT ON COLUMN dbo.C_MaintenanceGroupLinks.PK_CMGL IS 'PK_CMGL';
 COMMENT ON COLUMN dbo.C_MaintenanceGroupLinks.ID_Maintenance IS 'ID_Maintenance';
 COMMENT ON COLUMN dbo.C_MaintenanceGroupLinks.ID_MaintenanceGroup IS 'ID_MaintenanceGroup';
@@ -3542,10 +4011,18 @@ COMMENT ON COLUMN dbo.C_ThirdAddress.PK_CTA IS 'PK_CTA';
 COMMENT ON COLUMN dbo.C_ThirdAddress.ID_Third IS 'ID_Third';
 COMMENT ON COLUMN dbo.C_ThirdAddress.ID_Address IS 'ID_Address';
 COMMENT ON COLUMN dbo.C_ThirdAddress.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.C_ThirdBank.PK_CTB IS 'PK_CTB';
+COMMENT ON COLUMN dbo.C_ThirdBank.ID_Third IS 'ID_Third';
+COMMENT ON COLUMN dbo.C_ThirdBank.ID_Bank IS 'ID_Bank';
+COMMENT ON COLUMN dbo.C_ThirdBank.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.C_ThirdCategories.PK_CTCA IS 'PK_CTCA';
 COMMENT ON COLUMN dbo.C_ThirdCategories.ID_Third IS 'ID_Third';
 COMMENT ON COLUMN dbo.C_ThirdCategories.ID_Category IS 'ID_Category';
 COMMENT ON COLUMN dbo.C_ThirdCategories.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.C_ThirdContacts.PK_CTC IS 'PK_CTC';
+COMMENT ON COLUMN dbo.C_ThirdContacts.ID_Third IS 'ID_Third';
+COMMENT ON COLUMN dbo.C_ThirdContacts.ID_Contact IS 'ID_Contact';
+COMMENT ON COLUMN dbo.C_ThirdContacts.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.C_TowInOut.PK_CTIO IS 'PK_CTIO';
 COMMENT ON COLUMN dbo.C_TowInOut.ID_F_Tow IS 'ID_F_Tow';
 COMMENT ON COLUMN dbo.C_TowInOut.ID_F_Enterprise IS 'ID_F_Enterprise';
@@ -3564,6 +4041,9 @@ COMMENT ON COLUMN dbo.C_VehicleInOut.DateEntry IS 'DateEntry';
 COMMENT ON COLUMN dbo.C_VehicleInOut.DateLeave IS 'DateLeave';
 COMMENT ON COLUMN dbo.C_VehicleInOut.OdometerKmEntry IS 'OdometerKmEntry';
 COMMENT ON COLUMN dbo.C_VehicleInOut.OdometerKmLeave IS 'OdometerKmLeave';
+COMMENT ON COLUMN dbo.D_CardData.PK_CD IS 'PK_CD';
+COMMENT ON COLUMN dbo.D_CardData.CardData IS 'CardData';
+COMMENT ON COLUMN dbo.D_CardData.ID_DSD IS 'ID_DSD';
 COMMENT ON COLUMN dbo.D_DiskData.PK_DD IS 'PK_DD';
 COMMENT ON COLUMN dbo.D_DiskData.DiskData IS 'DiskData';
 COMMENT ON COLUMN dbo.D_DiskData.DiskImg IS 'DiskImg';
@@ -3624,6 +4104,28 @@ COMMENT ON COLUMN dbo.D_SourceData.Disk_ID_F_Enterprise IS 'Disk_ID_F_Enterprise
 COMMENT ON COLUMN dbo.D_SourceData.Generation IS 'Generation';
 COMMENT ON COLUMN dbo.D_SourceData.Tacho_CardNumberDownload IS 'Tacho_CardNumberDownload';
 COMMENT ON COLUMN dbo.D_SourceData.Tacho_CardTypeDownload IS 'Tacho_CardTypeDownload';
+COMMENT ON COLUMN dbo.F_AccreditedCard.PK_AC IS 'PK_AC';
+COMMENT ON COLUMN dbo.F_AccreditedCard.ID_Material IS 'ID_Material';
+COMMENT ON COLUMN dbo.F_AccreditedCard.MaterialModel IS 'MaterialModel';
+COMMENT ON COLUMN dbo.F_AccreditedCard.ValidityBegin IS 'ValidityBegin';
+COMMENT ON COLUMN dbo.F_AccreditedCard.ValidityEnd IS 'ValidityEnd';
+COMMENT ON COLUMN dbo.F_AccreditedCard.Number IS 'Number';
+COMMENT ON COLUMN dbo.F_AccreditedCard.Company IS 'Company';
+COMMENT ON COLUMN dbo.F_AccreditedCard.CardType IS 'CardType';
+COMMENT ON COLUMN dbo.F_AccreditedCard.ID_Person IS 'ID_Person';
+COMMENT ON COLUMN dbo.F_AccreditedCard.DieselService IS 'DieselService';
+COMMENT ON COLUMN dbo.F_AccreditedCard.GateService IS 'GateService';
+COMMENT ON COLUMN dbo.F_AccreditedCard.ADBlueService IS 'ADBlueService';
+COMMENT ON COLUMN dbo.F_AccreditedCard.AllFuelService IS 'AllFuelService';
+COMMENT ON COLUMN dbo.F_AccreditedCard.WashService IS 'WashService';
+COMMENT ON COLUMN dbo.F_AccreditedCard.RepairService IS 'RepairService';
+COMMENT ON COLUMN dbo.F_AccreditedCard.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.F_AccreditedCard.AccessCode IS 'AccessCode';
+COMMENT ON COLUMN dbo.F_AccreditedCard.ID_P_AccreditedCardType IS 'ID_P_AccreditedCardType';
+COMMENT ON COLUMN dbo.F_AccreditedCard.Service IS 'Service';
+COMMENT ON COLUMN dbo.F_Activity.PK_FA IS 'PK_FA';
+COMMENT ON COLUMN dbo.F_Activity.Label IS 'Label';
+COMMENT ON COLUMN dbo.F_Activity.Code IS 'Code';
 COMMENT ON COLUMN dbo.F_ActivityCostStructure.PK_FACS IS 'PK_FACS';
 COMMENT ON COLUMN dbo.F_ActivityCostStructure.Quota IS 'Quota';
 COMMENT ON COLUMN dbo.F_ActivityCostStructure.VehiclesNb IS 'VehiclesNb';
@@ -3714,6 +4216,27 @@ COMMENT ON COLUMN dbo.F_BankAccount.PlaceName IS 'PlaceName';
 COMMENT ON COLUMN dbo.F_BankAccount.IdentifierCode IS 'IdentifierCode';
 COMMENT ON COLUMN dbo.F_BankAccount.IBAN IS 'IBAN';
 COMMENT ON COLUMN dbo.F_BankAccount.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.F_BillProfile.PK_FBP IS 'PK_FBP';
+COMMENT ON COLUMN dbo.F_BillProfile.Label IS 'Label';
+COMMENT ON COLUMN dbo.F_BillProfile.TimeUnit IS 'TimeUnit';
+COMMENT ON COLUMN dbo.F_BillProfile.CreationDate IS 'CreationDate';
+COMMENT ON COLUMN dbo.F_BillProfile.ModificationDate IS 'ModificationDate';
+COMMENT ON COLUMN dbo.F_BillProfile.DeleteDate IS 'DeleteDate';
+COMMENT ON COLUMN dbo.F_BillProfile.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.F_BillRate.PK_FBR IS 'PK_FBR';
+COMMENT ON COLUMN dbo.F_BillRate.ID_F_BillProfile IS 'ID_F_BillProfile';
+COMMENT ON COLUMN dbo.F_BillRate.ID_Third IS 'ID_Third';
+COMMENT ON COLUMN dbo.F_BillRate.RateNature IS 'RateNature';
+COMMENT ON COLUMN dbo.F_BillRate.RateName IS 'RateName';
+COMMENT ON COLUMN dbo.F_BillRate.ValidationDateBegin IS 'ValidationDateBegin';
+COMMENT ON COLUMN dbo.F_BillRate.ValidationDateEnd IS 'ValidationDateEnd';
+COMMENT ON COLUMN dbo.F_BillRate.RateType IS 'RateType';
+COMMENT ON COLUMN dbo.F_BillRate.RateUnit IS 'RateUnit';
+COMMENT ON COLUMN dbo.F_BillRate.RateCurrency IS 'RateCurrency';
+COMMENT ON COLUMN dbo.F_BillRate.RatePrecision IS 'RatePrecision';
+COMMENT ON COLUMN dbo.F_BillRate.Currency IS 'Currency';
+COMMENT ON COLUMN dbo.F_BillRate.RateUnitValue IS 'RateUnitValue';
+COMMENT ON COLUMN dbo.F_BillRate.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.F_BudgetEnterprise.PK_FB IS 'PK_FB';
 COMMENT ON COLUMN dbo.F_BudgetEnterprise.ID_F_Enterprise IS 'ID_F_Enterprise';
 COMMENT ON COLUMN dbo.F_BudgetEnterprise.DtRefMonth IS 'DtRefMonth';
@@ -3802,6 +4325,17 @@ COMMENT ON COLUMN dbo.F_Chassis.ID_P_ParamKilometerCostCalcul IS 'ID_P_ParamKilo
 COMMENT ON COLUMN dbo.F_Chassis.CommunityLicenses IS 'CommunityLicenses';
 COMMENT ON COLUMN dbo.F_Chassis.NbAxles IS 'NbAxles';
 COMMENT ON COLUMN dbo.F_Chassis.DateUpdateUsingHour IS 'DateUpdateUsingHour';
+COMMENT ON COLUMN dbo.F_Contacts.PK_PC IS 'PK_PC';
+COMMENT ON COLUMN dbo.F_Contacts.AddressCode IS 'AddressCode';
+COMMENT ON COLUMN dbo.F_Contacts.PersonInitials IS 'PersonInitials';
+COMMENT ON COLUMN dbo.F_Contacts.Lastname IS 'Lastname';
+COMMENT ON COLUMN dbo.F_Contacts.Firstname IS 'Firstname';
+COMMENT ON COLUMN dbo.F_Contacts.ContactFunction IS 'ContactFunction';
+COMMENT ON COLUMN dbo.F_Contacts.Phone IS 'Phone';
+COMMENT ON COLUMN dbo.F_Contacts.Fax IS 'Fax';
+COMMENT ON COLUMN dbo.F_Contacts.Mail IS 'Mail';
+COMMENT ON COLUMN dbo.F_Contacts.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.F_Contacts.IsDefaultContact IS 'IsDefaultContact';
 COMMENT ON COLUMN dbo.F_Contracts.PK_FCO IS 'PK_FCO';
 COMMENT ON COLUMN dbo.F_Contracts.EffectDate IS 'EffectDate';
 COMMENT ON COLUMN dbo.F_ContractsGroups.PK_FCOG IS 'PK_FCOG';
@@ -3861,6 +4395,20 @@ COMMENT ON COLUMN dbo.F_Enterprise.NightTimeBegin IS 'NightTimeBegin';
 COMMENT ON COLUMN dbo.F_Enterprise.NightTimeEnd IS 'NightTimeEnd';
 COMMENT ON COLUMN dbo.F_Enterprise.NightTimeActive IS 'NightTimeActive';
 COMMENT ON COLUMN dbo.F_Enterprise.SiretNumber IS 'SiretNumber';
+COMMENT ON COLUMN dbo.F_EnterpriseParc.PK_FE IS 'PK_FE';
+COMMENT ON COLUMN dbo.F_EnterpriseParc.GlobalCost IS 'GlobalCost';
+COMMENT ON COLUMN dbo.F_EnterpriseParc.OperationYearBegin IS 'OperationYearBegin';
+COMMENT ON COLUMN dbo.F_EnterpriseParc.OperationYearEnd IS 'OperationYearEnd';
+COMMENT ON COLUMN dbo.F_EnterpriseParc.RateHourCharged IS 'RateHourCharged';
+COMMENT ON COLUMN dbo.F_EnterpriseParc.Budget IS 'Budget';
+COMMENT ON COLUMN dbo.F_EnterpriseParc.NumTVA IS 'NumTVA';
+COMMENT ON COLUMN dbo.F_EnterpriseParc.Activity IS 'Activity';
+COMMENT ON COLUMN dbo.F_EnterpriseParc.SirenNumber IS 'SirenNumber';
+COMMENT ON COLUMN dbo.F_EnterpriseParc.NumTSVR IS 'NumTSVR';
+COMMENT ON COLUMN dbo.F_EnterpriseParc.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.F_Environnement.PK_FE IS 'PK_FE';
+COMMENT ON COLUMN dbo.F_Environnement.Label IS 'Label';
+COMMENT ON COLUMN dbo.F_Environnement.Code IS 'Code';
 COMMENT ON COLUMN dbo.F_Financing.PK_FF IS 'PK_FF';
 COMMENT ON COLUMN dbo.F_Financing.PurchasePrice IS 'PurchasePrice';
 COMMENT ON COLUMN dbo.F_Financing.HaveCredit IS 'HaveCredit';
@@ -3948,6 +4496,20 @@ COMMENT ON COLUMN dbo.F_HardwareControl.RestKmBeforeProvidedInPercent IS 'RestKm
 COMMENT ON COLUMN dbo.F_HardwareControl.RestHrBeforeProvided IS 'RestHrBeforeProvided';
 COMMENT ON COLUMN dbo.F_HardwareControl.RestHrBeforeProvidedInPercent IS 'RestHrBeforeProvidedInPercent';
 COMMENT ON COLUMN dbo.F_HardwareControl.AlertImage IS 'AlertImage';
+COMMENT ON COLUMN dbo.F_HardwareControl.Is_ForMaintenanceProvider IS 'Is_ForMaintenanceProvider';
+COMMENT ON COLUMN dbo.F_Insurance.PK_FI IS 'PK_FI';
+COMMENT ON COLUMN dbo.F_Insurance.ID_Material IS 'ID_Material';
+COMMENT ON COLUMN dbo.F_Insurance.MaterialModel IS 'MaterialModel';
+COMMENT ON COLUMN dbo.F_Insurance.ID_Third IS 'ID_Third';
+COMMENT ON COLUMN dbo.F_Insurance.ContractBeginDate IS 'ContractBeginDate';
+COMMENT ON COLUMN dbo.F_Insurance.ContractEndDate IS 'ContractEndDate';
+COMMENT ON COLUMN dbo.F_Insurance.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.F_Invoice.PK_FI IS 'PK_FI';
+COMMENT ON COLUMN dbo.F_Invoice.ID_Third IS 'ID_Third';
+COMMENT ON COLUMN dbo.F_Invoice.InvoiceDate IS 'InvoiceDate';
+COMMENT ON COLUMN dbo.F_Invoice.Status IS 'Status';
+COMMENT ON COLUMN dbo.F_Invoice.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.F_Level.PK_FL IS 'PK_FL';
 COMMENT ON COLUMN dbo.F_MaintenanceContract.PK_FMC IS 'PK_FMC';
 COMMENT ON COLUMN dbo.F_MaintenanceContract.CostPer100Km IS 'CostPer100Km';
 COMMENT ON COLUMN dbo.F_MaintenanceContract.BeginContract IS 'BeginContract';
@@ -4034,6 +4596,11 @@ COMMENT ON COLUMN dbo.F_Person.ID_PersonLicence IS 'ID_PersonLicence';
 COMMENT ON COLUMN dbo.F_Person.ID_PersonType IS 'ID_PersonType';
 COMMENT ON COLUMN dbo.F_Person.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.F_Person.ID_Bank_Account IS 'ID_Bank_Account';
+COMMENT ON COLUMN dbo.F_Person.Fonction IS 'Fonction';
+COMMENT ON COLUMN dbo.F_Person.PersonImg IS 'PersonImg';
+COMMENT ON COLUMN dbo.F_Person.PersonVignette IS 'PersonVignette';
+COMMENT ON COLUMN dbo.F_Person.DateCreate IS 'DateCreate';
+COMMENT ON COLUMN dbo.F_Person.SmartCardNumber IS 'SmartCardNumber';
 COMMENT ON COLUMN dbo.F_PersonControl.PK_FPC IS 'PK_FPC';
 COMMENT ON COLUMN dbo.F_PersonControl.ID_Person IS 'ID_Person';
 COMMENT ON COLUMN dbo.F_PersonControl.DateControl IS 'DateControl';
@@ -4061,6 +4628,22 @@ COMMENT ON COLUMN dbo.F_PersonLicence.D IS 'D';
 COMMENT ON COLUMN dbo.F_PersonLicence.D1 IS 'D1';
 COMMENT ON COLUMN dbo.F_PersonLicence.D1E IS 'D1E';
 COMMENT ON COLUMN dbo.F_PersonLicence.DE IS 'DE';
+COMMENT ON COLUMN dbo.F_PersonParc.PK_FP IS 'PK_FP';
+COMMENT ON COLUMN dbo.F_PersonParc.BoardComputerCardId IS 'BoardComputerCardId';
+COMMENT ON COLUMN dbo.F_PersonParc.Comments IS 'Comments';
+COMMENT ON COLUMN dbo.F_PersonParc.FamilySituation IS 'FamilySituation';
+COMMENT ON COLUMN dbo.F_PersonParc.UpdateRequired IS 'UpdateRequired';
+COMMENT ON COLUMN dbo.F_PersonParc.GrossPayAmount IS 'GrossPayAmount';
+COMMENT ON COLUMN dbo.F_PersonParc.ChargedRate IS 'ChargedRate';
+COMMENT ON COLUMN dbo.F_PersonParc.IsMechanician IS 'IsMechanician';
+COMMENT ON COLUMN dbo.F_PersonParc.IsWorkshopManager IS 'IsWorkshopManager';
+COMMENT ON COLUMN dbo.F_PersonParc.ID_WorkshopManager IS 'ID_WorkshopManager';
+COMMENT ON COLUMN dbo.F_PersonParc.ProvidedWorkTime IS 'ProvidedWorkTime';
+COMMENT ON COLUMN dbo.F_PersonParc.WorkedTime IS 'WorkedTime';
+COMMENT ON COLUMN dbo.F_PersonParc.WorkingTimeRate IS 'WorkingTimeRate';
+COMMENT ON COLUMN dbo.F_PersonParc.RateHourCharged IS 'RateHourCharged';
+COMMENT ON COLUMN dbo.F_PersonParc.WorkDayDuration IS 'WorkDayDuration';
+COMMENT ON COLUMN dbo.F_PersonParc.ID_Bank_Account IS 'ID_Bank_Account';
 COMMENT ON COLUMN dbo.F_PersonParcControl.PK_PPC IS 'PK_PPC';
 COMMENT ON COLUMN dbo.F_PersonParcControl.ID_ParcControl IS 'ID_ParcControl';
 COMMENT ON COLUMN dbo.F_PersonParcControl.StartDate IS 'StartDate';
@@ -4094,6 +4677,9 @@ COMMENT ON COLUMN dbo.F_RepairOrderLine.ID_PVAT IS 'ID_PVAT';
 COMMENT ON COLUMN dbo.F_RepairOrderLine.VATRate IS 'VATRate';
 COMMENT ON COLUMN dbo.F_RepairOrderLine.RealCostTTC IS 'RealCostTTC';
 COMMENT ON COLUMN dbo.F_RepairOrderLine.ProfitRate IS 'ProfitRate';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.ExpectedAmount IS 'ExpectedAmount';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.QuantityUsed IS 'QuantityUsed';
+COMMENT ON COLUMN dbo.F_RepairOrderLine.PricePerUnit IS 'PricePerUnit';
 COMMENT ON COLUMN dbo.F_RepairOrderLine.TireDisponibility IS 'TireDisponibility';
 COMMENT ON COLUMN dbo.F_StorageAreas.PK_FSA IS 'PK_FSA';
 COMMENT ON COLUMN dbo.F_StorageAreas.Name IS 'Name';
@@ -4180,7 +4766,6 @@ COMMENT ON COLUMN dbo.F_Third.Inactive IS 'Inactive';
 COMMENT ON COLUMN dbo.F_Tire.PK_FTI IS 'PK_FTI';
 COMMENT ON COLUMN dbo.F_Tire.Description IS 'Description';
 COMMENT ON COLUMN dbo.F_Tire.RecommendedSpeed IS 'RecommendedSpeed';
-COMMENT ON COLUMN dbo.F_Tire.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.F_Tire.ID_Family IS 'ID_Family';
 COMMENT ON COLUMN dbo.F_Tire.ID_SubFamily IS 'ID_SubFamily';
 COMMENT ON COLUMN dbo.F_Tire.ID_Unit IS 'ID_Unit';
@@ -4205,6 +4790,7 @@ COMMENT ON COLUMN dbo.F_Tire.ID_F_Store IS 'ID_F_Store';
 COMMENT ON COLUMN dbo.F_Tire.ID_F_StoreParent IS 'ID_F_StoreParent';
 COMMENT ON COLUMN dbo.F_Tire.DisassemblyDate IS 'DisassemblyDate';
 COMMENT ON COLUMN dbo.F_Tire.DisassemblyKm IS 'DisassemblyKm';
+COMMENT ON COLUMN dbo.F_Tire.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.F_Tow.PK_FT IS 'PK_FT';
 COMMENT ON COLUMN dbo.F_Tow.Code IS 'Code';
 COMMENT ON COLUMN dbo.F_Tow.VRN IS 'VRN';
@@ -4501,6 +5087,7 @@ COMMENT ON COLUMN dbo.P_ContractsOvertimes.BalanceHSThreshold IS 'BalanceHSThres
 COMMENT ON COLUMN dbo.P_ContractsOvertimes.Overtimes_UseReferenceDate IS 'Overtimes_UseReferenceDate';
 COMMENT ON COLUMN dbo.P_ContractsOvertimes.RCRTrimesterTake IS 'RCRTrimesterTake';
 COMMENT ON COLUMN dbo.P_ContractsOvertimes.BalanceHSThresholdMax IS 'BalanceHSThresholdMax';
+COMMENT ON COLUMN dbo.P_ContractsWageInter.PK_PCWI IS 'PK_PCWI';
 COMMENT ON COLUMN dbo.P_Country.PK_PC IS 'PK_PC';
 COMMENT ON COLUMN dbo.P_Country.CodeNumeric IS 'CodeNumeric';
 COMMENT ON COLUMN dbo.P_Country.NationNumeric IS 'NationNumeric';
@@ -4624,6 +5211,11 @@ COMMENT ON COLUMN dbo.P_FreeField.Code IS 'Code';
 COMMENT ON COLUMN dbo.P_FreeField.Label IS 'Label';
 COMMENT ON COLUMN dbo.P_FreeField.ID_PFFT IS 'ID_PFFT';
 COMMENT ON COLUMN dbo.P_FreeField.TypeField IS 'TypeField';
+COMMENT ON COLUMN dbo.P_FreeFieldS.PK_PFS IS 'PK_PFS';
+COMMENT ON COLUMN dbo.P_FreeFieldS.Code IS 'Code';
+COMMENT ON COLUMN dbo.P_FreeFieldS.Label IS 'Label';
+COMMENT ON COLUMN dbo.P_FreeFieldS.ID_PFFTS IS 'ID_PFFTS';
+COMMENT ON COLUMN dbo.P_FreeFieldS.TypeField IS 'TypeField';
 COMMENT ON COLUMN dbo.P_FreeFieldTheme.PK_PFFT IS 'PK_PFFT';
 COMMENT ON COLUMN dbo.P_FreeFieldTheme.Code IS 'Code';
 COMMENT ON COLUMN dbo.P_FreeFieldTheme.Description IS 'Description';
@@ -4632,6 +5224,16 @@ COMMENT ON COLUMN dbo.P_FreeFieldThemeS.PK_PFFTS IS 'PK_PFFTS';
 COMMENT ON COLUMN dbo.P_FreeFieldThemeS.Code IS 'Code';
 COMMENT ON COLUMN dbo.P_FreeFieldThemeS.Description IS 'Description';
 COMMENT ON COLUMN dbo.P_FreeFieldThemeS.TargetType IS 'TargetType';
+COMMENT ON COLUMN dbo.P_Fuel.PK_PF IS 'PK_PF';
+COMMENT ON COLUMN dbo.P_Fuel.Id IS 'Id';
+COMMENT ON COLUMN dbo.P_Fuel.Label IS 'Label';
+COMMENT ON COLUMN dbo.P_Fuel.ShortLabel IS 'ShortLabel';
+COMMENT ON COLUMN dbo.P_Fuel.SearchText IS 'SearchText';
+COMMENT ON COLUMN dbo.P_Fuel.PriceLiter IS 'PriceLiter';
+COMMENT ON COLUMN dbo.P_FuelStation.PK_FS IS 'PK_FS';
+COMMENT ON COLUMN dbo.P_FuelStation.Code IS 'Code';
+COMMENT ON COLUMN dbo.P_FuelStation.Label IS 'Label';
+COMMENT ON COLUMN dbo.P_FuelStation.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.P_Gate.PK_PGL IS 'PK_PGL';
 COMMENT ON COLUMN dbo.P_Gate.Number IS 'Number';
 COMMENT ON COLUMN dbo.P_Gate.Label IS 'Label';
@@ -4683,6 +5285,7 @@ COMMENT ON COLUMN dbo.P_Infringements.ArticleLink IS 'ArticleLink';
 COMMENT ON COLUMN dbo.P_Infringements.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.P_Infringements.PeriodType IS 'PeriodType';
 COMMENT ON COLUMN dbo.P_Infringements.IsVisibleForStation IS 'IsVisibleForStation';
+COMMENT ON COLUMN dbo.P_Level.PK_PL IS 'PK_PL';
 COMMENT ON COLUMN dbo.P_MaintenanceCauseType.PK_PMCT IS 'PK_PMCT';
 COMMENT ON COLUMN dbo.P_MaintenanceCauseType.Label IS 'Label';
 COMMENT ON COLUMN dbo.P_MaintenanceCauseType.AuditTimeStamp IS 'AuditTimeStamp';
@@ -4869,6 +5472,49 @@ COMMENT ON COLUMN dbo.P_ParamDB.File1BDestination IS 'File1BDestination';
 COMMENT ON COLUMN dbo.P_ParamDB.NightTimePenibilityBegin IS 'NightTimePenibilityBegin';
 COMMENT ON COLUMN dbo.P_ParamDB.NightTimePenibilityEnd IS 'NightTimePenibilityEnd';
 COMMENT ON COLUMN dbo.P_ParamDB.MultiCountryInfringement IS 'MultiCountryInfringement';
+COMMENT ON COLUMN dbo.P_ParamKilometerCostCalcul.PK_KCC IS 'PK_KCC';
+COMMENT ON COLUMN dbo.P_ParamKilometerCostCalcul.Code IS 'Code';
+COMMENT ON COLUMN dbo.P_ParamKilometerCostCalcul.Description IS 'Description';
+COMMENT ON COLUMN dbo.P_ParamKilometerCostCalcul.IsDefault IS 'IsDefault';
+COMMENT ON COLUMN dbo.P_ParamKilometerCostCalcul.StructureCost IS 'StructureCost';
+COMMENT ON COLUMN dbo.P_ParamKilometerCostCalcul.FinancingCost IS 'FinancingCost';
+COMMENT ON COLUMN dbo.P_ParamKilometerCostCalcul.InsuranceCost IS 'InsuranceCost';
+COMMENT ON COLUMN dbo.P_ParamKilometerCostCalcul.ContractMaintenanceCost IS 'ContractMaintenanceCost';
+COMMENT ON COLUMN dbo.P_ParamKilometerCostCalcul.FuelCost IS 'FuelCost';
+COMMENT ON COLUMN dbo.P_ParamKilometerCostCalcul.GateCost IS 'GateCost';
+COMMENT ON COLUMN dbo.P_ParamKilometerCostCalcul.ServicingRepairCost IS 'ServicingRepairCost';
+COMMENT ON COLUMN dbo.P_ParamKilometerCostCalcul.VariousCost IS 'VariousCost';
+COMMENT ON COLUMN dbo.P_ParamKilometerCostCalcul.SinisterCost IS 'SinisterCost';
+COMMENT ON COLUMN dbo.P_ParamKilometerCostCalcul.DriverCost IS 'DriverCost';
+COMMENT ON COLUMN dbo.P_ParamKilometerCostCalcul.DutyFree IS 'DutyFree';
+COMMENT ON COLUMN dbo.P_ParamKilometerCostCalcul.AdditionalKmCost IS 'AdditionalKmCost';
+COMMENT ON COLUMN dbo.P_ParamKilometerCostCalcul.DistributionKeysNbMonthsDistance IS 'DistributionKeysNbMonthsDistance';
+COMMENT ON COLUMN dbo.P_ParamKilometerCostCalcul.DistributionKeysNbMonthsSalesRevenue IS 'DistributionKeysNbMonthsSalesRevenue';
+COMMENT ON COLUMN dbo.P_ParamKilometerCostCalcul.AddAssociatedMaterialCost IS 'AddAssociatedMaterialCost';
+COMMENT ON COLUMN dbo.P_ParamParcDB.PK_PADB IS 'PK_PADB';
+COMMENT ON COLUMN dbo.P_ParamParcDB.BillReportMadeState IS 'BillReportMadeState';
+COMMENT ON COLUMN dbo.P_ParamParcDB.OperationBeginDt IS 'OperationBeginDt';
+COMMENT ON COLUMN dbo.P_ParamParcDB.OperationEndDt IS 'OperationEndDt';
+COMMENT ON COLUMN dbo.P_ParamParcDB.CRKForecastIsPreviousOperationYear IS 'CRKForecastIsPreviousOperationYear';
+COMMENT ON COLUMN dbo.P_ParamParcDB.WorkHoursActivitiesTaken IS 'WorkHoursActivitiesTaken';
+COMMENT ON COLUMN dbo.P_ParamParcDB.AllowMessageBoxShow IS 'AllowMessageBoxShow';
+COMMENT ON COLUMN dbo.P_ParamParcDB.ID_PC_Country IS 'ID_PC_Country';
+COMMENT ON COLUMN dbo.P_ParamParcDB.MotorShowingMode IS 'MotorShowingMode';
+COMMENT ON COLUMN dbo.P_ParamParcDB.ApplicationRunningMode IS 'ApplicationRunningMode';
+COMMENT ON COLUMN dbo.P_ParamParcDB.MaterialIdentificationMode IS 'MaterialIdentificationMode';
+COMMENT ON COLUMN dbo.P_ParamParcDB.GMTTime IS 'GMTTime';
+COMMENT ON COLUMN dbo.P_ParamParcDB.SummerTime IS 'SummerTime';
+COMMENT ON COLUMN dbo.P_ParamParcDB.CompanyTypeTruckOrBus IS 'CompanyTypeTruckOrBus';
+COMMENT ON COLUMN dbo.P_ParamParcDB.WearRateGreen IS 'WearRateGreen';
+COMMENT ON COLUMN dbo.P_ParamParcDB.WearRateOrange IS 'WearRateOrange';
+COMMENT ON COLUMN dbo.P_ParamParcDB.WearRateRed IS 'WearRateRed';
+COMMENT ON COLUMN dbo.P_ParamParcDB.PeriodSupplementaryForServicingAndRepair IS 'PeriodSupplementaryForServicingAndRepair';
+COMMENT ON COLUMN dbo.P_ParamParcDB.ParametersArrayParc IS 'ParametersArrayParc';
+COMMENT ON COLUMN dbo.P_ParamParcDB.LastOrderCodeOrder IS 'LastOrderCodeOrder';
+COMMENT ON COLUMN dbo.P_ParamParcDB.LastMaintenanceReference IS 'LastMaintenanceReference';
+COMMENT ON COLUMN dbo.P_ParamParcDB.FuelLineMaxKm IS 'FuelLineMaxKm';
+COMMENT ON COLUMN dbo.P_ParamParcDB.LastSinisterStump IS 'LastSinisterStump';
+COMMENT ON COLUMN dbo.P_ParamParcDB.LastSinisterCode IS 'LastSinisterCode';
 COMMENT ON COLUMN dbo.P_ParcControl.PK_PC IS 'PK_PC';
 COMMENT ON COLUMN dbo.P_ParcControl.Label IS 'Label';
 COMMENT ON COLUMN dbo.P_ParcControl.ControlTargetType IS 'ControlTargetType';
@@ -4900,11 +5546,30 @@ COMMENT ON COLUMN dbo.P_PersonType.NumberType IS 'NumberType';
 COMMENT ON COLUMN dbo.P_PersonType.DistanceType IS 'DistanceType';
 COMMENT ON COLUMN dbo.P_PersonType.DurationWeek IS 'DurationWeek';
 COMMENT ON COLUMN dbo.P_PersonType.DurationMonth IS 'DurationMonth';
+COMMENT ON COLUMN dbo.P_RegionFR.PK_PRFR IS 'PK_PRFR';
+COMMENT ON COLUMN dbo.P_RegionFR.NameRegion IS 'NameRegion';
 COMMENT ON COLUMN dbo.P_RegionRateFR.PK_RR IS 'PK_RR';
 COMMENT ON COLUMN dbo.P_RegionRateFR.RateTIPP IS 'RateTIPP';
 COMMENT ON COLUMN dbo.P_RegionRateFR.NumberRegion IS 'NumberRegion';
 COMMENT ON COLUMN dbo.P_RegionRateFR.DateEffect IS 'DateEffect';
 COMMENT ON COLUMN dbo.P_RegionRateFR.ETIPPTarget IS 'ETIPPTarget';
+COMMENT ON COLUMN dbo.P_ReportCustomList.PK_PRCL IS 'PK_PRCL';
+COMMENT ON COLUMN dbo.P_ReportCustomList.ReadOnlySolid IS 'ReadOnlySolid';
+COMMENT ON COLUMN dbo.P_ReportCustomList.FieldsSeparator IS 'FieldsSeparator';
+COMMENT ON COLUMN dbo.P_ReportCustomList.TextDelimiteur IS 'TextDelimiteur';
+COMMENT ON COLUMN dbo.P_ReportCustomList.ShowLevel IS 'ShowLevel';
+COMMENT ON COLUMN dbo.P_ReportCustomList.ShowLevelTotal IS 'ShowLevelTotal';
+COMMENT ON COLUMN dbo.P_ReportCustomList.ShowSubTotalLines IS 'ShowSubTotalLines';
+COMMENT ON COLUMN dbo.P_ReportCustomList.Landscape IS 'Landscape';
+COMMENT ON COLUMN dbo.P_ReportCustomList.InsertMemo IS 'InsertMemo';
+COMMENT ON COLUMN dbo.P_ReportCustomList.ID_T_LetterModel IS 'ID_T_LetterModel';
+COMMENT ON COLUMN dbo.P_ReportCustomList.ShowLetterModelHearder IS 'ShowLetterModelHearder';
+COMMENT ON COLUMN dbo.P_ReportCustomList.ShowLetterModelFooter IS 'ShowLetterModelFooter';
+COMMENT ON COLUMN dbo.P_ReportCustomList.HourMinuteDecimal IS 'HourMinuteDecimal';
+COMMENT ON COLUMN dbo.P_ReportCustomList.FontSize IS 'FontSize';
+COMMENT ON COLUMN dbo.P_ReportCustomList.ExportColumnsHeaders IS 'ExportColumnsHeaders';
+COMMENT ON COLUMN dbo.P_ReportCustomList.ShowPagination IS 'ShowPagination';
+COMMENT ON COLUMN dbo.P_ReportCustomList.ExportEncodingTextFile IS 'ExportEncodingTextFile';
 COMMENT ON COLUMN dbo.P_ReportList.PK_PRL IS 'PK_PRL';
 COMMENT ON COLUMN dbo.P_ReportList.ID_P_ReportListRef IS 'ID_P_ReportListRef';
 COMMENT ON COLUMN dbo.P_ReportList.ID_F_ParamUser IS 'ID_F_ParamUser';
@@ -4933,6 +5598,10 @@ COMMENT ON COLUMN dbo.P_ReportList.IsParcReport IS 'IsParcReport';
 COMMENT ON COLUMN dbo.P_ReportList.MoreSettings IS 'MoreSettings';
 COMMENT ON COLUMN dbo.P_ReportList.IsDefault IS 'IsDefault';
 COMMENT ON COLUMN dbo.P_ReportList.NotPrintArrayWithOutData IS 'NotPrintArrayWithOutData';
+COMMENT ON COLUMN dbo.P_ReportParentChild.PK_PRPC IS 'PK_PRPC';
+COMMENT ON COLUMN dbo.P_ReportParentChild.ID_P_ReportList IS 'ID_P_ReportList';
+COMMENT ON COLUMN dbo.P_ReportParentChild.ReportTable IS 'ReportTable';
+COMMENT ON COLUMN dbo.P_ReportParentChild.TableParent IS 'TableParent';
 COMMENT ON COLUMN dbo.P_ReportTableLink.Pk_RTL IS 'Pk_RTL';
 COMMENT ON COLUMN dbo.P_ReportTableLink.ID_LINK IS 'ID_LINK';
 COMMENT ON COLUMN dbo.P_ReportTableLink.ParentTable IS 'ParentTable';
@@ -4940,6 +5609,10 @@ COMMENT ON COLUMN dbo.P_ReportTableLink.ChildTable IS 'ChildTable';
 COMMENT ON COLUMN dbo.P_ReportTableLink.CriteriaFrom IS 'CriteriaFrom';
 COMMENT ON COLUMN dbo.P_ReportTableLink.CriteriaWhere IS 'CriteriaWhere';
 COMMENT ON COLUMN dbo.P_ReportTableLink.ShowFields IS 'ShowFields';
+COMMENT ON COLUMN dbo.P_SelectedMaterial.PK_PSM IS 'PK_PSM';
+COMMENT ON COLUMN dbo.P_SelectedMaterial.Description IS 'Description';
+COMMENT ON COLUMN dbo.P_SelectedMaterial.MaterialModel IS 'MaterialModel';
+COMMENT ON COLUMN dbo.P_SelectedMaterial.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.P_SubFamily.PK_PSF IS 'PK_PSF';
 COMMENT ON COLUMN dbo.P_SubFamily.Label IS 'Label';
 COMMENT ON COLUMN dbo.P_SubFamily.IsBillingLevel IS 'IsBillingLevel';
@@ -4964,11 +5637,24 @@ COMMENT ON COLUMN dbo.P_TireOrigine.NbKmOrange IS 'NbKmOrange';
 COMMENT ON COLUMN dbo.P_TireOrigine.NbDayRed IS 'NbDayRed';
 COMMENT ON COLUMN dbo.P_TireOrigine.NbDayOrange IS 'NbDayOrange';
 COMMENT ON COLUMN dbo.P_TireOrigine.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.P_TireProfile.PK_PTP IS 'PK_PTP';
+COMMENT ON COLUMN dbo.P_TireProfile.Label IS 'Label';
+COMMENT ON COLUMN dbo.P_TireProfile.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.P_TireSize.PK_PTS IS 'PK_PTS';
+COMMENT ON COLUMN dbo.P_TireSize.Label IS 'Label';
+COMMENT ON COLUMN dbo.P_TireSize.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.P_Unavailability.PK_PU IS 'PK_PU';
 COMMENT ON COLUMN dbo.P_Unavailability.Label IS 'Label';
 COMMENT ON COLUMN dbo.P_Unavailability.DisplayColor IS 'DisplayColor';
 COMMENT ON COLUMN dbo.P_Unavailability.Code IS 'Code';
 COMMENT ON COLUMN dbo.P_Unavailability.DefaultDuration IS 'DefaultDuration';
+COMMENT ON COLUMN dbo.P_Unit.PK_PU IS 'PK_PU';
+COMMENT ON COLUMN dbo.P_Unit.Label IS 'Label';
+COMMENT ON COLUMN dbo.P_Unit.ID_Parent IS 'ID_Parent';
+COMMENT ON COLUMN dbo.P_Unit.IsBillingLevel IS 'IsBillingLevel';
+COMMENT ON COLUMN dbo.P_Unit.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.P_Unit.Code IS 'Code';
+COMMENT ON COLUMN dbo.P_Unit.IsActive IS 'IsActive';
 COMMENT ON COLUMN dbo.P_VAT.PK_PVAT IS 'PK_PVAT';
 COMMENT ON COLUMN dbo.P_VAT.Name IS 'Name';
 COMMENT ON COLUMN dbo.P_VAT.Code IS 'Code';
@@ -5578,6 +6264,14 @@ COMMENT ON COLUMN dbo.R_Infringements.UserInformations IS 'UserInformations';
 COMMENT ON COLUMN dbo.R_Infringements.GravityDegree IS 'GravityDegree';
 COMMENT ON COLUMN dbo.R_Infringements.CodeSanction IS 'CodeSanction';
 COMMENT ON COLUMN dbo.R_Infringements.ID_F_Enterprise IS 'ID_F_Enterprise';
+COMMENT ON COLUMN dbo.R_KCC_AdditionalKmCost.PK_RKCC_AKC IS 'PK_RKCC_AKC';
+COMMENT ON COLUMN dbo.R_KCC_AdditionalKmCost.DtRefMonth IS 'DtRefMonth';
+COMMENT ON COLUMN dbo.R_KCC_AdditionalKmCost.ID_Material IS 'ID_Material';
+COMMENT ON COLUMN dbo.R_KCC_AdditionalKmCost.MaterialModel IS 'MaterialModel';
+COMMENT ON COLUMN dbo.R_KCC_AdditionalKmCost.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.R_KCC_AdditionalKmCost.IsManualRecord IS 'IsManualRecord';
+COMMENT ON COLUMN dbo.R_KCC_AdditionalKmCost.MoveRecordToNext IS 'MoveRecordToNext';
+COMMENT ON COLUMN dbo.R_KCC_AdditionalKmCost.ID_Parent IS 'ID_Parent';
 COMMENT ON COLUMN dbo.R_KCC_AssosiatedMaterial.PK_RKCC_AM IS 'PK_RKCC_AM';
 COMMENT ON COLUMN dbo.R_KCC_AssosiatedMaterial.DtRefMonth IS 'DtRefMonth';
 COMMENT ON COLUMN dbo.R_KCC_AssosiatedMaterial.ID_Material IS 'ID_Material';
@@ -5898,6 +6592,13 @@ COMMENT ON COLUMN dbo.R_MechanicianPlanning.ID_Maintenance IS 'ID_Maintenance';
 COMMENT ON COLUMN dbo.R_MechanicianPlanning.IsTicking IS 'IsTicking';
 COMMENT ON COLUMN dbo.R_MechanicianPlanning.HourCost IS 'HourCost';
 COMMENT ON COLUMN dbo.R_MechanicianPlanning.RealCost IS 'RealCost';
+COMMENT ON COLUMN dbo.R_OtherExpenses.PK_ROE IS 'PK_ROE';
+COMMENT ON COLUMN dbo.R_OtherExpenses.ID_Hardware IS 'ID_Hardware';
+COMMENT ON COLUMN dbo.R_OtherExpenses.ID_Driver IS 'ID_Driver';
+COMMENT ON COLUMN dbo.R_OtherExpenses.EffectivePeriodBegin IS 'EffectivePeriodBegin';
+COMMENT ON COLUMN dbo.R_OtherExpenses.EffectivePeriodEnd IS 'EffectivePeriodEnd';
+COMMENT ON COLUMN dbo.R_OtherExpenses.ID_F_Enterprise IS 'ID_F_Enterprise';
+COMMENT ON COLUMN dbo.R_OtherExpenses.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.R_PeriodKilometerData.PK_PKD IS 'PK_PKD';
 COMMENT ON COLUMN dbo.R_PeriodKilometerData.ID_Material IS 'ID_Material';
 COMMENT ON COLUMN dbo.R_PeriodKilometerData.MaterialModel IS 'MaterialModel';
@@ -5905,8 +6606,8 @@ COMMENT ON COLUMN dbo.R_PeriodKilometerData.BeginDate IS 'BeginDate';
 COMMENT ON COLUMN dbo.R_PeriodKilometerData.EndDate IS 'EndDate';
 COMMENT ON COLUMN dbo.R_PeriodKilometerData.KilometerStart IS 'KilometerStart';
 COMMENT ON COLUMN dbo.R_PeriodKilometerData.KilometerFinish IS 'KilometerFinish';
-COMMENT ON COLUMN dbo.R_PeriodKilometerData.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.R_PeriodKilometerData.ID_F_Enterprise IS 'ID_F_Enterprise';
+COMMENT ON COLUMN dbo.R_PeriodKilometerData.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.R_PersonMonthChargedPay.PK_RPCP IS 'PK_RPCP';
 COMMENT ON COLUMN dbo.R_PersonMonthChargedPay.ID_Person IS 'ID_Person';
 COMMENT ON COLUMN dbo.R_PersonMonthChargedPay.BeginMonth IS 'BeginMonth';
@@ -5963,6 +6664,51 @@ COMMENT ON COLUMN dbo.R_RepairOrderLine.RealCostTTC IS 'RealCostTTC';
 COMMENT ON COLUMN dbo.R_RepairOrderLine.AccountingCode IS 'AccountingCode';
 COMMENT ON COLUMN dbo.R_RepairOrderLine.DisplayOrder IS 'DisplayOrder';
 COMMENT ON COLUMN dbo.R_RepairOrderLine.TireDisponibility IS 'TireDisponibility';
+COMMENT ON COLUMN dbo.R_Sinisters.PK_RS IS 'PK_RS';
+COMMENT ON COLUMN dbo.R_Sinisters.SinisterDate IS 'SinisterDate';
+COMMENT ON COLUMN dbo.R_Sinisters.Reference IS 'Reference';
+COMMENT ON COLUMN dbo.R_Sinisters.ID_Hardware IS 'ID_Hardware';
+COMMENT ON COLUMN dbo.R_Sinisters.Description IS 'Description';
+COMMENT ON COLUMN dbo.R_Sinisters.SinisterResponsability IS 'SinisterResponsability';
+COMMENT ON COLUMN dbo.R_Sinisters.ID_Driver IS 'ID_Driver';
+COMMENT ON COLUMN dbo.R_Sinisters.FolderNumber IS 'FolderNumber';
+COMMENT ON COLUMN dbo.R_Sinisters.SinisterCloseDate IS 'SinisterCloseDate';
+COMMENT ON COLUMN dbo.R_Sinisters.Remark IS 'Remark';
+COMMENT ON COLUMN dbo.R_Sinisters.DamagesCausedEnterprise IS 'DamagesCausedEnterprise';
+COMMENT ON COLUMN dbo.R_Sinisters.ReceivedAmount IS 'ReceivedAmount';
+COMMENT ON COLUMN dbo.R_Sinisters.ReceivedAmountDate IS 'ReceivedAmountDate';
+COMMENT ON COLUMN dbo.R_Sinisters.SinisterBalance IS 'SinisterBalance';
+COMMENT ON COLUMN dbo.R_Sinisters.Comments IS 'Comments';
+COMMENT ON COLUMN dbo.R_Sinisters.SinisterPlace IS 'SinisterPlace';
+COMMENT ON COLUMN dbo.R_Sinisters.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.R_Sinisters.SinisterImg IS 'SinisterImg';
+COMMENT ON COLUMN dbo.R_Sinisters.MaterialModel IS 'MaterialModel';
+COMMENT ON COLUMN dbo.R_Sinisters.Excess IS 'Excess';
+COMMENT ON COLUMN dbo.R_Sinisters.ID_Third IS 'ID_Third';
+COMMENT ON COLUMN dbo.R_Sinisters.Interim IS 'Interim';
+COMMENT ON COLUMN dbo.R_Sinisters.MailType IS 'MailType';
+COMMENT ON COLUMN dbo.R_Sinisters.MailDateSend IS 'MailDateSend';
+COMMENT ON COLUMN dbo.R_Sinisters.ThirdParty IS 'ThirdParty';
+COMMENT ON COLUMN dbo.R_Sinisters.ID_PGlossaryParc_Location IS 'ID_PGlossaryParc_Location';
+COMMENT ON COLUMN dbo.R_Sinisters.ID_PGlossaryParc_Configuration IS 'ID_PGlossaryParc_Configuration';
+COMMENT ON COLUMN dbo.R_Sinisters.ID_PGlossaryParc_Circumstances IS 'ID_PGlossaryParc_Circumstances';
+COMMENT ON COLUMN dbo.R_Sinisters.ID_PGlossaryParc_Period IS 'ID_PGlossaryParc_Period';
+COMMENT ON COLUMN dbo.R_Sinisters.ID_PGlossaryParc_Cause IS 'ID_PGlossaryParc_Cause';
+COMMENT ON COLUMN dbo.R_Sinisters.ID_PGlossaryParc_DamageInternalType IS 'ID_PGlossaryParc_DamageInternalType';
+COMMENT ON COLUMN dbo.R_Sinisters.ID_PGlossaryParc_DamageThirdPartyNature IS 'ID_PGlossaryParc_DamageThirdPartyNature';
+COMMENT ON COLUMN dbo.R_Sinisters.DamageInternal IS 'DamageInternal';
+COMMENT ON COLUMN dbo.R_Sinisters.DamageThirdParty IS 'DamageThirdParty';
+COMMENT ON COLUMN dbo.R_Sinisters.DeclarationInsurance IS 'DeclarationInsurance';
+COMMENT ON COLUMN dbo.R_Sinisters.DeclarationInsuranceDate IS 'DeclarationInsuranceDate';
+COMMENT ON COLUMN dbo.R_Sinisters.DeclarationExpert IS 'DeclarationExpert';
+COMMENT ON COLUMN dbo.R_Sinisters.DeclarationInsuranceExpertDate IS 'DeclarationInsuranceExpertDate';
+COMMENT ON COLUMN dbo.R_Sinisters.DriverLicenceMandatory IS 'DriverLicenceMandatory';
+COMMENT ON COLUMN dbo.R_Sinisters.GrayCardMandatory IS 'GrayCardMandatory';
+COMMENT ON COLUMN dbo.R_Sinisters.PVGendarmerie IS 'PVGendarmerie';
+COMMENT ON COLUMN dbo.R_Sinisters.MaterialImmobilized IS 'MaterialImmobilized';
+COMMENT ON COLUMN dbo.R_Sinisters.PolicyNumber IS 'PolicyNumber';
+COMMENT ON COLUMN dbo.R_Sinisters.InsuranceDirectPayment IS 'InsuranceDirectPayment';
+COMMENT ON COLUMN dbo.R_Sinisters.BillDate IS 'BillDate';
 COMMENT ON COLUMN dbo.R_SynchroEvents.PK_RSE IS 'PK_RSE';
 COMMENT ON COLUMN dbo.R_SynchroEvents.ID_R_Mapping IS 'ID_R_Mapping';
 COMMENT ON COLUMN dbo.R_SynchroEvents.ID_F_Synchronisation IS 'ID_F_Synchronisation';
@@ -6212,6 +6958,40 @@ COMMENT ON COLUMN dbo.T_BolidEvent.ID_Person IS 'ID_Person';
 COMMENT ON COLUMN dbo.T_BolidEvent.ID_Vehicule IS 'ID_Vehicule';
 COMMENT ON COLUMN dbo.T_BolidEvent.PersonTargetText IS 'PersonTargetText';
 COMMENT ON COLUMN dbo.T_BolidEvent.ID_F_Enterprise IS 'ID_F_Enterprise';
+COMMENT ON COLUMN dbo.T_CalActivity.PK_TCA IS 'PK_TCA';
+COMMENT ON COLUMN dbo.T_CalActivity.PK_DSD_D_SourceData IS 'PK_DSD_D_SourceData';
+COMMENT ON COLUMN dbo.T_CalActivity.Day IS 'Day';
+COMMENT ON COLUMN dbo.T_CalActivity.BeginDate IS 'BeginDate';
+COMMENT ON COLUMN dbo.T_CalActivity.EndDate IS 'EndDate';
+COMMENT ON COLUMN dbo.T_CalActivity.Duration IS 'Duration';
+COMMENT ON COLUMN dbo.T_CalActivity.DayDistance IS 'DayDistance';
+COMMENT ON COLUMN dbo.T_CalActivity.KmEndDate IS 'KmEndDate';
+COMMENT ON COLUMN dbo.T_CalActivity.Chrono IS 'Chrono';
+COMMENT ON COLUMN dbo.T_CalActivity.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.T_CalActivity.ID_F_Person IS 'ID_F_Person';
+COMMENT ON COLUMN dbo.T_CalActivity.ID_FV_Vehicle IS 'ID_FV_Vehicle';
+COMMENT ON COLUMN dbo.T_CalActivity.TotalDriving IS 'TotalDriving';
+COMMENT ON COLUMN dbo.T_CalActivity.TotalWorking IS 'TotalWorking';
+COMMENT ON COLUMN dbo.T_CalActivity.TotalWaiting IS 'TotalWaiting';
+COMMENT ON COLUMN dbo.T_CalActivity.TotalRest IS 'TotalRest';
+COMMENT ON COLUMN dbo.T_CalActivity.TotalDoubleCrew IS 'TotalDoubleCrew';
+COMMENT ON COLUMN dbo.T_CalActivity.ID_R_CalActivity IS 'ID_R_CalActivity';
+COMMENT ON COLUMN dbo.T_CalActivity.IsActive IS 'IsActive';
+COMMENT ON COLUMN dbo.T_CalActivity.IndexCalculateRCal IS 'IndexCalculateRCal';
+COMMENT ON COLUMN dbo.T_CalActivity.Slot IS 'Slot';
+COMMENT ON COLUMN dbo.T_CalActivity.Delay IS 'Delay';
+COMMENT ON COLUMN dbo.T_CalActivity.TypeDataSource IS 'TypeDataSource';
+COMMENT ON COLUMN dbo.T_CalActivity.CalculateRCal IS 'CalculateRCal';
+COMMENT ON COLUMN dbo.T_CalActivity.KmMidnight IS 'KmMidnight';
+COMMENT ON COLUMN dbo.T_CalActivity.TotalCoupure1 IS 'TotalCoupure1';
+COMMENT ON COLUMN dbo.T_CalActivity.TotalCoupure2 IS 'TotalCoupure2';
+COMMENT ON COLUMN dbo.T_CalActivity.TotalCoupure3 IS 'TotalCoupure3';
+COMMENT ON COLUMN dbo.T_CalActivity.TotalCoupure4 IS 'TotalCoupure4';
+COMMENT ON COLUMN dbo.T_CalActivity.TotalRegulier IS 'TotalRegulier';
+COMMENT ON COLUMN dbo.T_CalActivity.TotalOccasionnel IS 'TotalOccasionnel';
+COMMENT ON COLUMN dbo.T_CalActivity.MaxDriving IS 'MaxDriving';
+COMMENT ON COLUMN dbo.T_CalActivity.ID_F_Enterprise IS 'ID_F_Enterprise';
+COMMENT ON COLUMN dbo.T_CalActivity.IsActiveLocked IS 'IsActiveLocked';
 COMMENT ON COLUMN dbo.T_CardControl.PK_TCC IS 'PK_TCC';
 COMMENT ON COLUMN dbo.T_CardControl.ID_FC_Card IS 'ID_FC_Card';
 COMMENT ON COLUMN dbo.T_CardControl.ControlType IS 'ControlType';
@@ -6358,6 +7138,32 @@ COMMENT ON COLUMN dbo.T_Inventory.Quantity IS 'Quantity';
 COMMENT ON COLUMN dbo.T_Inventory.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.T_Inventory.StockQuantityBefore IS 'StockQuantityBefore';
 COMMENT ON COLUMN dbo.T_Inventory.ID_F_Store IS 'ID_F_Store';
+COMMENT ON COLUMN dbo.T_LetterModel.PK_TLM IS 'PK_TLM';
+COMMENT ON COLUMN dbo.T_LetterModel.LM_Title IS 'LM_Title';
+COMMENT ON COLUMN dbo.T_LetterModel.LM_Header IS 'LM_Header';
+COMMENT ON COLUMN dbo.T_LetterModel.LM_Footer IS 'LM_Footer';
+COMMENT ON COLUMN dbo.T_LetterModel.Language IS 'Language';
+COMMENT ON COLUMN dbo.T_LetterModel.CodeId IS 'CodeId';
+COMMENT ON COLUMN dbo.T_LetterModel.ShowSoftwareFooter IS 'ShowSoftwareFooter';
+COMMENT ON COLUMN dbo.T_LetterModel.ShowRecordInfo IS 'ShowRecordInfo';
+COMMENT ON COLUMN dbo.T_LetterModel.ReportCode IS 'ReportCode';
+COMMENT ON COLUMN dbo.T_LetterModel.HeaderImage IS 'HeaderImage';
+COMMENT ON COLUMN dbo.T_LetterModel.FooterImage IS 'FooterImage';
+COMMENT ON COLUMN dbo.T_LetterModel.HImageTop IS 'HImageTop';
+COMMENT ON COLUMN dbo.T_LetterModel.HImageLeft IS 'HImageLeft';
+COMMENT ON COLUMN dbo.T_LetterModel.HImageWidth IS 'HImageWidth';
+COMMENT ON COLUMN dbo.T_LetterModel.HImageHeight IS 'HImageHeight';
+COMMENT ON COLUMN dbo.T_LetterModel.FImageTop IS 'FImageTop';
+COMMENT ON COLUMN dbo.T_LetterModel.FImageLeft IS 'FImageLeft';
+COMMENT ON COLUMN dbo.T_LetterModel.FImageWidth IS 'FImageWidth';
+COMMENT ON COLUMN dbo.T_LetterModel.FImageHeight IS 'FImageHeight';
+COMMENT ON COLUMN dbo.T_Location.PK_TL IS 'PK_TL';
+COMMENT ON COLUMN dbo.T_Location.ID_Vehicule IS 'ID_Vehicule';
+COMMENT ON COLUMN dbo.T_Location.DateBegin IS 'DateBegin';
+COMMENT ON COLUMN dbo.T_Location.DateEnd IS 'DateEnd';
+COMMENT ON COLUMN dbo.T_Location.RegisteredCountryCode IS 'RegisteredCountryCode';
+COMMENT ON COLUMN dbo.T_Location.RegistrationNumber IS 'RegistrationNumber';
+COMMENT ON COLUMN dbo.T_Location.Label IS 'Label';
 COMMENT ON COLUMN dbo.T_PlaceSpecCond.PK_PSC IS 'PK_PSC';
 COMMENT ON COLUMN dbo.T_PlaceSpecCond.TypePSC IS 'TypePSC';
 COMMENT ON COLUMN dbo.T_PlaceSpecCond.EntryTime IS 'EntryTime';
@@ -6373,11 +7179,19 @@ COMMENT ON COLUMN dbo.T_PlaceSpecCond.EntryGnssTimeStamp IS 'EntryGnssTimeStamp'
 COMMENT ON COLUMN dbo.T_PlaceSpecCond.GnssAccuracy IS 'GnssAccuracy';
 COMMENT ON COLUMN dbo.T_PlaceSpecCond.Latitude IS 'Latitude';
 COMMENT ON COLUMN dbo.T_PlaceSpecCond.Longitude IS 'Longitude';
+COMMENT ON COLUMN dbo.T_ReportFields.PK_TRF IS 'PK_TRF';
+COMMENT ON COLUMN dbo.T_ReportFields.ID_P_ReportList IS 'ID_P_ReportList';
 COMMENT ON COLUMN dbo.T_TimeClock.PK_TTC IS 'PK_TTC';
 COMMENT ON COLUMN dbo.T_TimeClock.ID_F_Person IS 'ID_F_Person';
 COMMENT ON COLUMN dbo.T_TimeClock.DtEvent IS 'DtEvent';
 COMMENT ON COLUMN dbo.T_TimeClock.Type IS 'Type';
 COMMENT ON COLUMN dbo.T_TimeClock.ID_F_Enterprise IS 'ID_F_Enterprise';
+COMMENT ON COLUMN dbo.T_Tooltips.PK_TT IS 'PK_TT';
+COMMENT ON COLUMN dbo.T_Tooltips.ID_F_Person IS 'ID_F_Person';
+COMMENT ON COLUMN dbo.T_Tooltips.ID_F_Vehicle IS 'ID_F_Vehicle';
+COMMENT ON COLUMN dbo.T_Tooltips.ActivityDate IS 'ActivityDate';
+COMMENT ON COLUMN dbo.T_Tooltips.TypeMemo IS 'TypeMemo';
+COMMENT ON COLUMN dbo.T_Tooltips.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.T_UserHistory.PK_TUH IS 'PK_TUH';
 COMMENT ON COLUMN dbo.T_UserHistory.DateClosed IS 'DateClosed';
 COMMENT ON COLUMN dbo.T_UserHistory.HistoryRecord IS 'HistoryRecord';
@@ -6386,6 +7200,10 @@ COMMENT ON COLUMN dbo.T_UserHistory.Module IS 'Module';
 COMMENT ON COLUMN dbo.T_UserHistory.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.T_UsersControlsP.PK_TUC IS 'PK_TUC';
 COMMENT ON COLUMN dbo.T_UsersControlsP.IdentUC IS 'IdentUC';
+COMMENT ON COLUMN dbo.T_WageInter_WeeksTypes.PK_TWIWT IS 'PK_TWIWT';
+COMMENT ON COLUMN dbo.T_WageInter_WeeksTypes.ID_F_Person IS 'ID_F_Person';
+COMMENT ON COLUMN dbo.T_WageInter_WeeksTypes.DateBegin IS 'DateBegin';
+COMMENT ON COLUMN dbo.T_WageInter_WeeksTypes.DateEnd IS 'DateEnd';
 COMMENT ON COLUMN dbo.T_XMDTPImport.PK_XMDTP_Import IS 'PK_XMDTP_Import';
 COMMENT ON COLUMN dbo.T_XMDTPImport.ID_F_Person IS 'ID_F_Person';
 COMMENT ON COLUMN dbo.T_XMDTPImport.XMDTP_Data IS 'XMDTP_Data';

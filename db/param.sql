@@ -288,6 +288,14 @@ CREATE TABLE dbo.P_DescriptionP (
     BackupRootDuplicate varchar
 );
 
+CREATE TABLE dbo.T_MonitoringUser (
+    PK_TMU varchar(36) NOT NULL PRIMARY KEY,
+    ID_Target varchar,
+    ID_UserSession varchar,
+    ID_E_Target varchar,
+    AudiTimeStamp timestamp
+);
+
 COMMENT ON COLUMN dbo.F_ConnectionHost.PK_CH IS 'PK_CH';
 COMMENT ON COLUMN dbo.F_ConnectionHost.ID_F_Host IS 'ID_F_Host';
 COMMENT ON COLUMN dbo.F_ConnectionHost.ID_F_Database IS 'ID_F_Database';
@@ -540,6 +548,11 @@ COMMENT ON COLUMN dbo.P_DescriptionP.BackupAutoNbDays IS 'BackupAutoNbDays';
 COMMENT ON COLUMN dbo.P_DescriptionP.BackupMaxDBFilesCount IS 'BackupMaxDBFilesCount';
 COMMENT ON COLUMN dbo.P_DescriptionP.CanNotUpdateDatabase IS 'CanNotUpdateDatabase';
 COMMENT ON COLUMN dbo.P_DescriptionP.BackupRootDuplicate IS 'BackupRootDuplicate';
+COMMENT ON COLUMN dbo.T_MonitoringUser.PK_TMU IS 'PK_TMU';
+COMMENT ON COLUMN dbo.T_MonitoringUser.ID_Target IS 'ID_Target';
+COMMENT ON COLUMN dbo.T_MonitoringUser.ID_UserSession IS 'ID_UserSession';
+COMMENT ON COLUMN dbo.T_MonitoringUser.ID_E_Target IS 'ID_E_Target';
+COMMENT ON COLUMN dbo.T_MonitoringUser.AudiTimeStamp IS 'AudiTimeStamp';
 
 INSERT INTO dbo.P_DescriptionP (PK_Desc, LongName, Version, CreationDate, ModificationDate, BackupDaysAlarm, BackupAutomatic, CanNotUpdateDatabase)
 VALUES ('6f1c2a8e-3b4d-4e5f-9a0b-1c2d3e4f5a6b', 'SOLIDPARAM', 589, LOCALTIMESTAMP, LOCALTIMESTAMP, false, false, false);
