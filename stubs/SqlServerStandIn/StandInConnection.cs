@@ -81,6 +81,14 @@ namespace SqlServerStandIn
             _Database = databaseName;
         }
 
+        /// <summary>
+        /// LINQ to SQL enlists its connection in the ambient transaction, as SQL Server's does.
+        /// </summary>
+        public override void EnlistTransaction(System.Transactions.Transaction transaction)
+        {
+            Inner.EnlistTransaction(transaction);
+        }
+
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
         {
             return new StandInTransaction(this, Inner.BeginTransaction(isolationLevel));

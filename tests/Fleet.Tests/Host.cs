@@ -1,0 +1,51 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.ServiceModel;
+using System.Threading;
+using StandIn.WebServices;
+
+namespace Fleet.Tests
+{
+    /// <summary>
+    /// The program as the start opens it (Start.Program.OpenServices), with the outside services'
+    /// stand-ins, on the addresses of the start's App.config; opened once for all the tests.
+    /// </summary>
+    public static class Host
+    {
+        private static readonly List<ServiceHost> _Services;
+        public static readonly StandInHost StandIns;
+
+        static Host()
+        {
+            SqlServerStandIn.SqlServerStandInFactory.Register();
+            // opened on a thread of their own: Mono's service hosts leave an ambient transaction on the
+            // thread that opens them, which the tests' own database work must not join
+            StandInHost standIns = null;
+            List<ServiceHost> services = null;
+            Thread opener = new Thread(() =>
+            {
+                standIns = StandInHost.Open("http://127.0.0.1:8800/");
+                services = Start.Program.OpenServices(ConfigurationManager.AppSettings["BaseAddress"]);
+            });
+            opener.Start();
+            opener.Join();
+            StandIns = standIns;
+            _Services = services;
+            // the listeners would keep the test run alive: closed with the tests' domain
+            AppDomain.CurrentDomain.DomainUnload += (sender, e) =>
+            {
+                _Services.ForEach(service => service.Abort());
+                StandIns.Dispose();
+            };
+        }
+
+        /// <summary>A WCF client of the service opened under that name.</summary>
+        public static T Client<T>(string serviceName)
+        {
+            Uri address = new Uri(new Uri(ConfigurationManager.AppSettings["BaseAddress"]), serviceName);
+            BasicHttpBinding binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
+            return new ChannelFactory<T>(binding, new EndpointAddress(address)).CreateChannel();
+        }
+    }
+}
