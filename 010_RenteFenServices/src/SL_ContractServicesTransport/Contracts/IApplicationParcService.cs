@@ -1,22 +1,10 @@
-using AppConnectionString = SL_Tools.Connection.AppConnectionString;
 using MisaFen.IObjects;
-using SL_Business;
 using SL_Business.Objects;
 using SL_IContainers.IObjects;
-using SL_IContainers.IObjectsDAL;
-using SL_Tools;
-using SL_Tools.Connection;
-using SL_Tools.Conversion;
 using SL_Tools.Enums;
-using SL_Tools.Misc;
-using SL_ToolsSLV;
-using Solid.Tools.Logs;
-using SoltaRix.Objects;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
-using System.Linq;
 using System.ServiceModel;
 
 namespace SL_ContractServicesTransport.Contracts

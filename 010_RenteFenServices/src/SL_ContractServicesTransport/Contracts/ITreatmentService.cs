@@ -1,19 +1,9 @@
 using IObjectsDAL = SL_IContainers.IObjectsDAL;
-using MisaFen;
 using MisaFen.IObjects;
-using SL_Business.Objects;
-using SL_IContainers;
 using SL_IContainers.IObjects;
-using SL_Tools;
-using SL_Tools.Connection;
-using SL_Tools.Conversion;
 using SL_Tools.Enums;
-using Solid.Tools.Logs;
-using SoltaRix.Objects;
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
-using System.Linq;
 using System.ServiceModel;
 
 namespace SL_ContractServicesTransport.Contracts
