@@ -27,7 +27,7 @@ namespace RenteFen.Services
 
             // The connection is looked up again on every call, not kept between calls. Any change
             // made through the two ref fields is seen by the next call on this instance.
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myBillProfile = ApplicationParcProcesses.GetBillProfileByThirdId(con, thirdId);
             // The business object is turned into its contract interface type before it leaves the
             // service. What is returned for a null input depends on ObjectConverter.
@@ -41,7 +41,7 @@ namespace RenteFen.Services
         /// </summary>
         public string SaveBillProfileInDb(string dbParc, IBillProfile billProfile)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveBillProfileInDb(conn, billProfile);
         }
 
@@ -50,7 +50,7 @@ namespace RenteFen.Services
         /// </summary>
         public bool DeleteBillProfileInDb(string dbParc, string billProfileId)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteBillProfileInDb(conn, billProfileId);
         }
 
@@ -65,7 +65,7 @@ namespace RenteFen.Services
         {
             List<BillRate> myBillRateList = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myBillRateList = ApplicationParcProcesses.GetAllBillRateOfDb(con);
             return ObjectConverter.GetListObjectsOutListFromInList<IBillRate, BillRate>(myBillRateList);
         }
@@ -75,7 +75,7 @@ namespace RenteFen.Services
             IBillRate billRate = null;
             BillRate myBillRate = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myBillRate = ApplicationParcProcesses.GetBillRateById(con, billRateId);
             billRate = ObjectConverter.GetOutObjectFromInObject<IBillRate, BillRate>(myBillRate);
             return billRate;
@@ -90,7 +90,7 @@ namespace RenteFen.Services
             IBillRate billRate = null;
             BillRate myBillRate = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myBillRate = ApplicationParcProcesses.GetBillRateByProfileId(con, billProfileId);
             billRate = ObjectConverter.GetOutObjectFromInObject<IBillRate, BillRate>(myBillRate);
             return billRate;
@@ -98,13 +98,13 @@ namespace RenteFen.Services
 
         public string SaveBillRateInDb(string dbParc, IBillRate billRate)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveBillRateInDb(conn, billRate);
         }
 
         public bool DeleteBillRateInDb(string dbParc, string billRateId)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteBillRateInDb(conn, billRateId);
         }
 
@@ -115,7 +115,7 @@ namespace RenteFen.Services
         {
             List<BillCalendar> myBillCalendarList = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myBillCalendarList = ApplicationParcProcesses.GetAllBillCalendarOfDb(con);
             return ObjectConverter.GetListObjectsOutListFromInList<IBillCalendar, BillCalendar>(myBillCalendarList);
         }
@@ -128,7 +128,7 @@ namespace RenteFen.Services
         {
             List<BillCalendar> myBillCalendarList = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myBillCalendarList = ApplicationParcProcesses.GetAllBillCalendarByIdRateOfDb(con, billRateId);
             return ObjectConverter.GetListObjectsOutListFromInList<IBillCalendar, BillCalendar>(myBillCalendarList);
         }
@@ -138,7 +138,7 @@ namespace RenteFen.Services
             IBillCalendar billCalendar = null;
             BillCalendar myBillCalendar = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myBillCalendar = ApplicationParcProcesses.GetBillCalendarById(con, billCalendarId);
             billCalendar = ObjectConverter.GetOutObjectFromInObject<IBillCalendar, BillCalendar>(myBillCalendar);
             return billCalendar;
@@ -146,7 +146,7 @@ namespace RenteFen.Services
 
         public string SaveBillCalendarInDb(string dbParc, IBillCalendar billCalendar)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveBillCalendarInDb(conn, billCalendar);
         }
 
@@ -156,13 +156,13 @@ namespace RenteFen.Services
         /// </summary>
         public List<string> SaveBillCalendarListInDb(string dbParc, List<IBillCalendar> billCalendarLst)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveBillCalendarListInDb(conn, billCalendarLst);
         }
 
         public bool DeleteBillCalendarInDb(string dbParc, string billCalendarId)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteBillCalendarInDb(conn, billCalendarId);
         }
 
@@ -172,7 +172,7 @@ namespace RenteFen.Services
         /// </summary>
         public bool DeleteBillCalendarByBillRateIdInDb(string dbParc, string billRateId)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteBillCalendarByBillRateIdInDb(conn, billRateId);
         }
 
@@ -181,7 +181,7 @@ namespace RenteFen.Services
         /// </summary>
         public bool DeleteBillCalendarListInDb(string dbParc, List<IBillCalendar> billCalendarLst)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteBillCalendarListInDb(conn, billCalendarLst);
         }
 
@@ -197,7 +197,7 @@ namespace RenteFen.Services
         {
             List<PMeasureUnit> myPMeasureUnitList = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myPMeasureUnitList = ApplicationParcProcesses.GetAllMeasureUnitsOfDb(con);
             return ObjectConverter.GetListObjectsOutListFromInList<IPMeasureUnit, PMeasureUnit>(myPMeasureUnitList);
         }
@@ -212,13 +212,13 @@ namespace RenteFen.Services
         /// </summary>
         public List<string> SaveContactAddressListInDb(string dbParc, List<IContactAddress> contactAddressList)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveContactAddressListInDb(conn, contactAddressList);
         }
 
         public bool DeleteContactAddressListInDb(string dbParc, List<IContactAddress> contactAddressList)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteContactAddressListInDb(conn, contactAddressList);
         }
 
@@ -228,7 +228,7 @@ namespace RenteFen.Services
         /// </summary>
         public bool DeleteContactAddressListByContactIdInDb(string dbParc, string contactId)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteContactAddressListByContactIdInDb(conn, contactId);
         }
 
@@ -238,7 +238,7 @@ namespace RenteFen.Services
         /// </summary>
         public bool DeleteContactAddressInDb(string dbParc, IContactAddress contactAddress)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteContactAddressInDb(conn, contactAddress);
         }
 
@@ -253,7 +253,7 @@ namespace RenteFen.Services
         {
             List<Tank> myTankList = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myTankList = ApplicationParcProcesses.GetAllTankByMaterialId(con, materialId);
             return ObjectConverter.GetListObjectsOutListFromInList<ITank, Tank>(myTankList);
         }
@@ -263,7 +263,7 @@ namespace RenteFen.Services
             ITank tank = null;
             Tank myTank = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myTank = ApplicationParcProcesses.GetTankById(con, tankId);
             tank = ObjectConverter.GetOutObjectFromInObject<ITank, Tank>(myTank);
             return tank;
@@ -271,7 +271,7 @@ namespace RenteFen.Services
 
         public string SaveTankInDb(string dbParc, ITank tank)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveTankInDb(conn, tank);
         }
 
@@ -281,13 +281,13 @@ namespace RenteFen.Services
         /// </summary>
         public List<string> SaveTankListInDb(string dbParc, List<ITank> tankList)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveTankListInDb(conn, tankList);
         }
 
         public bool DeleteTankInDb(string dbParc, string tankId)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteTankInDb(conn, tankId);
         }
 
@@ -296,7 +296,7 @@ namespace RenteFen.Services
         /// </summary>
         public bool DeleteTankListInDb(string dbParc, List<ITank> tankList)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteTankListInDb(conn, tankList);
         }
 
@@ -310,7 +310,7 @@ namespace RenteFen.Services
         {
             List<FAccreditedCard> myAccreditedCardList = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myAccreditedCardList = ApplicationParcProcesses.GetAllAccreditedCardOfDb(con);
             return ObjectConverter.GetListObjectsOutListFromInList<IFAccreditedCard, FAccreditedCard>(myAccreditedCardList);
         }
@@ -324,7 +324,7 @@ namespace RenteFen.Services
         {
             List<FAccreditedCard> myAccreditedCardList = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myAccreditedCardList = ApplicationParcProcesses.GetAllAccreditedCardOfDb(con, withPersonId, withMaterialId, dieselService, gateService, aDBlueService, allFuelService, washService, repairService);
             return ObjectConverter.GetListObjectsOutListFromInList<IFAccreditedCard, FAccreditedCard>(myAccreditedCardList);
         }
@@ -333,7 +333,7 @@ namespace RenteFen.Services
         {
             List<FAccreditedCard> myAccreditedCardList = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myAccreditedCardList = ApplicationParcProcesses.GetAllAccreditedCardOfPersonDb(con, idPerson);
             return ObjectConverter.GetListObjectsOutListFromInList<IFAccreditedCard, FAccreditedCard>(myAccreditedCardList);
         }
@@ -346,7 +346,7 @@ namespace RenteFen.Services
         {
             List<FAccreditedCard> myAccreditedCardList = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myAccreditedCardList = ApplicationParcProcesses.GetAllAccreditedCardInPeriodOfDb(con, begin, end);
             return ObjectConverter.GetListObjectsOutListFromInList<IFAccreditedCard, FAccreditedCard>(myAccreditedCardList);
         }
@@ -358,7 +358,7 @@ namespace RenteFen.Services
         {
             List<FAccreditedCard> myAccreditedCardList = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myAccreditedCardList = ApplicationParcProcesses.GetAllAccreditedCardByMaterialModelOfDb(con, materialModel);
             return ObjectConverter.GetListObjectsOutListFromInList<IFAccreditedCard, FAccreditedCard>(myAccreditedCardList);
         }
@@ -367,7 +367,7 @@ namespace RenteFen.Services
         {
             List<FAccreditedCard> myAccreditedCardList = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myAccreditedCardList = ApplicationParcProcesses.GetAllAccreditedCardByMaterialIdOfDb(con, idMaterial);
             return ObjectConverter.GetListObjectsOutListFromInList<IFAccreditedCard, FAccreditedCard>(myAccreditedCardList);
         }
@@ -380,7 +380,7 @@ namespace RenteFen.Services
         {
             List<FAccreditedCard> myAccreditedCardList = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myAccreditedCardList = ApplicationParcProcesses.GetAllAccreditedCardByMaterialIdInPeriodOfDb(con, idMaterial, begin, end);
             return ObjectConverter.GetListObjectsOutListFromInList<IFAccreditedCard, FAccreditedCard>(myAccreditedCardList);
         }
@@ -389,7 +389,7 @@ namespace RenteFen.Services
         {
             List<FAccreditedCard> myAccreditedCardList = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myAccreditedCardList = ApplicationParcProcesses.GetAllAccreditedCardByPersonIdInPeriodOfDb(con, idPerson, begin, end);
             return ObjectConverter.GetListObjectsOutListFromInList<IFAccreditedCard, FAccreditedCard>(myAccreditedCardList);
         }
@@ -402,7 +402,7 @@ namespace RenteFen.Services
         {
             List<FAccreditedCard> myAccreditedCardList = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myAccreditedCardList = ApplicationParcProcesses.GetAllAccreditedCardByMaterialIdListOfDb(con, idMaterials);
             return ObjectConverter.GetListObjectsOutListFromInList<IFAccreditedCard, FAccreditedCard>(myAccreditedCardList);
         }
@@ -414,7 +414,7 @@ namespace RenteFen.Services
         {
             List<FAccreditedCard> myAccreditedCardList = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myAccreditedCardList = ApplicationParcProcesses.GetAllAccreditedCardByPersonIdListOfDb(con, idPerson);
             return ObjectConverter.GetListObjectsOutListFromInList<IFAccreditedCard, FAccreditedCard>(myAccreditedCardList);
         }
@@ -426,7 +426,7 @@ namespace RenteFen.Services
         {
             List<FAccreditedCard> myAccreditedCardList = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myAccreditedCardList = ApplicationParcProcesses.GetAccreditedCardByIdListInDB(con, idAccreditedCard);
             return ObjectConverter.GetListObjectsOutListFromInList<IFAccreditedCard, FAccreditedCard>(myAccreditedCardList);
         }
@@ -438,7 +438,7 @@ namespace RenteFen.Services
         {
             FAccreditedCard myAccreditedCard = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myAccreditedCard = ApplicationParcProcesses.GetAccreditedCardOfVehicleByIdInDB(con, idAccreditedCard);
             return ObjectConverter.GetOutObjectFromInObject<IFAccreditedCard, FAccreditedCard>(myAccreditedCard);            
         }
@@ -448,19 +448,19 @@ namespace RenteFen.Services
         /// </summary>
         public string SaveAccreditedCardInDB(string dbParc, IFAccreditedCard accreditedCard)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveAccreditedCardInDB(conn, accreditedCard);
         }
 
         public List<string> SaveAccreditedCardListInDb(string dbParc, List<IFAccreditedCard> accreditedCardLst)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveAccreditedCardListInDb(conn, accreditedCardLst);
         }
 
         public bool DeleteAccreditedCardInDb(string dbParc, string idAccreditedCard)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteAccreditedCardInDb(conn, idAccreditedCard);
         }
 
@@ -469,7 +469,7 @@ namespace RenteFen.Services
         /// </summary>
         public bool DeleteAccreditedCardListInDb(string dbParc, List<IFAccreditedCard> idAccreditedCardLst)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteAccreditedCardListInDb(conn, idAccreditedCardLst);
         }
 
@@ -492,7 +492,7 @@ namespace RenteFen.Services
             // also ends in a null result here instead of an exception.
             try
             {
-                AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                 myAccreditedCardType = ApplicationParcProcesses.GetAllAccreditedCardTypeInDB(con);
 
                 // An empty list from the processing layer is not converted, so zero rows give null
@@ -523,7 +523,7 @@ namespace RenteFen.Services
             IPAccreditedCardType pAccredCardType = null;
             PAccreditedCardType myAccreditedCardType = null;
 
-            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString con = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myAccreditedCardType = ApplicationParcProcesses.GetAccreditedCardTypeByIdInDB(con, idAccreditedCardType);
 
             // The converter is only called with a non-null object. Other single-item reads in this
@@ -541,7 +541,7 @@ namespace RenteFen.Services
         /// </summary>
         public string SaveAccreditedCardTypeInDB(string dbParc, IPAccreditedCardType pAccreditedCardType)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveAccreditedCardTypeInDB(conn, pAccreditedCardType);
         }
         #endregion

@@ -27,7 +27,7 @@ namespace RenteFen.Services
             // named by dbParc, with the Parc database type. _connDBList and _relationsBetweenDB
             // are passed by ref, so this call may replace or update those instance fields, and
             // later calls on the same service instance see that state.
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Accredited card types are deleted as a batch. The list is forwarded directly,
             // without conversion, because the contract and process layer share the
@@ -44,7 +44,7 @@ namespace RenteFen.Services
 
             // The resolved connection string must be built before the process call, because the
             // process layer receives only the connection and never the dbParc name.
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listAggregateWarrantyOut = ApplicationParcProcesses.GetAllAggregateWarrantyOfDb(myConnectionString);
 
@@ -63,7 +63,7 @@ namespace RenteFen.Services
         {
             List<FAggregateWarranty> _listAggregateWarrantyOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listAggregateWarrantyOut = ApplicationParcProcesses.GetAllAggregateWarrantyOfArticleDb(myConnectionString, idArticle);
 
@@ -80,7 +80,7 @@ namespace RenteFen.Services
         {
             List<FAggregateWarranty> _listAggregateWarrantyOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listAggregateWarrantyOut = ApplicationParcProcesses.GetAllAggregateWarrantyInPeriodOfDb(myConnectionString, begin, end);
 
@@ -96,7 +96,7 @@ namespace RenteFen.Services
         {
             List<FAggregateWarranty> _listAggregateWarrantyOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listAggregateWarrantyOut = ApplicationParcProcesses.GetAllAggregateWarrantyByMaterialModelOfDb(myConnectionString, materialModel);
 
@@ -108,7 +108,7 @@ namespace RenteFen.Services
         {
             List<FAggregateWarranty> _listAggregateWarrantyOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listAggregateWarrantyOut = ApplicationParcProcesses.GetAllAggregateWarrantyByMaterialIdOfDb(myConnectionString, idMaterial);
 
@@ -123,7 +123,7 @@ namespace RenteFen.Services
         {
             List<FAggregateWarranty> _listAggregateWarrantyOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listAggregateWarrantyOut = ApplicationParcProcesses.GetAllAggregateWarrantyByMaterialIdInPeriodOfDb(myConnectionString, idMaterial, begin, end);
 
@@ -135,7 +135,7 @@ namespace RenteFen.Services
         {
             List<FAggregateWarranty> _listAggregateWarrantyOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listAggregateWarrantyOut = ApplicationParcProcesses.GetAllAggregateWarrantyByArticleIdInPeriodOfDb(myConnectionString, idArticle, begin, end);
 
@@ -151,7 +151,7 @@ namespace RenteFen.Services
         {
             List<FAggregateWarranty> _listAggregateWarrantyOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listAggregateWarrantyOut = ApplicationParcProcesses.GetAllAggregateWarrantyByMaterialIdListOfDb(myConnectionString, idMaterials);
 
@@ -166,7 +166,7 @@ namespace RenteFen.Services
         {
             List<FAggregateWarranty> _listAggregateWarrantyOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listAggregateWarrantyOut = ApplicationParcProcesses.GetAllAggregateWarrantyByArticleIdListOfDb(myConnectionString, idArticle);
 
@@ -182,7 +182,7 @@ namespace RenteFen.Services
         {
             List<FAggregateWarranty> _listAggregateWarrantyOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listAggregateWarrantyOut = ApplicationParcProcesses.GetAggregateWarrantyByIdListInDB(myConnectionString, idAggregateWarranty);
 
@@ -197,7 +197,7 @@ namespace RenteFen.Services
         {
             FAggregateWarranty _objAggregateWarrantyOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _objAggregateWarrantyOut = ApplicationParcProcesses.GetAggregateWarrantyOfMaterialByIdInDB(myConnectionString, idAggregateWarranty);
 
@@ -209,7 +209,7 @@ namespace RenteFen.Services
 
         public string SaveAggregateWarrantyInDB(string dbParc, IFAggregateWarranty aggregateWarranty)
         {
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // The returned string comes straight from the process layer. For a list save, the
             // matching method returns one string per call result as a list. Callers that need the
@@ -219,7 +219,7 @@ namespace RenteFen.Services
 
         public List<string> SaveAggregateWarrantyListInDb(string dbParc, List<IFAggregateWarranty> aggregateWarrantyLst)
         {
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // The whole list is handed over in one call. Any ordering of the returned strings, and
             // any behaviour when the list is empty, belongs to the process layer and is not
@@ -229,7 +229,7 @@ namespace RenteFen.Services
 
         public bool DeleteAggregateWarrantyInDb(string dbParc, string idAggregateWarranty)
         {
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Delete by a single identifier. The bool result is forwarded without interpretation,
             // so this method adds no meaning of its own to true or false.
@@ -238,7 +238,7 @@ namespace RenteFen.Services
 
         public bool DeleteAggregateWarrantyListInDb(string dbParc, List<IFAggregateWarranty> idAggregateWarrantyLst)
         {
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // The parameter is named like a list of ids, but it carries full IFAggregateWarranty
             // objects. The objects are passed through as they are, and the bool result is returned
@@ -256,7 +256,7 @@ namespace RenteFen.Services
             // IRArticleMoving for the contract, in the same way as the warranty queries above.
             List<RArticleMoving> _listArticleMovedOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listArticleMovedOut = ApplicationParcProcesses.GetAllArticleMovingOfDb(myConnectionString);
 
@@ -268,7 +268,7 @@ namespace RenteFen.Services
         {
             List<RArticleMoving> _listArticleMoveOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listArticleMoveOut = ApplicationParcProcesses.GetAllArticleMovingByThirdIdOfDb(myConnectionString, idThird);
 
@@ -284,7 +284,7 @@ namespace RenteFen.Services
         {
             List<RArticleMoving> _listArticleMoveOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listArticleMoveOut = ApplicationParcProcesses.GetAllArticleMovingByArticleIdAndStoreIdOfDb(myConnectionString, idArticle, fStoreId);
 
@@ -300,7 +300,7 @@ namespace RenteFen.Services
         {
             List<RArticleMoving> _listArticleMoveOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listArticleMoveOut = ApplicationParcProcesses.LoadArticleMovingsByReference(myConnectionString, searchReference, fStoreId);
 
@@ -312,7 +312,7 @@ namespace RenteFen.Services
         {
             List<RArticleMoving> _listArticleMoveOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listArticleMoveOut = ApplicationParcProcesses.GetAllArticleMovingByArticleIdAndTireIdAndStoreIdOfDb(myConnectionString, idArticle, idTire, fStoreId);
 
@@ -324,7 +324,7 @@ namespace RenteFen.Services
         {
             List<RArticleMoving> _listArticleMoveOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listArticleMoveOut = ApplicationParcProcesses.GetAllArticleMovingByTireIdOfDb(myConnectionString, idTire);
 
@@ -339,7 +339,7 @@ namespace RenteFen.Services
         public int GetNbArticleEntryToStockWithNoFTireByIdArticleAndStoreId(string dbParc, string idArticle, string fStoreId)
         {
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.GetNbArticleEntryToStockWithNoFTireByIdArticleAndStoreId(myConnectionString, idArticle, fStoreId);
         }
@@ -352,7 +352,7 @@ namespace RenteFen.Services
         {
             List<RArticleMoving> _listArticleMoveOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listArticleMoveOut = ApplicationParcProcesses.GetAllArticleMovingByArticleId_EArticleMovingTypeOfDb(myConnectionString, idArticle, eArticleMovingType, fStoreId);
 
@@ -364,7 +364,7 @@ namespace RenteFen.Services
         {
             List<RArticleMoving> _listArticleMoveOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listArticleMoveOut = ApplicationParcProcesses.GetAllArticleMovingByMaintenanceIdOfDb(myConnectionString, idMaintenance);
 
@@ -376,7 +376,7 @@ namespace RenteFen.Services
         {
             List<RArticleMoving> _listArticleMoveOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listArticleMoveOut = ApplicationParcProcesses.GetAllArticleMovingByMechanicianIdOfDb(myConnectionString, idMechanician);
 
@@ -388,7 +388,7 @@ namespace RenteFen.Services
         {
             List<RArticleMoving> _listArticleMoveOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listArticleMoveOut = ApplicationParcProcesses.GetAllArticleMovingByMaterialIdOfDb(myConnectionString, idMaterial);
 
@@ -404,7 +404,7 @@ namespace RenteFen.Services
         {
             List<RArticleMoving> _listArticleMoveOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listArticleMoveOut = ApplicationParcProcesses.GetAllArticleMovingInPeriodOfDb(myConnectionString, begin, end);
 
@@ -416,7 +416,7 @@ namespace RenteFen.Services
         {
             List<RArticleMoving> _listArticleMoveOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listArticleMoveOut = ApplicationParcProcesses.GetAllArticleMovingByArticleIdAndOrderIdOfDb(myConnectionString, idArticle, idOrder);
 
@@ -428,7 +428,7 @@ namespace RenteFen.Services
         {
             List<RArticleMoving> _listArticleMoveOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listArticleMoveOut = ApplicationParcProcesses.GetAllArticleMovingByOrderIdOfDb(myConnectionString, idOrder);
 
@@ -442,7 +442,7 @@ namespace RenteFen.Services
         /// </summary>
         public List<string> GetAllIdArticleByOrderIDOfDb(string dbParc, string idOrder)
         {
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.GetAllIdArticleByOrderIDOfDb(myConnectionString, idOrder);
         }
@@ -455,7 +455,7 @@ namespace RenteFen.Services
         {
             List<RArticleMoving> _listArticleMoveOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listArticleMoveOut = ApplicationParcProcesses.GetAllArticleMovingByThirdIdInPeriodOfDb(myConnectionString, idThird, begin, end);
 
@@ -467,7 +467,7 @@ namespace RenteFen.Services
         {
             List<RArticleMoving> _listArticleMoveOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listArticleMoveOut = ApplicationParcProcesses.GetAllArticleMovingByArticleIdAndStoreIdInPeriodOfDb(myConnectionString, idArticle, fStoreId, begin, end);
 
@@ -483,7 +483,7 @@ namespace RenteFen.Services
         {
             List<RArticleMoving> _listArticleMoveOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listArticleMoveOut = ApplicationParcProcesses.GetAllArticleMovingByArticleIdAndTireAndStoreIdInPeriodOfDb(myConnectionString, idArticle, idTire, fStoreId, begin, end);
 
@@ -495,7 +495,7 @@ namespace RenteFen.Services
         {
             List<RArticleMoving> _listArticleMoveOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listArticleMoveOut = ApplicationParcProcesses.GetAllArticleMovingByMaintenanceIdInPeriodOfDb(myConnectionString, idMaintenance, begin, end);
 
@@ -507,7 +507,7 @@ namespace RenteFen.Services
         {
             List<RArticleMoving> _listArticleMoveOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listArticleMoveOut = ApplicationParcProcesses.GetAllArticleMovingByMechanicianIdInPeriodOfDb(myConnectionString, idMechanician, begin, end);
 
@@ -519,7 +519,7 @@ namespace RenteFen.Services
         {
             List<RArticleMoving> _listArticleMoveOut = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _listArticleMoveOut = ApplicationParcProcesses.GetAllArticleMovingByMaterialIdInPeriodOfDb(myConnectionString, idMaterial, begin, end);
 

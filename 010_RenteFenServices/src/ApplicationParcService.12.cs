@@ -59,7 +59,7 @@ namespace RenteFen.Services
             List<RArticleMoving> rowsArtMov = null;
             // Every member begins by resolving dbParc to a DBParc-type connection through the
             // shared cache, so a request can reach any fleet database that dbParc names.
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             rowsArtMov = ApplicationParcProcesses.GetAllArticleMovingByThirdIdListOfDb(appConnStr, thirdIdLst);
             // Each row is converted to the interface type before it is returned. What happens when
             // rowsArtMov is null depends on ObjectConverter.
@@ -68,21 +68,21 @@ namespace RenteFen.Services
         public List<IRArticleMoving> GetAllArticleMovingByArticleIdListOfDb(string dbParc, List<string> articleIdLst)
         {
             List<RArticleMoving> rowsArtMov = null;
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             rowsArtMov = ApplicationParcProcesses.GetAllArticleMovingByArticleIdListOfDb(appConnStr, articleIdLst);
             return ObjectConverter.GetListObjectsOutListFromInList<IRArticleMoving, RArticleMoving>(rowsArtMov);
         }
         public List<IRArticleMoving> GetAllArticleMovingByMaintenanceIdListOfDb(string dbParc, List<string> maintenanceIdLst)
         {
             List<RArticleMoving> rowsArtMov = null;
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             rowsArtMov = ApplicationParcProcesses.GetAllArticleMovingByMaintenanceIdListOfDb(appConnStr, maintenanceIdLst);
             return ObjectConverter.GetListObjectsOutListFromInList<IRArticleMoving, RArticleMoving>(rowsArtMov);
         }
         public List<IRArticleMoving> GetAllArticleMovingByMechanicianIdListOfDb(string dbParc, List<string> mechanicianIdLst)
         {
             List<RArticleMoving> rowsArtMov = null;
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             rowsArtMov = ApplicationParcProcesses.GetAllArticleMovingByMechanicianIdListOfDb(appConnStr, mechanicianIdLst);
             return ObjectConverter.GetListObjectsOutListFromInList<IRArticleMoving, RArticleMoving>(rowsArtMov);
         }
@@ -90,7 +90,7 @@ namespace RenteFen.Services
         public List<IRArticleMoving> GetAllArticleMovingByMaterialIdListOfDb(string dbParc, List<string> materialIdLst)
         {
             List<RArticleMoving> rowsArtMov = null;
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             rowsArtMov = ApplicationParcProcesses.GetAllArticleMovingByMaterialIdListOfDb(appConnStr, materialIdLst);
             return ObjectConverter.GetListObjectsOutListFromInList<IRArticleMoving, RArticleMoving>(rowsArtMov);
         }
@@ -98,7 +98,7 @@ namespace RenteFen.Services
         public IRArticleMoving GetArticleMovingByIdOfDb(string dbParc, string artMovId)
         {
             RArticleMoving rowArtMov = null;
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             rowArtMov = ApplicationParcProcesses.GetArticleMovingByIdOfDb(appConnStr, artMovId);
             // Converts a single row. When no movement has this id, the null row is handed to the
             // converter as it is.
@@ -107,7 +107,7 @@ namespace RenteFen.Services
 
         public string SaveArticleMovingInDb(string dbParc, IRArticleMoving articleMov)
         {
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
            // Returns the identifier string produced by the process layer; this layer adds no
            // checks on articleMov.
            return ApplicationParcProcesses.SaveArticleMovingInDb(appConnStr, articleMov);
@@ -115,7 +115,7 @@ namespace RenteFen.Services
 
         public List<string> SaveArticleMovingListInDb(string dbParc, List<IRArticleMoving> articleMovLst)
         {
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // Passes the whole list in one call. One string per saved item is expected back, in
             // whatever order the process layer gives.
             return ApplicationParcProcesses.SaveArticleMovingListInDb(appConnStr, articleMovLst);
@@ -123,13 +123,13 @@ namespace RenteFen.Services
 
         public bool DeleteArticleMovingInDb(string dbParc, string artMovId)
         {
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteArticleMovingInDb(appConnStr, artMovId);
         }
 
         public bool DeleteArticleMovingListInDb(string dbParc, List<IRArticleMoving> articleMovDeletedLst)
         {
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // Returns one bool for the whole list, so a caller cannot tell which item failed to
             // delete.
             return ApplicationParcProcesses.DeleteArticleMovingListInDb(appConnStr, articleMovDeletedLst);
@@ -146,7 +146,7 @@ namespace RenteFen.Services
             // without a database call, so false can also mean the request was incomplete.
             if (!string.IsNullOrEmpty(dbParc) && !string.IsNullOrEmpty(articleId) && !string.IsNullOrEmpty(fStoreId))
             {
-                AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                 result = ApplicationParcProcesses.IsHaveArticleMovingWithoutStoreId(appConnStr, articleId, fStoreId);
             }
             return result;
@@ -159,7 +159,7 @@ namespace RenteFen.Services
         public List<IPMaintenanceCauseType> GetAllMaintenanceCauseTypeOfDb(string dbParc)
         {
             List<PMaintenanceCauseType> rows = null;
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             rows = ApplicationParcProcesses.GetAllMaintenanceCauseTypeOfDb(appConnStr);
             return ObjectConverter.GetListObjectsOutListFromInList<IPMaintenanceCauseType, PMaintenanceCauseType>(rows);
         }
@@ -171,7 +171,7 @@ namespace RenteFen.Services
         public List<IPMaintenanceCauseType> GetAllMaintenanceCauseTypeOfSinisterDb(string dbParc, bool sinisterCause)
         {
             List<PMaintenanceCauseType> rows = null;
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             rows = ApplicationParcProcesses.GetAllMaintenanceCauseTypeOfSinisterDb(appConnStr, sinisterCause);
             return ObjectConverter.GetListObjectsOutListFromInList<IPMaintenanceCauseType, PMaintenanceCauseType>(rows);
         }
@@ -179,20 +179,20 @@ namespace RenteFen.Services
         public IPMaintenanceCauseType GetMaintenanceCauseTypeByIdOfDb(string dbParc, string maintCauseId)
         {
             PMaintenanceCauseType row = null;
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             row = ApplicationParcProcesses.GetMaintenanceCauseTypeByIdOfDb(appConnStr, maintCauseId);
             return ObjectConverter.GetOutObjectFromInObject<IPMaintenanceCauseType, PMaintenanceCauseType>(row);
         }
 
         public string SaveMaintenanceCauseTypeInDb(string dbParc, IPMaintenanceCauseType maintCause)
         {
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveMaintenanceCauseTypeInDb(appConnStr, maintCause);
         }
 
         public bool DeleteMaintenanceCauseTypeInDb(string dbParc, string idMaintCause)
         {
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteMaintenanceCauseTypeInDb(appConnStr, idMaintCause);
         }
 
@@ -203,7 +203,7 @@ namespace RenteFen.Services
         public List<ICArticleEqualityReference> GetAllArticleEqualityReferenceOfDb(string dbParc)
         {
             List<CArticleEqualityReference> rows = null;
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             rows = ApplicationParcProcesses.GetAllArticleEqualityReferenceOfDb(appConnStr);
             return ObjectConverter.GetListObjectsOutListFromInList<ICArticleEqualityReference, CArticleEqualityReference>(rows);
         }
@@ -211,32 +211,32 @@ namespace RenteFen.Services
         public List<ICArticleEqualityReference> GetAllArticleEqualityReferenceByArticleIdAndStoreIdOfDb(string dbParc, string idArticle, string fStoreId)
         {
             List<CArticleEqualityReference> rows = null;
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             rows = ApplicationParcProcesses.GetAllArticleEqualityReferenceByArticleIdAndStoreIdOfDb(appConnStr, idArticle, fStoreId);
             return ObjectConverter.GetListObjectsOutListFromInList<ICArticleEqualityReference, CArticleEqualityReference>(rows);
         }
 
         public string SaveArticleEqualityReferenceInDb(string dbParc, ICArticleEqualityReference articleEqual)
         {
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveArticleEqualityReferenceInDb(appConnStr, articleEqual);
         }
 
         public List<string> SaveArticleEqualityReferenceListInDb(string dbParc, List<ICArticleEqualityReference> articleEqualLst)
         {
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveArticleEqualityReferenceListInDb(appConnStr, articleEqualLst);
         }
 
         public bool DeleteArticleEqualityReferenceInDb(string dbParc, string articleEqualId)
         {
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteArticleEqualityReferenceInDb(appConnStr, articleEqualId);
         }
 
         public bool DeleteArticleEqualityReferenceListInDb(string dbParc, List<ICArticleEqualityReference> articleEqualDeletedLst)
         {
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteArticleEqualityReferenceListInDb(appConnStr, articleEqualDeletedLst);
         }
 
@@ -249,7 +249,7 @@ namespace RenteFen.Services
             // This starting list is always replaced by the process-layer result on the next lines,
             // so it never reaches the caller.
             List<GlossaryParc> rows = new List<GlossaryParc>();
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             rows = ApplicationParcProcesses.GetAllGlossaryParcOfDb(appConnStr);
             return ObjectConverter.GetListObjectsOutListFromInList<IGlossaryParc, GlossaryParc>(rows);
         }
@@ -261,7 +261,7 @@ namespace RenteFen.Services
         public List<IGlossaryParc> GetGlossaryParcByTypeOfDb(string dbParc, byte eGlossaryParc)
         {
             List<GlossaryParc> rows = new List<GlossaryParc>();
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             rows = ApplicationParcProcesses.GetGlossaryParcByTypeOfDb(appConnStr, eGlossaryParc);
             return ObjectConverter.GetListObjectsOutListFromInList<IGlossaryParc, GlossaryParc>(rows);
         }
@@ -273,14 +273,14 @@ namespace RenteFen.Services
         public List<IGlossaryParc> GetAllGlossaryParcBySearchLibelleAndEnumTypeOfDb(string dbParc, string libelle, byte eGlossaryParc)
         {
             List<GlossaryParc> rows = new List<GlossaryParc>();
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             rows = ApplicationParcProcesses.GetAllGlossaryParcBySearchLibelleAndEnumTypeOfDb(appConnStr, libelle, eGlossaryParc);
             return ObjectConverter.GetListObjectsOutListFromInList<IGlossaryParc, GlossaryParc>(rows);
         }
 
         public string SaveGlossaryParcInDb(string dbParc, IGlossaryParc glossaryParc)
         {
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveGlossaryParcInDb(appConnStr, glossaryParc);
         }
 
@@ -292,7 +292,7 @@ namespace RenteFen.Services
         public bool DeleteGlossaryParcInDb(string dbParc, IGlossaryParc listGlossary)
         {
             bool result = false;
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             result = ApplicationParcProcesses.DeleteGlossaryParcInDb(appConnStr, listGlossary);
             return result;
 
@@ -310,7 +310,7 @@ namespace RenteFen.Services
             List<StorageAreas> rows = null;
             try
             {
-                AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                 // A null or empty fStoreId skips the query and returns null rather than loading
                 // areas for every store.
                 if (!string.IsNullOrEmpty(fStoreId))
@@ -330,13 +330,13 @@ namespace RenteFen.Services
 
         public string SaveIStorageAreasOfDb(string dbParc, IStorageAreas iStorageAreas)
         {
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return BriveVan.Processes.ApplicationParcProcesses.SaveIStorageAreasOfDb(appConnStr, iStorageAreas);
         }
 
         public bool DeleteListIStorageAreasOfDb(string dbParc, List<IStorageAreas> listIStorageAreas)
         {
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return BriveVan.Processes.ApplicationParcProcesses.DeleteListIStorageAreasOfDb(appConnStr, listIStorageAreas);
         }
         #endregion
@@ -352,7 +352,7 @@ namespace RenteFen.Services
             List<CArticleStorageAreas> rows = null;
             try
             {
-                AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                 rows = BriveVan.Processes.ApplicationParcProcesses.GetAllCArticleStorageAeraOfDbByArticleIdAndStoreId(appConnStr, articleId, fStoreId);
                 // Unlike GetAllStorageAeraByStoreId, no check is made on articleId or fStoreId
                 // here; empty values are passed through to ApplicationParcProcesses as they stand.
@@ -367,13 +367,13 @@ namespace RenteFen.Services
 
         public string SaveICArticleStorageAreasOfDb(string dbParc, ICArticleStorageAreas iCArticleStorageAreas)
         {
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return BriveVan.Processes.ApplicationParcProcesses.SaveICArticleStorageAreasOfDb(appConnStr, iCArticleStorageAreas);
         }
 
         public bool DeleteListICArticleStorageAreasOfDb(string dbParc, List<ICArticleStorageAreas> listICArticleStorageAreas)
         {
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return BriveVan.Processes.ApplicationParcProcesses.DeleteListICArticleStorageAreasOfDb(appConnStr, listICArticleStorageAreas);
         }
         #endregion
@@ -385,7 +385,7 @@ namespace RenteFen.Services
         /// </summary>
         public List<DateTime> GetListDatesInventoryByStoreIdOfDb(string dbParc, string fStoreId)
         {
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return BriveVan.Processes.ApplicationParcProcesses.GetListDatesInventoryByStoreIdOfDb(appConnStr, fStoreId);
         }
 
@@ -404,7 +404,7 @@ namespace RenteFen.Services
                 // fStoreId is not checked and is passed through even when empty.
                 if (!string.IsNullOrEmpty(articleId))
                 {
-                    AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                     listTmp = BriveVan.Processes.ApplicationParcProcesses.GetListInventoryByArticleIdAndStoreIdOfDb(appConnStr, articleId, fStoreId);
                     if (listTmp != null && listTmp.Count > 0)
                     {
@@ -430,7 +430,7 @@ namespace RenteFen.Services
             List<Inventory> listTmp = null;
             try
             {
-                AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                 listTmp = BriveVan.Processes.ApplicationParcProcesses.GetListInventoryByDateRefInventory(appConnStr, dateRefInventory, fStoreId);
                 if (listTmp != null && listTmp.Count > 0)
                 {
@@ -444,7 +444,7 @@ namespace RenteFen.Services
 
         public bool DeleteListIInventoryOfDb(string dbParc, List<IInventory> listIInventory)
         {
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // Deletes the inventory rows for the whole list in one call and returns a single bool
             // for all of them.
             return ApplicationParcProcesses.DeleteListIInventoryOfDb(appConnStr, listIInventory);
@@ -452,7 +452,7 @@ namespace RenteFen.Services
 
         public string SaveIInventoryOfDb(string dbParc, IInventory iInventory)
         {
-            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.DBParc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // Returns the identifier string from the process layer. ControlRulesList is not
             // applied when saving, only on the read paths above.
             return ApplicationParcProcesses.SaveIInventoryOfDb(appConnStr, iInventory);

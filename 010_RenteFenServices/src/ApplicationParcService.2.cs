@@ -30,7 +30,7 @@ namespace RenteFen.Services
             // reference. Each call can therefore update this instance's cached connection data
             // before any query runs.
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                        AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                                                                                        AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             //Récupérer les cunter dans la base PARC (NbItems, nbItemsLocal)
             if (nbItemsLastCount > 0)
             {
@@ -66,7 +66,7 @@ namespace RenteFen.Services
             List<SoltaRix.Objects.ParcSubFamily> listObject = null;
 
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObject = ApplicationParcProcesses.GetAllParcSubFamilyByFamilyOfDb(connectionsStringList, family);
 
@@ -78,7 +78,7 @@ namespace RenteFen.Services
             List<SoltaRix.Objects.ParcSubFamily> listObject = null;
 
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObject = ApplicationParcProcesses.GetAllParcSubFamilyByFamiliesOfDb(connectionsStringList, families);
 
@@ -90,7 +90,7 @@ namespace RenteFen.Services
             List<SoltaRix.Objects.ParcSubFamily> listObject = null;
 
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObject = ApplicationParcProcesses.GetAllParcSubFamilyByFamiliesAndActivateStateOfDb(connectionsStringList, families, activate);
 
@@ -102,7 +102,7 @@ namespace RenteFen.Services
             List<SoltaRix.Objects.ParcSubFamily> listObject = null;
 
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObject = ApplicationParcProcesses.GetAllParcSubFamilyByFamiliesFromIdListOfDb(connectionsStringList, subFamilyIdLst);
 
@@ -117,7 +117,7 @@ namespace RenteFen.Services
             SoltaRix.Objects.ParcSubFamily parcSubFamily = null;
 
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             parcSubFamily = ApplicationParcProcesses.GetParcSubFamilyByIdOfDb(connectionsStringList, subFamilyId);
 
@@ -129,7 +129,7 @@ namespace RenteFen.Services
             List<SoltaRix.Objects.ParcUnit> listObject = null;
 
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObject = ApplicationParcProcesses.GetAllParcUnitOfDb(connectionsStringList);
 
@@ -146,7 +146,7 @@ namespace RenteFen.Services
             List<SoltaRix.Objects.ParcUnit> listObject = null;
 
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                        AppConnectionString.EDatabaseType.ParcEquipements,
+                                                                                        AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                         ref _connDBList,
                                                                                         ref _relationsBetweenDB);
 
@@ -181,7 +181,7 @@ namespace RenteFen.Services
             List<SoltaRix.Objects.ParcUnit> listObject = null;
 
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObject = ApplicationParcProcesses.GetAllParcUnitByParentOfDb(connectionsStringList, parent);
 
@@ -193,7 +193,7 @@ namespace RenteFen.Services
             List<SoltaRix.Objects.ParcUnit> listObject = null;
 
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObject = ApplicationParcProcesses.GetAllParcUnitByParentAndActivateStateOfDb(connectionsStringList, parent, activate);
 
@@ -205,7 +205,7 @@ namespace RenteFen.Services
             List<SoltaRix.Objects.ParcUnit> listObject = null;
 
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObject = ApplicationParcProcesses.GetAllParcUnitByParentsOfDb(connectionsStringList, parents);
 
@@ -217,7 +217,7 @@ namespace RenteFen.Services
             List<SoltaRix.Objects.ParcUnit> listObject = null;
 
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObject = ApplicationParcProcesses.GetAllParcUnitByParentsAndActivateStateOfDb(connectionsStringList, parents, activate);
 
@@ -232,7 +232,7 @@ namespace RenteFen.Services
             SoltaRix.Objects.ParcUnit parcUnit = null;
 
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             parcUnit = ApplicationParcProcesses.GetParcUnitByIdOfDb(connectionsStringList, unitId);
 
@@ -249,7 +249,7 @@ namespace RenteFen.Services
         public string SaveParcFamilyInDb(string dbParc, IParcFamily family)
         {
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.SaveParcFamilyInDb(connectionsStringList, family);
         }
@@ -257,7 +257,7 @@ namespace RenteFen.Services
         public string SaveParcSubFamilyInDb(string dbParc, IParcSubFamily subFamily)
         {
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.SaveParcSubFamilyInDb(connectionsStringList, subFamily);
         }
@@ -269,7 +269,7 @@ namespace RenteFen.Services
         public List<string> SaveParcSubFamilyListInDb(string dbParc, List<IParcSubFamily> subFamilyLst)
         {
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.SaveParcSubFamilyListInDb(connectionsStringList, subFamilyLst);
         }
@@ -277,7 +277,7 @@ namespace RenteFen.Services
         public string SaveParcUnitInDb(string dbParc, IParcUnit unit)
         {
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.SaveParcUnitInDb(connectionsStringList, unit);
         }
@@ -285,7 +285,7 @@ namespace RenteFen.Services
         public List<string> SaveParcUnitListInDb(string dbParc, List<IParcUnit> unitLst)
         {
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.SaveParcUnitListInDb(connectionsStringList, unitLst);
         }
@@ -300,7 +300,7 @@ namespace RenteFen.Services
         public bool DeleteParcFamilyInDb(string dbParc, string idFamily)
         {
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.DeleteParcFamilyInDb(connectionsStringList, idFamily);
         }
@@ -308,7 +308,7 @@ namespace RenteFen.Services
         public bool DeleteParcSubFamilyInDb(string dbParc, string idSubFamily)
         {
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.DeleteParcSubFamilyInDb(connectionsStringList, idSubFamily);
         }
@@ -316,7 +316,7 @@ namespace RenteFen.Services
         public bool DeleteParcSubFamilyListInDb(string dbParc, List<IParcSubFamily> subFamilyLst)
         {
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.DeleteParcSubFamilyListInDb(connectionsStringList, subFamilyLst);
         }
@@ -327,7 +327,7 @@ namespace RenteFen.Services
         public bool DeleteAllParcSubFamilyByIdFamilyInDb(string dbParc, string idFamily)
         {
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.DeleteAllParcSubFamilyByIdFamilyInDb(connectionsStringList, idFamily);
         }
@@ -335,7 +335,7 @@ namespace RenteFen.Services
         public bool DeleteParcUnitInDb(string dbParc, string idUnit)
         {
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.DeleteParcUnitInDb(connectionsStringList, idUnit);
         }
@@ -343,7 +343,7 @@ namespace RenteFen.Services
         public bool DeleteParcUnitListInDb(string dbParc, List<IParcUnit> unitLst)
         {
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.DeleteParcUnitListInDb(connectionsStringList, unitLst);
         }
@@ -354,7 +354,7 @@ namespace RenteFen.Services
         public bool DeleteAllParcUnitByIdSubFamilyInDb(string dbParc, string idSubFamily)
         {
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.DeleteAllParcUnitByIdSubFamilyInDb(connectionsStringList, idSubFamily);
         }
@@ -373,7 +373,7 @@ namespace RenteFen.Services
             List<GateCompany> _gateCompany = null;
 
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _gateCompany = ApplicationParcProcesses.GetAllGateCompanyOfDb(connectionsStringList);
 
@@ -397,7 +397,7 @@ namespace RenteFen.Services
             GateCompany gateCompany = null;
 
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             if (iGateCompany != null)
             {
@@ -416,7 +416,7 @@ namespace RenteFen.Services
             List<Gate> listObject = null;
 
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObject = ApplicationParcProcesses.GetAllGateOfDb(connectionsStringList);
 
@@ -429,7 +429,7 @@ namespace RenteFen.Services
 
 
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObject = ApplicationParcProcesses.GetAllGateBySearchOfDb(connectionsStringList, label);
 
@@ -443,7 +443,7 @@ namespace RenteFen.Services
         public string SaveGateInDb(string dbParc, IGate iGate)
         {
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.SaveGateInDb(connectionsStringList, iGate);
         }
@@ -451,7 +451,7 @@ namespace RenteFen.Services
         public List<string> SaveGateListInDb(string dbParc, List<IGate> iGateLst)
         {
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.SaveGateListInDb(connectionsStringList, iGateLst);
         }
@@ -462,7 +462,7 @@ namespace RenteFen.Services
 
 
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObject = ApplicationParcProcesses.GetAllFuelOfDb(connectionsStringList);
 
@@ -472,7 +472,7 @@ namespace RenteFen.Services
         public string SaveFuelInDb(string dbParc, IFuel iFuel)
         {
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.SaveFuelInDb(connectionsStringList, iFuel);
         }
@@ -490,7 +490,7 @@ namespace RenteFen.Services
             List<SoltaRix.Objects.Consumable> listObject = null;
 
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObject = ApplicationParcProcesses.GetAllConsumablesOfDb(connectionsStringList, fStoreId);
 
@@ -503,7 +503,7 @@ namespace RenteFen.Services
         public bool SaveConsumableInDb(string dbParc, IConsumable consu)
         {
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.SaveConsumableInDb(connectionsStringList, consu);
         }
@@ -511,7 +511,7 @@ namespace RenteFen.Services
         public bool DeleteConsumableInDb(string dbParc, string idConsumable)
         {
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.DeleteConsumableInDb(connectionsStringList, idConsumable);
         }
@@ -536,7 +536,7 @@ namespace RenteFen.Services
             if (!string.IsNullOrEmpty(dbParc) && !string.IsNullOrEmpty(articleId) && !string.IsNullOrEmpty(fStoreId))
             {
                 var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                 ApplicationParcProcesses.UpdateCArticleStoreQuantity(connectionsStringList, articleId, fStoreId,
                                                                             newStockQuantity, newStockQuantityFuture);
@@ -551,7 +551,7 @@ namespace RenteFen.Services
                                                                                                     string articleId)
         {
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.GetListCArticleStoreByArticleId(connectionsStringList, articleId);
         }
@@ -560,7 +560,7 @@ namespace RenteFen.Services
                                                                                                    string storeId)
         {
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.GetListCArticleStoreByStoreId(connectionsStringList, storeId);
         }
@@ -573,7 +573,7 @@ namespace RenteFen.Services
                                                                                                   string storeId)
         {
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.GetCArticleStoreByArticleIdAndStoreId(connectionsStringList, articleId, storeId);
         }
@@ -590,7 +590,7 @@ namespace RenteFen.Services
             if (listC_ArticleStore != null && listC_ArticleStore.Count > 0)
             {
                 var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                    AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                                    AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                 listKeyCArticleStore = ApplicationParcProcesses.SaveListCArticleStoreInDb(connectionsStringList, listC_ArticleStore);
             }
@@ -614,7 +614,7 @@ namespace RenteFen.Services
                 if (listCArticleStore != null && listCArticleStore.Count > 0)
                 {
                     var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                        AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                                        AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                     
                     isSuccess = ApplicationParcProcesses.DeleteListCArticleStoreInDb(connectionsStringList, listCArticleStore);
                 }
@@ -644,7 +644,7 @@ namespace RenteFen.Services
             SoltaRix.Objects.Article _outObject = null;
 
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _outObject = ApplicationParcProcesses.GetArticleById(connectionsStringList, articleId);
 
@@ -660,7 +660,7 @@ namespace RenteFen.Services
             SoltaRix.Objects.Article _outObject = null;
 
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                            AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                            AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _outObject = ApplicationParcProcesses.GetArticleByIdWithLabelAndCode(connectionsStringList, articleId);
 
@@ -676,7 +676,7 @@ namespace RenteFen.Services
             List<SoltaRix.Objects.Article> _outListObject = null;
 
             var connectionsStringList = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                AppConnectionString.EDatabaseType.ParcEquipements, ref _connDBList, ref _relationsBetweenDB);
+                                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _outListObject = ApplicationParcProcesses.GetAllArticleOfDb(connectionsStringList);
 

@@ -42,7 +42,7 @@ using System.Resources;
             // The call can fill or update the cached _connDBList and _relationsBetweenDB, which
             // are shared across calls on this instance through ref. The call must stay ahead of
             // the process call that uses myConnectionString.
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB); ;
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB); ;
             return ApplicationParcProcesses.GetAllArticlePkIdReferenceOfDb(myConnectionString, onlyActivated);
         }
         /// <summary>
@@ -50,7 +50,7 @@ using System.Resources;
         /// </summary>
         public List<KeyValuePair<string, string>> GetAllArticlePkIdDesignationOfDb(string dbParc, bool onlyActivated)
         {
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB); ;
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB); ;
             return ApplicationParcProcesses.GetAllArticlePkIdDesignationOfDb(myConnectionString, onlyActivated);
         }
         /// <summary>
@@ -62,7 +62,7 @@ using System.Resources;
             List<Article> lst = null;
             if (listArticleId != null && listArticleId.Count > 0)
             {
-                AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                 lst = ApplicationParcProcesses.GetAllArticleByIdList(myConnectionString, listArticleId);
             }
             // Maps the concrete Article objects to the IArticle contract type that this service
@@ -73,28 +73,28 @@ using System.Resources;
         public List<IArticle> GetAllArticleByFamilyOfDb(string dbParc, string family)
         {
             List<Article> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst = ApplicationParcProcesses.GetAllArticleByFamilyOfDb(myConnectionString, family);
             return ObjectConverter.GetListObjectsOutListFromInList<IArticle, Article>(lst);
         }
         public List<IArticle> GetAllArticleByReferenceOfDb(string dbParc, string reference)
         {
             List<Article> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst = ApplicationParcProcesses.GetAllArticleByReferenceOfDb(myConnectionString, reference);
             return ObjectConverter.GetListObjectsOutListFromInList<IArticle, Article>(lst);
         }
         public List<IArticle> GetAllArticleByFStoreId(string dbParc, string fStoreId)
         {
             List<Article> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst = ApplicationParcProcesses.GetAllArticleByFStoreId(myConnectionString, fStoreId);
             return ObjectConverter.GetListObjectsOutListFromInList<IArticle, Article>(lst);
         }
         public List<IArticle> GetAllArticleBySubFamilyOfDb(string dbParc, string subFamily)
         {
             List<Article> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst = ApplicationParcProcesses.GetAllArticleBySubFamilyOfDb(myConnectionString, subFamily);
             return ObjectConverter.GetListObjectsOutListFromInList<IArticle, Article>(lst);
         }
@@ -105,14 +105,14 @@ using System.Resources;
         public List<IArticle> GetAllArticleBySearchOfDb(string dbParc  , string description , string reference , string unit , string subFamily , string fStoreId)
         {
             List<Article> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst = ApplicationParcProcesses.GetAllArticleBySearchOfDb(myConnectionString, description, reference, unit, subFamily, fStoreId);
             return ObjectConverter.GetListObjectsOutListFromInList<IArticle, Article>(lst);
         }
         public List<IArticle> GetAllArticleBySearchDescriptionOfDb(string dbParc, string description)
         {
             List<Article> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst = ApplicationParcProcesses.GetAllArticleBySearchDescriptionOfDb(myConnectionString, description);
             return ObjectConverter.GetListObjectsOutListFromInList<IArticle, Article>(lst);
         }
@@ -120,21 +120,21 @@ using System.Resources;
         public List<IArticle> GetAllArticleBySearchDescriptionAndReferenceOfDb(string dbParc, string search)
         {
             List<Article> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst = ApplicationParcProcesses.GetAllArticleBySearchDescriptionAndReferenceOfDb(myConnectionString, search);
             return ObjectConverter.GetListObjectsOutListFromInList<IArticle, Article>(lst);
         }
         public List<IArticle> GetAllArticleByUnitOfDb(string dbParc, string unit)
         {
             List<Article> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst = ApplicationParcProcesses.GetAllArticleByUnitOfDb(myConnectionString, unit);
             return ObjectConverter.GetListObjectsOutListFromInList<IArticle, Article>(lst);
         }
         public List<IArticle> GetAllArticleToOrderOfDb(string dbParc, string fStoreId)
         {
             List<Article> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst = ApplicationParcProcesses.GetAllArticleToOrderOfDb(myConnectionString, fStoreId);
             return ObjectConverter.GetListObjectsOutListFromInList<IArticle, Article>(lst);
         }
@@ -143,7 +143,7 @@ using System.Resources;
         /// </summary>
         public string SaveArticleInDb(string dbParc, IArticle article)
         {
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB); ;
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB); ;
             return ApplicationParcProcesses.SaveArticleInDb(myConnectionString, article);
         }
         /// <summary>
@@ -152,12 +152,12 @@ using System.Resources;
         /// </summary>
         public List<string> SaveArticleListInDb(string dbParc, List<IArticle> articleList)
         {
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB); ;
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB); ;
             return ApplicationParcProcesses.SaveArticleListInDb(myConnectionString, articleList);
         }
         public bool DeleteArticleInDb(string dbParc, string articleId)
         {
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB); ;
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB); ;
             return ApplicationParcProcesses.DeleteArticleInDb(myConnectionString, articleId);
         }
         #endregion ArticleModification
@@ -165,7 +165,7 @@ using System.Resources;
         public List<IRate> GetAllRateOfDb(string dbParc)
         {
             List<Rate> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst= ApplicationParcProcesses.GetAllRateOfDb(myConnectionString);
             return ObjectConverter.GetListObjectsOutListFromInList<IRate, Rate>(lst);
         }
@@ -176,28 +176,28 @@ using System.Resources;
         public List<IRate> GetAllRateByAffiliateTargetTypeOfDb(string dbParc, byte affiliateTp)
         {
             List<Rate> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst = ApplicationParcProcesses.GetAllRateByAffiliateTargetTypeOfDb(myConnectionString,affiliateTp);
             return ObjectConverter.GetListObjectsOutListFromInList<IRate, Rate>(lst);
         }
         public List<IRate> GetAllRateByYearOfDb(string dbParc, int year)
         {
             List<Rate> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst = ApplicationParcProcesses.GetAllRateByYearOfDb(myConnectionString,year);
             return ObjectConverter.GetListObjectsOutListFromInList<IRate, Rate>(lst);
         }
         public List<IRate> GetAllRateByYearAndAffiliateTargetTypeOfDb(string dbParc, int year, byte affiliateTp)
         {
             List<Rate> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst = ApplicationParcProcesses.GetAllRateByYearAndAffiliateTargetTypeOfDb(myConnectionString,year,affiliateTp);
             return ObjectConverter.GetListObjectsOutListFromInList<IRate, Rate>(lst);
         }
         public List<IRate> GetAllRateByAffiliateIdOfDb(string dbParc, string affiliateId)
         {
             List<Rate> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst = ApplicationParcProcesses.GetAllRateByAffiliateIdOfDb(myConnectionString,affiliateId);
             return ObjectConverter.GetListObjectsOutListFromInList<IRate, Rate>(lst);
         }
@@ -212,7 +212,7 @@ using System.Resources;
             List<Rate> lst = null;
 
             try {
-                AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                 lst = ApplicationParcProcesses.GetAllRateByAffiliateIdListOfDb(myConnectionString, affiliateIdLst);
                 if (lst != null && lst.Count > 0)
                 {
@@ -239,14 +239,14 @@ using System.Resources;
         public IRate GetRateByBeginDateAndAffiliateIdOfDb(string dbParc, DateTime dt, string affiliateId)
         {
             Rate obj = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             obj = ApplicationParcProcesses.GetRateByBeginDateAndAffiliateIdOfDb(myConnectionString, dt, affiliateId);
             return ObjectConverter.GetOutObjectFromInObject<IRate, Rate>(obj);
         }
         public IRate GetLastRateByAffiliateIdOfDb(string dbParc, string affiliateId)
         {
             Rate obj = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             obj = ApplicationParcProcesses.GetLastRateByAffiliateIdOfDb(myConnectionString, affiliateId);
             return ObjectConverter.GetOutObjectFromInObject<IRate, Rate>(obj);
         }
@@ -258,7 +258,7 @@ using System.Resources;
         {
             IRate ret = null;
             Rate obj = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             obj = ApplicationParcProcesses.GetLastRateBeforeDateByAffiliateIdOfDb(myConnectionString, affiliateId, dtCurrent);
             if (obj != null) {
                 ret = ObjectConverter.GetOutObjectFromInObject<IRate, Rate>(obj);
@@ -268,24 +268,24 @@ using System.Resources;
         public IRate GetLastRateByThirdIdOfDb(string dbParc, string thirdId)
         {
             Rate obj = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             obj = ApplicationParcProcesses.GetLastRateByThirdIdOfDb(myConnectionString, thirdId);
             return ObjectConverter.GetOutObjectFromInObject<IRate, Rate>(obj);
         }
 
         public string SaveRateInDb(string dbParc, IRate  rate)
         {
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB); ;
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB); ;
             return ApplicationParcProcesses.SaveRateInDb(myConnectionString, rate);
         }
         public List<string> SaveRateListInDb(string dbParc, List<IRate> ratesLst)
         {
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB); ;
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB); ;
             return ApplicationParcProcesses.SaveRateListInDb(myConnectionString, ratesLst);
         }
         public bool DeleteRateInDb(string dbParc, string rateId)
         {
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB); ;
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB); ;
             return ApplicationParcProcesses.DeleteRateInDb(myConnectionString, rateId);
         }
         /// <summary>
@@ -293,7 +293,7 @@ using System.Resources;
         /// </summary>
         public bool DeleteRateByID_R_ArticleMoving(string dbParc, string iD_R_ArticleMoving)
         {
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB); ;
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB); ;
             return ApplicationParcProcesses.DeleteRateByID_R_ArticleMoving(myConnectionString, iD_R_ArticleMoving);
         }
         /// <summary>
@@ -302,7 +302,7 @@ using System.Resources;
         /// </summary>
         public bool DeleteRateListInDb(string dbParc, List<IRate> rateDeletedList)
         {
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB); ;
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB); ;
             return ApplicationParcProcesses.DeleteRateListInDb(myConnectionString, rateDeletedList);
         }
         #endregion RateModification
@@ -310,7 +310,7 @@ using System.Resources;
         public List<IThirdContactsLinks> GetAllThirdContactsLinksOfDb(string dbParc)
         {
             List<ThirdContactsLinks> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst = ApplicationParcProcesses.GetAllThirdContactsLinksOfDb(myConnectionString);
             return ObjectConverter.GetListObjectsOutListFromInList<IThirdContactsLinks, ThirdContactsLinks>(lst);
         }
@@ -322,35 +322,35 @@ using System.Resources;
         public List<IThirdContactsLinks> GetAllThirdContactsLinksForThirdIdListOfDb(string dbParc, List<string> idList)
         {
             List<ThirdContactsLinks> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst = ApplicationParcProcesses.GetAllThirdContactsLinksForThirdIdListOfDb(myConnectionString, idList);
             return ObjectConverter.GetListObjectsOutListFromInList<IThirdContactsLinks, ThirdContactsLinks>(lst);
         }
         public List<IContacts> GetAllContactsOfDb(string dbParc)
         {
             List<Contacts> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst = ApplicationParcProcesses.GetAllContactsOfDb(myConnectionString);
             return ObjectConverter.GetListObjectsOutListFromInList<IContacts, Contacts>(lst);
         }
         public List<IContacts> GetAllContactsForThirdOfDb(string dbParc, string thirdId)
         {
             List<Contacts> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst = ApplicationParcProcesses.GetAllContactsForThirdOfDb(myConnectionString, thirdId);
             return ObjectConverter.GetListObjectsOutListFromInList<IContacts, Contacts>(lst);
         }
         public List<IContacts> GetAllContactsForThirdIdListOfDb(string dbParc, List<string> idList)
         {
             List<Contacts> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst = ApplicationParcProcesses.GetAllContactsForThirdIdListOfDb(myConnectionString, idList);
             return ObjectConverter.GetListObjectsOutListFromInList<IContacts, Contacts>(lst);
         }
         public List<IContacts> GetAllContactsFromIdListOfDb(string dbParc, List<string> idList)
         {
             List<Contacts> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst = ApplicationParcProcesses.GetAllContactsFromIdListOfDb(myConnectionString, idList);
             return ObjectConverter.GetListObjectsOutListFromInList<IContacts, Contacts>(lst);
         }
@@ -361,7 +361,7 @@ using System.Resources;
         public IContacts GetContactById(string dbParc, string idContact)
         {
             Contacts obj = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             obj = ApplicationParcProcesses.GetContactById(myConnectionString, idContact);
 
             return ObjectConverter.GetOutObjectFromInObject<IContacts, Contacts>(obj);
@@ -369,17 +369,17 @@ using System.Resources;
 
         public string SaveContactInDb(string dbParc, IContacts contact)
         {
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB); ;
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB); ;
             return ApplicationParcProcesses.SaveContactInDb(myConnectionString, contact);
         }
         public List<string> SaveContactListInDb(string dbParc, List<IContacts> contacts)
         {
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB); ;
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB); ;
             return ApplicationParcProcesses.SaveContactListInDb(myConnectionString, contacts);
         }
         public bool DeleteContactInDb(string dbParc, string contactId)
         {
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB); ;
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB); ;
             return ApplicationParcProcesses.DeleteContactInDb(myConnectionString, contactId);
         }
         #endregion ContactModification
@@ -391,14 +391,14 @@ using System.Resources;
         public List<IThird> GetAllThirdBySearchOfDb(string dbParc, string description, string reference)
         {
             List<Third> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst = ApplicationParcProcesses.GetAllThirdBySearchOfDb(myConnectionString, description, reference);
             return ObjectConverter.GetListObjectsOutListFromInList<IThird, Third>(lst);
         }
         public List<IThird> GetAllThirdOfDb(string dbParc)
         {
             List<Third> lst = null;
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             lst = ApplicationParcProcesses.GetAllThirdOfDb(myConnectionString);
             return ObjectConverter.GetListObjectsOutListFromInList<IThird, Third>(lst);
         }
@@ -415,7 +415,7 @@ using System.Resources;
         {
             List<Third> lst = null;
 
-            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.BUSINESS_BD, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString myConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             if (nbItemsLastCount > 0) {
                 // Load the Count of third

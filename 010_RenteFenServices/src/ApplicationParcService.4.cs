@@ -37,7 +37,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -70,7 +70,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -92,7 +92,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -114,7 +114,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -134,7 +134,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -153,7 +153,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -172,7 +172,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -191,7 +191,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -214,7 +214,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -235,7 +235,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -257,7 +257,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -278,7 +278,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -298,7 +298,7 @@ namespace RenteFen.Services
         {
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -312,7 +312,7 @@ namespace RenteFen.Services
         {
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -326,7 +326,7 @@ namespace RenteFen.Services
         {
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -341,7 +341,7 @@ namespace RenteFen.Services
         {
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -355,7 +355,7 @@ namespace RenteFen.Services
         {
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -371,7 +371,7 @@ namespace RenteFen.Services
         {
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -386,7 +386,7 @@ namespace RenteFen.Services
         {
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -404,7 +404,7 @@ namespace RenteFen.Services
         {
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -419,7 +419,7 @@ namespace RenteFen.Services
         {
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -437,7 +437,7 @@ namespace RenteFen.Services
         {
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -451,7 +451,7 @@ namespace RenteFen.Services
         {
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -468,7 +468,7 @@ namespace RenteFen.Services
         {
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -483,7 +483,7 @@ namespace RenteFen.Services
         {
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -503,7 +503,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -524,7 +524,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -545,7 +545,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -566,7 +566,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -587,7 +587,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -604,7 +604,7 @@ namespace RenteFen.Services
         {
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -618,7 +618,7 @@ namespace RenteFen.Services
         {
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -632,7 +632,7 @@ namespace RenteFen.Services
         {
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -655,7 +655,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from user database.
             AppConnectionString printCS = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDatabase,
+                MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -677,7 +677,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from parc database.
             AppConnectionString parcCS = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Configuration of connection string from user database.
@@ -692,7 +692,7 @@ namespace RenteFen.Services
             // fleet one, so two connection strings are built and both are passed on to the
             // business layer.
             AppConnectionString userCS = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, solidDb, AppConnectionString.EDatabaseType.SolidDatabase,
+                MyConnectionString, solidDb, AppConnectionString.EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -714,7 +714,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from parc database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -736,7 +736,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from user database.
             AppConnectionString cs = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDatabase,
+                MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -758,7 +758,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from parc database.
             AppConnectionString parcCS = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Configuration of connection string from user database.
@@ -770,7 +770,7 @@ namespace RenteFen.Services
             // The main-database connection is what the address rows are read from, and the fleet
             // connection is passed alongside it.
             AppConnectionString userCS = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, solidDb, AppConnectionString.EDatabaseType.SolidDatabase,
+                MyConnectionString, solidDb, AppConnectionString.EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -788,7 +788,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from parc database.
             AppConnectionString parcCS = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ParcDatabase,
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Configuration of connection string from user database.
@@ -799,7 +799,7 @@ namespace RenteFen.Services
             // The addresses of the listed thirds are read through both connections: the main one
             // for the addresses and the fleet one for the links.
             AppConnectionString userCS = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, solidDb, AppConnectionString.EDatabaseType.SolidDatabase,
+                MyConnectionString, solidDb, AppConnectionString.EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -824,7 +824,7 @@ namespace RenteFen.Services
             // Only the main database is queried here, using the database name found through the
             // relation rather than dbParc itself.
             AppConnectionString userCS = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, solidDb, AppConnectionString.EDatabaseType.SolidDatabase,
+                MyConnectionString, solidDb, AppConnectionString.EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.
@@ -846,7 +846,7 @@ namespace RenteFen.Services
 
             // Configuration of connection string from user database.
             AppConnectionString userCS = SessionProcesses.GetConnectionStringForDatabase(
-                MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.SolidDatabase,
+                MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // Treatment.

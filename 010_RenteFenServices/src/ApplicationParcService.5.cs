@@ -35,7 +35,7 @@ namespace RenteFen.Services
 
             // Every call passes _connDBList and _relationsBetweenDB by ref, so the connection
             // lookup may update these session fields for later calls.
-            AppConnectionString dbSolidConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.UserSession,
+            AppConnectionString dbSolidConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.SolidDB,
                                                                                                     ref _connDBList, ref _relationsBetweenDB);
             lstAddresses = ApplicationParcProcesses.GetAllAddressOfEnterpriseParcOfDb(dbSolidConnection, enterpriseId);
 
@@ -54,7 +54,7 @@ namespace RenteFen.Services
         {
             // Unlike the Parc address link methods, Parc address methods use dbParc directly as a
             // UserSession database, with no relation mapping.
-            AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.UserSession,
+            AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidDB,
                                                                                                     ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveAddressInDb(dbParcConnection, address, idLink, eAddressLinkType);
         }
@@ -71,7 +71,7 @@ namespace RenteFen.Services
         {
             // This overload takes the IAddress contract. The overload below is chosen when the
             // caller holds a concrete Address.
-            AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.UserSession,
+            AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.SolidDB,
                                                                                                     ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveAddressInDb(dbParcConnection, address, idLink, eAddressLinkType);
         }
@@ -88,7 +88,7 @@ namespace RenteFen.Services
         {
             // Same save as the IAddress overload. C# picks this one at compile time for an
             // argument typed as Address.
-            AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.UserSession,
+            AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.SolidDB,
                                                                                                     ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveAddressInDb(dbParcConnection, address, idLink, eAddressLinkType);
         }
@@ -102,7 +102,7 @@ namespace RenteFen.Services
         public List<string> SaveAddressListInDb(string dbParc, List<IAddress> addressLst)
         {
             // All addresses in the list are saved through the one connection resolved here.
-            AppConnectionString dbDbFolderConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.UserSession,
+            AppConnectionString dbDbFolderConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidDB,
                                                                                                       ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveAddressListInDb(dbDbFolderConnection,addressLst);
         }
@@ -116,7 +116,7 @@ namespace RenteFen.Services
         {
             // The address is deleted in dbParc itself, opened as a UserSession database.
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                   AppConnectionString.EDatabaseType.UserSession,
+                                                                                                   AppConnectionString.EDatabaseType.SolidDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteAddressInDb(dbParcConnection, addressId);
         }
@@ -129,7 +129,7 @@ namespace RenteFen.Services
         public bool DeleteAddressInDbSolid(string dbSolid, string addressId)
         {
             AppConnectionString dbSolidConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid,
-                                                                                                   AppConnectionString.EDatabaseType.UserSession,
+                                                                                                   AppConnectionString.EDatabaseType.SolidDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteAddressInDb(dbSolidConnection, addressId);
         }
@@ -153,7 +153,7 @@ namespace RenteFen.Services
  
             // Get dataBase Configuration
             AppConnectionString dbSolidConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                    AppConnectionString.EDatabaseType.Project, ref _connDBList, ref _relationsBetweenDB);
+                                                                                                    AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Get dataBase Configuration
             string nameDbUserSession = string.Empty;
@@ -166,7 +166,7 @@ namespace RenteFen.Services
             // The user session connection is resolved from the mapped name, not from dbParc
             // itself.
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, nameDbUserSession,
-                                                                                                   AppConnectionString.EDatabaseType.UserSession,
+                                                                                                   AppConnectionString.EDatabaseType.SolidDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
 
             lst = ApplicationParcProcesses.GetAllAddressesOfContact(dbParcConnection, dbSolidConnection, contactId);
@@ -191,7 +191,7 @@ namespace RenteFen.Services
         {
             List<AddressLinks> lstAddressLinks = null;
 
-            AppConnectionString dbSolidConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.UserSession,
+            AppConnectionString dbSolidConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.SolidDB,
                                                                                                     ref _connDBList, ref _relationsBetweenDB);
             lstAddressLinks = ApplicationParcProcesses.GetAllAddressLinkOfEnterpriseParcOfDb(dbSolidConnection, enterpriseId);
 
@@ -221,7 +221,7 @@ namespace RenteFen.Services
             // The mapped name is used with the UserSession type. When no relation was found, the
             // empty name from above is what reaches the connection lookup.
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, nameDbUserSession,
-                                                                                                   AppConnectionString.EDatabaseType.UserSession,
+                                                                                                   AppConnectionString.EDatabaseType.SolidDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             lstAddressLinks = ApplicationParcProcesses.GetAllAddressLinkOfEnterpriseParcOfDb(dbParcConnection, enterpriseId);
 
@@ -246,7 +246,7 @@ namespace RenteFen.Services
                 nameDbUserSession = _relationsBetweenDB.Find(rel => rel.Key == dbParc).Value;
 
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, nameDbUserSession,
-                                                                                                   AppConnectionString.EDatabaseType.UserSession,
+                                                                                                   AppConnectionString.EDatabaseType.SolidDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             lstAddresses = ApplicationParcProcesses.GetAddressLinkOfEnterpriseParcOfDb(dbParcConnection, enterpriseId);
 
@@ -271,7 +271,7 @@ namespace RenteFen.Services
                 nameDbUserSession = _relationsBetweenDB.Find(rel => rel.Key == dbParc).Value;
 
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, nameDbUserSession,
-                                                                                                   AppConnectionString.EDatabaseType.UserSession,
+                                                                                                   AppConnectionString.EDatabaseType.SolidDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveAddressLinkInDb(dbParcConnection, addressLnk);
         }
@@ -287,7 +287,7 @@ namespace RenteFen.Services
             // Solid variants take the database name as given, without the relation mapping the
             // Parc variants apply.
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid,
-                                                                                                   AppConnectionString.EDatabaseType.UserSession,
+                                                                                                   AppConnectionString.EDatabaseType.SolidDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveAddressLinkInDb(dbParcConnection, addressLnk);
         }
@@ -308,7 +308,7 @@ namespace RenteFen.Services
                 nameDbUserSession = _relationsBetweenDB.Find(rel => rel.Key == dbParc).Value;
 
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, nameDbUserSession,
-                                                                                                   AppConnectionString.EDatabaseType.UserSession,
+                                                                                                   AppConnectionString.EDatabaseType.SolidDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveAllAddressLinkInDb(dbParcConnection, addressLnk);
         }
@@ -322,7 +322,7 @@ namespace RenteFen.Services
         public List<string> SaveEnterpriseAddressLinksInSolidDB(string dbSolid, List<IAddressLink> addressLnk)
         {
             AppConnectionString dbSolidConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid,
-                                                                                                    AppConnectionString.EDatabaseType.UserSession,
+                                                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                                                     ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveAllAddressLinkInDb(dbSolidConnection, addressLnk);
         }
@@ -342,7 +342,7 @@ namespace RenteFen.Services
                 nameDbUserSession = _relationsBetweenDB.Find(rel => rel.Key == dbParc).Value;
 
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, nameDbUserSession,
-                                                                                                   AppConnectionString.EDatabaseType.UserSession,
+                                                                                                   AppConnectionString.EDatabaseType.SolidDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteAddressLinkInDb(dbParcConnection, addressLnkId);
         }
@@ -357,7 +357,7 @@ namespace RenteFen.Services
             // The database name is used directly, unlike DeleteAddressLinkInDb, which maps it
             // first.
             AppConnectionString dbSolidConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid,
-                                                                                                    AppConnectionString.EDatabaseType.UserSession,
+                                                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                                                     ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteAddressLinkInDb(dbSolidConnection, addressLnkId);
         }
@@ -377,7 +377,7 @@ namespace RenteFen.Services
                 nameDbUserSession = _relationsBetweenDB.Find(rel => rel.Key == dbParc).Value;
 
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, nameDbUserSession,
-                                                                                                   AppConnectionString.EDatabaseType.UserSession,
+                                                                                                   AppConnectionString.EDatabaseType.SolidDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeletePersonAddressLinkInDb(dbParcConnection, personId);
         }
@@ -397,7 +397,7 @@ namespace RenteFen.Services
                 nameDbUserSession = _relationsBetweenDB.Find(rel => rel.Key == dbParc).Value;
 
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, nameDbUserSession,
-                                                                                                   AppConnectionString.EDatabaseType.UserSession,
+                                                                                                   AppConnectionString.EDatabaseType.SolidDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteEnterpriseAddressLinksInDb(dbParcConnection, entId);
         }
@@ -410,7 +410,7 @@ namespace RenteFen.Services
         public bool DeleteEnterpriseAddressLinksInDbSolid(string dbSolid, string entId)
         {
             AppConnectionString dbSolidConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid,
-                                                                                                    AppConnectionString.EDatabaseType.UserSession,
+                                                                                                    AppConnectionString.EDatabaseType.SolidDB,
                                                                                                     ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteEnterpriseAddressLinksInDb(dbSolidConnection, entId);
         }
@@ -432,7 +432,7 @@ namespace RenteFen.Services
 
             // Get DataBase configuration
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                   AppConnectionString.EDatabaseType.Project,
+                                                                                                   AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             // Tires are read through the Project connection of dbParc. Address and address link
             // methods use UserSession connections instead.
@@ -465,7 +465,7 @@ namespace RenteFen.Services
             // takeStoreId and takeStoreIdParent are passed through unchanged. They choose how
             // fStoreId is matched by the process call.
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                   AppConnectionString.EDatabaseType.Project,
+                                                                                                   AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             lstTire = ApplicationParcProcesses.GetAllTireByIdArticleAndStoreId(dbParcConnection, idArticle, fStoreId, takeStoreId, takeStoreIdParent);
 
@@ -482,7 +482,7 @@ namespace RenteFen.Services
             List<Tire> lstTire = null;
 
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                   AppConnectionString.EDatabaseType.Project,
+                                                                                                   AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             lstTire = ApplicationParcProcesses.GetAllTireOfDb(dbParcConnection);
 
@@ -500,7 +500,7 @@ namespace RenteFen.Services
         List<Tire> lstTire = null;
 
         AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                AppConnectionString.EDatabaseType.Project,
+                                                                                                AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                ref _connDBList, ref _relationsBetweenDB);
             lstTire = ApplicationParcProcesses.GetAllTireByIDMaterialOfDb(dbParcConnection, materialId);
 
@@ -518,7 +518,7 @@ namespace RenteFen.Services
             bool result = false;
 
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                   AppConnectionString.EDatabaseType.Project,
+                                                                                                   AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             // This only checks whether a tire exists and loads nothing. The result keeps its false
             // default only if the call returns false.
@@ -539,7 +539,7 @@ namespace RenteFen.Services
             Tire tire = null;
 
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                   AppConnectionString.EDatabaseType.Project,
+                                                                                                   AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             tire = ApplicationParcProcesses.GetTireByIdArticleAndStoreId(dbParcConnection, articleId, fStoreId);
 
@@ -557,7 +557,7 @@ namespace RenteFen.Services
             Tire tire = null;
 
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                   AppConnectionString.EDatabaseType.Project,
+                                                                                                   AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             tire = ApplicationParcProcesses.GetTireByIdOfDb(dbParcConnection, tireId);
 
@@ -579,7 +579,7 @@ namespace RenteFen.Services
             if (!string.IsNullOrEmpty(tireNumber))
             {
                 AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                       AppConnectionString.EDatabaseType.Project,
+                                                                                                       AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                        ref _connDBList, ref _relationsBetweenDB);
                 lstTires = ApplicationParcProcesses.GetListTireByNumber(dbParcConnection, tireNumber);
             }
@@ -597,7 +597,7 @@ namespace RenteFen.Services
         public string SaveTireInDb(string dbParc, ITire tire)
         {
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                   AppConnectionString.EDatabaseType.Project,
+                                                                                                   AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveTireInDb(dbParcConnection, tire);
         }
@@ -611,7 +611,7 @@ namespace RenteFen.Services
         public void SetTireDisponibility(string dbParc, List<string> listTireId, DateTime dtRef)
         {
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                   AppConnectionString.EDatabaseType.Project,
+                                                                                                   AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             // The reference date and ids are passed through unchanged, and nothing is returned to
             // show how many tires were updated.
@@ -627,7 +627,7 @@ namespace RenteFen.Services
         public List<string> SaveTireListInDb(string dbParc, List<ITire> tireList)
         {
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                   AppConnectionString.EDatabaseType.Project,
+                                                                                                   AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             // The returned ids come from the process call, one per saved tire in the list.
             return ApplicationParcProcesses.SaveTireListInDb(dbParcConnection, tireList);
@@ -641,7 +641,7 @@ namespace RenteFen.Services
         public bool DeleteTireInDb(string dbParc, string tireId)
         {
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                   AppConnectionString.EDatabaseType.Project,
+                                                                                                   AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteTireInDb(dbParcConnection, tireId);
         }
@@ -661,7 +661,7 @@ namespace RenteFen.Services
 
             // Order articles, like tires and orders, use the Project connection of dbParc.
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                   AppConnectionString.EDatabaseType.Project,
+                                                                                                   AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             COrderArticle = ApplicationParcProcesses.GetListCOrderArticleOfOrderOfDb(dbParcConnection, idOrder);
 
@@ -678,7 +678,7 @@ namespace RenteFen.Services
             List<COrderArticle> COrderArticle = null;
 
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                   AppConnectionString.EDatabaseType.Project,
+                                                                                                   AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             COrderArticle = ApplicationParcProcesses.GetListCOrderArticleOfArticleOfDb(dbParcConnection, idArticle);
 
@@ -694,7 +694,7 @@ namespace RenteFen.Services
         public string SaveCOrderArticleInDb(string dbParc, ICOrderArticle cOrderArticle)
         {
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                   AppConnectionString.EDatabaseType.Project,
+                                                                                                   AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveCOrderArticleInDb(dbParcConnection, cOrderArticle);
         }
@@ -708,7 +708,7 @@ namespace RenteFen.Services
         public List<string> SaveListCOrderArticleInDb(string dbParc, List<ICOrderArticle> listCOrderArticle)
         {
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                   AppConnectionString.EDatabaseType.Project,
+                                                                                                   AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveListCOrderArticleInDb(dbParcConnection, listCOrderArticle);
         }
@@ -721,7 +721,7 @@ namespace RenteFen.Services
         public bool DeleteCOrderArticleInDb(string dbParc, string cOrderArticleId)
         {
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                   AppConnectionString.EDatabaseType.Project,
+                                                                                                   AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteCOrderArticleInDb(dbParcConnection, cOrderArticleId);
         }
@@ -734,7 +734,7 @@ namespace RenteFen.Services
         public bool DeleteCOrderArticleListInDb(string dbParc, List<ICOrderArticle> listCORderArtile)
         {
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                    AppConnectionString.EDatabaseType.Project,
+                                                                                                    AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                     ref _connDBList, ref _relationsBetweenDB);
             // Removal is driven by the article objects in the list, not by their ids.
             return ApplicationParcProcesses.DeleteCOrderArticleListInDb(dbParcConnection, listCORderArtile);
@@ -754,7 +754,7 @@ namespace RenteFen.Services
             List<Order> lstOrder = null;
 
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                   AppConnectionString.EDatabaseType.Project,
+                                                                                                   AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             lstOrder = ApplicationParcProcesses.GetAllOrder(dbParcConnection);
 
@@ -772,7 +772,7 @@ namespace RenteFen.Services
             List<Order> lstOrder = null;
 
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                   AppConnectionString.EDatabaseType.Project,
+                                                                                                   AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             // Only pending orders of the given store are read.
             lstOrder = ApplicationParcProcesses.GetAllOrderPandding(dbParcConnection, fStoreId);
@@ -791,7 +791,7 @@ namespace RenteFen.Services
             List<Order> lstOrder = null;
 
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                   AppConnectionString.EDatabaseType.Project,
+                                                                                                   AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             lstOrder = ApplicationParcProcesses.GetListOrderByIdThird(dbParcConnection, idThird);
 
@@ -809,7 +809,7 @@ namespace RenteFen.Services
             Order order = null;
 
             AppConnectionString dbParcConnection = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                                    AppConnectionString.EDatabaseType.Project,
+                                                                                                    AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                    ref _connDBList, ref _relationsBetweenDB);
             // The single order is converted to its IOrder contract before it is returned.
             order = ApplicationParcProcesses.GetOrderById(dbParcConnection, idOrder);

@@ -31,17 +31,17 @@ namespace RenteFen.Services
         /// this service, so those fields may change as a side effect of any call.
         /// </summary>
         public string SaveOrderInDb(string dbParc, IOrder order)
-        {SL_Tools.Connection.AppConnectionString myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+        {SL_Tools.Connection.AppConnectionString myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveOrderInDb(myConnAppConnectionString, order);
         }
 
         public List<string> SaveOrderListInDb(string dbParc, List<IOrder> orderList)
-        {SL_Tools.Connection.AppConnectionString myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+        {SL_Tools.Connection.AppConnectionString myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveOrderListInDb(myConnAppConnectionString, orderList);
         }
 
         public bool DeleteOrderInDb(string dbParc, string orderId)
-        {SL_Tools.Connection.AppConnectionString myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+        {SL_Tools.Connection.AppConnectionString myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteOrderInDb(myConnAppConnectionString, orderId);
         }
 
@@ -54,7 +54,7 @@ namespace RenteFen.Services
             List<PTireOrigine> objOutLst = null;
             // The processing layer returns concrete PTireOrigine objects. ObjectConverter maps
             // them to the interface type exposed by the contract.
-            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             objOutLst = ApplicationParcProcesses.GetAllTireOrigineOfDb(myConnAppConnectionString);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IPTireOrigine, PTireOrigine>(objOutLst);
@@ -62,55 +62,55 @@ namespace RenteFen.Services
         public List<IPTireBrand> GetAllTireBrandOfDb(string dbParc)
         {
             List<PTireBrand> objOutLst = null;
-            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             objOutLst = ApplicationParcProcesses.GetAllTireBrandOfDb(myConnAppConnectionString);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IPTireBrand, PTireBrand>(objOutLst);
         }
         public string SaveTireBrandInDb(string dbParc, IPTireBrand tireBrand)
-        {SL_Tools.Connection.AppConnectionString myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+        {SL_Tools.Connection.AppConnectionString myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveTireBrandInDb(myConnAppConnectionString, tireBrand);
         }
         public bool DeleteTireBrandInDb(string dbParc, string tireBrandId)
-        {SL_Tools.Connection.AppConnectionString myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+        {SL_Tools.Connection.AppConnectionString myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteTireBrandInDb(myConnAppConnectionString, tireBrandId);
         }
 
         public List<IPTireSize> GetAllTireSizeOfDb(string dbParc)
         {
             List<PTireSize> objOutLst = null;
-            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             objOutLst = ApplicationParcProcesses.GetAllTireSizeOfDb(myConnAppConnectionString);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IPTireSize, PTireSize>(objOutLst);
         }
         public string SaveTireSizeInDb(string dbParc, IPTireSize tireSize)
         {
-            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveTireSizeInDb(myConnAppConnectionString, tireSize);
         }
         public bool DeleteTireSizeInDb(string dbParc, string tireSizeId)
         {
-            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteTireSizeInDb(myConnAppConnectionString, tireSizeId);
         }
 
         public List<IPTireProfile> GetAllTireProfileOfDb(string dbParc)
         {
             List<PTireProfile> objOutLst = null;
-            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             objOutLst = ApplicationParcProcesses.GetAllTireProfileOfDb(myConnAppConnectionString);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IPTireProfile, PTireProfile>(objOutLst);
         }
         public string SaveTireProfileInDb(string dbParc, IPTireProfile tireProfile)
         {
-            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveTireProfileInDb(myConnAppConnectionString, tireProfile);
         }
         public bool DeleteTireProfileInDb(string dbParc, string tireProfileId)
         {
-            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteTireProfileInDb(myConnAppConnectionString, tireProfileId);
         }
 
@@ -121,7 +121,7 @@ namespace RenteFen.Services
         public List<IPTireAxlePosition> GetAllTireAxlePositionOfDb(string dbParc)
         {
             List<PTireAxlePosition> objOutLst = null;
-            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             objOutLst = ApplicationParcProcesses.GetAllTireAxlePositionOfDb(myConnAppConnectionString);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IPTireAxlePosition, PTireAxlePosition>(objOutLst);
@@ -133,7 +133,7 @@ namespace RenteFen.Services
         public List<IPTireAxlePosition> GetAllTireAxlePositionByPositionOfDb(string dbParc, byte position)
         {
             List<PTireAxlePosition> objOutLst = null;
-            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             objOutLst = ApplicationParcProcesses.GetAllTireAxlePositionByPositionOfDb(myConnAppConnectionString, position);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IPTireAxlePosition, PTireAxlePosition>(objOutLst);
@@ -144,7 +144,7 @@ namespace RenteFen.Services
         public List<IPTireAxlePosition> GetAllTireAxlePositionByOrientationOfDb(string dbParc, byte orientation)
         {
             List<PTireAxlePosition> objOutLst = null;
-            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             objOutLst = ApplicationParcProcesses.GetAllTireAxlePositionByOrientationOfDb(myConnAppConnectionString, orientation);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IPTireAxlePosition, PTireAxlePosition>(objOutLst);
@@ -156,7 +156,7 @@ namespace RenteFen.Services
         public List<IPTireAxlePosition> GetAllTireAxlePositionByPositionAndOrientationOfDb(string dbParc, byte position, byte orientation)
         {
             List<PTireAxlePosition> objOutLst = null;
-            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             objOutLst = ApplicationParcProcesses.GetAllTireAxlePositionByPositionAndOrientationOfDb(myConnAppConnectionString, position, orientation);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IPTireAxlePosition, PTireAxlePosition>(objOutLst);
@@ -170,7 +170,7 @@ namespace RenteFen.Services
         public List<IParcOtherExpenses> GetAllParcOtherExpensesOfDb(string dbParc)
         {
             List<ParcOtherExpenses> objOutLst = null;
-            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             objOutLst = ApplicationParcProcesses.GetAllParcOtherExpensesOfDb(myConnAppConnectionString);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IParcOtherExpenses, ParcOtherExpenses>(objOutLst);
@@ -182,7 +182,7 @@ namespace RenteFen.Services
         public List<IOtherExpenses> GetAllOtherExpensesForMaterialIdListInPeriodOfDb(string dbParc, List<string> materialIdLst, DateTime begin, DateTime end)
         {
             List<OtherExpense> objOutLst = null;
-            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             objOutLst = ApplicationParcProcesses.GetAllOtherExpensesForMaterialIdListInPeriodOfDb(myConnAppConnectionString, materialIdLst, begin, end);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IOtherExpenses, OtherExpense>(objOutLst);
@@ -191,7 +191,7 @@ namespace RenteFen.Services
         {
             List<IOtherExpenses> objDestLst = null;
             List<OtherExpense> objOutLst = null;
-            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // Unlike the other list getters, this one returns null rather than an empty list. That
             // happens when personId is null or empty, or when no expense matches the period.
             // Callers must check for null.
@@ -210,11 +210,11 @@ namespace RenteFen.Services
         }
 
         public string SaveParcOtherExpensesInDb(string dbParc, IParcOtherExpenses otherExpense)
-        {SL_Tools.Connection.AppConnectionString myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+        {SL_Tools.Connection.AppConnectionString myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveParcOtherExpensesInDb(myConnAppConnectionString, otherExpense);
         }
         public bool DeleteParcOtherExpensesInDb(string dbParc, string otherExpenseId)
-        {SL_Tools.Connection.AppConnectionString myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+        {SL_Tools.Connection.AppConnectionString myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteParcOtherExpensesInDb(myConnAppConnectionString, otherExpenseId);
         }
 
@@ -234,7 +234,7 @@ namespace RenteFen.Services
                 // resolved or cached for it.
                 if (!string.IsNullOrEmpty(solidDatabaseId))
                 {
-                    var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+                    var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                     objOutLst = ApplicationParcProcesses.GetAllOtherEquipmentIdListOfDb(myConnAppConnectionString, dtNow, takeOnlyActive);
                 }
             }
@@ -262,8 +262,8 @@ namespace RenteFen.Services
                     // once as a Parc database. The info field values are kept on the files side,
                     // and the equipment itself is on the parc side, so the processing call needs
                     // both connections.
-                    SL_Tools.Connection.AppConnectionString myConnAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.Files, ref _connDBList, ref _relationsBetweenDB);
-                    SL_Tools.Connection.AppConnectionString myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+                    SL_Tools.Connection.AppConnectionString myConnAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                    SL_Tools.Connection.AppConnectionString myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                     strValue = ApplicationParcProcesses.GetOtherEquipementInfoByESSDataField(myConnAppParcConnectionString, myConnAppConnectionString, otherEquipmentId, eSSDataFieldOtherEquipment);
                 }
             }
@@ -285,8 +285,8 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(otherEquipmentId))
                 {
-                    SL_Tools.Connection.AppConnectionString myConnAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.Files, ref _connDBList, ref _relationsBetweenDB);
-                    SL_Tools.Connection.AppConnectionString myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+                    SL_Tools.Connection.AppConnectionString myConnAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                    SL_Tools.Connection.AppConnectionString myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                     intValue = ApplicationParcProcesses.GetOtherEquipementInfoByESSDataFieldInt(myConnAppParcConnectionString, myConnAppConnectionString, otherEquipmentId, eSSDataFieldOtherEquipment, dataFieldInfo);
                 }
             }
@@ -307,8 +307,8 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(otherEquipmentId))
                 {
-                    SL_Tools.Connection.AppConnectionString myConnAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.Files, ref _connDBList, ref _relationsBetweenDB);
-                    SL_Tools.Connection.AppConnectionString myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+                    SL_Tools.Connection.AppConnectionString myConnAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                    SL_Tools.Connection.AppConnectionString myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                     dtValue = ApplicationParcProcesses.GetOtherEquipementInfoByESSDataFieldDt(myConnAppParcConnectionString, myConnAppConnectionString, otherEquipmentId, eSSDataFieldOtherEquipment, dataFieldInfo);
                 }
             }
@@ -331,8 +331,8 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(otherEquipmentId))
                 {
-                    var myConnAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.Files, ref _connDBList, ref _relationsBetweenDB);
-                    var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+                    var myConnAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                    var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                     eValidateObject = ApplicationParcProcesses.SetDataTypeFileInfoOtherEquipment(myConnAppParcConnectionString, myConnAppConnectionString, otherEquipmentId, eSSDataFieldOtherEquipment, valueStr);
                 }
             }
@@ -356,8 +356,8 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(otherEquipmentId))
                 {
-                    var myConnAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.Files, ref _connDBList, ref _relationsBetweenDB);
-                    var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+                    var myConnAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                    var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                     eValidateObject = ApplicationParcProcesses.SetDataTypeFileInfoOtherEquipment(myConnAppParcConnectionString, myConnAppConnectionString, otherEquipmentId, eSSDataFieldOtherEquipment, value, dataFieldInfo);
                 }
             }
@@ -378,8 +378,8 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(otherEquipmentId))
                 {
-                    var myConnAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.Files, ref _connDBList, ref _relationsBetweenDB);
-                    var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+                    var myConnAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                    var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                     eValidateObject = ApplicationParcProcesses.SetDataTypeFileInfoOtherEquipment(myConnAppParcConnectionString, myConnAppConnectionString, otherEquipmentId, eSSDataFieldOtherEquipment, value, dataFieldInfo);
                 }
             }
@@ -399,7 +399,7 @@ namespace RenteFen.Services
         public List<IOtherEquipment> GetAllOtherEquipmentOfDb(string dbParc)
         {
             List<OtherEquipment> objOutLst = null;
-            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             objOutLst = ApplicationParcProcesses.GetAllOtherEquipmentOfDb(myConnAppConnectionString);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IOtherEquipment, OtherEquipment>(objOutLst);
@@ -414,7 +414,7 @@ namespace RenteFen.Services
         public List<IOtherEquipment> GetAllOtherEquipmentOfDb_FromDtLastLoading(string dbParc, DateTime dtLastLoading, int nbItemsLastCount, ref bool isNbItemsCountChanged)
         {
             List<OtherEquipment> objOutLst = null;
-            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // The count is only checked when a previous count is known. With a negative
             // nbItemsLastCount this block is skipped and isNbItemsCountChanged keeps whatever
@@ -460,7 +460,7 @@ namespace RenteFen.Services
         public List<IOtherEquipment> GetOtherEquipmentPartialByIdList(string dbParc, List<string> idOtherEquipmentLst)
         {
             List<OtherEquipment> objOutLst = null;
-            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             objOutLst = ApplicationParcProcesses.GetOtherEquipmentPartialByIdList(myConnAppConnectionString, idOtherEquipmentLst);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IOtherEquipment, OtherEquipment>(objOutLst);
@@ -469,7 +469,7 @@ namespace RenteFen.Services
         public List<IOtherEquipment> GetAllOtherEquipmentOfDbWithNameAndOwnerNameAndVignette(string dbParc)
         {
             List<OtherEquipment> objOutLst = null;
-            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             objOutLst = ApplicationParcProcesses.GetAllOtherEquipmentOfDbWithNameAndOwnerNameAndVignette(myConnAppConnectionString);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IOtherEquipment, OtherEquipment>(objOutLst);
@@ -478,7 +478,7 @@ namespace RenteFen.Services
         public List<IOtherEquipment> GetAllOtherEquipmentOfDbForTreatmentSection(string dbParc)
         {
             List<OtherEquipment> objOutLst = null;
-            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             objOutLst = ApplicationParcProcesses.GetAllOtherEquipmentOfDbForTreatmentSection(myConnAppConnectionString);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IOtherEquipment, OtherEquipment>(objOutLst);
@@ -487,7 +487,7 @@ namespace RenteFen.Services
         public List<IOtherEquipment> GetAllOtherEquipmentNotAffectedOfDbWithParcPropertiesVRN(string dbParc)
         {
             List<OtherEquipment> objOutLst = null;
-            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            var myConnAppConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             objOutLst = ApplicationParcProcesses.GetAllOtherEquipmentNotAffectedOfDbWithParcPropertiesVRN(myConnAppConnectionString);
 
             // Only these properties are copied to the returned objects: the primary key, name,

@@ -30,7 +30,7 @@ namespace RenteFen.Services
             // shared _connDBList and _relationsBetweenDB by ref. A resolution done by one method
             // can therefore update state that later calls on this instance reuse.
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             otherEquipLst = ApplicationParcProcesses.GetAllOtherEquipmentOfEnterpriseOfDbWithParcPropertiesVRN(connectionString, idEnterprise);
 
             // Only these properties are passed to the converter, so the returned objects carry the
@@ -53,7 +53,7 @@ namespace RenteFen.Services
         {
             OtherEquipment otherEquip = null;
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             otherEquip = ApplicationParcProcesses.GetOtherEquipmentById(connectionString, idOtherEquipment);
             return ObjectConverter.GetOutObjectFromInObject<IOtherEquipment, OtherEquipment>(otherEquip);
         }
@@ -66,7 +66,7 @@ namespace RenteFen.Services
         {
             var returnStr = string.Empty;
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             returnStr = ApplicationParcProcesses.GetParamKilometerCostCalculIdOfOtherEquipment(connectionString, idOtherEquipment);
             return returnStr;
         }
@@ -75,7 +75,7 @@ namespace RenteFen.Services
         {
             OtherEquipment otherEquip = null;
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             otherEquip = ApplicationParcProcesses.GetOtherEquipmentByIdWithName(connectionString, idOtherEquipment);
             return ObjectConverter.GetOutObjectFromInObject<IOtherEquipment, OtherEquipment>(otherEquip);
         }
@@ -84,7 +84,7 @@ namespace RenteFen.Services
         {
             OtherEquipment otherEquip = null;
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             otherEquip = ApplicationParcProcesses.GetOtherEquipmentByName(connectionString, name);
             return ObjectConverter.GetOutObjectFromInObject<IOtherEquipment, OtherEquipment>(otherEquip);
         }
@@ -104,10 +104,10 @@ namespace RenteFen.Services
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(otherEquipmentIdentifier))
                 {
                     var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                        solidDatabaseId, AppConnectionString.EDatabaseType.SOLID_WEB, ref _connDBList,
+                        solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList,
                         ref _relationsBetweenDB);
                     var parcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                        solidDatabaseId, AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList,
+                        solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList,
                         ref _relationsBetweenDB);
                     returnStr = ApplicationParcProcesses.GetOtherEquipmentId(connectionString, parcConnectionString,
                                                                          otherEquipmentIdentifier,
@@ -129,14 +129,14 @@ namespace RenteFen.Services
         public string SaveOtherEquipmentInDb(string dbParc, IOtherEquipment otherEquipment)
         {
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveOtherEquipmentInDb(connectionString, otherEquipment);
         }
 
         public List<string> SaveOtherEquipmentListInDb(string dbParc, List<IOtherEquipment> otherEquipLst)
         {
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveOtherEquipmentListInDb(connectionString, otherEquipLst);
         }
 
@@ -147,7 +147,7 @@ namespace RenteFen.Services
         public List<string> SaveOtherEquipmentListOnlySpecifiedPropertiesInDb(string dbParc, List<IOtherEquipment> otherEquipLst, List<string> propSavedLst)
         {
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveOtherEquipmentListOnlySpecifiedPropertiesInDb(connectionString, otherEquipLst, propSavedLst);
         }
 
@@ -159,7 +159,7 @@ namespace RenteFen.Services
         {
             var returnBool = false;
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             using (DeleteService service = new DeleteService())
             {
                 // The dependent records (immobilizations, calculation data, kilometre-cost
@@ -181,7 +181,7 @@ namespace RenteFen.Services
         public bool IsExistingOtherEquipementInDb(string dbParc, string name)
         {
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.IsExistingOtherEquipmentInDb(connectionString, name);
         }
 
@@ -192,7 +192,7 @@ namespace RenteFen.Services
         public bool IsExistingOtherEquipementWithoutCurrentInDb(string dbParc, string name, string otherEquipmentId)
         {
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.IsExistingOtherEquipementWithoutCurrentInDb(connectionString, name,
                                                                                         otherEquipmentId);
         }
@@ -211,7 +211,7 @@ namespace RenteFen.Services
                 if (!string.IsNullOrEmpty(solidDatabaseId))
                 {
                     var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                        solidDatabaseId, AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList,
+                        solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList,
                         ref _relationsBetweenDB);
                     returnLst = ApplicationParcProcesses.GetAllChassisIdListOfDb(connectionString, dtNow, takeOnlyActive);
                 }
@@ -242,10 +242,10 @@ namespace RenteFen.Services
                 if (!string.IsNullOrEmpty(chassisId) && !string.IsNullOrEmpty(solidDatabaseId))
                 {
                     var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                        solidDatabaseId, AppConnectionString.EDatabaseType.SOLID_WEB, ref _connDBList,
+                        solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList,
                         ref _relationsBetweenDB);
                     var parcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                        solidDatabaseId, AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList,
+                        solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList,
                         ref _relationsBetweenDB);
                     returnStr = ApplicationParcProcesses.GetChassisInfoByESSDataField(connectionString,
                                                                                       parcConnectionString,
@@ -274,10 +274,10 @@ namespace RenteFen.Services
                 if (!string.IsNullOrEmpty(chassisId) && !string.IsNullOrEmpty(solidDatabaseId))
                 {
                     var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                        solidDatabaseId, AppConnectionString.EDatabaseType.SOLID_WEB, ref _connDBList,
+                        solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList,
                         ref _relationsBetweenDB);
                     var parcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                        solidDatabaseId, AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList,
+                        solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList,
                         ref _relationsBetweenDB);
                     returnInt = ApplicationParcProcesses.GetChassisInfoByESSDataFieldInt(connectionString,
                                                                                          parcConnectionString,
@@ -305,10 +305,10 @@ namespace RenteFen.Services
                 if (!string.IsNullOrEmpty(chassisId) && !string.IsNullOrEmpty(solidDatabaseId))
                 {
                     var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                        solidDatabaseId, AppConnectionString.EDatabaseType.SOLID_WEB, ref _connDBList,
+                        solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList,
                         ref _relationsBetweenDB);
                     var parcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                        solidDatabaseId, AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList,
+                        solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList,
                         ref _relationsBetweenDB);
                     returnDateTime = ApplicationParcProcesses.GetChassisInfoByESSDataFieldDt(connectionString,
                                                                                              parcConnectionString,
@@ -340,10 +340,10 @@ namespace RenteFen.Services
                 if (!string.IsNullOrEmpty(chassisId) && !string.IsNullOrEmpty(solidDatabaseId))
                 {
                     var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                        solidDatabaseId, AppConnectionString.EDatabaseType.SOLID_WEB, ref _connDBList,
+                        solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList,
                         ref _relationsBetweenDB);
                     var parcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                        solidDatabaseId, AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList,
+                        solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList,
                         ref _relationsBetweenDB);
                     returnStr = ApplicationParcProcesses.SetDataTypeFileInfoChassis(connectionString,
                                                                                     parcConnectionString,
@@ -381,10 +381,10 @@ namespace RenteFen.Services
                 if (!string.IsNullOrEmpty(chassisId) && !string.IsNullOrEmpty(solidDatabaseId))
                 {
                     var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                        solidDatabaseId, AppConnectionString.EDatabaseType.SOLID_WEB, ref _connDBList,
+                        solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList,
                         ref _relationsBetweenDB);
                     var parcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                        solidDatabaseId, AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList,
+                        solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList,
                         ref _relationsBetweenDB);
                     returnStr = ApplicationParcProcesses.SetDataTypeFileInfoChassis(connectionString,
                                                                                     parcConnectionString,
@@ -419,10 +419,10 @@ namespace RenteFen.Services
                 if (!string.IsNullOrEmpty(chassisId) && !string.IsNullOrEmpty(solidDatabaseId))
                 {
                     var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                        solidDatabaseId, AppConnectionString.EDatabaseType.SOLID_WEB, ref _connDBList,
+                        solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList,
                         ref _relationsBetweenDB);
                     var parcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                        solidDatabaseId, AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList,
+                        solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList,
                         ref _relationsBetweenDB);
                     returnStr = ApplicationParcProcesses.SetDataTypeFileInfoChassis(connectionString,
                                                                                     parcConnectionString,
@@ -448,7 +448,7 @@ namespace RenteFen.Services
         {
             List<Chassis> chassisLst = null;
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             chassisLst = ApplicationParcProcesses.GetAllChassisOfDb(connectionString);
             return ObjectConverter.GetListObjectsOutListFromInList<IChassis, Chassis>(chassisLst);
         }
@@ -462,7 +462,7 @@ namespace RenteFen.Services
         {
             List<Chassis> chassisLst = null;
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             //Recherche du count afin de savoir si on va recharget tout ou rien
             if (nbItemsLastCount > 0)
@@ -500,7 +500,7 @@ namespace RenteFen.Services
         {
             List<Chassis> chassisLst = null;
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             chassisLst = ApplicationParcProcesses.GetAllChassisPartialByIdListOfDb(connectionString, idChassisLst);
             return ObjectConverter.GetListObjectsOutListFromInList<IChassis, Chassis>(chassisLst);
         }
@@ -509,7 +509,7 @@ namespace RenteFen.Services
         {
             List<Chassis> chassisLst = null;
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             chassisLst = ApplicationParcProcesses.GetAllChassisOfDbWithVrnAndOwnerNameAndVignette(connectionString);
             return ObjectConverter.GetListObjectsOutListFromInList<IChassis, Chassis>(chassisLst);
         }
@@ -518,7 +518,7 @@ namespace RenteFen.Services
         {
             List<Chassis> chassisLst = null;
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             chassisLst = ApplicationParcProcesses.GetAllChassisOfDbForTreatmentSection(connectionString);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IChassis, Chassis>(chassisLst);
@@ -528,7 +528,7 @@ namespace RenteFen.Services
         {
             List<Chassis> chassisLst = null;
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             chassisLst = ApplicationParcProcesses.GetAllChassisNotAffectedOfDbWithParcPropertiesVRN(connectionString);
 
             // Same restricted property set as the enterprise-filtered variant below. The key, VRN
@@ -550,7 +550,7 @@ namespace RenteFen.Services
         {
             List<Chassis> chassisLst = null;
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             chassisLst = ApplicationParcProcesses.GetAllChassisOfEnterpriseOfDbWithParcPropertiesVRN(connectionString, idEnterprise);
 
             // Keep this list in sync with the not-affected variant above if both feed the same
@@ -572,7 +572,7 @@ namespace RenteFen.Services
         {
             Chassis chassis = null;
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             chassis = ApplicationParcProcesses.GetChassisById(connectionString, idChassis);
             return ObjectConverter.GetOutObjectFromInObject<IChassis, Chassis>(chassis);
         }
@@ -581,7 +581,7 @@ namespace RenteFen.Services
         {
             Chassis chassis = null;
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             chassis = ApplicationParcProcesses.GetChassisByIdWithVRN(connectionString, idChassis);
             return ObjectConverter.GetOutObjectFromInObject<IChassis, Chassis>(chassis);
         }
@@ -590,7 +590,7 @@ namespace RenteFen.Services
         {
             Chassis chassis = null;
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             chassis = ApplicationParcProcesses.GetChassisByVRN(connectionString, VRN);
             return ObjectConverter.GetOutObjectFromInObject<IChassis, Chassis>(chassis);
         }
@@ -599,7 +599,7 @@ namespace RenteFen.Services
         {
             var returnStr = string.Empty;
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             returnStr = ApplicationParcProcesses.GetParamKilometerCostCalculIdOfChassis(connectionString, idChassis);
             return returnStr;
         }
@@ -617,10 +617,10 @@ namespace RenteFen.Services
                 if (!string.IsNullOrEmpty(chassisIdentifier) && !string.IsNullOrEmpty(solidDatabaseId))
                 {
                     var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                        solidDatabaseId, AppConnectionString.EDatabaseType.SOLID_WEB, ref _connDBList,
+                        solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList,
                         ref _relationsBetweenDB);
                     var parcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                        solidDatabaseId, AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList,
+                        solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList,
                         ref _relationsBetweenDB);
                     returnStr = ApplicationParcProcesses.GetChassisId(connectionString, parcConnectionString, chassisIdentifier, listESSDataField);
                 }
@@ -637,7 +637,7 @@ namespace RenteFen.Services
         public string SaveChassisInDb(string dbParc, IChassis chassis)
         {
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                                   AppConnectionString.EDatabaseType.BD_SOLID,
+                                                                                   AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                    ref _connDBList,
                                                                                    ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveChassisInDb(connectionString, chassis);
@@ -646,14 +646,14 @@ namespace RenteFen.Services
         public List<string> SaveChassisListInDb(string dbParc, List<IChassis> chassisLst)
         {
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveChassisListInDb(connectionString, chassisLst);
         }
 
         public List<string> SaveChassisListOnlySpecifiedPropertiesInDb(string dbParc, List<IChassis> chassisLst, List<string> propSavedLst)
         {
             var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                AppConnectionString.EDatabaseType.BD_SOLID, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveChassisListOnlySpecifiedPropertiesInDb(connectionString, chassisLst, propSavedLst);
         }
         #endregion

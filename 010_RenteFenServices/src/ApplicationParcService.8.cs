@@ -42,7 +42,7 @@ namespace RenteFen.Services
             bool result = false;
             AppConnectionString thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                             , dbParc
-                                                                                                            , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                            , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                             , ref _connDBList
                                                                                                             , ref _relationsBetweenDB);
 
@@ -65,7 +65,7 @@ namespace RenteFen.Services
         {
             AppConnectionString thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                             , dbParc
-                                                                                                            , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                            , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                             , ref _connDBList
                                                                                                             , ref _relationsBetweenDB);
             // True when a tow with this registration number exists in the parc database.
@@ -78,7 +78,7 @@ namespace RenteFen.Services
         {
             AppConnectionString thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                             , dbParc
-                                                                                                            , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                            , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                             , ref _connDBList
                                                                                                             , ref _relationsBetweenDB);
             // chassisId is passed along with vrn, so the process call can take the current tow
@@ -110,13 +110,13 @@ namespace RenteFen.Services
                 {
                     thisAppSolidConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                  , solidDatabaseId
-                                                                                                 , AppConnectionString.EDatabaseType.SolidBase
+                                                                                                 , AppConnectionString.EDatabaseType.SolidDB
                                                                                                  , ref _connDBList
                                                                                                  , ref _relationsBetweenDB);
 
                     thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                 , solidDatabaseId
-                                                                                                , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                 , ref _connDBList
                                                                                                 , ref _relationsBetweenDB);
 
@@ -152,13 +152,13 @@ namespace RenteFen.Services
                 {
                     thisAppSolidConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                  , solidDatabaseId
-                                                                                                 , AppConnectionString.EDatabaseType.SolidBase
+                                                                                                 , AppConnectionString.EDatabaseType.SolidDB
                                                                                                  , ref _connDBList
                                                                                                  , ref _relationsBetweenDB);
 
                     thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                 , solidDatabaseId
-                                                                                                , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                 , ref _connDBList
                                                                                                 , ref _relationsBetweenDB);
 
@@ -190,13 +190,13 @@ namespace RenteFen.Services
                 {
                     thisAppSolidConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                  , solidDatabaseId
-                                                                                                 , AppConnectionString.EDatabaseType.SolidBase
+                                                                                                 , AppConnectionString.EDatabaseType.SolidDB
                                                                                                  , ref _connDBList
                                                                                                  , ref _relationsBetweenDB);
 
                     thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                 , solidDatabaseId
-                                                                                                , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                 , ref _connDBList
                                                                                                 , ref _relationsBetweenDB);
 
@@ -228,13 +228,13 @@ namespace RenteFen.Services
                 {
                     thisAppSolidConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                  , solidDatabaseId
-                                                                                                 , AppConnectionString.EDatabaseType.SolidBase
+                                                                                                 , AppConnectionString.EDatabaseType.SolidDB
                                                                                                  , ref _connDBList
                                                                                                  , ref _relationsBetweenDB);
 
                     thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                 , solidDatabaseId
-                                                                                                , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                 , ref _connDBList
                                                                                                 , ref _relationsBetweenDB);
 
@@ -266,13 +266,13 @@ namespace RenteFen.Services
                 {
                     thisAppSolidConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                  , solidDatabaseId
-                                                                                                 , AppConnectionString.EDatabaseType.SolidBase
+                                                                                                 , AppConnectionString.EDatabaseType.SolidDB
                                                                                                  , ref _connDBList
                                                                                                  , ref _relationsBetweenDB);
 
                     thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                 , solidDatabaseId
-                                                                                                , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                 , ref _connDBList
                                                                                                 , ref _relationsBetweenDB);
 
@@ -310,13 +310,13 @@ namespace RenteFen.Services
                 {
                     thisAppSolidConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                  , solidDatabaseId
-                                                                                                 , AppConnectionString.EDatabaseType.SolidBase
+                                                                                                 , AppConnectionString.EDatabaseType.SolidDB
                                                                                                  , ref _connDBList
                                                                                                  , ref _relationsBetweenDB);
 
                     thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                 , solidDatabaseId
-                                                                                                , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                 , ref _connDBList
                                                                                                 , ref _relationsBetweenDB);
 
@@ -354,13 +354,13 @@ namespace RenteFen.Services
                 {
                     thisAppSolidConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                  , solidDatabaseId
-                                                                                                 , AppConnectionString.EDatabaseType.SolidBase
+                                                                                                 , AppConnectionString.EDatabaseType.SolidDB
                                                                                                  , ref _connDBList
                                                                                                  , ref _relationsBetweenDB);
 
                     thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                 , solidDatabaseId
-                                                                                                , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                 , ref _connDBList
                                                                                                 , ref _relationsBetweenDB);
 
@@ -395,13 +395,13 @@ namespace RenteFen.Services
                 {
                     thisAppSolidConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                  , solidDatabaseId
-                                                                                                 , AppConnectionString.EDatabaseType.SolidBase
+                                                                                                 , AppConnectionString.EDatabaseType.SolidDB
                                                                                                  , ref _connDBList
                                                                                                  , ref _relationsBetweenDB);
 
                     thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                 , solidDatabaseId
-                                                                                                , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                 , ref _connDBList
                                                                                                 , ref _relationsBetweenDB);
 
@@ -436,13 +436,13 @@ namespace RenteFen.Services
                 {
                     thisAppSolidConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                  , solidDatabaseId
-                                                                                                 , AppConnectionString.EDatabaseType.SolidBase
+                                                                                                 , AppConnectionString.EDatabaseType.SolidDB
                                                                                                  , ref _connDBList
                                                                                                  , ref _relationsBetweenDB);
 
                     thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                 , solidDatabaseId
-                                                                                                , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                 , ref _connDBList
                                                                                                 , ref _relationsBetweenDB);
 
@@ -477,13 +477,13 @@ namespace RenteFen.Services
                 {
                     thisAppSolidConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                  , solidDatabaseId
-                                                                                                 , AppConnectionString.EDatabaseType.SolidBase
+                                                                                                 , AppConnectionString.EDatabaseType.SolidDB
                                                                                                  , ref _connDBList
                                                                                                  , ref _relationsBetweenDB);
 
                     thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                 , solidDatabaseId
-                                                                                                , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                 , ref _connDBList
                                                                                                 , ref _relationsBetweenDB);
 
@@ -522,13 +522,13 @@ namespace RenteFen.Services
                 {
                     thisAppSolidConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                  , solidDatabaseId
-                                                                                                 , AppConnectionString.EDatabaseType.SolidBase
+                                                                                                 , AppConnectionString.EDatabaseType.SolidDB
                                                                                                  , ref _connDBList
                                                                                                  , ref _relationsBetweenDB);
 
                     thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                 , solidDatabaseId
-                                                                                                , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                 , ref _connDBList
                                                                                                 , ref _relationsBetweenDB);
 
@@ -568,7 +568,7 @@ namespace RenteFen.Services
                 {
                     thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                 , solidDatabaseId
-                                                                                                , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                 , ref _connDBList
                                                                                                 , ref _relationsBetweenDB);
 
@@ -601,14 +601,14 @@ namespace RenteFen.Services
             {
                 thisAppSolidConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                             , dbSolid
-                                                                                            , AppConnectionString.EDatabaseType.SolidBase
+                                                                                            , AppConnectionString.EDatabaseType.SolidDB
                                                                                             , ref _connDBList
                                                                                             , ref _relationsBetweenDB);
             }
             
             AppConnectionString thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                             , dbParc
-                                                                                                            , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                            , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                             , ref _connDBList
                                                                                                             , ref _relationsBetweenDB);
 
@@ -782,12 +782,12 @@ namespace RenteFen.Services
                 // GetAllTowPartialOfDb, which skips it when dbSolid is empty.
                 AppConnectionString thisAppSolidConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                             , dbSolid
-                                                                                                            , AppConnectionString.EDatabaseType.SolidBase
+                                                                                                            , AppConnectionString.EDatabaseType.SolidDB
                                                                                                             , ref _connDBList
                                                                                                             , ref _relationsBetweenDB);
             AppConnectionString thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                             , dbParc
-                                                                                                            , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                            , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                             , ref _connDBList
                                                                                                             , ref _relationsBetweenDB);
 
@@ -835,7 +835,7 @@ namespace RenteFen.Services
             List<Tow> result = null;
             AppConnectionString thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                             , dbParc
-                                                                                                            , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                            , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                             , ref _connDBList
                                                                                                             , ref _relationsBetweenDB);
 
@@ -851,7 +851,7 @@ namespace RenteFen.Services
             List<Tow> result = null;
             AppConnectionString thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                             , dbParc
-                                                                                                            , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                            , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                             , ref _connDBList
                                                                                                             , ref _relationsBetweenDB);
 
@@ -865,7 +865,7 @@ namespace RenteFen.Services
             List<Tow> result = null;
             AppConnectionString thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                             , dbParc
-                                                                                                            , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                            , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                             , ref _connDBList
                                                                                                             , ref _relationsBetweenDB);
 
@@ -879,7 +879,7 @@ namespace RenteFen.Services
             List<Tow> result = null;
             AppConnectionString thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                             , dbParc
-                                                                                                            , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                            , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                             , ref _connDBList
                                                                                                             , ref _relationsBetweenDB);
 
@@ -903,7 +903,7 @@ namespace RenteFen.Services
             List<Tow> result = null;
             AppConnectionString thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                             , dbParc
-                                                                                                            , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                            , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                             , ref _connDBList
                                                                                                             , ref _relationsBetweenDB);
 
@@ -930,7 +930,7 @@ namespace RenteFen.Services
             Tow result = null;
             AppConnectionString thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                             , dbParc
-                                                                                                            , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                            , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                             , ref _connDBList
                                                                                                             , ref _relationsBetweenDB);
 
@@ -947,7 +947,7 @@ namespace RenteFen.Services
             string result=string.Empty;
             AppConnectionString thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                             , dbParc
-                                                                                                            , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                            , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                             , ref _connDBList
                                                                                                             , ref _relationsBetweenDB);
 
@@ -965,7 +965,7 @@ namespace RenteFen.Services
             Tow result = null;
             AppConnectionString thisAppParcConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                                                             , dbParc
-                                                                                                            , AppConnectionString.EDatabaseType.VehicleParc
+                                                                                                            , AppConnectionString.EDatabaseType.SolidParcDB
                                                                                                             , ref _connDBList
                                                                                                             , ref _relationsBetweenDB);
 

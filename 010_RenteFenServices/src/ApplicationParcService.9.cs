@@ -26,7 +26,7 @@ namespace RenteFen.Services
         public ITow GetTowByVRN(string dbParc, string VRN)
         {
             Tow tow = null;
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             tow = ApplicationParcProcesses.GetTowByVRN(connstrParc, VRN);
 
@@ -47,8 +47,8 @@ namespace RenteFen.Services
                     // Two connections are needed: the full environment database and the fleet
                     // database. Both are passed so the lookup can use listESSDataField against the
                     // environment data.
-                    AppConnectionString connstrEnv = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.Full, ref _connDBList, ref _relationsBetweenDB);
-                    AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString connstrEnv = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                     ret = ApplicationParcProcesses.GetTowId(connstrEnv, connstrParc, towIdentifier, listESSDataField);
                 }
@@ -76,7 +76,7 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(vrn) && !string.IsNullOrEmpty(code))
                 {
-                    AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                     tow = new ITow();
 
@@ -115,21 +115,21 @@ namespace RenteFen.Services
         /// </summary>
         public string SaveTowInDb(string dbParc, ITow tow)
         {
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.SaveTowInDb(connstrParc, tow);
         }
 
         public List<string> SaveTowListInDb(string dbParc, List<ITow> towLst)
         {
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.SaveTowListInDb(connstrParc, towLst);
         }
 
         public List<string> SaveTowListOnlySpecifiedPropertiesInDb(string dbParc, List<ITow> towLst, List<string> propSavedLst)
         {
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.SaveTowListOnlySpecifiedPropertiesInDb(connstrParc, towLst, propSavedLst);
         }
@@ -140,7 +140,7 @@ namespace RenteFen.Services
         public bool DeleteTowInDb(string dbParc, string towId)
         {
             bool ret = false;
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ret = ApplicationParcProcesses.DeleteTowInDb(connstrParc, towId);
 
@@ -163,7 +163,7 @@ namespace RenteFen.Services
         /// </summary>
         public string IsExistingTowInDb(string dbParc, string vrn)
         {
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.IsExistingTowInDb(connstrParc, vrn);
         }
@@ -174,7 +174,7 @@ namespace RenteFen.Services
         /// </summary>
         public bool IsExistingTowWithoutCurrentInDb(string dbParc, string vrn, string towId)
         {
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.IsExistingTowWithoutCurrentInDb(connstrParc, vrn, towId);
         }
@@ -192,7 +192,7 @@ namespace RenteFen.Services
                 // With an empty enterpriseId, no connection is resolved and lst stays null.
                 if (!string.IsNullOrEmpty(enterpriseId))
                 {
-                    AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, parcDB, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, parcDB, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                     lst = ApplicationParcProcesses.GetAllITowInOutEnterpriseByEnterpriseID(connstrParc, enterpriseId);
                 }
@@ -223,7 +223,7 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(TowId))
                 {
-                    AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, parcDB, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, parcDB, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                     lst = ApplicationParcProcesses.GetAllTowInOutEnterpriseByTowID(connstrParc, TowId);
                 }
@@ -251,7 +251,7 @@ namespace RenteFen.Services
             List<TowInOut> lst = null;
             try
             {
-                AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, parcDB, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, parcDB, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                 lst = ApplicationParcProcesses.GetAllTowInOutEnterprise(connstrParc);
 
@@ -281,7 +281,7 @@ namespace RenteFen.Services
                 List<TowInOut> lst = null;
                 if (listITowInOut != null && listITowInOut.Count > 0)
                 {
-                    AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, parcDB, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, parcDB, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                     // Converts to the concrete type so that the process layer can work on it.
                     lst = ObjectConverter.GetListObjectsOutListFromInList<TowInOut, ITowInOut>(listITowInOut);
@@ -321,7 +321,7 @@ namespace RenteFen.Services
             {
                 if (listITowInOut != null && listITowInOut.Count > 0)
                 {
-                    AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, parcDB, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+                    AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, parcDB, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                     lst = ObjectConverter.GetListObjectsOutListFromInList<TowInOut, ITowInOut>(listITowInOut);
                     ret = ApplicationParcProcesses.DeleteListTowInOutEnterprise(connstrParc, lst);
@@ -350,7 +350,7 @@ namespace RenteFen.Services
                 lst = ObjectConverter.GetListObjectsOutListFromInList<TowInOut, ITowInOut>(listITowInOut);
             }
 
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.GetID_F_EnterpriseByTowIdAndDate(connstrParc, idTow, dt, id_FE_EnterpriseDefault, lst);
         }
@@ -364,7 +364,7 @@ namespace RenteFen.Services
         public List<ISinister> GetAllSinisterOfDb(string dbParc)
         {
             List<Sinister> ret = null;
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ret = ApplicationParcProcesses.GetAllSinisterOfDb(connstrParc);
 
@@ -374,7 +374,7 @@ namespace RenteFen.Services
         public List<ISinister> GetAllSinistersByIdHardwareOfDb(string dbParc, string id_hardware)
         {
             List<Sinister> ret = null;
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ret = ApplicationParcProcesses.GetAllSinistersByIdHardwareOfDb(connstrParc, id_hardware);
 
@@ -384,7 +384,7 @@ namespace RenteFen.Services
         public List<ISinister> GetAllSinistersByIdHardwareListOfDb(string dbParc, List<string> idHardwareLst)
         {
             List<Sinister> ret = null;
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ret = ApplicationParcProcesses.GetAllSinistersByIdHardwareListOfDb(connstrParc, idHardwareLst);
 
@@ -394,7 +394,7 @@ namespace RenteFen.Services
         public List<ISinister> GetAllSinisterInPeriodOfDb(string dbParc, DateTime begin, DateTime end)
         {
             List<Sinister> ret = null;
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ret = ApplicationParcProcesses.GetAllSinisterInPeriodOfDb(connstrParc, begin, end);
 
@@ -408,7 +408,7 @@ namespace RenteFen.Services
         public List<ISinister> GetAllSinisterByIdHardwareInPeriodOfDb(string dbParc, DateTime begin, DateTime end, string id_hardware)
         {
             List<Sinister> ret = null;
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ret = ApplicationParcProcesses.GetAllSinisterByIdHardwareInPeriodOfDb(connstrParc, begin, end, id_hardware);
 
@@ -418,7 +418,7 @@ namespace RenteFen.Services
         public List<ISinister> GetAllSinisterByIdHardwareListInPeriodOfDb(string dbParc, DateTime begin, DateTime end, List<string> idHardwareLst)
         {
             List<Sinister> ret = null;
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ret = ApplicationParcProcesses.GetAllSinisterByIdHardwareListInPeriodOfDb(connstrParc, begin, end, idHardwareLst);
 
@@ -427,28 +427,28 @@ namespace RenteFen.Services
 
         public string SaveSinisterInDb(string dbParc, ISinister sinister)
         {
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.SaveSinisterInDb(connstrParc, sinister);
         }
 
         public List<string> SaveSinisterListInDb(string dbParc, List<ISinister> sinisterLst)
         {
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.SaveSinisterListInDb(connstrParc, sinisterLst);
         }
 
         public bool DeleteSinisterListInDb(string dbParc, List<ISinister> sinisterLst)
         {
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.DeleteSinisterListInDb(connstrParc, sinisterLst);
         }
 
         public bool DeleteSinisterInDb(string dbParc, string sinisterId)
         {
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.DeleteSinisterInDb(connstrParc, sinisterId);
         }
@@ -459,7 +459,7 @@ namespace RenteFen.Services
         public ISinister GetSinisterOfMaintenanceById(string dbParc, string maintId)
         {
             Sinister ret = null;
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ret = ApplicationParcProcesses.GetSinisterOfMaintenanceById(connstrParc, maintId);
 
@@ -469,7 +469,7 @@ namespace RenteFen.Services
         public List<ISinister> GetAllSinisterOfMaintenanceByIdList(string dbParc, List<string> maintIdLst)
         {
             List<Sinister> ret = null;
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ret = ApplicationParcProcesses.GetAllSinisterOfMaintenanceByIdList(connstrParc, maintIdLst);
 
@@ -482,7 +482,7 @@ namespace RenteFen.Services
         public List<IMaintenance> GetAllSinistersMaintenanceBySinisterIdOfDb(string dbParc, string sinisterId)
         {
             List<Maintenance> ret = null;
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ret = ApplicationParcProcesses.GetAllSinistersMaintenanceBySinisterIdOfDb(connstrParc, sinisterId);
 
@@ -492,7 +492,7 @@ namespace RenteFen.Services
         public List<IMaintenance> GetAllSinistersMaintenanceBySinisterIdListOfDb(string dbParc, List<string> sinisterIdLst)
         {
             List<Maintenance> ret = null;
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ret = ApplicationParcProcesses.GetAllSinistersMaintenanceBySinisterIdListOfDb(connstrParc, sinisterIdLst);
 
@@ -504,7 +504,7 @@ namespace RenteFen.Services
         /// </summary>
         public List<string> SaveSinisterMaintenancesLinksInDb(string dbParc, List<ISinisterMaintenancesLinks> maintSinisterLst)
         {
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.SaveSinisterMaintenancesLinksInDb(connstrParc, maintSinisterLst);
         }
@@ -514,7 +514,7 @@ namespace RenteFen.Services
         /// </summary>
         public bool DeleteSinisterMaintenancesLinksInDb(string dbParc, string sinisterId)
         {
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.DeleteSinisterMaintenancesLinksInDb(connstrParc, sinisterId);
         }
@@ -528,7 +528,7 @@ namespace RenteFen.Services
         public List<IOtherExpenses> GetAllOtherExpensesOfDb(string dbParc)
         {
             List<OtherExpense> ret = null;
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ret = ApplicationParcProcesses.GetAllOtherExpensesOfDb(connstrParc);
 
@@ -541,7 +541,7 @@ namespace RenteFen.Services
         public List<IOtherExpenses> GetAllOtherExpensesFromMaterialIdListOfDb(string dbParc, List<string> idLst)
         {
             List<OtherExpense> ret = null;
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ret = ApplicationParcProcesses.GetAllOtherExpensesFromMaterialIdListOfDb(connstrParc, idLst);
 
@@ -550,28 +550,28 @@ namespace RenteFen.Services
 
         public string SaveOtherExpenseInDb(string dbParc, IOtherExpenses otherExpense)
         {
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.SaveOtherExpenseInDb(connstrParc, otherExpense);
         }
 
         public List<string> SaveOtherExpensesListInDb(string dbParc, List<IOtherExpenses> otherExpenseLst)
         {
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.SaveOtherExpensesListInDb(connstrParc, otherExpenseLst);
         }
 
         public bool DeleteOtherExpenseListInDb(string dbParc, List<IOtherExpenses> otherExpenseLst)
         {
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.DeleteOtherExpenseListInDb(connstrParc, otherExpenseLst);
         }
 
         public bool DeleteOtherExpenseInDb(string dbParc, string otherExpenseId)
         {
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ApplicationParcProcesses.DeleteOtherExpenseInDb(connstrParc, otherExpenseId);
         }
@@ -584,7 +584,7 @@ namespace RenteFen.Services
         public List<IBillProfile> GetAllBillProfileOfDb(string dbParc)
         {
             List<BillProfile> ret = null;
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ret = ApplicationParcProcesses.GetAllBillProfileOfDb(connstrParc);
 
@@ -594,7 +594,7 @@ namespace RenteFen.Services
         public IBillProfile GetBillProfileById(string dbParc, string billProfileId)
         {
             BillProfile ret = null;
-            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.InfoDOSSIER_Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connstrParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ret = ApplicationParcProcesses.GetBillProfileById(connstrParc, billProfileId);
 

@@ -92,7 +92,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             obj = ApplicationParcProcesses.GetPDescriptionParcOfDB(appConn);
@@ -105,7 +105,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             return ApplicationParcProcesses.SavePDescriptionParcOfDB(appConn, descripParc); 
@@ -126,7 +126,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             return ApplicationParcProcesses.InitTUsersControlsParcOfDb(
@@ -153,7 +153,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             // Mirrors the init call with the same arguments, so the user, host, counts, serial and
@@ -176,7 +176,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                  ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParamParcOfDb(appConn);
@@ -189,7 +189,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC, 
+                AppConnectionString.EDatabaseType.SolidParcDB, 
                 ref _connDBList,
                 ref _relationsBetweenDB);
             obj = ApplicationParcProcesses.GetParamParcOfDb(appConn);
@@ -200,7 +200,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC, 
+                AppConnectionString.EDatabaseType.SolidParcDB, 
                 ref _connDBList,
                 ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveParamParcInDb(appConn, paramParc);
@@ -210,7 +210,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             // One result string is returned per saved item, as given by the process layer.
@@ -221,7 +221,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC, 
+                AppConnectionString.EDatabaseType.SolidParcDB, 
                 ref _connDBList,
                 ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteParamParcInDb(appConn, paramParcId);
@@ -233,7 +233,7 @@ namespace RenteFen.Services
             AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 db,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                  ref _connDBList,
                 ref _relationsBetweenDB);
             // Stays empty when no relation for the database is known, and the central lookup below
@@ -251,7 +251,7 @@ namespace RenteFen.Services
             AppConnectionString appConnStmlog = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 centrName,
-                AppConnectionString.EDatabaseType.CENTRALE, 
+                AppConnectionString.EDatabaseType.SolidDB, 
                 ref _connDBList,
                 ref _relationsBetweenDB);
             // Both the parc connection and its central connection go into one list so they are
@@ -270,7 +270,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcControlOfDb(appConn);
@@ -282,7 +282,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString, 
                 dbParc, 
-                AppConnectionString.EDatabaseType.APPPARC, 
+                AppConnectionString.EDatabaseType.SolidParcDB, 
                 ref _connDBList, 
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcControlWithLabel(appConn);  
@@ -294,7 +294,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcControlOfDbForTreatmentSection(appConn);
@@ -307,7 +307,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcControlByOrderId(appConn, idOrder);
@@ -319,7 +319,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcControlByIdListOfDb(appConn, idLst);
@@ -331,7 +331,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             obj = ApplicationParcProcesses.GetParcControlById(appConn, idCtrl);
@@ -343,7 +343,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcControlByTargetTypeOfDb(appConn, targetTp);
@@ -355,7 +355,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                  ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcControlByTargetTypeWithLabel(appConn, targetTp);
@@ -367,7 +367,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcControlByAlertTypeOfDb(appConn, alertTp);
@@ -378,7 +378,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveParcControlInDb(appConn, parcCtrl);
@@ -388,7 +388,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteParcControlInDb(appConn, parcCtrlId);
@@ -400,7 +400,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                  ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllOrderLinkOfDb(appConn, ctrlId);
@@ -412,7 +412,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                  ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllOrderLinkWithParcControlOfDb(appConn, fStoreId);
@@ -424,7 +424,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                  ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllOrderLinkWithParcControlByControlIdOfDb(appConn, ctrlId, fStoreId);
@@ -436,7 +436,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllOrderLinkWithParcControlByControlIdListOfDb(appConn, ctrlIdLst, fStoreId);
@@ -448,7 +448,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllOrderLinkWithParcControlByOrderIdOfDb(appConn, orderId);
@@ -463,7 +463,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllOrderLinkWithParcControlByOrderIdListOfDb(appConn, orderIdLst);
@@ -476,7 +476,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcFamilyOfDb(appConn);
@@ -494,7 +494,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -529,7 +529,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC, 
+                AppConnectionString.EDatabaseType.SolidParcDB, 
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcFamilyActivatedOfDb(appConn, activate);
@@ -541,7 +541,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcFamilyWithOrWithoutTireOfDb(appConn, takeTireFamilies);
@@ -553,7 +553,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcFamilyByFamilyMaterialOfDb(appConn, familyMaterial);
@@ -566,7 +566,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                   ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcFamilyByFamilyMaterialAndActivateStateOfDb(appConn, familyMaterial, activate);
@@ -578,7 +578,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                  ref _connDBList,
                 ref _relationsBetweenDB);
             obj = ApplicationParcProcesses.GetParcFamilyByIdOfDb(appConn, familyId);
@@ -592,7 +592,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                  ref _connDBList,
                 ref _relationsBetweenDB);
             fuelObj = ApplicationParcProcesses.GetFuelOfDbById(appConn, Id);
@@ -604,7 +604,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcSubFamilyOfDb(appConn);

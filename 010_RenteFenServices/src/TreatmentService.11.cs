@@ -23,7 +23,7 @@ namespace RenteFen.Services
       // The connection is resolved as a fleet (PARC) database. It is passed by ref together with
       // _connDBList and _relationsBetweenDB, so this call can replace the shared lists that every
       // other method of this service also uses.
-      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
       return TreatmentProcesses.GetAllDataDatesForCalendarOfDb(appCnxParc, dataTypesLst);
    }
 
@@ -44,12 +44,12 @@ namespace RenteFen.Services
 
          if (!String.IsNullOrEmpty(databaseSolid_Id))
          {
-            appCnxSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, databaseSolid_Id, AppConnectionString.EDatabaseType.SOLID, ref _connDBList, ref _relationsBetweenDB);
+            appCnxSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, databaseSolid_Id, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             // No fleet id was given, so the fleet connection is resolved from the company id as a
             // PARC database. For example, ("A", "") gives SOLID from "A" and PARC from "A".
             if (String.IsNullOrEmpty(databaseSolidParc_Id))
             {
-               appCnxSolidParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, databaseSolid_Id, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               appCnxSolidParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, databaseSolid_Id, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             }
          }
          // If both ids are given, each connection comes from its own id. This block then
@@ -57,12 +57,12 @@ namespace RenteFen.Services
          // fleet id was empty.
          if (!String.IsNullOrEmpty(databaseSolidParc_Id))
          {
-            appCnxSolidParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, databaseSolidParc_Id, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+            appCnxSolidParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, databaseSolidParc_Id, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // No company id was given, so the company connection is resolved from the fleet id as
             // a SOLID database. For example, ("", "B") gives SOLID from "B" and PARC from "B".
             if (String.IsNullOrEmpty(databaseSolid_Id))
             {
-               appCnxSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, databaseSolidParc_Id, AppConnectionString.EDatabaseType.SOLID, ref _connDBList, ref _relationsBetweenDB);
+               appCnxSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, databaseSolidParc_Id, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             }
          }             
          ResulCode = TreatmentProcesses.ControlAddressLinked(appCnxSolid, appCnxSolidParc);
@@ -78,7 +78,7 @@ namespace RenteFen.Services
    {
       IAddress outiAddress = null;
       SL_Business.Objects.Address outAddress = null;
-      AppConnectionString appCnxSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.SOLID, ref _connDBList, ref _relationsBetweenDB);
+      AppConnectionString appCnxSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
       outAddress = TreatmentProcesses.GetAddressByEAddressLinkType(appCnxSolid, linkId, eAddressLinkType, createAddressIfNotExist);
       // The conversion to the interface type only runs on a found address, so a null result stays
       // null instead of being handed to the converter.
@@ -94,7 +94,7 @@ namespace RenteFen.Services
    /// </summary>
    public void DeleteAllAddressByEAddressLinkType(String dbSolid, String linkId, Byte eAddressLinkType)
    {
-      AppConnectionString appCnxSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.SOLID, ref _connDBList, ref _relationsBetweenDB);
+      AppConnectionString appCnxSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
       TreatmentProcesses.DeleteAllAddressByEAddressLinkType(appCnxSolid, linkId, eAddressLinkType);
    }
 
@@ -106,7 +106,7 @@ namespace RenteFen.Services
    public List<MisaFen.IObjects.ISelectedMaterial> GetAllSelectedMaterialOfDb(String dbParc)
    {
       List<SoltaRix.Objects.SelectedMaterial> listOutSelectedMaterial = null;
-      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
       listOutSelectedMaterial = TreatmentProcesses.GetAllSelectedMaterialOfDb(appCnxParc);
       return ObjectConverter.GetListObjectsOutListFromInList<MisaFen.IObjects.ISelectedMaterial, SoltaRix.Objects.SelectedMaterial>(listOutSelectedMaterial);
    }
@@ -118,7 +118,7 @@ namespace RenteFen.Services
    public MisaFen.IObjects.ISelectedMaterial GetSelectedMaterialByIdOfDb(String dbParc, String idSelectedMaterial)
    {
       SoltaRix.Objects.SelectedMaterial outSelectedMaterial = null;
-      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
       outSelectedMaterial = TreatmentProcesses.GetSelectedMaterialByIdOfDb(appCnxParc, idSelectedMaterial);
       return ObjectConverter.GetOutObjectFromInObject<MisaFen.IObjects.ISelectedMaterial, SoltaRix.Objects.SelectedMaterial>(outSelectedMaterial);
    }
@@ -129,7 +129,7 @@ namespace RenteFen.Services
    public List<MisaFen.IObjects.ISelectedMaterial> GetAllSelectedMaterialByMaterialType(String dbParc, Byte materialType)
    {
       List<SoltaRix.Objects.SelectedMaterial> listOutSelectedMaterial = null;
-      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
       listOutSelectedMaterial = TreatmentProcesses.GetAllSelectedMaterialByMaterialType(appCnxParc, materialType);
       return ObjectConverter.GetListObjectsOutListFromInList<MisaFen.IObjects.ISelectedMaterial, SoltaRix.Objects.SelectedMaterial>(listOutSelectedMaterial);
    }
@@ -140,7 +140,7 @@ namespace RenteFen.Services
    /// </summary>
    public String SaveSelectedMaterialInDb(String dbParc, MisaFen.IObjects.ISelectedMaterial iSelectedMaterial)
    {
-      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
       return TreatmentProcesses.SaveSelectedMaterialInDb(appCnxParc, iSelectedMaterial);
    }
 
@@ -149,7 +149,7 @@ namespace RenteFen.Services
    /// </summary>
    public Boolean DeleteSelectedMaterialInDb(String dbParc, String idSelectedMaterial)
    {
-      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
       return TreatmentProcesses.DeleteSelectedMaterialInDb(appCnxParc, idSelectedMaterial);
    }
 
@@ -166,8 +166,8 @@ namespace RenteFen.Services
          {
             // Both connections come from the same id: the company database as SOLID and its fleet
             // database as PARC. The lower layer needs both.
-            AppConnectionString appCnxSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SOLID, ref _connDBList, ref _relationsBetweenDB);
-            AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCnxSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // The order of dtEntry and dtLeave is not checked here. The period is passed through
             // exactly as received.
             TreatmentProcesses.AffectInOutVehicleActivityForPeriod(appCnxSolid, appCnxParc, vehicleId, enterpriseId, dtEntry, dtLeave);
@@ -192,8 +192,8 @@ namespace RenteFen.Services
       {
          if (!String.IsNullOrEmpty(solidDatabaseId))
          {
-            AppConnectionString appCnxSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SOLID, ref _connDBList, ref _relationsBetweenDB);
-            AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCnxSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             TreatmentProcesses.AffectInOutTowActivityForPeriod(appCnxSolid, appCnxParc, towId, enterpriseId, dtEntry, dtLeave);
          }
       }
@@ -218,7 +218,7 @@ namespace RenteFen.Services
       // connection lists are left untouched.
       if (!String.IsNullOrEmpty(materialId))
       {
-         AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+         AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
          KCC_DistributionKeys = TreatmentProcesses.GetKCC_DistributionKeyByMaterialIdAndDtRefMonth(appCnxParc, materialId, dtRefMonth);
          if (KCC_DistributionKeys != null)
          {
@@ -237,7 +237,7 @@ namespace RenteFen.Services
       List<string> listKCC_DistributionKeyId = null;
       // The connection is resolved before the input list is checked, so even an empty call can
       // update the shared connection lists.
-      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
       List<SoltaRix.Objects.KCC_DistributionKeys> listKCC_DistributionKeys = null;
       if (listIKCC_DistributionKeys != null && listIKCC_DistributionKeys.Count > 0)
       {
@@ -254,7 +254,7 @@ namespace RenteFen.Services
    public Boolean DeleteListKCC_DistributionKey(String dbParc, List<MisaFen.IObjects.IKCC_DistributionKeys> listIKCC_DistributionKeys)
    {
       Boolean isDeletedlistKCC_DistributionKey = false;
-      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
       List<SoltaRix.Objects.KCC_DistributionKeys> listKCC_DistributionKeys = null;
       if (listIKCC_DistributionKeys != null && listIKCC_DistributionKeys.Count > 0)
       {
@@ -276,7 +276,7 @@ namespace RenteFen.Services
       List<SoltaRix.Objects.KCC_AdditionalKmCost> KCC_AdditionalKmCost = null;
       if (!String.IsNullOrEmpty(materialId))
       {
-         AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+         AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
          KCC_AdditionalKmCost = TreatmentProcesses.GetListKCC_AdditionalKmCostByMaterialIdAndDtRefMonth(appCnxParc, materialId, dtRefMonth);
          if (KCC_AdditionalKmCost != null)
          {
@@ -293,7 +293,7 @@ namespace RenteFen.Services
    public List<string> SaveListKCC_AdditionalKmCost(String dbParc, List<MisaFen.IObjects.IKCC_AdditionalKmCost> listIKCC_AdditionalKmCost)
    {
       List<string> listKCC_AdditionalKmCostId = null;
-      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
       List<SoltaRix.Objects.KCC_AdditionalKmCost> listKCC_AdditionalKmCost = null;
       if (listIKCC_AdditionalKmCost != null && listIKCC_AdditionalKmCost.Count > 0)
       {
@@ -309,7 +309,7 @@ namespace RenteFen.Services
    public Boolean DeleteListKCC_AdditionalKmCost(String dbParc, List<MisaFen.IObjects.IKCC_AdditionalKmCost> listIKCC_AdditionalKmCost)
    {
       Boolean isDeletedlistKCC_AdditionalKmCost = false;
-      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
       List<SoltaRix.Objects.KCC_AdditionalKmCost> listKCC_AdditionalKmCost = null;
       if (listIKCC_AdditionalKmCost != null && listIKCC_AdditionalKmCost.Count > 0)
       {
@@ -329,7 +329,7 @@ namespace RenteFen.Services
       List<SoltaRix.Objects.KCC_AssosiatedMaterial> KCC_AssosiatedMaterial = null;
       if (!String.IsNullOrEmpty(materialId))
       {
-         AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+         AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
          KCC_AssosiatedMaterial = TreatmentProcesses.GetListKCC_AssosiatedMaterialByMaterialIdAndDtRefMonth(appCnxParc, materialId, dtRefMonth);
          if (KCC_AssosiatedMaterial != null)
          {
@@ -346,7 +346,7 @@ namespace RenteFen.Services
    public List<string> SaveListKCC_AssosiatedMaterial(String dbParc, List<MisaFen.IObjects.IKCC_AssosiatedMaterial> listIKCC_AssosiatedMaterial)
    {
       List<string> listKCC_AssosiatedMaterialId = null;
-      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
       List<SoltaRix.Objects.KCC_AssosiatedMaterial> listKCC_AssosiatedMaterial = null;
       if (listIKCC_AssosiatedMaterial != null && listIKCC_AssosiatedMaterial.Count > 0)
       {
@@ -362,7 +362,7 @@ namespace RenteFen.Services
    public Boolean DeleteListKCC_AssosiatedMaterial(String dbParc, List<MisaFen.IObjects.IKCC_AssosiatedMaterial> listIKCC_AssosiatedMaterial)
    {
       Boolean isDeletedlistKCC_AssosiatedMaterial = false;
-      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
       List<SoltaRix.Objects.KCC_AssosiatedMaterial> listKCC_AssosiatedMaterial = null;
       if (listIKCC_AssosiatedMaterial != null && listIKCC_AssosiatedMaterial.Count > 0)
       {
@@ -382,7 +382,7 @@ namespace RenteFen.Services
       List<SoltaRix.Objects.KCC_CostStructure> KCC_CostStructure = null;
       if (!String.IsNullOrEmpty(materialId))
       {
-         AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+         AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
          KCC_CostStructure = TreatmentProcesses.GetListKCC_CostStructureByMaterialIdAndDtRefMonth(appCnxParc, materialId, dtRefMonth);
          if (KCC_CostStructure != null)
          {
@@ -398,7 +398,7 @@ namespace RenteFen.Services
    public List<string> SaveListKCC_CostStructure(String dbParc, List<MisaFen.IObjects.IKCC_CostStructure> listIKCC_CostStructure)
    {
       List<string> listKCC_CostStructureId = null;
-      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
       List<SoltaRix.Objects.KCC_CostStructure> listKCC_CostStructure = null;
       if (listIKCC_CostStructure != null && listIKCC_CostStructure.Count > 0)
       {
@@ -414,7 +414,7 @@ namespace RenteFen.Services
    public Boolean DeleteListKCC_CostStructure(String dbParc, List<MisaFen.IObjects.IKCC_CostStructure> listIKCC_CostStructure)
    {
       Boolean isDeletedlistKCC_CostStructure = false;
-      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
       List<SoltaRix.Objects.KCC_CostStructure> listKCC_CostStructure = null;
       if (listIKCC_CostStructure != null && listIKCC_CostStructure.Count > 0)
       {
@@ -434,7 +434,7 @@ namespace RenteFen.Services
       List<SoltaRix.Objects.KCC_DriverCost> KCC_DriverCost = null;
       if (!String.IsNullOrEmpty(materialId))
       {
-         AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+         AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
          KCC_DriverCost = TreatmentProcesses.GetListKCC_DriverCostByMaterialIdAndDtRefMonth(appCnxParc, materialId, dtRefMonth);
          if (KCC_DriverCost != null)
          {
@@ -451,7 +451,7 @@ namespace RenteFen.Services
    public List<string> SaveListKCC_DriverCost(String dbParc, List<MisaFen.IObjects.IKCC_DriverCost> listIKCC_DriverCost)
    {
       List<string> listKCC_DriverCostId = null;
-      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
       List<SoltaRix.Objects.KCC_DriverCost> listKCC_DriverCost = null;
       if (listIKCC_DriverCost != null && listIKCC_DriverCost.Count > 0)
       {
@@ -467,7 +467,7 @@ namespace RenteFen.Services
    public Boolean DeleteListKCC_DriverCost(String dbParc, List<MisaFen.IObjects.IKCC_DriverCost> listIKCC_DriverCost)
    {
       Boolean isDeletedlistKCC_DriverCost = false;
-      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
       List<SoltaRix.Objects.KCC_DriverCost> listKCC_DriverCost = null;
       if (listIKCC_DriverCost != null && listIKCC_DriverCost.Count > 0)
       {
@@ -487,7 +487,7 @@ namespace RenteFen.Services
       List<SoltaRix.Objects.KCC_Financing> KCC_Financing = null;
       if (!String.IsNullOrEmpty(materialId))
       {
-         AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+         AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
          KCC_Financing = TreatmentProcesses.GetListKCC_FinancingByMaterialIdAndDtRefMonth(appCnxParc, materialId, dtRefMonth);
          if (KCC_Financing != null)
          {
@@ -504,7 +504,7 @@ namespace RenteFen.Services
    public List<string> SaveListKCC_Financing(String dbParc, List<MisaFen.IObjects.IKCC_Financing> listIKCC_Financing)
    {
       List<string> listKCC_FinancingId = null;
-      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
       List<SoltaRix.Objects.KCC_Financing> listKCC_Financing = null;
       if (listIKCC_Financing != null && listIKCC_Financing.Count > 0)
       {
@@ -520,7 +520,7 @@ namespace RenteFen.Services
    public Boolean DeleteListKCC_Financing(String dbParc, List<MisaFen.IObjects.IKCC_Financing> listIKCC_Financing)
    {
       Boolean isDeletedlistKCC_Financing = false;
-      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+      AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
       List<SoltaRix.Objects.KCC_Financing> listKCC_Financing = null;
       if (listIKCC_Financing != null && listIKCC_Financing.Count > 0)
       {
@@ -541,7 +541,7 @@ namespace RenteFen.Services
       List<SoltaRix.Objects.KCC_Fuel> KCC_Fuel = null;
       if (!String.IsNullOrEmpty(materialId))
       {
-         AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+         AppConnectionString appCnxParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
          KCC_Fuel = TreatmentProcesses.GetListKCC_FuelByMaterialIdAndDtRefMonth(appCnxParc, materialId, dtRefMonth);
          if (KCC_Fuel != null)
          {

@@ -75,7 +75,7 @@ namespace RenteFen.Services
             AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.PARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -110,7 +110,7 @@ namespace RenteFen.Services
             AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.PARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -147,7 +147,7 @@ namespace RenteFen.Services
                 AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                     MyConnectionString,
                     dbParc,
-                    AppConnectionString.EDatabaseType.PARC,
+                    AppConnectionString.EDatabaseType.SolidParcDB,
                     ref _connDBList,
                     ref _relationsBetweenDB);
 
@@ -174,7 +174,7 @@ namespace RenteFen.Services
             AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.PARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -202,7 +202,7 @@ namespace RenteFen.Services
             AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.PARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -236,7 +236,7 @@ namespace RenteFen.Services
                 AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                     MyConnectionString,
                     dbParc,
-                    AppConnectionString.EDatabaseType.PARC,
+                    AppConnectionString.EDatabaseType.SolidParcDB,
                     ref _connDBList,
                     ref _relationsBetweenDB);
 
@@ -261,7 +261,7 @@ namespace RenteFen.Services
             AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.PARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -289,7 +289,7 @@ namespace RenteFen.Services
             AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.PARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -323,7 +323,7 @@ namespace RenteFen.Services
                 AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                  MyConnectionString,
                  dbParc,
-                 AppConnectionString.EDatabaseType.PARC,
+                 AppConnectionString.EDatabaseType.SolidParcDB,
                  ref _connDBList,
                  ref _relationsBetweenDB);
 
@@ -348,7 +348,7 @@ namespace RenteFen.Services
             AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.PARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -376,7 +376,7 @@ namespace RenteFen.Services
             AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.PARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -410,7 +410,7 @@ namespace RenteFen.Services
                 AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                     MyConnectionString,
                     dbParc,
-                    AppConnectionString.EDatabaseType.PARC,
+                    AppConnectionString.EDatabaseType.SolidParcDB,
                     ref _connDBList,
                     ref _relationsBetweenDB);
 
@@ -437,7 +437,7 @@ namespace RenteFen.Services
             AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.PARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -465,7 +465,7 @@ namespace RenteFen.Services
             AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.PARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -499,7 +499,7 @@ namespace RenteFen.Services
                 AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                   MyConnectionString,
                   dbParc,
-                  AppConnectionString.EDatabaseType.PARC,
+                  AppConnectionString.EDatabaseType.SolidParcDB,
                   ref _connDBList,
                   ref _relationsBetweenDB);
 
@@ -526,7 +526,7 @@ namespace RenteFen.Services
             AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.PARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -554,7 +554,7 @@ namespace RenteFen.Services
             AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.PARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -588,7 +588,7 @@ namespace RenteFen.Services
                 AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                     MyConnectionString,
                     dbParc,
-                    AppConnectionString.EDatabaseType.PARC,
+                    AppConnectionString.EDatabaseType.SolidParcDB,
                     ref _connDBList,
                     ref _relationsBetweenDB);
 
@@ -613,7 +613,7 @@ namespace RenteFen.Services
             AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.PARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -641,7 +641,7 @@ namespace RenteFen.Services
             AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.PARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -677,7 +677,7 @@ namespace RenteFen.Services
             AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbSolid,
-                AppConnectionString.EDatabaseType.SOLID,
+                AppConnectionString.EDatabaseType.SolidDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -700,7 +700,7 @@ namespace RenteFen.Services
             AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.PARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -723,7 +723,7 @@ namespace RenteFen.Services
             AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.PARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -747,7 +747,7 @@ namespace RenteFen.Services
             AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.PARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 

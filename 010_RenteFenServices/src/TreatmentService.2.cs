@@ -29,7 +29,7 @@ namespace RenteFen.Services
             // reusing one across methods. The two lists are passed by reference, so this call may
             // replace or update them and later calls see its result.
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid,
-                AppConnectionString.EDatabaseType.TREATMENT, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             // The process layer returns concrete ThemeS objects, and they are converted to the
             // interface type before they leave the service.
@@ -50,7 +50,7 @@ namespace RenteFen.Services
             // statuses, contracts and maintenance below resolve with PARC. Passing the wrong type
             // here would resolve the wrong kind of database.
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                dbSolid, AppConnectionString.EDatabaseType.TREATMENT, ref _connDBList, ref _relationsBetweenDB);
+                dbSolid, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             // The target type is a byte code passed through as is, so its meaning is fixed by the
             // process layer and the stored data.
@@ -66,7 +66,7 @@ namespace RenteFen.Services
         public IFreeFieldThemeS GetFreeFieldThemeSByIdOfDb(string dbSolid, string themeId)
         {
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid,
-                AppConnectionString.EDatabaseType.TREATMENT, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             // A single theme goes through the same conversion as the lists, so callers only ever
             // receive the interface type.
@@ -81,7 +81,7 @@ namespace RenteFen.Services
         public string SaveFreeFieldThemeSInDb(string dbSolid, IFreeFieldThemeS freeFieldThemeS)
         {
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                dbSolid, AppConnectionString.EDatabaseType.TREATMENT, ref _connDBList, ref _relationsBetweenDB);
+                dbSolid, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             // The interface object is handed to the process layer as received, with no conversion
             // back to the concrete type.
@@ -94,7 +94,7 @@ namespace RenteFen.Services
         public bool DeleteFreeFieldThemeSInDb(string dbSolid, string idFreeFieldThemeS)
         {
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                dbSolid, AppConnectionString.EDatabaseType.TREATMENT, ref _connDBList, ref _relationsBetweenDB);
+                dbSolid, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.DeleteFreeFieldThemeSInDb(tmpConnString, idFreeFieldThemeS);
         }
@@ -105,7 +105,7 @@ namespace RenteFen.Services
         public List<IRFreeFieldS> GetAllRFreeFieldSByIdTarget(string dbSolid, string idTarget)
         {
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                dbSolid, AppConnectionString.EDatabaseType.TREATMENT, ref _connDBList, ref _relationsBetweenDB);
+                dbSolid, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRFreeFieldS, RFreeFieldS>(
                 TreatmentProcesses.GetAllRFreeFieldSByIdTarget(tmpConnString, idTarget));
@@ -118,7 +118,7 @@ namespace RenteFen.Services
         public List<IRFreeFieldS> GetAllRFreeFieldSByIdTargetAndTargetDate(string dbSolid, string idTarget, DateTime targetDate)
         {
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbSolid, AppConnectionString.EDatabaseType.TREATMENT, ref _connDBList, ref _relationsBetweenDB);
+               dbSolid, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRFreeFieldS, RFreeFieldS>(
                 TreatmentProcesses.GetAllRFreeFieldSByIdTargetAndTargetDate(tmpConnString, idTarget, targetDate));
@@ -130,7 +130,7 @@ namespace RenteFen.Services
         public IRFreeFieldS GetRFreeFieldSByIFreeFieldSId_IdTarget(string dbSolid, string iFreeFieldSId, string targetId)
         {
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbSolid, AppConnectionString.EDatabaseType.TREATMENT, ref _connDBList, ref _relationsBetweenDB);
+               dbSolid, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ObjectConverter.GetOutObjectFromInObject<IRFreeFieldS, RFreeFieldS>(
                 TreatmentProcesses.GetRFreeFieldSByIFreeFieldSId_IdTarget(tmpConnString, iFreeFieldSId, targetId));
@@ -143,7 +143,7 @@ namespace RenteFen.Services
             DateTime dateTarget)
         {
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-              dbSolid, AppConnectionString.EDatabaseType.TREATMENT, ref _connDBList, ref _relationsBetweenDB);
+              dbSolid, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ObjectConverter.GetOutObjectFromInObject<IRFreeFieldS, RFreeFieldS>(
                 TreatmentProcesses.GetRFreeFieldSByIFreeFieldSId_IdTarget_DateTarget(tmpConnString, iFreeFieldSId, targetId, dateTarget));
@@ -155,7 +155,7 @@ namespace RenteFen.Services
         public string SaveRFreeFieldSInDb(string dbSolid, IRFreeFieldS rFreeFieldS)
         {
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-              dbSolid, AppConnectionString.EDatabaseType.TREATMENT, ref _connDBList, ref _relationsBetweenDB);
+              dbSolid, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             // The process method named here has no InDb suffix, unlike the other save calls, but
             // it still receives the resolved connection.
@@ -177,7 +177,7 @@ namespace RenteFen.Services
             List<ParcAdministrativeStatus> res = null;
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             res = TreatmentProcesses.GetAllParcAdministrativeStatusOfDb(tmpConnString);
@@ -194,7 +194,7 @@ namespace RenteFen.Services
             ParcAdministrativeStatus res = null;
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             res = TreatmentProcesses.GetParcAdministrativeStatusById(tmpConnString, idStatus);
@@ -211,7 +211,7 @@ namespace RenteFen.Services
             ParcAdministrativeStatus res = null;
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             res = TreatmentProcesses.GetParcAdministrativeStatusByCode(tmpConnString, code);
@@ -227,7 +227,7 @@ namespace RenteFen.Services
         {
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             return TreatmentProcesses.SaveParcAdministrativeStatusInDb(tmpConnString, adminStatus);
@@ -240,7 +240,7 @@ namespace RenteFen.Services
         {
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             return TreatmentProcesses.DeleteParcAdministrativeStatusInDb(tmpConnString, idStatus);
@@ -260,7 +260,7 @@ namespace RenteFen.Services
             List<ParcOperationStatus> res = null;
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             res = TreatmentProcesses.GetAllParcOperationStatusOfDb(tmpConnString);
@@ -277,7 +277,7 @@ namespace RenteFen.Services
             ParcOperationStatus res = null;
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             res = TreatmentProcesses.GetParcOperationStatusById(tmpConnString, idStatus);
@@ -294,7 +294,7 @@ namespace RenteFen.Services
             ParcOperationStatus res = null;
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             res = TreatmentProcesses.GetParcOperationStatusByCode(tmpConnString, code);
@@ -310,7 +310,7 @@ namespace RenteFen.Services
         {
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             return TreatmentProcesses.SaveParcOperationStatusInDb(tmpConnString, opStat);
@@ -324,7 +324,7 @@ namespace RenteFen.Services
         {
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             return TreatmentProcesses.SaveParcOperationStatusListInDb(tmpConnString, opStatList);
@@ -337,7 +337,7 @@ namespace RenteFen.Services
         {
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             return TreatmentProcesses.DeleteParcOperationStatusInDb(tmpConnString, idStatus);
@@ -356,7 +356,7 @@ namespace RenteFen.Services
             List<MaintenanceContract> res = null;
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             res = TreatmentProcesses.GetAllMaintenanceContractOfDb(tmpConnString);
@@ -373,7 +373,7 @@ namespace RenteFen.Services
             List<MaintenanceContract> res = null;
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             res = TreatmentProcesses.GetAllMaintenanceContractOfThirdDb(tmpConnString, idThird);
@@ -391,7 +391,7 @@ namespace RenteFen.Services
             List<MaintenanceContract> res = null;
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             res = TreatmentProcesses.GetAllMaintenanceContractInPeriodOfDb(tmpConnString, begin, end);
@@ -408,7 +408,7 @@ namespace RenteFen.Services
             List<MaintenanceContract> res = null;
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             res = TreatmentProcesses.GetAllMaintenanceContractByMaterialModelOfDb(tmpConnString, materialModel);
@@ -425,7 +425,7 @@ namespace RenteFen.Services
             List<MaintenanceContract> res = null;
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             res = TreatmentProcesses.GetAllMaintenanceContractByMaterialIdOfDb(tmpConnString, idMaterial);
@@ -442,7 +442,7 @@ namespace RenteFen.Services
             List<MaintenanceContract> res = null;
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             res = TreatmentProcesses.GetAllMaintenanceContractByMaterialIdInPeriodOfDb(tmpConnString, idMaterial, begin, end);
@@ -459,7 +459,7 @@ namespace RenteFen.Services
             List<MaintenanceContract> res = null;
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             res = TreatmentProcesses.GetAllMaintenanceContractByMaterialIdListOfDb(tmpConnString, idMaterials);
@@ -476,7 +476,7 @@ namespace RenteFen.Services
             MaintenanceContract res = null;
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             res = TreatmentProcesses.GetMaintenanceContractById(tmpConnString, idMaintenanceCnt);
@@ -495,7 +495,7 @@ namespace RenteFen.Services
             MaintenanceContract res = null;
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             res = TreatmentProcesses.GetActualMaintenanceContractForMaterialIdOfDb(tmpConnString, idMaterial, dayDate);
@@ -511,7 +511,7 @@ namespace RenteFen.Services
         {
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             return TreatmentProcesses.SaveMaintenanceContractInDb(tmpConnString, maintCnt);
@@ -524,7 +524,7 @@ namespace RenteFen.Services
         {
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             return TreatmentProcesses.SaveMaintenanceContractListInDb(tmpConnString, maintCntLst);
@@ -537,7 +537,7 @@ namespace RenteFen.Services
         {
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             return TreatmentProcesses.DeleteMaintenanceContractInDb(tmpConnString, idMaintenanceCnt);
@@ -551,7 +551,7 @@ namespace RenteFen.Services
         {
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             return TreatmentProcesses.DeleteMaintenanceContractListInDb(tmpConnString, idMaintenanceCntLst);
@@ -568,7 +568,7 @@ namespace RenteFen.Services
         public DateTime GetMaxDateMaintenanceOfMaterial(string dbParc, string materialId, string OperationStatusRealised)
         {
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.GetMaxDateMaintenanceOfMaterial(tmpConnString, materialId, OperationStatusRealised);
         }
@@ -579,7 +579,7 @@ namespace RenteFen.Services
         public List<string> GetAllReferenceForMaintenance(string dbParc)
         {
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.GetAllReferenceForMaintenance(tmpConnString);
         }
@@ -590,7 +590,7 @@ namespace RenteFen.Services
         public List<DateTime> GetAllMaintenanceOfVehicleForCalendarColor(string dbParc, string materialId)
         {
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.GetAllMaintenanceOfVehicleForCalendarColor(tmpConnString, materialId);
         }
@@ -608,7 +608,7 @@ namespace RenteFen.Services
             List<IMaintenance> iLst = null;
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             lst = TreatmentProcesses.GetAllMaintenanceOfDb(tmpConnString);
@@ -638,7 +638,7 @@ namespace RenteFen.Services
             List<IMaintenance> iLst = null;
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             lst = TreatmentProcesses.GetAllActivatedPlanningMaintenanceOfDb(tmpConnString);
@@ -662,7 +662,7 @@ namespace RenteFen.Services
         public List<string> GetAllThirdHaveExecutedMaintenanceOfDb(string dbParc)
         {
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.GetAllThirdHaveExecutedMaintenanceOfDb(tmpConnString);
         }
@@ -673,7 +673,7 @@ namespace RenteFen.Services
             List<IMaintenance> iLst = null;
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             lst = TreatmentProcesses.GetAllMaintenanceByTypeOfDb(tmpConnString, type);
@@ -696,7 +696,7 @@ namespace RenteFen.Services
             List<IMaintenance> iLst = null;
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             lst = TreatmentProcesses.GetAllActivatedPlanningMaintenanceByTypeOfDb(tmpConnString, type);
@@ -719,7 +719,7 @@ namespace RenteFen.Services
             List<IMaintenance> iLst = null;
             // STRATEGY-CONNECTIONSTRING-TO-CLIENT.1
             AppConnectionString tmpConnString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Execution Method
             lst = TreatmentProcesses.GetAllMaintenanceByTypeInPeriodOfDb(tmpConnString, type, begin, end);

@@ -34,7 +34,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllActivatedPlanningMaintenanceByTypeAndMaterialIdListInPeriodOfDb(myCS, idMaterials, type, begin, end);
 
@@ -66,7 +66,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllActivatedPlanningMaintenanceByTypeRepairOrderIsLstAndMaterialIdListInPeriodOfDb(myCS, idMaterials, idRepairOrders, type, begin, end, isDisplayOperationStatus1, isDisplayOperationStatus2, isDisplayOperationStatus3, isDisplayOperationStatus4, isDisplayAdministrativeStatus1, isDisplayAdministrativeStatus2, isDisplayAdministrativeStatus3, isDisplayAdministrativeStatus4, isDisplayAdministrativeStatus5, fStoreId);
 
@@ -93,7 +93,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllActivatedPlanningMaintenanceByTypeInPeriodOfDb(myCS, type, begin, end);
 
@@ -121,7 +121,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllMaintenanceByMaterialModelOfDb(myCS, materialModel);
 
@@ -147,7 +147,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllMaintenanceByVehicleIdOfDb(myCS, idVehicle);
 
@@ -173,7 +173,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllMaintenanceByVehicleIdAndMechanicianIdOfDb(myCS, idVehicle, idMechanician);
 
@@ -199,7 +199,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllHistoryMaintenanceByMaterialIdOfDb(myCS, idMaterial);
 
@@ -224,7 +224,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllMaintenanceByVehicleIdInPeriodOfDb(myCS, idVehicle, begin, end);
 
@@ -250,7 +250,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllMaintenanceByVehicleIdAndMechanicianIdInPeriodOfDb(myCS, idVehicle, idMechanician, begin, end);
 
@@ -277,7 +277,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllMaintenanceByVehicleIdListOfDb(myCS, idVehicles);
 
@@ -302,7 +302,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllMaintenanceByVehicleIdListAndMechanicianIdListOfDb(myCS, idVehicles, idMechanicians);
 
@@ -327,7 +327,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllMaintenanceByAlertsIdListOfDb(myCS, idAlerts);
 
@@ -403,7 +403,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllMaintenanceByHardwareControlIdAndMaterialId(myCS, idHardwareControl, idMaterial, withPartialCol);
 
@@ -427,7 +427,7 @@ namespace RenteFen.Services
       // Initialised to 0, but the process result always overwrites it on the normal path.
       int result = 0;
       // Get connection strings
-      var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+      var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
       // Get count
       result = TreatmentProcesses.GetNbMaintenanceByHardwareControlId(myCS, idHardwareControl);
 
@@ -444,7 +444,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllMaintenanceByVehicleIdListInPeriodOfDb(myCS, idVehicles, begin, end, fStoreId, displayModeBilling);
 
@@ -466,7 +466,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllMaintenanceByVehicleIdListAndMechanicianIdListInPeriodOfDb(myCS, idVehicles, idMechanicians, begin, end);
 
@@ -488,7 +488,7 @@ namespace RenteFen.Services
     {
       // The database lookup runs before the id check, so even an empty id goes through connection
       // resolution and may fail there.
-      var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+      var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
       int result = 0;
       if (!string.IsNullOrEmpty(idRepairOrder))
       {
@@ -509,7 +509,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllMaintenanceByRepairOrderIdOfDb(myCS, idRepairOrder);
 
@@ -534,7 +534,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllMaintenanceByRepairOrderIdInPeriodOfDb(myCS, idRepairOrder, begin, end);
 
@@ -557,7 +557,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllMaintenanceByRepairOrderIdListOfDb(myCS, idRepairOrders);
 
@@ -582,7 +582,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllMaintenanceByRepairOrderIdListInPeriodOfDb(myCS, idRepairOrders, begin, end);
 
@@ -605,7 +605,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllMaintenanceByOperationStatusIdOfDb(myCS, idOperationStatus);
 
@@ -628,7 +628,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllMaintenanceByOperationStatusIdInPeriodOfDb(myCS, idOperationStatus, begin, end);
 
@@ -661,7 +661,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllMaintenanceByOperationStatusIdAndMaterialIdListInPeriodOfDb(myCS, idOperationStatus, idVehicles, begin, end, fStoreId);
 
@@ -693,7 +693,7 @@ namespace RenteFen.Services
       try
       {
         // Get connection strings
-        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC, ref _connDBList, ref _relationsBetweenDB);
+        var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
         lstOutObjects = TreatmentProcesses.GetAllMaintenanceNotRealizedByMaterialIdListInPeriodOfDb(myCS, idOperationStatusRealized, idVehicles, begin, end, fStoreId);
 

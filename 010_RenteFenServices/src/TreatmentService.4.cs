@@ -24,7 +24,7 @@ namespace RenteFen.Services
             List<IMaintenance> listIMaint = null;
             // The lookup takes the connection cache and the database relation list by reference
             // and may fill them, so later calls in this instance reuse what it stores.
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listMaint = TreatmentProcesses.GetAllMaintenanceByOperationStatusIdListOfDb(connParc, idOperationStatus);
 
@@ -41,7 +41,7 @@ namespace RenteFen.Services
         {
             List<Maintenance> listMaint = null;
             List<IMaintenance> listIMaint = null;
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listMaint = TreatmentProcesses.GetAllMaintenanceByOperationStatusIdListInPeriodOfDb(connParc, idOperationStatus, begin, end);
 
@@ -56,7 +56,7 @@ namespace RenteFen.Services
         {
             List<Maintenance> listMaint = null;
             List<IMaintenance> listIMaint = null;
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listMaint = TreatmentProcesses.GetAllMaintenanceByAdministrativeStatusIdOfDb(connParc, idAdministrativeStatus);
 
@@ -71,7 +71,7 @@ namespace RenteFen.Services
         {
             List<Maintenance> listMaint = null;
             List<IMaintenance> listIMaint = null;
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listMaint = TreatmentProcesses.GetAllMaintenanceByAdministrativeStatusIdInPeriodOfDb(connParc, idAdministrativeStatus, begin, end);
 
@@ -86,7 +86,7 @@ namespace RenteFen.Services
         {
             List<Maintenance> listMaint = null;
             List<IMaintenance> listIMaint = null;
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listMaint = TreatmentProcesses.GetAllMaintenanceByAdministrativeStatusIdAndMaterialIdListInPeriodOfDb(connParc, idAdministrativeStatus, idVehicles, begin, end);
 
@@ -105,7 +105,7 @@ namespace RenteFen.Services
         {
             List<Maintenance> listMaint = null;
             List<IMaintenance> listIMaint = null;
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listMaint = TreatmentProcesses.GetAllMaintenanceByBillNumberWithoutCurrentMaintenanceIdOfDb(connParc, billNumber, currentMaintenanceId);
 
@@ -120,7 +120,7 @@ namespace RenteFen.Services
         {
             List<Maintenance> listMaint = null;
             List<IMaintenance> listIMaint = null;
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listMaint = TreatmentProcesses.GetAllMaintenanceByAdministrativeStatusIdListOfDb(connParc, idAdministrativeStatus);
 
@@ -135,7 +135,7 @@ namespace RenteFen.Services
         {
             List<Maintenance> listMaint = null;
             List<IMaintenance> listIMaint = null;
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listMaint = TreatmentProcesses.GetAllMaintenanceByAdministrativeStatusIdListInPeriodOfDb(connParc, idAdministrativeStatus, begin, end);
 
@@ -150,7 +150,7 @@ namespace RenteFen.Services
         {
             List<Maintenance> listMaint = null;
             List<IMaintenance> listIMaint = null;
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listMaint = TreatmentProcesses.GetAllMaintenanceInPeriodListOfDb(connParc, begin, end);
 
@@ -168,7 +168,7 @@ namespace RenteFen.Services
         {
             List<Maintenance> listMaint = null;
             List<IMaintenance> listIMaint = null;
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listMaint = TreatmentProcesses.GetAllMaintenanceNotRealizedInPeriodOfDb(connParc, idOperationStatusRealized, begin, end);
 
@@ -183,7 +183,7 @@ namespace RenteFen.Services
         {
             List<Maintenance> listMaint = null;
             List<IMaintenance> listIMaint = null;
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // The administrative database name is looked up through the relation list that the
             // parc connection call fills in. If no relation is found, the name stays empty and the
@@ -195,7 +195,7 @@ namespace RenteFen.Services
             }
             // This search needs both connections, because the third-party name or SIREN and the
             // invoice data are matched against the administrative database.
-            AppConnectionString connAdmin = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbAdmin, AppConnectionString.EDatabaseType.Administrative, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connAdmin = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbAdmin, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             listMaint = TreatmentProcesses.GetAllMaintenanceInPeriodByThirdSirenOrNameAndIdentParcAndVRNAndAdministrativeStatusAndInvoiceIdListOfDb(connAdmin, connParc, begin, end, thirdNameOrSiren, identifiantParc, VRN, administrativeStatusList, invoiceId);
 
@@ -210,7 +210,7 @@ namespace RenteFen.Services
         {
             List<Maintenance> listMaint = null;
             List<IMaintenance> listIMaint = null;
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listMaint = TreatmentProcesses.GetAllMaintenanceInPeriodByThirdIdAndInvoiceStatus(connParc, begin, end, idThird, invoiceStatus);
 
@@ -225,7 +225,7 @@ namespace RenteFen.Services
         {
             List<Maintenance> listMaint = null;
             List<IMaintenance> listIMaint = null;
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listMaint = TreatmentProcesses.GetAllMaintenanceByInvoiceIdList(connParc, idInvoicesList);
 
@@ -246,7 +246,7 @@ namespace RenteFen.Services
         {
             Maintenance maint = null;
             IMaintenance iMaint = null;
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             maint = TreatmentProcesses.GetMaintenanceById(connParc, idMaintenance);
 
@@ -267,7 +267,7 @@ namespace RenteFen.Services
         public double GetMaintenanceAmountRealizedOfMonthByEnterpriseID(string dbParc, string enterpriseId, DateTime dtRefMonth, string iD_OperationStatusRealized)
         {
             double amount = 0;
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // An empty enterprise id or realized-status id gives 0 without querying, so 0 also
             // means "not asked", not only "nothing realized".
@@ -286,7 +286,7 @@ namespace RenteFen.Services
         public double GetMaintenanceAmountRealizedEndMonthByEnterpriseID(string dbParc, string enterpriseId, DateTime dtRefMonth, string iD_OperationStatusRealized)
         {
             double amount = 0;
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // As in the monthly amount, missing ids return 0 without a query.
             if (!string.IsNullOrEmpty(enterpriseId) && !string.IsNullOrEmpty(iD_OperationStatusRealized))
@@ -304,7 +304,7 @@ namespace RenteFen.Services
         /// <returns></returns>
         public string SaveMaintenanceInDb(string dbParc, IMaintenance maint)
         {
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // The returned string comes straight from the save process, with no conversion or
             // checks in this layer.
@@ -313,7 +313,7 @@ namespace RenteFen.Services
 
         public List<string> SaveMaintenanceListInDb(string dbParc, List<IMaintenance> maint)
         {
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Unlike the single delete, saving does not touch downtime records or group links.
             return TreatmentProcesses.SaveMaintenanceListInDb(connParc, maint);
@@ -328,7 +328,7 @@ namespace RenteFen.Services
         public bool DeleteMaintenanceInDb(string dbParc, string idMaintenance)
         {
             bool isDelete = false;
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // The job is read before it is deleted because the downtime cleanup needs its
             // operation status and the group-link cleanup needs its key. Once the delete has run,
@@ -365,7 +365,7 @@ namespace RenteFen.Services
         public bool DeleteMaintenanceListInDb(string dbParc, List<IMaintenance> listIMaintenance)
         {
             bool isDelete = false;
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             isDelete = TreatmentProcesses.DeleteMaintenanceListInDb(connParc, listIMaintenance);
 
@@ -489,7 +489,7 @@ namespace RenteFen.Services
         {
             List<ICMaintenance_FHardwareControl> iCMaintenance_FHardwareControlList = null;
             List<CMaintenance_FHardwareControl> cmaintenance_FHardwareControlList = null;
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             cmaintenance_FHardwareControlList = TreatmentProcesses.GetAllCMaintenanceFHardwareControlOfFHardwareControl(connParc, fHardwareControlId);
 
@@ -507,7 +507,7 @@ namespace RenteFen.Services
         {
             List<ICMaintenance_FHardwareControl> iCMaintenance_FHardwareControlList = null;
             List<CMaintenance_FHardwareControl> cmaintenance_FHardwareControlList = null;
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             cmaintenance_FHardwareControlList = TreatmentProcesses.GetAllCMaintenanceFHardwareControlOfMaintenance(connParc, maintenanceId);
 
@@ -524,7 +524,7 @@ namespace RenteFen.Services
         {
             List<ICMaintenance_FHardwareControl> iCMaintenance_FHardwareControlList = null;
             List<CMaintenance_FHardwareControl> cmaintenance_FHardwareControlList = null;
-            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             cmaintenance_FHardwareControlList = TreatmentProcesses.GetAllCMaintenanceFHardwareControlByHardwareControlListId(connParc, listHardwareControlId);
 
@@ -548,7 +548,7 @@ namespace RenteFen.Services
                 // Converts the contract objects into stored objects before saving; the conversion
                 // runs in the opposite direction from the queries.
                 listCMaintenance_FHardwareControl = ObjectConverter.GetListObjectsOutListFromInList<CMaintenance_FHardwareControl, ICMaintenance_FHardwareControl>(listICMaintenance_FHardwareControl);
-                AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Parc, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString connParc = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                 listCMaintenance_FHardwareControlId = TreatmentProcesses.SaveC_Maintenance_FHardwareControlListInDb(connParc, listCMaintenance_FHardwareControl);
             }

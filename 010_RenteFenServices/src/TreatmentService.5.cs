@@ -42,7 +42,7 @@ namespace RenteFen.Services
                 // these shared fields for every later call on this instance.
                 var connectionString =
                      SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc,
-                                                                     AppConnectionString.EDatabaseType.TREATMENT_NARROW,
+                                                                     AppConnectionString.EDatabaseType.SolidParcDB,
                                                                      ref _connDBList, ref _relationsBetweenDB);
 
                 returnFlag = TreatmentProcesses.DeleteC_Maintenance_FHardwareControlListInDb(connectionString, listOBJCMaintenance_FHardwareControl);
@@ -65,7 +65,7 @@ namespace RenteFen.Services
         {
             List<RepairOrder> repairOrderList = null;
            
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             repairOrderList = TreatmentProcesses.GetAllRepairOrderOfDb(connectionString, fStoreId);
 
@@ -82,7 +82,7 @@ namespace RenteFen.Services
         {
             List<RepairOrder> repairOrderList = null;
            
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             repairOrderList = TreatmentProcesses.GetAllRepairOrderByTypeOfDb(connectionString, orderTp, fStoreId);
            
@@ -97,7 +97,7 @@ namespace RenteFen.Services
         { 
             List<RepairOrder> repairOrderList = null;
 
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             repairOrderList = TreatmentProcesses.GetRepairOrderByIdList(connectionString, idOrderLst);
                 
@@ -108,7 +108,7 @@ namespace RenteFen.Services
         {
             List<RepairOrder> repairOrderList = null;
 
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             repairOrderList = TreatmentProcesses.GetAllRepairOrderByControlId(connectionString, idControl, fStoreId);
 
@@ -119,7 +119,7 @@ namespace RenteFen.Services
         {
             RepairOrder repairOrder = null;
 
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             repairOrder = TreatmentProcesses.GetRepairOrderById(connectionString, idOrder);
                 
@@ -136,7 +136,7 @@ namespace RenteFen.Services
         {
             RepairOrder repairOrder = null;
            
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             repairOrder = TreatmentProcesses.GetRepairOrderByIdWithLabelAndNumber(connectionString, idOrder);
                 
@@ -151,7 +151,7 @@ namespace RenteFen.Services
         {
             RepairOrder repairOrder = null;
 
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             repairOrder = TreatmentProcesses.GetRepairOrderByLabelByStoreId(connectionString, eRepairOrderType, label, fStoreId);
 
@@ -164,7 +164,7 @@ namespace RenteFen.Services
         /// </summary>
         public string SaveRepairOrderInDb(string dbParc, IRepairOrder repairOrder)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.SaveRepairOrderInDb(connectionString, repairOrder);
         }
@@ -175,7 +175,7 @@ namespace RenteFen.Services
         /// </summary>
         public bool DeleteRepairOrderInDb(string dbParc, string idOrder)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.DeleteRepairOrderInDb(connectionString, idOrder);
         }
@@ -188,7 +188,7 @@ namespace RenteFen.Services
         {
             List<RepairOrderLine> repairOrderLineList = null;
            
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             repairOrderLineList = TreatmentProcesses.GetAllRepairOrderLineOfDb(connectionString);
 
@@ -199,7 +199,7 @@ namespace RenteFen.Services
         {
             List<RepairOrderLine> repairOrderLineList = null;
            
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             repairOrderLineList = TreatmentProcesses.GetAllRepairOrderLineByRepairOrderIdOfDb(connectionString, repairOrderId);
 
@@ -210,7 +210,7 @@ namespace RenteFen.Services
         {
             List<RepairOrderLine> repairOrderLineList = null;
 
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             repairOrderLineList = TreatmentProcesses.GetAllRepairOrderLineByRepairOrderIdListOfDb(connectionString, repairOrderIdList);
 
@@ -221,7 +221,7 @@ namespace RenteFen.Services
         {
             RepairOrderLine repairOrderLine = null;
            
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             repairOrderLine = TreatmentProcesses.GetRepairOrderLineById(connectionString, idOrderLine);
 
@@ -230,14 +230,14 @@ namespace RenteFen.Services
        
         public string SaveRepairOrderLineInDb(string dbParc, IRepairOrderLine repairOrderLine)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.SaveRepairOrderLineInDb(connectionString, repairOrderLine);
         }
       
         public bool DeleteRepairOrderLineInDb(string dbParc, string idOrderLine)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.DeleteRepairOrderLineInDb(connectionString, idOrderLine);
         }
@@ -248,7 +248,7 @@ namespace RenteFen.Services
         /// </summary>
         public bool DeleteRepairOrderLineOfRepairOrderInDb(string dbParc, string idOrder)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.DeleteRepairOrderLineOfRepairOrderInDb(connectionString, idOrder);
         }
@@ -259,7 +259,7 @@ namespace RenteFen.Services
         /// </summary>
         public List<string> SaveRepairOrderLineListInDb(string dbParc, List<IRepairOrderLine> repairOrderLine)
          {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.SaveRepairOrderLineListInDb(connectionString, repairOrderLine);
          }
@@ -277,7 +277,7 @@ namespace RenteFen.Services
         {
             List<RRepairOrderLine> rrepairOrderLineList = null;
            
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             rrepairOrderLineList = TreatmentProcesses.GetAllRRepairOrderLineOfDb(connectionString);
 
@@ -289,7 +289,7 @@ namespace RenteFen.Services
         {
             List<RRepairOrderLine> rrepairOrderLineList = null;
            
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             rrepairOrderLineList = TreatmentProcesses.GetAllRRepairOrderLineByMaintenanceIdOfDb(connectionString, maintenanceId);
 
@@ -300,7 +300,7 @@ namespace RenteFen.Services
         {
             List<RRepairOrderLine> rrepairOrderLineList = null;
 
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             rrepairOrderLineList = TreatmentProcesses.GetAllRRepairOrderLineByMaintenanceIdListOfDb(connectionString, maintenanceIdList);
 
@@ -311,7 +311,7 @@ namespace RenteFen.Services
         {
             RRepairOrderLine rrepairOrderLine = null;
            
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             rrepairOrderLine = TreatmentProcesses.GetRRepairOrderLineById(connectionString, idOrderLine);
 
@@ -320,14 +320,14 @@ namespace RenteFen.Services
        
         public string SaveRRepairOrderLineInDb(string dbParc, IRRepairOrderLine iRRepairOrderLine)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.SaveRRepairOrderLineInDb(connectionString, iRRepairOrderLine);
         }
       
         public bool DeleteRRepairOrderLineInDb(string dbParc, string idRROrderLine)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.DeleteRRepairOrderLineInDb(connectionString, idRROrderLine);
         }
@@ -338,14 +338,14 @@ namespace RenteFen.Services
         /// </summary>
         public bool DeleteRRepairOrderLineOfMaintenanceInDb(string dbParc, string idMaintenance)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.DeleteRRepairOrderLineOfMaintenanceInDb(connectionString, idMaintenance);
         }
 
         public List<string> SaveRRepairOrderLineListInDb(string dbParc, List<IRRepairOrderLine> listIRRepairOrderLine)
          {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.SaveRRepairOrderLineListInDb(connectionString, listIRRepairOrderLine);
         }
@@ -365,7 +365,7 @@ namespace RenteFen.Services
             // This first lookup's connection string is discarded. It runs only for what it leaves
             // in _connDBList and _relationsBetweenDB, which are passed by ref. The name mapping
             // read just below depends on that state, so this call must stay ahead of the Find.
-            SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // If dbParc has no entry in the relation list, this stays empty, and the second lookup
             // receives an empty database name instead of a mapped one.
             var dbname = string.Empty;
@@ -379,7 +379,7 @@ namespace RenteFen.Services
             // Region data is read from the database linked to the fleet database, not from the
             // fleet's own treatment database. The link is found by dbParc as the key, and the
             // linked name is resolved as SAIDALABOMEDICAL_NARROW rather than TREATMENT_NARROW.
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbname, AppConnectionString.EDatabaseType.SAIDALABOMEDICAL_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbname, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             listOBJRegionFR = TreatmentProcesses.GetAllRegionFROfDb(connectionString);
 
@@ -398,7 +398,7 @@ namespace RenteFen.Services
         {
             List<RegionRateFR> listOBJRegionRateFR = null;
 
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             listOBJRegionRateFR = TreatmentProcesses.GetAllRegionRateFRByeffectDate(connectionString, effectDate, eTIPPTarget);
 
@@ -413,7 +413,7 @@ namespace RenteFen.Services
         {
             List<DateTime> ListReturn = null;
 
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ListReturn = TreatmentProcesses.GetListRegionRateFREffectDate(connectionString, eTIPPTarget);
 
@@ -428,7 +428,7 @@ namespace RenteFen.Services
         {
             var returnFlag = false;
            
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             returnFlag = TreatmentProcesses.SaveListRegionRateFRInDb(connectionString, ObjectConverter.GetListObjectsOutListFromInList<RegionRateFR, IRegionRateFR>(listRegionRateFR));
 
@@ -443,7 +443,7 @@ namespace RenteFen.Services
             // without resolving a connection.
             if (listRegionRateFR != null && listRegionRateFR.Count > 0)
             {
-                var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+                var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                 // The generic arguments read as <output, input>, so the interface rates become
                 // concrete RegionRateFR records for the process layer.
@@ -462,7 +462,7 @@ namespace RenteFen.Services
         {
             List<GateLine> gateLineList = null;
                 
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             gateLineList = TreatmentProcesses.GetAllGateLineOfDb(connectionString);
            
@@ -477,7 +477,7 @@ namespace RenteFen.Services
         {
             List<GateLine> gateLineList = null;
 
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             gateLineList = TreatmentProcesses.GetAllGateLineInPeriodOfDb(connectionString, begin, end);
 
@@ -488,7 +488,7 @@ namespace RenteFen.Services
         {
             List<GateLine> gateLineList = null;
 
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             gateLineList = TreatmentProcesses.GetAllGateLineByVehicleIdOfDb(connectionString, vehicleId);
 
@@ -503,7 +503,7 @@ namespace RenteFen.Services
         {
             List<GateLine> gateLineList = null;
 
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             gateLineList = TreatmentProcesses.GetAllGateLineByVehicleIdInPeriodOfDb(connectionString, vehicleId, begin, end);
            
@@ -517,7 +517,7 @@ namespace RenteFen.Services
         {
             List<GateLine> gateLineList = null;
 
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             gateLineList = TreatmentProcesses.GetAllGateLineByVehicleIdListOfDb(connectionString, vehicleIdList);
 
@@ -528,7 +528,7 @@ namespace RenteFen.Services
         {
             List<GateLine> gateLineList = null;
 
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             gateLineList = TreatmentProcesses.GetAllGateLineByVehicleIdListInPeriodOfDb(connectionString, vehicleIdList, begin, end);
 
@@ -543,7 +543,7 @@ namespace RenteFen.Services
         {
             List<GateLine> gateLineList = null;
             
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             gateLineList = TreatmentProcesses.GetAllGateLineByVehicleVRNOfDb(connectionString, vrn);
 
@@ -554,7 +554,7 @@ namespace RenteFen.Services
         {
             List<GateLine> gateLineList = null;
             
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             gateLineList = TreatmentProcesses.GetAllGateLineByVehicleVRNInPeriodOfDb(connectionString, vrn, begin, end);
 
@@ -569,7 +569,7 @@ namespace RenteFen.Services
         {
             List<GateLine> gateLineList = null;
 
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.TREATMENT_NARROW, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             gateLineList = TreatmentProcesses.GetAllGateLineByVehicleVRNListOfDb(connectionString, vrnList);
 

@@ -32,7 +32,7 @@ namespace RenteFen.Services
             // GetConnectionStringForDatabase receives _connDBList and _relationsBetweenDB by ref,
             // so each call may update this instance's cached connection and relation lists; these
             // are shared across all methods of the service.
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetAllGateLineByVehicleVRNListInPeriodOfDb(connectionString, vrnList, begin, end);
             return ObjectConverter.GetListObjectsOutListFromInList<IGateLine, GateLine>(outObject);
         }
@@ -44,7 +44,7 @@ namespace RenteFen.Services
         public IGateLine GetGateLineById(String dbParc, String idGateLine)
         {
             GateLine outObject = null;
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetGateLineById(connectionString, idGateLine);
             return ObjectConverter.GetOutObjectFromInObject<IGateLine, GateLine>(outObject);
         }
@@ -55,7 +55,7 @@ namespace RenteFen.Services
         /// </summary>
         public List<DateTime> GetAllGateLineOfVehicleForCalendarColor(String dbParc, String vehicleId)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.GetAllGateLineOfVehicleForCalendarColor(connectionString,vehicleId);
         }
 
@@ -64,7 +64,7 @@ namespace RenteFen.Services
         /// </summary>
         public String SaveGateLineInDb(String dbParc, IGateLine gateLine)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.SaveGateLineInDb(connectionString, gateLine);
         }
 
@@ -74,13 +74,13 @@ namespace RenteFen.Services
         /// </summary>
         public List<String> SaveGateLineListInDb(String dbParc, List<IGateLine> gateLineList)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.SaveGateLineListInDb(connectionString, gateLineList);
         }
         
         public Boolean DeleteGateLineInDb(String dbParc, String idGateLine)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.DeleteGateLineInDb(connectionString, idGateLine);
         }
 
@@ -90,7 +90,7 @@ namespace RenteFen.Services
         /// </summary>
         public Boolean DeleteGateLineListInDb(String dbParc, List<IGateLine> gateLineList)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.DeleteGateLineListInDb(connectionString, gateLineList);
         }
 
@@ -100,7 +100,7 @@ namespace RenteFen.Services
         /// </summary>
         public Boolean IsExistingGateLineInDb(String dbParc, String VRN,String IDVehicle, DateTime day)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.IsExistingGateLineInDb(connectionString,VRN, IDVehicle,  day);
         }
 
@@ -120,7 +120,7 @@ namespace RenteFen.Services
         {
             List<IFuel> outObjectList = null;
             List<Fuel> outObject = null;
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetAllFuelOfDb(connectionString);
             // Conversion only happens for a non-empty result; an empty list from the process layer
             // is turned into null.
@@ -134,7 +134,7 @@ namespace RenteFen.Services
         public List<IFuelLine> GetAllFuelLineOfDb(String dbParc)
         {
             List<FuelLine> outObject = null;
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetAllFuelLineOfDb(connectionString);
             return ObjectConverter.GetListObjectsOutListFromInList<IFuelLine, FuelLine>(outObject);
         }
@@ -146,7 +146,7 @@ namespace RenteFen.Services
         public List<IFuelLine> GetAllFuelLineInPeriodOfDb(String dbParc, DateTime begin, DateTime end, Boolean withoutFMSBuscan)
         {
             List<FuelLine> outObject = null;
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetAllFuelLineInPeriodOfDb(connectionString, begin, end, withoutFMSBuscan);
             return ObjectConverter.GetListObjectsOutListFromInList<IFuelLine, FuelLine>(outObject);
         }
@@ -154,14 +154,14 @@ namespace RenteFen.Services
         public List<IFuelLine> GetAllFuelLineByVehicleIdOfDb(String dbParc, String vehicleId, Boolean withoutFMSBuscan)
         {
             List<FuelLine> outObject = null;
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetAllFuelLineByVehicleIdOfDb(connectionString, vehicleId, withoutFMSBuscan);
             return ObjectConverter.GetListObjectsOutListFromInList<IFuelLine, FuelLine>(outObject);
         }
         public List<IFuelLine> GetAllFuelLineByStationIdOfDb(String dbParc, String stationId, Boolean withoutFMSBuscan)
         {
             List<FuelLine> outObject = null;
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetAllFuelLineByStationIdOfDb(connectionString, stationId, withoutFMSBuscan);
             return ObjectConverter.GetListObjectsOutListFromInList<IFuelLine, FuelLine>(outObject);
         }
@@ -173,7 +173,7 @@ namespace RenteFen.Services
         public List<IFuelLine> GetAllFuelLineByVehicleIdInPeriodOnTakingTimeOfDb(String dbParc, String vehicleId, DateTime begin, DateTime end, Boolean withoutFMSBuscan)
         {
             List<FuelLine> outObject = null;
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetAllFuelLineByVehicleIdInPeriodOnTakingTimeOfDb(connectionString, vehicleId, begin, end, withoutFMSBuscan);
             return ObjectConverter.GetListObjectsOutListFromInList<IFuelLine, FuelLine>(outObject);
         }
@@ -181,7 +181,7 @@ namespace RenteFen.Services
         public List<IFuelLine> GetAllFuelLineByVehicleIdInPeriodOfDb(String dbParc, String vehicleId, DateTime begin, DateTime end, Boolean withoutFMSBuscan)
         {
             List<FuelLine> outObject = null;
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetAllFuelLineByVehicleIdInPeriodOfDb(connectionString, vehicleId, begin, end, withoutFMSBuscan);
             return ObjectConverter.GetListObjectsOutListFromInList<IFuelLine, FuelLine>(outObject);
         }
@@ -193,7 +193,7 @@ namespace RenteFen.Services
         public List<IFuelLine> GetAllFuelLineByVehicleIdAndInputSourceTypeInPeriodOfDb(String dbParc, String vehicleId, Byte inputSourceType, DateTime begin, DateTime end)
         {
             List<FuelLine> outObject = null;
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetAllFuelLineByVehicleIdAndInputSourceTypeInPeriodOfDb(connectionString, vehicleId, inputSourceType, begin, end);
             return ObjectConverter.GetListObjectsOutListFromInList<IFuelLine, FuelLine>(outObject);
         }
@@ -201,7 +201,7 @@ namespace RenteFen.Services
         public List<IFuelLine> GetAllFuelLineByVehicleIdListOfDb(String dbParc, List<String> vehicleIdList, Boolean withoutFMSBuscan)
         {
             List<FuelLine> outObject = null;
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetAllFuelLineByVehicleIdListOfDb(connectionString, vehicleIdList, withoutFMSBuscan);
             return ObjectConverter.GetListObjectsOutListFromInList<IFuelLine, FuelLine>(outObject);
         }
@@ -209,7 +209,7 @@ namespace RenteFen.Services
         public List<IFuelLine> GetAllFuelLineByVehicleIdListInPeriodOfDb(String dbParc, List<String> vehicleIdList, DateTime begin, DateTime end, Boolean withoutFMSBuscan)
         {
             List<FuelLine> outObject = null;
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetAllFuelLineByVehicleIdListInPeriodOfDb(connectionString, vehicleIdList, begin, end, withoutFMSBuscan);
             return ObjectConverter.GetListObjectsOutListFromInList<IFuelLine, FuelLine>(outObject);
         }
@@ -217,7 +217,7 @@ namespace RenteFen.Services
         public List<IFuelLine> GetAllFuelLineByVehicleIdListAndInputSourceTypeInPeriodOfDb(String dbParc, List<String> vehicleIdList, Byte inputSourceType, DateTime begin, DateTime end)
         {
             List<FuelLine> outObject = null;
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetAllFuelLineByVehicleIdListAndInputSourceTypeInPeriodOfDb(connectionString, vehicleIdList, inputSourceType, begin, end);
             return ObjectConverter.GetListObjectsOutListFromInList<IFuelLine, FuelLine>(outObject);
         }
@@ -228,7 +228,7 @@ namespace RenteFen.Services
         /// </summary>
         public List<DateTime> GetAllFuelLineOfVehicleForCalendarColor(String dbParc, String vehicleId, Boolean withoutFMSBuscan)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.GetAllFuelLineOfVehicleForCalendarColor(connectionString, vehicleId, withoutFMSBuscan);
         }
 
@@ -245,7 +245,7 @@ namespace RenteFen.Services
             // never null.
             if (!String.IsNullOrEmpty(materialId))
             {
-                var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+                var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                 outObject = TreatmentProcesses.GetListPreviousFuelLineOdometerByProductCode(connectionString, materialId, dt);
                 if (outObject != null && outObject.Count > 0)
                 {
@@ -271,28 +271,28 @@ namespace RenteFen.Services
         public IFuelLine GetFuelLineById(String dbParc, String idFuelLine)
         {
             FuelLine outObject = null;
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetFuelLineById(connectionString, idFuelLine);
             return ObjectConverter.GetOutObjectFromInObject<IFuelLine, FuelLine>(outObject);
         }
         public String SaveFuelLineInDb(String dbParc, IFuelLine fuelLine)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.SaveFuelLineInDb(connectionString, fuelLine);
         }
         public List<String> SaveFuelLineListInDb(String dbParc, List<IFuelLine> fuelLineList)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.SaveFuelLineListInDb(connectionString, fuelLineList);
         }
         public Boolean DeleteFuelLineInDb(String dbParc, String idFuelLine)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.DeleteFuelLineInDb(connectionString, idFuelLine);
         }
         public Boolean DeleteFuelLineListInDb(String dbParc, List<IFuelLine> fuelLineList)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.DeleteFuelLineListInDb(connectionString, fuelLineList);
         }
         /// <summary>
@@ -300,7 +300,7 @@ namespace RenteFen.Services
         /// </summary>
         public Boolean IsExistingFuelLineInDb(String dbParc, String VRN, String idVehicle, DateTime takingTime)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.IsExistingFuelLineInDb(connectionString, VRN, idVehicle, takingTime);
         }
         /// <summary>
@@ -310,7 +310,7 @@ namespace RenteFen.Services
         public IFuelLine GetExistingFuelLineByVRNOrIdVehicle(String dbParc, String VRN, String idVehicle,  DateTime takingTime)
         {
             FuelLine outObject;
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetExistingFuelLineByVRNOrIdVehicle(connectionString, VRN, idVehicle, takingTime);
             return ObjectConverter.GetOutObjectFromInObject<IFuelLine, FuelLine>(outObject);
         }
@@ -326,7 +326,7 @@ namespace RenteFen.Services
         public List<IFuelStation> GetAllFuelStationBySearchOfDb(String dbParc,  String label)
         {
             List<FuelStation> outObject = null;
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetAllFuelStationBySearchOfDb(connectionString, label);
             return ObjectConverter.GetListObjectsOutListFromInList<IFuelStation, FuelStation>(outObject);
         }
@@ -337,18 +337,18 @@ namespace RenteFen.Services
         public List<IFuelStation> GetAllFuelStationInDb(String dbParc)
         {
             List<FuelStation> outObject = null;
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetAllFuelStationOfDb(connectionString);
             return ObjectConverter.GetListObjectsOutListFromInList<IFuelStation, FuelStation>(outObject);
         }
         public String SaveFuelStationInDb(String dbParc, IFuelStation fuelStation)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.SaveFuelStationInDb(connectionString, fuelStation);
         }
         public Boolean DeleteFuelStationInDb(String dbParc, String idPFuelStation)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.DeleteFuelStationInDb(connectionString, idPFuelStation);
         }
         #endregion FuelStation
@@ -362,7 +362,7 @@ namespace RenteFen.Services
         /// </summary>
         public List<String> SaveListHardwareControlOfDb(String dbParc, List<IHardwareControl> listHardwareControl)
         {
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.SaveListHardwareControl(connectionString,listHardwareControl);
         }
 
@@ -381,7 +381,7 @@ namespace RenteFen.Services
         /// </summary>
         public void DoWorkUpdateHardwareControlTodayOfDb(String dbParc, DateTime today, Boolean alertesToRepairOrder)
         {
-            var connectionStringParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionStringParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             var dbSecurite = String.Empty;
             // When no relation exists for dbParc (or the list is null), dbSecurite stays
             // String.Empty and is still passed on for the Security lookup; what that yields
@@ -394,7 +394,7 @@ namespace RenteFen.Services
             }
             // The same _connDBList and _relationsBetweenDB are passed by ref again, so this second
             // lookup can also change the shared state read above.
-            var connectionStringSecurite = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSecurite, AppConnectionString.EDatabaseType.Security, ref _connDBList, ref _relationsBetweenDB);
+            var connectionStringSecurite = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSecurite, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             
             // Both connection strings are handed on together; the daily update works against the
             // fleet database and its linked security database in one call.
@@ -404,7 +404,7 @@ namespace RenteFen.Services
         public IHardwareControl GetHardwareControlByIdOfDb(String dbParc, String idAlert)
         {
             HardwareControl outObject = null;
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetHardwareControlByIdOfDb(connectionString, idAlert);
             return ObjectConverter.GetOutObjectFromInObject<IHardwareControl, HardwareControl>(outObject);
         }
@@ -412,7 +412,7 @@ namespace RenteFen.Services
         public List<IHardwareControl> GetAllHardwareControlByIdParcControlOfDb(String dbParc, String idParcControl)
         {
             List<HardwareControl> outObject = null;
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetAllHardwareControlByIdParcControlOfDb(connectionString, idParcControl);
             return ObjectConverter.GetListObjectsOutListFromInList<IHardwareControl, HardwareControl>(outObject);
         }
@@ -423,7 +423,7 @@ namespace RenteFen.Services
         public List<IHardwareControl> GetAllHardwareControlToDealTodayOfDb(String dbParc,  DateTime today)
         {
             List<HardwareControl> outObject = null;
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetAllHardwareControlToDealTodayOfDb(connectionString, today);
             return ObjectConverter.GetListObjectsOutListFromInList<IHardwareControl, HardwareControl>(outObject);
         }
@@ -431,7 +431,7 @@ namespace RenteFen.Services
         public List<IHardwareControl> GetAllHardwareControlInPeriodOfDb(String dbParc,  DateTime begin, DateTime end)
         {
             List<HardwareControl> outObject = null;
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetAllHardwareControlInPeriodOfDb(connectionString, begin, end);
             return ObjectConverter.GetListObjectsOutListFromInList<IHardwareControl, HardwareControl>(outObject);
         }
@@ -443,7 +443,7 @@ namespace RenteFen.Services
         public List<IHardwareControl> GetAllHardwareControlNotValidatedInPeriodOfDb(String dbParc,  DateTime begin, DateTime end)
         {
             List<HardwareControl> outObject = null;
-            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             outObject = TreatmentProcesses.GetAllHardwareControlNotValidatedInPeriodOfDb(connectionString, begin, end);
             return ObjectConverter.GetListObjectsOutListFromInList<IHardwareControl, HardwareControl>(outObject);
         }
@@ -454,7 +454,7 @@ namespace RenteFen.Services
         /// </summary>
         public void UpdateCalculateLevelDateForAllHardwareControlOfDb(String dbParc, DateTime today)
         {
-            var connectionStringParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.FMS, ref _connDBList, ref _relationsBetweenDB);
+            var connectionStringParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             
             TreatmentProcesses.UpdateCalculateLevelDateForAllHardwareControlOfDb(connectionStringParc, today);
         }

@@ -25,11 +25,11 @@ namespace RenteFen.Services
         public List<IHardwareControl> GetAllHardwareControlByHardwareIdListOfDb(string dbParc, List<string> matIdList)
         {
             List<HardwareControl> ctrlHardReturn = null;
-            // Every method in this class resolves its connection with EDatabaseType.Local. It
+            // Every method in this class resolves its connection with EDatabaseType.SolidParcDB. It
             // passes _connDBList and _relationsBetweenDB by ref, so the lookup can update that
             // shared state on this instance, and later calls see the updated values.
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ctrlHardReturn = TreatmentProcesses.GetAllHardwareControlByHardwareIdListOfDb(appConnectionString, matIdList);
 
@@ -43,7 +43,7 @@ namespace RenteFen.Services
         {
             List<HardwareControl> ctrlHardReturn = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // The Activated variants call separate process methods from the plain ones. This layer
             // applies no activation filter itself.
@@ -55,7 +55,7 @@ namespace RenteFen.Services
         public List<IHardwareControl> GetAllActivatedHardwareControlByHardwareIdAndParcControlIdInPeriodOfDb(string dbParc, string idHardware, string parcControlId)
         {
             List<HardwareControl> ctrlHardReturn = null;
-            AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Takes no period, so begin and end are not involved even though the name mentions a
             // period.
@@ -80,7 +80,7 @@ namespace RenteFen.Services
                 listHC = ObjectConverter.GetListObjectsOutListFromInList<HardwareControl, IHardwareControl>(listIHardwareControl);
 
                 AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                    dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                    dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                 TreatmentProcesses.DeleteListHardwareControlToDB(appConnectionString, listHC);
             }
@@ -90,7 +90,7 @@ namespace RenteFen.Services
         {
             List<HardwareControl> lstHardwareControl = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             lstHardwareControl = TreatmentProcesses.GetAllHardwareControlByHardwareIdListAndParcControlIdInPeriodOfDb(appConnectionString, matIdList, begin, end, parcControlId);
 
@@ -102,7 +102,7 @@ namespace RenteFen.Services
         {
             List<HardwareControl> lstHardwareControl = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // alertType is passed through to the process layer together with the list of control
             // ids.
@@ -116,7 +116,7 @@ namespace RenteFen.Services
         {
             List<HardwareControl> ctrlHardReturn = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ctrlHardReturn = TreatmentProcesses.GetAllActivatedHardwareControlByHardwareIdListAndParcControlIdListInPeriodOfDb(appConnectionString, matIdList, begin, end, parcControlIdLst);
 
@@ -127,7 +127,7 @@ namespace RenteFen.Services
         {
             List<HardwareControl> ctrlHardReturn = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-            dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+            dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ctrlHardReturn = TreatmentProcesses.GetAllActivatedHardwareControlByHardwareIdListInPeriodOfDb(appConnectionString, matIdList, begin, end);
 
@@ -138,7 +138,7 @@ namespace RenteFen.Services
         {
             List<HardwareControl> ctrlHardReturn = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ctrlHardReturn = TreatmentProcesses.GetAllHardwareControlByHardwareIdListInPeriodOfDb(appConnectionString, matIdList, begin, end);
 
@@ -149,7 +149,7 @@ namespace RenteFen.Services
         {
             List<HardwareControl> ctrlHardReturn = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ctrlHardReturn = TreatmentProcesses.GetAllHardwareControlByHardwareIdOfDb(appConnectionString, matId);
 
@@ -163,7 +163,7 @@ namespace RenteFen.Services
         {
             List<HardwareControl> ctrlHardReturn = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ctrlHardReturn = TreatmentProcesses.GetAllHardwareControlByControlTypeIdListOfDb(appConnectionString, ctrlParcId, begin, end);
 
@@ -174,7 +174,7 @@ namespace RenteFen.Services
         {
             List<HardwareControl> ctrlHardReturn = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ctrlHardReturn = TreatmentProcesses.GetAllHardwareControlByControlTypeIdInPeriodOfDb(appConnectionString, ctrlParcId, begin, end);
 
@@ -185,7 +185,7 @@ namespace RenteFen.Services
         {
             List<HardwareControl> ctrlHardReturn = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ctrlHardReturn = TreatmentProcesses.GetAllHardwareControlByHardwareIdInPeriodOfDb(appConnectionString, matId, begin, end);
 
@@ -196,7 +196,7 @@ namespace RenteFen.Services
         {
             List<HardwareControl> ctrlHardReturn = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             ctrlHardReturn = TreatmentProcesses.GetAllHardwareControlByHardwareIdAndParcControlIdInPeriodOfDb(appConnectionString, matId, begin, end, parcControlId);
 
@@ -222,7 +222,7 @@ namespace RenteFen.Services
         {
             List<HardwareControl> ctrlHardReturn = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // The flag is forwarded unchanged; which alerts it selects is decided by the process
             // layer.
@@ -241,7 +241,7 @@ namespace RenteFen.Services
             DateTime today, List<IVehicleParc> vehicles, List<ITow> tows, List<IChassis> chassis, List<IOtherEquipment> others)
         {
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             TreatmentProcesses.CreateAutoMaintenanceIfNecessary(appConnectionString, ctrlAlert, ctrlConfig, today, vehicles, tows, chassis, others);
         }
@@ -251,7 +251,7 @@ namespace RenteFen.Services
             List<KilometerCostCalcul> kmCrkList = null;
             List<IKilometerCostCalcul> iKmCrkList = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             kmCrkList = TreatmentProcesses.GetAllKilometerCostCalculOfDb(appConnectionString);
             iKmCrkList = ObjectConverter.GetListObjectsOutListFromInList<IKilometerCostCalcul, KilometerCostCalcul>(kmCrkList);
@@ -268,7 +268,7 @@ namespace RenteFen.Services
             List<IKilometerCostCalcul> iKmCrkList = null;
             List<KilometerCostCalcul> kmCrkList = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             kmCrkList = TreatmentProcesses.GetAllKilometerCostCalculInPeriodOfDb(appConnectionString, begin, end);
             iKmCrkList = ObjectConverter.GetListObjectsOutListFromInList<IKilometerCostCalcul, KilometerCostCalcul>(kmCrkList);
@@ -282,7 +282,7 @@ namespace RenteFen.Services
             List<IKilometerCostCalcul> iKmCrkList = null;
             List<KilometerCostCalcul> kmCrkList = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             kmCrkList = TreatmentProcesses.GetAllKilometerCostCalculByEnterpriseIdInPeriodOfDb(appConnectionString, enterpriseId, begin, end);
             iKmCrkList = ObjectConverter.GetListObjectsOutListFromInList<IKilometerCostCalcul, KilometerCostCalcul>(kmCrkList);
@@ -297,7 +297,7 @@ namespace RenteFen.Services
             List<KilometerCostCalcul> kmCrkList = null;
 
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             kmCrkList = TreatmentProcesses.GetAllKilometerCostCalculInPeriodOfDbByMaterialIdList(appConnectionString, materialIdLst, begin, end);
             iKmCrkList = ObjectConverter.GetListObjectsOutListFromInList<IKilometerCostCalcul, KilometerCostCalcul>(kmCrkList);
@@ -313,7 +313,7 @@ namespace RenteFen.Services
             List<KilometerCostCalcul> kmCrkList = null;
 
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             
             // Both flags are forwarded unchanged; how they shape the operation-year window is
             // decided in TreatmentProcesses.
@@ -330,7 +330,7 @@ namespace RenteFen.Services
             KilometerCostCalcul kmCrk = null;
             IKilometerCostCalcul iKmCrk = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             kmCrk = TreatmentProcesses.GetKilometerCostCalculById(appConnectionString, idKcc);
             // ControlFields takes a list, so a single result is wrapped in a one-element list.
@@ -351,7 +351,7 @@ namespace RenteFen.Services
             KilometerCostCalcul kmCrk = null;
             IKilometerCostCalcul iKmCrk = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             kmCrk = TreatmentProcesses.GetKilometerCostCalculByMaterialIdAndBeginCalcul(appConnectionString, idMaterial, beginCalcul);
 
@@ -375,7 +375,7 @@ namespace RenteFen.Services
             IKilometerCostCalcul iKillmCrk = null;
             KilometerCostCalcul km = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             km = TreatmentProcesses.GetAverageForecastKilometerCostCalculForOperationYear(appConnectionString, beginOp, endOp);
             
@@ -398,7 +398,7 @@ namespace RenteFen.Services
         public string SaveKilometerCostInDb(string dbParc, IKilometerCostCalcul crkCost)
         {
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // ControlFields runs on the object before it is saved, so whatever that call changes
             // on crkCost is what gets stored. Because the caller's own instance is passed in, it
@@ -414,7 +414,7 @@ namespace RenteFen.Services
         public List<string> SaveKilometerCostListInDb(string dbParc, List<IKilometerCostCalcul> crkCostLst)
         {
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-               dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+               dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // The whole list goes through ControlFields before saving, with no null or empty guard
             // at this level. The returned strings come straight from the process layer.
@@ -428,7 +428,7 @@ namespace RenteFen.Services
             List<IParamKilometerCostCalcul> lstReturn = null;
             List<ParamKilometerCostCalcul> lstResult = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);           
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);           
 
             lstResult = TreatmentProcesses.GetAllParamKilometerCostCalculOfDb(appConnectionString);
             lstReturn = ObjectConverter.GetListObjectsOutListFromInList<IParamKilometerCostCalcul, ParamKilometerCostCalcul>(lstResult);
@@ -448,7 +448,7 @@ namespace RenteFen.Services
             IParamKilometerCostCalcul iParam = null;
             ParamKilometerCostCalcul paramKcc = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             paramKcc = TreatmentProcesses.GetParamKilometerCostCalculById(appConnectionString, idKcc);
             // Same pattern as the kilometer-cost lookup by id: convert the row, run ControlFields
@@ -470,7 +470,7 @@ namespace RenteFen.Services
         public string SaveParamKilometerCostInDb(string dbParc, IParamKilometerCostCalcul iParamKilometerCostCalcul)
         {
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.SaveParamKilometerCostInDb(appConnectionString, iParamKilometerCostCalcul);
         }
@@ -478,7 +478,7 @@ namespace RenteFen.Services
         public bool DeleteParamKilometerCostInDb(string dbParc, string idParamKilometerCostCalcul)
         {
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Returns the process layer's boolean as is. This layer adds no existence check before
             // the delete.
@@ -489,7 +489,7 @@ namespace RenteFen.Services
         {
             List<WorkingTimesCalcul> wkList = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
-                dbParc, AppConnectionString.EDatabaseType.Local, ref _connDBList, ref _relationsBetweenDB);
+                dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Working-time results are converted but, unlike kilometer costs, get no ControlFields
             // pass.

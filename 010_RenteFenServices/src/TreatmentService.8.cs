@@ -33,7 +33,7 @@ namespace RenteFen.Services
             // relations for later calls on the same service.
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             wtc = TreatmentProcesses.GetWorkingTimesCalculById(senderConnectionString, idWtc);
@@ -55,7 +55,7 @@ namespace RenteFen.Services
 
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             wtc = TreatmentProcesses.GetWorkingTimesCalculTodayByMaterialId(senderConnectionString, idMaterial);
@@ -86,7 +86,7 @@ namespace RenteFen.Services
             // below must run after it to see the updated list.
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
 
@@ -108,7 +108,7 @@ namespace RenteFen.Services
             // order: fleet first, third-party second.
             AppConnectionString tiersConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                         dbTiers,
-                                                                                                        SL_Tools.Connection.AppConnectionString.EDatabaseType.INFORMATION,
+                                                                                                        SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidDB,
                                                                                                         ref _connDBList,
                                                                                                         ref _relationsBetweenDB);
             // The arguments are passed through unchanged, including calculMode. No date ordering
@@ -132,7 +132,7 @@ namespace RenteFen.Services
         {
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             // The returned list of strings comes straight from the processing layer, with no
@@ -150,7 +150,7 @@ namespace RenteFen.Services
         {
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             // The boolean result is passed through unchanged. An empty or null list is not
@@ -168,7 +168,7 @@ namespace RenteFen.Services
         {
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             // This deletes by repair order id rather than by control objects, so the caller does
@@ -186,7 +186,7 @@ namespace RenteFen.Services
         {
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             return TreatmentProcesses.DeleteOrderOfParcControlInDb(senderConnectionString, orderOfParcControl);
@@ -205,7 +205,7 @@ namespace RenteFen.Services
 
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             invoicesList = TreatmentProcesses.GetAllInvoicesOfDb(senderConnectionString);
@@ -227,7 +227,7 @@ namespace RenteFen.Services
 
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             invoicesList = TreatmentProcesses.GetAllInvoicesByStatusOfDb(senderConnectionString, status);
@@ -247,7 +247,7 @@ namespace RenteFen.Services
 
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             invoicesList = TreatmentProcesses.GetAllInvoicesByIdThird(senderConnectionString, idThird);
@@ -268,7 +268,7 @@ namespace RenteFen.Services
 
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             // The bounds are passed through as given; whether they are inclusive is decided by the
@@ -292,7 +292,7 @@ namespace RenteFen.Services
 
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             // Despite the name, no status argument is taken; only the period and idThird are
@@ -314,7 +314,7 @@ namespace RenteFen.Services
 
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             newInvoice = TreatmentProcesses.GetInvoiceById(senderConnectionString, idInvoice);
@@ -331,7 +331,7 @@ namespace RenteFen.Services
         {
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             // The returned string is the processing layer's result for the saved invoice, passed
@@ -348,7 +348,7 @@ namespace RenteFen.Services
         {
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             return TreatmentProcesses.DeleteInvoiceInDb(senderConnectionString, idInvoice);
@@ -382,7 +382,7 @@ namespace RenteFen.Services
         {
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             // The dates returned are meant for the front-end calendar to mark selectable days;
@@ -401,7 +401,7 @@ namespace RenteFen.Services
 
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             list = TreatmentProcesses.GetAllPeriodKilometerDataOfDb(senderConnectionString);
@@ -422,7 +422,7 @@ namespace RenteFen.Services
 
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             // The interval [begin, end] is forwarded without checking that begin is not after end.
@@ -443,7 +443,7 @@ namespace RenteFen.Services
 
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             list = TreatmentProcesses.GetAllPeriodKilometerDataByMaterialIdOfDb(senderConnectionString, materialId);
@@ -465,7 +465,7 @@ namespace RenteFen.Services
 
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             list = TreatmentProcesses.GetAllPeriodKilometerDataByMaterialIdInPeriodOfDb(senderConnectionString, materialId, begin, end);
@@ -491,7 +491,7 @@ namespace RenteFen.Services
             {
                 AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                              dbParc,
-                                                                                                             SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                             SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                              ref _connDBList,
                                                                                                              ref _relationsBetweenDB);
                 odometerFinished = TreatmentProcesses.GetPreviousIRPeriodKilometerDataOdometerFinished(senderConnectionString, materialId, dt);
@@ -512,7 +512,7 @@ namespace RenteFen.Services
 
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             // A list of material ids is sent in one call instead of one call per vehicle.
@@ -535,7 +535,7 @@ namespace RenteFen.Services
 
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             list = TreatmentProcesses.GetAllPeriodKilometerDataByMaterialIdListInPeriodOfDb(senderConnectionString, materialIdList, begin, end);
@@ -555,7 +555,7 @@ namespace RenteFen.Services
 
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             list = TreatmentProcesses.GetAllPeriodKilometerDataByMaterialModelOfDb(senderConnectionString, model);
@@ -577,7 +577,7 @@ namespace RenteFen.Services
 
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             list = TreatmentProcesses.GetAllPeriodKilometerDataByMaterialModelInPeriodOfDb(senderConnectionString, model, begin, end);
@@ -597,7 +597,7 @@ namespace RenteFen.Services
 
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             // Models are bytes here, as in the single-model variants.
@@ -620,7 +620,7 @@ namespace RenteFen.Services
 
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             list = TreatmentProcesses.GetAllPeriodKilometerDataByMaterialModelListInPeriodOfDb(senderConnectionString, modelList, begin, end);
@@ -640,7 +640,7 @@ namespace RenteFen.Services
 
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             periodKmData = TreatmentProcesses.GetPeriodKilometerDataById(senderConnectionString, idPeriodKmData);
@@ -657,7 +657,7 @@ namespace RenteFen.Services
         {
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             // The string returned comes from the processing layer for the saved period.
@@ -673,7 +673,7 @@ namespace RenteFen.Services
         {
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             // The result list comes from the processing layer; this layer does not check it
@@ -690,7 +690,7 @@ namespace RenteFen.Services
         {
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             return TreatmentProcesses.DeletePeriodKilometerDataInDb(senderConnectionString, idPeriodKmData);
@@ -705,7 +705,7 @@ namespace RenteFen.Services
         {
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             // The whole list is handled in one processing call, and a single boolean reports the
@@ -723,7 +723,7 @@ namespace RenteFen.Services
         {
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             // The interface objects are forwarded as they are, without conversion to concrete
@@ -742,7 +742,7 @@ namespace RenteFen.Services
         {
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             // deleteAllKCCTables is forwarded unchanged and decides, in the processing layer, how
@@ -775,7 +775,7 @@ namespace RenteFen.Services
             {
                 senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                          dbParc,
-                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                          ref _connDBList,
                                                                                          ref _relationsBetweenDB);
                 // The syncStatus byte is forwarded unchanged to filter the immobilizations.
@@ -832,7 +832,7 @@ namespace RenteFen.Services
 
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             list = TreatmentProcesses.GetAllImmobilizationOfDb(senderConnectionString);
@@ -854,7 +854,7 @@ namespace RenteFen.Services
 
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             list = TreatmentProcesses.GetAllImmobilizationOfMaintenanceDb(senderConnectionString, idMaintenance);
@@ -875,7 +875,7 @@ namespace RenteFen.Services
 
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             list = TreatmentProcesses.GetAllImmobilizationInPeriodOfDb(senderConnectionString, begin, end);
@@ -899,7 +899,7 @@ namespace RenteFen.Services
             RImmobilization immobilization = null;
             AppConnectionString senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
                                                                                                          dbParc,
-                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.PARC,
+                                                                                                         SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB,
                                                                                                          ref _connDBList,
                                                                                                          ref _relationsBetweenDB);
             immobilization = TreatmentProcesses.GetImmobilizationOneDayByMaterialIdOfDb(senderConnectionString, materialId, dtCurrent);

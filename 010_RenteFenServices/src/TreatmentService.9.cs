@@ -26,7 +26,7 @@ namespace RenteFen.Services
 			// Every method resolves its connection the same way: the caller's fleet name selects
 			// the equipment-data database. The connection list and database relations are passed
 			// by ref, so the lookup can update the shared fields this service keeps between calls.
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			// Matches periods that begin or end inside the range, as the name states. The exact
 			// bounds are set by the process layer.
 			immo = TreatmentProcesses.GetAllImmobilizationByMaterialIdBeginningOrEndingInPeriodOfDb(connOfDBForGetRImmo, materialId, begin, end);
@@ -35,35 +35,35 @@ namespace RenteFen.Services
 		public List<IRImmobilization> GetAllImmobilizationBeginningOrEndingInPeriodOfDb(string dbParc, DateTime begin, DateTime end)
 		{
 			List<RImmobilization> immo = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			immo = TreatmentProcesses.GetAllImmobilizationBeginningOrEndingInPeriodOfDb(connOfDBForGetRImmo, begin, end);
 			return TreatmentProcesses.GetListIRImmobilizationFromRImmobilization(immo);
 		}
 		public List<IRImmobilization> GetAllImmobilizationByMaterialModelOfDb(string dbParc, byte materialModel)
 		{
 			List<RImmobilization> immo = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			immo = TreatmentProcesses.GetAllImmobilizationByMaterialModelOfDb(connOfDBForGetRImmo, materialModel);
 			return TreatmentProcesses.GetListIRImmobilizationFromRImmobilization(immo);
 		}
 		public List<IRImmobilization> GetAllImmobilizationByMaterialIdOfDb(string dbParc, string idMaterial)
 		{
 			List<RImmobilization> immo = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			immo = TreatmentProcesses.GetAllImmobilizationByMaterialIdOfDb(connOfDBForGetRImmo, idMaterial);
 			return TreatmentProcesses.GetListIRImmobilizationFromRImmobilization(immo);
 		}
 		public List<IRImmobilization> GetAllImmobilizationOfMaintenanceGroupDb(string dbParc, string idMaintGroup)
 		{
 			List<RImmobilization> immo = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			immo = TreatmentProcesses.GetAllImmobilizationOfMaintenanceGroupDb(connOfDBForGetRImmo, idMaintGroup);
 			return TreatmentProcesses.GetListIRImmobilizationFromRImmobilization(immo);
 		}
 		public List<IRImmobilization> GetAllImmobilizationByID_PImmobilizationOfDb(string dbParc, byte iD_PImmobilization)
 		{
 			List<RImmobilization> immo = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			// The downtime-type id is a byte, like the material model in
 			// GetAllImmobilizationByMaterialModelOfDb.
 			immo = TreatmentProcesses.GetAllImmobilizationByID_PImmobilizationOfDb(connOfDBForGetRImmo, iD_PImmobilization);
@@ -72,7 +72,7 @@ namespace RenteFen.Services
 		public List<IRImmobilization> GetAllImmobilizationByMaintenanceGroupIdInPeriodOfDb(string dbParc, string idMaintGroup, DateTime begin, DateTime end)
 		{
 			List<RImmobilization> immo = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			// Combines the group filter and the period filter in one query, rather than filtering
 			// the group's full list in memory.
 			immo = TreatmentProcesses.GetAllImmobilizationByMaintenanceGroupIdInPeriodOfDb(connOfDBForGetRImmo, idMaintGroup, begin, end);
@@ -81,28 +81,28 @@ namespace RenteFen.Services
 		public List<IRImmobilization> GetAllImmobilizationByMaintenanceGroupIdListOfDb(string dbParc, List<string> idMaintGrp)
 		{
 			List<RImmobilization> immo = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			immo = TreatmentProcesses.GetAllImmobilizationByMaintenanceGroupIdListOfDb(connOfDBForGetRImmo, idMaintGrp);
 			return TreatmentProcesses.GetListIRImmobilizationFromRImmobilization(immo);
 		}
 		public List<IRImmobilization> GetAllImmobilizationByMaterialIdInPeriodOfDb(string dbParc, string idMaterial, DateTime begin, DateTime end)
 		{
 			List<RImmobilization> immo = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			immo = TreatmentProcesses.GetAllImmobilizationByMaterialIdInPeriodOfDb(connOfDBForGetRImmo, idMaterial, begin, end);
 			return TreatmentProcesses.GetListIRImmobilizationFromRImmobilization(immo);
 		}
         public List<IRImmobilization> GetAllImmobilizationByMaintenanceIdOfDb(string dbParc, string idMaintenance)
         {
             List<RImmobilization> immo = null;
-            AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             immo = TreatmentProcesses.GetAllImmobilizationByMaintenanceIdOfDb(connOfDBForGetRImmo, idMaintenance);
             return TreatmentProcesses.GetListIRImmobilizationFromRImmobilization(immo);
         }
 		public List<IRImmobilization> GetAllImmobilizationByMaterialIdListOfDb(string dbParc, List<string> idMaterials)
 		{
 			List<RImmobilization> immo = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			// All ids go to the database in one call, with no per-id loop here.
 			immo = TreatmentProcesses.GetAllImmobilizationByMaterialIdListOfDb(connOfDBForGetRImmo, idMaterials);
 			return TreatmentProcesses.GetListIRImmobilizationFromRImmobilization(immo);
@@ -110,21 +110,21 @@ namespace RenteFen.Services
 		public List<IRImmobilization> GetAllImmobilizationByMaintenanceIdListOfDb(string dbParc, List<string> idMaintenance)
 		{
 			List<RImmobilization> immo = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			immo = TreatmentProcesses.GetAllImmobilizationByMaintenanceIdListOfDb(connOfDBForGetRImmo, idMaintenance);
 			return TreatmentProcesses.GetListIRImmobilizationFromRImmobilization(immo);
 		}
 		public List<IRImmobilization> GetImmobilizationByIdListInDB(string dbParc, List<string> idImmobilization)
 		{
 			List<RImmobilization> immo = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			immo = TreatmentProcesses.GetImmobilizationByIdListInDB(connOfDBForGetRImmo, idImmobilization);
 			return TreatmentProcesses.GetListIRImmobilizationFromRImmobilization(immo);
 		}
 		public IRImmobilization GetImmobilizationOfMaterialByIdInDB(string dbParc, string idImmobilization)
 		{
 			RImmobilization immo = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			immo = TreatmentProcesses.GetImmobilizationOfMaterialByIdInDB(connOfDBForGetRImmo, idImmobilization);
 			// The single-item read converts through this class's own helper, while the list reads
 			// convert through the process layer.
@@ -132,26 +132,26 @@ namespace RenteFen.Services
 		}
 		public string SaveImmobilizationInDB(string dbParc, IRImmobilization immobilization)
 		{
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			// The interface object goes to the process layer as is, with no conversion to the
 			// concrete type. The returned string comes from the save.
 			return TreatmentProcesses.SaveImmobilizationInDB(connOfDBForGetRImmo, immobilization);
 		}
 		public List<string> SaveImmobilizationListInDb(string dbParc, List<IRImmobilization> immobilizationLst)
 		{
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			// Returns one string per saved item as produced by the process layer. The list order
 			// and its meaning are defined there.
 			return TreatmentProcesses.SaveImmobilizationListInDb(connOfDBForGetRImmo, immobilizationLst);
 		}
 		public bool DeleteImmobilizationInDb(string dbParc, string idImmobilization)
 		{
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			return TreatmentProcesses.DeleteImmobilizationInDb(connOfDBForGetRImmo, idImmobilization);
 		}
 		public bool DeleteImmobilizationListInDb(string dbParc, List<IRImmobilization> idImmobilizationLst)
 		{
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			// Deletion takes full downtime objects even though the parameter name refers to ids.
 			// Only the process layer decides which fields identify the rows.
 			return TreatmentProcesses.DeleteImmobilizationListInDb(connOfDBForGetRImmo, idImmobilizationLst);
@@ -161,7 +161,7 @@ namespace RenteFen.Services
 		#region RCalDatasMaterial
 		public List<IRCalDatasMaterial> GetAllRCalDatasMaterialInDb(string dbParc)
 		{
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			List<RCalDatasMaterial> rCalDatasMaterialLst = TreatmentProcesses.GetAllRCalDatasMaterialInDb(connOfDBForGetRImmo);
 			// Concrete calculation-data rows are converted to their interface type before they
 			// leave the service.
@@ -169,20 +169,20 @@ namespace RenteFen.Services
 		}
 		public List<IRCalDatasMaterial> GetAllRCalDatasMaterialByMaterialIdfDb(string dbParc, string idMaterial)
 		{
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			List<RCalDatasMaterial> rCalDatasMaterialLst = TreatmentProcesses.GetAllRCalDatasMaterialByMaterialIdfDb(connOfDBForGetRImmo, idMaterial);
 			return rCalDatasMaterialLst.GetListObjectsOutListFromInList<IRCalDatasMaterial, RCalDatasMaterial>();
 		}
 		public List<IRCalDatasMaterial> GetAllRCalDatasMaterialByMaterialIdInPeriodOfDb(string dbParc, string idMaterial, DateTime begin, DateTime end)
 		{
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			List<RCalDatasMaterial> rCalDatasMaterialLst = TreatmentProcesses.GetAllRCalDatasMaterialByMaterialIdInPeriodOfDb(connOfDBForGetRImmo, idMaterial, begin, end);
 			return rCalDatasMaterialLst.GetListObjectsOutListFromInList<IRCalDatasMaterial, RCalDatasMaterial>();
 		}
         public IRCalDatasMaterial GetRCalDatasMaterialByMaterialIdOfDay(string dbParc, string idMaterial, DateTime dt)
         {
             IRCalDatasMaterial iRCalDatasMaterial = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             RCalDatasMaterial rCal = TreatmentProcesses.GetRCalDatasMaterialByMaterialIdOfDay(connOfDBForGetRImmo, idMaterial, dt);
             // The process layer may return null when the material has no calculation data for that
             // day. Conversion only runs on a found row, so a missing day yields null rather than
@@ -196,7 +196,7 @@ namespace RenteFen.Services
         }
 		public string SaveRCalDatasMaterialInDB(string dbParc, IRCalDatasMaterial iRCalDatasMaterial)
 		{
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			// The interface object is converted to the concrete calculation-data type before
 			// saving, because the process layer takes the concrete type.
 			RCalDatasMaterial rCalDatasMaterial = iRCalDatasMaterial.GetOutObjectFromInObject<RCalDatasMaterial, IRCalDatasMaterial>();
@@ -204,7 +204,7 @@ namespace RenteFen.Services
 		}
 		public List<string> SaveRCalDatasMaterialListInDb(string dbParc, List<IRCalDatasMaterial> listIRCalDatasMaterial)
 		{
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			// The whole list is converted to the concrete type before it is handed to the process
 			// layer.
 			var rCalDatasDaterialList = listIRCalDatasMaterial.GetListObjectsOutListFromInList<RCalDatasMaterial, IRCalDatasMaterial>();
@@ -213,7 +213,7 @@ namespace RenteFen.Services
 
 		public bool DeleteRCalDatasMaterialListInDb(string dbParc, List<IRCalDatasMaterial> listIRCalDatasMaterial)
 		{
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			// Deletion works on the converted objects, not on bare ids, so callers pass the full
 			// calculation-data items they want removed.
 			var rCalDatasDaterialList = listIRCalDatasMaterial.GetListObjectsOutListFromInList<RCalDatasMaterial, IRCalDatasMaterial>();
@@ -226,7 +226,7 @@ namespace RenteFen.Services
         /// </summary>
         public void CreateOrUpdateRCalDatasMaterialFromListIRImmobilization(string dbParc, List<IRImmobilization> listIRImmobilization, bool isForDelete, List<IPImmobilization> listIPImmobilization)
         {
-            AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // Nothing is returned, so a caller learns of a failure only through an exception
             // thrown by the process layer.
             TreatmentProcesses.CreateOrUpdateRCalDatasMaterialFromListIRImmobilization(connOfDBForGetRImmo, listIRImmobilization, isForDelete, listIPImmobilization);
@@ -247,7 +247,7 @@ namespace RenteFen.Services
 				// empty list, without resolving any connection.
 				if (!string.IsNullOrEmpty(dbParc))
 				{
-					AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+					AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 					// Only rows changed since dateLastSynchro, with the given material data type,
 					// within dtBegin to dtEnd and matching one of listUnavailabilityCodes, are
 					// meant to come back. All filtering is left to the process layer.
@@ -276,7 +276,7 @@ namespace RenteFen.Services
 		{
 			List<PImmobilization> listPImmobilization = null;
 			List<IPImmobilization> iPImmobilizationLst = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			// The process-layer class is fully qualified here. It is the same class that the other
 			// methods reach through the using directive.
 			listPImmobilization = BriveVan.Processes.TreatmentProcesses.GetAllPImmobilizationOfDb(connOfDBForGetRImmo);
@@ -286,7 +286,7 @@ namespace RenteFen.Services
 
 		public List<string> SavePImmobilizationListInDb(string dbParc, List<IPImmobilization> listIPImmobilization)
 		{
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			// Downtime types are converted to the concrete type before saving, as with the
 			// calculation data.
 			var PImmobilizationList = listIPImmobilization.GetListObjectsOutListFromInList<PImmobilization, IPImmobilization>();
@@ -295,7 +295,7 @@ namespace RenteFen.Services
 
 		public bool DeletePImmobilizationListInDb(string dbParc, List<IPImmobilization> listIPImmobilization)
 		{
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			// Deletion also works on whole downtime-type objects, not on ids.
 			var PImmobilizationList = listIPImmobilization.GetListObjectsOutListFromInList<PImmobilization, IPImmobilization>();
 			return BriveVan.Processes.TreatmentProcesses.DeletePImmobilizationListInDb(connOfDBForGetRImmo, PImmobilizationList);
@@ -307,14 +307,14 @@ namespace RenteFen.Services
 		public List<IRMaintenanceGroup> GetAllMaintenanceGroupOfDb(string dbParc)
 		{
 			List<RMaintenanceGroup> maintenanceGroup = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			maintenanceGroup = TreatmentProcesses.GetAllMaintenanceGroupOfDb(connOfDBForGetRImmo);
 			return maintenanceGroup.GetListObjectsOutListFromInList<IRMaintenanceGroup, RMaintenanceGroup>();
 		}
 		public List<IRMaintenanceGroup> GetAllMaintenanceGroupInPeriodOfDb(string dbParc, DateTime begin, DateTime end)
 		{
 			List<RMaintenanceGroup> maintenanceGroup = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			// The period filter is applied in the process layer; begin and end are passed through
 			// as received.
 			maintenanceGroup = TreatmentProcesses.GetAllMaintenanceGroupInPeriodOfDb(connOfDBForGetRImmo, begin, end);
@@ -323,21 +323,21 @@ namespace RenteFen.Services
 		public List<IRMaintenanceGroup> GetAllMaintenanceGroupByMaterialIdOfDb(string dbParc, string idMaterial)
 		{
 			List<RMaintenanceGroup> maintenanceGroup = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			maintenanceGroup = TreatmentProcesses.GetAllMaintenanceGroupByMaterialIdOfDb(connOfDBForGetRImmo, idMaterial);
 			return maintenanceGroup.GetListObjectsOutListFromInList<IRMaintenanceGroup, RMaintenanceGroup>();
 		}
 		public List<IRMaintenanceGroup> GetAllMaintenanceGroupByMaterialIdInPeriodOfDb(string dbParc, string idMaterial, DateTime begin, DateTime end)
 		{
 			List<RMaintenanceGroup> maintenanceGroup = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			maintenanceGroup = TreatmentProcesses.GetAllMaintenanceGroupByMaterialIdInPeriodOfDb(connOfDBForGetRImmo, idMaterial, begin, end);
 			return maintenanceGroup.GetListObjectsOutListFromInList<IRMaintenanceGroup, RMaintenanceGroup>();
 		}
 		public List<IRMaintenanceGroup> GetAllMaintenanceGroupByMaterialIdListOfDb(string dbParc, List<string> idMaterials)
 		{
 			List<RMaintenanceGroup> maintenanceGroup = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			maintenanceGroup = TreatmentProcesses.GetAllMaintenanceGroupByMaterialIdListOfDb(connOfDBForGetRImmo, idMaterials);
 			return maintenanceGroup.GetListObjectsOutListFromInList<IRMaintenanceGroup, RMaintenanceGroup>();
 		}
@@ -350,7 +350,7 @@ namespace RenteFen.Services
 		public List<IRMaintenanceGroup> GetAllMaintenanceGroupByMaintenanceIdListOfDb(string dbParc, List<string> idMaintenances)
 		{
 			List <RMaintenanceGroup> maintenanceGroup = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			// The lookup goes from maintenance ids to their groups, not from group ids.
 			// GetMaintenanceGroupByIdListInDB handles lookups by group id.
 			maintenanceGroup = TreatmentProcesses.GetAllMaintenanceGroupByMaintenanceIdListOfDb(connOfDBForGetRImmo, idMaintenances);
@@ -365,7 +365,7 @@ namespace RenteFen.Services
 		public List<IRMaintenanceGroup> GetMaintenanceGroupByIdListInDB(string dbParc, List<string> idMaintGroupLst)
 		{
 			List<RMaintenanceGroup> maintenanceGroup = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			// The lookup here is by maintenance-group id. Compare with the lookup by maintenance
 			// id above.
 			maintenanceGroup = TreatmentProcesses.GetMaintenanceGroupByIdListInDB(connOfDBForGetRImmo, idMaintGroupLst);
@@ -380,7 +380,7 @@ namespace RenteFen.Services
 		public IRMaintenanceGroup GetMaintenanceGroupByIdInDB(string dbParc, string idMaintenanceGroup)
 		{
 			RMaintenanceGroup maintenanceGroup = null;
-			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.ALG_MATERIALS_DATAS, ref _connDBList, ref _relationsBetweenDB);
+			AppConnectionString connOfDBForGetRImmo = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 			maintenanceGroup = TreatmentProcesses.GetMaintenanceGroupByIdInDB(connOfDBForGetRImmo, idMaintenanceGroup);
 			// The single maintenance-group read converts whatever the process layer returned,
 			// including when no group matches the id.

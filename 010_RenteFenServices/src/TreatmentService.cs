@@ -112,10 +112,10 @@ namespace RenteFen.Services
             // The GPAO connection for the parc is resolved from the shared base string. The shared
             // lists are passed by ref so the result and any relation found can be stored for later
             // calls.
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // The Solid database linked to the same parc is resolved through the same shared
             // caches.
-            connSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            connSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Both connections go to the process layer, which decides whether a workshop and store
             // must be created.
@@ -125,13 +125,13 @@ namespace RenteFen.Services
         public List<IObjectsDAL.F_Workshop> GetAllF_Workshop(string dbParc)
         {
             // Workshops are read from the parc's GPAO database only.
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.GetAllF_Workshop(conn);
         }
         ///修理グループ - Post
         public List<string> SaveListFWorkshopInDb(string dbParc, List<IObjectsDAL.F_Workshop> listF_Workshop)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.SaveListFWorkshopInDb(conn, listF_Workshop);
         }
         ///修理グループ - Delete
@@ -140,10 +140,10 @@ namespace RenteFen.Services
             // Deleting workshops needs the Solid connection as well as the GPAO one, because the
             // process call receives both.
             AppConnectionString conn, connSolid;
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // The Solid connection is resolved after the GPAO one. Both use the same by-ref
             // caches, so an entry added by the first call is visible to the second.
-            connSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            connSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.DeleteListFWorkshopInDb(conn, connSolid, listF_Workshop);
         }
@@ -152,13 +152,13 @@ namespace RenteFen.Services
         {
             // eWorshopLinkType is passed through unchanged as a byte; any filtering by link type
             // happens in the process layer.
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.GetAllCWorkshopLinkByWorkshopId(conn, fWorkshopId, eWorshopLinkType);
         }
         ///修理グループのリンク - GetsByLinkId
         public List<IObjectsDAL.C_WorkshopLink> GetAllCWorkshopLinkByLinkId(string dbParc, string linkId)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.GetAllCWorkshopLinkByLinkId(conn, linkId);
         }
         ///Enterprise link with group-workshop 
@@ -167,14 +167,14 @@ namespace RenteFen.Services
             AppConnectionString conn;
             // Linking an enterprise uses only the GPAO connection, and the method returns nothing
             // to the caller.
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             TreatmentProcesses.LinkEnterpriseToOneWorkshop(conn, enterpriseId);
         }
         ///修理グループのリンク - Save
         public List<string> SaveListCWorkshopLinkInDb(string dbParc, List<IObjectsDAL.C_WorkshopLink> listC_WorkshopLink)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.SaveListCWorkshopLinkInDb(conn, listC_WorkshopLink);
         }
         ///修理グループのリンク - Delete
@@ -183,7 +183,7 @@ namespace RenteFen.Services
             AppConnectionString conn;
             // Link deletion by list touches only GPAO, unlike workshop and store deletion, which
             // also take a Solid connection.
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.DeleteListCWorkshopLinkInDb(conn, listC_WorkshopLink);
         }
@@ -193,7 +193,7 @@ namespace RenteFen.Services
             AppConnectionString conn;
             // Removes the links of one workshop by its identifier; the workshop row itself is not
             // passed here.
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.DeleteListCWorkshopLinkByWorkshopId(conn, fWorkshopId);
         }
@@ -202,7 +202,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
             // Removes links by the linked object's identifier, whatever workshop they belong to.
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.DeleteListCWorkshopLinkByLinkId(conn, id_Link);
         }
@@ -213,13 +213,13 @@ namespace RenteFen.Services
         public List<IObjectsDAL.F_Store> GetAllF_Store(string dbParc)
         {
             // Stores are read from the parc's GPAO database.
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.GetAllF_Store(conn);
         }
         ///倉庫 - Post
         public List<string> SaveListFStoreInDb(string dbParc, List<IObjectsDAL.F_Store> listF_Store)
         {
-            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.SaveListFStoreInDb(conn, listF_Store);
         }
         ///倉庫 - Delete 
@@ -228,10 +228,10 @@ namespace RenteFen.Services
             // Store deletion, like workshop deletion, needs both the GPAO and the Solid
             // connection.
             AppConnectionString conn, connSolid;
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // The Solid connection comes from the same dbParc, so both sides of the deletion refer
             // to the same parc.
-            connSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            connSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.DeleteListFStoreInDb(conn, connSolid, listF_Store);
         }
@@ -249,7 +249,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // The concrete PVAT list from the process layer is converted to the IPVAT interface
             // list that the contract exposes.
@@ -266,7 +266,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Converts the single PVAT from the process layer into its IPVAT form before returning
             // it.
@@ -283,7 +283,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // The IPVAT is handed on unchanged; saving its related rates is left to the process
             // layer.
             return TreatmentProcesses.SavePVATInDb(conn, pVAT);
@@ -299,7 +299,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.DeletePVATInDb(conn, idPVAT);
         }
         /// Post: SSLV - SaveList
@@ -313,7 +313,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // Returns the identifiers reported by the process layer for the saved list.
             return TreatmentProcesses.SavePVATListInDb(conn, vatList);
         }
@@ -331,7 +331,7 @@ namespace RenteFen.Services
             List<PVATRates> tmpListVatRates = null;
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // Only rates whose identifiers are in idPVATRatesList are requested.
             tmpListVatRates = TreatmentProcesses.GetAllPVATRatesFromIdListOfDb(conn, idPVATRatesList);
 
@@ -348,7 +348,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IPVATRates, PVATRates>(TreatmentProcesses.GetAllPVATRatesOfDb(conn));
         }
@@ -360,7 +360,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // beginMaintenance is passed through unchanged; the period selection is made in the
             // process layer.
@@ -377,7 +377,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Converts the single rate into its interface form before returning it.
             return ObjectConverter.GetOutObjectFromInObject<IPVATRates, PVATRates>(TreatmentProcesses.GetPVATRatesByIdOfDb(conn, idPVATRates));
@@ -393,7 +393,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Returns only the rates that belong to the given VAT identifier, converted to
             // interface objects.
@@ -410,7 +410,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.SavePVATRatesInDb(conn, pVATRates);
         }
         /// Delete: SSLV - Delete
@@ -424,7 +424,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.DeletePVATRatesInDb(conn, idPVATRates);
         }
         #endregion
@@ -440,7 +440,7 @@ namespace RenteFen.Services
         public List<IRMaterialRequest> GetAllRMaterialRequestInDb(string dbParc)
         {
             AppConnectionString conn;
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Material requests are read from GPAO and converted to the interface type.
             return ObjectConverter.GetListObjectsOutListFromInList<IRMaterialRequest, RMaterialRequest>(TreatmentProcesses.GetAllRMaterialRequestInDb(conn));
@@ -455,7 +455,7 @@ namespace RenteFen.Services
         public List<IRMaterialRequest> GetAllRMaterialRequestByIdVehicleInDb(string dbParc, string idVehicle)
         {
             AppConnectionString conn;
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IRMaterialRequest, RMaterialRequest>(TreatmentProcesses.GetAllRMaterialRequestByIdVehicleInDb(conn, idVehicle));
         }
@@ -469,7 +469,7 @@ namespace RenteFen.Services
         public List<IRMaterialRequest> GetAllRMaterialRequestByRequestPerformedInDb(string dbParc, bool requestPerformed)
         {
             AppConnectionString conn;
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // requestPerformed is passed as given, so the same method serves both performed and
             // pending requests.
@@ -486,7 +486,7 @@ namespace RenteFen.Services
         public List<string> SaveListMaterialRequestInDb(string dbParc, List<IRMaterialRequest> listMaterialRequest)
         {
             AppConnectionString conn;
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // The returned identifiers let the caller update its own list after the save.
             return TreatmentProcesses.SaveListMaterialRequest(conn, listMaterialRequest);
@@ -502,7 +502,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // The whole list is handed to the process layer in one call, and a single bool is
             // returned for it.
@@ -523,7 +523,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // Checklist rows are read from GPAO for a single repair order.
             return ObjectConverter.GetListObjectsOutListFromInList<ICCheckListRepairOrder, CCheckListRepairOrder>(TreatmentProcesses.GetAllCCheckListRepairOrderInDbByIdRepairorder(conn, idRepairOrder));
         }
@@ -538,7 +538,7 @@ namespace RenteFen.Services
         public bool GetAllCCheckListRepairOrderInDbByIdRepairOrderAndIdDocument(string dbParc, string idRepairOrder, string idDocument)
         {
             AppConnectionString conn;
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Returns a bool, not a list: the result of the search for this repair order and
             // document pair.
@@ -554,7 +554,7 @@ namespace RenteFen.Services
         public string SaveCCheckListRepairOrderInDb(string dbParc, ICCheckListRepairOrder checkListRepairOrder)
         {
             AppConnectionString conn;
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // Returns the identifier of the saved checklist entry.
             return TreatmentProcesses.SaveCCheckListRepairOrderInDb(conn, checkListRepairOrder);
         }
@@ -568,7 +568,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // Saves the whole list through one process call and returns the identifiers of the
             // records saved.
             return TreatmentProcesses.SaveCCheckListRepairOrderListInDb(conn, checkListRepairOrderList);
@@ -585,7 +585,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // A checklist entry is identified by both the repair order and the document
             // identifier.
             return TreatmentProcesses.DeleteCCheckListRepairOrderInDb(conn, idRepairOrder, idDocument);
@@ -607,7 +607,7 @@ namespace RenteFen.Services
             AppConnectionString conn;
 
             // Always reads from GPAO; isSolidParc does not change the database chosen here.
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IFreeField, FreeField>(TreatmentProcesses.GetAllFreeFieldByIDFreeFielThemeOfDb(conn, idFreeFieldTheme));
         }
@@ -622,7 +622,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // Returns the identifier of the FreeField created or updated.
             return TreatmentProcesses.SaveFreeFieldInDb(conn, freeField);
         }
@@ -641,11 +641,11 @@ namespace RenteFen.Services
             // the Solid one.
             if (isSolidParc)
             {
-                conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+                conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             }
             else
             {
-                conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+                conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             }
             // isSolidParc is also passed to the process layer along with the connection chosen
             // above.
@@ -660,7 +660,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // materialModel is a byte and is passed on unchanged to select the themes.
             return ObjectConverter.GetListObjectsOutListFromInList<IFreeFieldTheme, FreeFieldTheme>(TreatmentProcesses.GetAllFreeFieldThemeByMaterialModelOfDb(conn, materialModel));
@@ -670,7 +670,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Converts the single theme into its IFreeFieldTheme form.
             return ObjectConverter.GetOutObjectFromInObject<IFreeFieldTheme, FreeFieldTheme>(TreatmentProcesses.GetFreeFieldThemeByIdOfDb(conn, themeId));
@@ -686,7 +686,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // Returns the identifier of the theme saved or updated.
             return TreatmentProcesses.SaveFreeFieldThemeInDb(conn, freeFieldTheme);
         }
@@ -701,7 +701,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // Theme deletion uses only the GPAO connection.
             return TreatmentProcesses.DeleteFreeFieldThemeInDb(conn, idFreeFieldTheme);
         }
@@ -714,7 +714,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             // RFreeField values are read from GPAO for one material identifier.
             return ObjectConverter.GetListObjectsOutListFromInList<IRFreeField, RFreeField>(TreatmentProcesses.GetAllRFreeFieldByIdMaterial(conn, idMaterial));
@@ -731,7 +731,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.GPAO, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             // Returns the identifier of the RFreeField created or updated.
             return TreatmentProcesses.SaveRFreeField(conn, rFreeField);
         }
@@ -750,7 +750,7 @@ namespace RenteFen.Services
             AppConnectionString conn;
             // The FreeFieldS methods take a Solid database name and always resolve the Solid
             // connection type, never GPAO.
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IFreeFieldS, FreeFieldS>(TreatmentProcesses.GetAllFreeFieldSOfDb(conn));
         }
@@ -765,7 +765,7 @@ namespace RenteFen.Services
         public List<IFreeFieldS> GetAllFreeFieldSByIdThemOfDb(string dbSolid, string idFreeFieldThemeS)
         {
             AppConnectionString conn;
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             // Returns the FreeFieldS entries for the given theme identifier, converted to
             // interface objects.
@@ -783,7 +783,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             // Saving goes to the Solid database, unlike FreeField, which is saved in GPAO.
             return TreatmentProcesses.SaveFreeFieldSInDb(conn, freeFieldS);
         }
@@ -799,7 +799,7 @@ namespace RenteFen.Services
         {
             AppConnectionString conn;
 
-            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.Solid, ref _connDBList, ref _relationsBetweenDB);
+            conn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbSolid, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
             // Deletion is made in the Solid database by the FreeFieldS identifier.
             return TreatmentProcesses.DeleteFreeFieldSInDb(conn, idFreeFieldS);
         }
