@@ -9,10 +9,7 @@ using System.ServiceModel;
 using SoltaRix.Objects;
 using SL_Exception;
 using SL_Processes.Processes;
-using MisaFen.IObjects.IAccount;
 using System.ServiceModel.Activation;
-using MisaFen.IObjects.IOrder;
-using MisaFen.IObjects.IMaterial;
 
 namespace RenteFen.Services
 {

@@ -10,10 +10,6 @@ using SL_Tools.Conversion;
 using BriveVan.Processes;
 using SL_Processes.Processes;
 
-using Solid.Tools.Enums;
-using Solid.Tools.EnumsListItem;
-using Solid.Tools.EnumsListItemSort;
-using Solid.Tools.Sort;
 
 using MisaFen.IObjects;
 using SoltaRix.Objects;

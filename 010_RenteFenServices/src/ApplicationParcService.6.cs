@@ -12,9 +12,7 @@ using SL_Processes.Processes;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SL_Tools.Resources.Enums;
 using SL_Tools.Enums;
-using SL_Tools.Resources;
 using Solid.Tools.Logs;
 
 namespace RenteFen.Services

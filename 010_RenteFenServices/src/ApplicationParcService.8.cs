@@ -644,8 +644,8 @@ namespace RenteFen.Services
         private void CompleteAllTowBadgeInfo(AppConnectionString appConnParc,AppConnectionString appConnSolid, List<ITow> listITow)
         {
             List<string> listGrayCardId = null;
-            List<PGrayCard> listGrayCard = null;
-            PGrayCard grayCard = null;
+            List<GrayCard> listGrayCard = null;
+            GrayCard grayCard = null;
 
             List<string> listTrpId = null;
             List<PBrandTrp> listPBrandTrp = null;
@@ -677,11 +677,11 @@ namespace RenteFen.Services
                                         // ID_GrayCard. After this block, ID_GrayCard holds the
                                         // card's BadgesInfo4 instead, so later code sees a
                                         // different value than the one used to match.
-                                        grayCard = listGrayCard.Find(x => x.BadgesInfo1 == t.ID_GrayCard);
+                                        grayCard = listGrayCard.Find(x => x.PkId == t.ID_GrayCard);
                                         if (grayCard != null)
                                         {
-                                            t.BadgesInfo2 = grayCard.BadgesInfo2;
-                                            t.BadgesInfo3 = grayCard.BadgesInfo3;
+                                            t.BadgesInfo2 = grayCard.IdentificationNumberMaterial;
+                                            t.BadgesInfo3 = grayCard.ID_Brand;
 
 
                                             t.ID_GrayCard = grayCard.BadgesInfo4;
@@ -704,7 +704,7 @@ namespace RenteFen.Services
                                             // The card comment replaces the tow comment for every
                                             // matched tow, including when the id was not parsed
                                             // from it.
-                                            t.Comment = grayCard.Comment;
+                                            t.Comments = grayCard.Comment;
                                         }
                                     }
                                 });
@@ -744,10 +744,10 @@ namespace RenteFen.Services
                                         t.BadgesInfo3 = string.Empty;
                                         if (!string.IsNullOrEmpty(t.ID_GrayCard))
                                         {
-                                            pBrandTrp = listPBrandTrp.Find(x => x.IdOriginal == idTrp);
+                                            pBrandTrp = listPBrandTrp.Find(x => x.PkId == idTrp);
                                             if (pBrandTrp != null)
                                             {
-                                                t.BadgesInfo3 = pBrandTrp.Type;
+                                                t.BadgesInfo3 = pBrandTrp.Label;
                                             }
                                         }
                                     });

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Solid.Tools.Logs;
 using SoltaRix.Objects;
-using SoltaRix.Tools;
 using SL_ContractServicesTransport.Contracts;
 using SL_Exception;
 using MisaFen.IObjects;
@@ -297,7 +296,7 @@ namespace RenteFen.Services
                     if (lst != null && lst.Count > 0)
                     {
                         ret = new List<string>();
-                        lst.ForEach(l => ret.Add(l.ID_F_TowInOut));
+                        lst.ForEach(l => ret.Add(l.PkId));
                     }
                 }
             }

@@ -7,7 +7,6 @@ using SL_ContractServicesTransport.Contracts;
 using SoltaRix.Objects;
 
 using MisaFen.IObjects;
-using MisaFen.IManager;
 using BriveVan.Processes;
 using SL_Tools.Connection;
 using SL_Tools.Conversion;

@@ -12,7 +12,6 @@ using MisaFen.IObjects;
 using SL_IContainers;
 using MisaFen;
 
-using m = SL_IContainers.IComponents.IAssistance.IMessages;
 
 namespace RenteFen.Services
 {
@@ -36,7 +35,7 @@ namespace RenteFen.Services
             // service's base connection string, always as the Ip database type. The out arguments
             // overwrite the instance fields _connDBList and _relationsBetweenDB on every call, so
             // they reflect only the most recent request handled by this instance.
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.SaveMaintenanceGroupInDB(myConnectionStringTmp, maintenanceGroup);
         }
 
@@ -47,7 +46,7 @@ namespace RenteFen.Services
         /// </summary>
         public List<string> SaveMaintenanceGroupListInDb(string dbParc, List<IRMaintenanceGroup> maintenanceGroupLst)
         {
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.SaveMaintenanceGroupListInDb(myConnectionStringTmp, maintenanceGroupLst);
         }
 
@@ -57,7 +56,7 @@ namespace RenteFen.Services
         /// </summary>
         public bool DeleteMaintenanceGroupInDb(string dbParc, string idMaintenanceGroup)
         {
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.DeleteMaintenanceGroupInDb(myConnectionStringTmp, idMaintenanceGroup);           
         }
 
@@ -67,7 +66,7 @@ namespace RenteFen.Services
         /// </summary>
         public bool DeleteMaintenanceGroupListInDb(string dbParc, List<IRMaintenanceGroup> maintenanceGroupLst)
         {
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.DeleteMaintenanceGroupListInDb(myConnectionStringTmp, maintenanceGroupLst);
         }
 
@@ -80,7 +79,7 @@ namespace RenteFen.Services
         {
             // The null start value is always replaced by the process result before use.
             List<CMaintenanceGroupLinks> myLinksLst = null;
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myLinksLst = TreatmentProcesses.GetAllMaintenanceLinksOfMaintenanceGroupDb(myConnectionStringTmp, idMaintGrp);
 
 
@@ -93,7 +92,7 @@ namespace RenteFen.Services
         public List<ICMaintenanceGroupLinks> GetAllMaintenanceLinksOfMaintenanceGroupListDb(string dbParc, List<string> idMaintGrpLst)
         {
             List<CMaintenanceGroupLinks> myLinksLst = null;
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myLinksLst = TreatmentProcesses.GetAllMaintenanceLinksOfMaintenanceGroupListDb(myConnectionStringTmp, idMaintGrpLst);
             
             return ObjectConverter.GetListObjectsOutListFromInList<ICMaintenanceGroupLinks, CMaintenanceGroupLinks>(myLinksLst);
@@ -105,7 +104,7 @@ namespace RenteFen.Services
         public List<ICMaintenanceGroupLinks> GetAllMaintenanceLinksOfMaintenanceListDb(string dbParc, List<string> idMaintLst)
         {
             List<CMaintenanceGroupLinks> myLinksLst = null;
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myLinksLst = TreatmentProcesses.GetAllMaintenanceLinksOfMaintenanceListDb(myConnectionStringTmp, idMaintLst);
 
 
@@ -118,7 +117,7 @@ namespace RenteFen.Services
         public List<IMaintenance> GetAllMaintenanceOfMaintenanceGroupDb(string dbParc, string idMaintGrp)
         {
             List<Maintenance> myMaintenanceLst = null;
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myMaintenanceLst = TreatmentProcesses.GetAllMaintenanceOfMaintenanceGroupDb(myConnectionStringTmp, idMaintGrp);
 
 
@@ -132,7 +131,7 @@ namespace RenteFen.Services
         public List<IMaintenance> GetAllMaintenanceOfMaintenanceGroupByIdInPeriodOfDb(string dbParc, string idMaintGrp, DateTime begin, DateTime end)
         {
             List<Maintenance> myMaintenanceLst = null;
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myMaintenanceLst = TreatmentProcesses.GetAllMaintenanceOfMaintenanceGroupByIdInPeriodOfDb(myConnectionStringTmp, idMaintGrp, begin, end);
 
 
@@ -145,7 +144,7 @@ namespace RenteFen.Services
         /// </summary>
         public List<string> SaveMaintenanceGroupsLinksInDb(string dbParc, List<ICMaintenanceGroupLinks> maintGrpLinksLst)
         {
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.SaveMaintenanceGroupsLinksInDb(myConnectionStringTmp, maintGrpLinksLst);
         }
@@ -155,7 +154,7 @@ namespace RenteFen.Services
         /// </summary>
         public bool DeleteMaintenanceGroupsLinksInDb(string dbParc, string idMaintGrp)
         {
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.DeleteMaintenanceGroupsLinksInDb(myConnectionStringTmp,idMaintGrp);
         }
@@ -166,7 +165,7 @@ namespace RenteFen.Services
         /// </summary>
         public bool DeleteMaintenanceGroupsLinksOfMaintenanceInDb(string dbParc, string idMaint)
         {
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.DeleteMaintenanceGroupsLinksOfMaintenanceInDb(myConnectionStringTmp, idMaint);
         }
@@ -176,7 +175,7 @@ namespace RenteFen.Services
         /// </summary>
         public bool DeleteMaintenanceGroupLinksListInDb(string dbParc, List<ICMaintenanceGroupLinks> maintGrpLinksLst)
         {
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.DeleteMaintenanceGroupLinksListInDb(myConnectionStringTmp, maintGrpLinksLst);
         }
@@ -191,7 +190,7 @@ namespace RenteFen.Services
         public List<IRMaintenanceCause> GetAllMaintenanceCauseOfDb(string dbParc)
         {
             List<RMaintenanceCause> myRMaintenanceCauseListTmp = null;
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myRMaintenanceCauseListTmp = TreatmentProcesses.GetAllMaintenanceCauseOfDb(myConnectionStringTmp);
             return ObjectConverter.GetListObjectsOutListFromInList<IRMaintenanceCause, RMaintenanceCause>(myRMaintenanceCauseListTmp);
 
@@ -203,7 +202,7 @@ namespace RenteFen.Services
         public List<IRMaintenanceCause> GetAllMaintenanceCauseOfMaintenanceDb(string dbParc, string idMaintenance)
         {
             List<RMaintenanceCause> myRMaintenanceCauseListTmp = null;
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myRMaintenanceCauseListTmp = TreatmentProcesses.GetAllMaintenanceCauseOfMaintenanceDb(myConnectionStringTmp, idMaintenance);
             return ObjectConverter.GetListObjectsOutListFromInList<IRMaintenanceCause, RMaintenanceCause>(myRMaintenanceCauseListTmp);
 
@@ -215,7 +214,7 @@ namespace RenteFen.Services
         public List<IRMaintenanceCause> GetAllMaintenanceCauseOfMaintenanceGroupDb(string dbParc, string idMaintGroup)
         {
             List<RMaintenanceCause> myRMaintenanceCauseListTmp = null;
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myRMaintenanceCauseListTmp = TreatmentProcesses.GetAllMaintenanceCauseOfMaintenanceGroupDb(myConnectionStringTmp, idMaintGroup);
             return ObjectConverter.GetListObjectsOutListFromInList<IRMaintenanceCause, RMaintenanceCause>(myRMaintenanceCauseListTmp);
         }
@@ -227,7 +226,7 @@ namespace RenteFen.Services
         public List<IRMaintenanceCause> GetAllMaintenanceCauseInPeriodOfDb(string dbParc, DateTime begin, DateTime end)
         {
             List<RMaintenanceCause> myRMaintenanceCauseListTmp = null;
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myRMaintenanceCauseListTmp = TreatmentProcesses.GetAllMaintenanceCauseInPeriodOfDb(myConnectionStringTmp, begin, end);
             return ObjectConverter.GetListObjectsOutListFromInList<IRMaintenanceCause, RMaintenanceCause>(myRMaintenanceCauseListTmp);
         }
@@ -238,7 +237,7 @@ namespace RenteFen.Services
         public List<IRMaintenanceCause> GetAllMaintenanceCauseByMaintenanceIdInPeriodOfDb(string dbParc, string idMaintenance, DateTime begin, DateTime end)
         {
             List<RMaintenanceCause> myRMaintenanceCauseListTmp = null;
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myRMaintenanceCauseListTmp = TreatmentProcesses.GetAllMaintenanceCauseByMaintenanceIdInPeriodOfDb(myConnectionStringTmp, idMaintenance, begin, end);
             return ObjectConverter.GetListObjectsOutListFromInList<IRMaintenanceCause, RMaintenanceCause>(myRMaintenanceCauseListTmp);
         }
@@ -249,7 +248,7 @@ namespace RenteFen.Services
         public List<IRMaintenanceCause> GetAllMaintenanceCauseByMaintenanceGroupIdInPeriodOfDb(string dbParc, string idMaintGroup, DateTime begin, DateTime end)
         {
             List<RMaintenanceCause> myRMaintenanceCauseListTmp = null;
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myRMaintenanceCauseListTmp = TreatmentProcesses.GetAllMaintenanceCauseByMaintenanceGroupIdInPeriodOfDb(myConnectionStringTmp, idMaintGroup, begin, end);
             return ObjectConverter.GetListObjectsOutListFromInList<IRMaintenanceCause, RMaintenanceCause>(myRMaintenanceCauseListTmp);
         }
@@ -261,7 +260,7 @@ namespace RenteFen.Services
         public List<IRMaintenanceCause> GetAllMaintenanceCauseByMaintenanceIdListOfDb(string dbParc, List<string> idMaintenance)
         {
             List<RMaintenanceCause> myRMaintenanceCauseListTmp = null;
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myRMaintenanceCauseListTmp = TreatmentProcesses.GetAllMaintenanceCauseByMaintenanceIdListOfDb(myConnectionStringTmp, idMaintenance);
             return ObjectConverter.GetListObjectsOutListFromInList<IRMaintenanceCause, RMaintenanceCause>(myRMaintenanceCauseListTmp);
         }
@@ -272,7 +271,7 @@ namespace RenteFen.Services
         public List<IRMaintenanceCause> GetAllMaintenanceCauseByMaintenanceGroupIdListOfDb(string dbParc, List<string> idMaintGrp)
         {
             List<RMaintenanceCause> myRMaintenanceCauseListTmp = null;
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myRMaintenanceCauseListTmp = TreatmentProcesses.GetAllMaintenanceCauseByMaintenanceGroupIdListOfDb(myConnectionStringTmp, idMaintGrp);
             return ObjectConverter.GetListObjectsOutListFromInList<IRMaintenanceCause, RMaintenanceCause>(myRMaintenanceCauseListTmp);
         }
@@ -283,7 +282,7 @@ namespace RenteFen.Services
         public List<IRMaintenanceCause> GetMaintenanceCauseByIdListInDB(string dbParc, List<string> idMaintenanceCause)
         {
             List<RMaintenanceCause> myRMaintenanceCauseListTmp = null;
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myRMaintenanceCauseListTmp = TreatmentProcesses.GetMaintenanceCauseByIdListInDB(myConnectionStringTmp, idMaintenanceCause);
             return ObjectConverter.GetListObjectsOutListFromInList<IRMaintenanceCause, RMaintenanceCause>(myRMaintenanceCauseListTmp);
 
@@ -295,7 +294,7 @@ namespace RenteFen.Services
         public IRMaintenanceCause GetMaintenanceCauseOfMaterialByIdInDB(string dbParc, string idMaintenanceCause)
         {
             RMaintenanceCause myRMaintenanceCause = null;
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             myRMaintenanceCause = TreatmentProcesses.GetMaintenanceCauseOfMaterialByIdInDB(myConnectionStringTmp, idMaintenanceCause);
             return ObjectConverter.GetOutObjectFromInObject<IRMaintenanceCause, RMaintenanceCause>(myRMaintenanceCause);
         }
@@ -305,7 +304,7 @@ namespace RenteFen.Services
         /// </summary>
         public string SaveMaintenanceCauseInDB(string dbParc,IRMaintenanceCause maintenanceCause)
         {
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.SaveMaintenanceCauseInDB(myConnectionStringTmp, maintenanceCause);
         }
 
@@ -314,7 +313,7 @@ namespace RenteFen.Services
         /// </summary>
         public List<string> SaveMaintenanceCauseListInDb(string dbParc, List<IRMaintenanceCause> maintenanceCauseLst)
         {
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.SaveMaintenanceCauseListInDb(myConnectionStringTmp, maintenanceCauseLst);
         }
         /// <summary>
@@ -322,7 +321,7 @@ namespace RenteFen.Services
         /// </summary>
         public bool DeleteMaintenanceCauseInDb(string dbParc,string idMaintenanceCause)
         {
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.DeleteMaintenanceCauseInDb(myConnectionStringTmp, idMaintenanceCause);
         }
 
@@ -331,7 +330,7 @@ namespace RenteFen.Services
         /// </summary>
         public bool DeleteMaintenanceCauseListInDb(string dbParc,List<IRMaintenanceCause> idMaintenanceCauseLst)
         {
-            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
             return TreatmentProcesses.DeleteMaintenanceCauseListInDb(myConnectionStringTmp, idMaintenanceCauseLst);
         }
 
@@ -344,7 +343,7 @@ namespace RenteFen.Services
         /// </summary>
         public List<IMechanicianPlanning> GetAllMechanicianPlanningOfDb(string dbParc)
         {
-            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IMechanicianPlanning, MechanicianPlanning>(TreatmentProcesses.GetAllMechanicianPlanningOfDb(_myConnectionStringTmp));
         }
@@ -354,7 +353,7 @@ namespace RenteFen.Services
         /// </summary>
         public List<IMechanicianPlanning> GetAllMechanicianPlanningInPeriodOfDb(string dbParc, DateTime begin, DateTime end)
         {
-            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IMechanicianPlanning, MechanicianPlanning>(TreatmentProcesses.GetAllMechanicianPlanningInPeriodOfDb(_myConnectionStringTmp,begin,end));
         }
@@ -364,7 +363,7 @@ namespace RenteFen.Services
         /// </summary>
         public List<IMechanicianPlanning> GetAllMechanicianPlanningByMaintenance(string dbParc, string idMaintenance)
         {
-            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IMechanicianPlanning, MechanicianPlanning>(TreatmentProcesses.GetAllMechanicianPlanningByMaintenance(_myConnectionStringTmp,idMaintenance));
         }
@@ -376,7 +375,7 @@ namespace RenteFen.Services
         /// </summary>
         public List<IMechanicianPlanning> GetAllMechanicianPlanningByListMaintenance(string dbParc, List<IMaintenance> listIMaintenance)
         {
-            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IMechanicianPlanning, MechanicianPlanning>(BriveVan.Processes.TreatmentProcesses.GetAllMechanicianPlanningByListMaintenance(_myConnectionStringTmp, listIMaintenance));
         }
@@ -386,7 +385,7 @@ namespace RenteFen.Services
         /// </summary>
         public List<IMechanicianPlanning> GetAllMechanicianPlanningByListMaintenanceId(string dbParc, List<string> listIMaintenanceId)
         {
-            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IMechanicianPlanning, MechanicianPlanning>(BriveVan.Processes.TreatmentProcesses.GetAllMechanicianPlanningByListMaintenanceId(_myConnectionStringTmp, listIMaintenanceId));
         }
@@ -397,7 +396,7 @@ namespace RenteFen.Services
         /// </summary>
         public List<IMechanicianPlanning> GetAllMechanicianPlanningByMechanicianInPeriodOfDb(string dbParc, DateTime begin, DateTime end, string mechanicianId)
         {
-            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IMechanicianPlanning, MechanicianPlanning>(TreatmentProcesses.GetAllMechanicianPlanningByMechanicianInPeriodOfDb(_myConnectionStringTmp, begin, end,mechanicianId));
         }
@@ -407,7 +406,7 @@ namespace RenteFen.Services
         /// </summary>
         public List<IMechanicianPlanning> GetAllMechanicianPlanningByMechanicianId(string dbParc, string idMechanician)
         {
-            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return ObjectConverter.GetListObjectsOutListFromInList<IMechanicianPlanning, MechanicianPlanning>(TreatmentProcesses.GetAllMechanicianPlanningByMechanicianId(_myConnectionStringTmp, idMechanician));
         }
@@ -418,7 +417,7 @@ namespace RenteFen.Services
         public string SaveMechanicianPlanningInDb(string dbParc, IMechanicianPlanning mechanicianPlanning)
         {
             string _id = string.Empty;
-            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             _id = TreatmentProcesses.SaveMechanicianPlanningInDb(_myConnectionStringTmp, mechanicianPlanning);
             return _id;
@@ -434,7 +433,7 @@ namespace RenteFen.Services
             // connection is never resolved, so callers get no ids back and nothing is written.
             if (listIMechanicianPlanning != null && listIMechanicianPlanning.Count > 0)
             {
-                var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+                var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                 _idList = TreatmentProcesses.SaveMechanicianPlanningListInDb(_myConnectionStringTmp, listIMechanicianPlanning);
             }
@@ -449,7 +448,7 @@ namespace RenteFen.Services
             // failure".
             if (!string.IsNullOrEmpty(idMechanicianPlanning))
             {
-                var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+                var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                 _done = TreatmentProcesses.DeleteMechanicianPlanningInDb(_myConnectionStringTmp, idMechanicianPlanning);
             }
@@ -464,7 +463,7 @@ namespace RenteFen.Services
             // never resolved; callers cannot tell this apart from a failed delete.
             if (listIMechanicianPlanning != null && listIMechanicianPlanning.Count > 0)
             {
-                var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+                var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
                 _done = TreatmentProcesses.DeleteMechanicianPlanningListInDb(_myConnectionStringTmp, listIMechanicianPlanning);
             }      
@@ -482,9 +481,9 @@ namespace RenteFen.Services
         /// </summary>
         public List<SL_IContainers.IObjects.IPUnavailability> GetAllPUnavailabilityOfDb(string db)
         {
-            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
-            return ObjectConverter.GetListObjectsOutListFromInList<SL_IContainers.IObjects.IPUnavailability, SL_Business.Objects.PUnavailability>(TreatmentProcesses.GetAllPUnavailabilityOfDb(_myConnectionStringTmp));
+            return ObjectConverter.GetListObjectsOutListFromInList<SL_IContainers.IObjects.IPUnavailability, SoltaRix.Objects.PUnavailability>(TreatmentProcesses.GetAllPUnavailabilityOfDb(_myConnectionStringTmp));
         }
 
         /// <summary>
@@ -492,9 +491,9 @@ namespace RenteFen.Services
         /// </summary>
         public SL_IContainers.IObjects.IPUnavailability GetPUnavailabilityById(string db, string idIPUnavailability)
         {
-            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
-            return (ObjectConverter.GetOutObjectFromInObject<SL_IContainers.IObjects.IPUnavailability, SL_Business.Objects.PUnavailability>(TreatmentProcesses.GetPUnavailabilityById(_myConnectionStringTmp, idIPUnavailability)));
+            return (ObjectConverter.GetOutObjectFromInObject<SL_IContainers.IObjects.IPUnavailability, SoltaRix.Objects.PUnavailability>(TreatmentProcesses.GetPUnavailabilityById(_myConnectionStringTmp, idIPUnavailability)));
         }
 
         /// <summary>
@@ -502,7 +501,7 @@ namespace RenteFen.Services
         /// </summary>
         public string SaveIPUnavailabilityInDb(string db, SL_IContainers.IObjects.IPUnavailability iPUnavailability)
         {
-            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.SaveIPUnavailabilityInDb(_myConnectionStringTmp, iPUnavailability);
         }
@@ -512,7 +511,7 @@ namespace RenteFen.Services
         /// </summary>
         public List<string> SaveIPUnavailabilityListInDb(string db, List<SL_IContainers.IObjects.IPUnavailability> listIPUnavailability)
         {
-            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.SaveIPUnavailabilityListInDb(_myConnectionStringTmp, listIPUnavailability);
         }
@@ -523,7 +522,7 @@ namespace RenteFen.Services
         /// </summary>
         public bool DeleteIPUnavailabilityListInDb(string db, List<SL_IContainers.IObjects.IPUnavailability> listIPUnavailability)
         {
-            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, out _connDBList, out _relationsBetweenDB);
+            var _myConnectionStringTmp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
             return TreatmentProcesses.DeleteIPUnavailabilityListInDb(_myConnectionStringTmp, listIPUnavailability);
         }

@@ -432,7 +432,7 @@ namespace RenteFen.Services
                                 // with Code 3, so jobs in that status keep their downtime records.
                                 // When no status has Code 3, or the status list is empty, the
                                 // filtered list stays empty and nothing is deleted.
-                                listIMaintenanceFiltered = listIMaintenance.FindAll(m => !m.OperationStatusId.Equals(parcOperationStatusRealized.PkId));
+                                listIMaintenanceFiltered = listIMaintenance.FindAll(m => !m.ID_OperationStatus.Equals(parcOperationStatusRealized.PkId));
                             }
                         }
                     }

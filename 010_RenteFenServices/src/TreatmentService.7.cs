@@ -12,7 +12,6 @@ namespace RenteFen.Services
     using SL_Tools.Connection;
     using SL_Tools.Conversion;
     using BriveVan.Processes;
-    using SL_Tools.Exceptions;
     using SL_Exception;
     using MisaFen.IObjects;
     using SL_Processes.Processes;
