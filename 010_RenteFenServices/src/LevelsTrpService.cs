@@ -8,14 +8,10 @@ using SL_ContractServicesTransport.Contracts;
 
 using SL_Tools.Connection;
 using SL_Tools.Conversion;
-using SL_Tools.ServiceReferenceTools;
 
-using BriveVan;
 using SL_Exception;
 
 using MisaFen.IObjects;
-using MisaFen.IObjects.WOS;
-using MisaFen.IObjects.IInput;
 
 using SoltaRix.Objects;
 
@@ -166,7 +162,7 @@ namespace RenteFen.Services
             if (!string.IsNullOrEmpty(idPLevel))
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 pLevel = LevelsTrpProcesses.GetPLevelById(appConn, idPLevel);
@@ -187,7 +183,7 @@ namespace RenteFen.Services
             List<PLevel> lstPLevels = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             lstPLevels = LevelsTrpProcesses.GetAllPLevelOfDb(appConn);
@@ -212,7 +208,7 @@ namespace RenteFen.Services
             if (listIPLevel != null && listIPLevel.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listPLevel = ObjectConverter.GetListObjectsOutListFromInList<PLevel, IPLevel>(listIPLevel);
@@ -234,7 +230,7 @@ namespace RenteFen.Services
             if (listIPLevel != null && listIPLevel.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listPLevel = ObjectConverter.GetListObjectsOutListFromInList<PLevel, IPLevel>(listIPLevel);
@@ -255,7 +251,7 @@ namespace RenteFen.Services
             if (listIPLevel != null && listIPLevel.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listPLevel = ObjectConverter.GetListObjectsOutListFromInList<PLevel, IPLevel>(listIPLevel);
@@ -281,7 +277,7 @@ namespace RenteFen.Services
             if (!string.IsNullOrEmpty(idFLevel))
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 fLevel = LevelsTrpProcesses.GetFLevelById(appConn, idFLevel);
@@ -302,7 +298,7 @@ namespace RenteFen.Services
             List<FLevel> lstFLevels = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             lstFLevels = LevelsTrpProcesses.GetAllFLevelOfDb(appConn);
@@ -324,7 +320,7 @@ namespace RenteFen.Services
             if (listIFLevel != null && listIFLevel.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listFLevel = ObjectConverter.GetListObjectsOutListFromInList<FLevel, IFLevel>(listIFLevel);
@@ -345,7 +341,7 @@ namespace RenteFen.Services
             if (listIFLevel != null && listIFLevel.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listFLevel = ObjectConverter.GetListObjectsOutListFromInList<FLevel, IFLevel>(listIFLevel);
@@ -365,7 +361,7 @@ namespace RenteFen.Services
             if (listIFLevel != null && listIFLevel.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listPLevel = ObjectConverter.GetListObjectsOutListFromInList<FLevel, IFLevel>(listIFLevel);
@@ -391,7 +387,7 @@ namespace RenteFen.Services
             if (!string.IsNullOrEmpty(idFActivity))
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 fLevel = LevelsTrpProcesses.GetFActivityById(appConn, idFActivity);
@@ -412,7 +408,7 @@ namespace RenteFen.Services
             List<FActivity> lstFLevels = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             lstFLevels = LevelsTrpProcesses.GetAllFActivityOfDb(appConn);
@@ -434,7 +430,7 @@ namespace RenteFen.Services
             if (listIActivity != null && listIActivity.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listFLevel = ObjectConverter.GetListObjectsOutListFromInList<FActivity, IActivity>(listIActivity);
@@ -456,7 +452,7 @@ namespace RenteFen.Services
             if (iFActivity != null)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 fAct = ObjectConverter.GetOutObjectFromInObject<FActivity, IActivity>(iFActivity);
@@ -478,7 +474,7 @@ namespace RenteFen.Services
             if (listIFActivity != null && listIFActivity.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listFLevel = ObjectConverter.GetListObjectsOutListFromInList<FActivity, IActivity>(listIFActivity);
@@ -498,7 +494,7 @@ namespace RenteFen.Services
             if (listIActivity != null && listIActivity.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listPLevel = ObjectConverter.GetListObjectsOutListFromInList<FActivity, IActivity>(listIActivity);
@@ -524,7 +520,7 @@ namespace RenteFen.Services
             if (!string.IsNullOrEmpty(idFGroup))
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 fLevel = LevelsTrpProcesses.GetFGroupById(appConn, idFGroup);
@@ -545,7 +541,7 @@ namespace RenteFen.Services
             List<FGroup> lstFGrp = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             lstFGrp = LevelsTrpProcesses.GetAllFGroupOfDb(appConn);
@@ -566,7 +562,7 @@ namespace RenteFen.Services
             List<FGroup> lstFGrp = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             lstFGrp = LevelsTrpProcesses.GetAllFGroupByGroupTypeOfDb(appConn, groupType);
@@ -585,7 +581,7 @@ namespace RenteFen.Services
             if (iFGroup != null)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 fGrp = ObjectConverter.GetOutObjectFromInObject<FGroup, IFGroup>(iFGroup);
@@ -607,7 +603,7 @@ namespace RenteFen.Services
             if (listIFGroup != null && listIFGroup.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listFLevel = ObjectConverter.GetListObjectsOutListFromInList<FGroup, IFGroup>(listIFGroup);
@@ -628,7 +624,7 @@ namespace RenteFen.Services
             if (listIFGroup != null && listIFGroup.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listFLevel = ObjectConverter.GetListObjectsOutListFromInList<FGroup, IFGroup>(listIFGroup);
@@ -648,7 +644,7 @@ namespace RenteFen.Services
             if (listIFGroup != null && listIFGroup.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listPLevel = ObjectConverter.GetListObjectsOutListFromInList<FGroup, IFGroup>(listIFGroup);
@@ -672,7 +668,7 @@ namespace RenteFen.Services
             List<CVehicleGroup> listCVehicleGroups = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listCVehicleGroups = LevelsTrpProcesses.GetAllCVehicleGroupOfDb(appConn);
@@ -692,7 +688,7 @@ namespace RenteFen.Services
             List<CVehicleGroup> listCVehGrp = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listCVehGrp = LevelsTrpProcesses.GetAllCVehicleGroupByVehicleId(appConn, vehicleId);
@@ -712,7 +708,7 @@ namespace RenteFen.Services
             List<CVehicleGroup> listCVehGrp = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listCVehGrp = LevelsTrpProcesses.GetAllCVehicleGroupByGroupId(appConn, groupId);
@@ -732,7 +728,7 @@ namespace RenteFen.Services
             List<CVehicleGroup> listCVG;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listCVG = LevelsTrpProcesses.GetAllCVehicleGroupByActivityIdOfDb(appConn, idActivity);
@@ -746,7 +742,7 @@ namespace RenteFen.Services
         public int GetVehicleCountOfActivityIdOfDb(string db, string idActivity)
         {
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             return LevelsTrpProcesses.GetVehicleCountOfActivityIdOfDb(appConn, idActivity);
@@ -758,7 +754,7 @@ namespace RenteFen.Services
         public int GetVehicleCountOfActivityIdInEnterpriseOfDb(string db, string idActivity, string idEnterprise)
         {
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             return LevelsTrpProcesses.GetVehicleCountOfActivityIdInEnterpriseOfDb(appConn, idActivity, idEnterprise);
@@ -772,7 +768,7 @@ namespace RenteFen.Services
             List<CVehicleGroup> listCVG;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listCVG = LevelsTrpProcesses.GetAllCVehicleGroupByVehicleIdListOfDb(appConn, idVehicleLst);
@@ -786,7 +782,7 @@ namespace RenteFen.Services
             List<FGroup> lstFGrp2 = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             lstFGrp2 = LevelsTrpProcesses.GetAllFGroupByVehicleId(appConn, vehicleId);
@@ -804,7 +800,7 @@ namespace RenteFen.Services
         public string SaveCVehicleGroupInDb(string db, ICVehicleGroup cvehicleGroup)
         {
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             return LevelsTrpProcesses.SaveCVehicleGroupInDb(appConn, cvehicleGroup);
@@ -821,7 +817,7 @@ namespace RenteFen.Services
             if (listICVehicleGroup != null && listICVehicleGroup.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listCVehicleGroup = ObjectConverter.GetListObjectsOutListFromInList<CVehicleGroup, ICVehicleGroup>(listICVehicleGroup);
@@ -842,7 +838,7 @@ namespace RenteFen.Services
             if (listICVehicleGroup != null && listICVehicleGroup.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listCVehicleGroup = ObjectConverter.GetListObjectsOutListFromInList<CVehicleGroup, ICVehicleGroup>(listICVehicleGroup);
@@ -859,7 +855,7 @@ namespace RenteFen.Services
             if (listICVehicleGroup != null && listICVehicleGroup.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listCVehicleGroup = ObjectConverter.GetListObjectsOutListFromInList<CVehicleGroup, ICVehicleGroup>(listICVehicleGroup);
@@ -880,7 +876,7 @@ namespace RenteFen.Services
             if (!string.IsNullOrEmpty(vehicleId))
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 lRet = LevelsTrpProcesses.DeleteCVehicleGroupsForVehicleIdInDb(appConn, vehicleId);
@@ -896,7 +892,7 @@ namespace RenteFen.Services
             if (!string.IsNullOrEmpty(groupId))
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 lRet = LevelsTrpProcesses.DeleteCVehicleGroupsForGroupIdInDb(appConn, groupId);
@@ -910,7 +906,7 @@ namespace RenteFen.Services
         public int DDoubleCVehicleGroupInDb(string db)
         {
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             return LevelsTrpProcesses.DDoubleCVehicleGroupInDb(appConn);
@@ -929,7 +925,7 @@ namespace RenteFen.Services
             List<CPersonGroup> listCPersonGroups = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listCPersonGroups = LevelsTrpProcesses.GetAllCPersonGroupOfDb(appConn);
@@ -949,7 +945,7 @@ namespace RenteFen.Services
             List<CPersonGroup> listCVehGrp = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listCVehGrp = LevelsTrpProcesses.GetAllCPersonGroupByPersonId(appConn, personId);
@@ -968,7 +964,7 @@ namespace RenteFen.Services
             List<CPersonGroup> listCPG;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listCPG = LevelsTrpProcesses.GetAllCPersonGroupsByActivityIdOfDb(appConn, idActivity);
@@ -981,7 +977,7 @@ namespace RenteFen.Services
             List<CPersonGroup> listCPG;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listCPG = LevelsTrpProcesses.GetAllCPersonGroupsByPersonIdListOfDb(appConn, idPersonLst);
@@ -998,7 +994,7 @@ namespace RenteFen.Services
             List<FGroup> lstFGrp2 = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             lstFGrp2 = LevelsTrpProcesses.GetAllFGroupByPersonId(appConn, personId);
@@ -1015,7 +1011,7 @@ namespace RenteFen.Services
         public string SaveCPersonGroupInDb(string db, ICPersonGroup cpersonGroup)
         {
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             return LevelsTrpProcesses.SaveCPersonGroupInDb(appConn, cpersonGroup);
@@ -1032,7 +1028,7 @@ namespace RenteFen.Services
             if (listICPersonGroup != null && listICPersonGroup.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listCPersonGroup = ObjectConverter.GetListObjectsOutListFromInList<CPersonGroup, ICPersonGroup>(listICPersonGroup);
@@ -1053,7 +1049,7 @@ namespace RenteFen.Services
             if (listICPersonGroup != null && listICPersonGroup.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listCPersonGroup = ObjectConverter.GetListObjectsOutListFromInList<CPersonGroup, ICPersonGroup>(listICPersonGroup);
@@ -1070,7 +1066,7 @@ namespace RenteFen.Services
             if (listICPersonGroup != null && listICPersonGroup.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listCPersonGroup = ObjectConverter.GetListObjectsOutListFromInList<CPersonGroup, ICPersonGroup>(listICPersonGroup);
@@ -1090,7 +1086,7 @@ namespace RenteFen.Services
             if (!string.IsNullOrEmpty(personId))
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 lRet = LevelsTrpProcesses.DeleteCPersonGroupsForPersonIdInDb(appConn, personId);
@@ -1106,7 +1102,7 @@ namespace RenteFen.Services
             if (!string.IsNullOrEmpty(groupId))
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 lRet = LevelsTrpProcesses.DeleteCPersonGroupsForGroupIdInDb(appConn, groupId);
@@ -1129,7 +1125,7 @@ namespace RenteFen.Services
             if (!string.IsNullOrEmpty(idFEnvironnement))
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 fLevel = LevelsTrpProcesses.GetFEnvironnementById(appConn, idFEnvironnement);
@@ -1150,7 +1146,7 @@ namespace RenteFen.Services
             List<FEnvironnement> lstFEnvironnements = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             lstFEnvironnements = LevelsTrpProcesses.GetAllFEnvironnementOfDb(appConn);
@@ -1172,7 +1168,7 @@ namespace RenteFen.Services
             if (listIFEnvironnement != null && listIFEnvironnement.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listFEnvironnement = ObjectConverter.GetListObjectsOutListFromInList<FEnvironnement, IFEnvironnement>(listIFEnvironnement);
@@ -1193,7 +1189,7 @@ namespace RenteFen.Services
             if (listIFEnvironnement != null && listIFEnvironnement.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listFEnvironnement = ObjectConverter.GetListObjectsOutListFromInList<FEnvironnement, IFEnvironnement>(listIFEnvironnement);
@@ -1213,7 +1209,7 @@ namespace RenteFen.Services
             if (listIFEnvironnement != null && listIFEnvironnement.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listPFEnvironnement = ObjectConverter.GetListObjectsOutListFromInList<FEnvironnement, IFEnvironnement>(listIFEnvironnement);
@@ -1235,7 +1231,7 @@ namespace RenteFen.Services
             List<FLevel> listFLevels = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listFLevels = LevelsTrpProcesses.GetAllIFLevelByFEnvironnementId(appConn, idFEnvironnement);
@@ -1260,7 +1256,7 @@ namespace RenteFen.Services
             if (listIFLevel != null && listIFLevel.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 // The existing links are read once, before the loop, so links added by this same
@@ -1307,7 +1303,7 @@ namespace RenteFen.Services
             if (listIFLevel != null && listIFLevel.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listCFEnvironnementFLevel = LevelsTrpProcesses.GetListCFEnvironnementFLevelByFEnvironnementId(appConn, idFEnvironnement);
@@ -1341,7 +1337,7 @@ namespace RenteFen.Services
             List<CFEnvironnementFLevel> listCFEnvironnementFLevels = null;
 
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             listCFEnvironnementFLevels = LevelsTrpProcesses.GetAllCFEnvironnementFLevelOfDb(appConn);
@@ -1363,7 +1359,7 @@ namespace RenteFen.Services
             if (listICFEnvironnementFLevel != null && listICFEnvironnementFLevel.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listCFEnvironnementFLevel = ObjectConverter.GetListObjectsOutListFromInList<CFEnvironnementFLevel, ICFEnvironnementFLevel>(listICFEnvironnementFLevel);
@@ -1381,7 +1377,7 @@ namespace RenteFen.Services
             if (listICFEnvironnementFLevel != null && listICFEnvironnementFLevel.Count > 0)
             {
                 AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                                  db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                                  db, AppConnectionString.EDatabaseType.SolidDB,
                                                       ref _connDBList, ref _relationsBetweenDB);
 
                 listCFEnvironnementFLevel = ObjectConverter.GetListObjectsOutListFromInList<CFEnvironnementFLevel, ICFEnvironnementFLevel>(listICFEnvironnementFLevel);
@@ -1399,7 +1395,7 @@ namespace RenteFen.Services
         public void DeleteAllICFEnvironnementFLevelOfDb(string db)
         {
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
-                                              db, AppConnectionString.EDatabaseType.PHOEBUSTC,
+                                              db, AppConnectionString.EDatabaseType.SolidDB,
                                                   ref _connDBList, ref _relationsBetweenDB);
 
             LevelsTrpProcesses.DeleteAllICFEnvironnementFLevelOfDb(appConn);
@@ -1414,7 +1410,7 @@ namespace RenteFen.Services
             if (iCFEnvironnementFLevel != null && !string.IsNullOrEmpty(iCFEnvironnementFLevel.PkId))
             {
                 CFEnvironnementFLevel cfef = ObjectConverter.GetOutObjectFromInObject<CFEnvironnementFLevel, ICFEnvironnementFLevel>(iCFEnvironnementFLevel);
-                AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.PHOEBUSTC, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
                 LevelsTrpProcesses.UpdateICFEnvironnementFLevelPkId(appConn, cfef);
             }
