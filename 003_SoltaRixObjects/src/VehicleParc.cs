@@ -33,6 +33,10 @@ namespace SoltaRix.Objects
         /// Immatriculation donnée dans un sinistre ; troisième clé de recherche d'un véhicule par immatriculation.
         /// </summary>
         public string VRNSinister { get { return _VRNSinister; } set { _VRNSinister = value; } }
+        public string HardwareControl { get { return _HardwareControl; } set { _HardwareControl = value; } }
+        public string HardwareControlId { get { return _HardwareControlId; } set { _HardwareControlId = value; } }
+        public string MappingHash { get { return _MappingHash; } set { _MappingHash = value; } }
+        public string ID_InfoVersions { get { return _ID_InfoVersions; } set { _ID_InfoVersions = value; } }
         public bool BoardComputerKmActivated { get { return _BoardComputerKmActivated; } set { _BoardComputerKmActivated = value; } }
         public bool DiskKmActivated { get { return _DiskKmActivated; } set { _DiskKmActivated = value; } }
         public string ID_CabinType { get { return _ID_CabinType; } set { _ID_CabinType = value; } }
@@ -103,6 +107,10 @@ namespace SoltaRix.Objects
         /// </summary>
         private String _Comments = EmptyValues.STRING;
         private String _VRNSinister = EmptyValues.STRING;
+        private String _HardwareControl = EmptyValues.STRING;
+        private String _HardwareControlId = EmptyValues.STRING;
+        private String _MappingHash = EmptyValues.STRING;
+        private String _ID_InfoVersions = EmptyValues.STRING;
         private bool _BoardComputerKmActivated = false;
         private bool _DiskKmActivated = false;
         private String _ID_CabinType = EmptyValues.STRING;
@@ -183,6 +191,10 @@ namespace SoltaRix.Objects
                 ID_FinancingTsl, 
                 CommentsFullTsl, 
                 VRNSinisterTsl, 
+                HardwareControlTsl, 
+                HardwareControlIdTsl, 
+                MappingHashTsl, 
+                ID_InfoVersionsTsl, 
                 BoardComputerKmActivatedTsl, 
                 DiskKmActivatedTsl, 
                 ID_CabinTypeTsl, 
@@ -233,6 +245,10 @@ namespace SoltaRix.Objects
         //Field definition
         public static readonly string CommentsFullStr = DatatableName + ".Comments";
         public static readonly string VRNSinisterFullStr = DatatableName + ".VRNSinister";
+        public static readonly string HardwareControlFullStr = DatatableName + ".HardwareControl";
+        public static readonly string HardwareControlIdFullStr = DatatableName + ".HardwareControlId";
+        public static readonly string MappingHashFullStr = DatatableName + ".MappingHash";
+        public static readonly string ID_InfoVersionsFullStr = DatatableName + ".ID_InfoVersions";
         /// <summary>
         /// Each FullStr is "F_VehicleParc.Column". Examples are "F_VehicleParc.ClassFullStr"
         /// resolving to F_VehicleParc.Class, for use in filters and select lists that name the
@@ -321,6 +337,10 @@ namespace SoltaRix.Objects
             ID_FinancingFullStr, 
             CommentsFullStr, 
             VRNSinisterFullStr, 
+            HardwareControlFullStr, 
+            HardwareControlIdFullStr, 
+            MappingHashFullStr, 
+            ID_InfoVersionsFullStr, 
             BoardComputerKmActivatedFullStr, 
             DiskKmActivatedFullStr, 
             ID_CabinTypeFullStr, 
@@ -382,6 +402,10 @@ namespace SoltaRix.Objects
         //Field definition
         public static readonly string CommentsFullTsl = "Comments";
         public static readonly string VRNSinisterTsl = "VRNSinister";
+        public static readonly string HardwareControlTsl = "HardwareControl";
+        public static readonly string HardwareControlIdTsl = "HardwareControlId";
+        public static readonly string MappingHashTsl = "MappingHash";
+        public static readonly string ID_InfoVersionsTsl = "ID_InfoVersions";
         /// <summary>
         /// Each Tsl is the bare column name. It must match both the column in F_VehicleParc and the
         /// property name, because the same string is used for reading and for writing.
@@ -465,6 +489,10 @@ namespace SoltaRix.Objects
             ID_FinancingTsl, 
             CommentsFullTsl, 
             VRNSinisterTsl, 
+            HardwareControlTsl, 
+            HardwareControlIdTsl, 
+            MappingHashTsl, 
+            ID_InfoVersionsTsl, 
             BoardComputerKmActivatedTsl, 
             DiskKmActivatedTsl, 
             ID_CabinTypeTsl, 

@@ -458,7 +458,7 @@ namespace BriveVan.Processes
                                                 cmFhcHardwareControlSrc = treatProc.GetAllCMaintenanceFHardwareControlOfFHardwareControl(parcConn,findHardwareControl[j].PkId);
                                                 if (cmFhcHardwareControlSrc != null && cmFhcHardwareControlSrc.Count > 0)
                                                 {
-                                                    cmFhcHardwareControlSrc.ForEach(cmft => cmft.ID_HardwareControl = pkIdOk);
+                                                    cmFhcHardwareControlSrc.ForEach(cmft => cmft.ID_FHardwareControl = pkIdOk);
                                                     treatProc.SaveC_Maintenance_FHardwareControlListInDb(parcConn, cmFhcHardwareControlSrc);
                                                 }
                                             }

@@ -156,5 +156,26 @@ namespace MisaFen.IObjects {
 
         [DataMember]
         public System.DateTime AuditTimeStamp { get; set; }
+
+        [DataMember]
+        public string VRNSinister { get; set; }
+
+        /// <summary>
+        /// Contrôle des données avant l'enregistrement ; une remorque null est acceptée et ignorée. Les appelants
+        /// (ApplicationParcProcesses.SaveTowInDb) ne montrent aucune règle de plus, comme ITire.ControlRules.
+        /// </summary>
+        public static void ControlData(ITow iTow)
+        {
+            if (iTow == null) return;
+        }
+
+        /// <summary>
+        /// ControlData sur chaque remorque ; une liste null ou vide ne fait rien.
+        /// </summary>
+        public static void ControlDataList(System.Collections.Generic.List<ITow> listITow)
+        {
+            if (listITow == null || listITow.Count == 0) return;
+            listITow.ForEach(tow => ControlData(tow));
+        }
     }
 }

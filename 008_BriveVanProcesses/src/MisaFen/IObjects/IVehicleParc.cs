@@ -135,5 +135,104 @@ namespace MisaFen.IObjects {
 
         [DataMember]
         public string TICPE_StatusCustom { get; set; }
+
+        [DataMember]
+        public string Code { get; set; }
+
+        [DataMember]
+        public string Description { get; set; }
+
+        [DataMember]
+        public string VIN { get; set; }
+
+        [DataMember]
+        public string VRN { get; set; }
+
+        [DataMember]
+        public string OldVRN { get; set; }
+
+        [DataMember]
+        public System.DateTime OldVRNDate { get; set; }
+
+        [DataMember]
+        public string ID_VM { get; set; }
+
+        [DataMember]
+        public string Telephone { get; set; }
+
+        [DataMember]
+        public int OdometerKm { get; set; }
+
+        [DataMember]
+        public byte[] VehicleImg { get; set; }
+
+        [DataMember]
+        public System.DateTime AuditTimeStamp { get; set; }
+
+        [DataMember]
+        public string VULocation { get; set; }
+
+        [DataMember]
+        public string VUPlateLocation { get; set; }
+
+        [DataMember]
+        public byte[] VehicleVignette { get; set; }
+
+        [DataMember]
+        public System.DateTime DateCreate { get; set; }
+
+        [DataMember]
+        public bool Inactive { get; set; }
+
+        [DataMember]
+        public System.DateTime DateEntry { get; set; }
+
+        [DataMember]
+        public System.DateTime DateLeave { get; set; }
+
+        [DataMember]
+        public string ID_FE_Enterprise { get; set; }
+
+        [DataMember]
+        public int OdometerKmEntry { get; set; }
+
+        [DataMember]
+        public int OdometerKmLeave { get; set; }
+
+        [DataMember]
+        public string CommunityLicenses { get; set; }
+
+        [DataMember]
+        public int NbEnterpriseInOut { get; set; }
+
+        [DataMember]
+        public System.DateTime DateUpdateOdometer { get; set; }
+
+        [DataMember]
+        public int OdometerInDay { get; set; }
+
+        [DataMember]
+        public string ID_PDT_DiskType { get; set; }
+
+        [DataMember]
+        public int DiskKm { get; set; }
+
+        [DataMember]
+        public byte ScannerThreshold { get; set; }
+
+        [DataMember]
+        public byte ArchiveStatut { get; set; }
+
+        [DataMember]
+        public System.DateTime DateLastReadingTachy { get; set; }
+
+        /// <summary>
+        /// Contrôle des données avant l'enregistrement ; un véhicule null est accepté et ignoré. Les appelants
+        /// (VehicleParcProcesses.SaveVehicleParcInDb) ne montrent aucune règle de plus, comme ITire.ControlRules.
+        /// </summary>
+        public static void ControlData(IVehicleParc iVehicleParc)
+        {
+            if (iVehicleParc == null) return;
+        }
     }
 }
