@@ -256,7 +256,7 @@ namespace BriveVan.Processes
                 }
                 if (resultat == null)
                 {
-                    resultat = listVehicleParc.Find(veh => LanguageTools.GetMixedVrn(veh.MyIdentifiantParc) == vrn);
+                    resultat = listVehicleParc.Find(veh => LanguageTools.GetMixedVrn(veh.IdentifiantParc) == vrn);
                 }
                 if (resultat == null)
                 {
