@@ -60,7 +60,7 @@ namespace BriveVan.Processes
 
                     switch(eSSDataFieldOtherEquipment)
                     {
-                        case ESSDataFieldOtherEquipment.HardwareControlProvidedDate:
+                        case ESSDataFieldOtherEquipment.ControlDateParc:
                             if (!string.IsNullOrEmpty(dataFieldInfo))
                             {
                                 // Only controls with alert type 1 or 4 and target type 4 or 255
@@ -80,11 +80,11 @@ namespace BriveVan.Processes
                             }
                             break;
 
-                        case ESSDataFieldOtherEquipment.OtherEquipementAcquisitionDate:
+                        case ESSDataFieldOtherEquipment.GCAcquisitionDate:
                             // Inside this case the conditional in the projection is always true,
                             // so the acquisition date is what gets selected.
                             onlyClassValue = dbParc.F_OtherEquipment.Where(fOtherEquipments => fOtherEquipments.PK_OM == otherEquipementId).Select((fOtherEquipments) =>
-                                (int)eSSDataFieldOtherEquipment == (int)ESSDataFieldOtherEquipment.OtherEquipementAcquisitionDate ?
+                                (int)eSSDataFieldOtherEquipment == (int)ESSDataFieldOtherEquipment.GCAcquisitionDate ?
                                 fOtherEquipments.Acquisistion : (DateTime?)EmptyValues.DATETIME).SingleOrDefault();
                             break;
                     }
@@ -175,8 +175,8 @@ namespace BriveVan.Processes
 
                         switch(eSSDataFieldOtherEquipment)
                         {
-                            case ESSDataFieldOtherEquipment.OtherEquipementIdentifiantParc:
-                            case ESSDataFieldOtherEquipment.OtherEquipementName:
+                            case ESSDataFieldOtherEquipment.IdentifierParc:
+                            case ESSDataFieldOtherEquipment.Name:
                                 okAddOrDelete = true;
                                 if (dbParc != null)
                                 {
@@ -204,14 +204,14 @@ namespace BriveVan.Processes
 
                             switch (eSSDataFieldOtherEquipment)
                             {
-                                case ESSDataFieldOtherEquipment.OtherEquipementIdentifiantParc:
+                                case ESSDataFieldOtherEquipment.IdentifierParc:
                                     // The identifier is passed through Misc.ControlStringLength
                                     // with a limit of 20, and the name below with 200.
                                     fOtherEquipment.IdentifiantParc = Misc.ControlStringLength(valueStr, 20);
                                     okResult = true;
                                     break;
 
-                                case ESSDataFieldOtherEquipment.OtherEquipementName:
+                                case ESSDataFieldOtherEquipment.Name:
                                     fOtherEquipment.Name = Misc.ControlStringLength(valueStr, 200);
                                     okResult = true;
                                     break;

@@ -464,16 +464,16 @@ namespace BriveVan.Processes
                     switch (eSSDataFieldChassis)
                     {
                         case ESSDataFieldChassis.VRN:
-                        case ESSDataFieldChassis.VRN2:
-                        case ESSDataFieldChassis.CodeCP:
-                        case ESSDataFieldChassis.IdentifiantParc:
+                        case ESSDataFieldChassis.OldVRN:
+                        case ESSDataFieldChassis.Code:
+                        case ESSDataFieldChassis.IdentifierParc:
                             // parcDC is null when parcConn gives no connection string. The
                             // NullReferenceException is caught and logged, and an empty string is
                             // returned. If no chassis matches, SingleOrDefault gives null, not an
                             // empty string.
                             chassisInfo = (from fChassis in parcDC.F_Chassis
                                            where fChassis.PK_FC == chassisId
-                                           select (eSSDataFieldChassis == ESSDataFieldChassis.VRN ? fChassis.VRN : eSSDataFieldChassis == ESSDataFieldChassis.VRN2 ? fChassis.OldVRN : eSSDataFieldChassis == ESSDataFieldChassis.CodeCP ? fChassis.Code : eSSDataFieldChassis == ESSDataFieldChassis.IdentifiantParc ? fChassis.IdentifiantParc : string.Empty)).SingleOrDefault();
+                                           select (eSSDataFieldChassis == ESSDataFieldChassis.VRN ? fChassis.VRN : eSSDataFieldChassis == ESSDataFieldChassis.OldVRN ? fChassis.OldVRN : eSSDataFieldChassis == ESSDataFieldChassis.Code ? fChassis.Code : eSSDataFieldChassis == ESSDataFieldChassis.IdentifierParc ? fChassis.IdentifiantParc : string.Empty)).SingleOrDefault();
                             break;
                     }
                 }

@@ -60,7 +60,7 @@ namespace BriveVan.Processes
                     {
                         // If parcConn is null or yields an empty connection string, parcDB stays
                         // null and the query throws; the exception is logged by the catch.
-                        case Enums.ESSDataFieldChassis.HC_ProvidedDate:
+                        case Enums.ESSDataFieldChassis.ControlDateParc:
                             if (!string.IsNullOrEmpty(dataFieldInfo))
                             {
                                 // SingleOrDefault throws when more than one control matches the
@@ -189,7 +189,7 @@ namespace BriveVan.Processes
                             case Enums.ESSDataFieldChassis.VRN:
                             case Enums.ESSDataFieldChassis.OldVRN:
                             case Enums.ESSDataFieldChassis.Code:
-                            case Enums.ESSDataFieldChassis.Identifiantparc:
+                            case Enums.ESSDataFieldChassis.IdentifierParc:
                                 blAvailableUpdate = true;
 
                                 if (parcDB != null)
@@ -226,7 +226,7 @@ namespace BriveVan.Processes
 
                             switch (eSSDataFieldChassis)
                             {
-                                case Enums.ESSDataFieldChassis.Identifiantparc:
+                                case Enums.ESSDataFieldChassis.IdentifierParc:
                                     // Values longer than the column are truncated: 20 characters
                                     // for IdentifiantParc and Code, 14 for VRN and OldVRN. For
                                     // example, a 25-character code keeps its first 20 characters.

@@ -69,7 +69,7 @@ namespace BriveVan.Processes
                     // before any control is read.
                     switch (eSSDataFieldChassis)
                     {
-                        case ESSDataFieldChassis.odometerKm:
+                        case ESSDataFieldChassis.OdometerKm:
                             {
                                 isChassisDataComplete = true;
 
@@ -101,7 +101,7 @@ namespace BriveVan.Processes
                         {
                             switch (eSSDataFieldChassis)
                             {
-                                case ESSDataFieldChassis.odometerKm:
+                                case ESSDataFieldChassis.OdometerKm:
                                     {
                                         if (!string.IsNullOrEmpty(dataFieldInfo))
                                         {
