@@ -250,6 +250,14 @@ namespace SL_IContainers.IObjectsDAL
 				return this.GetTable<F_RepairOrder>();
 			}
 		}
+		
+		public System.Data.Linq.Table<C_TowInOut> C_TowInOuts
+		{
+			get
+			{
+				return this.GetTable<C_TowInOut>();
+			}
+		}
 	}
 }
 #pragma warning restore 1591

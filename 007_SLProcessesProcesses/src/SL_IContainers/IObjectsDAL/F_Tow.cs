@@ -15,6 +15,7 @@ namespace SL_IContainers.IObjectsDAL
         private string _PK_FT;
         private string _VRN;
         private string _ID_FE_Enterprise;
+        private string _ID_GrayCard;
         private DateTime? _EntryDate;
         private DateTime? _LeaveDate;
         private DateTime? _OldVRNDate;
@@ -75,6 +76,24 @@ namespace SL_IContainers.IObjectsDAL
                     this.SendPropertyChanging();
                     this._ID_FE_Enterprise = value;
                     this.SendPropertyChanged("ID_FE_Enterprise");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_ID_GrayCard", DbType = "VarChar(36)")]
+        public string ID_GrayCard
+        {
+            get
+            {
+                return this._ID_GrayCard;
+            }
+            set
+            {
+                if ((this._ID_GrayCard != value))
+                {
+                    this.SendPropertyChanging();
+                    this._ID_GrayCard = value;
+                    this.SendPropertyChanged("ID_GrayCard");
                 }
             }
         }
