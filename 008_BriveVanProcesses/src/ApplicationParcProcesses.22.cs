@@ -10,6 +10,7 @@ using SL_Tools.Connection;
 using SL_IContainers.IObjectsDAL;
 using SL_Processes.Processes;
 using SL_ToolsSLV;
+using Constants = SL_ToolsSLV.Constants;
 using SL_Tools.Conversion;
 
 
