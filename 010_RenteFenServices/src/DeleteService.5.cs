@@ -10,7 +10,6 @@ using SL_Tools.Connection;
 using SL_Tools.Enums;
 using Solid.Tools.Logs;
 using SL_ToolsSLV.Constants;
-using SL_ToolsSLV.Enums;
 
 #endregion
 
@@ -38,12 +37,12 @@ namespace RenteFen.Services
             // shared connection caches are updated by ref.
             AppConnectionString connMain = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                     , db
-                                                                    , AppConnectionString.EDatabaseType.kMain
+                                                                    , AppConnectionString.EDatabaseType.FenvaRo
                                                                     , ref _connDBList
                                                                     , ref _relationsBetweenDB);
             AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                     , db
-                                                                    , AppConnectionString.EDatabaseType.kDatabase
+                                                                    , AppConnectionString.EDatabaseType.SolidDB
                                                                     , ref _connDBList
                                                                     , ref _relationsBetweenDB);
 
@@ -180,12 +179,12 @@ namespace RenteFen.Services
             {
                 AppConnectionString connMain = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                         , db
-                                                                        , AppConnectionString.EDatabaseType.kMain
+                                                                        , AppConnectionString.EDatabaseType.FenvaRo
                                                                         , ref _connDBList
                                                                         , ref _relationsBetweenDB);
                 AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                         , db
-                                                                        , AppConnectionString.EDatabaseType.kDatabase
+                                                                        , AppConnectionString.EDatabaseType.SolidDB
                                                                         , ref _connDBList
                                                                         , ref _relationsBetweenDB);
 
@@ -274,12 +273,12 @@ namespace RenteFen.Services
             {
                 AppConnectionString connMain = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                             , db
-                                            , AppConnectionString.EDatabaseType.kMain
+                                            , AppConnectionString.EDatabaseType.FenvaRo
                                             , ref _connDBList
                                             , ref _relationsBetweenDB);
                 AppConnectionString connDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString
                                                                         , db
-                                                                        , AppConnectionString.EDatabaseType.kDatabase
+                                                                        , AppConnectionString.EDatabaseType.SolidDB
                                                                         , ref _connDBList
                                                                         , ref _relationsBetweenDB);
 
