@@ -227,6 +227,18 @@ namespace MisaFen.IObjects {
         public System.DateTime DateLastReadingTachy { get; set; }
 
         /// <summary>
+        /// Texte du badge : numéro d'identification de la carte grise (rempli par le service, pas une colonne)
+        /// </summary>
+        [DataMember]
+        public string BadgesInfo2 { get; set; }
+
+        /// <summary>
+        /// Texte du badge : identifiant puis libellé de la marque de la carte grise (rempli par le service, pas une colonne)
+        /// </summary>
+        [DataMember]
+        public string BadgesInfo3 { get; set; }
+
+        /// <summary>
         /// Contrôle des données avant l'enregistrement ; un véhicule null est accepté et ignoré. Les appelants
         /// (VehicleParcProcesses.SaveVehicleParcInDb) ne montrent aucune règle de plus, comme ITire.ControlRules.
         /// </summary>
