@@ -67,6 +67,18 @@ namespace MisaFen.IObjects {
         [DataMember]
         public string Comments { get; set; }
 
+        /// <summary>
+        /// Texte du badge : numéro d'identification de la carte grise (rempli par le service, pas une colonne)
+        /// </summary>
+        [DataMember]
+        public string BadgesInfo2 { get; set; }
+
+        /// <summary>
+        /// Texte du badge : identifiant puis libellé de la marque de la carte grise (rempli par le service, pas une colonne)
+        /// </summary>
+        [DataMember]
+        public string BadgesInfo3 { get; set; }
+
         [DataMember]
         public System.DateTime EntryDate { get; set; }
 
