@@ -48,6 +48,33 @@ namespace SL_Tools.Conversion
         }
 
         /// <summary>
+        /// Liste des objets de inList convertis un à un en TOut, en ne recopiant que les propriétés nommées
+        /// dans propertiesToCopy (nom de propriété, ou nom de colonne qualifié "Table.Colonne") ; les autres
+        /// gardent la valeur par défaut de TOut. Liste source null : null.
+        /// </summary>
+        public static List<TOut> GetListObjectsOutListFromInList<TOut, TIn>(this IEnumerable<TIn> inList, string[] propertiesToCopy)
+        {
+            List<TOut> outList = null;
+            if (inList != null)
+            {
+                HashSet<string> copied = new HashSet<string>(propertiesToCopy.Select(name => name.Substring(name.LastIndexOf('.') + 1)));
+                outList = new List<TOut>();
+                foreach (TIn inObject in inList)
+                {
+                    TOut outObject = default(TOut);
+                    if (inObject != null)
+                    {
+                        outObject = Activator.CreateInstance<TOut>();
+                        CopyProperties(outObject, inObject, inObject.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                            .Select(property => property.Name).Where(name => !copied.Contains(name)));
+                    }
+                    outList.Add(outObject);
+                }
+            }
+            return outList;
+        }
+
+        /// <summary>
         /// Met à jour l'objet existant outObject avec les valeurs de inObject, sauf les propriétés
         /// nommées dans propertiesToIgnore (la clé primaire par exemple).
         /// Rend vrai lorsque la recopie a eu lieu.
