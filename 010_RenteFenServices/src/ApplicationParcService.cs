@@ -7,7 +7,6 @@ using SL_ContractServicesTransport.Contracts;
 using SoltaRix.Objects;
 
 using MisaFen.IObjects;
-using MisaFen.IManager;
 using BriveVan.Processes;
 using SL_Tools.Connection;
 using SL_Tools.Conversion;
@@ -92,7 +91,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             obj = ApplicationParcProcesses.GetPDescriptionParcOfDB(appConn);
@@ -105,7 +104,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             return ApplicationParcProcesses.SavePDescriptionParcOfDB(appConn, descripParc); 
@@ -126,7 +125,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             return ApplicationParcProcesses.InitTUsersControlsParcOfDb(
@@ -153,7 +152,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             // Mirrors the init call with the same arguments, so the user, host, counts, serial and
@@ -176,7 +175,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                  ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParamParcOfDb(appConn);
@@ -189,7 +188,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC, 
+                AppConnectionString.EDatabaseType.SolidParcDB, 
                 ref _connDBList,
                 ref _relationsBetweenDB);
             obj = ApplicationParcProcesses.GetParamParcOfDb(appConn);
@@ -200,7 +199,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC, 
+                AppConnectionString.EDatabaseType.SolidParcDB, 
                 ref _connDBList,
                 ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveParamParcInDb(appConn, paramParc);
@@ -210,7 +209,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             // One result string is returned per saved item, as given by the process layer.
@@ -221,7 +220,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC, 
+                AppConnectionString.EDatabaseType.SolidParcDB, 
                 ref _connDBList,
                 ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteParamParcInDb(appConn, paramParcId);
@@ -233,7 +232,7 @@ namespace RenteFen.Services
             AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 db,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                  ref _connDBList,
                 ref _relationsBetweenDB);
             // Stays empty when no relation for the database is known, and the central lookup below
@@ -251,7 +250,7 @@ namespace RenteFen.Services
             AppConnectionString appConnStmlog = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 centrName,
-                AppConnectionString.EDatabaseType.CENTRALE, 
+                AppConnectionString.EDatabaseType.SolidDB, 
                 ref _connDBList,
                 ref _relationsBetweenDB);
             // Both the parc connection and its central connection go into one list so they are
@@ -270,7 +269,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcControlOfDb(appConn);
@@ -282,7 +281,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString, 
                 dbParc, 
-                AppConnectionString.EDatabaseType.APPPARC, 
+                AppConnectionString.EDatabaseType.SolidParcDB, 
                 ref _connDBList, 
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcControlWithLabel(appConn);  
@@ -294,7 +293,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcControlOfDbForTreatmentSection(appConn);
@@ -307,7 +306,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcControlByOrderId(appConn, idOrder);
@@ -319,7 +318,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcControlByIdListOfDb(appConn, idLst);
@@ -331,7 +330,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             obj = ApplicationParcProcesses.GetParcControlById(appConn, idCtrl);
@@ -343,7 +342,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcControlByTargetTypeOfDb(appConn, targetTp);
@@ -355,7 +354,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                  ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcControlByTargetTypeWithLabel(appConn, targetTp);
@@ -367,7 +366,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcControlByAlertTypeOfDb(appConn, alertTp);
@@ -378,7 +377,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             return ApplicationParcProcesses.SaveParcControlInDb(appConn, parcCtrl);
@@ -388,7 +387,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             return ApplicationParcProcesses.DeleteParcControlInDb(appConn, parcCtrlId);
@@ -400,7 +399,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                  ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllOrderLinkOfDb(appConn, ctrlId);
@@ -412,7 +411,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                  ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllOrderLinkWithParcControlOfDb(appConn, fStoreId);
@@ -424,7 +423,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                  ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllOrderLinkWithParcControlByControlIdOfDb(appConn, ctrlId, fStoreId);
@@ -436,7 +435,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllOrderLinkWithParcControlByControlIdListOfDb(appConn, ctrlIdLst, fStoreId);
@@ -448,7 +447,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllOrderLinkWithParcControlByOrderIdOfDb(appConn, orderId);
@@ -463,7 +462,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllOrderLinkWithParcControlByOrderIdListOfDb(appConn, orderIdLst);
@@ -476,7 +475,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcFamilyOfDb(appConn);
@@ -494,7 +493,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
@@ -529,7 +528,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC, 
+                AppConnectionString.EDatabaseType.SolidParcDB, 
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcFamilyActivatedOfDb(appConn, activate);
@@ -541,7 +540,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcFamilyWithOrWithoutTireOfDb(appConn, takeTireFamilies);
@@ -553,7 +552,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcFamilyByFamilyMaterialOfDb(appConn, familyMaterial);
@@ -566,7 +565,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                   ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcFamilyByFamilyMaterialAndActivateStateOfDb(appConn, familyMaterial, activate);
@@ -578,7 +577,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                  ref _connDBList,
                 ref _relationsBetweenDB);
             obj = ApplicationParcProcesses.GetParcFamilyByIdOfDb(appConn, familyId);
@@ -592,7 +591,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                  ref _connDBList,
                 ref _relationsBetweenDB);
             fuelObj = ApplicationParcProcesses.GetFuelOfDbById(appConn, Id);
@@ -604,7 +603,7 @@ namespace RenteFen.Services
             AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(
                 MyConnectionString,
                 dbParc,
-                AppConnectionString.EDatabaseType.APPPARC,
+                AppConnectionString.EDatabaseType.SolidParcDB,
                 ref _connDBList,
                 ref _relationsBetweenDB);
             objList = ApplicationParcProcesses.GetAllParcSubFamilyOfDb(appConn);
