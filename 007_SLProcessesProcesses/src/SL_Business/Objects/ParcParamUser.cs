@@ -569,6 +569,31 @@ namespace SL_Business.Objects
         }
         #endregion
 
+        #region Control
+        /// <summary>
+        /// Contrôle des valeurs des champs : une chaîne absente (null) devient la valeur vide
+        /// </summary>
+        public static void ControlFields(List<ParcParamUser> listParcParamUser)
+        {
+            if (listParcParamUser != null && listParcParamUser.Count > 0)
+            {
+                foreach (ParcParamUser parcParamUser in listParcParamUser)
+                {
+                    if (parcParamUser != null)
+                    {
+                        foreach (System.Reflection.PropertyInfo property in typeof(ParcParamUser).GetProperties())
+                        {
+                            if (property.PropertyType == typeof(string) && property.CanWrite && property.GetValue(parcParamUser) == null)
+                            {
+                                property.SetValue(parcParamUser, SL_ToolsSLV.Constants.EmptyValues.STRING);
+                            }
+                        }
+                    }
+                }
+            }
+        }
+        #endregion
+
         #region 4) Database properties
         public const string DatatableName = "F_ParcParamUser";
         private const string PrimaryKeyColumn = "PK_PPU";
