@@ -3,7 +3,7 @@ using SL_Tools.Connection;
 namespace Fleet.Tests
 {
     /// <summary>
-    /// The databases that setup.sh creates (db/create.sh), reached through the SQL Server stand-in.
+    /// The parameter database that setup.sh creates (db/create.sh), reached through the SQL Server stand-in.
     /// </summary>
     public static class Database
     {
@@ -15,11 +15,6 @@ namespace Fleet.Tests
         public static AppConnectionString Param
         {
             get { return new AppConnectionString("127.0.0.1", "SOLIDPARAM", "dbuser", "solid", false); }
-        }
-
-        public static AppConnectionString Customer
-        {
-            get { return new AppConnectionString("127.0.0.1", "SOLIDDB1", "dbuser", "solid", false); }
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Fleet.Tests
     public static class Host
     {
         private static readonly List<ServiceHost> _Services;
-        public static readonly StandInHost StandIns;
+        private static readonly StandInHost StandIns;
 
         static Host()
         {
