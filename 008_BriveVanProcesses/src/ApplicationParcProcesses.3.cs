@@ -12,6 +12,7 @@ using SL_Tools.Connection;
 using SL_Tools;
 using Solid.Tools.Logs;
 using SL_Tools.Conversion;
+using SL_Tools.Enums;
 
 namespace BriveVan.Processes
 {
@@ -49,10 +50,10 @@ namespace BriveVan.Processes
                     {
                         dicoT_UsersControls = new Dictionary<string, string>();
 
-                        // Dictionary.Add throws on a duplicate UsersControlsId, which would end
-                        // this pass with nothing deleted. The refresh time is turned into a string
-                        // here and parsed back by UsersControlsAppCont.
-                        actv_lTUserControls.ForEach((userControl) => { dicoT_UsersControls.Add(userControl.UsersControlsId, userControl.LastDateRefresh.ToString()); });
+                        // Dictionary.Add throws on a duplicate key, which would end this pass
+                        // with nothing deleted. The encrypted IdentUC, which holds the refresh
+                        // time, is parsed back by UsersControlsAppCont.
+                        actv_lTUserControls.ForEach((userControl) => { dicoT_UsersControls.Add(userControl.PkId, userControl.IdentUC); });
 
                         // usersControlsID is handed over by ref but the helper never writes to it.
                         ui_userControl = GetListUI_UsersControls(dicoT_UsersControls, ref usersControlsID);
@@ -69,7 +70,7 @@ namespace BriveVan.Processes
                             {
                                 // Maps each stale entry back to the original record, because
                                 // DeleteList takes the records as they were read.
-                                tUserControlExist = actv_lTUserControls.Find(userControl => userControl.UsersControlsId == ui_userControl[i].UsersControlsId);
+                                tUserControlExist = actv_lTUserControls.Find(userControl => userControl.PkId == ui_userControl[i].PkId);
 
                                 if (tUserControlExist != null)
                                 {
@@ -92,7 +93,7 @@ namespace BriveVan.Processes
                     {
                         dicoT_UsersControls = new Dictionary<string, string>();
 
-                        actv_lTUserControlsParc.ForEach((userControl) => { dicoT_UsersControls.Add(userControl.UsersControlsId, userControl.LastDateRefresh.ToString()); });
+                        actv_lTUserControlsParc.ForEach((userControl) => { dicoT_UsersControls.Add(userControl.PkId, userControl.IdentUC); });
 
                         ui_userControl = GetListUI_UsersControls(dicoT_UsersControls, ref usersControlsID);
 
@@ -105,7 +106,7 @@ namespace BriveVan.Processes
                             //is not online since more than twice the minutes parameters
                             if ((ui_userControl[i].LastDateRefresh.Subtract(DateTime.Now.AddMinutes(-1 * (sofConfig.UserControlNbMinutesToRefresh * 2)))).TotalSeconds < 0)
                             {
-                                tUserControlParcExist = actv_lTUserControlsParc.Find(userControl => userControl.UsersControlsId == ui_userControl[i].UsersControlsId);
+                                tUserControlParcExist = actv_lTUserControlsParc.Find(userControl => userControl.PkId == ui_userControl[i].PkId);
 
                                 if (tUserControlParcExist != null)
                                 {
@@ -351,7 +352,7 @@ namespace BriveVan.Processes
             // The "or (" prefix on the key joins this condition to the previous one with OR
             // instead of the default combination. A Dictionary would throw if two keys were the
             // same, which is why the prefix also keeps this key distinct.
-            clauses.Add("or (" + ParcControl.ControlTargetTypeFullStr, (byte)TargetType.Vehicle);
+            clauses.Add("or (" + ParcControl.ControlTargetTypeFullStr, (byte)EControlTargetType.Motor);
 
             lstPCtrl = ParcControlDao.GetByParams<ParcControl>(parcConn, null, null, clauses, null, subTab).ToList();
 
@@ -369,7 +370,7 @@ namespace BriveVan.Processes
             Dictionary<string, object> clauses = new Dictionary<string, object>();
 
             clauses.Add(ParcControl.ControlTargetTypeFullStr, targetTp);
-            clauses.Add("or (" + ParcControl.ControlTargetTypeFullStr, (byte)TargetType.Vehicle);
+            clauses.Add("or (" + ParcControl.ControlTargetTypeFullStr, (byte)EControlTargetType.Motor);
 
             lstPCtrl = ParcControlDao.GetByParams<ParcControl>(parcConn, subTab, null, clauses, null, null);
 
@@ -429,18 +430,18 @@ namespace BriveVan.Processes
             {
                 // Only occurrences with the total performed level count; partial ones are never
                 // treated as the previous control.
-                actualCtrls = actualCtrls.FindAll(ctrl => ctrl.IdParcControl == pctrl.PkId && ctrl.IdPerformedLevel == (int)performedLevel.total).ToList();
+                actualCtrls = actualCtrls.FindAll(ctrl => ctrl.ID_ParcControl == pctrl.PkId && ctrl.IdPerformedLevel == (int)performedLevel.total).ToList();
 
                 if (actualCtrls != null && actualCtrls.Count > 0)
                 {
                     // Time alerts sort by date and Km alerts by mileage. Any other alert type
                     // sorts by date first, with mileage breaking ties between occurrences on the
                     // same date.
-                    if (pctrl.AlertType == (byte)AlertType.Time)
+                    if (pctrl.AlertType == (byte)EAlertType.TimeAlert)
                     {
                         actualCtrls = actualCtrls.OrderByDescending(ctl => ctl.PerformedDate).ToList();
                     }
-                    else if (pctrl.AlertType == (byte)AlertType.Km)
+                    else if (pctrl.AlertType == (byte)EAlertType.KilometerAlert)
                     {
                         actualCtrls = actualCtrls.OrderByDescending(ctl => ctl.PerformedKm).ToList();
                     }

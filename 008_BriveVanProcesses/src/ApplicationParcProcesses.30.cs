@@ -16,69 +16,6 @@ namespace BriveVan.Processes
 {
     public partial class ApplicationParcProcesses : IDisposable
     {
-        #region Field
-
-        private static TreatmentProcesses _treatmentDao = null;
-        private static FkBusinessObjectDao _parcControlDao;
-        private static FkBusinessObjectDao _parcFamilyDao;
-        private static FkBusinessObjectDao _fuelDao;
-        private static FkBusinessObjectDao _GateCompanyDao;
-        private static FkBusinessObjectDao _gateDao;
-        private static FkBusinessObjectDao _parcSubFamilyDao;
-        private static FkBusinessObjectDao _parcUnitDao;
-        private static FkBusinessObjectDao _articleDao;
-        private static FkBusinessObjectDao _rateDao;
-        private static FkBusinessObjectDao _contactsDao;
-        private static FkBusinessObjectDao _thirdDao;
-        private static FkBusinessObjectDao _bankAccountDao;
-        private static FkBusinessObjectDao _addressLinkedDao;
-        private static FkBusinessObjectDao _addressLinksDao;
-        private static FkBusinessObjectDao _categoriesLinkedDao;
-        private static FkBusinessObjectDao _contactsLinkedDao;
-        private static FkBusinessObjectDao _banksLinkedDao;
-        private static FkBusinessObjectDao _addressDao;
-        private static FkBusinessObjectDao _tireDao;
-        private static FkBusinessObjectDao _COrderArticleDao;
-        private static FkBusinessObjectDao _OrderDao;
-        private static FkBusinessObjectDao _tireOrigineDao;
-        private static FkBusinessObjectDao _tireBrandDao;
-        private static FkBusinessObjectDao _tireSizeDao;
-        private static FkBusinessObjectDao _tireProfileDao;
-        private static FkBusinessObjectDao _tireAxlePositionDao;
-        private static FkBusinessObjectDao _parcOtherExpensesDao;
-        private static FkBusinessObjectDao _otherEquipmentDao;
-        private static FkBusinessObjectDao _chassisDao;
-        private static FkBusinessObjectDao _towDao;
-        private static FkBusinessObjectDao _TowInOutDao;
-        private static FkBusinessObjectDao _ConsumableDao;
-        private static FkBusinessObjectDao _sinisterDao;
-        private static FkBusinessObjectDao _otherExpenseDao;
-        private static FkBusinessObjectDao _paramParcDao;
-        private static FkBusinessObjectDao _maintenanceDao;
-        private static FkBusinessObjectDao _maintenanceSinisterLinkedDao;
-        private static FkBusinessObjectDao _billProfileDaoDao;
-        private static FkBusinessObjectDao _billRateDao;
-        private static FkBusinessObjectDao _billCalendarDao;
-        private static FkBusinessObjectDao _measureUnitsDao;
-        private static FkBusinessObjectDao _contactAddressDaoo;
-        private static FkBusinessObjectDao _tankDao;
-        private static FkBusinessObjectDao _pdescriptionParcDao;
-        private static FkBusinessObjectDao _orderOfParcCtrlDao;
-        private static FkBusinessObjectDao _tusersControlsPDao;
-        private static FkBusinessObjectDao _tusersControlsParcDao;
-        private static FkBusinessObjectDao _accreditedCardDao;
-        private static FkBusinessObjectDao _PAccreditedCardTypeDao;
-        private static FkBusinessObjectDao _aggregateWarrantyDao;
-        private static FkBusinessObjectDao _articleMovingDao;
-        private static FkBusinessObjectDao _maintenanceCauseDao;
-        private static FkBusinessObjectDao _articleEqualDao;
-        private static FkBusinessObjectDao _glossaryParcDao;
-        private static FkBusinessObjectDao _StorageAreaDao;
-        private static FkBusinessObjectDao _CArticleStorageAreasDao;
-        private static FkBusinessObjectDao _InventoryDao;
-
-        #endregion
-
         #region Init
 
         /// <summary>

@@ -89,12 +89,12 @@ namespace BriveVan.Processes
         /// Maps a free-text product name to a fuel product code. The name has its spaces removed
         /// and is upper-cased, then compared exactly to the keys, so the keys must be stored in
         /// that same form. For example, " sp 95 " becomes "SP95". An empty name, an empty list or
-        /// no match gives OtherProduct.
+        /// no match gives None.
         /// </summary>
         public static int GetProductCodeOfFuelLineFromProductName(
             string productName, List<KeyValuePair<string, EFuelProductCode>> listKvpSearchEFuelProductCode)
         {
-            int ret = (int)EFuelProductCode.OtherProduct;
+            int ret = (int)EFuelProductCode.None;
             string productNameTmp = String.Empty;
             if (!String.IsNullOrEmpty(productName))
             {
@@ -119,12 +119,12 @@ namespace BriveVan.Processes
         /// <summary>
         /// A non-empty product text takes priority over the numeric code. The code is used only
         /// when no text is given. It is returned only if some entry in the list has that value,
-        /// otherwise the result is OtherProduct.
+        /// otherwise the result is None.
         /// </summary>
         public static int GetProductCodeOfFuelLineFromSearch(
             int productCodeSearch, string productSearch, List<KeyValuePair<string, EFuelProductCode>> listKvpSearchEFuelProductCode)
         {
-            int ret = (int)EFuelProductCode.OtherProduct;
+            int ret = (int)EFuelProductCode.None;
             try
             {
                 if (!String.IsNullOrEmpty(productSearch))

@@ -20,21 +20,6 @@ namespace BriveVan.Processes
 
     public partial class VehicleTrpProcesses : IDisposable
     {
-        private static FkBusinessObjectDao _vehicleDao = null;
-        private static VehicleParcProcesses _vehicleParcDao = null;
-        private static FkBusinessObjectDao _vehicleGroupDao = null;
-        private static FkBusinessObjectDao _companyLockDao = null;
-        private static FkBusinessObjectDao _tachoDao = null;
-        private static FkBusinessObjectDao _consentDao = null;
-        private static FkBusinessObjectDao _DSourceDataDao = null;
-        private static FkBusinessObjectDao _tCalActivityDao = null;
-        private static FkBusinessObjectDao _tachoDataDao = null;
-        private static FkBusinessObjectDao _sourceDataDao = null;
-        private static FkBusinessObjectDao _brandDao = null;
-        private static FkBusinessObjectDao _modelDao = null;
-        private static FkBusinessObjectDao _associatedMaterialDao = null;
-        private static FkBusinessObjectDao _businessLineDao = null;
-
         /// <summary>
         /// Builds a " / "-separated list of equipment names whose brand matches pBrandId
         /// case-insensitively. equipmentType 0 is vehicles, 1 towbars, 2 chassis. Returns an empty

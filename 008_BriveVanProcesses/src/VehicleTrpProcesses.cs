@@ -16,6 +16,21 @@ namespace BriveVan.Processes
 {
     public partial class VehicleTrpProcesses : IDisposable
     {
+        private static FkBusinessObjectDao _vehicleDao = null;
+        private static VehicleParcProcesses _vehicleParcDao = null;
+        private static FkBusinessObjectDao _vehicleGroupDao = null;
+        private static FkBusinessObjectDao _companyLockDao = null;
+        private static FkBusinessObjectDao _tachoDao = null;
+        private static FkBusinessObjectDao _consentDao = null;
+        private static FkBusinessObjectDao _DSourceDataDao = null;
+        private static FkBusinessObjectDao _tCalActivityDao = null;
+        private static FkBusinessObjectDao _tachoDataDao = null;
+        private static FkBusinessObjectDao _sourceDataDao = null;
+        private static FkBusinessObjectDao _brandDao = null;
+        private static FkBusinessObjectDao _modelDao = null;
+        private static FkBusinessObjectDao _associatedMaterialDao = null;
+        private static FkBusinessObjectDao _businessLineDao = null;
+
         #region Properties
         /// <summary>
         /// Every DAO below is created lazily and cached in a static field, so all instances of this

@@ -16,6 +16,12 @@ namespace MisaFen.IObjects {
         [DataMember]
         public string ID_ParcControl { get; set; }
 
+        /// <summary>
+        /// Level to which the control was performed (BriveVan.Processes.performedLevel).
+        /// </summary>
+        [DataMember]
+        public int IdPerformedLevel { get; set; }
+
         [DataMember]
         public System.DateTime StartDate { get; set; }
 

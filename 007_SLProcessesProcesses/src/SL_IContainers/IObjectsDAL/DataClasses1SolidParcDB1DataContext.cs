@@ -219,6 +219,14 @@ namespace SL_IContainers.IObjectsDAL
 			}
 		}
 		
+		public System.Data.Linq.Table<C_ArticleStore> C_ArticleStores
+		{
+			get
+			{
+				return this.GetTable<C_ArticleStore>();
+			}
+		}
+		
 		public System.Data.Linq.Table<C_ArticleStorageArea> C_ArticleStorageAreas
 		{
 			get
