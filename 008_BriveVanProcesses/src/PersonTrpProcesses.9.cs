@@ -29,7 +29,7 @@ namespace BriveVan.Processes
         /// <param name="solidConn"></param>
         /// <param name="parcConn"></param>
         /// <param name="personId"></param>
-        private void AffectInOutPersonActivityForPeriod(AppConnectionString solidConn, AppConnectionString parcConn, string personId)
+        public void AffectInOutPersonActivityForPeriod(AppConnectionString solidConn, AppConnectionString parcConn, string personId)
         {
             string solidDbConnString = string.Empty;
 

@@ -8,6 +8,7 @@ using System.Diagnostics;
 using SoltaRix.Objects;
 using SL_ToolsSLV.Constants;
 using SL_ContractServicesTransport.Contracts;
+using SL_Tools.Enums;
 
 namespace RenteFen.Services
 {
@@ -36,9 +37,9 @@ namespace RenteFen.Services
                 // Activities are read in two passes by calculation type and merged. The
                 // period-type list comes first and the information-type list is appended after it.
                 lstTCalAll = myTreatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(myConnectionStringWithoutVehicle, new List<string>() { vehicleId },
-                        TCalActivity.ID_FV_VehicleFullStr, ((int)TCalActivity.TypeActivity.CALCULATIONTYPE_BEGINTYPEGD_ENDTYPEGD_BEGINSAME_ENDSAME).ToString()).ToList();
+                        TCalActivity.ID_FV_VehicleFullStr, ((int)EDataTypes.Card).ToString()).ToList();
                 lstTCalActivitiesRapco = myTreatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(myConnectionStringWithoutVehicle, new List<string>() { vehicleId },
-                        TCalActivity.ID_FV_VehicleFullStr, ((int)TCalActivity.TypeActivity.CALCULATIONTYPE_INFORMATION).ToString()).ToList();
+                        TCalActivity.ID_FV_VehicleFullStr, ((int)EDataTypes.CardManual).ToString()).ToList();
 
                 if (lstTCalActivitiesRapco != null && lstTCalActivitiesRapco.Count > 0)
                 {
@@ -156,9 +157,9 @@ namespace RenteFen.Services
                 // The whole id list goes into one query per type, so the returned activities can
                 // belong to several vehicles at once.
                 lstTCalAll = myTreatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(myConnectionStringWithoutVehicle, vehicleId,
-                    TCalActivity.ID_FV_VehicleFullStr, ((int)TCalActivity.TypeActivity.CALCULATIONTYPE_BEGINTYPEGD_ENDTYPEGD_BEGINSAME_ENDSAME).ToString()).ToList();
+                    TCalActivity.ID_FV_VehicleFullStr, ((int)EDataTypes.Card).ToString()).ToList();
                 lstTCalActivitiesRapco = myTreatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(myConnectionStringWithoutVehicle, vehicleId,
-                    TCalActivity.ID_FV_VehicleFullStr, ((int)TCalActivity.TypeActivity.CALCULATIONTYPE_INFORMATION).ToString()).ToList();
+                    TCalActivity.ID_FV_VehicleFullStr, ((int)EDataTypes.CardManual).ToString()).ToList();
 
                 if (lstTCalActivitiesRapco != null && lstTCalActivitiesRapco.Count > 0)
                 {
@@ -248,11 +249,11 @@ namespace RenteFen.Services
                 TreatmentProcesses myTreatmentProcesses = new TreatmentProcesses();
                 //get all activities
                 lstTCalAll = myTreatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(myConnectionStringWithoutVehicle, new List<string>() { vehicleId },
-                    TCalActivity.ID_FV_VehicleFullStr, ((int)TCalActivity.TypeActivity.CALCULATIONTYPE_BEGINTYPEGD_ENDTYPEGD_BEGINSAME_ENDSAME).ToString()).ToList();
+                    TCalActivity.ID_FV_VehicleFullStr, ((int)EDataTypes.Card).ToString()).ToList();
                 // Only lstTCalAll goes on from here in this method, so the range filter, dates and
                 // saves below work on the period-type activities alone.
                 lstTCalActivitiesRapco = myTreatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(myConnectionStringWithoutVehicle, new List<string>() { vehicleId },
-                    TCalActivity.ID_FV_VehicleFullStr, ((int)TCalActivity.TypeActivity.CALCULATIONTYPE_INFORMATION).ToString()).ToList();
+                    TCalActivity.ID_FV_VehicleFullStr, ((int)EDataTypes.CardManual).ToString()).ToList();
 
                 if (!deleteAllOrDate)
                 {
@@ -337,9 +338,9 @@ namespace RenteFen.Services
                 TreatmentProcesses myTreatmentProcesses = new TreatmentProcesses();
                 //get all activities
                 lstTCalAll = myTreatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(myConnectionStringWithoutVehicle, vehicleId,
-                    TCalActivity.ID_FV_VehicleFullStr, ((int)TCalActivity.TypeActivity.CALCULATIONTYPE_BEGINTYPEGD_ENDTYPEGD_BEGINSAME_ENDSAME).ToString()).ToList();
+                    TCalActivity.ID_FV_VehicleFullStr, ((int)EDataTypes.Card).ToString()).ToList();
                 lstTCalActivitiesRapco = myTreatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(myConnectionStringWithoutVehicle, vehicleId,
-                    TCalActivity.ID_FV_VehicleFullStr, ((int)TCalActivity.TypeActivity.CALCULATIONTYPE_INFORMATION).ToString()).ToList();
+                    TCalActivity.ID_FV_VehicleFullStr, ((int)EDataTypes.CardManual).ToString()).ToList();
 
                 if (lstTCalActivitiesRapco != null && lstTCalActivitiesRapco.Count > 0)
                 {

@@ -316,7 +316,7 @@ namespace RenteFen.Services
                 {
                     // Downloads are filtered on their received date, with both ends inclusive,
                     // while activities at 285 use an overlap test.
-                    dsdToDeleteList = dsdToDeleteList.Where(dsd => dsd.DReceivedOn >= beginDate && dsd.DReceivedOn <= endDate).
+                    dsdToDeleteList = dsdToDeleteList.Where(dsd => dsd.Card_ReadingDate >= beginDate && dsd.Card_ReadingDate <= endDate).
                         Distinct().ToList();
 
                     // Card data is kept only when its ID_DSD matches a download that survived the
@@ -487,7 +487,7 @@ namespace RenteFen.Services
                 if (deleteAllOrDate == false)
                 {
                     // filter the chargen dowload if the date are diffrent 
-                    dsdToDeleteList = dsdToDeleteList.Where(dsd => dsd.DReceivedOn >= beginDate && dsd.DReceivedOn <= endDate).
+                    dsdToDeleteList = dsdToDeleteList.Where(dsd => dsd.Card_ReadingDate >= beginDate && dsd.Card_ReadingDate <= endDate).
                         Distinct().ToList();
 
                     dcdToDeleteList = dcdToDeleteList.Join(dsdToDeleteList, data => data.ID_DSD, dsd => dsd.PkId, (data, dsd) => data).Distinct().

@@ -80,7 +80,7 @@ namespace RenteFen.Services
                 tCalActivityList = treatmentProces.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(connDB
                                                         , dSourceDataDelList.Select(ds => ds.PkId).Distinct().ToList()
                                                         , TCalActivity.PK_DSD_D_SourceDataFullStr
-                                                        , EMdtpOrDisk.Disk.GetHashCode().ToString());
+                                                        , EDataTypes.Disk.GetHashCode().ToString());
 
                 if (!deleteAllOrDate)
                 {
@@ -203,7 +203,7 @@ namespace RenteFen.Services
                 tCalActivityList = treatmentProces.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(connDB
                                                         , dSourceDataDelList.Select(ds => ds.PkId).Distinct().ToList()
                                                         , TCalActivity.PK_DSD_D_SourceDataFullStr
-                                                        , EMdtpOrDisk.Disk.GetHashCode().ToString());
+                                                        , EDataTypes.Disk.GetHashCode().ToString());
 
                 if (!deleteAllOrDate)
                 {
@@ -297,7 +297,7 @@ namespace RenteFen.Services
                 tCalActivityList    = treatmentProces.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(connDB
                                                         , dSourceDataDelList.Select(ds => ds.PkId).Distinct().ToList()
                                                         , TCalActivity.PK_DSD_D_SourceDataFullStr
-                                                        , EMdtpOrDisk.MDTP.GetHashCode().ToString());
+                                                        , EDataTypes.MDTP.GetHashCode().ToString());
 
                 if (!deleteAllOrDate)
                 {

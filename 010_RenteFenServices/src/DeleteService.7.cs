@@ -148,11 +148,11 @@ namespace RenteFen.Services
                 {
                     // Manual source data is selected by last update time, with both ends
                     // inclusive, not by activity time.
-                    dSourceDataReturn = dSourceDataReturn.Where(d => d.LastUpdateDatetime >= beginDate && d.LastUpdateDatetime <= endDate)
+                    dSourceDataReturn = dSourceDataReturn.Where(d => d.AuditTimeStamp >= beginDate && d.AuditTimeStamp <= endDate)
                                                          .Distinct().ToList();
                     taListRowCalActToDelete = taListRowCalActToDelete.Where(t =>
                         t.BeginDate >= beginDate || t.BeginDate <= endDate || t.EndTime >= beginDate || t.EndTime <= endDate ||
-                        t.LastUpdateDatetime >= beginDate && t.LastUpdateDatetime <= endDate)
+                        t.AuditTimeStamp >= beginDate && t.AuditTimeStamp <= endDate)
                                                                                                 .Distinct().ToList();
 
                     // An activity is kept when it starts inside the period, or when its end
@@ -309,7 +309,7 @@ namespace RenteFen.Services
                         // LastUpdateDateTime. Saving them marks them for recalculation; no other
                         // field is changed.
                         var dtNow = DateTime.Now;
-                        tcaList.ForEach(tca => tca.LastUpdateDateTime = dtNow);
+                        tcaList.ForEach(tca => tca.AuditTimeStamp = dtNow);
                         if (treatProc.SaveListTCalActivity(myConnectionStringDB, ref tcaList))
                         {
 
@@ -362,7 +362,7 @@ namespace RenteFen.Services
                         // A single timestamp is shared by all touched activities across all
                         // drivers.
                         var dtNow = DateTime.Now;
-                        tcaList.ForEach(tca => tca.LastUpdateDateTime = dtNow);
+                        tcaList.ForEach(tca => tca.AuditTimeStamp = dtNow);
                         if (treatProc.SaveListTCalActivity(myConnectionStringDB, ref tcaList))
                         {
 

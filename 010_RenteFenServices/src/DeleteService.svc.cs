@@ -19,6 +19,7 @@ using SL_Processes.Processes;
 using SL_ToolsSLV.Constants;
 
 using Solid.Tools.Logs;
+using SL_Tools.Enums;
 
 namespace RenteFen.Services
 {
@@ -58,7 +59,7 @@ namespace RenteFen.Services
 
                 // Only activities whose data source is MIXTE and whose vehicle key equals
                 // vehicleId are read. Tacho activities are handled by DeleteTachoOfVehicle.
-                tCalActivities = ObjTreatment.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(connString, new List<string>() { vehicleId }, TCalActivity.ID_FV_VehicleFullStr, TypeDataSource.EApplication.MIXTE.ToString());
+                tCalActivities = ObjTreatment.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(connString, new List<string>() { vehicleId }, TCalActivity.ID_FV_VehicleFullStr, ((byte)EDataTypes.MDTP).ToString());
 
 
 
@@ -137,7 +138,7 @@ namespace RenteFen.Services
                     // One timestamp is shared by every row, so all activities saved in this call
                     // carry the same UpdateDate. IsManual is cleared on each row as well.
                     DateTime dtNow = DateTime.Now;
-                    tCalActivities.ForEach(tca => { tca.IsManual = false; tca.UpdateDate = dtNow; });
+                    tCalActivities.ForEach(tca => { tca.IsManual = false; tca.AuditTimeStamp = dtNow; });
 
                     // Activities are saved before their extracts. Each save result overwrites
                     // bResult, which the method does not return.
@@ -186,7 +187,7 @@ namespace RenteFen.Services
 
                 TreatmentProcesses ObjTreatment = new TreatmentProcesses();
 
-                tCalActivities = ObjTreatment.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(connString, vehicleId, TCalActivity.ID_FV_VehicleFullStr, TypeDataSource.EApplication.MIXTE.ToString());
+                tCalActivities = ObjTreatment.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(connString, vehicleId, TCalActivity.ID_FV_VehicleFullStr, ((byte)EDataTypes.MDTP).ToString());
 
 
 
@@ -250,7 +251,7 @@ namespace RenteFen.Services
                     #region prepare tcalactivity
 
                     DateTime dtNow = DateTime.Now;
-                    tCalActivities.ForEach(tca => { tca.IsManual = false; tca.UpdateDate = dtNow; });
+                    tCalActivities.ForEach(tca => { tca.IsManual = false; tca.AuditTimeStamp = dtNow; });
 
                     bResult = ObjTreatment.SaveListTCalActivity(connString, ref tCalActivities, false);
                     bResult = ObjTreatment.SaveListTInsertExtract(connString, ref tInsertExtracts, false);
@@ -359,7 +360,7 @@ namespace RenteFen.Services
 
                 #region get tcalactivities
 
-                allTCalActivities = objTreatment.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(connStringForTachoActivity, new List<string>() { vehicleId }, TCalActivity.ID_FV_VehicleFullStr, TypeDataSource.EApplication.TACHO.ToString());
+                allTCalActivities = objTreatment.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(connStringForTachoActivity, new List<string>() { vehicleId }, TCalActivity.ID_FV_VehicleFullStr, ((byte)EDataTypes.Tacho).ToString());
 
                 if (!deleteAllOrDate)
                 {
@@ -367,7 +368,7 @@ namespace RenteFen.Services
                     // ends inside it, or covers it completely. For example, with a range from
                     // 10:00 to 12:00, a record from 09:00 to 10:30 is kept and one from 12:30 to
                     // 13:00 is dropped.
-                    allSourceData = allSourceData.Where(dsd => (dsd.FromTime >= beginDate && dsd.FromTime <= endDate) || (dsd.ToTime >= beginDate && dsd.ToTime <= endDate) || (dsd.FromTime <= beginDate && dsd.ToTime >= endDate)).Distinct().ToList();
+                    allSourceData = allSourceData.Where(dsd => (dsd.Tacho_ActBeginDate >= beginDate && dsd.Tacho_ActBeginDate <= endDate) || (dsd.Tacho_ActEndDate >= beginDate && dsd.Tacho_ActEndDate <= endDate) || (dsd.Tacho_ActBeginDate <= beginDate && dsd.Tacho_ActEndDate >= endDate)).Distinct().ToList();
 
                     // A tacho file is kept only if its ID_DSD matches a source-data record that
                     // survived the filter. Files therefore follow the same date range.
