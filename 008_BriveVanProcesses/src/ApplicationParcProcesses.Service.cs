@@ -164,5 +164,272 @@ namespace BriveVan.Processes
         }
 
         #endregion GetTowId / GetChassisId
+
+        #region Articles
+
+        /// <summary>
+        /// Every article of the fleet database, checked by ArticleRules as the other article lists.
+        /// </summary>
+        public List<SoltaRix.Objects.Article> GetAllArticleOfDb(AppConnectionString parcConn)
+        {
+            return BriveVan.Rules.ArticleRules.ControlListArticles(ArticleDao.GetAll<SoltaRix.Objects.Article>(parcConn));
+        }
+
+        /// <summary>
+        /// One article by id, checked by ArticleRules; null when the id is empty or unknown.
+        /// </summary>
+        public SoltaRix.Objects.Article GetArticleById(AppConnectionString parcConn, string articleId)
+        {
+            SoltaRix.Objects.Article ret = null;
+            if (!string.IsNullOrEmpty(articleId))
+            {
+                ret = ArticleDao.GetById<SoltaRix.Objects.Article>(parcConn, articleId);
+                if (ret != null)
+                {
+                    ret = BriveVan.Rules.ArticleRules.ControlArticle(ret);
+                }
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// One article by id with only its key, label (Description) and code (Reference) read.
+        /// </summary>
+        public SoltaRix.Objects.Article GetArticleByIdWithLabelAndCode(AppConnectionString parcConn, string articleId)
+        {
+            SoltaRix.Objects.Article ret = null;
+            if (!string.IsNullOrEmpty(articleId))
+            {
+                ret = ArticleDao.GetByCriteria<SoltaRix.Objects.Article>(parcConn, SoltaRix.Objects.Article.PrimaryKeyWithTableName, articleId,
+                    new List<string>() { SoltaRix.Objects.Article.PrimaryKeyWithTableName, SoltaRix.Objects.Article.DescriptionFullStr, SoltaRix.Objects.Article.ReferenceFullStr });
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// Articles to order: those whose stock is below their minimum stock, in the store fStoreId
+        /// (C_ArticleStore of the store) or, without a store, over the article's own quantities.
+        /// </summary>
+        public List<SoltaRix.Objects.Article> GetAllArticleToOrderOfDb(AppConnectionString parcConn, string fStoreId)
+        {
+            List<SoltaRix.Objects.Article> ret = new List<SoltaRix.Objects.Article>();
+            DataClasses1SolidParcDB1DataContext parcDC = null;
+
+            try
+            {
+                if (string.IsNullOrEmpty(fStoreId))
+                {
+                    List<SoltaRix.Objects.Article> all = GetAllArticleOfDb(parcConn);
+                    if (all != null)
+                    {
+                        ret = all.Where(article => article.StockQuantity < article.MinimumStockQuantity).ToList();
+                    }
+                }
+                else if (parcConn != null)
+                {
+                    string parcConnString = DbConnectionManager.GetConnectionString(parcConn);
+                    if (!string.IsNullOrEmpty(parcConnString))
+                    {
+                        parcDC = new DataClasses1SolidParcDB1DataContext(parcConnString);
+                        List<string> articleIds = parcDC.C_ArticleStores
+                            .Where(cArticleStore => cArticleStore.ID_F_Store == fStoreId && cArticleStore.StockQuantity < cArticleStore.MinimumStockQuantity)
+                            .Select(cArticleStore => cArticleStore.ID_F_Article).Distinct().ToList();
+                        foreach (string articleId in articleIds)
+                        {
+                            SoltaRix.Objects.Article article = GetArticleById(parcConn, articleId);
+                            if (article != null)
+                            {
+                                ret.Add(article);
+                            }
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
+            }
+            finally
+            {
+                if (parcDC != null && parcDC.Connection != null && parcDC.Connection.State != ConnectionState.Closed)
+                {
+                    parcDC.Connection.Close();
+                }
+            }
+
+            return ret;
+        }
+
+        #endregion Articles
+
+        #region GetTowInfoByESSDataField / GetChassisInfoByESSDataFieldInt
+
+        /// <summary>
+        /// Gets the tow info (text) by ESS data field: the tow columns (F_Tow), the brand label of its
+        /// gray card (P_VehicleBrand) and its financing contract number. Empty for an empty tow id, a
+        /// field without a text value, a missing row or a logged exception.
+        /// </summary>
+        public string GetTowInfoByESSDataField(AppConnectionString solidConn, AppConnectionString parcConn, string towId, ESSDataFieldTow eSSDataFieldTow, string dataFieldInfo)
+        {
+            string result = string.Empty;
+            try
+            {
+                Tow tow = !string.IsNullOrEmpty(towId) && parcConn != null ? TowDao.GetById<Tow>(parcConn, towId) : null;
+                if (tow != null)
+                {
+                    switch (eSSDataFieldTow)
+                    {
+                        case ESSDataFieldTow.VRN: result = tow.VRN; break;
+                        case ESSDataFieldTow.OldVRN: result = tow.OldVrn; break;
+                        case ESSDataFieldTow.Code: result = tow.Code; break;
+                        case ESSDataFieldTow.IdentifierParc: result = tow.IdentifiantParc; break;
+                        case ESSDataFieldTow.BoardComputerId: result = tow.BoardComputerId; break;
+                        case ESSDataFieldTow.Comments: result = tow.Comments; break;
+                        case ESSDataFieldTow.InOutEnterprise: result = tow.ID_FE_Enterprise; break;
+                        case ESSDataFieldTow.Brand:
+                            F_GrayCard grayCard = GetMaterialGrayCard(parcConn, tow.ID_GrayCard);
+                            if (grayCard != null && !string.IsNullOrEmpty(grayCard.ID_Brand))
+                            {
+                                using (VehicleTrpProcesses vehicleTrpProcesses = new VehicleTrpProcesses())
+                                {
+                                    PBrandTrp brand = vehicleTrpProcesses.GetBrandById(parcConn, grayCard.ID_Brand);
+                                    result = brand != null ? brand.Label : null;
+                                }
+                            }
+                            break;
+                        case ESSDataFieldTow.Financing_RentalContractNumber:
+                            F_Financing financing = GetMaterialFinancing(parcConn, tow.ID_Financing);
+                            result = financing != null ? financing.RentalContractNumber : null;
+                            break;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
+            }
+            return result ?? string.Empty;
+        }
+
+        /// <summary>
+        /// Gets the tow info (integer) by ESS data field; 0 when there is no value.
+        /// </summary>
+        public int GetTowInfoByESSDataFieldInt(AppConnectionString solidConn, AppConnectionString parcConn, string towId, ESSDataFieldTow eSSDataFieldTow, string dataFieldInfo)
+        {
+            int? result = null;
+            try
+            {
+                Tow tow = !string.IsNullOrEmpty(towId) && parcConn != null ? TowDao.GetById<Tow>(parcConn, towId) : null;
+                if (tow != null)
+                {
+                    switch (eSSDataFieldTow)
+                    {
+                        case ESSDataFieldTow.OdometerKm: result = tow.OdometerKm; break;
+                        case ESSDataFieldTow.UsingHour: result = tow.UsingHour; break;
+                        case ESSDataFieldTow.MaxVolumeCharge: result = tow.MaxVolumeCharge; break;
+                        case ESSDataFieldTow.NbrEssieu: result = tow.NbAxles; break;
+                        case ESSDataFieldTow.KmEntree: result = tow.OdometerKmEntry; break;
+                        case ESSDataFieldTow.GCPTRA:
+                        case ESSDataFieldTow.GCPTAC:
+                        case ESSDataFieldTow.GCPVN:
+                            F_GrayCard grayCard = GetMaterialGrayCard(parcConn, tow.ID_GrayCard);
+                            if (grayCard != null)
+                            {
+                                result = eSSDataFieldTow == ESSDataFieldTow.GCPTRA ? grayCard.PTRA
+                                       : eSSDataFieldTow == ESSDataFieldTow.GCPTAC ? grayCard.PTAC : grayCard.PVN;
+                            }
+                            break;
+                        case ESSDataFieldTow.Financing_MonthlyNumber:
+                            F_Financing financing = GetMaterialFinancing(parcConn, tow.ID_Financing);
+                            result = financing != null ? financing.MonthlyNumber : null;
+                            break;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
+            }
+            return result.HasValue && result.Value != SL_ToolsSLV.Constants.EmptyValues.INT32 ? result.Value : 0;
+        }
+
+        /// <summary>
+        /// Gets the tow info (yes / no) by ESS data field. ESSDataFieldTow has no yes / no field of
+        /// the tow itself, so every field answers false, as an unknown field does in the other getters.
+        /// </summary>
+        public bool GetTowInfoByESSDataFieldBool(AppConnectionString solidConn, AppConnectionString parcConn, string towId, ESSDataFieldTow eSSDataFieldTow, string dataFieldInfo)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Gets the chassis info (integer) by ESS data field: odometer and using hours (F_Chassis);
+        /// 0 when there is no value.
+        /// </summary>
+        public int GetChassisInfoByESSDataFieldInt(AppConnectionString solidConn, AppConnectionString parcConn, string chassisId, ESSDataFieldChassis eSSDataFieldChassis, string dataFieldInfo)
+        {
+            int? result = null;
+            DataClasses1SolidParcDB1DataContext parcDC = null;
+            try
+            {
+                if (!string.IsNullOrEmpty(chassisId) && parcConn != null)
+                {
+                    string parcConnString = DbConnectionManager.GetConnectionString(parcConn);
+                    if (!string.IsNullOrEmpty(parcConnString))
+                    {
+                        parcDC = new DataClasses1SolidParcDB1DataContext(parcConnString);
+                        switch (eSSDataFieldChassis)
+                        {
+                            case ESSDataFieldChassis.OdometerKm:
+                                result = parcDC.F_Chassis.Where(fChassis => fChassis.PK_FC == chassisId).Select(fChassis => fChassis.OdometerKm).FirstOrDefault();
+                                break;
+                            case ESSDataFieldChassis.UsingHour:
+                                result = parcDC.F_Chassis.Where(fChassis => fChassis.PK_FC == chassisId).Select(fChassis => fChassis.UsingHour).FirstOrDefault();
+                                break;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
+            }
+            finally
+            {
+                if (parcDC != null && parcDC.Connection != null && parcDC.Connection.State != ConnectionState.Closed)
+                {
+                    parcDC.Connection.Close();
+                }
+            }
+            return result.HasValue ? result.Value : 0;
+        }
+
+        private static F_GrayCard GetMaterialGrayCard(AppConnectionString parcConn, string grayCardId)
+        {
+            F_GrayCard ret = null;
+            if (!string.IsNullOrEmpty(grayCardId) && grayCardId != SL_ToolsSLV.Constants.EmptyValues.STRING)
+            {
+                using (DataClasses1SolidParcDB1DataContext parcDC = new DataClasses1SolidParcDB1DataContext(DbConnectionManager.GetConnectionString(parcConn)))
+                {
+                    ret = parcDC.F_GrayCards.FirstOrDefault(fGrayCard => fGrayCard.PK_FGC == grayCardId);
+                }
+            }
+            return ret;
+        }
+
+        private static F_Financing GetMaterialFinancing(AppConnectionString parcConn, string financingId)
+        {
+            F_Financing ret = null;
+            if (!string.IsNullOrEmpty(financingId) && financingId != SL_ToolsSLV.Constants.EmptyValues.STRING)
+            {
+                using (DataClasses1SolidParcDB1DataContext parcDC = new DataClasses1SolidParcDB1DataContext(DbConnectionManager.GetConnectionString(parcConn)))
+                {
+                    ret = parcDC.F_Financings.FirstOrDefault(fFinancing => fFinancing.PK_FF == financingId);
+                }
+            }
+            return ret;
+        }
+
+        #endregion GetTowInfoByESSDataField / GetChassisInfoByESSDataFieldInt
     }
 }

@@ -306,7 +306,7 @@ namespace RenteFen.Services
 
                     // The enum and dataFieldInfo together select the field. Their interpretation
                     // belongs to VehicleTrpProcesses.
-                    retour = VehicleTrpProcesses.GetVehicleInfoByESSDataField(appConnParc, appConnSolid, vehicleId, eSSDataFieldVehicle, dataFieldInfo);
+                    retour = VehicleTrpProcesses.GetVehicleInfoByESSDataField(appConnSolid, appConnParc, vehicleId, eSSDataFieldVehicle, dataFieldInfo);
                 }
             }
             catch (Exception ex)
@@ -342,7 +342,7 @@ namespace RenteFen.Services
 
                     // The processor's result replaces the sentinel only when this call completes
                     // without throwing.
-                    retour = VehicleTrpProcesses.GetVehicleInfoByESSDataFieldDt(appConnParc, appConnSolid, vehicleId, eSSDataFieldVehicle, dataFieldInfo);
+                    retour = VehicleTrpProcesses.GetVehicleInfoByESSDataFieldDt(appConnSolid, appConnParc, vehicleId, eSSDataFieldVehicle, dataFieldInfo);
                 }
             }
             catch (Exception ex)
@@ -378,7 +378,7 @@ namespace RenteFen.Services
                                                                                                        ref _connDBList, ref _relationsBetweenDB);
 
                     // The sentinel is overwritten only on a successful call.
-                    retour = VehicleTrpProcesses.GetVehicleInfoByESSDataFieldInt(appConnParc, appConnSolid, vehicleId, eSSDataFieldVehicle, dataFieldInfo);
+                    retour = VehicleTrpProcesses.GetVehicleInfoByESSDataFieldInt(appConnSolid, appConnParc, vehicleId, eSSDataFieldVehicle, dataFieldInfo);
                 }
             }
             catch (Exception ex)
@@ -413,7 +413,7 @@ namespace RenteFen.Services
                                                                                                        ref _connDBList, ref _relationsBetweenDB);
 
                     // The sentinel is replaced only by the processor's own result.
-                    retour = VehicleTrpProcesses.GetVehicleInfoByESSDataFieldBool(appConnParc, appConnSolid, vehicleId, eSSDataFieldVehicle, dataFieldInfo);
+                    retour = VehicleTrpProcesses.GetVehicleInfoByESSDataFieldBool(appConnSolid, appConnParc, vehicleId, eSSDataFieldVehicle, dataFieldInfo);
                 }
             }
             catch (Exception ex)
@@ -448,7 +448,7 @@ namespace RenteFen.Services
                                                                                                        ref _connDBList, ref _relationsBetweenDB);
 
                     // The sentinel is replaced only on success.
-                    retour = VehicleTrpProcesses.GetVehicleInfoByESSDataFieldDouble(appConnParc, appConnSolid, vehicleId, eSSDataFieldVehicle, dataFieldInfo);
+                    retour = VehicleTrpProcesses.GetVehicleInfoByESSDataFieldDouble(appConnSolid, appConnParc, vehicleId, eSSDataFieldVehicle, dataFieldInfo);
                 }
             }
             catch (Exception ex)
