@@ -169,7 +169,7 @@ namespace RenteFen.Services
                         ref _connDBList, ref _relationsBetweenDB);
                     // The reactiveVehi flag is passed through unchanged. Its effect is decided
                     // inside VehicleTrpProcesses.
-                    idVehicleRes = VehicleTrpProcesses.SearchVehicleWithSameVRNInDB(appConnParc, appConnSolid, VRN, idVehicle, reactiveVehi);
+                    idVehicleRes = VehicleTrpProcesses.SearchVehicleWithSameVRNInDB(appConnSolid, appConnParc, VRN, idVehicle, reactiveVehi);
                 }
             }
             catch (Exception ex)
@@ -485,7 +485,7 @@ namespace RenteFen.Services
                         ref _connDBList, ref _relationsBetweenDB);
 
                     // The status code comes straight from VehicleTrpProcesses.
-                    eSSSetDataFieldInfo = VehicleTrpProcesses.SetDataTypeFileInfoVehicle(appConnParc, appConnSolid, vehicleId, eSSDataFieldVehicle, valueStr, dataFieldInfo);
+                    eSSSetDataFieldInfo = VehicleTrpProcesses.SetDataTypeFileInfoVehicle(appConnSolid, appConnParc, vehicleId, eSSDataFieldVehicle, valueStr, dataFieldInfo);
                 }
             }
             catch (Exception ex)
@@ -527,7 +527,7 @@ namespace RenteFen.Services
 
                     // Overload resolution on the DateTime value selects the matching processor
                     // overload.
-                    eSSSetDataFieldInfo = VehicleTrpProcesses.SetDataTypeFileInfoVehicle(appConnParc, appConnSolid, vehicleId, eSSDataFieldVehicle, value, dataFieldInfo);
+                    eSSSetDataFieldInfo = VehicleTrpProcesses.SetDataTypeFileInfoVehicle(appConnSolid, appConnParc, vehicleId, eSSDataFieldVehicle, value, dataFieldInfo);
                 }
             }
             catch (Exception ex)
@@ -564,7 +564,7 @@ namespace RenteFen.Services
                         ref _connDBList, ref _relationsBetweenDB);
 
                     // The int value is forwarded unchanged.
-                    eSSSetDataFieldInfo = VehicleTrpProcesses.SetDataTypeFileInfoVehicle(appConnParc, appConnSolid, vehicleId, eSSDataFieldVehicle, value, dataFieldInfo);
+                    eSSSetDataFieldInfo = VehicleTrpProcesses.SetDataTypeFileInfoVehicle(appConnSolid, appConnParc, vehicleId, eSSDataFieldVehicle, value, dataFieldInfo);
                 }
             }
             catch (Exception ex)
@@ -601,7 +601,7 @@ namespace RenteFen.Services
                         ref _connDBList, ref _relationsBetweenDB);
 
                     // The bool overload of the processor is selected by the argument type.
-                    eSSSetDataFieldInfo = VehicleTrpProcesses.SetDataTypeFileInfoVehicle(appConnParc, appConnSolid, vehicleId, eSSDataFieldVehicle, value, dataFieldInfo);
+                    eSSSetDataFieldInfo = VehicleTrpProcesses.SetDataTypeFileInfoVehicle(appConnSolid, appConnParc, vehicleId, eSSDataFieldVehicle, value, dataFieldInfo);
                 }
             }
             catch (Exception ex)
@@ -637,7 +637,7 @@ namespace RenteFen.Services
                         ref _connDBList, ref _relationsBetweenDB);
 
                     // The double value is forwarded unchanged.
-                    eSSSetDataFieldInfo = VehicleTrpProcesses.SetDataTypeFileInfoVehicle(appConnParc, appConnSolid, vehicleId, eSSDataFieldVehicle, value, dataFieldInfo);
+                    eSSSetDataFieldInfo = VehicleTrpProcesses.SetDataTypeFileInfoVehicle(appConnSolid, appConnParc, vehicleId, eSSDataFieldVehicle, value, dataFieldInfo);
                 }
             }
             catch (Exception ex)
@@ -804,7 +804,7 @@ namespace RenteFen.Services
 
                     // The search order and the fields used come from listESSDataField inside
                     // VehicleTrpProcesses.
-                    retour = VehicleTrpProcesses.GetVehicleId(appConnParc, appConnSolid, vehicleIdentifier, listESSDataField);
+                    retour = VehicleTrpProcesses.GetVehicleId(appConnSolid, appConnParc, vehicleIdentifier, listESSDataField);
                 }
             }
             catch (Exception ex)
@@ -844,7 +844,7 @@ namespace RenteFen.Services
                     {
                         // The current default is passed on so the processor can return it when no
                         // reading exists at dtRef.
-                        retour = VehicleParcProcesses.GetOdometerValueFromDate(appConnParc, appConnSolid, vehicleId, retour, dtRef);
+                        retour = VehicleParcProcesses.GetOdometerValueFromDate(appConnSolid, appConnParc, vehicleId, retour, dtRef);
                     }
                 }
             }
@@ -2108,7 +2108,7 @@ namespace RenteFen.Services
                         ref _connDBList, ref _relationsBetweenDB);
 
                     // The processor decides between insert and update.
-                    retour = VehicleTrpProcesses.UpdateOrCreateGPIDBVehicle(appConnParc, appConnSolid, iVehicle);
+                    retour = VehicleTrpProcesses.UpdateOrCreateGPIDBVehicle(appConnSolid, appConnParc, iVehicle);
                 }
             }
             catch (Exception ex)
@@ -3105,7 +3105,7 @@ namespace RenteFen.Services
             AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDB, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // Nothing is returned. Failures propagate.
-            VehicleTrpProcesses.SaveBrandModelVehicle(appConnParc, appConnSolid, vehicleId, brandId, modelId);
+            VehicleTrpProcesses.SaveBrandModelVehicle(appConnSolid, appConnParc, vehicleId, brandId, modelId);
         }
 
         public List<IAssociatedMaterial> GetAllAssociatedMaterialOfDb(string db)
