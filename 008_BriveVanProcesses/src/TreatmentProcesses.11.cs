@@ -42,21 +42,21 @@ namespace BriveVan.Processes {
                         // zero, so a code left from the previous pass is never reused.
                         foreach (EFuelProductCode rProductCode in Enum.GetValues(typeof(EFuelProductCode))) {
                             switch(rProductCode) {
-                                case EFuelProductCode.Diesel:
-                                case EFuelProductCode.Unleaded_50:
-                                case EFuelProductCode.Unleaded_95_XP95:
-                                case EFuelProductCode.Unleaded_98_XP98:
-                                case EFuelProductCode.SecondGeneration_BioFuel:
-                                case EFuelProductCode.GPLc:
-                                case EFuelProductCode.GaseoLNG:
+                                case EFuelProductCode.Fuel:
+                                case EFuelProductCode.Go:
+                                case EFuelProductCode.Essence:
+                                case EFuelProductCode.EssenceUnleaded:
+                                case EFuelProductCode.GNL:
+                                case EFuelProductCode.GPL:
+                                case EFuelProductCode.GNV:
                                     productCode = (int)rProductCode;
                                     break;
-                                case EFuelProductCode.Other:
-                                case EFuelProductCode.Coke:
-                                case EFuelProductCode.Water:
-                                case EFuelProductCode.AdBlue:
-                                case EFuelProductCode.Coup_de_pouce:
-                                case EFuelProductCode.OilLubricant:
+                                case EFuelProductCode.None:
+                                case EFuelProductCode.B10:
+                                case EFuelProductCode.Solar:
+                                case EFuelProductCode.ADBLUE:
+                                case EFuelProductCode.Hybrid:
+                                case EFuelProductCode.Electric:
                                     productCode = 0;
                                     break;
                             }

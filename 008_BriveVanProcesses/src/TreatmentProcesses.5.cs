@@ -101,7 +101,7 @@ namespace BriveVan.Processes
                         // Each flag is mapped to the status row whose Code matches the enum value.
                         // If no row has that code, the flag adds nothing and isFirst is left
                         // unchanged.
-                        pos = listPOS.Find(ope => ope.Code == (byte)ParcOperationStatus.OS.Off);
+                        pos = listPOS.Find(ope => ope.Code == (byte)SL_Tools.Enums.EOperationStatus.NotPlanified);
                         if (pos != null)
                         {
                             sb.Append("_(_" + Maintenance.ID_OperationStatusFullStr + " = '" + pos.PkId + "'_)_");
@@ -112,7 +112,7 @@ namespace BriveVan.Processes
                     #region Status2
                     if (isDisplayOperationStatus2)
                     {
-                        pos = listPOS.Find(ope => ope.Code == (byte)ParcOperationStatus.OS.Running);
+                        pos = listPOS.Find(ope => ope.Code == (byte)SL_Tools.Enums.EOperationStatus.PreAffected);
                         if (pos != null)
                         {
                             // isFirst tells whether an earlier status was already written. The
@@ -135,7 +135,7 @@ namespace BriveVan.Processes
                     #region Status3
                     if (isDisplayOperationStatus3)
                     {
-                        pos = listPOS.Find(ope => ope.Code == (byte)ParcOperationStatus.OS.Broken);
+                        pos = listPOS.Find(ope => ope.Code == (byte)SL_Tools.Enums.EOperationStatus.Planified);
                         if (pos != null)
                         {
                             if (!isFirst)
@@ -154,7 +154,7 @@ namespace BriveVan.Processes
                     #region Status4
                     if (isDisplayOperationStatus4)
                     {
-                        pos = listPOS.Find(ope => ope.Code == (byte)ParcOperationStatus.OS.UnderMaintenance);
+                        pos = listPOS.Find(ope => ope.Code == (byte)SL_Tools.Enums.EOperationStatus.Realized);
                         if (pos != null)
                         {
                             if (!isFirst)
@@ -407,7 +407,7 @@ namespace BriveVan.Processes
             List<ParcOperationStatus> listPOS = ParcOperationStatusDao.GetAll<ParcOperationStatus>(parcConn);
             // Only status rows whose Code is UnderMaintenance are kept, and only the first of them
             // is used in the condition.
-            listPOS = listPOS.FindAll(ope => ope.Code == (byte)ParcOperationStatus.OS.UnderMaintenance).ToList();
+            listPOS = listPOS.FindAll(ope => ope.Code == (byte)SL_Tools.Enums.EOperationStatus.Realized).ToList();
 
             // When no such status exists, an empty list is returned without querying, unlike the
             // list based methods that return null.

@@ -16,6 +16,8 @@ namespace SL_IContainers.IObjectsDAL
         private string _ID_Vehicle;
         private DateTime? _TakingTime;
         private int? _OdometerValue;
+        private int? _ProductCode;
+        private bool? _Refueling;
 
         public R_FuelLine()
         {
@@ -89,6 +91,42 @@ namespace SL_IContainers.IObjectsDAL
                     this.SendPropertyChanging();
                     this._OdometerValue = value;
                     this.SendPropertyChanged("OdometerValue");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_ProductCode", DbType = "Int")]
+        public int? ProductCode
+        {
+            get
+            {
+                return this._ProductCode;
+            }
+            set
+            {
+                if ((this._ProductCode != value))
+                {
+                    this.SendPropertyChanging();
+                    this._ProductCode = value;
+                    this.SendPropertyChanged("ProductCode");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_Refueling", DbType = "Bit")]
+        public bool? Refueling
+        {
+            get
+            {
+                return this._Refueling;
+            }
+            set
+            {
+                if ((this._Refueling != value))
+                {
+                    this.SendPropertyChanging();
+                    this._Refueling = value;
+                    this.SendPropertyChanged("Refueling");
                 }
             }
         }
