@@ -150,7 +150,7 @@ namespace BriveVan.Processes
                 {
                     // haveTacho is recomputed separately for each day, so one day can use the
                     // tachograph while the other falls back to GPS or manual readings.
-                    haveTacho = firstDayTC.Exists(tca => tca.TypeDataSource == (int)IVehicleParc.ModeAbsolutSituation.Tacho);
+                    haveTacho = firstDayTC.Exists(tca => tca.TypeDataSource == (int)SL_Tools.Enums.EDataTypes.Tacho);
                     
                     // The list is sorted by TypeDataSource in descending order and every matching
                     // entry overwrites firstDayKm, so the last eligible entry in that order sets
@@ -158,15 +158,15 @@ namespace BriveVan.Processes
                     // tachograph entries are eligible, and GPS and manual entries are ignored.
                     firstDayTC.OrderByDescending(tca => tca.TypeDataSource).ToList().ForEach(tca =>
                     {
-                        if (tca.TypeDataSource == (int)IVehicleParc.ModeAbsolutSituation.Tacho)
+                        if (tca.TypeDataSource == (int)SL_Tools.Enums.EDataTypes.Tacho)
                         {
                             firstDayKm = (int)tca.Km;
                         }
-                        else if (tca.TypeDataSource == (int)IVehicleParc.ModeAbsolutSituation.GPS && !haveTacho)
+                        else if (tca.TypeDataSource == (int)SL_Tools.Enums.EDataTypes.MDTP && !haveTacho)
                         {
                             firstDayKm = (int)tca.Km;
                         }
-                        else if (tca.TypeDataSource == (int)IVehicleParc.ModeAbsolutSituation.Manual && !haveTacho)
+                        else if (tca.TypeDataSource == (int)SL_Tools.Enums.EDataTypes.Manual && !haveTacho)
                         {
                             firstDayKm = (int)tca.Km;
                         }
@@ -177,7 +177,7 @@ namespace BriveVan.Processes
                 List<TCalActivity> lastDayTC = tcals.FindAll(tca => tca.BeginDate.Date == lastDay);
                 if (lastDayTC != null && lastDayTC.Count > 0)
                 {
-                    haveTacho = lastDayTC.Exists(tca => tca.TypeDataSource == (int)IVehicleParc.ModeAbsolutSituation.Tacho);
+                    haveTacho = lastDayTC.Exists(tca => tca.TypeDataSource == (int)SL_Tools.Enums.EDataTypes.Tacho);
                     
                     // This loop sorts in ascending order, the reverse of the first-day loop, so
                     // the last eligible entry in ascending TypeDataSource order sets the last-day
@@ -185,15 +185,15 @@ namespace BriveVan.Processes
                     // whenever any tachograph entry is present that day.
                     lastDayTC.OrderBy(tca => tca.TypeDataSource).ToList().ForEach(tca =>
                     {
-                        if (tca.TypeDataSource == (int)IVehicleParc.ModeAbsolutSituation.Tacho)
+                        if (tca.TypeDataSource == (int)SL_Tools.Enums.EDataTypes.Tacho)
                         {
                             lastDayKm = (int)tca.Km;
                         }
-                        else if (tca.TypeDataSource == (int)IVehicleParc.ModeAbsolutSituation.GPS && !haveTacho)
+                        else if (tca.TypeDataSource == (int)SL_Tools.Enums.EDataTypes.MDTP && !haveTacho)
                         {
                             lastDayKm = (int)tca.Km;
                         }
-                        else if (tca.TypeDataSource == (int)IVehicleParc.ModeAbsolutSituation.Manual && !haveTacho)
+                        else if (tca.TypeDataSource == (int)SL_Tools.Enums.EDataTypes.Manual && !haveTacho)
                         {
                             lastDayKm = (int)tca.Km;
                         }

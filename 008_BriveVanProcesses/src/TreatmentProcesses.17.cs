@@ -55,7 +55,7 @@ namespace BriveVan.Processes
 								// Matching on validity period, vehicle and year flag reuses the
 								// key of a stored record, so the new values replace it instead of
 								// adding a second row.
-								existWtd = existingWorks.Find(wtd => wtd.BeginPeriodValidity == wtc.BeginPeriodValidity && wtd.EndPeriodValidity == wtc.EndPeriodValidity
+								existWtd = existingWorks.Find(wtd => wtd.CalculPeriodBegin == wtc.CalculPeriodBegin && wtd.CalculPeriodEnd == wtc.CalculPeriodEnd
 																				&& wtd.ID_Material == wtc.ID_Material && wtd.IsSinceBeginExploitYear == wtc.IsSinceBeginExploitYear);
 								if (existWtd != null) { wtc.PkId = existWtd.PkId; }
 							}
@@ -86,7 +86,7 @@ namespace BriveVan.Processes
 								// The year flag is set before this search, so a period record
 								// never takes the key of a year record with the same validity
 								// dates.
-								existPerWtd = existingWorks.Find(wtd => wtd.BeginPeriodValidity == wtc.BeginPeriodValidity && wtd.EndPeriodValidity == wtc.EndPeriodValidity
+								existPerWtd = existingWorks.Find(wtd => wtd.CalculPeriodBegin == wtc.CalculPeriodBegin && wtd.CalculPeriodEnd == wtc.CalculPeriodEnd
 																				&& wtd.ID_Material == wtc.ID_Material && wtd.IsSinceBeginExploitYear == wtc.IsSinceBeginExploitYear);
 								if (existPerWtd != null) { wtc.PkId = existPerWtd.PkId; }
 							}

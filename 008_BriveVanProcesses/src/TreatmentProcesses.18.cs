@@ -31,7 +31,7 @@ namespace BriveVan.Processes
                     {
                         // Without deleteManual, manual bonuses and bonuses in the Empty state are
                         // kept. Only automatic bonuses that hold a value are deleted.
-                        tbonl = tbon.FindAll(bon => bon.Manual == false && bon.State != (int)ConstantesTypes.StateBonusesDayTypes.Empty).ToList();
+                        tbonl = tbon.FindAll(bon => bon.Manual == false && bon.State != (int)SL_Tools.Enums.EBonusesStates.Modify).ToList();
                     }
                     else
                     {
@@ -93,7 +93,7 @@ namespace BriveVan.Processes
                     {
                         // Without deleteManual, manual bonuses and bonuses in the Empty state are
                         // kept.
-                        tbonl = tbon.FindAll(bon => bon.Manual == false && bon.State != (int)ConstantesTypes.StateBonusesDayTypes.Empty).ToList();
+                        tbonl = tbon.FindAll(bon => bon.Manual == false && bon.State != (int)SL_Tools.Enums.EBonusesStates.Modify).ToList();
                     }
                     else
                     {

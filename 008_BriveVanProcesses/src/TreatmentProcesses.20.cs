@@ -77,7 +77,7 @@ namespace BriveVan.Processes
                 {
                     whereClause.Append(comma);
                     whereClause.Append("'");
-                    whereClause.Append(EscapeSqlValue(driverID));
+                    whereClause.Append(EscapeSqlLiteral(driverID));
                     whereClause.Append("'");
                     // The comma is set only after the first id, so the list reads 'a','b','c' with
                     // no leading or trailing separator.
@@ -177,7 +177,7 @@ namespace BriveVan.Processes
                 {
                     whereClause.Append(comma);
                     whereClause.Append("'");
-                    whereClause.Append(EscapeSqlValue(pk));
+                    whereClause.Append(EscapeSqlLiteral(pk));
                     whereClause.Append("'");
                     if (string.IsNullOrEmpty(comma))
                     {
@@ -188,7 +188,7 @@ namespace BriveVan.Processes
                 whereClause.Append(@"_)_");
                 // typeDataSource is compared as a quoted string literal and escaped the same way
                 // as the ids.
-                whereClause.Append(@"and (" + TCalActivity.TypeDataSourceFullStr + @" = '" + EscapeSqlValue(typeDataSource) + @"'_)_");
+                whereClause.Append(@"and (" + TCalActivity.TypeDataSourceFullStr + @" = '" + EscapeSqlLiteral(typeDataSource) + @"'_)_");
                 whereClause.Append(@"_)_");
 
                 whereParam.Add(" where ", whereClause.ToString());
@@ -216,7 +216,7 @@ namespace BriveVan.Processes
                 {
                     whereClause.Append(comma);
                     whereClause.Append("'");
-                    whereClause.Append(EscapeSqlValue(pk));
+                    whereClause.Append(EscapeSqlLiteral(pk));
                     whereClause.Append("'");
                     if (string.IsNullOrEmpty(comma))
                     {
@@ -283,8 +283,8 @@ namespace BriveVan.Processes
             if (withOutManual)//Condition to remove from selection anomalies concerning manual tcal
             {
                 whereParam.Add("and (" + "_(_"
-                    + TCalActivity.TypeDataSourceFullStr + " <> ", (byte)SL_ToolsSLV.Constants.EmptyValues.TypeDataSource.USER_MANUAL_ENTRY);
-                whereParam.Add("or (" + TCalActivity.SlotFullStr + "_)_", (byte)SL_ToolsSLV.Constants.EmptyValues.Slot.MANUAL);
+                    + TCalActivity.TypeDataSourceFullStr + " <> ", (byte)SL_Tools.Enums.EDataTypes.Manual);
+                whereParam.Add("or (" + TCalActivity.SlotFullStr + "_)_", (byte)SL_Tools.Enums.ECardSlot.CorrectedActivities);
             }
             whereParam.Add("and (" + TCalActivity.BeginDateFullStr, new List<object> { " between ", beginPeriod, endPeriod });
 
@@ -312,7 +312,7 @@ namespace BriveVan.Processes
                 {
                     whereClause.Append(comma);
                     whereClause.Append("'");
-                    whereClause.Append(EscapeSqlValue(pk));
+                    whereClause.Append(EscapeSqlLiteral(pk));
                     whereClause.Append("'");
                     if (string.IsNullOrEmpty(comma))
                     {
@@ -344,8 +344,8 @@ namespace BriveVan.Processes
             // This selects the reverse of the filter above: manual entries whose slot is not
             // MANUAL. The list overload further down filters on the source only, so it also
             // returns rows in the MANUAL slot.
-            whereParam.Add("and (" + TCalActivity.TypeDataSourceFullStr, (byte)SL_ToolsSLV.Constants.EmptyValues.TypeDataSource.USER_MANUAL_ENTRY);
-            whereParam.Add("and (" + TCalActivity.SlotFullStr + " <> ", (byte)SL_ToolsSLV.Constants.EmptyValues.Slot.MANUAL);
+            whereParam.Add("and (" + TCalActivity.TypeDataSourceFullStr, (byte)SL_Tools.Enums.EDataTypes.Manual);
+            whereParam.Add("and (" + TCalActivity.SlotFullStr + " <> ", (byte)SL_Tools.Enums.ECardSlot.CorrectedActivities);
             whereParam.Add("and (" + TCalActivity.BeginDateFullStr, new List<object> { " between ", beginPeriod, endPeriod });
 
             List<TCalActivity> tcalList = TCalActivityDao.GetByParams<TCalActivity>(dbConn, null, null, whereParam);
@@ -370,7 +370,7 @@ namespace BriveVan.Processes
                 {
                     whereClause.Append(comma);
                     whereClause.Append("'");
-                    whereClause.Append(EscapeSqlValue(pk));
+                    whereClause.Append(EscapeSqlLiteral(pk));
                     whereClause.Append("'");
                     if (string.IsNullOrEmpty(comma))
                     {
@@ -381,7 +381,7 @@ namespace BriveVan.Processes
                 whereClause.Append(@"_)_");
                 // The enum value is cast to byte and written into the SQL as a bare number, with
                 // no quotes.
-                whereClause.Append(@"and (" + TCalActivity.TypeDataSourceFullStr + " = " + (byte)SL_ToolsSLV.Constants.EmptyValues.TypeDataSource.USER_MANUAL_ENTRY + @"_)_");
+                whereClause.Append(@"and (" + TCalActivity.TypeDataSourceFullStr + " = " + (byte)SL_Tools.Enums.EDataTypes.Manual + @"_)_");
                 whereClause.Append(@"and (" + TCalActivity.BeginDateFullStr + " between " + "CONVERT({0})".Replace("{0}", "DATETIME," + @"'" + FormatStringValues.DefaultInstance.GetSolidQuery_SQLDateTimeComplete(begin) + @"'" + @",120") + " and " + "CONVERT({0})".Replace("{0}", "DATETIME," + @"'" + FormatStringValues.DefaultInstance.GetSolidQuery_SQLDateTimeComplete(end) + @"'" + @",120") + "_)_");
                 whereClause.Append(@"_)_");
 
@@ -410,7 +410,7 @@ namespace BriveVan.Processes
                 {
                     whereClause.Append(comma);
                     whereClause.Append("'");
-                    whereClause.Append(EscapeSqlValue(vehiclePk));
+                    whereClause.Append(EscapeSqlLiteral(vehiclePk));
                     whereClause.Append("'");
                     if (String.IsNullOrEmpty(comma))
                     {
@@ -492,8 +492,8 @@ namespace BriveVan.Processes
                 // an id would still act as a pattern. The row must match both the repair order and
                 // the parc control.
                 sb.Append(" where "
-                    + OrderOfParcControl.ID_RepairOrderFullStr + " like '" + EscapeSqlValue(orderOfParcControl.ID_RepairOrder) + "'" +
-                    "and (" + OrderOfParcControl.ID_ParcControlFullStr + " like '" + EscapeSqlValue(orderOfParcControl.ID_ParcControl) + "'");
+                    + OrderOfParcControl.ID_RepairOrderFullStr + " like '" + EscapeSqlLiteral(orderOfParcControl.ID_RepairOrder) + "'" +
+                    "and (" + OrderOfParcControl.ID_ParcControlFullStr + " like '" + EscapeSqlLiteral(orderOfParcControl.ID_ParcControl) + "'");
                 sb.Append(@"_)_");
 
                 whereParams.Add(" where ", sb.ToString());
@@ -543,7 +543,7 @@ namespace BriveVan.Processes
             whereParam.Append(" where " + Invoice.InvoiceDateFullStr + " between " + "CONVERT({0})".Replace("{0}", "DATETIME," + @"'" + dtBegin.ToString("yyyy-MM-dd HH:mm:ss") + @"'" + @",120") + " and (" + "CONVERT({0})".Replace("{0}", "DATETIME," + @"'" + dtEnd.ToString("yyyy-MM-dd HH:mm:ss") + @"'" + @",120") + @"_)_");
             if (!String.IsNullOrEmpty(idThird))
             {
-                whereParam.Append("and (" + Invoice.ID_ThirdFullStr + " like '" + EscapeSqlValue(idThird) + @"'_)_");
+                whereParam.Append("and (" + Invoice.ID_ThirdFullStr + " like '" + EscapeSqlLiteral(idThird) + @"'_)_");
             }
             whereParamInvoice.Add(" where ", whereParam.ToString());
 

@@ -137,7 +137,7 @@ namespace BriveVan.Processes
                     //On rajoute l'Id dans la requête
                     stbrWhere1.Append(virgule);
                     stbrWhere1.Append("'");
-                    stbrWhere1.Append(EscapeSqlValue(idOrder));
+                    stbrWhere1.Append(EscapeSqlLiteral(idOrder));
                     stbrWhere1.Append("'");
                     if (string.IsNullOrEmpty(virgule))
                     {
@@ -240,7 +240,7 @@ namespace BriveVan.Processes
                 {
                     stbrWhere1.Append(virgule1);
                     stbrWhere1.Append("'");
-                    stbrWhere1.Append(EscapeSqlValue(idCtrl));
+                    stbrWhere1.Append(EscapeSqlLiteral(idCtrl));
                     stbrWhere1.Append("'");
                     if (string.IsNullOrEmpty(virgule1))
                     {
@@ -308,7 +308,7 @@ namespace BriveVan.Processes
                 {
                     stbrWhere1.Append(virgule1);
                     stbrWhere1.Append("'");
-                    stbrWhere1.Append(EscapeSqlValue(idCtrl));
+                    stbrWhere1.Append(EscapeSqlLiteral(idCtrl));
                     stbrWhere1.Append("'");
                     if (string.IsNullOrEmpty(virgule1))
                     {
@@ -513,7 +513,7 @@ namespace BriveVan.Processes
                     //On rajoute l'Id dans la requête
                     stbrWhere1.Append(virgule);
                     stbrWhere1.Append("'");
-                    stbrWhere1.Append(EscapeSqlValue(entId));
+                    stbrWhere1.Append(EscapeSqlLiteral(entId));
                     stbrWhere1.Append("'");
                     if (string.IsNullOrEmpty(virgule))
                     {
@@ -701,7 +701,7 @@ namespace BriveVan.Processes
                     //On rajoute l'Id dans la requête
                     stbrWhere1.Append(virgule);
                     stbrWhere1.Append("'");
-                    stbrWhere1.Append(EscapeSqlValue(entId));
+                    stbrWhere1.Append(EscapeSqlLiteral(entId));
                     stbrWhere1.Append("'");
                     if (string.IsNullOrEmpty(virgule))
                     {

@@ -26,6 +26,8 @@ namespace SL_IContainers.IObjectsDAL {
 		
 		private System.Nullable<System.DateTime> _AuditTimeStamp;
 		
+		private byte _IsMarkedToDelete;
+		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
 		
 		public C_ObjectAddress() {
@@ -126,6 +128,19 @@ namespace SL_IContainers.IObjectsDAL {
 					this._AuditTimeStamp = value;
 					this.SendPropertyChanged("AuditTimeStamp");
 				}
+			}
+		}
+		
+		/// <summary>
+		/// Flag set on a row about to be deleted. Not a column of the table: a delete sends only
+		/// the key, so the flag never reaches the database.
+		/// </summary>
+		public byte IsMarkedToDelete {
+			get {
+				return this._IsMarkedToDelete;
+			}
+			set {
+				this._IsMarkedToDelete = value;
 			}
 		}
 		
