@@ -257,7 +257,7 @@ namespace BriveVan.Processes
 
                         // Only automatic repair orders linked to the alerts' control definitions
                         // are retrieved, filled through the two ref lists.
-                        GetAllRepairOrderByTypeAndControlIdListOfDb(parcConn, (byte)ProcessesLibrary.RepairOrdersType.Automatic,
+                        GetAllRepairOrderByTypeAndControlIdListOfDb(parcConn, (byte)SL_Tools.Enums.ERepairOrderType.Standard,
                             listIdParcControlNeeded, ref repairOrderlistBd, ref parcControlListBd);
 
 

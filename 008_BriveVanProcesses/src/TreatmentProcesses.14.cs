@@ -38,7 +38,7 @@ namespace BriveVan.Processes
             CMaintenance_FHardwareControl cmaintenance_Hardwarecontrol = new CMaintenance_FHardwareControl();
 
             AppConnectionString PARC_DATABASE_CONNECTION_STRING = parcConn;
-            ArticleProcesses article = null;
+            ApplicationParcProcesses article = null;
             ApplicationParcProcesses applicationParcProcesses = null;
             List<Maintenance> listMaintenanceExistingMaterialAndRepairOrder = null;
 
@@ -324,7 +324,7 @@ namespace BriveVan.Processes
                                             maintenance.RealCost = Math.Round(realCost, 3);
                                         }
                                     }
-                                    maintenance.MaintenanceType = (byte)MaintenanceType.MaintenanceOnMachine;
+                                    maintenance.MaintenanceType = (byte)SL_Tools.Enums.EMaintenanceType.Preventive;
                                     maintenance.MaterialModel = hardwareControl.MaterialModel;
 
                                     #region SAVE MAINTENANCE

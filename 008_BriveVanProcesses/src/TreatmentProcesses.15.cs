@@ -277,27 +277,27 @@ namespace BriveVan.Processes
 
                 switch (size)
                 {
-                    case EBitmapSourceSize.SMALL_24:
+                    case EBitmapSourceSize.Image16_16:
                         switch (alertColorImage)
                         {
-                            case EAlertColorImage.BLACK:
-                                imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.IMG_ALERT_BLACK_24);
+                            case EAlertColorImage.TrafficSign:
+                                imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.AlertesGreen16);
                                 break;
-                            case EAlertColorImage.WHITE:
-                                imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.IMG_ALERT_WHITE_24);
+                            case EAlertColorImage.Star:
+                                imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.StarGreen16);
                                 break;
                             default:
                                 break;
                         }
                         break;
-                    case EBitmapSourceSize.BIG_48:
+                    case EBitmapSourceSize.Image32_32:
                         switch (alertColorImage)
                         {
-                            case EAlertColorImage.BLACK:
-                                imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.IMG_ALERT_BLACK_48);
+                            case EAlertColorImage.TrafficSign:
+                                imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.AlertesGreen32);
                                 break;
-                            case EAlertColorImage.WHITE:
-                                imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.IMG_ALERT_WHITE_48);
+                            case EAlertColorImage.Star:
+                                imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.StarGreen32);
                                 break;
                             default:
                                 break;
@@ -305,7 +305,7 @@ namespace BriveVan.Processes
                         break;
                 }
 
-                // The max (red) flag starts as true. For NONE, ALL and KM_HOUR no check runs, so
+                // The max (red) flag starts as true. For Unknown and the other types no check runs, so
                 // those types always end with the red icon. The same happens when no branch of a
                 // helper matches.
                 bool changeAlertLevel_isNone = false;
@@ -318,19 +318,19 @@ namespace BriveVan.Processes
 
                 switch (alertType)
                 {
-                    case EAlertType.HOUR_TIMER:
+                    case EAlertType.HourAlert:
                         TreatmentProcesses.GetAlertLevelColors_HourAlert(ctrl, ref changeAlertLevel_isNone, ref changeAlertLevel_isInMinLvl, ref changeAlertLevel_isInMaxLvl);
                         break;
-                    case EAlertType.DATE_TIMER:
+                    case EAlertType.TimeAlert:
                         TreatmentProcesses.GetAlertLevelColors_TimeAlert(ctrl, ref changeAlertLevel_isNone, ref changeAlertLevel_isInMinLvl, ref changeAlertLevel_isInMaxLvl);
                         break;
-                    case EAlertType.KM:
+                    case EAlertType.KilometerAlert:
                         TreatmentProcesses.GetAlertLevelColors_KilometerAlertAlert(ctrl, ref changeAlertLevel_isNone, ref changeAlertLevel_isInMinLvl, ref changeAlertLevel_isInMaxLvl);
                         break;
                     // This is a combined check. The km result goes into the second flag set. If km
                     // is red, the time check is skipped and the first set keeps its default red.
                     // If km is green or orange, the date check decides.
-                    case EAlertType.KM_DATE_TIMER:
+                    case EAlertType.KilometerAndTimeAlert:
                         TreatmentProcesses.GetAlertLevelColors_KilometerAlertAlert(ctrl, ref changeHrAlertLevel_isNone, ref changeHrAlertLevel_isInMinLvl, ref changeHrAlertLevel_isInMaxLvl);
                         if (changeHrAlertLevel_isNone || changeHrAlertLevel_isInMinLvl)
                         {
@@ -347,7 +347,7 @@ namespace BriveVan.Processes
                         break;
                     // This is the same combination as KM_DATE_TIMER, with the hour counter in
                     // place of km.
-                    case EAlertType.HOUR:
+                    case EAlertType.HourAndDateAlerte:
                         TreatmentProcesses.GetAlertLevelColors_HourAlert(ctrl, ref changeHrAlertLevel_isNone, ref changeHrAlertLevel_isInMinLvl, ref changeHrAlertLevel_isInMaxLvl);
                         if (changeHrAlertLevel_isNone || changeHrAlertLevel_isInMinLvl)
                         {
@@ -360,11 +360,7 @@ namespace BriveVan.Processes
                             }
                         }
                         break;
-                    case EAlertType.NONE:
-                        break;
-                    case EAlertType.ALL:
-                        break;
-                    case EAlertType.KM_HOUR:
+                    case EAlertType.Unknown:
                         break;
                 }
 
@@ -374,27 +370,27 @@ namespace BriveVan.Processes
                 {
                     switch (size)
                     {
-                        case EBitmapSourceSize.SMALL_24:
+                        case EBitmapSourceSize.Image16_16:
                             switch (alertColorImage)
                             {
-                                case EAlertColorImage.BLACK:
-                                    imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.IMG_MATERIAL_RED_24);
+                                case EAlertColorImage.TrafficSign:
+                                    imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.AlertesRed16);
                                     break;
-                                case EAlertColorImage.WHITE:
-                                    imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.IMG_TRAFFIC_LIGHT_RED_24);
+                                case EAlertColorImage.Star:
+                                    imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.StarRed16);
                                     break;
                                 default:
                                     break;
                             }
                             break;
-                        case EBitmapSourceSize.BIG_48:
+                        case EBitmapSourceSize.Image32_32:
                             switch (alertColorImage)
                             {
-                                case EAlertColorImage.BLACK:
-                                    imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.IMG_MATERIAL_RED_48);
+                                case EAlertColorImage.TrafficSign:
+                                    imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.AlertesRed32);
                                     break;
-                                case EAlertColorImage.WHITE:
-                                    imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.IMG_TRAFFIC_LIGHT_RED_48);
+                                case EAlertColorImage.Star:
+                                    imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.StarRed32);
                                     break;
                                 default:
                                     break;
@@ -408,27 +404,27 @@ namespace BriveVan.Processes
                 {
                     switch (size)
                     {
-                        case EBitmapSourceSize.SMALL_24:
+                        case EBitmapSourceSize.Image16_16:
                             switch (alertColorImage)
                             {
-                                case EAlertColorImage.BLACK:
-                                    imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.IMG_MATERIAL_ORANGE_24);
+                                case EAlertColorImage.TrafficSign:
+                                    imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.AlertesOrange16);
                                     break;
-                                case EAlertColorImage.WHITE:
-                                    imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.IMG_TRAFFIC_LIGHT_ORANGE_24);
+                                case EAlertColorImage.Star:
+                                    imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.StarOrange16);
                                     break;
                                 default:
                                     break;
                             }
                             break;
-                        case EBitmapSourceSize.BIG_48:
+                        case EBitmapSourceSize.Image32_32:
                             switch (alertColorImage)
                             {
-                                case EAlertColorImage.BLACK:
-                                    imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.IMG_MATERIAL_ORANGE_48);
+                                case EAlertColorImage.TrafficSign:
+                                    imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.AlertesOrange32);
                                     break;
-                                case EAlertColorImage.WHITE:
-                                    imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.IMG_TRAFFIC_LIGHT_ORANGE_48);
+                                case EAlertColorImage.Star:
+                                    imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.StarOrange32);
                                     break;
                                 default:
                                     break;
@@ -472,27 +468,27 @@ namespace BriveVan.Processes
 
                 switch (size)
                 {
-                    case EBitmapSourceSize.SMALL_24:
+                    case EBitmapSourceSize.Image16_16:
                         switch (alertColorImage)
                         {
-                            case EAlertColorImage.BLACK:
-                                imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.IMG_ALERT_BLACK_24);
+                            case EAlertColorImage.TrafficSign:
+                                imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.AlertesGreen16);
                                 break;
-                            case EAlertColorImage.WHITE:
-                                imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.IMG_ALERT_WHITE_24);
+                            case EAlertColorImage.Star:
+                                imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.StarGreen16);
                                 break;
                             default:
                                 break;
                         }
                         break;
-                    case EBitmapSourceSize.BIG_48:
+                    case EBitmapSourceSize.Image32_32:
                         switch (alertColorImage)
                         {
-                            case EAlertColorImage.BLACK:
-                                imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.IMG_ALERT_BLACK_48);
+                            case EAlertColorImage.TrafficSign:
+                                imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.AlertesGreen32);
                                 break;
-                            case EAlertColorImage.WHITE:
-                                imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.IMG_ALERT_WHITE_48);
+                            case EAlertColorImage.Star:
+                                imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.StarGreen32);
                                 break;
                             default:
                                 break;
@@ -510,16 +506,16 @@ namespace BriveVan.Processes
 
                 switch (alertType)
                 {
-                    case EAlertType.HOUR_TIMER:
+                    case EAlertType.HourAlert:
                         TreatmentProcesses.GetAlertLevelColors_HourAlert(ctrl, ref changeAlertLevel_isNone, ref changeAlertLevel_isInMinLvl, ref changeAlertLevel_isInMaxLvl);
                         break;
-                    case EAlertType.DATE_TIMER:
+                    case EAlertType.TimeAlert:
                         TreatmentProcesses.GetAlertLevelColors_TimeAlert(ctrl, ref changeAlertLevel_isNone, ref changeAlertLevel_isInMinLvl, ref changeAlertLevel_isInMaxLvl);
                         break;
-                    case EAlertType.KM:
+                    case EAlertType.KilometerAlert:
                         TreatmentProcesses.GetAlertLevelColors_KilometerAlertAlert(ctrl, ref changeAlertLevel_isNone, ref changeAlertLevel_isInMinLvl, ref changeAlertLevel_isInMaxLvl);
                         break;
-                    case EAlertType.KM_DATE_TIMER:
+                    case EAlertType.KilometerAndTimeAlert:
                         TreatmentProcesses.GetAlertLevelColors_KilometerAlertAlert(ctrl, ref changeHrAlertLevel_isNone, ref changeHrAlertLevel_isInMinLvl, ref changeHrAlertLevel_isInMaxLvl);
                         if (changeHrAlertLevel_isNone || changeHrAlertLevel_isInMinLvl)
                         {
@@ -532,7 +528,7 @@ namespace BriveVan.Processes
                             }
                         }
                         break;
-                    case EAlertType.HOUR:
+                    case EAlertType.HourAndDateAlerte:
                         TreatmentProcesses.GetAlertLevelColors_HourAlert(ctrl, ref changeHrAlertLevel_isNone, ref changeHrAlertLevel_isInMinLvl, ref changeHrAlertLevel_isInMaxLvl);
                         if (changeHrAlertLevel_isNone || changeHrAlertLevel_isInMinLvl)
                         {
@@ -545,11 +541,7 @@ namespace BriveVan.Processes
                             }
                         }
                         break;
-                    case EAlertType.NONE:
-                        break;
-                    case EAlertType.ALL:
-                        break;
-                    case EAlertType.KM_HOUR:
+                    case EAlertType.Unknown:
                         break;
                 }
 
@@ -581,27 +573,27 @@ namespace BriveVan.Processes
 
                     switch (size)
                     {
-                        case EBitmapSourceSize.SMALL_24:
+                        case EBitmapSourceSize.Image16_16:
                             switch (alertColorImage)
                             {
-                                case EAlertColorImage.BLACK:
-                                    imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.IMG_MATERIAL_RED_24);
+                                case EAlertColorImage.TrafficSign:
+                                    imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.AlertesRed16);
                                     break;
-                                case EAlertColorImage.WHITE:
-                                    imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.IMG_TRAFFIC_LIGHT_RED_24);
+                                case EAlertColorImage.Star:
+                                    imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.StarRed16);
                                     break;
                                 default:
                                     break;
                             }
                             break;
-                        case EBitmapSourceSize.BIG_48:
+                        case EBitmapSourceSize.Image32_32:
                             switch (alertColorImage)
                             {
-                                case EAlertColorImage.BLACK:
-                                    imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.IMG_MATERIAL_RED_48);
+                                case EAlertColorImage.TrafficSign:
+                                    imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.AlertesRed32);
                                     break;
-                                case EAlertColorImage.WHITE:
-                                    imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.IMG_TRAFFIC_LIGHT_RED_48);
+                                case EAlertColorImage.Star:
+                                    imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.StarRed32);
                                     break;
                                 default:
                                     break;
@@ -628,27 +620,27 @@ namespace BriveVan.Processes
 
                     switch (size)
                     {
-                        case EBitmapSourceSize.SMALL_24:
+                        case EBitmapSourceSize.Image16_16:
                             switch (alertColorImage)
                             {
-                                case EAlertColorImage.BLACK:
-                                    imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.IMG_MATERIAL_ORANGE_24);
+                                case EAlertColorImage.TrafficSign:
+                                    imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.AlertesOrange16);
                                     break;
-                                case EAlertColorImage.WHITE:
-                                    imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.IMG_TRAFFIC_LIGHT_ORANGE_24);
+                                case EAlertColorImage.Star:
+                                    imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.StarOrange16);
                                     break;
                                 default:
                                     break;
                             }
                             break;
-                        case EBitmapSourceSize.BIG_48:
+                        case EBitmapSourceSize.Image32_32:
                             switch (alertColorImage)
                             {
-                                case EAlertColorImage.BLACK:
-                                    imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.IMG_MATERIAL_ORANGE_48);
+                                case EAlertColorImage.TrafficSign:
+                                    imgSource = (BitmapSource)TransportResources.GetTemplate(TransportResources.ETransportImage.AlertesOrange32);
                                     break;
-                                case EAlertColorImage.WHITE:
-                                    imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.IMG_TRAFFIC_LIGHT_ORANGE_48);
+                                case EAlertColorImage.Star:
+                                    imgSource = (BitmapSource)Resources.GetTemplate(Resources.EImage.StarOrange32);
                                     break;
                                 default:
                                     break;

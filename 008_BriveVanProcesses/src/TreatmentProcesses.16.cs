@@ -69,7 +69,7 @@ namespace BriveVan.Processes
                 // Only the date parts are compared, so two calculations on the same day at
                 // different times count as the same. The result is false when the list is empty,
                 // the vehicle is null, or calculDate is DateTime.MinValue.
-                exists = existingCosts.Exists(kcc => kcc.CalculDate.Date == calculDate.Date && kcc.ID_Material == vehic.PkId);
+                exists = existingCosts.Exists(kcc => kcc.CalculateDate.Date == calculDate.Date && kcc.ID_Material == vehic.PkId);
             }
             return exists;
         }
