@@ -140,9 +140,9 @@ namespace BriveVan.Processes
                                     // SubmitChanges is called only when the value actually
                                     // changes, and once per tire, so each update is saved on its
                                     // own.
-                                    if (fTire.Tire_Disponibility != (int)tireDisponibility)
+                                    if (fTire.Disponibility != (int)tireDisponibility)
                                     {
-                                        fTire.Tire_Disponibility = (int)tireDisponibility;
+                                        fTire.Disponibility = (int)tireDisponibility;
                                         dbParc.SubmitChanges();
                                     }
                                 }
@@ -154,9 +154,9 @@ namespace BriveVan.Processes
                                     F_Tire fTireInLastHisto = dbParc.F_Historique.Where(b => b.ID_Element == fTire.PK_FTI && b.indLast == (int)FleetPlus.IndLastHistorique.Dernier).ToList()[0].F_Tire;
                                     if (fTireInLastHisto != null)
                                     {
-                                        if (fTireInLastHisto.Tire_Disponibility != (int)tireDisponibility)
+                                        if (fTireInLastHisto.Disponibility != (int)tireDisponibility)
                                         {
-                                            fTireInLastHisto.Tire_Disponibility = (int)tireDisponibility;
+                                            fTireInLastHisto.Disponibility = (int)tireDisponibility;
                                             dbParc.SubmitChanges();
                                         }
                                     }
@@ -339,7 +339,7 @@ namespace BriveVan.Processes
                         {
                             // order is a field shared across iterations, set again for each
                             // movement.
-                            order = GetOrderById(parcConn, buh.ID_Order);
+                            order = GetOrderById(parcConn, buh.CodeDelivery);
                             if (order != null)
                             {
                                 if (listOrder == null)

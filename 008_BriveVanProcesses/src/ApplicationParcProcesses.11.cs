@@ -145,8 +145,8 @@ namespace BriveVan.Processes
                 // Fields other than the id and the name leave the result as an empty string.
                 switch (eSSDataFieldOtherEquipment)
                 {
-                    case Enums.ESSDataFieldOtherEquipment.OtherEquipment_id:
-                    case Enums.ESSDataFieldOtherEquipment.OtherEquipment_name:
+                    case Enums.ESSDataFieldOtherEquipment.IdentifierParc:
+                    case Enums.ESSDataFieldOtherEquipment.Name:
                         // The ternary runs inside the query, so the column chosen follows the
                         // requested field. The result is null when no item has this PK_OM, and it
                         // is an empty string only when otherEquipementId is empty. If parcConn
@@ -155,9 +155,9 @@ namespace BriveVan.Processes
                         dataFieldInfo= (
                                          from fOtherEquipments in dataAccessParc.F_OtherEquipment
                                         where fOtherEquipments.PK_OM == otherEquipementId
-                                            select ((int)eSSDataFieldOtherEquipment == (int)Enums.ESSDataFieldOtherEquipment.OtherEquipment_id 
+                                            select ((int)eSSDataFieldOtherEquipment == (int)Enums.ESSDataFieldOtherEquipment.IdentifierParc 
                                             ? fOtherEquipments.IdentifiantParc 
-                                            : (int)eSSDataFieldOtherEquipment == (int)Enums.ESSDataFieldOtherEquipment.OtherEquipment_name 
+                                            : (int)eSSDataFieldOtherEquipment == (int)Enums.ESSDataFieldOtherEquipment.Name 
                                             ? fOtherEquipments.Name 
                                             : string.Empty
                                             )
@@ -237,7 +237,7 @@ namespace BriveVan.Processes
 
                 switch (eSSDataFieldOtherEquipment)
                 {
-                    case Enums.ESSDataFieldOtherEquipment.PPCOM_Alert4_Km:
+                    case Enums.ESSDataFieldOtherEquipment.ControlKmParc:
                         if (!string.IsNullOrEmpty(dataFieldInfo))
                         {
                             // SingleOrDefault throws when several controls share this code within
@@ -291,7 +291,7 @@ namespace BriveVan.Processes
 
                         break;
 
-                    case Enums.ESSDataFieldOtherEquipment.PPCOM_Alert5_Time:
+                    case Enums.ESSDataFieldOtherEquipment.ControlHourParc:
                         if (!string.IsNullOrEmpty(dataFieldInfo))
                         {
                             // This case uses the same lookup as the km case but with other alert

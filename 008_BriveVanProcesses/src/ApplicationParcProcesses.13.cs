@@ -66,8 +66,8 @@ namespace BriveVan.Processes
                     // equipmentToUpdate null, which makes the method return 7.
                     switch (eSSDataFieldOtherEquipment)
                     {
-                        case SL_Tools.Enums.ESSDataFieldOtherEquipment.ContractEndDate:
-                        case SL_Tools.Enums.ESSDataFieldOtherEquipment.Acquisistion:
+                        case SL_Tools.Enums.ESSDataFieldOtherEquipment.ControlDateParc:
+                        case SL_Tools.Enums.ESSDataFieldOtherEquipment.GCAcquisitionDate:
                             toUpdateEquipment = true;
                             if (db != null)
                             {
@@ -87,7 +87,7 @@ namespace BriveVan.Processes
                     {
                         switch (eSSDataFieldOtherEquipment)
                         {
-                            case SL_Tools.Enums.ESSDataFieldOtherEquipment.ContractEndDate:
+                            case SL_Tools.Enums.ESSDataFieldOtherEquipment.ControlDateParc:
                                 if (!string.IsNullOrEmpty(dataFieldInfo))
                                 {
                                     // The control must match the code passed in dataFieldInfo and
@@ -130,7 +130,7 @@ namespace BriveVan.Processes
                                     }
                                 }
                                 break;
-                            case SL_Tools.Enums.ESSDataFieldOtherEquipment.Acquisistion:
+                            case SL_Tools.Enums.ESSDataFieldOtherEquipment.GCAcquisitionDate:
                                 equipmentToUpdate.Acquisistion = value;
                                 // The acquisition case reuses the same flag so that the shared
                                 // submit step below saves the item.

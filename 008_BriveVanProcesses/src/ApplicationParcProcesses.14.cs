@@ -118,7 +118,7 @@ namespace BriveVan.Processes
                         // A null field list means every field is searched. Otherwise VRN is
                         // searched only when the list contains it, and an empty list returns an
                         // empty id.
-                        if (listESSDataField == null || listESSDataField.Exists(eSSDataField => eSSDataField == (int)ESSDataFieldOtherEquipment.VRN))
+                        if (listESSDataField == null || listESSDataField.Exists(eSSDataField => eSSDataField == (int)ESSDataFieldOtherEquipment.IdentifierParc))
                         {
                             if (!string.IsNullOrEmpty(parcConnString))
                             {

@@ -6,6 +6,7 @@ using System.Data.Linq;
 using SL_Tools;
 using Connection = SL_Tools.Connection;
 using Enums = SL_Tools.Enums;
+using Misc = SL_Tools.Misc;
 using Solid.Tools.Logs;
 using SL_IContainers.IObjectsDAL;
 using SL_DAL;

@@ -286,7 +286,7 @@ namespace BriveVan.Processes
                 Dictionary<string, object> dicAddStr = new Dictionary<string, object>();
 
                 StringBuilder strbAdd = new StringBuilder()
-                    .Append(" where " + Chassis.PkFullStr + " in ( ");
+                    .Append(" where " + Chassis.PrimaryKeyWithTableName + " in ( ");
 
                 string coma = string.Empty;
                 foreach (string idChassis in lstIdChassis)
@@ -377,7 +377,7 @@ namespace BriveVan.Processes
         public int GetChassisCountOfDb(AppConnectionString appConn)
         {
             // The count is taken on the key column, over all rows with no filter.
-            return ChassisDao.GetCountByColumn<Chassis>(appConn, Chassis.PkFullStr);
+            return ChassisDao.GetCountByColumn<Chassis>(appConn, Chassis.PrimaryKeyWithTableName);
         }
 
         /// <summary>
@@ -404,7 +404,7 @@ namespace BriveVan.Processes
                 lstChassisPropertiesToLoad.Remove(Chassis.ChassisVignetteFullStr);
 
                 StringBuilder strbAdd = new StringBuilder()
-                                            .Append(" where " + Chassis.PkFullStr + " in ( ");
+                                            .Append(" where " + Chassis.PrimaryKeyWithTableName + " in ( ");
 
                 string coma = string.Empty;
                 // The keys are used as given, so a duplicate in idChassisLst appears twice in the
@@ -449,13 +449,13 @@ namespace BriveVan.Processes
             if (!string.IsNullOrEmpty(idChassis))
             {
                 List<string> chassisProperties = new List<string>()
-                                                 {Chassis.PkFullStr,
+                                                 {Chassis.PrimaryKeyWithTableName,
                                                   Chassis.ID_P_ParamKilometerCostCalculFullStr};
 
                 Dictionary<string, object> dicAdditionnalFormatString = new Dictionary<string, object>();
                 // The filter is equality on the key, so at most the rows for this one id come
                 // back.
-                dicAdditionnalFormatString.Add(Chassis.PkFullStr, idChassis);
+                dicAdditionnalFormatString.Add(Chassis.PrimaryKeyWithTableName, idChassis);
                 chassis = ChassisDao.GetByParams<Chassis>(appConn, chassisProperties, null, dicAdditionnalFormatString);
 
                 // An empty string is returned when idChassis is empty or no chassis matches. When
@@ -473,7 +473,7 @@ namespace BriveVan.Processes
 
             // Only VRN is added to what GetByCriteria loads by default, with the key used as the
             // lookup criterion.
-            return ChassisDao.GetByCriteria<Chassis>(appConn, Chassis.PkFullStr, idChassis, lstAdditionnalProperties);
+            return ChassisDao.GetByCriteria<Chassis>(appConn, Chassis.PrimaryKeyWithTableName, idChassis, lstAdditionnalProperties);
         }
 
         /// <summary>
@@ -520,7 +520,7 @@ namespace BriveVan.Processes
         /// <returns></returns>
         public List<Chassis> GetAllChassisNotAffectedOfDbWithParcPropertiesVRN(AppConnectionString appConn)
         {
-            List<string> lstChassisPropertiesToLoad = new List<string>() { Chassis.PkFullStr, Chassis.VRNFullStr, Chassis.IdentifiantParcFullStr,
+            List<string> lstChassisPropertiesToLoad = new List<string>() { Chassis.PrimaryKeyWithTableName, Chassis.VRNFullStr, Chassis.IdentifiantParcFullStr,
                                                                        Chassis.ID_FE_EnterpriseFullStr,
                                                                        Chassis.ID_SubFamilyFullStr, Chassis.ID_UnitFullStr };
 
@@ -540,7 +540,7 @@ namespace BriveVan.Processes
         /// <returns></returns>
         public List<Chassis> GetAllChassisOfEnterpriseOfDbWithParcPropertiesVRN(AppConnectionString appConn, string idEnterprise)
         {
-            List<string> lstChassisPropertiesToLoad = new List<string>() { Chassis.PkFullStr, Chassis.VRNFullStr, Chassis.IdentifiantParcFullStr,
+            List<string> lstChassisPropertiesToLoad = new List<string>() { Chassis.PrimaryKeyWithTableName, Chassis.VRNFullStr, Chassis.IdentifiantParcFullStr,
                                                                        Chassis.ID_FE_EnterpriseFullStr,
                                                                        Chassis.ID_SubFamilyFullStr, Chassis.ID_UnitFullStr };
 

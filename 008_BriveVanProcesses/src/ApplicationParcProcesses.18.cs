@@ -282,28 +282,28 @@ namespace BriveVan.Processes
                 // Only the eight Cltr values have a code; any other value yields an empty string.
                 switch (eSSDataFieldTow)
                 {
-                    case ESSDataFieldTow.EHf_Cltr1:
+                    case ESSDataFieldTow.FFChampsCLTR1:
                         codeF_Freemarket = "CLTR1";
                         break;
-                    case ESSDataFieldTow.EHf_Cltr2:
+                    case ESSDataFieldTow.FFChampsCLTR2:
                         codeF_Freemarket = "CLTR2";
                         break;
-                    case ESSDataFieldTow.EHf_Cltr3:
+                    case ESSDataFieldTow.FFChampsCLTR3:
                         codeF_Freemarket = "CLTR3";
                         break;
-                    case ESSDataFieldTow.EHf_Cltr4:
+                    case ESSDataFieldTow.FFChampsCLTR4:
                         codeF_Freemarket = "CLTR4";
                         break;
-                    case ESSDataFieldTow.EHf_Cltr5:
+                    case ESSDataFieldTow.FFChampsCLTR5:
                         codeF_Freemarket = "CLTR5";
                         break;
-                    case ESSDataFieldTow.EHf_Cltr6:
+                    case ESSDataFieldTow.FFChampsCLTR6:
                         codeF_Freemarket = "CLTR6";
                         break;
-                    case ESSDataFieldTow.EHf_Cltr7:
+                    case ESSDataFieldTow.FFChampsCLTR7:
                         codeF_Freemarket = "CLTR7";
                         break;
-                    case ESSDataFieldTow.EHf_Cltr8:
+                    case ESSDataFieldTow.FFChampsCLTR8:
                         codeF_Freemarket = "CLTR8";
                         break;
                 }

@@ -49,11 +49,11 @@ namespace BriveVan.Processes
 
                     switch (eSSDataFieldTow)
                     {
-                        case ESSDataFieldTow.Amount:
-                        case ESSDataFieldTow.InitialContribution:
-                        case ESSDataFieldTow.YearRate:
-                        case ESSDataFieldTow.RentBaseRate:
-                        case ESSDataFieldTow.OccupationBaseRate:
+                        case ESSDataFieldTow.Financing_PurchasePrice:
+                        case ESSDataFieldTow.Financing_BorrowedAmount:
+                        case ESSDataFieldTow.Financing_YearRate:
+                        case ESSDataFieldTow.Financing_MonthAmount:
+                        case ESSDataFieldTow.Financing_ResaleValue:
                             // Only the financing fields need the financing id, so the lookup runs
                             // once here and the second switch reuses it.
                             iD_FFinancing = this.VehicleTrpProcesses.GetF_FinancingIDByMaterialId(dc, towId, false, true);
@@ -62,7 +62,7 @@ namespace BriveVan.Processes
 
                     switch (eSSDataFieldTow)
                     {
-                        case ESSDataFieldTow.MaxLoad:
+                        case ESSDataFieldTow.FFRemorMaxML:
                             // dc stays null when parcConn is null or yields an empty connection
                             // string; the query then throws and the exception is logged, leaving
                             // the sentinel as the result.
@@ -81,19 +81,19 @@ namespace BriveVan.Processes
                                 eSSDataFieldTowValueNullable = 0d;
                             }
                             break;
-                        case ESSDataFieldTow.Amount:
+                        case ESSDataFieldTow.Financing_PurchasePrice:
                             // SingleOrDefault throws if more than one row shares this key and
                             // yields null when none does, so an empty financing id gives the
                             // sentinel, not an error.
                             eSSDataFieldTowValueNullable = (from fFinancings in dc.F_Financings where fFinancings.PK_FF == iD_FFinancing select fFinancings.PurchasePrice).SingleOrDefault();
                             break;
-                        case ESSDataFieldTow.InitialContribution:
+                        case ESSDataFieldTow.Financing_BorrowedAmount:
                             eSSDataFieldTowValueNullable = (from fFinancings in dc.F_Financings where fFinancings.PK_FF == iD_FFinancing select fFinancings.BorrowedAmount).SingleOrDefault();
                             break;
-                        case ESSDataFieldTow.YearRate:
+                        case ESSDataFieldTow.Financing_YearRate:
                             eSSDataFieldTowValueNullable = (from fFinancings in dc.F_Financings where fFinancings.PK_FF == iD_FFinancing select fFinancings.YearRate).SingleOrDefault();
                             break;
-                        case ESSDataFieldTow.RentBaseRate:
+                        case ESSDataFieldTow.Financing_MonthAmount:
                             // Without a financing id there is nothing to read, so the sentinel is
                             // kept.
                             if (!string.IsNullOrEmpty(iD_FFinancing))
@@ -111,7 +111,7 @@ namespace BriveVan.Processes
                                 }
                             }
                             break;
-                        case ESSDataFieldTow.OccupationBaseRate:
+                        case ESSDataFieldTow.Financing_ResaleValue:
                             if (!string.IsNullOrEmpty(iD_FFinancing))
                             {
                                 // With credit, the resale value is returned; otherwise the
@@ -128,11 +128,11 @@ namespace BriveVan.Processes
                             }
                             break;
                         // These fields have no lookup yet and always return the sentinel.
-                        case ESSDataFieldTow.EquityMonthsCount:
+                        case ESSDataFieldTow.Financing_MonthlyNumber:
                             break;
-                        case ESSDataFieldTow.PayDay:
+                        case ESSDataFieldTow.FFRemorMaxPalettes:
                             break;
-                        case ESSDataFieldTow.StabilizationFeeRate:
+                        case ESSDataFieldTow.FFRemorNbPalettes:
                             break;
                     }
                     // A null column value from any branch leaves the sentinel in place.

@@ -57,22 +57,22 @@ namespace BriveVan.Processes
                     // need it.
                     switch (eSSDataFieldTow)
                     {
-                        case ESSDataFieldTow.Is_Nd_Vip:
-                        case ESSDataFieldTow.Cost_Nd_S_Vip:
+                        case ESSDataFieldTow.Financing_FirstMonthDate:
+                        case ESSDataFieldTow.Financing_LastMonthDate:
                             iD_FFinancing = VehicleTrpProcesses.GetF_FinancingIDByMaterialId(dbParc, towId, false, true);
                             break;
                     }
                     switch (eSSDataFieldTow)
                     {
-                        case ESSDataFieldTow.DocPTS:
-                        case ESSDataFieldTow.SrokPTS:
+                        case ESSDataFieldTow.GCAcquisitionDate:
+                        case ESSDataFieldTow.GCFirstReleaseDate:
                             iD_GrayCard = VehicleTrpProcesses.GetGrayCardIdByMaterialId(dbParc, towId, false, true);
                             break;
                     }
                     switch (eSSDataFieldTow)
                     {
-                        case ESSDataFieldTow.EntryGarageDate:
-                        case ESSDataFieldTow.ExitGarageDate:
+                        case ESSDataFieldTow.DateEntry:
+                        case ESSDataFieldTow.DateLeave:
                         case ESSDataFieldTow.DateOldVRN:
                             {
                                 // The ternary inside Select picks the column from eSSDataFieldTow;
@@ -80,14 +80,14 @@ namespace BriveVan.Processes
                                 // gives null through FirstOrDefault.
                                 result = dbParc.F_Tows.Where(fTows =>
                                             fTows.PK_FT == towId).Select(fTows =>
-                                            eSSDataFieldTow == ESSDataFieldTow.EntryGarageDate ? fTows.EntryDate :
-                                            eSSDataFieldTow == ESSDataFieldTow.ExitGarageDate ? fTows.LeaveDate :
+                                            eSSDataFieldTow == ESSDataFieldTow.DateEntry ? fTows.EntryDate :
+                                            eSSDataFieldTow == ESSDataFieldTow.DateLeave ? fTows.LeaveDate :
                                             eSSDataFieldTow == ESSDataFieldTow.DateOldVRN ? fTows.OldVRNDate :
                                             (DateTime?)null).
                                             FirstOrDefault();
                             }
                             break;
-                        case ESSDataFieldTow.Is_Nd_Vip:
+                        case ESSDataFieldTow.Financing_FirstMonthDate:
                             {
                                 // An empty id means no financing record was found for the vehicle,
                                 // so result stays null.
@@ -108,7 +108,7 @@ namespace BriveVan.Processes
                                 }
                             }
                             break;
-                        case ESSDataFieldTow.Cost_Nd_S_Vip:
+                        case ESSDataFieldTow.Financing_LastMonthDate:
                             {
                                 if (!string.IsNullOrEmpty(iD_FFinancing))
                                 {
@@ -125,7 +125,7 @@ namespace BriveVan.Processes
                                 }
                             }
                             break;
-                        case ESSDataFieldTow.TO:
+                        case ESSDataFieldTow.ControlDateParc:
                             {
                                 // For TO, dataFieldInfo carries the control code; without it no
                                 // lookup is made.
@@ -158,8 +158,8 @@ namespace BriveVan.Processes
                                 }
                             }
                             break;
-                        case ESSDataFieldTow.DocPTS:
-                        case ESSDataFieldTow.SrokPTS:
+                        case ESSDataFieldTow.GCAcquisitionDate:
+                        case ESSDataFieldTow.GCFirstReleaseDate:
                             {
                                 // An empty gray card id means the vehicle has no registration
                                 // document record, so result stays null.
@@ -169,8 +169,8 @@ namespace BriveVan.Processes
                                     // first release date from the same gray card row.
                                     result = dbParc.F_GrayCards.Where(fGrayCards => fGrayCards.PK_FGC == iD_GrayCard)
                                         .Select(fGrayCards =>
-                                            eSSDataFieldTow == ESSDataFieldTow.DocPTS ? fGrayCards.AcquisitionDate :
-                                            eSSDataFieldTow == ESSDataFieldTow.SrokPTS ? fGrayCards.FirstReleaseDate :
+                                            eSSDataFieldTow == ESSDataFieldTow.GCAcquisitionDate ? fGrayCards.AcquisitionDate :
+                                            eSSDataFieldTow == ESSDataFieldTow.GCFirstReleaseDate ? fGrayCards.FirstReleaseDate :
                                             (DateTime?)null).FirstOrDefault();
                                 }
                             }
@@ -193,7 +193,7 @@ namespace BriveVan.Processes
                 // The error is logged and swallowed, so the caller gets DateTime.MinValue instead
                 // of an exception.
                 Solid.Tools.Logs.LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" +
-                    ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, isCompileMode: true);
+                    ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
             }
             finally
             {

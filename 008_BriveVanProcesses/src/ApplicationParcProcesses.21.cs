@@ -75,15 +75,15 @@ namespace BriveVan.Processes
                     // happens further down, and only if no error code was set here.
                     switch (eSSDataFieldTow)
                     {
-                        case ESSDataFieldTow.NewPurchaseValue:
-                        case ESSDataFieldTow.BorrowedAmount:
-                        case ESSDataFieldTow.AmountInterest:
-                        case ESSDataFieldTow.UniqueMonthAmount:
-                        case ESSDataFieldTow.SalesValue:
-                        case ESSDataFieldTow.MaxLengthCharge:
+                        case ESSDataFieldTow.Financing_PurchasePrice:
+                        case ESSDataFieldTow.Financing_BorrowedAmount:
+                        case ESSDataFieldTow.Financing_YearRate:
+                        case ESSDataFieldTow.Financing_MonthAmount:
+                        case ESSDataFieldTow.Financing_ResaleValue:
+                        case ESSDataFieldTow.FFRemorMaxML:
                         // OriginalSupplier passes the classification, but no case below assigns
                         // it. It therefore always ends with status 12.
-                        case ESSDataFieldTow.OriginalSupplier:
+                        case ESSDataFieldTow.FFRemorMaxPalettes:
                             blnItemForUpdate = true;
 
                             if (solidParcDB1DataContext != null)
@@ -96,9 +96,9 @@ namespace BriveVan.Processes
                             break;
                         // These fields are listed explicitly only to document that this overload
                         // rejects them with status 10.
-                        case ESSDataFieldTow.YearsOfService:
-                        case ESSDataFieldTow.FirstMonthDate:
-                        case ESSDataFieldTow.LastMonthDate:
+                        case ESSDataFieldTow.Financing_MonthlyNumber:
+                        case ESSDataFieldTow.Financing_FirstMonthDate:
+                        case ESSDataFieldTow.Financing_LastMonthDate:
                         default:
                             intReturn = 10;
                             break;
@@ -108,11 +108,11 @@ namespace BriveVan.Processes
                     // missing financing row leaves the field unassigned and produces status 12.
                     switch (eSSDataFieldTow)
                     {
-                        case ESSDataFieldTow.NewPurchaseValue:
-                        case ESSDataFieldTow.BorrowedAmount:
-                        case ESSDataFieldTow.AmountInterest:
-                        case ESSDataFieldTow.UniqueMonthAmount:
-                        case ESSDataFieldTow.SalesValue:
+                        case ESSDataFieldTow.Financing_PurchasePrice:
+                        case ESSDataFieldTow.Financing_BorrowedAmount:
+                        case ESSDataFieldTow.Financing_YearRate:
+                        case ESSDataFieldTow.Financing_MonthAmount:
+                        case ESSDataFieldTow.Financing_ResaleValue:
                             fFilesFinancing = this.VehicleTrpProcesses.GetFFinancingByMaterialId(solidParcDB1DataContext, towId, false, true);
                             break;
                     }
@@ -123,14 +123,14 @@ namespace BriveVan.Processes
                     {
                         switch (eSSDataFieldTow)
                         {
-                            case ESSDataFieldTow.MaxLengthCharge:
+                            case ESSDataFieldTow.FFRemorMaxML:
                                 // Stored in hundredths and truncated toward zero, for example
                                 // 12.345 becomes 1234.
                                 fTow.MaxLengthCharge = (int)(value * 100);
                                 blnValueIsUpdated = true;
                                 fTow.AuditTimeStamp = DateTime.Now;
                                 break;
-                            case ESSDataFieldTow.NewPurchaseValue:
+                            case ESSDataFieldTow.Financing_PurchasePrice:
                                 if (fFilesFinancing != null)
                                 {
                                     fFilesFinancing.PurchasePrice = value;
@@ -139,7 +139,7 @@ namespace BriveVan.Processes
                                 }
 
                                 break;
-                            case ESSDataFieldTow.BorrowedAmount:
+                            case ESSDataFieldTow.Financing_BorrowedAmount:
                                 if (fFilesFinancing != null)
                                 {
                                     fFilesFinancing.BorrowedAmount = value;
@@ -148,7 +148,7 @@ namespace BriveVan.Processes
                                 }
 
                                 break;
-                            case ESSDataFieldTow.AmountInterest:
+                            case ESSDataFieldTow.Financing_YearRate:
                                 if (fFilesFinancing != null)
                                 {
                                     fFilesFinancing.YearRate = value;
@@ -157,7 +157,7 @@ namespace BriveVan.Processes
                                 }
 
                                 break;
-                            case ESSDataFieldTow.SalesValue:
+                            case ESSDataFieldTow.Financing_ResaleValue:
                                 if (fFilesFinancing != null)
                                 {
                                     fFilesFinancing.ResaleValue = value;
@@ -169,7 +169,7 @@ namespace BriveVan.Processes
                                 }
 
                                 break;
-                            case ESSDataFieldTow.UniqueMonthAmount:
+                            case ESSDataFieldTow.Financing_MonthAmount:
                                 if (fFilesFinancing != null)
                                 {
                                     fFilesFinancing.MonthAmount = value;
@@ -181,11 +181,11 @@ namespace BriveVan.Processes
                                 }
 
                                 break;
-                            case ESSDataFieldTow.YearsOfService:
+                            case ESSDataFieldTow.Financing_MonthlyNumber:
                                 break;
-                            case ESSDataFieldTow.FirstMonthDate:
+                            case ESSDataFieldTow.Financing_FirstMonthDate:
                                 break;
-                            case ESSDataFieldTow.LastMonthDate:
+                            case ESSDataFieldTow.Financing_LastMonthDate:
                                 break;
                         }
 
@@ -289,8 +289,8 @@ namespace BriveVan.Processes
                     // only for the two fields stored on it.
                     switch (eSSDataFieldTow)
                     {
-                        case ESSDataFieldTow.Buy:
-                        case ESSDataFieldTow.GrayCardDate:
+                        case ESSDataFieldTow.GCAcquisitionDate:
+                        case ESSDataFieldTow.GCFirstReleaseDate:
                             fGrayCard = this.VehicleTrpProcesses.GetGrayCardByMaterialId(solidParcDB1DataContext, solidDB1DataContext, towId, false, true, true);
                             break;
                     }
@@ -299,14 +299,14 @@ namespace BriveVan.Processes
                     // to another record. Without the tow row the result is status 7.
                     switch (eSSDataFieldTow)
                     {
-                        case ESSDataFieldTow.MarkDate:
-                        case ESSDataFieldTow.Buy:
-                        case ESSDataFieldTow.GrayCardDate:
-                        case ESSDataFieldTow.FirstMonthDate:
-                        case ESSDataFieldTow.LastMonthDate:
-                        case ESSDataFieldTow.TowTimeIn:
-                        case ESSDataFieldTow.TowTimeOut:
-                        case ESSDataFieldTow.OldVRNDate:
+                        case ESSDataFieldTow.ControlDateParc:
+                        case ESSDataFieldTow.GCAcquisitionDate:
+                        case ESSDataFieldTow.GCFirstReleaseDate:
+                        case ESSDataFieldTow.Financing_FirstMonthDate:
+                        case ESSDataFieldTow.Financing_LastMonthDate:
+                        case ESSDataFieldTow.DateEntry:
+                        case ESSDataFieldTow.DateLeave:
+                        case ESSDataFieldTow.DateOldVRN:
                             blnItemForUpdate = true;
 
                             if (solidParcDB1DataContext != null)
@@ -317,8 +317,8 @@ namespace BriveVan.Processes
                             break;
                         // SalesValue and TakenAmount belong to the numeric overload and are
                         // rejected here with status 10.
-                        case ESSDataFieldTow.SalesValue:
-                        case ESSDataFieldTow.TakenAmount:
+                        case ESSDataFieldTow.Financing_ResaleValue:
+                        case ESSDataFieldTow.Financing_BorrowedAmount:
                         default:
                             intReturn = 10;
                             break;
@@ -330,15 +330,15 @@ namespace BriveVan.Processes
                         // for the two financing dates.
                         switch (eSSDataFieldTow)
                         {
-                            case ESSDataFieldTow.FirstMonthDate:
-                            case ESSDataFieldTow.LastMonthDate:
+                            case ESSDataFieldTow.Financing_FirstMonthDate:
+                            case ESSDataFieldTow.Financing_LastMonthDate:
                                 fFilesFinancing = this.VehicleTrpProcesses.GetFFinancingByMaterialId(solidParcDB1DataContext, towId, false, true);
                                 break;
                         }
 
                         switch (eSSDataFieldTow)
                         {
-                            case ESSDataFieldTow.Buy:
+                            case ESSDataFieldTow.GCAcquisitionDate:
                                 if (fGrayCard != null)
                                 {
                                     fGrayCard.AcquisitionDate = value;
@@ -347,7 +347,7 @@ namespace BriveVan.Processes
                                 }
 
                                 break;
-                            case ESSDataFieldTow.GrayCardDate:
+                            case ESSDataFieldTow.GCFirstReleaseDate:
                                 if (fGrayCard != null)
                                 {
                                     fGrayCard.FirstReleaseDate = value;
@@ -356,7 +356,7 @@ namespace BriveVan.Processes
                                 }
 
                                 break;
-                            case ESSDataFieldTow.TowTimeIn:
+                            case ESSDataFieldTow.DateEntry:
                                 if (fTow != null)
                                 {
                                     fTow.EntryDate = value;
@@ -365,7 +365,7 @@ namespace BriveVan.Processes
                                 }
 
                                 break;
-                            case ESSDataFieldTow.TowTimeOut:
+                            case ESSDataFieldTow.DateLeave:
                                 if (fTow != null)
                                 {
                                     fTow.LeaveDate = value;
@@ -374,11 +374,11 @@ namespace BriveVan.Processes
                                 }
 
                                 break;
-                            case ESSDataFieldTow.SalesValue:
+                            case ESSDataFieldTow.Financing_ResaleValue:
                                 break;
-                            case ESSDataFieldTow.TakenAmount:
+                            case ESSDataFieldTow.Financing_BorrowedAmount:
                                 break;
-                            case ESSDataFieldTow.OldVRNDate:
+                            case ESSDataFieldTow.DateOldVRN:
                                 if (fTow != null)
                                 {
                                     fTow.OldVRNDate = value;
@@ -387,7 +387,7 @@ namespace BriveVan.Processes
                                 }
 
                                 break;
-                            case ESSDataFieldTow.FirstMonthDate:
+                            case ESSDataFieldTow.Financing_FirstMonthDate:
                                 if (fFilesFinancing != null)
                                 {
                                     fFilesFinancing.FirstMonthDate = value;
@@ -399,7 +399,7 @@ namespace BriveVan.Processes
                                 }
 
                                 break;
-                            case ESSDataFieldTow.LastMonthDate:
+                            case ESSDataFieldTow.Financing_LastMonthDate:
                                 if (fFilesFinancing != null)
                                 {
                                     fFilesFinancing.LastMonthDate = value;
@@ -410,7 +410,7 @@ namespace BriveVan.Processes
                                 }
 
                                 break;
-                            case ESSDataFieldTow.MarkDate:
+                            case ESSDataFieldTow.ControlDateParc:
                                 // For MarkDate, dataFieldInfo carries the control code. When it is
                                 // empty, nothing is assigned and the result is status 12.
                                 if (!string.IsNullOrEmpty(dataFieldInfo))

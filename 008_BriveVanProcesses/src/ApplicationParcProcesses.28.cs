@@ -79,7 +79,7 @@ namespace BriveVan.Processes
                                 listF_Article = fArticleRange.ToList();
                                 listF_Article.ForEach(fArticle =>
                                 {
-                                    fArticle.ID_F_Store = fStoreId;
+                                    fArticle.ID_FStore_Single = fStoreId;
                                 });
                                 // Forcing the flag here means any article update also fills the
                                 // other tables. The article changes are only tracked by the

@@ -310,7 +310,7 @@ namespace BriveVan.Processes {
                                 // it belongs to a different row.
                                 if (F_WorkshopTmpForCheckName != null && fWorkshopTmp != null) {
                                     if (!fWorkshopTmp.PK_FW.Equals(F_WorkshopTmpForCheckName.PK_FW)) {
-                                        ret.Add(Languages.Errors.ERROR_DUPLICATION);
+                                        ret.Add(Languages.Strings.LINEELREADYEXISTSINDATABASE);
                                         // Inside ForEach, return skips only this item; the loop
                                         // continues with the next workshop.
                                         return;
@@ -319,7 +319,7 @@ namespace BriveVan.Processes {
 
                                 if (F_WorkshopTmpForCheckAbbreviation != null && fWorkshopTmp != null) {
                                     if (!fWorkshopTmp.PK_FW.Equals(F_WorkshopTmpForCheckAbbreviation.PK_FW)) {
-                                        ret.Add(Languages.Errors.ERROR_DUPLICATION);
+                                        ret.Add(Languages.Strings.LINEELREADYEXISTSINDATABASE);
                                         return;
                                     }
                                 }
@@ -331,12 +331,12 @@ namespace BriveVan.Processes {
                                 // abbreviation match, including the row's own, adds a duplication
                                 // error, so re-saving an unchanged workshop reports a duplicate.
                                 if (F_WorkshopTmpForCheckName != null) {
-                                    ret.Add(Languages.Errors.ERROR_DUPLICATION);
+                                    ret.Add(Languages.Strings.LINEELREADYEXISTSINDATABASE);
                                     return;
                                 }
 
                                 if (F_WorkshopTmpForCheckAbbreviation != null) {
-                                    ret.Add(Languages.Errors.ERROR_DUPLICATION);
+                                    ret.Add(Languages.Strings.LINEELREADYEXISTSINDATABASE);
                                     return;
                                 }
 

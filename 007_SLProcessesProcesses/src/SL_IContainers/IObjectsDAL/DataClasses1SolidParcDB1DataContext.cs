@@ -282,6 +282,14 @@ namespace SL_IContainers.IObjectsDAL
 				return this.GetTable<C_TowInOut>();
 			}
 		}
+		
+		public System.Data.Linq.Table<F_HardwareControl> F_HardwareControls
+		{
+			get
+			{
+				return this.GetTable<F_HardwareControl>();
+			}
+		}
 	}
 }
 #pragma warning restore 1591

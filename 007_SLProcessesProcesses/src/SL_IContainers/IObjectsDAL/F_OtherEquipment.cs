@@ -4,7 +4,7 @@ using System.ComponentModel;
 namespace SL_IContainers.IObjectsDAL
 {
     /// <summary>
-    /// Matériel divers (table F_OtherEquipment) ; seule la clé est lue ici (documents rattachés).
+    /// Matériel divers (table F_OtherEquipment) ; colonnes lues et écrites par les traitements du parc.
     /// </summary>
     [global::System.Data.Linq.Mapping.TableAttribute(Name = "dbo.F_OtherEquipment")]
     public class F_OtherEquipment : INotifyPropertyChanging, INotifyPropertyChanged
@@ -13,6 +13,11 @@ namespace SL_IContainers.IObjectsDAL
         private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
 
         private string _PK_OM;
+        private string _Name;
+        private string _IdentifiantParc;
+        private DateTime? _Acquisistion;
+        private DateTime? _LeaveDate;
+        private DateTime? _AuditTimeStamp;
 
         public F_OtherEquipment()
         {
@@ -32,6 +37,96 @@ namespace SL_IContainers.IObjectsDAL
                     this.SendPropertyChanging();
                     this._PK_OM = value;
                     this.SendPropertyChanged("PK_OM");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_Name", DbType = "NVarChar(200)")]
+        public string Name
+        {
+            get
+            {
+                return this._Name;
+            }
+            set
+            {
+                if ((this._Name != value))
+                {
+                    this.SendPropertyChanging();
+                    this._Name = value;
+                    this.SendPropertyChanged("Name");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_IdentifiantParc", DbType = "NVarChar(20)")]
+        public string IdentifiantParc
+        {
+            get
+            {
+                return this._IdentifiantParc;
+            }
+            set
+            {
+                if ((this._IdentifiantParc != value))
+                {
+                    this.SendPropertyChanging();
+                    this._IdentifiantParc = value;
+                    this.SendPropertyChanged("IdentifiantParc");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_Acquisistion", DbType = "DateTime")]
+        public DateTime? Acquisistion
+        {
+            get
+            {
+                return this._Acquisistion;
+            }
+            set
+            {
+                if ((this._Acquisistion != value))
+                {
+                    this.SendPropertyChanging();
+                    this._Acquisistion = value;
+                    this.SendPropertyChanged("Acquisistion");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_LeaveDate", DbType = "DateTime")]
+        public DateTime? LeaveDate
+        {
+            get
+            {
+                return this._LeaveDate;
+            }
+            set
+            {
+                if ((this._LeaveDate != value))
+                {
+                    this.SendPropertyChanging();
+                    this._LeaveDate = value;
+                    this.SendPropertyChanged("LeaveDate");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_AuditTimeStamp", DbType = "DateTime")]
+        public DateTime? AuditTimeStamp
+        {
+            get
+            {
+                return this._AuditTimeStamp;
+            }
+            set
+            {
+                if ((this._AuditTimeStamp != value))
+                {
+                    this.SendPropertyChanging();
+                    this._AuditTimeStamp = value;
+                    this.SendPropertyChanged("AuditTimeStamp");
                 }
             }
         }
