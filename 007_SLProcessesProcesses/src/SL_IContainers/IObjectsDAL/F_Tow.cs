@@ -21,6 +21,11 @@ namespace SL_IContainers.IObjectsDAL
         private DateTime? _OldVRNDate;
         private int? _MaxLengthCharge;
         private DateTime? _AuditTimeStamp;
+        private string _Code;
+        private string _OldVrn;
+        private string _IdentifiantParc;
+        private string _BoardComputerId;
+        private int? _OdometerKm;
 
         public F_Tow()
         {
@@ -184,6 +189,96 @@ namespace SL_IContainers.IObjectsDAL
                     this.SendPropertyChanging();
                     this._AuditTimeStamp = value;
                     this.SendPropertyChanged("AuditTimeStamp");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_Code", DbType = "NVarChar(20)")]
+        public string Code
+        {
+            get
+            {
+                return this._Code;
+            }
+            set
+            {
+                if ((this._Code != value))
+                {
+                    this.SendPropertyChanging();
+                    this._Code = value;
+                    this.SendPropertyChanged("Code");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_OldVrn", DbType = "NVarChar(50)")]
+        public string OldVrn
+        {
+            get
+            {
+                return this._OldVrn;
+            }
+            set
+            {
+                if ((this._OldVrn != value))
+                {
+                    this.SendPropertyChanging();
+                    this._OldVrn = value;
+                    this.SendPropertyChanged("OldVrn");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_IdentifiantParc", DbType = "NVarChar(20)")]
+        public string IdentifiantParc
+        {
+            get
+            {
+                return this._IdentifiantParc;
+            }
+            set
+            {
+                if ((this._IdentifiantParc != value))
+                {
+                    this.SendPropertyChanging();
+                    this._IdentifiantParc = value;
+                    this.SendPropertyChanged("IdentifiantParc");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_BoardComputerId", DbType = "NVarChar(50)")]
+        public string BoardComputerId
+        {
+            get
+            {
+                return this._BoardComputerId;
+            }
+            set
+            {
+                if ((this._BoardComputerId != value))
+                {
+                    this.SendPropertyChanging();
+                    this._BoardComputerId = value;
+                    this.SendPropertyChanged("BoardComputerId");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_OdometerKm", DbType = "Int")]
+        public int? OdometerKm
+        {
+            get
+            {
+                return this._OdometerKm;
+            }
+            set
+            {
+                if ((this._OdometerKm != value))
+                {
+                    this.SendPropertyChanging();
+                    this._OdometerKm = value;
+                    this.SendPropertyChanged("OdometerKm");
                 }
             }
         }
