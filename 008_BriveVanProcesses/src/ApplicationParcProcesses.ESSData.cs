@@ -1,99 +1,21 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using SL_DAL;
 using SL_IContainers.IObjectsDAL;
 using SL_Tools.Connection;
 using SL_Tools.Enums;
-using SL_Tools.Misc;
 using Solid.Tools.Logs;
 
 namespace BriveVan.Processes
 {
     /// <summary>
-    /// Recherche d'une remorque ou d'un châssis par un champ ESS, et lecture de leurs champs ESS
-    /// (mêmes règles que GetOtherEquipmentId et GetChassisInfoByESSDataField).
+    /// Lecture des champs ESS d'une remorque ou d'un châssis (mêmes règles que
+    /// GetChassisInfoByESSDataField et GetOtherEquipementInfoByESSDataFieldInt).
     /// </summary>
     public partial class ApplicationParcProcesses : IDisposable
     {
         #region Tow
-
-        /// <summary>
-        /// Id (PK_FT) de la remorque dont l'immatriculation, l'ancienne immatriculation, le code
-        /// ou l'identifiant parc (dans cet ordre) vaut towIdentity, comparés sans séparateurs ni
-        /// casse. Seuls les champs de listESSDataField (ESSDataFieldTow) sont cherchés ; null les
-        /// cherche tous. Chaîne vide si rien ne correspond ou en cas d'erreur (journalisée).
-        /// </summary>
-        public string GetTowId(AppConnectionString solidConn, AppConnectionString parcConn, string towIdentity, List<int> listESSDataField)
-        {
-            string towId = string.Empty;
-            DataClasses1SolidParcDB1DataContext parcDC = null;
-            string parcConnString = string.Empty;
-
-            try
-            {
-                if (!string.IsNullOrEmpty(towIdentity))
-                {
-                    towIdentity = Misc.GetVRNToCompare(towIdentity);
-                }
-
-                if (!string.IsNullOrEmpty(towIdentity) && parcConn != null)
-                {
-                    parcConnString = DbConnectionManager.GetConnectionString(parcConn);
-                }
-
-                if (!string.IsNullOrEmpty(parcConnString))
-                {
-                    parcDC = new DataClasses1SolidParcDB1DataContext(parcConnString);
-
-                    // vrn
-                    if (listESSDataField == null || listESSDataField.Exists(eSSDataField => eSSDataField == (int)ESSDataFieldTow.VRN))
-                    {
-                        towId = (from fTows in parcDC.F_Tows
-                                 where (fTows.VRN != null && string.Compare(fTows.VRN.Replace(" ", "").Replace(",", "").Replace("?", "").Replace(";", "").Replace(".", "").Replace(":", "").Replace("!", "").Replace("_", "").Replace("-", "").Replace("+", "").Replace("*", "").Replace("/", ""), towIdentity, true) == 0)
-                                 select fTows.PK_FT).SingleOrDefault();
-                    }
-
-                    // old vrn
-                    if (string.IsNullOrEmpty(towId) && (listESSDataField == null || listESSDataField.Exists(eSSDataField => eSSDataField == (int)ESSDataFieldTow.OldVRN)))
-                    {
-                        towId = (from fTows in parcDC.F_Tows
-                                 where (fTows.OldVrn != null && string.Compare(fTows.OldVrn.Replace(" ", "").Replace(",", "").Replace("?", "").Replace(";", "").Replace(".", "").Replace(":", "").Replace("!", "").Replace("_", "").Replace("-", "").Replace("+", "").Replace("*", "").Replace("/", ""), towIdentity, true) == 0)
-                                 select fTows.PK_FT).SingleOrDefault();
-                    }
-
-                    // code
-                    if (string.IsNullOrEmpty(towId) && (listESSDataField == null || listESSDataField.Exists(eSSDataField => eSSDataField == (int)ESSDataFieldTow.Code)))
-                    {
-                        towId = (from fTows in parcDC.F_Tows
-                                 where (fTows.Code != null && string.Compare(fTows.Code.Replace(" ", "").Replace(",", "").Replace("?", "").Replace(";", "").Replace(".", "").Replace(":", "").Replace("!", "").Replace("_", "").Replace("-", "").Replace("+", "").Replace("*", "").Replace("/", ""), towIdentity, true) == 0)
-                                 select fTows.PK_FT).SingleOrDefault();
-                    }
-
-                    // identifiant parc
-                    if (string.IsNullOrEmpty(towId) && (listESSDataField == null || listESSDataField.Exists(eSSDataField => eSSDataField == (int)ESSDataFieldTow.IdentifierParc)))
-                    {
-                        towId = (from fTows in parcDC.F_Tows
-                                 where (fTows.IdentifiantParc != null && string.Compare(fTows.IdentifiantParc.Replace(" ", "").Replace(",", "").Replace("?", "").Replace(";", "").Replace(".", "").Replace(":", "").Replace("!", "").Replace("_", "").Replace("-", "").Replace("+", "").Replace("*", "").Replace("/", ""), towIdentity, true) == 0)
-                                 select fTows.PK_FT).SingleOrDefault();
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
-            }
-            finally
-            {
-                if (parcDC != null && parcDC.Connection != null && parcDC.Connection.State != ConnectionState.Closed)
-                {
-                    parcDC.Connection.Close();
-                }
-            }
-
-            return towId ?? string.Empty;
-        }
 
         /// <summary>
         /// Valeur texte d'un champ ESS de la remorque : immatriculation, ancienne immatriculation,
@@ -212,82 +134,6 @@ namespace BriveVan.Processes
         #endregion
 
         #region Chassis
-
-        /// <summary>
-        /// Id (PK_FC) du châssis dont l'immatriculation, l'ancienne immatriculation, le code ou
-        /// l'identifiant parc (dans cet ordre) vaut chassisIdentity, comparés sans séparateurs ni
-        /// casse. Seuls les champs de listESSDataField (ESSDataFieldChassis) sont cherchés ; null
-        /// les cherche tous. Chaîne vide si rien ne correspond ou en cas d'erreur (journalisée).
-        /// </summary>
-        public string GetChassisId(AppConnectionString solidConn, AppConnectionString parcConn, string chassisIdentity, List<int> listESSDataField)
-        {
-            string chassisId = string.Empty;
-            DataClasses1SolidParcDB1DataContext parcDC = null;
-            string parcConnString = string.Empty;
-
-            try
-            {
-                if (!string.IsNullOrEmpty(chassisIdentity))
-                {
-                    chassisIdentity = Misc.GetVRNToCompare(chassisIdentity);
-                }
-
-                if (!string.IsNullOrEmpty(chassisIdentity) && parcConn != null)
-                {
-                    parcConnString = DbConnectionManager.GetConnectionString(parcConn);
-                }
-
-                if (!string.IsNullOrEmpty(parcConnString))
-                {
-                    parcDC = new DataClasses1SolidParcDB1DataContext(parcConnString);
-
-                    // vrn
-                    if (listESSDataField == null || listESSDataField.Exists(eSSDataField => eSSDataField == (int)ESSDataFieldChassis.VRN))
-                    {
-                        chassisId = (from fChassis in parcDC.F_Chassis
-                                     where (fChassis.VRN != null && string.Compare(fChassis.VRN.Replace(" ", "").Replace(",", "").Replace("?", "").Replace(";", "").Replace(".", "").Replace(":", "").Replace("!", "").Replace("_", "").Replace("-", "").Replace("+", "").Replace("*", "").Replace("/", ""), chassisIdentity, true) == 0)
-                                     select fChassis.PK_FC).SingleOrDefault();
-                    }
-
-                    // old vrn
-                    if (string.IsNullOrEmpty(chassisId) && (listESSDataField == null || listESSDataField.Exists(eSSDataField => eSSDataField == (int)ESSDataFieldChassis.OldVRN)))
-                    {
-                        chassisId = (from fChassis in parcDC.F_Chassis
-                                     where (fChassis.OldVRN != null && string.Compare(fChassis.OldVRN.Replace(" ", "").Replace(",", "").Replace("?", "").Replace(";", "").Replace(".", "").Replace(":", "").Replace("!", "").Replace("_", "").Replace("-", "").Replace("+", "").Replace("*", "").Replace("/", ""), chassisIdentity, true) == 0)
-                                     select fChassis.PK_FC).SingleOrDefault();
-                    }
-
-                    // code
-                    if (string.IsNullOrEmpty(chassisId) && (listESSDataField == null || listESSDataField.Exists(eSSDataField => eSSDataField == (int)ESSDataFieldChassis.Code)))
-                    {
-                        chassisId = (from fChassis in parcDC.F_Chassis
-                                     where (fChassis.Code != null && string.Compare(fChassis.Code.Replace(" ", "").Replace(",", "").Replace("?", "").Replace(";", "").Replace(".", "").Replace(":", "").Replace("!", "").Replace("_", "").Replace("-", "").Replace("+", "").Replace("*", "").Replace("/", ""), chassisIdentity, true) == 0)
-                                     select fChassis.PK_FC).SingleOrDefault();
-                    }
-
-                    // identifiant parc
-                    if (string.IsNullOrEmpty(chassisId) && (listESSDataField == null || listESSDataField.Exists(eSSDataField => eSSDataField == (int)ESSDataFieldChassis.IdentifierParc)))
-                    {
-                        chassisId = (from fChassis in parcDC.F_Chassis
-                                     where (fChassis.IdentifiantParc != null && string.Compare(fChassis.IdentifiantParc.Replace(" ", "").Replace(",", "").Replace("?", "").Replace(";", "").Replace(".", "").Replace(":", "").Replace("!", "").Replace("_", "").Replace("-", "").Replace("+", "").Replace("*", "").Replace("/", ""), chassisIdentity, true) == 0)
-                                     select fChassis.PK_FC).SingleOrDefault();
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
-            }
-            finally
-            {
-                if (parcDC != null && parcDC.Connection != null && parcDC.Connection.State != ConnectionState.Closed)
-                {
-                    parcDC.Connection.Close();
-                }
-            }
-
-            return chassisId ?? string.Empty;
-        }
 
         /// <summary>
         /// Valeur entière d'un champ ESS du châssis : kilométrage, ou kilométrage / heures prévus
