@@ -245,22 +245,22 @@ namespace BriveVan.Processes
             try
             {
                 vrn = SL_Tools.Misc.Misc.GetVRNToCompare(vrn);
-                resultat = listVehicleParc.Find(veh => LanguageTools.GetMixedVrn(veh.VRN) == vrn);
+                resultat = listVehicleParc.Find(veh => SL_Tools.Misc.Misc.GetVRNToCompare(veh.VRN) == vrn);
                 if (resultat == null)
                 {
-                    resultat = listVehicleParc.Find(veh => LanguageTools.GetMixedVrn(veh.OldVRN) == vrn);
+                    resultat = listVehicleParc.Find(veh => SL_Tools.Misc.Misc.GetVRNToCompare(veh.OldVRN) == vrn);
                 }
                 if (resultat == null)
                 {
-                    resultat = listVehicleParc.Find(veh => LanguageTools.GetMixedVrn(veh.VIN) == vrn);
+                    resultat = listVehicleParc.Find(veh => SL_Tools.Misc.Misc.GetVRNToCompare(veh.VIN) == vrn);
                 }
                 if (resultat == null)
                 {
-                    resultat = listVehicleParc.Find(veh => LanguageTools.GetMixedVrn(veh.IdentifiantParc) == vrn);
+                    resultat = listVehicleParc.Find(veh => SL_Tools.Misc.Misc.GetVRNToCompare(veh.IdentifiantParc) == vrn);
                 }
                 if (resultat == null)
                 {
-                    resultat = listVehicleParc.Find(veh => LanguageTools.GetMixedVrn(veh.Vignette) == vrn);
+                    resultat = listVehicleParc.Find(veh => SL_Tools.Misc.Misc.GetVRNToCompare(veh.Code) == vrn);
                 }
             }
             catch (Exception ex)
@@ -286,18 +286,18 @@ namespace BriveVan.Processes
             try
             {
                 vrn = SL_Tools.Misc.Misc.GetVRNToCompare(vrn);
-                resultat = listTow.Find(veh => LanguageTools.GetMixedVrn(veh.VRN) == vrn);
+                resultat = listTow.Find(veh => SL_Tools.Misc.Misc.GetVRNToCompare(veh.VRN) == vrn);
                 if (resultat == null)
                 {
-                    resultat = listTow.Find(veh => LanguageTools.GetMixedVrn(veh.OldVrn) == vrn);
+                    resultat = listTow.Find(veh => SL_Tools.Misc.Misc.GetVRNToCompare(veh.OldVrn) == vrn);
                 }
                 if (resultat == null)
                 {
-                    resultat = listTow.Find(veh => LanguageTools.GetMixedVrn(veh.IdentifiantParc) == vrn);
+                    resultat = listTow.Find(veh => SL_Tools.Misc.Misc.GetVRNToCompare(veh.IdentifiantParc) == vrn);
                 }
                 if (resultat == null)
                 {
-                    resultat = listTow.Find(veh => LanguageTools.GetMixedVrn(veh.Code) == vrn);
+                    resultat = listTow.Find(veh => SL_Tools.Misc.Misc.GetVRNToCompare(veh.Code) == vrn);
                 }
             }
             catch (Exception ex)
@@ -322,18 +322,18 @@ namespace BriveVan.Processes
             try
             {
                 vrn = SL_Tools.Misc.Misc.GetVRNToCompare(vrn);
-                resultat = listChassis.Find(veh => LanguageTools.GetMixedVrn(veh.VRN) == vrn);
+                resultat = listChassis.Find(veh => SL_Tools.Misc.Misc.GetVRNToCompare(veh.VRN) == vrn);
                 if (resultat == null)
                 {
-                    resultat = listChassis.Find(veh => LanguageTools.GetMixedVrn(veh.OldVRN) == vrn);
+                    resultat = listChassis.Find(veh => SL_Tools.Misc.Misc.GetVRNToCompare(veh.OldVRN) == vrn);
                 }
                 if (resultat == null)
                 {
-                    resultat = listChassis.Find(veh => LanguageTools.GetMixedVrn(veh.IdentifiantParc) == vrn);
+                    resultat = listChassis.Find(veh => SL_Tools.Misc.Misc.GetVRNToCompare(veh.IdentifiantParc) == vrn);
                 }
                 if (resultat == null)
                 {
-                    resultat = listChassis.Find(veh => LanguageTools.GetMixedVrn(veh.Code) == vrn);
+                    resultat = listChassis.Find(veh => SL_Tools.Misc.Misc.GetVRNToCompare(veh.Code) == vrn);
                 }
             }
             catch (Exception ex)
@@ -358,7 +358,7 @@ namespace BriveVan.Processes
             try
             {
                 vrn = SL_Tools.Misc.Misc.GetVRNToCompare(vrn);
-                resultat = listOtherEquipment.Find(veh => LanguageTools.GetMixedVrn(veh.IdentifiantParc) == vrn);
+                resultat = listOtherEquipment.Find(veh => SL_Tools.Misc.Misc.GetVRNToCompare(veh.IdentifiantParc) == vrn);
             }
             catch (Exception ex)
             {

@@ -254,28 +254,28 @@ namespace BriveVan.Processes
             {
                 switch (eSSDataFieldVehicle)
                 {
-                    case ESSDataFieldVehicle.DClosedTrayTextFrom1:
+                    case ESSDataFieldVehicle.FFChampsCLT1:
                         ret = "CLT1";
                         break;
-                    case ESSDataFieldVehicle.DClosedTrayTextFrom2:
+                    case ESSDataFieldVehicle.FFChampsCLT2:
                         ret = "CLT2";
                         break;
-                    case ESSDataFieldVehicle.DClosedTrayTextFrom3:
+                    case ESSDataFieldVehicle.FFChampsCLT3:
                         ret = "CLT3";
                         break;
-                    case ESSDataFieldVehicle.DClosedTrayTextFrom4:
+                    case ESSDataFieldVehicle.FFChampsCLT4:
                         ret = "CLT4";
                         break;
-                    case ESSDataFieldVehicle.DClosedTrayTextFrom5:
+                    case ESSDataFieldVehicle.FFChampsCLT5:
                         ret = "CLT5";
                         break;
-                    case ESSDataFieldVehicle.DClosedTrayTextFrom6:
+                    case ESSDataFieldVehicle.FFChampsCLT6:
                         ret = "CLT6";
                         break;
-                    case ESSDataFieldVehicle.DClosedTrayTextFrom7:
+                    case ESSDataFieldVehicle.FFChampsCLT7:
                         ret = "CLT7";
                         break;
-                    case ESSDataFieldVehicle.DClosedTrayTextFrom8:
+                    case ESSDataFieldVehicle.FFChampsCLT8:
                         ret = "CLT8";
                         break;
                 }

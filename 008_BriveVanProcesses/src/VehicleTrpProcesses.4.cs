@@ -58,16 +58,16 @@ namespace BriveVan.Processes
                     // Every other field skips these extra queries.
                     switch (eSSDataFieldVehicle)
                     {
-                        case ESSDataFieldVehicle.DateAcquisition:
-                        case ESSDataFieldVehicle.FirstDateRelease:
+                        case ESSDataFieldVehicle.GCAcquisitionDate:
+                        case ESSDataFieldVehicle.GCFirstReleaseDate:
                             iD_GrayCard = GetGrayCardIdByMaterialId(dbParc, vehicleId, true, false);
                             break;
                     }
 
                     switch (eSSDataFieldVehicle)
                     {
-                        case ESSDataFieldVehicle.FinancialLeaseFirstPayment:
-                        case ESSDataFieldVehicle.FinancialLeaseLastPayment:
+                        case ESSDataFieldVehicle.Financing_FirstMonthDate:
+                        case ESSDataFieldVehicle.Financing_LastMonthDate:
                             iD_FFinancing = GetF_FinancingIDByMaterialId(dbParc, vehicleId, true, false);
                             break;
                     }
@@ -78,20 +78,20 @@ namespace BriveVan.Processes
                         case ESSDataFieldVehicle.DateUpdateOdometer:
                         case ESSDataFieldVehicle.DateEntry:
                         case ESSDataFieldVehicle.DateLeave:
-                        case ESSDataFieldVehicle.OldVRNDate:
+                        case ESSDataFieldVehicle.DateOldVRN:
                             // The ternary chain runs inside the LINQ projection and picks the
                             // column for the requested field. The final null branch is never
                             // reached, because only these five field values enter this case.
                             resultN = db.F_Vehicles.Where(fVehicles => fVehicles.PK_FV == vehicleId).Select(fVehicles => eSSDataFieldVehicle == ESSDataFieldVehicle.DateLastReadingTachy ? fVehicles.DateLastReadingTachy
                                 : eSSDataFieldVehicle == ESSDataFieldVehicle.DateUpdateOdometer ? fVehicles.DateUpdateOdometer : eSSDataFieldVehicle == ESSDataFieldVehicle.DateEntry ? fVehicles.DateEntry
                                 : eSSDataFieldVehicle == ESSDataFieldVehicle.DateLeave ? fVehicles.DateLeave
-                                : eSSDataFieldVehicle == ESSDataFieldVehicle.OldVRNDate ? fVehicles.OldVRNDate : (DateTime?)null).FirstOrDefault();
+                                : eSSDataFieldVehicle == ESSDataFieldVehicle.DateOldVRN ? fVehicles.OldVRNDate : (DateTime?)null).FirstOrDefault();
                             break;
                         case ESSDataFieldVehicle.DateUpdateUsingHour:
                             resultN = dbParc.F_VehicleParcs.Where(fVehicleParcs => fVehicleParcs.PK_FV == vehicleId)
                                                                .Select(fVehicleParcs => eSSDataFieldVehicle == ESSDataFieldVehicle.DateUpdateUsingHour ? fVehicleParcs.DateUpdateUsingHour : null).FirstOrDefault();
                             break;
-                        case ESSDataFieldVehicle.Control:
+                        case ESSDataFieldVehicle.ControlDateSolid:
                             if (!string.IsNullOrEmpty(dataFieldInfo))
                             {
                                 // dataFieldInfo must parse as a byte (0 to 255) to be used as the
@@ -113,7 +113,7 @@ namespace BriveVan.Processes
                                 }
                             }
                             break;
-                        case ESSDataFieldVehicle.NextRevision:
+                        case ESSDataFieldVehicle.ControlDateParc:
                             if (!string.IsNullOrEmpty(dataFieldInfo))
                             {
                                 // Revision controls are matched by code, alert type 1 or 4, and
@@ -133,19 +133,19 @@ namespace BriveVan.Processes
                                 }
                             }
                             break;
-                        case ESSDataFieldVehicle.DateAcquisition:
-                        case ESSDataFieldVehicle.FirstDateRelease:
+                        case ESSDataFieldVehicle.GCAcquisitionDate:
+                        case ESSDataFieldVehicle.GCFirstReleaseDate:
                             if (!string.IsNullOrEmpty(iD_GrayCard))
                             {
                                 // The ConstantsSLV.EmptyValues.DATETIME fallback is only a
                                 // projection branch. Only the two field values that reach this
                                 // case are ever queried.
                                 resultN = dbParc.F_GrayCards.Where(fGrayCards => fGrayCards.PK_FGC == iD_GrayCard)
-                                                               .Select(fGrayCards => eSSDataFieldVehicle == ESSDataFieldVehicle.DateAcquisition ? fGrayCards.AcquisitionDate
-                                                                                   : eSSDataFieldVehicle == ESSDataFieldVehicle.FirstDateRelease ? fGrayCards.FirstReleaseDate : (DateTime?)ConstantsSLV.EmptyValues.DATETIME).SingleOrDefault();
+                                                               .Select(fGrayCards => eSSDataFieldVehicle == ESSDataFieldVehicle.GCAcquisitionDate ? fGrayCards.AcquisitionDate
+                                                                                   : eSSDataFieldVehicle == ESSDataFieldVehicle.GCFirstReleaseDate ? fGrayCards.FirstReleaseDate : (DateTime?)ConstantsSLV.EmptyValues.DATETIME).SingleOrDefault();
                             }
                             break;
-                        case ESSDataFieldVehicle.FinancialLeaseFirstPayment:
+                        case ESSDataFieldVehicle.Financing_FirstMonthDate:
                             if (!string.IsNullOrEmpty(iD_FFinancing))
                             {
                                 // HaveCredit selects which pair of dates is read: the credit dates
@@ -159,7 +159,7 @@ namespace BriveVan.Processes
                                 else resultN = dbParc.F_Financings.Where(fFinancings => fFinancings.PK_FF == iD_FFinancing).Select(fFinancings => fFinancings.FirstMonthDateRent).FirstOrDefault();
                             }
                             break;
-                        case ESSDataFieldVehicle.FinancialLeaseLastPayment:
+                        case ESSDataFieldVehicle.Financing_LastMonthDate:
                             if (!string.IsNullOrEmpty(iD_FFinancing))
                             {
                                 var isLeaseFinancingVariable = dbParc.F_Financings.Where(fFinancings => fFinancings.PK_FF == iD_FFinancing).Select(fFinancings => fFinancings.HaveCredit).FirstOrDefault();
@@ -194,6 +194,17 @@ namespace BriveVan.Processes
                     db.Connection.Close();
             }
             return result;
+        }
+
+        /// <summary>
+        /// Date d'échéance d'un contrôle parc (P_ParcControl) pour le véhicule : la date prévue
+        /// (ProvidedDate) de son contrôle matériel F_HardwareControl, celle qu'écrit
+        /// SetDataTypeFileInfoVehicle pour ControlDateParc. Null si le véhicule n'a pas ce contrôle.
+        /// </summary>
+        private DateTime? CalculeExpiringDateByPPC(SL_IContainers.IObjectsDAL.DataClasses1SolidParcDB1DataContext dbParc, string parcControlId, string vehicleId, ESSDataFieldVehicle eSSDataFieldVehicle)
+        {
+            return dbParc.F_HardwareControls.Where(fHC => fHC.ID_ParcControl == parcControlId && fHC.ID_Hardware == vehicleId)
+                                            .Select(fHC => fHC.ProvidedDate).SingleOrDefault();
         }
 
         #endregion Utils General

@@ -22,7 +22,7 @@ namespace BriveVan.Processes
     /// <summary>
     /// Méthode pour mettre à jour une date
     /// </summary>
-    /// <param name="dataFieldInfo">dataFieldInfo nécessite d'être fourni si : ESSDataFieldVehicle.DateModifControlePeriodique ou ESSDataFieldVehicle.DatePeriodeControle</param>
+    /// <param name="dataFieldInfo">dataFieldInfo nécessite d'être fourni si : ESSDataFieldVehicle.ControlDateSolid ou ESSDataFieldVehicle.ControlDateParc</param>
     public int SetDataTypeFileInfoVehicle(AppConnectionString solidConn, AppConnectionString parcConn, string vehicleId, ESSDataFieldVehicle eSSDataFieldVehicle, DateTime value, string dataFieldInfo)
     {
       int r = 0;
@@ -61,30 +61,30 @@ namespace BriveVan.Processes
             parcDB1DataContext = new DataClasses1SolidParcDB1DataContext(parcConStr);
           switch ((ESSDataFieldVehicle)eSSDataFieldVehicle)
           {
-            case ESSDataFieldVehicle.DateDernTachy:
-            case ESSDataFieldVehicle.DateDernKm:
-            // DateModifControlePeriodique is routed here so that f_Vehicle gets loaded. The value
+            case ESSDataFieldVehicle.DateLastReadingTachy:
+            case ESSDataFieldVehicle.DateUpdateOdometer:
+            // ControlDateSolid is routed here so that f_Vehicle gets loaded. The value
             // itself is written to F_VehicleControls, not to F_Vehicle.
-            case ESSDataFieldVehicle.DateModifControlePeriodique:
-            case ESSDataFieldVehicle.DateAdmission:
-            case ESSDataFieldVehicle.DateSortie:
-            case ESSDataFieldVehicle.DateVignetteVE:
+            case ESSDataFieldVehicle.ControlDateSolid:
+            case ESSDataFieldVehicle.DateEntry:
+            case ESSDataFieldVehicle.DateLeave:
+            case ESSDataFieldVehicle.DateOldVRN:
               isSolid = true;
               if (solidDB1DataContext != null)
               {
                 // Single() throws when no row or several rows match the id. That is caught below
-                // and returned as EResults.Exception, not NoFileFound.
+                // and returned as EResultProcess.ErrorExecuting, not NoFileFound.
                 f_Vehicle = (from fP in solidDB1DataContext.F_Vehicles where fP.PK_FV == vehicleId select fP).Single();
               }
               break;
-            case ESSDataFieldVehicle.DateMaj_Heure:
-            // DatePeriodeControle needs f_VehicleParc to pass the check below, but it writes to
+            case ESSDataFieldVehicle.DateUpdateUsingHour:
+            // ControlDateParc needs f_VehicleParc to pass the check below, but it writes to
             // F_HardwareControls.
-            case ESSDataFieldVehicle.DatePeriodeControle:
-            case ESSDataFieldVehicle.DateMaj_Compteur:
-            case ESSDataFieldVehicle.DateJCE:
-            case ESSDataFieldVehicle.MatOrdiDialoguantDateVerMax:
-            case ESSDataFieldVehicle.Main_03:
+            case ESSDataFieldVehicle.ControlDateParc:
+            case ESSDataFieldVehicle.GCAcquisitionDate:
+            case ESSDataFieldVehicle.GCFirstReleaseDate:
+            case ESSDataFieldVehicle.Financing_FirstMonthDate:
+            case ESSDataFieldVehicle.Financing_LastMonthDate:
               isParc = true;
               if (parcDB1DataContext != null)
               {
@@ -92,64 +92,64 @@ namespace BriveVan.Processes
               }
               break;
             default:
-              r = (int)EResults.NoData;
+              r = (int)EResultProcess.ErrorType;
               break;
           }
           switch ((ESSDataFieldVehicle)eSSDataFieldVehicle)
           {
-            case ESSDataFieldVehicle.DateMaj_Compteur:
-            case ESSDataFieldVehicle.DateJCE:
+            case ESSDataFieldVehicle.GCAcquisitionDate:
+            case ESSDataFieldVehicle.GCFirstReleaseDate:
               // The gray card is read only for these two fields. A null result makes their update
-              // branch skip, which ends as EResults.Error.
+              // branch skip, which ends as EResultProcess.PersonFieldData_ErrorFormatedData_Save.
               f_GrayCard = GetGrayCardByMaterialId(parcDB1DataContext, solidDB1DataContext, vehicleId, true, false, true);
               break;
           }
           switch ((ESSDataFieldVehicle)eSSDataFieldVehicle)
           {
-            case ESSDataFieldVehicle.MatOrdiDialoguantDateVerMax:
-            case ESSDataFieldVehicle.Main_03:
+            case ESSDataFieldVehicle.Financing_FirstMonthDate:
+            case ESSDataFieldVehicle.Financing_LastMonthDate:
               pFinancing = GetFFinancingByMaterialId(parcDB1DataContext, vehicleId, true, false);
               break;
           }
 
-          // Only runs when the field was recognised: r still equals EResults.Result only if the
-          // default branch was not hit, which assumes EResults.Result is the initial value 0. The
+          // Only runs when the field was recognised: r still equals EResultProcess.Ok only if the
+          // default branch was not hit, which assumes EResultProcess.Ok is the initial value 0. The
           // lookup record matching the chosen side must also have been found.
-          if ((r == (int)EResults.Result) && ((isSolid && f_Vehicle != null) || isParc && f_VehicleParc != null))
+          if ((r == (int)EResultProcess.Ok) && ((isSolid && f_Vehicle != null) || isParc && f_VehicleParc != null))
           {
             switch ((ESSDataFieldVehicle)eSSDataFieldVehicle)
             {
-              case ESSDataFieldVehicle.DateDernTachy:
+              case ESSDataFieldVehicle.DateLastReadingTachy:
                 f_Vehicle.DateLastReadingTachy = value;
                 isUpdated = true;
                 f_Vehicle.AuditTimeStamp = DateTime.Now;
                 break;
-              case ESSDataFieldVehicle.DateDernKm:
+              case ESSDataFieldVehicle.DateUpdateOdometer:
                 f_Vehicle.DateUpdateOdometer = value;
                 isUpdated = true;
                 f_Vehicle.AuditTimeStamp = DateTime.Now;
                 break;
-              case ESSDataFieldVehicle.DateAdmission:
+              case ESSDataFieldVehicle.DateEntry:
                 f_Vehicle.DateEntry = value;
                 isUpdated = true;
                 f_Vehicle.AuditTimeStamp = DateTime.Now;
                 break;
-              case ESSDataFieldVehicle.DateSortie:
+              case ESSDataFieldVehicle.DateLeave:
                 f_Vehicle.DateLeave = value;
                 isUpdated = true;
                 f_Vehicle.AuditTimeStamp = DateTime.Now;
                 break;
-              case ESSDataFieldVehicle.DateVignetteVE:
+              case ESSDataFieldVehicle.DateOldVRN:
                 f_Vehicle.OldVRNDate = value;
                 isUpdated = true;
                 f_Vehicle.AuditTimeStamp = DateTime.Now;
                 break;
-              case ESSDataFieldVehicle.DateMaj_Heure:
+              case ESSDataFieldVehicle.DateUpdateUsingHour:
                 f_VehicleParc.DateUpdateUsingHour = value;
                 isUpdated = true;
                 f_VehicleParc.AuditTimeStamp = DateTime.Now;
                 break;
-              case ESSDataFieldVehicle.DateModifControlePeriodique:
+              case ESSDataFieldVehicle.ControlDateSolid:
                 if (!String.IsNullOrEmpty(dataFieldInfo))
                 {
                   // dataFieldInfo must parse as a byte (0 to 255) matching LabelID. Other text
@@ -157,7 +157,7 @@ namespace BriveVan.Processes
                   if (byte.TryParse(dataFieldInfo, out dataFieldInfoNum))
                   {
                     // recherche de pDatesControls
-                    var pDatesControlsPK_PDC = (from pDatesControls in solidDB1DataContext.P_DatesControls where pDatesControls.LabelID == dataFieldInfoNum && pDatesControls.Type == (byte)ESP_DatesControlType.CTRL select pDatesControls.PK_PDC).SingleOrDefault();
+                    var pDatesControlsPK_PDC = (from pDatesControls in solidDB1DataContext.P_DatesControls where pDatesControls.LabelID == dataFieldInfoNum && pDatesControls.Type == (byte)DatesControlType.Vehicle select pDatesControls.PK_PDC).SingleOrDefault();
                     if (!String.IsNullOrEmpty(pDatesControlsPK_PDC))
                     {
                       // recup fVehicleControl s'il existe
@@ -190,7 +190,7 @@ namespace BriveVan.Processes
                   }
                 }
                 break;
-              case ESSDataFieldVehicle.DatePeriodeControle:
+              case ESSDataFieldVehicle.ControlDateParc:
                 if (!String.IsNullOrEmpty(dataFieldInfo))
                 {
                   // Matches on Code alone across both alert types and both target types. More than
@@ -200,15 +200,15 @@ namespace BriveVan.Processes
                                    pParcControls.Code == dataFieldInfo // infos de la requête (CodeMateriel le plus souvent)
                                    &&
                                    (
-                                   pParcControls.AlertType == (int)ESP_ParcControlAlertType.CTRL_VE
+                                   pParcControls.AlertType == (int)EAlertType.TimeAlert
                                    ||
-                                   pParcControls.AlertType == (int)ESP_ParcControlAlertType.CTRL_JCE
+                                   pParcControls.AlertType == (int)EAlertType.KilometerAndTimeAlert
                                    )
                                    &&
                                    (
-                                   pParcControls.ControlTargetType == (int)ESP_ParcControlTargetType.Materiel
+                                   pParcControls.ControlTargetType == (int)EControlTargetType.Motor
                                    ||
-                                   pParcControls.ControlTargetType == (int)ESP_ParcControlTargetType.MaterielCarburant
+                                   pParcControls.ControlTargetType == (int)EControlTargetType.All
                                    )
                                   select pParcControls
                                 ).SingleOrDefault();
@@ -232,7 +232,7 @@ namespace BriveVan.Processes
                   }
                 }
                 break;
-              case ESSDataFieldVehicle.DateMaj_Compteur:
+              case ESSDataFieldVehicle.GCAcquisitionDate:
                 if (isParc && f_GrayCard != null)
                 {
                   f_GrayCard.AcquisitionDate = value;
@@ -240,7 +240,7 @@ namespace BriveVan.Processes
                   f_GrayCard.AuditTimeStamp = DateTime.Now;
                 }
                 break;
-              case ESSDataFieldVehicle.DateJCE:
+              case ESSDataFieldVehicle.GCFirstReleaseDate:
                 if (isParc && f_GrayCard != null)
                 {
                   f_GrayCard.FirstReleaseDate = value;
@@ -248,7 +248,7 @@ namespace BriveVan.Processes
                   f_GrayCard.AuditTimeStamp = DateTime.Now;
                 }
                 break;
-              case ESSDataFieldVehicle.MatOrdiDialoguantDateVerMax:
+              case ESSDataFieldVehicle.Financing_FirstMonthDate:
                 // The financing start date and the rent start date are always set together, so
                 // they stay equal.
                 if (isParc && f_VehicleParc != null && pFinancing != null)
@@ -259,7 +259,7 @@ namespace BriveVan.Processes
                   isUpdated = true;
                 }
                 break;
-              case ESSDataFieldVehicle.Main_03:
+              case ESSDataFieldVehicle.Financing_LastMonthDate:
                 // The financing end date and the rent end date are always set together, so they
                 // stay equal.
                 if (isParc && f_VehicleParc != null && pFinancing != null)
@@ -285,12 +285,12 @@ namespace BriveVan.Processes
             }
             else // erreur
             {
-              r = (int)EResults.Error;
+              r = (int)EResultProcess.PersonFieldData_ErrorFormatedData_Save;
             }
           }
           else // aucun fichier trouvé pas de mise à jour
           {
-            r = (int)EResults.NoFileFound;
+            r = (int)EResultProcess.Person_Select;
           }
         }
       }
@@ -299,7 +299,7 @@ namespace BriveVan.Processes
         // The log message uses TargetSite, which is null for some exceptions. The null reference
         // inside this catch would then escape the method.
         LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace, true);
-        r = (int)EResults.Exception;
+        r = (int)EResultProcess.ErrorExecuting;
       }
       finally
       {

@@ -84,14 +84,14 @@ namespace BriveVan.Processes
         {
             string _brandIdStr = String.Empty;
             // byte? matches the type of the nullable EquipmentType column in the comparison below.
-            byte? _equipmentType = (byte)EquipementType.Vehicle;
+            byte? _equipmentType = (byte)SL_Tools.Enums.EEquipmentType.Vehicle;
             try
             {
                 if (dbSolid != null
                     && !String.IsNullOrEmpty(brandStr))
                 {
                     if (isTow)
-                        _equipmentType = (byte)EquipementType.Tow;
+                        _equipmentType = (byte)SL_Tools.Enums.EEquipmentType.Tow;
                     // SingleOrDefault returns null when no brand matches, and reading PK_PVB then
                     // throws. The catch logs it, so the method returns an empty string. Two
                     // matching labels also throw. isVehicle is not read, and Vehicle is the
@@ -270,10 +270,10 @@ namespace BriveVan.Processes
                         _fGrayCard.AuditTimeStamp = DateTime.Now;
                         _fGrayCard.CarbonEmission = 0;
                         _fGrayCard.DoorNumber = 0;
-                        _fGrayCard.EnergyType = (byte)EnergyType.Other;
+                        _fGrayCard.EnergyType = (byte)SL_Tools.Enums.EEnergyType.Other;
                         _fGrayCard.EquipmentKind = String.Empty;
                         _fGrayCard.EquipmentType = String.Empty;
-                        _fGrayCard.EuroStandard = (byte)EuroStandardType.None;
+                        _fGrayCard.EuroStandard = (byte)SL_Tools.Enums.ParcEnums.EEuroStandard.None;
                         _fGrayCard.FirstReleaseDate = EmptyValues.DATETIME;
                         _fGrayCard.ID_Brand = String.Empty;
                         _fGrayCard.ID_Equipment = String.Empty;

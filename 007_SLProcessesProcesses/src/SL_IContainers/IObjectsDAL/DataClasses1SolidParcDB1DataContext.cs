@@ -131,6 +131,30 @@ namespace SL_IContainers.IObjectsDAL
 			}
 		}
 		
+		public System.Data.Linq.Table<P_Immobilization> P_Immobilizations
+		{
+			get
+			{
+				return this.GetTable<P_Immobilization>();
+			}
+		}
+		
+		public System.Data.Linq.Table<R_Immobilization> R_Immobilizations
+		{
+			get
+			{
+				return this.GetTable<R_Immobilization>();
+			}
+		}
+		
+		public System.Data.Linq.Table<R_CalDatasMaterial> R_CalDatasMaterials
+		{
+			get
+			{
+				return this.GetTable<R_CalDatasMaterial>();
+			}
+		}
+		
 		public System.Data.Linq.Table<QualaZo.IObjectsDAL.F_BudgetEnterprise> F_BudgetEnterprises
 		{
 			get

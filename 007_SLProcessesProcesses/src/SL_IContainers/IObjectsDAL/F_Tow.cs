@@ -16,6 +16,7 @@ namespace SL_IContainers.IObjectsDAL
         private string _VRN;
         private string _ID_FE_Enterprise;
         private string _ID_GrayCard;
+        private string _ID_Financing;
         private DateTime? _EntryDate;
         private DateTime? _LeaveDate;
         private DateTime? _OldVRNDate;
@@ -94,6 +95,24 @@ namespace SL_IContainers.IObjectsDAL
                     this.SendPropertyChanging();
                     this._ID_GrayCard = value;
                     this.SendPropertyChanged("ID_GrayCard");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_ID_Financing", DbType = "VarChar(36)")]
+        public string ID_Financing
+        {
+            get
+            {
+                return this._ID_Financing;
+            }
+            set
+            {
+                if ((this._ID_Financing != value))
+                {
+                    this.SendPropertyChanging();
+                    this._ID_Financing = value;
+                    this.SendPropertyChanged("ID_Financing");
                 }
             }
         }

@@ -18,6 +18,8 @@ namespace SL_IContainers.IObjectsDAL
         private byte? _ControlTargetType;
         private byte? _AlertType;
         private int? _AlertDaysBefore;
+        private int? _AlertKmBefore;
+        private int? _AlertHrBefore;
 
         public P_ParcControl()
         {
@@ -127,6 +129,42 @@ namespace SL_IContainers.IObjectsDAL
                     this.SendPropertyChanging();
                     this._AlertDaysBefore = value;
                     this.SendPropertyChanged("AlertDaysBefore");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_AlertKmBefore", DbType = "Int")]
+        public int? AlertKmBefore
+        {
+            get
+            {
+                return this._AlertKmBefore;
+            }
+            set
+            {
+                if ((this._AlertKmBefore != value))
+                {
+                    this.SendPropertyChanging();
+                    this._AlertKmBefore = value;
+                    this.SendPropertyChanged("AlertKmBefore");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_AlertHrBefore", DbType = "Int")]
+        public int? AlertHrBefore
+        {
+            get
+            {
+                return this._AlertHrBefore;
+            }
+            set
+            {
+                if ((this._AlertHrBefore != value))
+                {
+                    this.SendPropertyChanging();
+                    this._AlertHrBefore = value;
+                    this.SendPropertyChanged("AlertHrBefore");
                 }
             }
         }

@@ -6,6 +6,8 @@ namespace SL_Tools.Enums
 	/// </summary>
 	public enum DatesControlType : byte
 	{
+		/// <summary>Vehicle controls (F_VehicleControl): type 1, as the vehicle field getter reads them.</summary>
+		Vehicle = 1,
 		Ellenorzes = 2
 	}
 }
