@@ -41,7 +41,7 @@ namespace BriveVan.Processes
                 {
                     // Semitrailers and chassis are always read from the parc database, even when
                     // fromSolidParc is false.
-                    if (fromSolidParc || equipmentType == (Byte)Equipments.Equipment.SEMITRAILER || equipmentType == (Byte)Equipments.Equipment.CHASSIS)
+                    if (fromSolidParc || equipmentType == (Byte)SL_Tools.Enums.EEquipmentType.Tow || equipmentType == (Byte)SL_Tools.Enums.EEquipmentType.Chassis)
                     {
                         if (solidConn != null)
                         {
@@ -58,7 +58,7 @@ namespace BriveVan.Processes
                                 {
                                     #region Tracteurs
 
-                                    if (equipmentType == (Byte)Equipments.Equipment.TRACTOR)
+                                    if (equipmentType == (Byte)SL_Tools.Enums.EEquipmentType.Vehicle)
                                     {
                                         List<string> lm = (from fVehicleParc in dbParc.F_VehicleParcs
                                                            join fGraycard in dbParc.F_GrayCards on fVehicleParc.ID_GrayCard equals fGraycard.PK_FGC
@@ -109,7 +109,7 @@ namespace BriveVan.Processes
 
                                     // equipmentType values are checked one after another, so at
                                     // most one of these regions adds to the builder.
-                                    if (equipmentType == (Byte)Equipments.Equipment.SEMITRAILER)
+                                    if (equipmentType == (Byte)SL_Tools.Enums.EEquipmentType.Tow)
                                     {
                                         List<string> lrm = (from fTow in dbParc.F_Tows
                                                             join fGraycard in dbParc.F_GrayCards on fTow.ID_GrayCard equals fGraycard.PK_FGC
@@ -130,7 +130,7 @@ namespace BriveVan.Processes
                                     #endregion
 									#region Chassis
 
-                                    if (equipmentType == (Byte)Equipments.Equipment.CHASSIS)
+                                    if (equipmentType == (Byte)SL_Tools.Enums.EEquipmentType.Chassis)
                                     {
                                         List<string> lc = (from fChassis in dbParc.F_Chassis
                                                            join fGraycard in dbParc.F_GrayCards on fChassis.ID_GrayCard equals fGraycard.PK_FGC
@@ -151,7 +151,7 @@ namespace BriveVan.Processes
                             }
                         }
                     }
-                    else if (equipmentType == (Byte)Equipments.Equipment.TRACTOR)
+                    else if (equipmentType == (Byte)SL_Tools.Enums.EEquipmentType.Vehicle)
                     {
                         if (solidConn != null)
                         {

@@ -32,7 +32,7 @@ namespace BriveVan.Processes
     {
         /// <summary>
         /// Updates one field of a vehicle, picked by eSSDataFieldVehicle, in the general (solid) or
-        /// fleet (parc) database, and returns a ReturnProcessState code as an int. Nothing is
+        /// fleet (parc) database, and returns a EResultProcess code as an int. Nothing is
         /// written when vehicleId or the trimmed value is empty, and the method then returns r as
         /// it was initialised.
         /// </summary>
@@ -117,32 +117,30 @@ namespace BriveVan.Processes
                             case ESSDataFieldVehicle.Code:
                             case ESSDataFieldVehicle.Telephone:
                             case ESSDataFieldVehicle.Description:
-                            case ESSDataFieldVehicle.CommunityLicenses:
-                            case ESSDataFieldVehicle.Enterprise:
+                            case ESSDataFieldVehicle.CommunityLicense:
+                            case ESSDataFieldVehicle.InOutEnterprise:
                                 isGeneral = true;
                                 break;
                             //VehicleParc (parc)
-                            case ESSDataFieldVehicle.IdentifierPDA:
+                            case ESSDataFieldVehicle.BoardComputerId:
                             case ESSDataFieldVehicle.IdentifierParc:
-                            case ESSDataFieldVehicle.EuroStandard:
-                            case ESSDataFieldVehicle.IdentificationNumber:
-                            case ESSDataFieldVehicle.Model:
+                            case ESSDataFieldVehicle.GCEuroStandard:
+                            case ESSDataFieldVehicle.GCIdenficationNumberE:
                             case ESSDataFieldVehicle.Comments:
-                            case ESSDataFieldVehicle.EquipmentKind:
-                            case ESSDataFieldVehicle.Power:
-                            case ESSDataFieldVehicle.Weight:
-                            case ESSDataFieldVehicle.Length:
-                            case ESSDataFieldVehicle.Seats:
-                            case ESSDataFieldVehicle.EquipmentType:
-                            case ESSDataFieldVehicle.Field1:
-                            case ESSDataFieldVehicle.Field2:
-                            case ESSDataFieldVehicle.Field3:
-                            case ESSDataFieldVehicle.Field4:
-                            case ESSDataFieldVehicle.Field5:
-                            case ESSDataFieldVehicle.Field6:
-                            case ESSDataFieldVehicle.Field7:
-                            case ESSDataFieldVehicle.Field8:
-                            case ESSDataFieldVehicle.RentalContract:
+                            case ESSDataFieldVehicle.GCGenre:
+                            case ESSDataFieldVehicle.GCAdministrativePower:
+                            case ESSDataFieldVehicle.GCPTAC:
+                            case ESSDataFieldVehicle.GCSeatingNumber:
+                            case ESSDataFieldVehicle.GCEquipmentType:
+                            case ESSDataFieldVehicle.FFChampsCLT1:
+                            case ESSDataFieldVehicle.FFChampsCLT2:
+                            case ESSDataFieldVehicle.FFChampsCLT3:
+                            case ESSDataFieldVehicle.FFChampsCLT4:
+                            case ESSDataFieldVehicle.FFChampsCLT5:
+                            case ESSDataFieldVehicle.FFChampsCLT6:
+                            case ESSDataFieldVehicle.FFChampsCLT7:
+                            case ESSDataFieldVehicle.FFChampsCLT8:
+                            case ESSDataFieldVehicle.Financing_RentalContractNumber:
                                 isParc = true;
                                 break;
                             // Brand is the only field whose target depends on the connections
@@ -158,9 +156,8 @@ namespace BriveVan.Processes
                                 break;
                             // This sets r away from OK, so the lookups and writes below are
                             // skipped for an unmapped field.
-                            case ESSDataFieldVehicle.invalidData:
                             default:
-                                r = (int)ReturnProcessState.ValueToSetIncorrect; //incorrect dataField value
+                                r = (int)EResultProcess.ErrorType; //incorrect dataField value
                                 break;
                         }
 
@@ -182,32 +179,32 @@ namespace BriveVan.Processes
                         }
 
                         //BEGIN UPDATING THE VALUE REQUESTED
-                        if (r==(int)ReturnProcessState.OK &&
+                        if (r==(int)EResultProcess.Ok &&
                             ((isGeneral && vehicle!=null) || isParc && vehicleParc!=null))
                         {
                             switch (eSSDataFieldVehicle)
                             {
                                 case ESSDataFieldVehicle.OldVRN:
-                                case ESSDataFieldVehicle.IdentifierPDA:
+                                case ESSDataFieldVehicle.BoardComputerId:
                                 case ESSDataFieldVehicle.Brand:
                                 case ESSDataFieldVehicle.Telephone:
                                 case ESSDataFieldVehicle.Description:
-                                case ESSDataFieldVehicle.CommunityLicenses:
-                                case ESSDataFieldVehicle.EuroStandard:
-                                case ESSDataFieldVehicle.IdentificationNumber:
-                                case ESSDataFieldVehicle.RentalContract:
-                                case ESSDataFieldVehicle.EquipmentKind:
-                                case ESSDataFieldVehicle.EquipmentType:
+                                case ESSDataFieldVehicle.CommunityLicense:
+                                case ESSDataFieldVehicle.GCEuroStandard:
+                                case ESSDataFieldVehicle.GCIdenficationNumberE:
+                                case ESSDataFieldVehicle.Financing_RentalContractNumber:
+                                case ESSDataFieldVehicle.GCGenre:
+                                case ESSDataFieldVehicle.GCEquipmentType:
                                 case ESSDataFieldVehicle.Comments:
-                                case ESSDataFieldVehicle.Field1:
-                                case ESSDataFieldVehicle.Field2:
-                                case ESSDataFieldVehicle.Field3:
-                                case ESSDataFieldVehicle.Field4:
-                                case ESSDataFieldVehicle.Field5:
-                                case ESSDataFieldVehicle.Field6:
-                                case ESSDataFieldVehicle.Field7:
-                                case ESSDataFieldVehicle.Field8:
-                                case ESSDataFieldVehicle.Enterprise:
+                                case ESSDataFieldVehicle.FFChampsCLT1:
+                                case ESSDataFieldVehicle.FFChampsCLT2:
+                                case ESSDataFieldVehicle.FFChampsCLT3:
+                                case ESSDataFieldVehicle.FFChampsCLT4:
+                                case ESSDataFieldVehicle.FFChampsCLT5:
+                                case ESSDataFieldVehicle.FFChampsCLT6:
+                                case ESSDataFieldVehicle.FFChampsCLT7:
+                                case ESSDataFieldVehicle.FFChampsCLT8:
+                                case ESSDataFieldVehicle.InOutEnterprise:
                                     // The STRING_TO_NULL marker clears the field by writing an
                                     // empty string. Only the fields listed here get this
                                     // treatment. For VIN, VRN, Code and IdentifierParc the marker
@@ -220,10 +217,10 @@ namespace BriveVan.Processes
                             switch (eSSDataFieldVehicle)
                             {
                                 case ESSDataFieldVehicle.Brand:
-                                case ESSDataFieldVehicle.EuroStandard:
-                                case ESSDataFieldVehicle.IdentificationNumber:
-                                case ESSDataFieldVehicle.EquipmentKind:
-                                case ESSDataFieldVehicle.EquipmentType:
+                                case ESSDataFieldVehicle.GCEuroStandard:
+                                case ESSDataFieldVehicle.GCIdenficationNumberE:
+                                case ESSDataFieldVehicle.GCGenre:
+                                case ESSDataFieldVehicle.GCEquipmentType:
                                     // Brand, Euro standard, identification number and equipment
                                     // data live on the gray card, not on F_VehicleParc. The card
                                     // has to be loaded before the write switch, which skips these
@@ -233,14 +230,14 @@ namespace BriveVan.Processes
                             }
 
                             switch (eSSDataFieldVehicle) {
-                                case ESSDataFieldVehicle.Field1:
-                                case ESSDataFieldVehicle.Field2:
-                                case ESSDataFieldVehicle.Field3:
-                                case ESSDataFieldVehicle.Field4:
-                                case ESSDataFieldVehicle.Field5:
-                                case ESSDataFieldVehicle.Field6:
-                                case ESSDataFieldVehicle.Field7:
-                                case ESSDataFieldVehicle.Field8:
+                                case ESSDataFieldVehicle.FFChampsCLT1:
+                                case ESSDataFieldVehicle.FFChampsCLT2:
+                                case ESSDataFieldVehicle.FFChampsCLT3:
+                                case ESSDataFieldVehicle.FFChampsCLT4:
+                                case ESSDataFieldVehicle.FFChampsCLT5:
+                                case ESSDataFieldVehicle.FFChampsCLT6:
+                                case ESSDataFieldVehicle.FFChampsCLT7:
+                                case ESSDataFieldVehicle.FFChampsCLT8:
                                     // The free-field code is derived from the enum and replaces
                                     // the dataFieldInfo passed in. When it is empty, rFreeField
                                     // stays null and the write is skipped.
@@ -254,7 +251,7 @@ namespace BriveVan.Processes
 
                             switch (eSSDataFieldVehicle)
                             {
-                                case ESSDataFieldVehicle.RentalContract:
+                                case ESSDataFieldVehicle.Financing_RentalContractNumber:
                                     // The rental contract number is stored on the financing
                                     // record, so that record is loaded before the write. With no
                                     // financing row the update is skipped and the result is
@@ -265,37 +262,37 @@ namespace BriveVan.Processes
 
                             switch (eSSDataFieldVehicle) {
                                 case ESSDataFieldVehicle.VIN:
-                                    vehicle.VIN = valueStr.ControlStringLength(17);
+                                    vehicle.VIN = Misc.ControlStringLength(valueStr, 17);
                                     isUpdated = true;
                                     vehicle.AuditTimeStamp = DateTime.Now;
                                     break;
                                 case ESSDataFieldVehicle.VRN:
-                                    vehicle.VRN = valueStr.ControlStringLength(14);
+                                    vehicle.VRN = Misc.ControlStringLength(valueStr, 14);
                                     isUpdated = true;
                                     vehicle.AuditTimeStamp = DateTime.Now;
                                     break;
                                 case ESSDataFieldVehicle.OldVRN:
-                                    vehicle.OldVRN = valueStr.ControlStringLength(14);
+                                    vehicle.OldVRN = Misc.ControlStringLength(valueStr, 14);
                                     isUpdated = true;
                                     vehicle.AuditTimeStamp = DateTime.Now;
                                     break;
                                 case ESSDataFieldVehicle.Code:
-                                    vehicle.Code = valueStr.ControlStringLength(20);
+                                    vehicle.Code = Misc.ControlStringLength(valueStr, 20);
                                     isUpdated = true;
                                     vehicle.AuditTimeStamp = DateTime.Now;
                                     break;
-                                case ESSDataFieldVehicle.IdentifierPDA:
-                                    vehicleParc.BoardComputerId = valueStr.ControlStringLength(50);
+                                case ESSDataFieldVehicle.BoardComputerId:
+                                    vehicleParc.BoardComputerId = Misc.ControlStringLength(valueStr, 50);
                                     isUpdated = true;
                                     vehicleParc.AuditTimeStamp = DateTime.Now;
                                     break;
                                 case ESSDataFieldVehicle.IdentifierParc:
-                                    vehicleParc.IdentifiantParc = valueStr.ControlStringLength(20);
+                                    vehicleParc.IdentifiantParc = Misc.ControlStringLength(valueStr, 20);
                                     isUpdated = true;
                                     vehicleParc.AuditTimeStamp = DateTime.Now;
                                     break;
                                 case ESSDataFieldVehicle.Telephone:
-                                    vehicle.Telephone = valueStr.ControlStringLength(15);
+                                    vehicle.Telephone = Misc.ControlStringLength(valueStr, 15);
                                     isUpdated = true;
                                     vehicle.AuditTimeStamp = DateTime.Now;
                                     break;
@@ -309,7 +306,7 @@ namespace BriveVan.Processes
                                     isUpdated = true;
                                     vehicleParc.AuditTimeStamp = DateTime.Now;
                                     break;
-                                case ESSDataFieldVehicle.Enterprise:
+                                case ESSDataFieldVehicle.InOutEnterprise:
                                     // An empty value, including a cleared STRING_TO_NULL, never
                                     // unlinks the enterprise. It leads to NoProcessed.
                                     if (!String.IsNullOrEmpty(valueStr)) {
@@ -323,8 +320,8 @@ namespace BriveVan.Processes
                                         }
                                     }
                                     break;
-                                case ESSDataFieldVehicle.CommunityLicenses:
-                                    vehicle.CommunityLicenses = valueStr.ControlStringLength(50);
+                                case ESSDataFieldVehicle.CommunityLicense:
+                                    vehicle.CommunityLicenses = Misc.ControlStringLength(valueStr, 50);
                                     isUpdated = true;
                                     vehicle.AuditTimeStamp = DateTime.Now;
                                     break;
@@ -346,58 +343,58 @@ namespace BriveVan.Processes
                                         isUpdated = true;
                                     }
                                     break;
-                                case ESSDataFieldVehicle.RentalContract:
+                                case ESSDataFieldVehicle.Financing_RentalContractNumber:
                                     if (isParc && vehicleParc != null && financing != null) {
-                                        financing.RentalContractNumber = valueStr.ControlStringLength(50);
+                                        financing.RentalContractNumber = Misc.ControlStringLength(valueStr, 50);
                                         financing.AuditTimeStamp = DateTime.Now;
                                         isUpdated = true;
                                     }
                                     break;
-                                case ESSDataFieldVehicle.IdentificationNumber:
+                                case ESSDataFieldVehicle.GCIdenficationNumberE:
                                     if (isParc && vehicleParc != null && grayCard!=null) {
-                                        grayCard.IdentificationNumberMaterial = valueStr.ControlStringLength(150);
+                                        grayCard.IdentificationNumberMaterial = Misc.ControlStringLength(valueStr, 150);
                                         grayCard.AuditTimeStamp = DateTime.Now;
                                         isUpdated = true;
                                     }
                                     break;
-                                case ESSDataFieldVehicle.EquipmentKind:
+                                case ESSDataFieldVehicle.GCGenre:
                                     if (isParc && vehicleParc != null && grayCard!=null) {
-                                        grayCard.EquipmentKind = valueStr.ControlStringLength(10);
+                                        grayCard.EquipmentKind = Misc.ControlStringLength(valueStr, 10);
                                         grayCard.AuditTimeStamp = DateTime.Now;
                                         isUpdated = true;
                                     }
                                     break;
-                                case ESSDataFieldVehicle.EquipmentType:
+                                case ESSDataFieldVehicle.GCEquipmentType:
                                     if (isParc && vehicleParc != null && grayCard!=null) {
-                                        grayCard.EquipmentType = valueStr.ControlStringLength(40);
+                                        grayCard.EquipmentType = Misc.ControlStringLength(valueStr, 40);
                                         grayCard.AuditTimeStamp = DateTime.Now;
                                         isUpdated = true;
                                     }
                                     break;
-                                case ESSDataFieldVehicle.EuroStandard:
+                                case ESSDataFieldVehicle.GCEuroStandard:
                                     if (isParc && vehicleParc != null && grayCard!=null) {
-                                        EEuroStandard eEuroStandard = valueStr.GetEEuroStandardFromLabel();
+                                        EEuroStandard eEuroStandard = EnumGeneralToolSL.GetEEuroStandardFromLabel(valueStr);
                                         // A label that maps to Unknown leaves the stored Euro
                                         // standard unchanged.
-                                        if (eEuroStandard != EEuroStandard.Unknown) {
+                                        if (eEuroStandard != EEuroStandard.None) {
                                             grayCard.EuroStandard = (byte)eEuroStandard;
                                             isUpdated = true;
                                             grayCard.AuditTimeStamp = DateTime.Now;
                                         }
                                     }
                                     break;
-                                case ESSDataFieldVehicle.Field1:
-                                case ESSDataFieldVehicle.Field2:
-                                case ESSDataFieldVehicle.Field3:
-                                case ESSDataFieldVehicle.Field4:
-                                case ESSDataFieldVehicle.Field5:
-                                case ESSDataFieldVehicle.Field6:
-                                case ESSDataFieldVehicle.Field7:
-                                case ESSDataFieldVehicle.Field8:
+                                case ESSDataFieldVehicle.FFChampsCLT1:
+                                case ESSDataFieldVehicle.FFChampsCLT2:
+                                case ESSDataFieldVehicle.FFChampsCLT3:
+                                case ESSDataFieldVehicle.FFChampsCLT4:
+                                case ESSDataFieldVehicle.FFChampsCLT5:
+                                case ESSDataFieldVehicle.FFChampsCLT6:
+                                case ESSDataFieldVehicle.FFChampsCLT7:
+                                case ESSDataFieldVehicle.FFChampsCLT8:
                                     if (rFreeField!=null) {
                                         // The free-field text has no audit timestamp of its own.
                                         // Only DataText changes here.
-                                        rFreeField.DataText = valueStr.ControlStringLength(250);
+                                        rFreeField.DataText = Misc.ControlStringLength(valueStr, 250);
                                         isUpdated = true;
                                     }
                                     break;
@@ -418,10 +415,10 @@ namespace BriveVan.Processes
                                     daoParc.SubmitChanges();
                             }
                             else
-                                r = (int)ReturnProcessState.NoProcessed;
+                                r = (int)EResultProcess.PersonFieldData_ErrorFormatedData_Save;
                         }
                         else
-                            r = (int)ReturnProcessState.NoFoundRegister; //vehicle is not exists in some databases
+                            r = (int)EResultProcess.Person_Select; //vehicle is not exists in some databases
                     }
                 }
             }
@@ -429,7 +426,7 @@ namespace BriveVan.Processes
             {
                 // The full exception is logged, and the caller only sees the Fail code.
                 LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace, true);
-                r = (int)ReturnProcessState.Fail;
+                r = (int)EResultProcess.ErrorExecuting;
             }
             finally
             {
@@ -441,6 +438,40 @@ namespace BriveVan.Processes
                     daoSolid.Connection.Close();
             }
             return r;
+        }
+
+        /// <summary>
+        /// Retourne la valeur de champ libre (R_FreeField) du matériel pour le champ libre
+        /// (P_FreeField) de code pFreeFieldCode, code comparé sans tenir compte de la casse. Si elle
+        /// n'existe pas et que createIfNotExist est vrai, elle est créée et ajoutée au contexte
+        /// (InsertOnSubmit) : c'est le SubmitChanges de l'appelant qui l'enregistre, avec sa valeur.
+        /// materialModel est le type du matériel (EMaterialModel, 0 pour un véhicule). Null si le
+        /// champ libre n'existe pas.
+        /// </summary>
+        private R_FreeField GetRFreeFieldByMaterialIdAndPFreeFieldCode(DataClasses1SolidParcDB1DataContext dbParc, string materialId, byte materialModel, string pFreeFieldCode, bool createIfNotExist)
+        {
+            R_FreeField rFreeField = null;
+
+            if (dbParc != null && !String.IsNullOrEmpty(materialId) && !String.IsNullOrEmpty(pFreeFieldCode))
+            {
+                string pK_PF = dbParc.P_FreeFields.Where(pFreeFields => String.Compare(pFreeFields.Code, pFreeFieldCode, true) == 0)
+                                                  .Select(pFreeFields => pFreeFields.PK_PF).FirstOrDefault();
+                if (!String.IsNullOrEmpty(pK_PF))
+                {
+                    rFreeField = dbParc.R_FreeFields.Where(rFreeFields => rFreeFields.ID_PFF == pK_PF && rFreeFields.ID_Material == materialId).FirstOrDefault();
+
+                    if (rFreeField == null && createIfNotExist)
+                    {
+                        rFreeField = new R_FreeField();
+                        rFreeField.PK_RFF = Guid.NewGuid().ToString();
+                        rFreeField.ID_PFF = pK_PF;
+                        rFreeField.ID_Material = materialId;
+                        dbParc.R_FreeFields.InsertOnSubmit(rFreeField);
+                    }
+                }
+            }
+
+            return rFreeField;
         }
     }
 }

@@ -79,8 +79,8 @@ namespace BriveVan.Processes
                     switch (eSSDataFieldVehicle)
                     {
                         case ESSDataFieldVehicle.OdometerKm:
-                        case ESSDataFieldVehicle.StartKmControl:
-                        case ESSDataFieldVehicle.OdometerKmEntry:
+                        case ESSDataFieldVehicle.ControlKmSolid:
+                        case ESSDataFieldVehicle.KmEntree:
                             isSolidEntryDB = true;
 
                             if (dbSolid != null)
@@ -88,15 +88,15 @@ namespace BriveVan.Processes
                             break;
 
                         case ESSDataFieldVehicle.UsingHour:
-                        case ESSDataFieldVehicle.StartKmControlParc:
-                        case ESSDataFieldVehicle.StartTimeControlParc:
-                        case ESSDataFieldVehicle.AdministrativePower:
-                        case ESSDataFieldVehicle.MonthlyNumber:
-                        case ESSDataFieldVehicle.SeatingNumber:
-                        case ESSDataFieldVehicle.PTRA:
-                        case ESSDataFieldVehicle.PTAC:
-                        case ESSDataFieldVehicle.PVN:
-                        case ESSDataFieldVehicle.NbAxles:
+                        case ESSDataFieldVehicle.ControlKmParc:
+                        case ESSDataFieldVehicle.ControlHourParc:
+                        case ESSDataFieldVehicle.GCAdministrativePower:
+                        case ESSDataFieldVehicle.Financing_MonthlyNumber:
+                        case ESSDataFieldVehicle.GCSeatingNumber:
+                        case ESSDataFieldVehicle.GCPTRA:
+                        case ESSDataFieldVehicle.GCPTAC:
+                        case ESSDataFieldVehicle.GCPVN:
+                        case ESSDataFieldVehicle.NbrEssieu:
                         case ESSDataFieldVehicle.DataNum:
                         case ESSDataFieldVehicle.DataNumControl:
                             isParcEntryDB = true;
@@ -121,11 +121,11 @@ namespace BriveVan.Processes
                         // is code 12.
                         switch (eSSDataFieldVehicle)
                         {
-                            case ESSDataFieldVehicle.AdministrativePower:
-                            case ESSDataFieldVehicle.SeatingNumber:
-                            case ESSDataFieldVehicle.PTRA:
-                            case ESSDataFieldVehicle.PTAC:
-                            case ESSDataFieldVehicle.PVN:
+                            case ESSDataFieldVehicle.GCAdministrativePower:
+                            case ESSDataFieldVehicle.GCSeatingNumber:
+                            case ESSDataFieldVehicle.GCPTRA:
+                            case ESSDataFieldVehicle.GCPTAC:
+                            case ESSDataFieldVehicle.GCPVN:
                                 fGrayCard = GetGrayCardByMaterialId(dbParc, dbSolid, vehicleId, true, false, true);
                                 break;
                         }
@@ -146,7 +146,7 @@ namespace BriveVan.Processes
                         // result is code 12.
                         switch (eSSDataFieldVehicle)
                         {
-                            case ESSDataFieldVehicle.MonthlyNumber:
+                            case ESSDataFieldVehicle.Financing_MonthlyNumber:
                                 if (isParcEntryDB && (fVehicleParc != null))
                                     fFinancing = GetFFinancingByMaterialId(dbParc, vehicleId, true, false);
                                 break;
@@ -165,7 +165,7 @@ namespace BriveVan.Processes
                                 fVehicle.AuditTimeStamp = DateTime.Now;
                                 break;
 
-                            case ESSDataFieldVehicle.OdometerKmEntry:
+                            case ESSDataFieldVehicle.KmEntree:
                                 fVehicle.OdometerKmEntry = value;
                                 operationForDB = true;
                                 fVehicle.AuditTimeStamp = DateTime.Now;
@@ -180,7 +180,7 @@ namespace BriveVan.Processes
                             // NbAxles is stored as a byte. Round-tripping through a string rejects
                             // values outside 0..255, such as -1 or 300, which then give code 12
                             // instead of overflowing.
-                            case ESSDataFieldVehicle.NbAxles:
+                            case ESSDataFieldVehicle.NbrEssieu:
                                 if (byte.TryParse(value.ToString(), out trPNum))
                                 {
                                     fVehicleParc.NbAxles = trPNum;
@@ -192,7 +192,7 @@ namespace BriveVan.Processes
                             // dataFieldInfo must parse as a byte label id. It is matched against
                             // date controls of Type 1 to find which control row to update for this
                             // vehicle.
-                            case ESSDataFieldVehicle.StartKmControl:
+                            case ESSDataFieldVehicle.ControlKmSolid:
                                 if (!string.IsNullOrEmpty(dataFieldInfo))
                                 {
                                     if (byte.TryParse(dataFieldInfo, out dataFieldInfoNum))
@@ -238,7 +238,7 @@ namespace BriveVan.Processes
                             // dataFieldInfo is a parc control code here, limited to the alert
                             // types and target types listed. The control must already be linked to
                             // this vehicle, because no row is created in this branch.
-                            case ESSDataFieldVehicle.StartKmControlParc:
+                            case ESSDataFieldVehicle.ControlKmParc:
                                 if (!string.IsNullOrEmpty(dataFieldInfo))
                                 {
                                     pParcControl = dbParc.P_ParcControls.Where(pParcControls => pParcControls.Code == dataFieldInfo
@@ -287,7 +287,7 @@ namespace BriveVan.Processes
 
                             // This is the same pattern as the km control, but for hour-based alert
                             // types, using ProvidedTime, StartTime and AlertHrBefore.
-                            case ESSDataFieldVehicle.StartTimeControlParc:
+                            case ESSDataFieldVehicle.ControlHourParc:
                                 if (!string.IsNullOrEmpty(dataFieldInfo))
                                 {
                                     pParcControl = dbParc.P_ParcControls.Where(pParcControls => pParcControls.Code == dataFieldInfo
@@ -331,7 +331,7 @@ namespace BriveVan.Processes
                                 }
                                 break;
 
-                            case ESSDataFieldVehicle.AdministrativePower:
+                            case ESSDataFieldVehicle.GCAdministrativePower:
                                 if (fGrayCard != null)
                                 {
                                     fGrayCard.AdministrativePower = value;
@@ -340,7 +340,7 @@ namespace BriveVan.Processes
                                 }
                                 break;
 
-                             case ESSDataFieldVehicle.PVN:
+                             case ESSDataFieldVehicle.GCPVN:
                                 if (fGrayCard != null)
                                 {
                                     fGrayCard.PVN = value;
@@ -349,7 +349,7 @@ namespace BriveVan.Processes
                                 }
                                 break;
 
-                            case ESSDataFieldVehicle.SeatingNumber:
+                            case ESSDataFieldVehicle.GCSeatingNumber:
                                 if (fGrayCard != null)
                                 {
                                     fGrayCard.SeatingNumber = value;
@@ -358,7 +358,7 @@ namespace BriveVan.Processes
                                 }
                                 break;
 
-                            case ESSDataFieldVehicle.PTAC:
+                            case ESSDataFieldVehicle.GCPTAC:
                                 if (fGrayCard != null)
                                 {
                                     fGrayCard.PTAC = value;
@@ -367,7 +367,7 @@ namespace BriveVan.Processes
                                 }
                                 break;
 
-                            case ESSDataFieldVehicle.PTRA:
+                            case ESSDataFieldVehicle.GCPTRA:
                                 if (fGrayCard != null)
                                 {
                                     fGrayCard.PTRA = value;
@@ -387,7 +387,7 @@ namespace BriveVan.Processes
                                 }
                                 break;
 
-                            case ESSDataFieldVehicle.MonthlyNumber:
+                            case ESSDataFieldVehicle.Financing_MonthlyNumber:
                                 if (isParcEntryDB && (fVehicleParc != null) && (fFinancing != null))
                                 {
                                     fFinancing.MonthlyNumber = value;

@@ -155,6 +155,22 @@ namespace SL_IContainers.IObjectsDAL
 			}
 		}
 		
+		public System.Data.Linq.Table<P_FreeField> P_FreeFields
+		{
+			get
+			{
+				return this.GetTable<P_FreeField>();
+			}
+		}
+		
+		public System.Data.Linq.Table<R_FreeField> R_FreeFields
+		{
+			get
+			{
+				return this.GetTable<R_FreeField>();
+			}
+		}
+		
 		public System.Data.Linq.Table<QualaZo.IObjectsDAL.F_BudgetEnterprise> F_BudgetEnterprises
 		{
 			get
