@@ -113,7 +113,8 @@ CREATE TABLE dbo.C_OrderOfParcControl (
     PK_COOPC varchar(36) NOT NULL PRIMARY KEY,
     ID_RepairOrder varchar,
     ID_ParcControl varchar,
-    ID_F_Store varchar
+    ID_F_Store varchar,
+    ID_HardwareControl varchar
 );
 
 CREATE TABLE dbo.C_PersonGroup (
@@ -3998,6 +3999,7 @@ COMMENT ON COLUMN dbo.C_OrderOfParcControl.PK_COOPC IS 'PK_COOPC';
 COMMENT ON COLUMN dbo.C_OrderOfParcControl.ID_RepairOrder IS 'ID_RepairOrder';
 COMMENT ON COLUMN dbo.C_OrderOfParcControl.ID_ParcControl IS 'ID_ParcControl';
 COMMENT ON COLUMN dbo.C_OrderOfParcControl.ID_F_Store IS 'ID_F_Store';
+COMMENT ON COLUMN dbo.C_OrderOfParcControl.ID_HardwareControl IS 'ID_HardwareControl';
 COMMENT ON COLUMN dbo.C_PersonGroup.PK_PG IS 'PK_PG';
 COMMENT ON COLUMN dbo.C_PersonGroup.ID_FG_Group IS 'ID_FG_Group';
 COMMENT ON COLUMN dbo.C_PersonGroup.ID_FP_Person IS 'ID_FP_Person';

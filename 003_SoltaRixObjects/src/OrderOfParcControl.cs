@@ -30,27 +30,32 @@ namespace SoltaRix.Objects
 		string _ID_RepairOrder = EmptyValues.STRING;
 		string _ID_ParcControl = EmptyValues.STRING;
 		string _ID_F_Store = EmptyValues.STRING;
+		string _ID_HardwareControl = EmptyValues.STRING;
 
 		public static readonly string ID_RepairOrderFullStr = "C_OrderOfParcControl.ID_RepairOrder";
 		public static readonly string ID_ParcControlFullStr = "C_OrderOfParcControl.ID_ParcControl";
 		public static readonly string ID_F_StoreFullStr = "C_OrderOfParcControl.ID_F_Store";
+		public static readonly string ID_HardwareControlFullStr = "C_OrderOfParcControl.ID_HardwareControl";
 
 		public static readonly List<string> AllPropertiesFullStr = new List<string>() 
 		{
 			ID_RepairOrderFullStr,
 			ID_ParcControlFullStr,
-			ID_F_StoreFullStr
+			ID_F_StoreFullStr,
+			ID_HardwareControlFullStr
 		};
 		public static readonly string ID_RepairOrderTsl = "ID_RepairOrder";
         public static readonly string ID_ParcControlTsl = "ID_ParcControl";
         public static readonly string ID_F_StoreTsl = "ID_F_Store";
+        public static readonly string ID_HardwareControlTsl = "ID_HardwareControl";
 
         public static readonly List<string> AllPropertiesTsl = new List<string>()
         {
 			FkBusinessObject.PkIdPropertyName,
             ID_RepairOrderTsl,
             ID_ParcControlTsl,
-            ID_F_StoreTsl
+            ID_F_StoreTsl,
+            ID_HardwareControlTsl
 		};
 		
         #endregion
@@ -73,6 +78,15 @@ namespace SoltaRix.Objects
 		{
 			get { return _ID_F_Store; }
 			set { _ID_F_Store = value; }
+		}
+
+		/// <summary>
+		/// The alert (F_HardwareControl) the link belongs to, for automatic maintenance.
+		/// </summary>
+		public string ID_HardwareControl
+		{
+			get { return _ID_HardwareControl; }
+			set { _ID_HardwareControl = value; }
 		}
         #endregion
 
@@ -97,7 +111,8 @@ namespace SoltaRix.Objects
 			{
 				ID_RepairOrderTsl,
 				ID_ParcControlTsl,
-				ID_F_StoreTsl
+				ID_F_StoreTsl,
+				ID_HardwareControlTsl
 			};
 		}
 		#endregion

@@ -146,6 +146,25 @@ namespace BriveVan.Processes
         }
 
         /// <summary>
+        /// Tri d'une alerte à traiter ce jour : elle est recalculée et enregistrée si son niveau
+        /// n'a pas encore été calculé aujourd'hui.
+        /// </summary>
+        /// <param name="today">Date du traitement</param>
+        /// <param name="control">Alerte</param>
+        /// <param name="listHardwareControlToDelete">Alertes à supprimer</param>
+        /// <param name="listHardwareControlToSave">Alertes à recalculer puis enregistrer</param>
+        private static void CalculateAlerts(DateTime today, HardwareControl control,
+            List<HardwareControl> listHardwareControlToDelete, List<HardwareControl> listHardwareControlToSave)
+        {
+            // Only the level date is checked: a control whose level was already calculated today
+            // (or later) is left as it is; nothing is put in the delete list here.
+            if (control != null && control.CalculateLevelDate.Date < today.Date)
+            {
+                listHardwareControlToSave.Add(control);
+            }
+        }
+
+        /// <summary>
         /// Mise à jour de la date à laquelle l'alerte  a été déposée en fonction du kilométrage parcouru.
         /// </summary>
         /// <param name="parcConn"></param>

@@ -24,6 +24,9 @@ namespace MisaFen.IObjects
         [DataMember]
         public string ID_F_Store { get; set; }
 
+        [DataMember]
+        public string ID_HardwareControl { get; set; }
+
         #endregion
     }
 }
