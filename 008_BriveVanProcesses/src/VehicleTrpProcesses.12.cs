@@ -11,7 +11,6 @@ using SL_ToolsSLV.Constants;
 using SoltaRix.Objects;
 using MisaFen;
 using SL_DAL;
-using SL_Tools.Enums;
 
 namespace BriveVan.Processes
 {
@@ -456,124 +455,6 @@ namespace BriveVan.Processes
             }
 
             return result;
-        }
-
-        #endregion
-
-        #region Get vehicle id
-
-        /// <summary>
-        /// Recherche l'id d'un véhicule à partir d'un identifiant (immatriculation, ancienne
-        /// immatriculation, VIN, code ou identifiant parc), en cherchant dans le parc d'abord. Seuls
-        /// les champs ESSDataFieldVehicle de listESSDataField sont essayés (null : tous), dans
-        /// l'ordre identifiant parc, VRN, ancien VRN, VIN, code. Les immatriculations sont comparées
-        /// après GetVRNToCompare, les autres champs sans tenir compte de la casse. Retourne une
-        /// chaîne vide si rien ne correspond ou en cas d'erreur (journalisée).
-        /// </summary>
-        public string GetVehicleId(AppConnectionString solidConn, AppConnectionString parcConn, string vehicleIdentity, List<int> listESSDataField)
-        {
-            string vehicleId = string.Empty;
-            DataClasses1SolidParcDB1DataContext parcDC = null;
-            DataClasses1SolidDB1DataContext solidDC = null;
-            string connParcString = string.Empty;
-            string connSolidString = string.Empty;
-
-            try
-            {
-                if (!string.IsNullOrEmpty(vehicleIdentity))
-                {
-                    vehicleIdentity = vehicleIdentity.Trim();
-                }
-
-                if (!string.IsNullOrEmpty(vehicleIdentity))
-                {
-                    string vrnToTest = SL_Tools.Misc.Misc.GetVRNToCompare(vehicleIdentity);
-                    string strEmpty = string.Empty;
-
-                    if (parcConn != null)
-                    {
-                        connParcString = DbConnectionManager.GetConnectionString(parcConn);
-                    }
-                    if (solidConn != null)
-                    {
-                        connSolidString = DbConnectionManager.GetConnectionString(solidConn);
-                    }
-
-                    #region ESSDataFieldVehicle.IdentifierParc (parc)
-
-                    if (listESSDataField == null || listESSDataField.Exists(eSSDataField => eSSDataField == (int)ESSDataFieldVehicle.IdentifierParc))
-                    {
-                        if (!string.IsNullOrEmpty(connParcString))
-                        {
-                            parcDC = new DataClasses1SolidParcDB1DataContext(connParcString);
-                            vehicleId = parcDC.F_VehicleParcs.Where(fVehicleParcs => fVehicleParcs.IdentifiantParc != null && string.Compare(fVehicleParcs.IdentifiantParc, vehicleIdentity, true) == 0)
-                                                             .Select(fVehicleParcs => fVehicleParcs.PK_FV).FirstOrDefault();
-                        }
-                    }
-
-                    #endregion
-
-                    if (!string.IsNullOrEmpty(connSolidString))
-                    {
-                        solidDC = new DataClasses1SolidDB1DataContext(connSolidString);
-
-                        #region ESSDataFieldVehicle.VRN, OldVRN
-
-                        // Même normalisation que GetVRNToCompare : majuscules, sans espaces ni , ? ; . : ! _ - + * /
-                        if (string.IsNullOrEmpty(vehicleId) && !string.IsNullOrEmpty(vrnToTest) &&
-                            (listESSDataField == null || listESSDataField.Exists(eSSDataField => eSSDataField == (int)ESSDataFieldVehicle.VRN)))
-                        {
-                            vehicleId = solidDC.F_Vehicles.Where(fVehicles => fVehicles.VRN != null && fVehicles.VRN.ToUpper().Replace(" ", strEmpty).Replace(",", strEmpty).Replace("?", strEmpty).Replace(";", strEmpty).Replace(".", strEmpty).Replace(":", strEmpty).Replace("!", strEmpty).Replace("_", strEmpty).Replace("-", strEmpty).Replace("+", strEmpty).Replace("*", strEmpty).Replace("/", strEmpty) == vrnToTest)
-                                                          .Select(fVehicles => fVehicles.PK_FV).FirstOrDefault();
-                        }
-
-                        if (string.IsNullOrEmpty(vehicleId) && !string.IsNullOrEmpty(vrnToTest) &&
-                            (listESSDataField == null || listESSDataField.Exists(eSSDataField => eSSDataField == (int)ESSDataFieldVehicle.OldVRN)))
-                        {
-                            vehicleId = solidDC.F_Vehicles.Where(fVehicles => fVehicles.OldVRN != null && fVehicles.OldVRN.ToUpper().Replace(" ", strEmpty).Replace(",", strEmpty).Replace("?", strEmpty).Replace(";", strEmpty).Replace(".", strEmpty).Replace(":", strEmpty).Replace("!", strEmpty).Replace("_", strEmpty).Replace("-", strEmpty).Replace("+", strEmpty).Replace("*", strEmpty).Replace("/", strEmpty) == vrnToTest)
-                                                          .Select(fVehicles => fVehicles.PK_FV).FirstOrDefault();
-                        }
-
-                        #endregion
-
-                        #region ESSDataFieldVehicle.VIN, Code
-
-                        if (string.IsNullOrEmpty(vehicleId) &&
-                            (listESSDataField == null || listESSDataField.Exists(eSSDataField => eSSDataField == (int)ESSDataFieldVehicle.VIN)))
-                        {
-                            vehicleId = solidDC.F_Vehicles.Where(fVehicles => fVehicles.VIN != null && string.Compare(fVehicles.VIN, vehicleIdentity, true) == 0)
-                                                          .Select(fVehicles => fVehicles.PK_FV).FirstOrDefault();
-                        }
-
-                        if (string.IsNullOrEmpty(vehicleId) &&
-                            (listESSDataField == null || listESSDataField.Exists(eSSDataField => eSSDataField == (int)ESSDataFieldVehicle.Code)))
-                        {
-                            vehicleId = solidDC.F_Vehicles.Where(fVehicles => fVehicles.Code != null && string.Compare(fVehicles.Code, vehicleIdentity, true) == 0)
-                                                          .Select(fVehicles => fVehicles.PK_FV).FirstOrDefault();
-                        }
-
-                        #endregion
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
-            }
-            finally
-            {
-                // Les contextes ne sont pas libérés ici ; seules leurs connexions ouvertes sont fermées.
-                if (parcDC != null && parcDC.Connection != null && parcDC.Connection.State != System.Data.ConnectionState.Closed)
-                {
-                    parcDC.Connection.Close();
-                }
-                if (solidDC != null && solidDC.Connection != null && solidDC.Connection.State != System.Data.ConnectionState.Closed)
-                {
-                    solidDC.Connection.Close();
-                }
-            }
-
-            return vehicleId ?? string.Empty;
         }
 
         #endregion

@@ -514,7 +514,7 @@ namespace BriveVan.Processes
                         {
                             // OldVRN on the kept vehicle is written only when it differs from the
                             // current VRN after GetVRNToCompare normalisation.
-                            if (string.Compare(vehicleNew.OldVRN.GetVRNToCompare(), vehicleNew.VRN.GetVRNToCompare()) != 0)
+                            if (string.Compare(Misc.GetVRNToCompare(vehicleNew.OldVRN), Misc.GetVRNToCompare(vehicleNew.VRN)) != 0)
                             {
                                 vehicleTmp.OldVRN = vehicleNew.OldVRN;
                                 isVehicleInActivity = VehicleDao.Save(ref vehicleTmp, appConnSolid);

@@ -97,8 +97,8 @@ namespace BriveVan.Processes
                         case ESSDataFieldVehicle.GCPTAC:
                         case ESSDataFieldVehicle.GCPVN:
                         case ESSDataFieldVehicle.NbrEssieu:
-                        case ESSDataFieldVehicle.DataNum:
-                        case ESSDataFieldVehicle.DataNumControl:
+                        case ESSDataFieldVehicle.FFTractMaxPalettes:
+                        case ESSDataFieldVehicle.FFTractChargeUtile:
                             isParcEntryDB = true;
 
                             if (dbParc != null)
@@ -134,8 +134,8 @@ namespace BriveVan.Processes
                         // case. So the free field lookup always passes 0 for that argument.
                         switch (eSSDataFieldVehicle)
                         {
-                            case ESSDataFieldVehicle.DataNum:
-                            case ESSDataFieldVehicle.DataNumControl:
+                            case ESSDataFieldVehicle.FFTractMaxPalettes:
+                            case ESSDataFieldVehicle.FFTractChargeUtile:
                                 if (!string.IsNullOrEmpty(dataFieldInfo))
                                     rFreeField = GetRFreeFieldByMaterialIdAndPFreeFieldCode(dbParc, vehicleId, trPNum, dataFieldInfo, true);
                                 break;
@@ -378,8 +378,8 @@ namespace BriveVan.Processes
 
                             // The free field row carries no audit timestamp, unlike the other
                             // targets written here.
-                            case ESSDataFieldVehicle.DataNumControl:
-                            case ESSDataFieldVehicle.DataNum:
+                            case ESSDataFieldVehicle.FFTractChargeUtile:
+                            case ESSDataFieldVehicle.FFTractMaxPalettes:
                                 if (rFreeField != null)
                                 {
                                     rFreeField.DataNum = value;
