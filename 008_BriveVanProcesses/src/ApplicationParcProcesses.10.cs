@@ -142,7 +142,7 @@ namespace BriveVan.Processes
                                     // own.
                                     if (fTire.Disponibility != (int)tireDisponibility)
                                     {
-                                        fTire.Disponibility = (int)tireDisponibility;
+                                        fTire.Disponibility = tireDisponibility;
                                         dbParc.SubmitChanges();
                                     }
                                 }
@@ -156,7 +156,7 @@ namespace BriveVan.Processes
                                     {
                                         if (fTireInLastHisto.Disponibility != (int)tireDisponibility)
                                         {
-                                            fTireInLastHisto.Disponibility = (int)tireDisponibility;
+                                            fTireInLastHisto.Disponibility = tireDisponibility;
                                             dbParc.SubmitChanges();
                                         }
                                     }

@@ -330,6 +330,14 @@ namespace SL_IContainers.IObjectsDAL
 				return this.GetTable<F_HardwareControl>();
 			}
 		}
+		
+		public System.Data.Linq.Table<F_Historique> F_Historique
+		{
+			get
+			{
+				return this.GetTable<F_Historique>();
+			}
+		}
 	}
 }
 #pragma warning restore 1591
