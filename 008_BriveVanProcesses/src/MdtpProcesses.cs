@@ -351,8 +351,8 @@ namespace BriveVan.Processes
                                 // event of any other kind.
                                 if (!membreequipageStarted)
                                 {
-                                    if (uiMDTP_Data.EventType != MDTPEvent.AvailabilityTime &&
-                                        uiMDTP_Data.EventType != MDTPEvent.StopNotAllowed)
+                                    if (uiMDTP_Data.EventType != MDTPEvent.Resting &&
+                                        uiMDTP_Data.EventType != MDTPEvent.ActNonDiag)
                                     {
                                         membreequipageStarted = true;
                                         hasContinued = true;
@@ -368,7 +368,7 @@ namespace BriveVan.Processes
                                     {
                                         //on reconstitue une ligne de démarrage
                                         uiMDTP_Cloned = uiMDTP_Data.GetOutObjectFromInObject<UIMDTP_Data, UIMDTP_Data>();
-                                        uiMDTP_Cloned.EventType = MDTPEvent.StartDuringThePeriod;
+                                        uiMDTP_Cloned.EventType = MDTPEvent.InsertDriver1;
                                         strLine = CreateLineMDTPFromUIMDTP_Data(uiMDTP_Cloned);
                                         tw.WriteLine(strLine);
                                         hasContinued = false;
@@ -380,7 +380,7 @@ namespace BriveVan.Processes
                                         //on vérifie toujours que la durée n'est pas trop longue, qu'il n'y a pas eu de changement de véhicule ou de changement de la nature du événement.
                                         if (uiMDTP_File.ListDataActivities[i - 1].PersonIdentifier != uiMDTP_Data.PersonIdentifier ||
                                             uiMDTP_File.ListDataActivities[i - 1].VehicleIdentifier != uiMDTP_Data.VehicleIdentifier ||
-                                            (uiMDTP_File.ListDataActivities[i - 1].EventType == MDTPEvent.AvailabilityTime || uiMDTP_File.ListDataActivities[i - 1].EventType == MDTPEvent.StopNotAllowed) && uiMDTP_File.ListDataActivities[i - 1].Duration > lgtMaxEvent)
+                                            (uiMDTP_File.ListDataActivities[i - 1].EventType == MDTPEvent.Resting || uiMDTP_File.ListDataActivities[i - 1].EventType == MDTPEvent.ActNonDiag) && uiMDTP_File.ListDataActivities[i - 1].Duration > lgtMaxEvent)
                                         {
                                             //on reconstitue une ligne de fin
                                             uiMDTP_Cloned = uiMDTP_File.ListDataActivities[i - 1].GetOutObjectFromInObject<UIMDTP_Data, UIMDTP_Data>();
@@ -388,7 +388,7 @@ namespace BriveVan.Processes
                                             // end: 08:00:00 plus a 2700 s duration gives an end
                                             // line at 08:45:00. Availability and stop lines keep
                                             // their own time.
-                                            if (uiMDTP_Cloned.EventType != MDTPEvent.AvailabilityTime && uiMDTP_Cloned.EventType != MDTPEvent.StopNotAllowed)
+                                            if (uiMDTP_Cloned.EventType != MDTPEvent.Resting && uiMDTP_Cloned.EventType != MDTPEvent.ActNonDiag)
                                             {
                                                 if(uiMDTP_Cloned.Duration>0)
                                                 {
@@ -400,7 +400,7 @@ namespace BriveVan.Processes
                                             // row.
                                             if (needToBeRefreshed)
                                             {
-                                                uiMDTP_Cloned.EventType = MDTPEvent.EndDuringThePeriod;
+                                                uiMDTP_Cloned.EventType = MDTPEvent.ExtractDriver1;
                                                 uiMDTP_Cloned.Duration = 0;
                                                 strLine = CreateLineMDTPFromUIMDTP_Data(uiMDTP_Cloned);
                                                 tw.WriteLine(strLine);
@@ -411,11 +411,11 @@ namespace BriveVan.Processes
 
                                     // Once the previous session is closed, the next working event
                                     // opens a new one with its own start line.
-                                    if (!needToBeRefreshed && uiMDTP_Data.EventType != MDTPEvent.AvailabilityTime && uiMDTP_Data.EventType != MDTPEvent.StopNotAllowed)
+                                    if (!needToBeRefreshed && uiMDTP_Data.EventType != MDTPEvent.Resting && uiMDTP_Data.EventType != MDTPEvent.ActNonDiag)
                                     {
                                         //on reconstitue une ligne de démarrage
                                         uiMDTP_Cloned = uiMDTP_Data.GetOutObjectFromInObject<UIMDTP_Data, UIMDTP_Data>();
-                                        uiMDTP_Cloned.EventType = MDTPEvent.StartDuringThePeriod;
+                                        uiMDTP_Cloned.EventType = MDTPEvent.InsertDriver1;
                                         strLine = CreateLineMDTPFromUIMDTP_Data(uiMDTP_Cloned);
                                         tw.WriteLine(strLine);
                                         needToBeRefreshed = true;
@@ -424,7 +424,7 @@ namespace BriveVan.Processes
                                     {
                                         // When the event is itself an end marker, the session
                                         // counts as closed and no extra end line is added later.
-                                        if (uiMDTP_Data.EventType == MDTPEvent.EndAndEndOfTheD1Period || uiMDTP_Data.EventType == MDTPEvent.EndDuringThePeriod)
+                                        if (uiMDTP_Data.EventType == MDTPEvent.EndCalendarDay || uiMDTP_Data.EventType == MDTPEvent.ExtractDriver1)
                                         {
                                             needToBeRefreshed = false;
                                         }
@@ -438,7 +438,7 @@ namespace BriveVan.Processes
                                     {
                                         if (needToBeRefreshed)
                                         {
-                                            if (uiMDTP_Data.EventType != MDTPEvent.AvailabilityTime && uiMDTP_Data.EventType != MDTPEvent.StopNotAllowed)
+                                            if (uiMDTP_Data.EventType != MDTPEvent.Resting && uiMDTP_Data.EventType != MDTPEvent.ActNonDiag)
                                             {
                                                 if(uiMDTP_Data.Duration>0)
                                                 {
@@ -457,7 +457,7 @@ namespace BriveVan.Processes
                                                     uiMDTP_Data.ListParamString = lastActivity.ListParamString;
                                                 }    
                                             }
-                                            uiMDTP_Data.EventType = MDTPEvent.EndDuringThePeriod;
+                                            uiMDTP_Data.EventType = MDTPEvent.ExtractDriver1;
                                             uiMDTP_Data.Duration = 0;
                                             strLine = CreateLineMDTPFromUIMDTP_Data(uiMDTP_Data);
                                             tw.WriteLine(strLine);
@@ -646,7 +646,7 @@ namespace BriveVan.Processes
                         // other-time lines. It is left out of every other event type.
                         if ((int)uiMDTPData.ListParamString[i].Key == (int)MDTPParamString.ManualDriverDeclaration)
                         {
-                            if (uiMDTPData.EventType == MDTPEvent.StartDuringThePeriod || uiMDTPData.EventType == MDTPEvent.StartAndEndOfTheD1Period || (int)uiMDTPData.EventType == (int)MDTPEvent.Othertime)
+                            if (uiMDTPData.EventType == MDTPEvent.InsertDriver1 || uiMDTPData.EventType == MDTPEvent.BeginCalendarDay || (int)uiMDTPData.EventType == (int)MDTPEvent.Othertime)
                             {
                                 flag = true;
                             }
@@ -1003,10 +1003,10 @@ namespace BriveVan.Processes
                                                         // A start line takes the time of the working or
                                                         // availability line that follows it, so no gap
                                                         // appears between them.
-                                                        if (uiMDTP_DataPrevious.EventType == MDTPEvent.StartDuringThePeriod || uiMDTP_DataPrevious.EventType == MDTPEvent.StartAndEndOfTheD1Period)
+                                                        if (uiMDTP_DataPrevious.EventType == MDTPEvent.InsertDriver1 || uiMDTP_DataPrevious.EventType == MDTPEvent.BeginCalendarDay)
                                                         {
                                                             //Sur un debut, on prend la date de la ligne suivante
-                                                            if (uiMDTP_Data.EventType == MDTPEvent.DrivingTime || uiMDTP_Data.EventType == MDTPEvent.Work || uiMDTP_Data.EventType == MDTPEvent.WaitingTime || uiMDTP_Data.EventType == MDTPEvent.AvailabilityTime)
+                                                            if (uiMDTP_Data.EventType == MDTPEvent.Driving || uiMDTP_Data.EventType == MDTPEvent.Working || uiMDTP_Data.EventType == MDTPEvent.Waiting || uiMDTP_Data.EventType == MDTPEvent.Resting)
                                                             {
                                                                 uiMDTP_DataPrevious.DtEvent = uiMDTP_Data.DtEvent;
                                                             }
@@ -1018,7 +1018,7 @@ namespace BriveVan.Processes
                                                             // Two availability lines only merge when their
                                                             // ActivityKind matches. A missing value counts as -1
                                                             // on both sides.
-                                                            if (uiMDTP_DataPrevious.EventType == MDTPEvent.AvailabilityTime)
+                                                            if (uiMDTP_DataPrevious.EventType == MDTPEvent.Resting)
                                                             {
                                                                 intParam = GetInfoParamIntFromUIMDTPData(uiMDTP_Data, MDTPParamInt.ActivityKind, -1);
                                                                 intParam2 = GetInfoParamIntFromUIMDTPData(uiMDTP_DataPrevious, MDTPParamInt.ActivityKind, -1);
@@ -1221,12 +1221,12 @@ namespace BriveVan.Processes
                                                                 // Only the first line that holds each picture name
                                                                 // is used, and only when some activity came from the
                                                                 // front camera.
-                                                                if (uiMDTP_File_OneDriverOneFile.ListDataActivities.Exists(dt => dt.DataSource == MDTPDataSource.PictureFrontViewCamera))
+                                                                if (uiMDTP_File_OneDriverOneFile.ListDataActivities.Exists(dt => dt.DataSource == MDTPDataSource.Disk))
                                                                 {
-                                                                    uiMdtpImg = uiMDTP_File_OneDriverOneFile.ListDataActivities.Find(dt => dt.ListParamString != null && dt.ListParamString.Count > 0 && dt.ListParamString.Exists(pm => (int)pm.Key == (int)MDTPParamString.PictureFullFileName));
+                                                                    uiMdtpImg = uiMDTP_File_OneDriverOneFile.ListDataActivities.Find(dt => dt.ListParamString != null && dt.ListParamString.Count > 0 && dt.ListParamString.Exists(pm => (int)pm.Key == (int)MDTPParamString.DiskImgCenter));
                                                                     if (uiMdtpImg != null)
                                                                     {
-                                                                        SL_KeyValuePair<MDTPParamString, string> kvpair = uiMdtpImg.ListParamString.Find(pm => (int)pm.Key == (int)MDTPParamString.PictureFullFileName);
+                                                                        SL_KeyValuePair<MDTPParamString, string> kvpair = uiMdtpImg.ListParamString.Find(pm => (int)pm.Key == (int)MDTPParamString.DiskImgCenter);
                                                                         if (kvpair != null)
                                                                         {
                                                                             fullPictureName = kvpair.Value;
@@ -1245,10 +1245,10 @@ namespace BriveVan.Processes
                                                                         }
                                                                     }
 
-                                                                    uiMdtpImg = uiMDTP_File_OneDriverOneFile.ListDataActivities.Find(dt => dt.ListParamString != null && dt.ListParamString.Count > 0 && dt.ListParamString.Exists(pm => (int)pm.Key == (int)MDTPParamString.MagnifiedPictureFullFileName));
+                                                                    uiMdtpImg = uiMDTP_File_OneDriverOneFile.ListDataActivities.Find(dt => dt.ListParamString != null && dt.ListParamString.Count > 0 && dt.ListParamString.Exists(pm => (int)pm.Key == (int)MDTPParamString.DiskImgMagnifingGlass));
                                                                     if (uiMdtpImg != null)
                                                                     {
-                                                                        SL_KeyValuePair<MDTPParamString, string> kvpair = uiMdtpImg.ListParamString.Find(pm => (int)pm.Key == (int)MDTPParamString.MagnifiedPictureFullFileName);
+                                                                        SL_KeyValuePair<MDTPParamString, string> kvpair = uiMdtpImg.ListParamString.Find(pm => (int)pm.Key == (int)MDTPParamString.DiskImgMagnifingGlass);
                                                                         if (kvpair != null)
                                                                         {
                                                                             fullPictureName = kvpair.Value;
@@ -1989,15 +1989,15 @@ namespace BriveVan.Processes
             {
                 if (listLines != null && listLines.Count > 0)
                 {
-                    listLinesNew = listLines.FindAll(dt => dt.EventType == MDTPEvent.DrivingTime ||
-                                                            dt.EventType == MDTPEvent.WaitingTime ||
-                                                            dt.EventType == MDTPEvent.Work ||
-                                                            dt.EventType == MDTPEvent.AvailabilityTime ||
-                                                            dt.EventType == MDTPEvent.StopNotAllowed ||
-                                                            dt.EventType == MDTPEvent.StartDuringThePeriod ||
-                                                            dt.EventType == MDTPEvent.EndDuringThePeriod ||
-                                                            dt.EventType == MDTPEvent.StartAndEndOfTheD1Period ||
-                                                            dt.EventType == MDTPEvent.EndAndEndOfTheD1Period);
+                    listLinesNew = listLines.FindAll(dt => dt.EventType == MDTPEvent.Driving ||
+                                                            dt.EventType == MDTPEvent.Waiting ||
+                                                            dt.EventType == MDTPEvent.Working ||
+                                                            dt.EventType == MDTPEvent.Resting ||
+                                                            dt.EventType == MDTPEvent.ActNonDiag ||
+                                                            dt.EventType == MDTPEvent.InsertDriver1 ||
+                                                            dt.EventType == MDTPEvent.ExtractDriver1 ||
+                                                            dt.EventType == MDTPEvent.BeginCalendarDay ||
+                                                            dt.EventType == MDTPEvent.EndCalendarDay);
                 }
             }
             catch (Exception ex)
@@ -2054,11 +2054,11 @@ namespace BriveVan.Processes
                         switch (listUIMDTP_Data[i].EventType)
                         {
 
-                            case MDTPEvent.AvailabilityTime:
-                            case MDTPEvent.WaitingTime:
-                            case MDTPEvent.Work:
-                            case MDTPEvent.DrivingTime:
-                            case MDTPEvent.StopNotAllowed:
+                            case MDTPEvent.Resting:
+                            case MDTPEvent.Waiting:
+                            case MDTPEvent.Working:
+                            case MDTPEvent.Driving:
+                            case MDTPEvent.ActNonDiag:
 
                                 // A duration is only computed between two lines of the same
                                 // driver. Example: 08:00:00 to 08:45:00 gives 2700 s.
@@ -2072,14 +2072,14 @@ namespace BriveVan.Processes
                                     }
                                     switch (listUIMDTP_Data[i].EventType)
                                     {
-                                        case MDTPEvent.WaitingTime:
+                                        case MDTPEvent.Waiting:
                                             // A duration above the event's own limit turns the
                                             // line into stop-not-allowed. One above the general
                                             // threshold only marks the line wrong, and the method
                                             // returns true.
                                             if (listUIMDTP_Data[i].Duration > xMDTPLongerWaitingTime)
                                             {
-                                                listUIMDTP_Data[i].EventType = MDTPEvent.StopNotAllowed;
+                                                listUIMDTP_Data[i].EventType = MDTPEvent.ActNonDiag;
                                             }
                                             else
                                             {
@@ -2090,10 +2090,10 @@ namespace BriveVan.Processes
                                                 }
                                             }
                                             break;
-                                        case MDTPEvent.Work:
+                                        case MDTPEvent.Working:
                                             if (listUIMDTP_Data[i].Duration > xMDTPLongerWorkTime)
                                             {
-                                                listUIMDTP_Data[i].EventType = MDTPEvent.StopNotAllowed;
+                                                listUIMDTP_Data[i].EventType = MDTPEvent.ActNonDiag;
                                             }
                                             else
                                             {
@@ -2104,10 +2104,10 @@ namespace BriveVan.Processes
                                                 }
                                             }
                                             break;
-                                        case MDTPEvent.DrivingTime:
+                                        case MDTPEvent.Driving:
                                             if (listUIMDTP_Data[i].Duration > xMDTPLongerDrivingTime)
                                             {
-                                                listUIMDTP_Data[i].EventType = MDTPEvent.StopNotAllowed;
+                                                listUIMDTP_Data[i].EventType = MDTPEvent.ActNonDiag;
                                             }
                                             else
                                             {

@@ -102,7 +102,16 @@ namespace SL_Tools.Enums
         OthertimeDuration,
         OthertimeDestination,
         /// <summary>
-        /// Jumps to 1013, leaving 1009 to 1012 unused; PaidRest is 1014.
+        /// Nature de l'activité (repos) : deux lignes de repos ne se fusionnent que si elle est la même.
+        /// Code pris dans la plage libre 1009-1012 (numéro du protocole non connu ici).
+        /// </summary>
+        ActivityKind = 1009,
+        /// <summary>
+        /// Confirmation de l'événement : deux lignes qui en diffèrent ne se fusionnent pas.
+        /// </summary>
+        EventConfirm = 1010,
+        /// <summary>
+        /// Jumps to 1013, leaving 1011 and 1012 unused; PaidRest is 1014.
         /// </summary>
         SpecificConditionExigence = 1013,
         PaidRest,//1014
@@ -123,6 +132,11 @@ namespace SL_Tools.Enums
         CategoryText,
         EnterpriseCode,
         OthertimeCode,
+        /// <summary>
+        /// Déclaratif manuel du conducteur, écrit seulement sur les lignes de début et d'autre temps.
+        /// Code pris dans la plage libre 3008-3012 (numéro du protocole non connu ici).
+        /// </summary>
+        ManualDriverDeclaration = 3008,
         /// <summary>
         /// Jumps to 3013; the disk image values sit at the end of the range at 3998 and 3999.
         /// </summary>

@@ -30,6 +30,15 @@ namespace MisaFen.IObjects
             set { _Header = value; }
         }
 
+        /// <summary>
+        ///    Etat du fichier entier : HaveFailure dès qu'une de ses lignes est en défaut
+        /// </summary>
+        public SL_Tools.Enums.MDTPFailureStateValues FailureStateValues
+        {
+            get { return _FailureStateValues; }
+            set { _FailureStateValues = value; }
+        }
+
         #endregion
 
         #region Lignes
@@ -77,6 +86,7 @@ namespace MisaFen.IObjects
         private string _FileName = null;
         private string _Folder = null;
         private UIMDTP_Header _Header = null;
+        private SL_Tools.Enums.MDTPFailureStateValues _FailureStateValues = SL_Tools.Enums.MDTPFailureStateValues.NoFailure;
         private List<UIMDTP_Data> _ListDataActivities = null;
         private List<UIMDTP_Data> _ListDataOthertimes = null;
         private List<UIMDTP_Data> _ListDataExpenses = null;
