@@ -416,7 +416,7 @@ namespace BriveVan.Processes
                                                 { 
                                                         using (VehicleTrpProcesses vehProcesses = new VehicleTrpProcesses())
                                                         {
-                                                            kilometerData.ID_F_Enterprise = vehProcesses.GetID_F_EnterpriseByVehicleIdAndDate(dbConn, kilometerData.ID_Material, kilometerData.BeginDate, vehiclePartial.ID_FE_Enterprise);
+                                                            kilometerData.ID_F_Enterprise = vehProcesses.GetID_F_EnterpriseByVehicleIdAndDate(dbConn, kilometerData.ID_Material, kilometerData.BeginDate, vehiclePartial.ID_FE_Enterprise, null);
                                                         }
                                                 }
                                             }
@@ -440,7 +440,7 @@ namespace BriveVan.Processes
                                                 {
                                                     using (ApplicationParcProcesses appProcesses = new ApplicationParcProcesses())
                                                     {
-                                                        kilometerData.ID_F_Enterprise = appProcesses.GetID_F_EnterpriseByTowIdAndDate(dbConn, kilometerData.ID_Material, kilometerData.BeginDate, towPartial.ID_FE_Enterprise);
+                                                        kilometerData.ID_F_Enterprise = appProcesses.GetID_F_EnterpriseByTowIdAndDate(dbConn, kilometerData.ID_Material, kilometerData.BeginDate, towPartial.ID_FE_Enterprise, null);
                                                     }
                                                 }
                                             }

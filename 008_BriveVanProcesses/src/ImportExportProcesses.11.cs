@@ -212,7 +212,7 @@ namespace BriveVan.Processes
                             && (tireConfig.ColumnsConfigurationList != null) 
                             && (tireConfig.ColumnsConfigurationList.Count > 0)
                             && (tireConfig.Mode == (int)EImportExportFileMode.Import)
-                            && (tireConfig.ObjectTypeId == (int)EApplicationParcElementsType.OBJECT_TIRE))
+                            && (tireConfig.ObjectTypeId == (int)EImportExportObjectType.Tire))
                         {
                             listLineFailed = DoImportTireFile(parcConn, dbConn, importFile, tireConfig);
 
@@ -253,7 +253,7 @@ namespace BriveVan.Processes
                     if ((tireConfig.DbVersion == 1)
                         && (tireConfig.ColumnsConfigurationList != null)
                         && (tireConfig.ColumnsConfigurationList.Count > 0)
-                        && (tireConfig.ObjectTypeId == (int)EApplicationParcElementsType.OBJECT_TIRE))
+                        && (tireConfig.ObjectTypeId == (int)EImportExportObjectType.Tire))
                     {
                         listLineFailed = DoImportTireFile(parcConn, dbConn, importFile, tireConfig);
 
@@ -290,7 +290,7 @@ namespace BriveVan.Processes
                     if ((tireConfig.DbVersion == 1)
                         && (tireConfig.ColumnsConfigurationList != null)
                         && (tireConfig.ColumnsConfigurationList.Count > 0)
-                        && (tireConfig.ObjectTypeId == (int)EApplicationParcElementsType.OBJECT_TIRE))
+                        && (tireConfig.ObjectTypeId == (int)EImportExportObjectType.Tire))
                     {
                         ret = DoExportTire(parcConn, dbConn, exportFile, tireConfig, tireList);
                     }
@@ -760,7 +760,7 @@ namespace BriveVan.Processes
                             && (articleConfig.ColumnsConfigurationList != null)
                             && (articleConfig.ColumnsConfigurationList.Count > 0)
                             && (articleConfig.Mode == (int)EImportExportFileMode.Import)
-                            && (articleConfig.ObjectTypeId == (int)EApplicationParcElementsType.OBJECT_ARTICLE))
+                            && (articleConfig.ObjectTypeId == (int)EImportExportObjectType.Article))
                         {
                             listLineFailed = DoImportArticleFile(parcConn, dbConn, importFile, articleConfig);
 
@@ -795,7 +795,7 @@ namespace BriveVan.Processes
                     if ((articleConfig.DbVersion == 1)
                         && (articleConfig.ColumnsConfigurationList != null)
                         && (articleConfig.ColumnsConfigurationList.Count > 0)
-                        && (articleConfig.ObjectTypeId == (int)EApplicationParcElementsType.OBJECT_ARTICLE))
+                        && (articleConfig.ObjectTypeId == (int)EImportExportObjectType.Article))
                     {
                         listLineFailed = DoImportArticleFile(parcConn, dbConn, importFile, articleConfig);
 
@@ -828,7 +828,7 @@ namespace BriveVan.Processes
                     if ((articleConfig.DbVersion == 1)
                         && (articleConfig.ColumnsConfigurationList != null)
                         && (articleConfig.ColumnsConfigurationList.Count > 0)
-                        && (articleConfig.ObjectTypeId == (int)EApplicationParcElementsType.OBJECT_ARTICLE))
+                        && (articleConfig.ObjectTypeId == (int)EImportExportObjectType.Article))
                     {
                         ret = DoExportArticle(parcConn, dbConn, exportFile, articleConfig, articleList);
                     }

@@ -614,7 +614,7 @@ namespace BriveVan.Processes
             Article art;
 
             // error and errorInfo are reset above, so they reflect only this decoding.
-            art = DaImportExportTranslator.GetBusinessObjectFromImportExport<Article>(configTest, fields, ref error, ref errorInfo);
+            art = DaImportExportTranslator.GetBusinessObjectFromImportExport<Article>(configTest, fields, out error, out errorInfo);
 
             return art;
         }
@@ -636,7 +636,7 @@ namespace BriveVan.Processes
 
             Rate rate;
 
-            rate = DaImportExportTranslator.GetBusinessObjectFromImportExport<Rate>(configTest, fields, ref error, ref errorInfo);
+            rate = DaImportExportTranslator.GetBusinessObjectFromImportExport<Rate>(configTest, fields, out error, out errorInfo);
 
             return rate;
         }
@@ -658,7 +658,7 @@ namespace BriveVan.Processes
 
             Inventory inventory;
 
-            inventory = DaImportExportTranslator.GetBusinessObjectFromImportExport<Inventory>(configTest, fields, ref error, ref errorInfo);
+            inventory = DaImportExportTranslator.GetBusinessObjectFromImportExport<Inventory>(configTest, fields, out error, out errorInfo);
 
             return inventory;
         }

@@ -54,7 +54,7 @@ namespace BriveVan.Processes
             // values are not overwritten. Without one, a new object is built.
             if (vehicleParcSrc != null)
             {
-                vehicleParc = DaImportExportTranslator.GetBusinessObjectFromImportExport<VehicleParc>(tmpConfig, fields, out error, out errorInfo, vehicleParcSrc, blnOverwrite: false);
+                vehicleParc = DaImportExportTranslator.GetBusinessObjectFromImportExport<VehicleParc>(tmpConfig, fields, out error, out errorInfo, vehicleParcSrc, false);
             }
             else
             {
@@ -87,7 +87,7 @@ namespace BriveVan.Processes
                 }
             if (grayCardSrc != null)
             {
-                grayCard = DaImportExportTranslator.GetBusinessObjectFromImportExport<GrayCard>(tmpConfig, fields, out error, out errorInfo, grayCardSrc, blnOverwrite: false);
+                grayCard = DaImportExportTranslator.GetBusinessObjectFromImportExport<GrayCard>(tmpConfig, fields, out error, out errorInfo, grayCardSrc, false);
             }
             else
             {
@@ -120,7 +120,7 @@ namespace BriveVan.Processes
                 }
             if (financingSrc != null)
             {
-                financing = DaImportExportTranslator.GetBusinessObjectFromImportExport<Financing>(tmpConfig, fields, out error, out errorInfo, financingSrc, blnOverwrite: false);
+                financing = DaImportExportTranslator.GetBusinessObjectFromImportExport<Financing>(tmpConfig, fields, out error, out errorInfo, financingSrc, false);
             }
             else
             {
@@ -151,7 +151,7 @@ namespace BriveVan.Processes
                 }
             if (financingSrc != null)
             {
-                financing = DaImportExportTranslator.GetBusinessObjectFromImportExport<Financing>(tmpConfig, fields, out error, out errorInfo, financingSrc, blnOverwrite: false);
+                financing = DaImportExportTranslator.GetBusinessObjectFromImportExport<Financing>(tmpConfig, fields, out error, out errorInfo, financingSrc, false);
             }
             else
             {
@@ -273,7 +273,7 @@ namespace BriveVan.Processes
                         && otherEquipmentConfig.ColumnsConfigurationList != null
                         && otherEquipmentConfig.ColumnsConfigurationList.Count > 0
                         && otherEquipmentConfig.Mode == (int)EImportExportFileMode.Import
-                        && otherEquipmentConfig.ObjectTypeId == (int)EFmTransport.OTHEREQUIPMENT)
+                        && otherEquipmentConfig.ObjectTypeId == (int)EImportExportObjectType.Other)
                     {
                         alErrorDetail = DoImportOtherEquipmentFile(parcConn, dbConn, importFile, otherEquipmentConfig);
                         if (alErrorDetail != null && alErrorDetail.Count > 0)
@@ -321,7 +321,7 @@ namespace BriveVan.Processes
                     if (otherEquipmentConfig.DbVersion == 1
                         && otherEquipmentConfig.ColumnsConfigurationList != null
                         && otherEquipmentConfig.ColumnsConfigurationList.Count > 0
-                        && otherEquipmentConfig.ObjectTypeId == (int)EFmTransport.OTHEREQUIPMENT)
+                        && otherEquipmentConfig.ObjectTypeId == (int)EImportExportObjectType.Other)
                     {
                         alErrorDetail = DoImportOtherEquipmentFile(parcConn, dbConn, importFile, otherEquipmentConfig);
                         if (alErrorDetail != null && alErrorDetail.Count > 0)
@@ -359,7 +359,7 @@ namespace BriveVan.Processes
                     if (otherEquipmentConfig.DbVersion == 1
                         && otherEquipmentConfig.ColumnsConfigurationList != null
                         && otherEquipmentConfig.ColumnsConfigurationList.Count > 0
-                        && otherEquipmentConfig.ObjectTypeId == (int)EFmTransport.OTHEREQUIPMENT)
+                        && otherEquipmentConfig.ObjectTypeId == (int)EImportExportObjectType.Other)
                     {
                         // ret stays false when the configuration is rejected or an exception is
                         // caught.
