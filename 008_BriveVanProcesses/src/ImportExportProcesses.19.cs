@@ -258,7 +258,7 @@ namespace BriveVan.Processes
                             listTires.ForEach((t) => { 
                                 // Each tyre is saved separately, so an exception partway through
                                 // leaves the earlier tyres updated and the later ones unchanged.
-                                newOrigineTraveledKm = odometerOfMaterial - t.LengthRun;
+                                newOrigineTraveledKm = odometerOfMaterial - t.AssemblyKm;
                                 ApplicationParcDao.SaveLengthRunOfTire(parcConn, t.PkId, newOrigineTraveledKm);
                             });
                         }

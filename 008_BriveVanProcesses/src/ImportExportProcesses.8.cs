@@ -268,7 +268,7 @@ namespace BriveVan.Processes
 
                     // The returned count is the number of header lines skipped, so lineCounter
                     // reported in errors matches the physical line of the file.
-                    lineCounter = ReadLineHeader(reader, alerteConfig.HaveHeader, (int)alerteConfig.FilterNbLineHeader);
+                    lineCounter = ReadLineHeader(reader, alerteConfig.HaveHeader, alerteConfig.FilterNbLineHeader);
 
                     while (!reader.EndOfStream)
                     {
@@ -493,7 +493,7 @@ namespace BriveVan.Processes
                                                 // seconds. Example: 2 hours gives 7200.
                                                 hardwareControlTmp.PerformedTime = lineRead.TimeAlerte * 60 * 60;
                                                 break;
-                                            case (byte)EAlertType.HourMemberControl:
+                                            case (byte)EAlertType.HourAndDateAlerte:
                                                 break;
                                         }
 
@@ -529,7 +529,7 @@ namespace BriveVan.Processes
                                             case (byte)EAlertType.HourAlert:
                                                 hardwareControlTmp.PerformedTime = lineRead.TimeAlerte * 60 * 60;
                                                 break;
-                                            case (byte)EAlertType.HourMemberControl:
+                                            case (byte)EAlertType.HourAndDateAlerte:
                                                 break;
                                         }
 
@@ -567,7 +567,7 @@ namespace BriveVan.Processes
                                             case (byte)EAlertType.HourAlert:
                                                 hardwareControlTmp.PerformedTime = lineRead.TimeAlerte * 60 * 60;
                                                 break;
-                                            case (byte)EAlertType.HourMemberControl:
+                                            case (byte)EAlertType.HourAndDateAlerte:
                                                 break;
                                         }
 
@@ -602,7 +602,7 @@ namespace BriveVan.Processes
                                             case (byte)EAlertType.HourAlert:
                                                 hardwareControlTmp.PerformedTime = lineRead.TimeAlerte * 60 * 60;
                                                 break;
-                                            case (byte)EAlertType.HourMemberControl:
+                                            case (byte)EAlertType.HourAndDateAlerte:
                                                 break;
                                         }
 
