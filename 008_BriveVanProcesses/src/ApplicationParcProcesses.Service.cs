@@ -274,5 +274,276 @@ namespace BriveVan.Processes
         }
 
         #endregion GetTowInfoByESSDataFieldBool
+
+        #region SetDataTypeFileInfo (overloads of the service)
+
+        /// <summary>
+        /// Writes one text field of the tow towId and saves it: VRN, old VRN, code, parc identifier,
+        /// board computer id (F_Tow) or the rental contract number of its financing (F_Financing).
+        /// Returns 0 on success, 7 when the tow row was not loaded, 9 on any exception, 10 for a
+        /// field this overload does not handle and 12 when nothing was assigned, as the other
+        /// SetDataTypeFileInfoTow overloads (.21).
+        /// </summary>
+        public Int32 SetDataTypeFileInfoTow(AppConnectionString solidConn, AppConnectionString parcConn, String towId, ESSDataFieldTow eSSDataFieldTow, String valueStr, String dataFieldInfo)
+        {
+            int intReturn = 0;
+            DataClasses1SolidParcDB1DataContext parcDC = null;
+            string strParcDbConnection = string.Empty;
+            F_Tow fTow = null;
+            F_Financing fFinancing = null;
+            bool blnValueIsUpdated = false;
+
+            try
+            {
+                if (!string.IsNullOrEmpty(towId))
+                {
+                    if (parcConn != null)
+                    {
+                        strParcDbConnection = DbConnectionManager.GetConnectionString(parcConn);
+                    }
+                    if (!string.IsNullOrEmpty(strParcDbConnection))
+                    {
+                        parcDC = new DataClasses1SolidParcDB1DataContext(strParcDbConnection);
+                    }
+
+                    switch (eSSDataFieldTow)
+                    {
+                        case ESSDataFieldTow.VRN:
+                        case ESSDataFieldTow.OldVRN:
+                        case ESSDataFieldTow.Code:
+                        case ESSDataFieldTow.IdentifierParc:
+                        case ESSDataFieldTow.BoardComputerId:
+                        case ESSDataFieldTow.Financing_RentalContractNumber:
+                            if (parcDC != null)
+                            {
+                                fTow = parcDC.F_Tows.SingleOrDefault(fT => fT.PK_FT == towId);
+                            }
+                            break;
+                        default:
+                            intReturn = 10;
+                            break;
+                    }
+
+                    if (intReturn == 0 && fTow != null)
+                    {
+                        switch (eSSDataFieldTow)
+                        {
+                            case ESSDataFieldTow.VRN: fTow.VRN = valueStr; blnValueIsUpdated = true; break;
+                            case ESSDataFieldTow.OldVRN: fTow.OldVrn = valueStr; blnValueIsUpdated = true; break;
+                            case ESSDataFieldTow.Code: fTow.Code = valueStr; blnValueIsUpdated = true; break;
+                            case ESSDataFieldTow.IdentifierParc: fTow.IdentifiantParc = valueStr; blnValueIsUpdated = true; break;
+                            case ESSDataFieldTow.BoardComputerId: fTow.BoardComputerId = valueStr; blnValueIsUpdated = true; break;
+                            case ESSDataFieldTow.Financing_RentalContractNumber:
+                                fFinancing = this.VehicleTrpProcesses.GetFFinancingByMaterialId(parcDC, towId, false, true);
+                                if (fFinancing != null)
+                                {
+                                    fFinancing.RentalContractNumber = valueStr;
+                                    fFinancing.AuditTimeStamp = DateTime.Now;
+                                    blnValueIsUpdated = true;
+                                }
+                                break;
+                        }
+
+                        if (blnValueIsUpdated)
+                        {
+                            parcDC.SubmitChanges();
+                        }
+                        else
+                        {
+                            intReturn = 12;
+                        }
+                    }
+                    else if (intReturn == 0)
+                    {
+                        intReturn = 7;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                intReturn = 9;
+                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
+            }
+            finally
+            {
+                if (parcDC != null && parcDC.Connection != null && parcDC.Connection.State != ConnectionState.Closed)
+                {
+                    parcDC.Connection.Close();
+                }
+            }
+
+            return intReturn;
+        }
+
+        /// <summary>
+        /// Writes one yes / no field of the tow. ESSDataFieldTow has no yes / no field, so every
+        /// field answers 10 (a field this overload does not handle), as the other overloads do.
+        /// </summary>
+        public Int32 SetDataTypeFileInfoTow(AppConnectionString solidConn, AppConnectionString parcConn, String towId, ESSDataFieldTow eSSDataFieldTow, Boolean value, String dataFieldInfo)
+        {
+            return 10;
+        }
+
+        /// <summary>
+        /// Writes one integer field of the chassis chassisId: odometer or using hours (F_Chassis), or
+        /// the planned kilometres / hours of its parc control of code dataFieldInfo (F_HardwareControl;
+        /// controls aimed at chassis (2) or at every material (255), as GetChassisInfoByESSDataFieldInt
+        /// reads them). Returns 0 on success, 7 when the row was not found, 9 on any exception, 10 for
+        /// a field this overload does not handle.
+        /// </summary>
+        public int SetDataTypeFileInfoChassis(AppConnectionString solidConn, AppConnectionString parcConn, string chassisId,
+            ESSDataFieldChassis eSSDataFieldChassis, int value, string dataFieldInfo)
+        {
+            int ret = 0;
+            DataClasses1SolidParcDB1DataContext parcDC = null;
+            string parcConnString = string.Empty;
+
+            try
+            {
+                if (!string.IsNullOrEmpty(chassisId))
+                {
+                    if (parcConn != null)
+                    {
+                        parcConnString = DbConnectionManager.GetConnectionString(parcConn);
+                    }
+                    if (!string.IsNullOrEmpty(parcConnString))
+                    {
+                        parcDC = new DataClasses1SolidParcDB1DataContext(parcConnString);
+                    }
+
+                    switch (eSSDataFieldChassis)
+                    {
+                        case ESSDataFieldChassis.OdometerKm:
+                        case ESSDataFieldChassis.UsingHour:
+                            F_Chassis fChassis = parcDC != null ? parcDC.F_Chassis.SingleOrDefault(fC => fC.PK_FC == chassisId) : null;
+                            if (fChassis != null)
+                            {
+                                if (eSSDataFieldChassis == ESSDataFieldChassis.OdometerKm)
+                                    fChassis.OdometerKm = value;
+                                else
+                                    fChassis.UsingHour = value;
+                                fChassis.AuditTimeStamp = DateTime.Now;
+                                parcDC.SubmitChanges();
+                            }
+                            else
+                            {
+                                ret = 7;
+                            }
+                            break;
+                        case ESSDataFieldChassis.ControlKmParc:
+                        case ESSDataFieldChassis.ControlHourParc:
+                            ret = SetHardwareControlProvidedValue(parcDC, dataFieldInfo, chassisId, 2, eSSDataFieldChassis == ESSDataFieldChassis.ControlKmParc, value);
+                            break;
+                        default:
+                            ret = 10;
+                            break;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                ret = 9;
+                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
+            }
+            finally
+            {
+                if (parcDC != null && parcDC.Connection != null && parcDC.Connection.State != ConnectionState.Closed)
+                {
+                    parcDC.Connection.Close();
+                }
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Writes one integer field of the other equipment otherEquipmentId: the planned kilometres /
+        /// hours of its parc control of code dataFieldInfo (F_HardwareControl; controls aimed at
+        /// other equipments (4) or at every material (255), as GetOtherEquipementInfoByESSDataFieldInt
+        /// reads them). F_OtherEquipment has no odometer or hour column: those fields answer 10.
+        /// </summary>
+        public int SetDataTypeFileInfoOtherEquipment(AppConnectionString solidConn, AppConnectionString parcConn, string otherEquipmentId,
+            ESSDataFieldOtherEquipment eSSDataFieldOtherEquipment, int value, string dataFieldInfo)
+        {
+            int ret = 0;
+            DataClasses1SolidParcDB1DataContext parcDC = null;
+            string parcConnString = string.Empty;
+
+            try
+            {
+                if (!string.IsNullOrEmpty(otherEquipmentId))
+                {
+                    if (parcConn != null)
+                    {
+                        parcConnString = DbConnectionManager.GetConnectionString(parcConn);
+                    }
+                    if (!string.IsNullOrEmpty(parcConnString))
+                    {
+                        parcDC = new DataClasses1SolidParcDB1DataContext(parcConnString);
+                    }
+
+                    switch (eSSDataFieldOtherEquipment)
+                    {
+                        case ESSDataFieldOtherEquipment.ControlKmParc:
+                        case ESSDataFieldOtherEquipment.ControlHourParc:
+                            ret = SetHardwareControlProvidedValue(parcDC, dataFieldInfo, otherEquipmentId, 4, eSSDataFieldOtherEquipment == ESSDataFieldOtherEquipment.ControlKmParc, value);
+                            break;
+                        default:
+                            ret = 10;
+                            break;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                ret = 9;
+                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
+            }
+            finally
+            {
+                if (parcDC != null && parcDC.Connection != null && parcDC.Connection.State != ConnectionState.Closed)
+                {
+                    parcDC.Connection.Close();
+                }
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Sets the planned kilometres (isKm) or hours of the parc control of code controlCode for the
+        /// material hardwareId (alert types 2 or 4 for km, 11 or 13 for hours, as the getters read
+        /// them). Returns 0 when saved, 7 when the control or its planning row is missing.
+        /// </summary>
+        private static int SetHardwareControlProvidedValue(DataClasses1SolidParcDB1DataContext parcDC, string controlCode, string hardwareId, byte controlTargetType, bool isKm, int value)
+        {
+            int ret = 7;
+            if (parcDC != null && !string.IsNullOrEmpty(controlCode))
+            {
+                string pk_pc = (from pParcControls in parcDC.P_ParcControls
+                                where pParcControls.Code == controlCode
+                                    && (isKm ? (pParcControls.AlertType == 2 || pParcControls.AlertType == 4) : (pParcControls.AlertType == 11 || pParcControls.AlertType == 13))
+                                    && (pParcControls.ControlTargetType == controlTargetType || pParcControls.ControlTargetType == 255)
+                                select pParcControls.PK_PC).SingleOrDefault();
+
+                if (!string.IsNullOrEmpty(pk_pc))
+                {
+                    F_HardwareControl fHardwareControl = parcDC.F_HardwareControls.SingleOrDefault(fHC => fHC.ID_ParcControl == pk_pc && fHC.ID_Hardware == hardwareId);
+                    if (fHardwareControl != null)
+                    {
+                        if (isKm)
+                            fHardwareControl.ProvidedKm = value;
+                        else
+                            fHardwareControl.ProvidedTime = value;
+                        fHardwareControl.AuditTimeStamp = DateTime.Now;
+                        parcDC.SubmitChanges();
+                        ret = 0;
+                    }
+                }
+            }
+            return ret;
+        }
+
+        #endregion SetDataTypeFileInfo (overloads of the service)
     }
 }

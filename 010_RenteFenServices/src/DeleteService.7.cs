@@ -228,7 +228,7 @@ namespace RenteFen.Services
                 // Keeps only the RCalActivity rows that no TCalActivity in the period points to
                 // through ID_R_CalActivity. If tcals is empty, every row in the period is kept for
                 // deletion. Each row scans the full activity list.
-                rcas = rcas.FindAll(rca => null == tcals.Find(tca => tca.ID_R_CalActivity == rca.ID));
+                rcas = rcas.FindAll(rca => null == tcals.Find(tca => tca.ID_R_CalActivity == rca.PkId));
                 if (rcas != null && rcas.Count != 0)
                 {
                     var result = false;
@@ -257,7 +257,7 @@ namespace RenteFen.Services
                                                                                     beginDateDelete, endDateDelete);
                 // Same orphan rule as the single-driver version, applied across all listed
                 // drivers.
-                rcas = rcas.FindAll(rca => null == tcals.Find(tca => tca.ID_R_CalActivity == rca.ID));
+                rcas = rcas.FindAll(rca => null == tcals.Find(tca => tca.ID_R_CalActivity == rca.PkId));
                 if (rcas != null && rcas.Count != 0)
                 {
                     var result = false;

@@ -329,7 +329,7 @@ namespace RenteFen.Services
         // Get connection strings
         var myCS = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, SL_Tools.Connection.AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
         // Get objects
-        lstOutObjects = TreatmentProcesses.GetAllMaintenanceByAlertsIdListOfDb(myCS, idAlerts);
+        lstOutObjects = TreatmentProcesses.GetAllMaintenanceByAlertsIdListOfDb(myCS, idAlerts, false);
 
         // Controls and convert
         Maintenance.ControlFields(lstOutObjects);
