@@ -321,6 +321,23 @@ namespace SL_DAL
         }
 
         /// <summary>
+        /// Exécute la requête donnée (DELETE, UPDATE...) sans rien en ramener.
+        /// </summary>
+        /// <returns>Vrai si la requête a été passée, faux sans connexion ou sans texte</returns>
+        public bool ExecuteNoResult(AppConnectionString connStr, String request)
+        {
+            System.Data.DataTable returnedTable = DaRequester.DoRequest(connStr, request, false);
+            bool ret = (returnedTable != null);
+
+            if (returnedTable != null)
+            {
+                returnedTable.Dispose();
+            }
+
+            return ret;
+        }
+
+        /// <summary>
         /// Ramène l'objet stockés en BDD, 
         /// celui qui correspond à l'identifiant donné en paramètre
         /// </summary>

@@ -158,13 +158,13 @@ namespace SL_Processes.Processes
                         // than the NbToDelete shown in the preview.
                         if (toDelete != null && toDelete.Count == 2
                             && toDelete[0].DtRefMonth == toDelete[1].DtRefMonth
-                            && toDelete[0].DtStart == toDelete[1].DtStart
-                            && toDelete[0].DtEnd == toDelete[1].DtEnd)
+                            && toDelete[0].DateBegin == toDelete[1].DateBegin
+                            && toDelete[0].DateEnd == toDelete[1].DateEnd)
                         {
 
                             // The first row in descending date order is deleted, and the other row
                             // of the pair is kept.
-                            FkBusinessObjectDao.Delete(appConn, toDelete[0]);
+                            RWageFr_PersonInformationMonthDao.Delete(toDelete[0], appConn);
                             ret.NbDeleted++;
 
                         }
@@ -318,7 +318,7 @@ namespace SL_Processes.Processes
 
                             // The first row returned is deleted, and the other row of the pair
                             // stays.
-                            FkBusinessObjectDao.Delete(appConn, toDelete[0]);
+                            TLocationDao.Delete(toDelete[0], appConn);
                             ret.NbDeleted++;
 
                         }
@@ -462,12 +462,12 @@ namespace SL_Processes.Processes
                         // row count leaves the rows untouched.
                         if (toDelete != null && toDelete.Count == 2
                             && toDelete[0].Day == toDelete[1].Day
-                            && toDelete[0].dayType == toDelete[1].dayType
-                            && toDelete[0].unit == toDelete[1].unit)
+                            && toDelete[0].Type == toDelete[1].Type
+                            && toDelete[0].Amount == toDelete[1].Amount)
                         {
 
                             // The first row in descending day order is deleted.
-                            FkBusinessObjectDao.Delete(appConn, toDelete[0]);
+                            RBonusesDao.Delete(toDelete[0], appConn);
                             ret.NbDeleted++;
 
                         }
@@ -652,8 +652,8 @@ namespace SL_Processes.Processes
                         if (toDelete != null && toDelete.Count == 2
                             && toDelete[0].BeginDate == toDelete[1].BeginDate
                             && toDelete[0].EndDate == toDelete[1].EndDate
-                            && toDelete[0].DayName == toDelete[1].DayName
-                            && toDelete[0].BeginDateDistance == toDelete[1].BeginDateDistance)
+                            && toDelete[0].Day == toDelete[1].Day
+                            && toDelete[0].DayDistance == toDelete[1].DayDistance)
                         {
 
 

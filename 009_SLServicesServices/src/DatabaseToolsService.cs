@@ -5,6 +5,7 @@ using SL_Tools.Connection;
 using SL_Processes.Processes;
 using SL_Exception;
 using System.Data.SqlClient;
+using System.Data.Common;
 
 
 namespace SL_Services.Services
@@ -284,7 +285,18 @@ namespace SL_Services.Services
         /// <returns></returns>
         public List<string> GetListOfDataBasesNameWithFiltersList(List<string> databaseFilters, bool endsWith)
         {
-            return DatabaseToolsProcesses.GetListOfDataBasesNameWithFiltersList(databaseFilters, endsWith);
+            // The processes take an open connection: the one to the server of the session's connection string
+            AppConnectionString appConn = SessionService.GetAppConnectionString();
+            DbConnection dbConnection = null;
+            try
+            {
+                DatabaseToolsProcesses.Connect(appConn.ServerName, appConn.UserName, appConn.UserPassword, appConn.WindowsAuthentification, appConn.DataBaseName, ref dbConnection);
+                return DatabaseToolsProcesses.GetListOfDataBasesNameWithFiltersList(databaseFilters, endsWith, dbConnection);
+            }
+            finally
+            {
+                DatabaseToolsProcesses.Disconnect(dbConnection);
+            }
         }
         #endregion
 

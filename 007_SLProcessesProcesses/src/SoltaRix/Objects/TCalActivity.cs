@@ -504,6 +504,11 @@ namespace SoltaRix.Objects
 				_ID_Material = value;
 			}
 		}
+		/// <summary>
+		/// Nombre de lignes d'un groupe de doublons (alias "AddOn_Nb" des requêtes de DatabaseProcesses);
+		/// pas une colonne: absent des listes de colonnes, jamais sauvegardé.
+		/// </summary>
+		public int AddOn_Nb { get; set; }
 
 		public TCalActivity()
 		{
