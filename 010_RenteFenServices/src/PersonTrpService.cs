@@ -855,7 +855,7 @@ namespace RenteFen.Services
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
             // This connection is resolved from the linked source id, not from dbParc.
-            var appCS4SourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
+            var appCS4SourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             obj = PersonParcProcesses.GetPersonParcById(appCS4SourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb, idPers);
 
@@ -876,7 +876,7 @@ namespace RenteFen.Services
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            var appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
+            var appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllPersonParcOfDb(appCS4sourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb);
 
@@ -897,7 +897,7 @@ namespace RenteFen.Services
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllActivatedPersonParcOfDb(appCS4sourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb);
 
@@ -919,7 +919,7 @@ namespace RenteFen.Services
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             // A negative last count skips the comparison, and the incoming value of
             // isNbItemsCountChanged decides between a full and a partial load.
@@ -960,7 +960,7 @@ namespace RenteFen.Services
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key ==  dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllPersonParcByIdList(appCS4sourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb, idPers);
 
@@ -981,7 +981,7 @@ namespace RenteFen.Services
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllActivatedPersonParcByIdListOfDb(appCS4sourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb, idPers);
 
@@ -1002,7 +1002,7 @@ namespace RenteFen.Services
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllActivatedPersonParcOfDbWithFullnameAndFunction(appCS4sourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb);
             // Only these properties are copied. This list uses the vignette instead of the full
@@ -1034,7 +1034,7 @@ namespace RenteFen.Services
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllPersonParcByPersonTypeOfDbWithFullname(appCS4sourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb, personType);
             // The type-filtered list copies only the id, the names and UpdateRequired. Function,
@@ -1062,7 +1062,7 @@ namespace RenteFen.Services
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllActivatedPersonParcByIdListOfDbWithFullnameAndFunction(appCS4sourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb, idPers);
             // This id-list variant copies the full PersonImg, while the list without ids copies
@@ -1105,7 +1105,7 @@ namespace RenteFen.Services
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             return PersonParcProcesses.SavePersonParcInDb(appCS4ParcFromParcDb, appCS4sourcesolidDbLinkedToDbParc, pers);
         }
@@ -1224,7 +1224,7 @@ namespace RenteFen.Services
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             if (nbItemsLastCount > 0)
             {
@@ -1262,7 +1262,7 @@ namespace RenteFen.Services
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllActivatedPersonWithoutMechanicianOfDbWithFullnameAndFunction(appCS4sourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb);
             var listColDB = new List<string>() {
@@ -1291,7 +1291,7 @@ namespace RenteFen.Services
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllActivatedMechanicianOfDbWithFullnameAndFunction(appCS4sourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb);
             // The mechanic list also copies WorkDayDuration, which the other parc lists leave at
@@ -1324,7 +1324,7 @@ namespace RenteFen.Services
             {
                 keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
             }
-            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
             listObj = PersonParcProcesses.GetAllActivatedWorkshopManagersOfDbWithFullnameAndFunction(appCS4sourcesolidDbLinkedToDbParc, appCS4ParcFromParcDb);
             var listColDB = new List<string>() {
