@@ -37,6 +37,11 @@ namespace SL_Business.Objects
         /// </summary>
         public const string XMLFilenamePropertyName = "XMLFilename";
         public const string XMLPathPropertyName = "XMLPath";
+        /// <summary>
+        /// Name of the entry of a record's Info (SoltaRix.Objects.BusinessObject) standing for the
+        /// duplicates of a row read by grouping, to be merged into one row.
+        /// </summary>
+        public const string IsAMerge = "IsAMerge";
         #endregion
 
         #region Data members

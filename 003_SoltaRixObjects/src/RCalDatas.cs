@@ -1226,6 +1226,12 @@ namespace SoltaRix.Objects
         public int AddOn_Nb { get; set; }
 
         /// <summary>
+        /// Named entries of a row read by grouping (GetListSplitDataRCalDatas): IsAMerge, the rows of the
+        /// group (same person and day), to be merged into one.
+        /// </summary>
+        public List<BusinessObject> Info { get { return new List<BusinessObject> { new BusinessObject(IsAMerge, this, ID_F_PersonFullStr, DayFullStr) }; } }
+
+        /// <summary>
         /// Nothing here owns an unmanaged resource, so Dispose does nothing. It exists so callers
         /// can use the object in a using block.
         /// </summary>

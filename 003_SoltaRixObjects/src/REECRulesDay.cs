@@ -102,6 +102,11 @@ namespace SoltaRix.Objects
         /// lists leave it out.
         /// </summary>
         public int AddOn_Nb { get; set; }
+        /// <summary>
+        /// Named entries of a row read by grouping (GetListSplitDataREECRulesDay): IsAMerge, the rows of the
+        /// group (same person, begin and end), to be merged into one.
+        /// </summary>
+        public List<BusinessObject> Info { get { return new List<BusinessObject> { new BusinessObject(IsAMerge, this, ID_PersonFullStr, DateBeginFullStr, DateEndFullStr) }; } }
         #endregion
 
 

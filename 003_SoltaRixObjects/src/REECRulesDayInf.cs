@@ -264,6 +264,12 @@ namespace SoltaRix.Objects
         public int AddOn_Nb { get; set; }
 
         /// <summary>
+        /// Named entries of a row read by grouping (GetListSplitDataREECRulesDayInf): IsAMerge, the rows of the
+        /// group (same person, begin and end), to be merged into one.
+        /// </summary>
+        public List<BusinessObject> Info { get { return new List<BusinessObject> { new BusinessObject(IsAMerge, this, ID_PersonFullStr, DateBeginFullStr, DateEndFullStr) }; } }
+
+        /// <summary>
         /// Runs from the constructor after base() has completed. TableName and PrimaryKey are
         /// therefore set before any caller can use the object.
         /// </summary>

@@ -252,6 +252,12 @@ namespace SoltaRix.Objects
 			get { return _AddOn_Nb; }
 			set { _AddOn_Nb = value; }
 		}
+
+		/// <summary>
+		/// Named entries of a row read by grouping (GetListSplitDataRInfringements): IsAMerge, the rows of the
+		/// group (same person, infringement, begin and end), to be merged into one.
+		/// </summary>
+		public List<BusinessObject> Info { get { return new List<BusinessObject> { new BusinessObject(IsAMerge, this, ID_PersonFullStr, ID_PI_InfringementsFullStr, DateBeginFullStr, DateEndFullStr) }; } }
 		#endregion
 
 		#region Constructors

@@ -1,12 +1,14 @@
 using System; 
 using System.Collections.Generic;
 using System.Linq;
+using System.Data;
 
 using Solid.Tools.Logs;
 
 
 using SL_Business.Objects;
 using SL_Tools.Connection;
+using SoltaRix.Objects;
 
 namespace SL_DAL
 {
@@ -752,6 +754,34 @@ namespace SL_DAL
         public bool Delete<T>(T obj, AppConnectionString connStr, bool fastConn) where T : FkBusinessObject
         {
             return DaTranslator.Delete<T>(obj, GetPrimaryKeyColumn(), GetTableName(), connStr, fastConn);
+        }
+
+        /// <summary>
+        /// Le serveur SQL de la table de ce Dao pour la connexion donnée : ce Dao (table et clé
+        /// primaire), à passer à Delete(connStr, server, merge).
+        /// </summary>
+        public FkBusinessObjectDao GetSqlServer(AppConnectionString connStr)
+        {
+            return this;
+        }
+
+        /// <summary>
+        /// Fusionne un groupe de doublons : des lignes de la table du serveur qui ont les valeurs des
+        /// colonnes clés de merge (BusinessObject IsAMerge d'une ligne lue par regroupement), garde
+        /// la première (clé primaire la plus petite) et supprime les autres.
+        /// </summary>
+        /// <returns>true si des lignes ont été supprimées</returns>
+        public static bool Delete(AppConnectionString connStr, FkBusinessObjectDao server, BusinessObject merge)
+        {
+            bool ret = false;
+            if (server != null && merge != null)
+            {
+                List<string> pkCol = new List<string>() { server.GetPrimaryKeyColumn() };
+                DataTable rows = DaRequester.GetByParams(pkCol, new List<string>() { server.GetTableName() }, merge.Keys, null, pkCol, connStr, false);
+                if (rows != null && rows.Rows.Count > 1)
+                    ret = DaRequester.DeleteList(rows.Rows.Cast<DataRow>().Skip(1).Select(r => r[0].ToString()).ToList(), server.GetPrimaryKeyColumn(), server.GetTableName(), connStr, false);
+            }
+            return ret;
         }
         #endregion
         #region SaveList

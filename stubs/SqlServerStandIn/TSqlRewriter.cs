@@ -12,6 +12,9 @@
 //   INSERT ... VALUES (...) SELECT ...      -> INSERT ... VALUES (...); SELECT ...   (LINQ to SQL's
 //                                              insert then read of the identity, on two lines)
 //   sys.databases                           -> the databases of the PostgreSQL server (column name)
+//   INFORMATION_SCHEMA ... TABLE_NAME = x   -> lower(TABLE_NAME) = lower(x)   (also <>, and COLUMN_NAME,
+//                                              TABLE_SCHEMA, TABLE_CATALOG: SQL Server compares these
+//                                              names without case, PostgreSQL keeps them lower-cased)
 //   SELECT [DISTINCT] TOP n | TOP (n) ...   -> SELECT [DISTINCT] ... LIMIT n
 // String literals and "--" comments are left untouched. The dbo. prefix needs no rewriting: the
 // connection looks in the "dbo" schema first. "@name" parameters are Npgsql's too.
@@ -33,6 +36,8 @@ namespace SqlServerStandIn
         private static readonly Regex _AtAlias = new Regex(@"(?<![@\w""])([A-Za-z_]\w*@\w+)");
         private static readonly Regex _HexBytes = new Regex(@"\b0x([0-9A-Fa-f]*)\b");
         private static readonly Regex _SysDatabases = new Regex(@"\bsys\.databases\b", RegexOptions.IgnoreCase);
+        private static readonly Regex _InformationSchema = new Regex(@"\bINFORMATION_SCHEMA\.", RegexOptions.IgnoreCase);
+        private static readonly Regex _SchemaNameComparison = new Regex(@"((?:\w+\.)?\b(?:TABLE_NAME|COLUMN_NAME|TABLE_SCHEMA|TABLE_CATALOG))\s*(=|<>)\s*(@\w+|" + MASK_BEGIN + @"\d+" + MASK_END + ")", RegexOptions.IgnoreCase);
         private static readonly Regex _IsNull = new Regex(@"\bISNULL\s*\(", RegexOptions.IgnoreCase);
         private static readonly Regex _GetDate = new Regex(@"\bGETDATE\s*\(\s*\)", RegexOptions.IgnoreCase);
         private static readonly Regex _ScopeIdentity = new Regex(@"\bSCOPE_IDENTITY\s*\(\s*\)", RegexOptions.IgnoreCase);
@@ -61,6 +66,10 @@ namespace SqlServerStandIn
             text = _AtAlias.Replace(text, "\"$1\"");
             text = _HexBytes.Replace(text, "'\\x$1'::bytea");
             text = _SysDatabases.Replace(text, "(SELECT datname AS name FROM pg_catalog.pg_database WHERE NOT datistemplate) AS sys_databases");
+            if (_InformationSchema.IsMatch(text))
+            {
+                text = _SchemaNameComparison.Replace(text, "lower($1) $2 lower($3)");
+            }
             text = _IsNull.Replace(text, "COALESCE(");
             text = _GetDate.Replace(text, "LOCALTIMESTAMP");
             text = _ScopeIdentity.Replace(text, "lastval()");

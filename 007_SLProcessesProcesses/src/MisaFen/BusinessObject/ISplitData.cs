@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace MisaFen.BusinessObject
@@ -45,6 +46,18 @@ namespace MisaFen.BusinessObject
 
         [DataMember]
         public bool SplitThis { get; set; }
+
+        /// <summary>
+        /// Lignes supprimées (ou fusionnées), une ligne par groupe traité, numérotées à la suite sur
+        /// toutes les tables traitées avec cet objet.
+        /// </summary>
+        [DataMember]
+        public List<string> Listing
+        {
+            get { return _Listing ?? (_Listing = new List<string>()); }
+            set { _Listing = value; }
+        }
+        private List<string> _Listing;
         #endregion
     }
 }

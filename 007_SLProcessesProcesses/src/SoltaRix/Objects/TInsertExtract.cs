@@ -155,6 +155,18 @@ namespace SoltaRix.Objects
             get { return _FullCardNumber; }
             set { _FullCardNumber = value; }
         }
+
+        /// <summary>
+        /// Row count of a group read by GetListSplitDataTInsertExtract ("count (...) as AddOn_Nb");
+        /// not a column: in none of the column lists.
+        /// </summary>
+        public int AddOn_Nb { get; set; }
+
+        /// <summary>
+        /// Named entries of a row read by grouping (GetListSplitDataTInsertExtract): IsAMerge, the rows of the
+        /// group (same person, vehicle, type, begin and end), to be merged into one.
+        /// </summary>
+        public List<BusinessObject> Info { get { return new List<BusinessObject> { new BusinessObject(IsAMerge, this, ID_FP_PersonFullStr, ID_FV_VehicleFullStr, TypeFullStr, BeginDateFullStr, EndDateFullStr) }; } }
         #endregion Properties
 
         #region Methods
