@@ -47,7 +47,7 @@ namespace SoltaRix.Objects
         #region Methods
         public override string ToString()
         {
-            return TableName + " " + string.Join(", ", Keys.Select(k => k.Key.Replace("and (", string.Empty) + "=" + k.Value));
+            return TableName + " " + string.Join(", ", Keys.Select(k => k.Key.Split('.').Last() + "=" + k.Value));
         }
         #endregion
     }
