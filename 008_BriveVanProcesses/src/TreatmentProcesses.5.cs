@@ -642,7 +642,7 @@ namespace BriveVan.Processes
         /// <param name="idAlerts">The list of id SoltaRix.Objects.Alert.</param>
         /// <param name="withPartialCol">True to read only the id, the expiry date and the operation status.</param>
         /// <returns></returns>
-        public List<Maintenance> GetAllMaintenanceByAlertsIdListOfDb(AppConnectionString parcConn, List<string> idAlerts, bool withPartialCol)
+        public List<Maintenance> GetAllMaintenanceByAlertsIdListOfDb(AppConnectionString parcConn, List<string> idAlerts, bool withPartialCol = false)
         {
             List<Maintenance> result = null;
 
