@@ -732,7 +732,13 @@ CREATE TABLE dbo.F_HardwareControl (
     RestHrBeforeProvided integer,
     RestHrBeforeProvidedInPercent double precision,
     AlertImage bytea,
-    Is_ForMaintenanceProvider boolean
+    Is_ForMaintenanceProvider boolean,
+    Control_Date timestamp,
+    Sens7size integer,
+    AwarenessCount integer,
+    TotalStarterCount integer,
+    CollectorIrCount integer,
+    SensorNCount integer
 );
 
 CREATE TABLE dbo.F_Insurance (
@@ -1014,7 +1020,8 @@ CREATE TABLE dbo.F_Tacho (
     Generation smallint,
     VuAbility boolean,
     VuApprovalNumberGen2 bytea,
-    SensorApprovalNumberGen2 bytea
+    SensorApprovalNumberGen2 bytea,
+    DriverCardNumber varchar
 );
 
 CREATE TABLE dbo.F_Tank (
@@ -1171,7 +1178,21 @@ CREATE TABLE dbo.F_Vehicle (
     ScannerThreshold smallint,
     ArchiveStatut smallint,
     DateLastReadingTachy timestamp,
-    ID_P_VehicleBrand varchar
+    ID_P_VehicleBrand varchar,
+    Comments varchar,
+    AquisitionDate timestamp,
+    Capacity double precision,
+    DatePurchased timestamp,
+    DemarrageDate timestamp,
+    InitialPurchasedPrice double precision,
+    InstallationCard varchar,
+    IssueDataOfRegistration timestamp,
+    OperationNumber varchar,
+    PlaceOFRegistration varchar,
+    Trapping varchar,
+    VrnDate timestamp,
+    HasVehicleInRepository boolean,
+    InitialKm integer
 );
 
 CREATE TABLE dbo.F_VehicleControl (
@@ -4497,6 +4518,12 @@ COMMENT ON COLUMN dbo.F_HardwareControl.RestHrBeforeProvided IS 'RestHrBeforePro
 COMMENT ON COLUMN dbo.F_HardwareControl.RestHrBeforeProvidedInPercent IS 'RestHrBeforeProvidedInPercent';
 COMMENT ON COLUMN dbo.F_HardwareControl.AlertImage IS 'AlertImage';
 COMMENT ON COLUMN dbo.F_HardwareControl.Is_ForMaintenanceProvider IS 'Is_ForMaintenanceProvider';
+COMMENT ON COLUMN dbo.F_HardwareControl.Control_Date IS 'Control_Date';
+COMMENT ON COLUMN dbo.F_HardwareControl.Sens7size IS 'Sens7size';
+COMMENT ON COLUMN dbo.F_HardwareControl.AwarenessCount IS 'AwarenessCount';
+COMMENT ON COLUMN dbo.F_HardwareControl.TotalStarterCount IS 'TotalStarterCount';
+COMMENT ON COLUMN dbo.F_HardwareControl.CollectorIrCount IS 'CollectorIrCount';
+COMMENT ON COLUMN dbo.F_HardwareControl.SensorNCount IS 'SensorNCount';
 COMMENT ON COLUMN dbo.F_Insurance.PK_FI IS 'PK_FI';
 COMMENT ON COLUMN dbo.F_Insurance.ID_Material IS 'ID_Material';
 COMMENT ON COLUMN dbo.F_Insurance.MaterialModel IS 'MaterialModel';
@@ -4731,6 +4758,7 @@ COMMENT ON COLUMN dbo.F_Tacho.Generation IS 'Generation';
 COMMENT ON COLUMN dbo.F_Tacho.VuAbility IS 'VuAbility';
 COMMENT ON COLUMN dbo.F_Tacho.VuApprovalNumberGen2 IS 'VuApprovalNumberGen2';
 COMMENT ON COLUMN dbo.F_Tacho.SensorApprovalNumberGen2 IS 'SensorApprovalNumberGen2';
+COMMENT ON COLUMN dbo.F_Tacho.DriverCardNumber IS 'DriverCardNumber';
 COMMENT ON COLUMN dbo.F_Tank.PK_FTA IS 'PK_FTA';
 COMMENT ON COLUMN dbo.F_Tank.MaterialType IS 'MaterialType';
 COMMENT ON COLUMN dbo.F_Tank.ID_Material IS 'ID_Material';
@@ -4873,6 +4901,20 @@ COMMENT ON COLUMN dbo.F_Vehicle.ScannerThreshold IS 'ScannerThreshold';
 COMMENT ON COLUMN dbo.F_Vehicle.ArchiveStatut IS 'ArchiveStatut';
 COMMENT ON COLUMN dbo.F_Vehicle.DateLastReadingTachy IS 'DateLastReadingTachy';
 COMMENT ON COLUMN dbo.F_Vehicle.ID_P_VehicleBrand IS 'ID_P_VehicleBrand';
+COMMENT ON COLUMN dbo.F_Vehicle.Comments IS 'Comments';
+COMMENT ON COLUMN dbo.F_Vehicle.AquisitionDate IS 'AquisitionDate';
+COMMENT ON COLUMN dbo.F_Vehicle.Capacity IS 'Capacity';
+COMMENT ON COLUMN dbo.F_Vehicle.DatePurchased IS 'DatePurchased';
+COMMENT ON COLUMN dbo.F_Vehicle.DemarrageDate IS 'DemarrageDate';
+COMMENT ON COLUMN dbo.F_Vehicle.InitialPurchasedPrice IS 'InitialPurchasedPrice';
+COMMENT ON COLUMN dbo.F_Vehicle.InstallationCard IS 'InstallationCard';
+COMMENT ON COLUMN dbo.F_Vehicle.IssueDataOfRegistration IS 'IssueDataOfRegistration';
+COMMENT ON COLUMN dbo.F_Vehicle.OperationNumber IS 'OperationNumber';
+COMMENT ON COLUMN dbo.F_Vehicle.PlaceOFRegistration IS 'PlaceOFRegistration';
+COMMENT ON COLUMN dbo.F_Vehicle.Trapping IS 'Trapping';
+COMMENT ON COLUMN dbo.F_Vehicle.VrnDate IS 'VrnDate';
+COMMENT ON COLUMN dbo.F_Vehicle.HasVehicleInRepository IS 'HasVehicleInRepository';
+COMMENT ON COLUMN dbo.F_Vehicle.InitialKm IS 'InitialKm';
 COMMENT ON COLUMN dbo.F_VehicleControl.PK_FVC IS 'PK_FVC';
 COMMENT ON COLUMN dbo.F_VehicleControl.ID_Vehicle IS 'ID_Vehicle';
 COMMENT ON COLUMN dbo.F_VehicleControl.ID_PDC_DatesControl IS 'ID_PDC_DatesControl';

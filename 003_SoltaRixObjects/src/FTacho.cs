@@ -65,7 +65,8 @@ namespace SoltaRix.Objects
             GenerationTsl,
             VuAbilityTsl,
             VuApprovalNumberGen2Tsl,
-            SensorApprovalNumberGen2Tsl
+            SensorApprovalNumberGen2Tsl,
+            DriverCardNumberTsl
             };
 		}
 
@@ -439,6 +440,18 @@ namespace SoltaRix.Objects
                 _VuAbility = value;
             }
 		}
+		private string _DriverCardNumber = SL_ToolsSLV.Constants.EmptyValues.STRING;
+		/// <summary>
+		/// DriverCardNumber : numéro de carte sur lequel la fusion de véhicules regroupe les tachygraphes en double
+		/// </summary>
+		public string DriverCardNumber
+		{
+			get{return _DriverCardNumber;}
+			set
+            {
+                _DriverCardNumber = value;
+            }
+		}
 		/// <summary>
 		/// Clé primaire
 		/// </summary>
@@ -555,6 +568,10 @@ namespace SoltaRix.Objects
 		/// SensorApprovalNumberGen2 devant le nom de la table associée
 		/// </summary>
 		public static readonly string SensorApprovalNumberGen2FullStr = DatatableName + ".SensorApprovalNumberGen2";
+		/// <summary>
+		/// DriverCardNumber devant le nom de la table associée
+		/// </summary>
+		public static readonly string DriverCardNumberFullStr = DatatableName + ".DriverCardNumber";
 
 		/// <summary>
 		/// Same columns and order as the saving list, each prefixed with "F_Tacho.", for queries
@@ -588,7 +605,8 @@ namespace SoltaRix.Objects
 																		GenerationFullStr, 
 																		VuAbilityFullStr, 
 																		VuApprovalNumberGen2FullStr, 
-																		SensorApprovalNumberGen2FullStr
+																		SensorApprovalNumberGen2FullStr, 
+																		DriverCardNumberFullStr
 		                                                           	};
 
 		/// <summary>
@@ -699,6 +717,10 @@ namespace SoltaRix.Objects
 		/// SensorApprovalNumberGen2 pour les traitements
 		/// </summary>
 		public static readonly string SensorApprovalNumberGen2Tsl = "SensorApprovalNumberGen2";
+		/// <summary>
+		/// DriverCardNumber pour les traitements
+		/// </summary>
+		public static readonly string DriverCardNumberTsl = "DriverCardNumber";
 
 		/// <summary>
 		/// Starts with the base key name, then follows the saving list order, so positions are
@@ -733,7 +755,8 @@ namespace SoltaRix.Objects
 						GenerationTsl, 
 						VuAbilityTsl, 
 						VuApprovalNumberGen2Tsl, 
-						SensorApprovalNumberGen2Tsl};
+						SensorApprovalNumberGen2Tsl, 
+						DriverCardNumberTsl};
 
 		#endregion
 

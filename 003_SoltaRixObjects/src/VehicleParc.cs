@@ -28,7 +28,7 @@ namespace SoltaRix.Objects
         #endregion
 
         #region Datatable fields
-        public string Comments { get { return _Comments; } set { _Comments = value; } }
+        public new string Comments { get { return _Comments; } set { _Comments = value; } }
         /// <summary>
         /// Immatriculation donnée dans un sinistre ; troisième clé de recherche d'un véhicule par immatriculation.
         /// </summary>

@@ -27,6 +27,48 @@ namespace SoltaRix.Objects
 
         public DateTime DateLastReadingTachy { get { return _DateLastReadingTachy; } set { _DateLastReadingTachy = value; } }
         private DateTime _DateLastReadingTachy = EmptyValues.DATETIME;
+
+        public string Comments { get { return _Comments; } set { _Comments = value; } }
+        private string _Comments = EmptyValues.STRING;
+
+        public DateTime AquisitionDate { get { return _AquisitionDate; } set { _AquisitionDate = value; } }
+        private DateTime _AquisitionDate = EmptyValues.DATETIME;
+
+        public double Capacity { get { return _Capacity; } set { _Capacity = value; } }
+        private double _Capacity = EmptyValues.DOUBLE;
+
+        public DateTime DatePurchased { get { return _DatePurchased; } set { _DatePurchased = value; } }
+        private DateTime _DatePurchased = EmptyValues.DATETIME;
+
+        public DateTime DemarrageDate { get { return _DemarrageDate; } set { _DemarrageDate = value; } }
+        private DateTime _DemarrageDate = EmptyValues.DATETIME;
+
+        public double InitialPurchasedPrice { get { return _InitialPurchasedPrice; } set { _InitialPurchasedPrice = value; } }
+        private double _InitialPurchasedPrice = EmptyValues.DOUBLE;
+
+        public string InstallationCard { get { return _InstallationCard; } set { _InstallationCard = value; } }
+        private string _InstallationCard = EmptyValues.STRING;
+
+        public DateTime IssueDataOfRegistration { get { return _IssueDataOfRegistration; } set { _IssueDataOfRegistration = value; } }
+        private DateTime _IssueDataOfRegistration = EmptyValues.DATETIME;
+
+        public string OperationNumber { get { return _OperationNumber; } set { _OperationNumber = value; } }
+        private string _OperationNumber = EmptyValues.STRING;
+
+        public string PlaceOFRegistration { get { return _PlaceOFRegistration; } set { _PlaceOFRegistration = value; } }
+        private string _PlaceOFRegistration = EmptyValues.STRING;
+
+        public string Trapping { get { return _Trapping; } set { _Trapping = value; } }
+        private string _Trapping = EmptyValues.STRING;
+
+        public DateTime VrnDate { get { return _VrnDate; } set { _VrnDate = value; } }
+        private DateTime _VrnDate = EmptyValues.DATETIME;
+
+        public bool HasVehicleInRepository { get { return _HasVehicleInRepository; } set { _HasVehicleInRepository = value; } }
+        private bool _HasVehicleInRepository = false;
+
+        public int InitialKm { get { return _InitialKm; } set { _InitialKm = value; } }
+        private int _InitialKm = EmptyValues.INT32;
         #endregion
 
         #region Constructeurs
@@ -76,7 +118,21 @@ namespace SoltaRix.Objects
                 DiskKmTsl,
                 ScannerThresholdTsl,
                 ArchiveStatutTsl,
-                DateLastReadingTachyTsl
+                DateLastReadingTachyTsl,
+                CommentsTsl,
+                AquisitionDateTsl,
+                CapacityTsl,
+                DatePurchasedTsl,
+                DemarrageDateTsl,
+                InitialPurchasedPriceTsl,
+                InstallationCardTsl,
+                IssueDataOfRegistrationTsl,
+                OperationNumberTsl,
+                PlaceOFRegistrationTsl,
+                TrappingTsl,
+                VrnDateTsl,
+                HasVehicleInRepositoryTsl,
+                InitialKmTsl
             };
         }
 
@@ -106,6 +162,20 @@ namespace SoltaRix.Objects
         public static readonly string ScannerThresholdFullStr = "F_Vehicle" + "." + "ScannerThreshold";
         public static readonly string ArchiveStatutFullStr = "F_Vehicle" + "." + "ArchiveStatut";
         public static readonly string DateLastReadingTachyFullStr = "F_Vehicle" + "." + "DateLastReadingTachy";
+        public static readonly string CommentsFullStr = "F_Vehicle" + "." + "Comments";
+        public static readonly string AquisitionDateFullStr = "F_Vehicle" + "." + "AquisitionDate";
+        public static readonly string CapacityFullStr = "F_Vehicle" + "." + "Capacity";
+        public static readonly string DatePurchasedFullStr = "F_Vehicle" + "." + "DatePurchased";
+        public static readonly string DemarrageDateFullStr = "F_Vehicle" + "." + "DemarrageDate";
+        public static readonly string InitialPurchasedPriceFullStr = "F_Vehicle" + "." + "InitialPurchasedPrice";
+        public static readonly string InstallationCardFullStr = "F_Vehicle" + "." + "InstallationCard";
+        public static readonly string IssueDataOfRegistrationFullStr = "F_Vehicle" + "." + "IssueDataOfRegistration";
+        public static readonly string OperationNumberFullStr = "F_Vehicle" + "." + "OperationNumber";
+        public static readonly string PlaceOFRegistrationFullStr = "F_Vehicle" + "." + "PlaceOFRegistration";
+        public static readonly string TrappingFullStr = "F_Vehicle" + "." + "Trapping";
+        public static readonly string VrnDateFullStr = "F_Vehicle" + "." + "VrnDate";
+        public static readonly string HasVehicleInRepositoryFullStr = "F_Vehicle" + "." + "HasVehicleInRepository";
+        public static readonly string InitialKmFullStr = "F_Vehicle" + "." + "InitialKm";
 
         #endregion
 
@@ -142,7 +212,21 @@ namespace SoltaRix.Objects
             CommunityLicensesFullStr,
             NbEnterpriseInOutFullStr,
             DateUpdateOdometerFullStr,
-            OdometerInDayFullStr
+            OdometerInDayFullStr,
+            CommentsFullStr,
+            AquisitionDateFullStr,
+            CapacityFullStr,
+            DatePurchasedFullStr,
+            DemarrageDateFullStr,
+            InitialPurchasedPriceFullStr,
+            InstallationCardFullStr,
+            IssueDataOfRegistrationFullStr,
+            OperationNumberFullStr,
+            PlaceOFRegistrationFullStr,
+            TrappingFullStr,
+            VrnDateFullStr,
+            HasVehicleInRepositoryFullStr,
+            InitialKmFullStr
         };
 
         #endregion
@@ -154,6 +238,20 @@ namespace SoltaRix.Objects
         public static readonly string ScannerThresholdTsl = "ScannerThreshold";
         public static readonly string ArchiveStatutTsl = "ArchiveStatut";
         public static readonly string DateLastReadingTachyTsl = "DateLastReadingTachy";
+        public static readonly string CommentsTsl = "Comments";
+        public static readonly string AquisitionDateTsl = "AquisitionDate";
+        public static readonly string CapacityTsl = "Capacity";
+        public static readonly string DatePurchasedTsl = "DatePurchased";
+        public static readonly string DemarrageDateTsl = "DemarrageDate";
+        public static readonly string InitialPurchasedPriceTsl = "InitialPurchasedPrice";
+        public static readonly string InstallationCardTsl = "InstallationCard";
+        public static readonly string IssueDataOfRegistrationTsl = "IssueDataOfRegistration";
+        public static readonly string OperationNumberTsl = "OperationNumber";
+        public static readonly string PlaceOFRegistrationTsl = "PlaceOFRegistration";
+        public static readonly string TrappingTsl = "Trapping";
+        public static readonly string VrnDateTsl = "VrnDate";
+        public static readonly string HasVehicleInRepositoryTsl = "HasVehicleInRepository";
+        public static readonly string InitialKmTsl = "InitialKm";
 
         #endregion
 
@@ -191,7 +289,21 @@ namespace SoltaRix.Objects
             CommunityLicensesTsl,
             NbEnterpriseInOutTsl,
             DateUpdateOdometerTsl,
-            OdometerInDayTsl
+            OdometerInDayTsl,
+            CommentsTsl,
+            AquisitionDateTsl,
+            CapacityTsl,
+            DatePurchasedTsl,
+            DemarrageDateTsl,
+            InitialPurchasedPriceTsl,
+            InstallationCardTsl,
+            IssueDataOfRegistrationTsl,
+            OperationNumberTsl,
+            PlaceOFRegistrationTsl,
+            TrappingTsl,
+            VrnDateTsl,
+            HasVehicleInRepositoryTsl,
+            InitialKmTsl
         };
 
         #endregion

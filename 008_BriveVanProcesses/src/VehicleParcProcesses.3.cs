@@ -129,10 +129,9 @@ namespace BriveVan.Processes
                 {
                     vehicleParcList.ForEach(parcTmp =>
                     {
-                        // Fleet rows are matched on the vehicle's VehicleParcRef, not on the PkId
-                        // used to build the query; FirstOrDefault takes the first vehicle when
-                        // several share a reference, and a row with no match is left unchanged.
-                        var vehicleToGetProperties = vehicleTrpList.FirstOrDefault(veh => veh.VehicleParcRef == parcTmp.PkId);
+                        // Fleet rows are matched on the vehicle key they share (F_VehicleParc.PK_FV =
+                        // F_Vehicle.PK_FV); a row with no match is left unchanged.
+                        var vehicleToGetProperties = vehicleTrpList.FirstOrDefault(veh => veh.PkId == parcTmp.PkId);
 
                         if(vehicleToGetProperties != null)
                         {
@@ -240,9 +239,9 @@ namespace BriveVan.Processes
                 {
                     vehicleParcList.ForEach(parcTmp =>
                     {
-                        // Matching is on VehicleParcRef; a fleet row with no matching vehicle
+                        // Matching is on the shared key; a fleet row with no matching vehicle
                         // keeps its own values.
-                        var vehicleToGetProperties = vehicleTrpList.FirstOrDefault(veh => veh.VehicleParcRef == parcTmp.PkId);
+                        var vehicleToGetProperties = vehicleTrpList.FirstOrDefault(veh => veh.PkId == parcTmp.PkId);
 
                         if (vehicleToGetProperties != null)
                         {
@@ -341,8 +340,8 @@ namespace BriveVan.Processes
                 {
                     vehicleParcList.ForEach(vehicleParcTmp =>
                     {
-                        // Matching is on VehicleParcRef, first match wins.
-                        var vehicleToGetProperties = vehicleTrpList.FirstOrDefault(veh => veh.VehicleParcRef == vehicleParcTmp.PkId);
+                        // Matching is on the shared key, first match wins.
+                        var vehicleToGetProperties = vehicleTrpList.FirstOrDefault(veh => veh.PkId == vehicleParcTmp.PkId);
 
                         if (vehicleToGetProperties != null)
                         {
@@ -458,9 +457,9 @@ namespace BriveVan.Processes
                 {
                     vehicleTrpListtTmp.ForEach(parcTmp =>
                     {
-                        // A fleet row with no vehicle whose VehicleParcRef equals its PkId keeps
+                        // A fleet row with no vehicle whose PkId equals its PkId keeps
                         // its own model and enterprise ids.
-                        var vehicleToGetProperties = vehicleTrpList.FirstOrDefault(veh => veh.VehicleParcRef == parcTmp.PkId);
+                        var vehicleToGetProperties = vehicleTrpList.FirstOrDefault(veh => veh.PkId == parcTmp.PkId);
 
                         if (vehicleToGetProperties != null)
                         {
@@ -537,9 +536,9 @@ namespace BriveVan.Processes
                 {
                     parcTmpList.ForEach(parcTmp =>
                     {
-                        // First vehicle whose VehicleParcRef matches wins; unmatched fleet rows
+                        // First vehicle whose PkId matches wins; unmatched fleet rows
                         // are left as read.
-                        var vehicleToGetProperties = vehicleTrpList.FirstOrDefault(veh => veh.VehicleParcRef == parcTmp.PkId);
+                        var vehicleToGetProperties = vehicleTrpList.FirstOrDefault(veh => veh.PkId == parcTmp.PkId);
                              
 
                         if (vehicleToGetProperties != null)

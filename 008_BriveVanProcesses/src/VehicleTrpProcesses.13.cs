@@ -75,10 +75,10 @@ namespace BriveVan.Processes
                                                     lm.ForEach(delegate(string vin)
                                                     {
                                                         // Case-insensitive VIN match. Only the first
-                                                        // matching vehicle's STD is used.
+                                                        // matching vehicle is used.
                                                         var curVeh = (from vp in dbSolid.F_Vehicles
                                                                       where String.Compare(vp.VIN, vin, true) == 0
-                                                                      select vp.STD).FirstOrDefault();
+                                                                      select vp).FirstOrDefault();
                                                         if (curVeh != null)
                                                         {
                                                             // Tab character. Once a tractor line holds it, the
@@ -91,10 +91,8 @@ namespace BriveVan.Processes
                                                                 // still empty and adds nothing around the tab or the
                                                                 // " / ".
                                                                 strb.Append(vin + lsep + curSeparator + lsep);
-                                                                // Dereferences the chain INF_VIN.PAVehicle.Make and
-                                                                // Model. A null link throws, and the catch then
-                                                                // returns an empty string.
-                                                                strb.Append(curVeh.INF_VIN.PAVehicle.Make.ID_Make + lsep + " / " + lsep + curVeh.INF_VIN.PAVehicle.Model.ID_MTC);
+                                                                // Brand and model ids of the vehicle row.
+                                                                strb.Append(curVeh.ID_P_VehicleBrand + lsep + " / " + lsep + curVeh.ID_VM);
                                                                 strb.AppendLine();
                                                             }
                                                         }

@@ -388,16 +388,13 @@ namespace BriveVan.Processes
                                     vehiculeProcesses.GetAllVehicleInOutEnterpriseByVehicleID(appConnSolid,
                                                                                  vehicleOld.PkId);
 
-                                // The old vehicle's entry/exit periods are marked DELETED, not
+                                // The old vehicle's entry/exit periods are deleted, not
                                 // re-linked. The kept vehicle's own periods define its history
                                 // from here on.
                                 if (listVehicleIOOld != null
                                     && listVehicleIOOld.Count > 0)
                                 {
-                                    listVehicleIOOld.ForEach(
-                                        deletePartner =>
-                                        deletePartner.InfoState = SoltaRix.Containers.Common.InfoState.DELETED);
-                                    vehiculeProcesses.SaveListVehicleInOutEnterprise(appConnSolid, ref listVehicleIOOld);
+                                    vehiculeProcesses.DeleteListVehicleInOutEnterprise(appConnSolid, listVehicleIOOld);
                                 }
                                 listVehicleIONew =
                                     vehiculeProcesses.GetAllVehicleInOutEnterpriseByVehicleID(appConnSolid,
@@ -471,13 +468,12 @@ namespace BriveVan.Processes
                                                                                          DSourceData.Tacho_ID_FT_TachoFullStr,
                                                                                          listFTachoTmp[j].PkId);
                                         // Source data tied to a duplicate tachograph record is
-                                        // marked DELETED first, so it does not point to a removed
+                                        // deleted first, so it does not point to a removed
                                         // F_Tacho row.
                                         if (listFDatas != null
                                             && listFDatas.Count > 0)
                                         {
-                                            listFDatas.ForEach(x => x.InfoState = InfoState.DELETED);
-                                            DSourceDataDao.SaveList(appConnSolid, ref listFDatas);
+                                            DSourceDataDao.DeleteList(appConnSolid, ref listFDatas);
                                         }
                                         // Because each group is visited once per member, the same
                                         // duplicate is found several times. The PkId check keeps

@@ -214,6 +214,54 @@ namespace SoltaRix.Objects
         }
         bool _Is_ForMaintenanceProvider = false;
 
+        public static readonly string Control_DateFullStr = HardwareControl.DatatableName + ".Control_Date";
+        public DateTime Control_Date
+        {
+            get { return _Control_Date; }
+            set { _Control_Date = value; }
+        }
+        DateTime _Control_Date = EmptyValues.DATETIME;
+
+        public static readonly string Sens7sizeFullStr = HardwareControl.DatatableName + ".Sens7size";
+        public int Sens7size
+        {
+            get { return _Sens7size; }
+            set { _Sens7size = value; }
+        }
+        int _Sens7size = EmptyValues.INT32;
+
+        public static readonly string AwarenessCountFullStr = HardwareControl.DatatableName + ".AwarenessCount";
+        public int AwarenessCount
+        {
+            get { return _AwarenessCount; }
+            set { _AwarenessCount = value; }
+        }
+        int _AwarenessCount = EmptyValues.INT32;
+
+        public static readonly string TotalStarterCountFullStr = HardwareControl.DatatableName + ".TotalStarterCount";
+        public int TotalStarterCount
+        {
+            get { return _TotalStarterCount; }
+            set { _TotalStarterCount = value; }
+        }
+        int _TotalStarterCount = EmptyValues.INT32;
+
+        public static readonly string CollectorIrCountFullStr = HardwareControl.DatatableName + ".CollectorIrCount";
+        public int CollectorIrCount
+        {
+            get { return _CollectorIrCount; }
+            set { _CollectorIrCount = value; }
+        }
+        int _CollectorIrCount = EmptyValues.INT32;
+
+        public static readonly string SensorNCountFullStr = HardwareControl.DatatableName + ".SensorNCount";
+        public int SensorNCount
+        {
+            get { return _SensorNCount; }
+            set { _SensorNCount = value; }
+        }
+        int _SensorNCount = EmptyValues.INT32;
+
         public static readonly string ID_ParcControlTsl = "ID_ParcControl";
         public static readonly string StartDateTsl = "StartDate";
         public static readonly string StartTimeTsl = "StartTime";
@@ -239,6 +287,12 @@ namespace SoltaRix.Objects
         public static readonly string RestHrBeforeProvidedInPercentTsl = "RestHrBeforeProvidedInPercent";
         public static readonly string AlertImageTsl = "AlertImage";
         public static readonly string Is_ForMaintenanceProviderTsl = "Is_ForMaintenanceProvider";
+        public static readonly string Control_DateTsl = "Control_Date";
+        public static readonly string Sens7sizeTsl = "Sens7size";
+        public static readonly string AwarenessCountTsl = "AwarenessCount";
+        public static readonly string TotalStarterCountTsl = "TotalStarterCount";
+        public static readonly string CollectorIrCountTsl = "CollectorIrCount";
+        public static readonly string SensorNCountTsl = "SensorNCount";
 
         public static readonly List<string> AllPropertiesFullStr = new List<string>(){ID_ParcControlFullStr,
                                                                     StartDateFullStr,
@@ -264,7 +318,13 @@ namespace SoltaRix.Objects
                                                                     RestHrBeforeProvidedFullStr,
                                                                     RestHrBeforeProvidedInPercentFullStr,
                                                                     AlertImageFullStr,
-                                                                    Is_ForMaintenanceProviderFullStr};
+                                                                    Is_ForMaintenanceProviderFullStr,
+                                                                    Control_DateFullStr,
+                                                                    Sens7sizeFullStr,
+                                                                    AwarenessCountFullStr,
+                                                                    TotalStarterCountFullStr,
+                                                                    CollectorIrCountFullStr,
+                                                                    SensorNCountFullStr};
 
         public static readonly List<string> AllPropertiesTsl = new List<string>(){FkBusinessObject.PkIdPropertyName,
                                                                     ID_ParcControlTsl,
@@ -291,7 +351,13 @@ namespace SoltaRix.Objects
                                                                     RestHrBeforeProvidedTsl,
                                                                     RestHrBeforeProvidedInPercentTsl,
                                                                     AlertImageTsl,
-                                                                    Is_ForMaintenanceProviderTsl};
+                                                                    Is_ForMaintenanceProviderTsl,
+                                                                    Control_DateTsl,
+                                                                    Sens7sizeTsl,
+                                                                    AwarenessCountTsl,
+                                                                    TotalStarterCountTsl,
+                                                                    CollectorIrCountTsl,
+                                                                    SensorNCountTsl};
 
         #region AddOns
 
@@ -389,7 +455,13 @@ namespace SoltaRix.Objects
                                                   RestHrBeforeProvidedTsl,
                                                   RestHrBeforeProvidedInPercentTsl,
                                                   AlertImageTsl,
-                                                  Is_ForMaintenanceProviderTsl};
+                                                  Is_ForMaintenanceProviderTsl,
+                                                  Control_DateTsl,
+                                                  Sens7sizeTsl,
+                                                  AwarenessCountTsl,
+                                                  TotalStarterCountTsl,
+                                                  CollectorIrCountTsl,
+                                                  SensorNCountTsl};
         }
 
         public new void Dispose()
