@@ -3948,6 +3948,10 @@ CREATE TABLE dbo.T_XMDTPImport (
     MagnifiedImg bytea
 );
 
+CREATE VIEW dbo.V_Vehicle AS
+SELECT PK_FV
+FROM dbo.F_Vehicle;
+
 COMMENT ON COLUMN dbo.C_ArticleEqualityReference.PK_CAER IS 'PK_CAER';
 COMMENT ON COLUMN dbo.C_ArticleEqualityReference.ID_MainArticle IS 'ID_MainArticle';
 COMMENT ON COLUMN dbo.C_ArticleEqualityReference.ID_ArticleEquality IS 'ID_ArticleEquality';

@@ -92,7 +92,7 @@ namespace BriveVan.Processes
 
                                                         if (fVehicle != null)
                                                         {
-                                                            sb.Append(separator + Misc.TranslateIdIntoValue(solidConn, "F_VehicleBase", id, (byte)EEquipmentType.Vehicle));
+                                                            sb.Append(separator + TranslateIdIntoValue(solidConn, Vehicle.DatatableName, id, (byte)EEquipmentType.Vehicle));
                                                             // The separator is set only after the first appended
                                                             // entry, so the result never starts with " / ". For
                                                             // example, "A", "B" gives "A / B".
@@ -118,7 +118,7 @@ namespace BriveVan.Processes
                                             // the solid database, unlike vehicles.
                                             ids.ForEach(id =>
                                             {
-                                                sb.Append(separator + Misc.TranslateIdIntoValue(solidConn, "F_TowBase", id, (byte)EEquipmentType.Tow));
+                                                sb.Append(separator + TranslateIdIntoValue(solidConn, Tow.DatatableName, id, (byte)EEquipmentType.Tow));
                                                 separator = " / ";
                                             });
                                         }
@@ -136,7 +136,7 @@ namespace BriveVan.Processes
                                         {
                                             ids.ForEach(id =>
                                             {
-                                                sb.Append(separator + Misc.TranslateIdIntoValue(solidConn, "F_ChassisBase", id, (byte)EEquipmentType.Chassis));
+                                                sb.Append(separator + TranslateIdIntoValue(solidConn, Chassis.DatatableName, id, (byte)EEquipmentType.Chassis));
                                                 separator = " / ";
                                             });
                                         }
@@ -171,7 +171,7 @@ namespace BriveVan.Processes
 
                                                 if (fVehicle != null)
                                                 {
-                                                    sb.Append(separator + Misc.TranslateIdIntoValue(solidConn, "F_VehicleBase", id, (byte)EEquipmentType.Vehicle));
+                                                    sb.Append(separator + TranslateIdIntoValue(solidConn, Vehicle.DatatableName, id, (byte)EEquipmentType.Vehicle));
                                                     separator = " / ";
                                                 }
                                             });

@@ -112,6 +112,14 @@ namespace SL_IContainers.IObjectsDAL
 			}
 		}
 		
+		public System.Data.Linq.Table<V_Vehicle> V_Vehicles
+		{
+			get
+			{
+				return this.GetTable<V_Vehicle>();
+			}
+		}
+		
 		public System.Data.Linq.Table<C_ObjectAddress> C_ObjectAddresses
 		{
 			get
