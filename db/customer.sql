@@ -864,7 +864,12 @@ CREATE TABLE dbo.F_Person (
     PersonImg bytea,
     PersonVignette bytea,
     DateCreate timestamp,
-    SmartCardNumber varchar
+    SmartCardNumber varchar,
+    CardNumberReference varchar,
+    Ik bigint,
+    BoardComputerID bigint,
+    SecondaryReferenceKey varchar,
+    TertiaryReferenceKey varchar
 );
 
 CREATE TABLE dbo.F_PersonControl (
@@ -1209,6 +1214,7 @@ CREATE TABLE dbo.F_VehicleParc (
     PK_FV varchar(36) NOT NULL PRIMARY KEY,
     ID_Financing varchar,
     Comments varchar,
+    IDDrivenKm integer,
     BoardComputerKmActivated boolean,
     DiskKmActivated boolean,
     ID_CabinType varchar,
@@ -1632,6 +1638,8 @@ CREATE TABLE dbo.P_FuelStation (
     PK_FS varchar(36) NOT NULL PRIMARY KEY,
     Code varchar,
     Label varchar,
+    StationNumber integer,
+    StationName varchar,
     AuditTimeStamp timestamp
 );
 
@@ -2685,7 +2693,8 @@ CREATE TABLE dbo.R_FreeField (
     DataFloat double precision,
     DataNum integer,
     DataDate timestamp,
-    DataBool boolean
+    DataBool boolean,
+    AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.R_FreeFieldS (
@@ -2706,6 +2715,7 @@ CREATE TABLE dbo.R_FuelLine (
     VehicleCard integer,
     DriverCard integer,
     ProductCode integer,
+    ProductCodeInternal integer,
     ProductName varchar,
     Volume double precision,
     TakingTime timestamp,
@@ -2740,6 +2750,7 @@ CREATE TABLE dbo.R_FuelLine (
     ID_F_Person varchar,
     ID_P_FuelStation varchar,
     Refueling boolean,
+    IsControled boolean,
     RefuelingVolume double precision,
     RefuelingTravelerKm integer,
     RefuelingPaymentAmount double precision,
@@ -2785,6 +2796,9 @@ CREATE TABLE dbo.R_GateLine (
     ID_Vehicle varchar,
     ID_F_Person varchar,
     ID_F_Enterprise varchar,
+    IDDrivenKm integer,
+    ID_P_GATE_ENTRY varchar,
+    ID_P_GATE_EXIT varchar,
     Source varchar,
     AuditTimeStamp timestamp
 );
@@ -4634,6 +4648,11 @@ COMMENT ON COLUMN dbo.F_Person.PersonImg IS 'PersonImg';
 COMMENT ON COLUMN dbo.F_Person.PersonVignette IS 'PersonVignette';
 COMMENT ON COLUMN dbo.F_Person.DateCreate IS 'DateCreate';
 COMMENT ON COLUMN dbo.F_Person.SmartCardNumber IS 'SmartCardNumber';
+COMMENT ON COLUMN dbo.F_Person.CardNumberReference IS 'CardNumberReference';
+COMMENT ON COLUMN dbo.F_Person.Ik IS 'Ik';
+COMMENT ON COLUMN dbo.F_Person.BoardComputerID IS 'BoardComputerID';
+COMMENT ON COLUMN dbo.F_Person.SecondaryReferenceKey IS 'SecondaryReferenceKey';
+COMMENT ON COLUMN dbo.F_Person.TertiaryReferenceKey IS 'TertiaryReferenceKey';
 COMMENT ON COLUMN dbo.F_PersonControl.PK_FPC IS 'PK_FPC';
 COMMENT ON COLUMN dbo.F_PersonControl.ID_Person IS 'ID_Person';
 COMMENT ON COLUMN dbo.F_PersonControl.DateControl IS 'DateControl';
@@ -4930,6 +4949,7 @@ COMMENT ON COLUMN dbo.F_VehicleControl.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.F_VehicleParc.PK_FV IS 'PK_FV';
 COMMENT ON COLUMN dbo.F_VehicleParc.ID_Financing IS 'ID_Financing';
 COMMENT ON COLUMN dbo.F_VehicleParc.Comments IS 'Comments';
+COMMENT ON COLUMN dbo.F_VehicleParc.IDDrivenKm IS 'IDDrivenKm';
 COMMENT ON COLUMN dbo.F_VehicleParc.BoardComputerKmActivated IS 'BoardComputerKmActivated';
 COMMENT ON COLUMN dbo.F_VehicleParc.DiskKmActivated IS 'DiskKmActivated';
 COMMENT ON COLUMN dbo.F_VehicleParc.ID_CabinType IS 'ID_CabinType';
@@ -5281,6 +5301,8 @@ COMMENT ON COLUMN dbo.P_Fuel.PriceLiter IS 'PriceLiter';
 COMMENT ON COLUMN dbo.P_FuelStation.PK_FS IS 'PK_FS';
 COMMENT ON COLUMN dbo.P_FuelStation.Code IS 'Code';
 COMMENT ON COLUMN dbo.P_FuelStation.Label IS 'Label';
+COMMENT ON COLUMN dbo.P_FuelStation.StationNumber IS 'StationNumber';
+COMMENT ON COLUMN dbo.P_FuelStation.StationName IS 'StationName';
 COMMENT ON COLUMN dbo.P_FuelStation.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.P_Gate.PK_PGL IS 'PK_PGL';
 COMMENT ON COLUMN dbo.P_Gate.Number IS 'Number';
@@ -6188,6 +6210,7 @@ COMMENT ON COLUMN dbo.R_FreeField.DataFloat IS 'DataFloat';
 COMMENT ON COLUMN dbo.R_FreeField.DataNum IS 'DataNum';
 COMMENT ON COLUMN dbo.R_FreeField.DataDate IS 'DataDate';
 COMMENT ON COLUMN dbo.R_FreeField.DataBool IS 'DataBool';
+COMMENT ON COLUMN dbo.R_FreeField.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.R_FreeFieldS.PK_RFFS IS 'PK_RFFS';
 COMMENT ON COLUMN dbo.R_FreeFieldS.ID_PFFS IS 'ID_PFFS';
 COMMENT ON COLUMN dbo.R_FreeFieldS.ID_Target IS 'ID_Target';
@@ -6202,6 +6225,7 @@ COMMENT ON COLUMN dbo.R_FuelLine.ContractNumber IS 'ContractNumber';
 COMMENT ON COLUMN dbo.R_FuelLine.VehicleCard IS 'VehicleCard';
 COMMENT ON COLUMN dbo.R_FuelLine.DriverCard IS 'DriverCard';
 COMMENT ON COLUMN dbo.R_FuelLine.ProductCode IS 'ProductCode';
+COMMENT ON COLUMN dbo.R_FuelLine.ProductCodeInternal IS 'ProductCodeInternal';
 COMMENT ON COLUMN dbo.R_FuelLine.ProductName IS 'ProductName';
 COMMENT ON COLUMN dbo.R_FuelLine.Volume IS 'Volume';
 COMMENT ON COLUMN dbo.R_FuelLine.TakingTime IS 'TakingTime';
@@ -6236,6 +6260,7 @@ COMMENT ON COLUMN dbo.R_FuelLine.ID_Vehicle IS 'ID_Vehicle';
 COMMENT ON COLUMN dbo.R_FuelLine.ID_F_Person IS 'ID_F_Person';
 COMMENT ON COLUMN dbo.R_FuelLine.ID_P_FuelStation IS 'ID_P_FuelStation';
 COMMENT ON COLUMN dbo.R_FuelLine.Refueling IS 'Refueling';
+COMMENT ON COLUMN dbo.R_FuelLine.IsControled IS 'IsControled';
 COMMENT ON COLUMN dbo.R_FuelLine.RefuelingVolume IS 'RefuelingVolume';
 COMMENT ON COLUMN dbo.R_FuelLine.RefuelingTravelerKm IS 'RefuelingTravelerKm';
 COMMENT ON COLUMN dbo.R_FuelLine.RefuelingPaymentAmount IS 'RefuelingPaymentAmount';
@@ -6278,6 +6303,9 @@ COMMENT ON COLUMN dbo.R_GateLine.VehicleCard IS 'VehicleCard';
 COMMENT ON COLUMN dbo.R_GateLine.ID_Vehicle IS 'ID_Vehicle';
 COMMENT ON COLUMN dbo.R_GateLine.ID_F_Person IS 'ID_F_Person';
 COMMENT ON COLUMN dbo.R_GateLine.ID_F_Enterprise IS 'ID_F_Enterprise';
+COMMENT ON COLUMN dbo.R_GateLine.IDDrivenKm IS 'IDDrivenKm';
+COMMENT ON COLUMN dbo.R_GateLine.ID_P_GATE_ENTRY IS 'ID_P_GATE_ENTRY';
+COMMENT ON COLUMN dbo.R_GateLine.ID_P_GATE_EXIT IS 'ID_P_GATE_EXIT';
 COMMENT ON COLUMN dbo.R_GateLine.Source IS 'Source';
 COMMENT ON COLUMN dbo.R_GateLine.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.R_Immobilization.PK_IM IS 'PK_IM';

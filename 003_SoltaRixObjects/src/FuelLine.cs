@@ -45,6 +45,17 @@ namespace SoltaRix.Objects
         }
         int _ProductCode = EmptyValues.INT32;
 
+        /// <summary>
+        /// Code produit interne, pris quand le fichier ne donne pas de code produit (0)
+        /// </summary>
+        public static readonly string ProductCodeInternalFullStr = FuelLine.DatatableName + ".ProductCodeInternal";
+        public int ProductCodeInternal
+        {
+            get { return _ProductCodeInternal; }
+            set { _ProductCodeInternal = value; }
+        }
+        int _ProductCodeInternal = EmptyValues.INT32;
+
         public static readonly string ProductNameFullStr = FuelLine.DatatableName + ".ProductName";
         public string ProductName
         {
@@ -317,6 +328,17 @@ namespace SoltaRix.Objects
         }
         bool _Refueling = EmptyValues.BOOLEAN;
 
+        /// <summary>
+        /// La ligne a été contrôlée
+        /// </summary>
+        public static readonly string IsControledFullStr = FuelLine.DatatableName + ".IsControled";
+        public bool IsControled
+        {
+            get { return _IsControled; }
+            set { _IsControled = value; }
+        }
+        bool _IsControled = EmptyValues.BOOLEAN;
+
         public static readonly string RefuelingVolumeFullStr = FuelLine.DatatableName + ".RefuelingVolume";
         public double RefuelingVolume
         {
@@ -361,6 +383,7 @@ namespace SoltaRix.Objects
                                                                          VehicleCardFullStr,
                                                                          DriverCardFullStr,
                                                                          ProductCodeFullStr,
+                                                                         ProductCodeInternalFullStr,
                                                                          ProductNameFullStr,
                                                                          VolumeFullStr,
                                                                          TakingTimeFullStr,
@@ -395,6 +418,7 @@ namespace SoltaRix.Objects
                                                                          ID_F_PersonFullStr,
                                                                          ID_P_FuelStationFullStr,
                                                                          RefuelingFullStr,
+                                                                         IsControledFullStr,
                                                                          RefuelingVolumeFullStr,
                                                                          RefuelingTravelerKmFullStr,
                                                                          RefuelingPaymentAmountFullStr,
@@ -405,6 +429,7 @@ namespace SoltaRix.Objects
         public static readonly string VehicleCardTsl = "VehicleCard";
         public static readonly string DriverCardTsl = "DriverCard";
         public static readonly string ProductCodeTsl = "ProductCode";
+        public static readonly string ProductCodeInternalTsl = "ProductCodeInternal";
         public static readonly string ProductNameTsl = "ProductName";
         public static readonly string VolumeTsl = "Volume";
         public static readonly string TakingTimeTsl = "TakingTime";
@@ -439,6 +464,7 @@ namespace SoltaRix.Objects
         public static readonly string ID_F_PersonTsl = "ID_F_Person";
         public static readonly string ID_P_FuelStationTsl = "ID_P_FuelStation";
         public static readonly string RefuelingTsl = "Refueling";
+        public static readonly string IsControledTsl = "IsControled";
         public static readonly string RefuelingVolumeTsl = "RefuelingVolume";
         public static readonly string RefuelingTravelerKmTsl = "RefuelingTravelerKm";
         public static readonly string RefuelingPaymentAmountTsl = "RefuelingPaymentAmount";
@@ -449,6 +475,7 @@ namespace SoltaRix.Objects
                                                                     VehicleCardTsl,
                                                                     DriverCardTsl,
                                                                     ProductCodeTsl,
+                                                                    ProductCodeInternalTsl,
                                                                     ProductNameTsl,
                                                                     VolumeTsl,
                                                                     TakingTimeTsl,
@@ -483,6 +510,7 @@ namespace SoltaRix.Objects
                                                                     ID_F_PersonTsl,
                                                                     ID_P_FuelStationTsl,
                                                                     RefuelingTsl,
+                                                                    IsControledTsl,
                                                                     RefuelingVolumeTsl,
                                                                     RefuelingTravelerKmTsl,
                                                                     RefuelingPaymentAmountTsl,
@@ -504,6 +532,7 @@ namespace SoltaRix.Objects
                                                   VehicleCardTsl,
                                                   DriverCardTsl,
                                                   ProductCodeTsl,
+                                                  ProductCodeInternalTsl,
                                                   ProductNameTsl,
                                                   VolumeTsl,
                                                   TakingTimeTsl,
@@ -538,6 +567,7 @@ namespace SoltaRix.Objects
                                                   ID_F_PersonTsl,
                                                   ID_P_FuelStationTsl,
                                                   RefuelingTsl,
+                                                  IsControledTsl,
                                                   RefuelingVolumeTsl,
                                                   RefuelingTravelerKmTsl,
                                                   RefuelingPaymentAmountTsl,

@@ -293,6 +293,39 @@ namespace SoltaRix.Objects
         }
         string _ID_F_Enterprise = EmptyValues.STRING;
 
+        /// <summary>
+        /// Référence kilométrique du véhicule chez l'émetteur de la ligne (VehicleParc.IDDrivenKm)
+        /// </summary>
+        public static readonly string IDDrivenKmFullStr = GateLine.DatatableName + ".IDDrivenKm";
+        public int IDDrivenKm
+        {
+            get { return _IDDrivenKm; }
+            set { _IDDrivenKm = value; }
+        }
+        int _IDDrivenKm = EmptyValues.INT32;
+
+        /// <summary>
+        /// Porte d'entrée (P_Gate) de la ligne
+        /// </summary>
+        public static readonly string ID_P_GATE_ENTRYFullStr = GateLine.DatatableName + ".ID_P_GATE_ENTRY";
+        public string ID_P_GATE_ENTRY
+        {
+            get { return _ID_P_GATE_ENTRY; }
+            set { _ID_P_GATE_ENTRY = value; }
+        }
+        string _ID_P_GATE_ENTRY = EmptyValues.STRING;
+
+        /// <summary>
+        /// Porte de sortie (P_Gate) de la ligne
+        /// </summary>
+        public static readonly string ID_P_GATE_EXITFullStr = GateLine.DatatableName + ".ID_P_GATE_EXIT";
+        public string ID_P_GATE_EXIT
+        {
+            get { return _ID_P_GATE_EXIT; }
+            set { _ID_P_GATE_EXIT = value; }
+        }
+        string _ID_P_GATE_EXIT = EmptyValues.STRING;
+
         public static readonly string SourceFullStr = GateLine.DatatableName + ".Source";
         public string Source
         {
@@ -344,6 +377,9 @@ namespace SoltaRix.Objects
                                                                          ID_VehicleFullStr,
                                                                          ID_F_PersonFullStr,
                                                                          ID_F_EnterpriseFullStr,
+                                                                         IDDrivenKmFullStr,
+                                                                         ID_P_GATE_ENTRYFullStr,
+                                                                         ID_P_GATE_EXITFullStr,
                                                                          SourceFullStr,
                                                                          AuditTimeStampFullStr};
 
@@ -382,6 +418,9 @@ namespace SoltaRix.Objects
         public static readonly string ID_VehicleTsl = "ID_Vehicle";
         public static readonly string ID_F_PersonTsl = "ID_F_Person";
         public static readonly string ID_F_EnterpriseTsl = "ID_F_Enterprise";
+        public static readonly string IDDrivenKmTsl = "IDDrivenKm";
+        public static readonly string ID_P_GATE_ENTRYTsl = "ID_P_GATE_ENTRY";
+        public static readonly string ID_P_GATE_EXITTsl = "ID_P_GATE_EXIT";
         public static readonly string SourceTsl = "Source";
         public static readonly string AuditTimeStampTsl = "AuditTimeStamp";
         public static readonly List<string> AllPropertiesTsl = new List<string>(){FkBusinessObject.PkIdPropertyName,
@@ -420,6 +459,9 @@ namespace SoltaRix.Objects
                                                                     ID_VehicleTsl,
                                                                     ID_F_PersonTsl,
                                                                     ID_F_EnterpriseTsl,
+                                                                    IDDrivenKmTsl,
+                                                                    ID_P_GATE_ENTRYTsl,
+                                                                    ID_P_GATE_EXITTsl,
                                                                     SourceTsl,
                                                                     AuditTimeStampTsl};
 
@@ -469,6 +511,9 @@ namespace SoltaRix.Objects
                                                   ID_VehicleTsl,
                                                   ID_F_PersonTsl,
                                                   ID_F_EnterpriseTsl,
+                                                  IDDrivenKmTsl,
+                                                  ID_P_GATE_ENTRYTsl,
+                                                  ID_P_GATE_EXITTsl,
                                                   SourceTsl,
                                                   AuditTimeStampTsl};
         }

@@ -28,6 +28,7 @@ namespace SoltaRix.Objects
         public static readonly string DataFloatFullStr = "R_FreeField.DataFloat";
         public static readonly string DataDateFullStr = "R_FreeField.DataDate";
         public static readonly string DataBoolFullStr = "R_FreeField.DataBool";
+        public static readonly string AuditTimeStampFullStr = "R_FreeField.AuditTimeStamp";
 
 
         /// <summary>
@@ -42,7 +43,8 @@ namespace SoltaRix.Objects
                                         DataNumFullStr,
                                         DataFloatFullStr,
                                         DataDateFullStr,
-                                        DataBoolFullStr
+                                        DataBoolFullStr,
+                                        AuditTimeStampFullStr
                                     };
 
         public static readonly string ID_PFFTsl = "ID_PFF";
@@ -52,6 +54,7 @@ namespace SoltaRix.Objects
         public static readonly string DataNumTsl = "DataNum";
         public static readonly string DataDateTsl = "DataDate";
         public static readonly string DataBoolTsl = "DataBool";
+        public static readonly string AuditTimeStampTsl = "AuditTimeStamp";
 
 
         /// <summary>
@@ -68,7 +71,8 @@ namespace SoltaRix.Objects
                                         DataFloatTsl,
                                         DataNumTsl,
                                         DataDateTsl,
-                                        DataBoolTsl
+                                        DataBoolTsl,
+                                        AuditTimeStampTsl
                                     };
         #endregion Constantes
 
@@ -99,7 +103,8 @@ namespace SoltaRix.Objects
                                        DataFloatTsl,
                                        DataNumTsl,
                                        DataDateTsl,
-                                       DataBoolTsl
+                                       DataBoolTsl,
+                                       AuditTimeStampTsl
                                     };
         }
 
@@ -194,6 +199,16 @@ namespace SoltaRix.Objects
             {
                 _DataBool = value;
             }
+        }
+
+        /// <summary>
+        /// Date de la dernière écriture de la valeur (import)
+        /// </summary>
+        private DateTime _AuditTimeStamp = EmptyValues.DATETIME;
+        public DateTime AuditTimeStamp
+        {
+            get { return _AuditTimeStamp; }
+            set { _AuditTimeStamp = value; }
         }
 
         #endregion Propriétés

@@ -30,6 +30,10 @@ namespace SoltaRix.Objects
         #region Datatable fields
         public new string Comments { get { return _Comments; } set { _Comments = value; } }
         /// <summary>
+        /// Référence kilométrique du véhicule chez l'émetteur des lignes de péage (rapproche une ligne de péage de son véhicule).
+        /// </summary>
+        public int IDDrivenKm { get { return _IDDrivenKm; } set { _IDDrivenKm = value; } }
+        /// <summary>
         /// Immatriculation donnée dans un sinistre ; troisième clé de recherche d'un véhicule par immatriculation.
         /// </summary>
         public string VRNSinister { get { return _VRNSinister; } set { _VRNSinister = value; } }
@@ -106,6 +110,7 @@ namespace SoltaRix.Objects
         /// the library's empty marker in every text column.
         /// </summary>
         private String _Comments = EmptyValues.STRING;
+        private int _IDDrivenKm = EmptyValues.INT32;
         private String _VRNSinister = EmptyValues.STRING;
         private String _HardwareControl = EmptyValues.STRING;
         private String _HardwareControlId = EmptyValues.STRING;
@@ -190,6 +195,7 @@ namespace SoltaRix.Objects
             _allPropertiesSaving = new List<string>() {
                 ID_FinancingTsl, 
                 CommentsFullTsl, 
+                IDDrivenKmFullTsl, 
                 VRNSinisterTsl, 
                 HardwareControlTsl, 
                 HardwareControlIdTsl, 
@@ -244,6 +250,7 @@ namespace SoltaRix.Objects
         #region Formatted properties
         //Field definition
         public static readonly string CommentsFullStr = DatatableName + ".Comments";
+        public static readonly string IDDrivenKmFullStr = DatatableName + ".IDDrivenKm";
         public static readonly string VRNSinisterFullStr = DatatableName + ".VRNSinister";
         public static readonly string HardwareControlFullStr = DatatableName + ".HardwareControl";
         public static readonly string HardwareControlIdFullStr = DatatableName + ".HardwareControlId";
@@ -336,6 +343,7 @@ namespace SoltaRix.Objects
             VehicleTrp.DateLastReadingTachyFullStr, 
             ID_FinancingFullStr, 
             CommentsFullStr, 
+            IDDrivenKmFullStr, 
             VRNSinisterFullStr, 
             HardwareControlFullStr, 
             HardwareControlIdFullStr, 
@@ -401,6 +409,7 @@ namespace SoltaRix.Objects
         #region Properties as literal strings
         //Field definition
         public static readonly string CommentsFullTsl = "Comments";
+        public static readonly string IDDrivenKmFullTsl = "IDDrivenKm";
         public static readonly string VRNSinisterTsl = "VRNSinister";
         public static readonly string HardwareControlTsl = "HardwareControl";
         public static readonly string HardwareControlIdTsl = "HardwareControlId";
@@ -488,6 +497,7 @@ namespace SoltaRix.Objects
 
             ID_FinancingTsl, 
             CommentsFullTsl, 
+            IDDrivenKmFullTsl, 
             VRNSinisterTsl, 
             HardwareControlTsl, 
             HardwareControlIdTsl, 

@@ -586,7 +586,7 @@ namespace BriveVan.Processes
                     // Export only proceeds when ObjectTypeId is SafetyData. A kilometer-typed
                     // configuration returns false.
                     if (kilometerConfig.DbVersion == 1 && kilometerConfig.ColumnsConfigurationList != null && kilometerConfig.ColumnsConfigurationList.Count > 0
-                        && kilometerConfig.ObjectTypeId == (Int16)EImportExportObjectId.SafetyData)
+                        && kilometerConfig.ObjectTypeId == (Int16)EImportExportObjectType.SafetyData)
                     {
                         bret = DoExportKilometerFile(parcConn, dbConn, exportFile, kilometerConfig, kilometerList);
                     }

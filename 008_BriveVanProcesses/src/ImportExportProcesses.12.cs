@@ -580,7 +580,7 @@ namespace BriveVan.Processes
                     {
                         // Each article must be an FkBusinessObject at run time, or the cast throws
                         // and the export stops, leaving a partial file.
-                        lineToExport = DaImportExportTranslator.GetExportLineFromBusinessObject((SL_Business.Objects.FkBusinessObject)currentArticle, fkConfig);
+                        lineToExport = DaImportExportTranslator.GetExportLineFromBusinessObject(currentArticle.GetOutObjectFromInObject<Article, IArticle>(), fkConfig);
                         sWrite.WriteLine(lineToExport);
                     });
                 }

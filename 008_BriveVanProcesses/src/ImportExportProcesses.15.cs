@@ -93,7 +93,7 @@ namespace BriveVan.Processes {
             List<string> subFamIdList = subFamList.Select(psf => psf.PkId).ToList();
             unitList = ApplicationParcDao.GetAllParcUnitByParentsOfDb(parcConn, subFamIdList);
           }
-          fGroupList = LevelsTrpDao.GetAllFGroupByGroupTypeOfDb(solidConn, (int)ETransportLevelType.Vehicle);
+          fGroupList = LevelsTrpDao.GetAllFGroupByGroupTypeOfDb(solidConn, (int)EGroupType.Vehicles);
           using (StreamReader sReader = new StreamReader(File.OpenRead(importFile), Encoding.Default)) {
             // Header lines are consumed first, and the returned count starts the line numbering,
             // so error line numbers match the file.
@@ -197,9 +197,9 @@ namespace BriveVan.Processes {
                             // The target is towliteSelect, which still holds the trailer from the
                             // previous line, or null on the first line. The value is not written
                             // into towImport for the current line.
-                            typeof(TowParcTransport).InvokePropertySetter(towliteSelect, cfg.TargetField, valueTmp);
+                            typeof(Tow).InvokeMember(cfg.TargetField, BindingFlags.SetProperty, null, towliteSelect, new object[] { valueTmp });
                           } else {
-                            typeof(TowParcTransport).InvokePropertySetter(towliteSelect, cfg.TargetField, (double)0);
+                            typeof(Tow).InvokeMember(cfg.TargetField, BindingFlags.SetProperty, null, towliteSelect, new object[] { (double)0 });
                           }
                         }
                         break;
@@ -271,7 +271,7 @@ namespace BriveVan.Processes {
                       if (fGroupList != null && fGroupList.Count > 0) {
                         activityFGroupLabel = fGroup.ID_F_Activity.Trim();
                         if (!string.IsNullOrEmpty(activityFGroupLabel)) {
-                          fGroup = fGroupList.Find(fg => fg.F_Activity_Name == activityFGroupLabel);
+                          fGroup = fGroupList.Find(fg => fg.Label == activityFGroupLabel);
                           if (fGroup != null && !string.IsNullOrEmpty(fGroup.PkId)) {
                             bool cVehicleGroupExist = true;
                             // A vehicle-group link is added only when none exists yet for this
@@ -449,7 +449,7 @@ namespace BriveVan.Processes {
                     }
                     // attributs freefield on table freefield
                     if (towConfig.ColumnsConfigurationList != null && towConfig.ColumnsConfigurationList.Count > 0) {
-                      FreeFieldParc rFreeField = null;
+                      RFreeField rFreeField = null;
                       string freeFieldCode = string.Empty;
                       colIndex = TowPropertyNames.NoProperty;
                       object propertyValue = null;
@@ -550,10 +550,10 @@ namespace BriveVan.Processes {
                             // rFreeField is whatever GetFreefieldOfVehicleByIdInDB returned for
                             // this vehicle and code. It is dereferenced without a null check, so a
                             // missing row raises an exception that stops the import.
-                            propertyValue = rFreeField.Value_Associativities;
+                            propertyValue = rFreeField.DataText;
                           }
                           if (cfg.TargetField == TowPropertyParc.Carrosserie.ToString()) {
-                            propertyValue = rFreeField.Value_Associativities;
+                            propertyValue = rFreeField.DataText;
                           }
                           idIsValidKey = GeneralEnumsTools.IsValidIntKeyForSpecificEnum(typeof(TowPropertyParc), Convert.ToInt32(cfg.TargetField));
                           strIsValidName = (double.TryParse(propertyValue.ToString(), out valueTmp) && Enum.IsDefined(typeof(TowPropertyParc), cfg.TargetField));
@@ -566,10 +566,10 @@ namespace BriveVan.Processes {
                           }
                           switch (colIndex) {
                           case TowPropertyNames.Topologie:
-                            towliteSelect.ID_SubFamily = rFreeField.Value_Associativities;
+                            towliteSelect.ID_SubFamily = rFreeField.DataText;
                             break;
                           case TowPropertyNames.Carrosserie:
-                            towliteSelect.ID_Unit = rFreeField.Value_Associativities;
+                            towliteSelect.ID_Unit = rFreeField.DataText;
                             break;
                           default:
                             break;
@@ -583,9 +583,9 @@ namespace BriveVan.Processes {
                         case EFreeFieldTrp.Editable:
                         case EFreeFieldTrp.Locked:
                           if (freefieldValueChanged) {
-                            rFreeField.Value_Associativities = cfg.FreeFieldValue;
+                            rFreeField.DataText = cfg.FreeFieldValue;
                             rFreeField.AuditTimeStamp = auditTime;
-                            IFreeFieldParc freefieldForDb = ObjectConverter.GetOutObjectFromInObject<IFreeFieldParc, FreeFieldParc>(rFreeField);
+                            RFreeField freefieldForDb = rFreeField;
                             returnFunc = VehicleParcDao.SaveFreefieldOfVehicleInDB(parcConn, freefieldForDb);
                             if (cfg.TargetField == TowPropertyParc.Topologie.ToString()) {
                               towliteSelect.ID_SubFamily = cfg.FreeFieldValue;

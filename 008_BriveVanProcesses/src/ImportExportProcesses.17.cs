@@ -320,37 +320,11 @@ namespace BriveVan.Processes
                                                                                                    if ((colIndex + 1) <= fields.Count &&
                                                                                                        !String.IsNullOrEmpty(fields[colIndex]))
                                                                                                    {
-                                                                                                       String freeFieldCode = SL_Tools.Code.CodeTools.GetCleanCode(columnConfig.Label);
+                                                                                                       String freeFieldCode = columnConfig.Label != null ? columnConfig.Label.Trim() : String.Empty;
                                                                                                        String freeFieldValue = fields[colIndex];
-                                                                                                       String tableType = SL_Tools.Enums.GeneralEnumsTools.GetTableType(SL_DAL.LibResourcesTrp.EnceinteTxt);
-
-                                                                                                       SoltaRix.Objects.FreeField rFreeField = (SoltaRix.Objects.FreeField)null;
-                                                                                                       if (vehicleInDbDataObj != null && vehicleInDbDataObj.FreeFields != null)
+                                                                                                       if (vehicleInDbDataObj != null && !String.IsNullOrEmpty(vehicleInDbDataObj.PkId))
                                                                                                        {
-                                                                                                           rFreeField = vehicleInDbDataObj.FreeFields.FirstOrDefault(rff =>
-                                                                                                                                                                                     ((rff.Code == freeFieldCode) &&
-                                                                                                                                                                                     (rff.RelationSettings.TableType == tableType)));
-
-                                                                                                       }
-
-                                                                                                       if (rFreeField != null && !String.IsNullOrEmpty(rFreeField.PkId))
-                                                                                                       {
-                                                                                                           if (rFreeField.Value != freeFieldValue)
-                                                                                                           {
-                                                                                                               rFreeField.Value = freeFieldValue;
-                                                                                                               rFreeField.ExportDateTime = currentGDateTime;
-
-                                                                                                               LevelsTrpDao.SaveRFreeFieldOfVehiculeInDB(solidConn, rFreeField);
-                                                                                                           }
-                                                                                                       }
-                                                                                                       else
-                                                                                                       {
-                                                                                                           rFreeField = LevelsTrpDao.CreateRFreeField(solidConn,
-                                                                                                                                                      vehicleInDbDataObj,
-                                                                                                                                                      SL_Tools.Enums.GeneralEnumsTools.GetTableType(SL_DAL.LibResourcesTrp.EnceinteTxt),
-                                                                                                                                                      freeFieldCode,
-                                                                                                                                                      fields[colIndex],
-                                                                                                                                                      currentGDateTime);
+                                                                                                           VehicleTrpDao.SaveRFreeFieldValueOfMaterialInDb(parcConn, vehicleInDbDataObj.PkId, (byte)SL_Tools.Enums.EMaterialModel.Motor, freeFieldCode, freeFieldValue);
                                                                                                        }
                                                                                                    }
 
@@ -433,7 +407,7 @@ namespace BriveVan.Processes
                                                     // Only groups of type 1 are matched, and the match
                                                     // is on an exact label after the file value is
                                                     // trimmed.
-                                                    fGroup = fGroupListDb.Find(fg => (fg.ID_FG_Type == 1 /*groupe des voitures*/) && (fg.Label == activityFGroupLabel));
+                                                    fGroup = fGroupListDb.Find(fg => (fg.GroupType == 1 /*groupe des voitures*/) && (fg.Label == activityFGroupLabel));
 
                                                     if (fGroup != null && !String.IsNullOrEmpty(fGroup.PkId))
                                                     {

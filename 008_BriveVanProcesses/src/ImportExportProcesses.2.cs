@@ -287,7 +287,7 @@ namespace BriveVan.Processes
                                 if (lineRead.EntryGate > 0)
                                 {
                                     vEntryTime = lineRead.Day;
-                                    var lGate = allGate.Find(pItem => !string.IsNullOrEmpty(pItem.GateNumber) && pItem.GateNumber == lineRead.EntryGate.ToString() && pItem.EntryExit == 1);
+                                    var lGate = allGate.Find(pItem => pItem.GateNumber > 0 && pItem.GateNumber == lineRead.EntryGate && pItem.EntryExit == 1);
                                     if (lGate == null)
                                     {
                                         var lGateLabel = allGate.Find(pItem => !string.IsNullOrEmpty(pItem.Label) && pItem.Label == lineRead.EntryGateName && pItem.EntryExit == 1);
@@ -408,7 +408,7 @@ namespace BriveVan.Processes
                                 // motorway search returns.
                                 if (lineRead.ExitGate > 0)
                                 {
-                                    var lGate = allGate.Find(pItem => !string.IsNullOrEmpty(pItem.GateNumber) && pItem.GateNumber == lineRead.ExitGate.ToString() && pItem.EntryExit == 0);
+                                    var lGate = allGate.Find(pItem => pItem.GateNumber > 0 && pItem.GateNumber == lineRead.ExitGate && pItem.EntryExit == 0);
                                     if (lGate == null)
                                     {
                                         var lGateLabel = allGate.Find(pItem => !string.IsNullOrEmpty(pItem.Label) && pItem.Label == lineRead.ExitGateName && pItem.EntryExit == 0);
@@ -641,7 +641,7 @@ namespace BriveVan.Processes
                                                 lFCard = personTrpProcessesInst.GetFCardByCardNumberIdentification(dbConn, lineRead.PersonIdentity);
                                                 if (lFCard != null && !string.IsNullOrEmpty(lFCard.PkId))
                                                 {
-                                                    lPerson = lAllPersonTrp.Find(pItem => !string.IsNullOrEmpty(pItem.PkId) && !string.IsNullOrEmpty(lFCard.ID_Person) && pItem.PkId == lFCard.ID_Person);
+                                                    lPerson = lAllPersonTrp.Find(pItem => !string.IsNullOrEmpty(pItem.PkId) && !string.IsNullOrEmpty(lFCard.ID_F_Person) && pItem.PkId == lFCard.ID_F_Person);
                                                     if (lPerson != null && !string.IsNullOrEmpty(lPerson.PkId))
                                                     {
                                                         var lPersonI = ObjectConverter.GetOutObjectFromInObject<IPersonTrp, PersonTrp>(lPerson);
@@ -825,7 +825,7 @@ namespace BriveVan.Processes
                                         // Gate ids are looked up again after the gates have been
                                         // split and created. The number match takes priority over
                                         // the label match.
-                                        var lGateEntry = allGate.Find(pItem => !string.IsNullOrEmpty(pItem.GateNumber) && pItem.GateNumber == lineRead.EntryGate.ToString() && pItem.EntryExit == 1);
+                                        var lGateEntry = allGate.Find(pItem => pItem.GateNumber > 0 && pItem.GateNumber == lineRead.EntryGate && pItem.EntryExit == 1);
                                         var lGateEntryLabel = allGate.Find(pItem => !string.IsNullOrEmpty(pItem.Label) && pItem.Label == lineRead.EntryGateName && pItem.EntryExit == 1);
                                         if (lGateEntry != null)
                                         {
@@ -836,7 +836,7 @@ namespace BriveVan.Processes
                                             item.ID_P_GATE_ENTRY = lGateEntryLabel.PkId;
                                         }
 
-                                        var lGateExit = allGate.Find(pItem => !string.IsNullOrEmpty(pItem.GateNumber) && pItem.GateNumber == lineRead.ExitGate.ToString() && pItem.EntryExit == 0);
+                                        var lGateExit = allGate.Find(pItem => pItem.GateNumber > 0 && pItem.GateNumber == lineRead.ExitGate && pItem.EntryExit == 0);
                                         var lGateExitLabel = allGate.Find(pItem => !string.IsNullOrEmpty(pItem.Label) && pItem.Label == lineRead.ExitGateName && pItem.EntryExit == 0);
                                         if (lGateExit != null)
                                         {

@@ -224,10 +224,10 @@ namespace BriveVan.Processes
 
                     gateLinelist.ForEach(curGateLine =>
                     {
-                        gateLine = (GateLine)curGateLine;
+                        gateLine = SL_Tools.Conversion.ObjectConverter.GetOutObjectFromInObject<GateLine, MisaFen.IObjects.IGateLine>(curGateLine);
                         // lineToExport is shared across iterations and passed by ref. A line is
                         // written for every gate line, whatever the call leaves in that string.
-                        DoExportGateFile_Read(parcConn, dbConn, ref gateLine, ref lineToExport, ref fkConfig, writeLineActivatedCode);
+                        lineToExport = DaImportExportTranslator.GetExportLineFromBusinessObject(gateLine, fkConfig);
 
                         sWrite.WriteLine(lineToExport);
                     });
@@ -253,7 +253,7 @@ namespace BriveVan.Processes
             //remove " km"
             if (TemplateConfig.ColumnsConfigurationList != null && TemplateConfig.ColumnsConfigurationList.Count > 0)
             {
-                imCoColConfig = TemplateConfig.ColumnsConfigurationList.Find(c => c.SourceColumnId == (int)EImportExportSourceColumn.VehicleCard);
+                imCoColConfig = TemplateConfig.ColumnsConfigurationList.Find(c => c.SourceColumnId == (int)GateLineImportExport.EGateLineColumnsId.VehiculeCard);
                 if (imCoColConfig != null)
                 {
                     if (fields != null && fields.Count > 0)
@@ -429,7 +429,7 @@ namespace BriveVan.Processes
                 gateLineList.ForEach(c =>
                 {
                     lineToSave = c;
-                    DoImportGateFile_Save(parcConn, dbConn, ref lineToSave, writeLineActivatedCode);
+                    TreatmentDao.SaveGateLineListInDb(parcConn, new List<GateLine> { lineToSave });
                 });
             }
             return ret;
@@ -543,7 +543,11 @@ namespace BriveVan.Processes
             {
                 fuelLineList.ForEach(c =>
                 {
-                    ret = DoConvertFuel_UpdateWhenEntryExitLineMatched(parcConn, dbConn, c, ref retCode, launchUpdate);
+                    ret = !string.IsNullOrEmpty(c.ID_Vehicle);
+                    if (ret)
+                    {
+                        CalculateFuelConsumingByVehicleListIdAndPeriodBegin(parcConn, new List<string> { c.ID_Vehicle }, c.TakingTime.Date);
+                    }
                 });
             }
             return ret;

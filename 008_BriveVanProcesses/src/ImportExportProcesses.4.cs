@@ -76,7 +76,7 @@ namespace BriveVan.Processes
                 var fields = default(List<string>);
 
                 var lineRead = default(FuelLine);
-                var lineReadTosave = default(FuelLine);
+                var lineReadTosave = default(IFuelLine);
 
                 // The VAT tables are loaded once and pushed into the shared PVATModelView instance
                 // before any line is read. CalculFuelAmountTTC_HT relies on that state for every
@@ -394,7 +394,7 @@ namespace BriveVan.Processes
                                             }
                                             else
                                             {
-                                                lineRead.ProductCode = (int)EFuelProductCode.DEF;
+                                                lineRead.ProductCode = (int)EFuelProductCode.None;
                                             }
                                         }
                                     }
@@ -488,7 +488,7 @@ namespace BriveVan.Processes
                                                     {
                                                         personTrp =
                                                             listPersonTrp.Find(
-                                                                per => per.PkId == fCard.ID_F_PersonForService);
+                                                                per => per.PkId == fCard.ID_F_Person);
                                                         if (personTrp != null && !String.IsNullOrEmpty(personTrp.PkId))
                                                         {
                                                             var personTrpI = ObjectConverter.GetOutObjectFromInObject<IPersonTrp, PersonTrp>(personTrp);
@@ -584,7 +584,7 @@ namespace BriveVan.Processes
                                                 {
                                                     if (!string.IsNullOrEmpty(accreditedCardFind.ID_Material))
                                                     {
-                                                        listVehicle = listVehicleActif.Find(x => x.ID_VReference == accreditedCardFind.ID_Material);
+                                                        listVehicle = listVehicleActif.Find(x => x.PkId == accreditedCardFind.ID_Material);
                                                     }
                                                 }
                                             }
@@ -603,7 +603,7 @@ namespace BriveVan.Processes
                                             {
                                                 if (!string.IsNullOrEmpty(accreditedCardFind.ID_Material))
                                                 {
-                                                    listVehicle = listVehicleActif.Find(x => x.ID_VReference == accreditedCardFind.ID_Material);
+                                                    listVehicle = listVehicleActif.Find(x => x.PkId == accreditedCardFind.ID_Material);
                                                 }
                                             }
                                         }

@@ -156,7 +156,7 @@ namespace BriveVan.Processes
                     List<string> listStrToSearch = null;
                     listFuel.ForEach(f =>
                     {
-                        listStrToSearch = GetListStrToSearch(f.Search);
+                        listStrToSearch = GetListStrToSearch(f.SearchText);
                         if (listStrToSearch != null && listStrToSearch.Count > 0)
                         {
                             listStrToSearch.ForEach(str =>
@@ -164,7 +164,7 @@ namespace BriveVan.Processes
                                     // Each search string of a fuel maps to the enum found from the
                                     // fuel's Category description. The same string under two fuels
                                     // gives two entries, kept in table order.
-                                    listKvpSearchEFuelProductCode.Add(new KeyValuePair<string, EFuelProductCode>(str, (EFuelProductCode)UtilsDao.GetEnumValueFromDescription(typeof(EFuelProductCode), f.Category)));
+                                    listKvpSearchEFuelProductCode.Add(new KeyValuePair<string, EFuelProductCode>(str, (EFuelProductCode)f.Id));
                                 });
                         }
                     });
@@ -413,14 +413,14 @@ namespace BriveVan.Processes
                                 vehicleParc = listVehicleParc.Find(v => v != null && !string.IsNullOrEmpty(v.VRN) && v.VRN.ToLower().Equals(fln.VRN.ToLower()));
                             }
                             //Si pas trouvé le véhicule par le VRN => recherche dans les Fuel Card Number.
-                            if (vehicleParc == null && !string.IsNullOrEmpty(fln.CardNumber))
+                            if (vehicleParc == null && fln.VehicleCard > 0)
                             {
                                 // The card is looked up as it stood at the time of the fill, so a
                                 // card reassigned later links the line to the vehicle it had then.
-                                fAccreditedCard = GetFuelCardByFuelCardNumberFromFAccreditedCard(parcConn, fln.CardNumber, fln.TakingTime);
+                                fAccreditedCard = GetFuelCardByFuelCardNumberFromFAccreditedCard(parcConn, fln.VehicleCard, fln.TakingTime);
                                 if (fAccreditedCard != null && !string.IsNullOrEmpty(fAccreditedCard.ID_Material))
                                 {
-                                    vehicleParc = vehicleProcesses.GetVehicleParcByIdVehicleParc(parcConn, fAccreditedCard.ID_Material);
+                                    vehicleParc = VehicleParcDao.GetVehicleParcByIdParc(parcConn, fAccreditedCard.ID_Material);
                                 }
                             }
                             //Vérification VRN, si égale attribue le véhicule à la ligne de fuel, sinon recherche num de carte dans les PA firmes, si pas trouvée recherche sur les PA.
@@ -627,7 +627,7 @@ namespace BriveVan.Processes
                     fuelLinelist.ForEach(fln =>
                     {
                         // Lines are written in the order of fuelLinelist.
-                        DaImportExportTranslator.WriteDataInStreamWriteWithConfigurationImpExp(sWrite, fkConfig, fln, true);
+                        sWrite.WriteLine(DaImportExportTranslator.GetExportLineFromBusinessObject(fln.GetOutObjectFromInObject<FuelLine, IFuelLine>(), fkConfig));
                     });
                 }
             }
@@ -655,7 +655,7 @@ namespace BriveVan.Processes
                 if (fields != null && fields.Count > 0)
                 {
                     //Formatage de l'odomètre pour supprimer les espaces et KM.
-                    ieccOdometerKm = fkConfig.ColumnsConfigurationList.Find(c => c.TargetColumnId == (int)EFuelLineProperty.OdometerKm);
+                    ieccOdometerKm = fkConfig.ColumnsConfigurationList.Find(c => c.TargetColumnId == (int)FuelLineImportExport.EFuelLineColumnsId.OdometerValue);
                     if (ieccOdometerKm != null)
                     {
                         // ColumnIndex is 1-based, so it must not exceed fields.Count. For example,
@@ -675,7 +675,7 @@ namespace BriveVan.Processes
                         }
                     }
                     //Formatage du numéro de carte pour supprimer les tirets.
-                    ieccCardNumber = fkConfig.ColumnsConfigurationList.Find(c => c.TargetColumnId == (int)EFuelLineProperty.CardNumber);
+                    ieccCardNumber = fkConfig.ColumnsConfigurationList.Find(c => c.TargetColumnId == (int)FuelLineImportExport.EFuelLineColumnsId.VehiculeCard);
                     if (ieccCardNumber != null)
                     {
                         if (ieccCardNumber.ColumnIndex <= fields.Count)

@@ -97,7 +97,7 @@ namespace BriveVan.Processes
                         // Only couplings of the listed vehicles that have no end date and come
                         // from the 9560 input source are loaded as candidates for closing.
                         List<IAssociatedMaterial> assoMatListInDb = ObjectConverter.GetListObjectsOutListFromInList<IAssociatedMaterial, AssociatedMaterial>(VehicleTrpDao.GetAllAssociatedMaterialByIDHardwareListWithoutEndDateAndInputSourceType(parcConn,
-                            vrnMaterialList, (int)EnumInputSourceType.InputSourceType_9560));
+                            vrnMaterialList, (int)EAssociatedMaterialInputTypeSource.InputSourceType_9560));
                         IAssociatedMaterial assoMatToMerge = null;
                         IAssociatedMaterial assoMatToMerge2 = null;
                         bool mergeInto = false;
@@ -282,7 +282,7 @@ namespace BriveVan.Processes
                                                     // tow and vehicle act on one record. Only records
                                                     // still open and from this input source match.
                                                     assoMatToMerge = retAssoMatList.Find(a => a.ID_MainHardware == firstTow.PkId && a.ID_AttachedHardware == veh.PkId
-                                                         && a.InputTypeSource == (int)EnumInputSourceType.InputSourceType_9560 && a.EndDate == DateTime.MinValue);
+                                                         && a.InputTypeSource == (int)EAssociatedMaterialInputTypeSource.InputSourceType_9560 && a.EndDate == DateTime.MinValue);
                                                     if (assoMatToMerge == null)
                                                     {
                                                         // Falls back to the open records loaded from the
@@ -337,7 +337,7 @@ namespace BriveVan.Processes
                                                 if (secondTow != null)
                                                 {
                                                     assoMatToMerge2 = retAssoMatList.Find(a => a.ID_MainHardware == secondTow.PkId && a.ID_AttachedHardware == veh.PkId
-                                                         && a.InputTypeSource == (int)EnumInputSourceType.InputSourceType_9560 && a.EndDate == DateTime.MinValue);
+                                                         && a.InputTypeSource == (int)EAssociatedMaterialInputTypeSource.InputSourceType_9560 && a.EndDate == DateTime.MinValue);
                                                     if (assoMatToMerge2 == null)
                                                     {
                                                         assoMatToMerge2 = assoMatListInDb.Find(a => a.ID_MainHardware == secondTow.PkId && a.ID_AttachedHardware == veh.PkId
@@ -451,7 +451,7 @@ namespace BriveVan.Processes
                                                         assoMatToMerge.AttachedLabel = (firstTow as Tow).VRN;
                                                         assoMatToMerge.ID_AttachedHardware = firstTow.PkId;
                                                         assoMatToMerge.AttachedType = (byte)EMaterialModel.Tow;
-                                                        assoMatToMerge.InputTypeSource = (byte)EnumInputSourceType.InputSourceType_9560;
+                                                        assoMatToMerge.InputTypeSource = (byte)EAssociatedMaterialInputTypeSource.InputSourceType_9560;
                                                         assoMatToMerge.AuditTimeStamp = importDate;
                                                         retAssoMatList.Add(assoMatToMerge);
                                                     }
@@ -478,7 +478,7 @@ namespace BriveVan.Processes
                                                         assoMatToMerge2.AttachedLabel = (secondTow as Tow).VRN;
                                                         assoMatToMerge2.ID_AttachedHardware = secondTow.PkId;
                                                         assoMatToMerge2.AttachedType = (byte)EMaterialModel.Tow;
-                                                        assoMatToMerge2.InputTypeSource = (byte)EnumInputSourceType.InputSourceType_9560;
+                                                        assoMatToMerge2.InputTypeSource = (byte)EAssociatedMaterialInputTypeSource.InputSourceType_9560;
                                                         assoMatToMerge2.AuditTimeStamp = importDate;
                                                         retAssoMatList.Add(assoMatToMerge2);
                                                     }

@@ -42,7 +42,7 @@ namespace BriveVan.Processes
                             {
                                 if (gateLine != null)
                                 {
-                                    if ((gateLine.IDDrivenKm != null) && (gateLine.IDDrivenKm > 0))
+                                    if (gateLine.IDDrivenKm > 0)
                                     {
                                         // Find returns the first vehicle with this mileage
                                         // reference, so if several vehicles share one, only the
@@ -55,9 +55,9 @@ namespace BriveVan.Processes
                                             // Dismissed vehicles are never linked; the record
                                             // stays unassigned and is picked up again on the next
                                             // run.
-                                            if (vehicleParc.IDOperationalStatus != EVehicleParcOperationalStatus.DISMISS.Key)
+                                            if (!vehicleParc.Inactive)
                                             {
-                                                gateLine.IDVehicle = vehicleParc.ID;
+                                                gateLine.ID_Vehicle = vehicleParc.PkId;
                                                 listGateLineToSave.Add(gateLine);
                                             }
                                         }
@@ -67,9 +67,9 @@ namespace BriveVan.Processes
                                     // skipped once that match has set IDVehicle. A record resolved
                                     // by mileage reference is never added twice, since this branch
                                     // needs IDVehicle to still be 0.
-                                    if ((gateLine.FacceditedCardCode != null) && ((int)gateLine.IDVehicle == 0) && listFAccreditedCards != null)
+                                    if ((gateLine.VehicleCard > 0) && string.IsNullOrEmpty(gateLine.ID_Vehicle) && listFAccreditedCards != null)
                                     {
-                                        fAccreditedCard = listFAccreditedCards.Find(c => c.Number == gateLine.FacceditedCardCode);
+                                        fAccreditedCard = listFAccreditedCards.Find(c => c.NumberInt32 == gateLine.VehicleCard);
 
                                         if (fAccreditedCard != null)
                                         {
@@ -79,13 +79,13 @@ namespace BriveVan.Processes
                                                 // still be in the given fleet list and not dismissed
                                                 // to be linked.
                                                 vehicleParc = listVehicleParc.Find(
-                                                    v => v.ID == fAccreditedCard.ID_Material);
+                                                    v => v.PkId == fAccreditedCard.ID_Material);
 
                                                 if (vehicleParc != null)
                                                 {
-                                                    if (vehicleParc.IDOperationalStatus != EVehicleParcOperationalStatus.DISMISS.Key)
+                                                    if (!vehicleParc.Inactive)
                                                     {
-                                                        gateLine.IDVehicle = vehicleParc.ID;
+                                                        gateLine.ID_Vehicle = vehicleParc.PkId;
                                                         listGateLineToSave.Add(gateLine);
                                                     }
                                                 }

@@ -1025,7 +1025,7 @@ namespace RenteFen.Services
                             error = Path.Combine(directory, SoltaRix.Objects.TowImportExport.ERROR_FILE_PATH);
                         }
                         break;
-                    case SL_Tools.Enums.EImportExportObjectType.VehicleParc:
+                    case SL_Tools.Enums.EImportExportObjectType.Vehicle:
                         SoltaRix.Objects.VehicleImportExport vehicleConfig = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.VehicleImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
                         returned = ImportExportProcesses.ImportVehicleFromConfig(connStrParc, connStrCommun, vehicleConfig, fileImport, directory);
                         if (!returned)
@@ -1033,7 +1033,7 @@ namespace RenteFen.Services
                             error = Path.Combine(directory, SoltaRix.Objects.TowImportExport.ERROR_FILE_PATH);
                         }
                         break;
-                    case SL_Tools.Enums.EImportExportObjectType.OtherEquipment:
+                    case SL_Tools.Enums.EImportExportObjectType.Other:
                         SoltaRix.Objects.OtherEquipmentImportExport otherEquipmentConfig = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.OtherEquipmentImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
                         returned = ImportExportProcesses.ImportOtherEquipmentFromConfig(connStrParc, connStrCommun, otherEquipmentConfig, fileImport, directory);
                         if (!returned)
@@ -1041,7 +1041,7 @@ namespace RenteFen.Services
                             error = Path.Combine(directory, SoltaRix.Objects.OtherEquipmentImportExport.ERROR_FILE_PATH);
                         }
                         break;
-                    case SL_Tools.Enums.EImportExportObjectType.AssociatedMaterial:
+                    case SL_Tools.Enums.EImportExportObjectType.CAssociatedMaterial:
                         SoltaRix.Objects.AssociatedMaterialImportExport assoMatConfig = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.AssociatedMaterialImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
                         returned = ImportExportProcesses.ImportAssociatedMaterialFromConfig(connStrParc, connStrCommun, assoMatConfig, fileImport, directory);
                         if (!returned)
@@ -1057,7 +1057,7 @@ namespace RenteFen.Services
                             error = Path.Combine(directory, SoltaRix.Objects.KilometerImportExport.ERROR_FILE_PATH);
                         }
                         break;
-                    case SL_Tools.Enums.EImportExportObjectType.Odometer:
+                    case SL_Tools.Enums.EImportExportObjectType.Odometeur:
                         SoltaRix.Objects.OdometerImportExport odometerConfig = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.OdometerImportExport, SL_Business.Objects.FkImportExportBase>(fkImportExportBaseLoad);
                         returned = ImportExportProcesses.ImportOdometerFromConfig(connStrParc, connStrCommun, odometerConfig, fileImport, directory);
                         if (!returned)
@@ -1150,12 +1150,12 @@ namespace RenteFen.Services
                                     tow.InitTowImportExport();
                                     item = tow;
                                     break;
-                                case (byte)SL_Tools.Enums.EImportExportObjectType.VehicleParc:
+                                case (byte)SL_Tools.Enums.EImportExportObjectType.Vehicle:
                                     SoltaRix.Objects.VehicleImportExport vehicle = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.VehicleImportExport, SL_Business.Objects.FkImportExportBase>(item);
                                     vehicle.InitVehicleImportExport();
                                     item = vehicle;
                                     break;
-                                case (byte)SL_Tools.Enums.EImportExportObjectType.OtherEquipment:
+                                case (byte)SL_Tools.Enums.EImportExportObjectType.Other:
                                     SoltaRix.Objects.OtherEquipmentImportExport otherEquipment = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.OtherEquipmentImportExport, SL_Business.Objects.FkImportExportBase>(item);
                                     otherEquipment.InitOtherEquipmentImportExport();
                                     item = otherEquipment;
@@ -1170,7 +1170,7 @@ namespace RenteFen.Services
                                     kilometer.InitKilometerImportExport();
                                     item = kilometer;
                                     break;
-                                case (byte)SL_Tools.Enums.EImportExportObjectType.Odometer:
+                                case (byte)SL_Tools.Enums.EImportExportObjectType.Odometeur:
                                     SoltaRix.Objects.OdometerImportExport odometer = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.OdometerImportExport, SL_Business.Objects.FkImportExportBase>(item);
                                     odometer.InitOdometerImportExport();
                                     item = odometer;

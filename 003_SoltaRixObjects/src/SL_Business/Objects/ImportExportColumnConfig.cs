@@ -48,5 +48,40 @@ namespace SL_Business.Objects
         /// Opération appliquée à la valeur lue (extension)
         /// </summary>
         public string FieldOperationFormat { get; set; }
+
+        /// <summary>
+        /// Le champ a une taille fixe (FieldSize) dans la ligne
+        /// </summary>
+        public bool IsDataFixLentgh { get; set; }
+
+        /// <summary>
+        /// Opération (EImportOperation) appliquée au champ à la lecture et à l'écriture, caractère qu'elle cherche
+        /// </summary>
+        public int OperationIn { get; set; }
+
+        public int OperationOut { get; set; }
+
+        public string OperationCharFind { get; set; }
+
+        /// <summary>
+        /// Objet où la colonne est écrite (propriété de l'objet ou champ libre) et libellé de la colonne (code du champ libre)
+        /// </summary>
+        public SL_Business.Enums.EImportExportObject ObjectType { get; set; }
+
+        public string Label { get; set; }
+
+        /// <summary>
+        /// Propriété visée par nom (TargetField) et façon de l'écrire (TargetType) ; champ libre visé : code, type et
+        /// valeur écrite
+        /// </summary>
+        public string TargetField { get; set; }
+
+        public SL_Tools.Enums.ETransportPropertieType TargetType { get; set; }
+
+        public string FreeFieldCode { get; set; }
+
+        public SL_Tools.Enums.EFreeFieldTrp FreeFieldType { get; set; }
+
+        public string FreeFieldValue { get; set; }
     }
 }

@@ -18,6 +18,32 @@ namespace SoltaRix.Objects
 
         public string SmartCardNumber { get { return _SmartCardNumber; } set { _SmartCardNumber = value; } }
         private string _SmartCardNumber = EmptyValues.STRING;
+
+        /// <summary>
+        /// Clés de recherche d'une personne lues par les imports de lignes (péage, carburant) : référence de carte,
+        /// identifiant de connexion (ik), identifiant d'ordinateur de bord, clés secondaire et tertiaire.
+        /// </summary>
+        public string CardNumberReference { get { return _CardNumberReference; } set { _CardNumberReference = value; } }
+        private string _CardNumberReference = EmptyValues.STRING;
+
+        public long Ik { get { return _Ik; } set { _Ik = value; } }
+        private long _Ik = EmptyValues.INT64;
+
+        public long BoardComputerID { get { return _BoardComputerID; } set { _BoardComputerID = value; } }
+        private long _BoardComputerID = EmptyValues.INT64;
+
+        public string SecondaryReferenceKey { get { return _SecondaryReferenceKey; } set { _SecondaryReferenceKey = value; } }
+        private string _SecondaryReferenceKey = EmptyValues.STRING;
+
+        public string TertiaryReferenceKey { get { return _TertiaryReferenceKey; } set { _TertiaryReferenceKey = value; } }
+        private string _TertiaryReferenceKey = EmptyValues.STRING;
+
+        /// <summary>
+        /// Nom complet et nom court (nom et initiale du prénom), comme IPersonParc ; pas des colonnes.
+        /// </summary>
+        public string FullName { get { return LastName + " " + Name; } }
+
+        public string FullNameShort { get { return LastName + (string.IsNullOrEmpty(Name) ? "" : " " + Name.Substring(0, 1).ToUpper() + "."); } }
         #endregion
 
         #region Constructeurs
@@ -39,7 +65,12 @@ namespace SoltaRix.Objects
             this._allPropertiesSaving = new List<string>(this._allPropertiesSaving ?? new List<string>())
             {
                 DateCreateTsl,
-                SmartCardNumberTsl
+                SmartCardNumberTsl,
+                CardNumberReferenceTsl,
+                IkTsl,
+                BoardComputerIDTsl,
+                SecondaryReferenceKeyTsl,
+                TertiaryReferenceKeyTsl
             };
         }
 
@@ -66,6 +97,11 @@ namespace SoltaRix.Objects
 
         public static readonly string DateCreateFullStr = Person.DatatableName + "." + "DateCreate";
         public static readonly string SmartCardNumberFullStr = Person.DatatableName + "." + "SmartCardNumber";
+        public static readonly string CardNumberReferenceFullStr = Person.DatatableName + "." + "CardNumberReference";
+        public static readonly string IkFullStr = Person.DatatableName + "." + "Ik";
+        public static readonly string BoardComputerIDFullStr = Person.DatatableName + "." + "BoardComputerID";
+        public static readonly string SecondaryReferenceKeyFullStr = Person.DatatableName + "." + "SecondaryReferenceKey";
+        public static readonly string TertiaryReferenceKeyFullStr = Person.DatatableName + "." + "TertiaryReferenceKey";
 
         /// <summary>
         /// Colonnes de Person puis celles du transport, pour les requêtes
@@ -73,7 +109,12 @@ namespace SoltaRix.Objects
         public static new readonly List<string> AllPropertiesFullStr = new List<string>(Person.AllPropertiesFullStr)
         {
             DateCreateFullStr,
-            SmartCardNumberFullStr
+            SmartCardNumberFullStr,
+            CardNumberReferenceFullStr,
+            IkFullStr,
+            BoardComputerIDFullStr,
+            SecondaryReferenceKeyFullStr,
+            TertiaryReferenceKeyFullStr
         };
 
         #endregion
@@ -82,6 +123,11 @@ namespace SoltaRix.Objects
 
         public static readonly string DateCreateTsl = "DateCreate";
         public static readonly string SmartCardNumberTsl = "SmartCardNumber";
+        public static readonly string CardNumberReferenceTsl = "CardNumberReference";
+        public static readonly string IkTsl = "Ik";
+        public static readonly string BoardComputerIDTsl = "BoardComputerID";
+        public static readonly string SecondaryReferenceKeyTsl = "SecondaryReferenceKey";
+        public static readonly string TertiaryReferenceKeyTsl = "TertiaryReferenceKey";
 
         #endregion
     }

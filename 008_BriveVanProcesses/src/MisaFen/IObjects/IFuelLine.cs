@@ -125,6 +125,21 @@ namespace MisaFen.IObjects {
         public bool Refueling { get; set; }
 
         [DataMember]
+        public bool IsControled { get; set; }
+
+        /// <summary>
+        /// La ligne lue remplace une ligne déjà enregistrée (import) ; pas une colonne.
+        /// </summary>
+        [DataMember]
+        public bool AlreadyExist { get; set; }
+
+        /// <summary>
+        /// Prix hors taxes d'une unité de volume, pour recalculer le montant hors taxes (import) ; pas une colonne.
+        /// </summary>
+        [DataMember]
+        public double VolumeProductTaxIncExcluedRatio { get; set; }
+
+        [DataMember]
         public double RefuelingVolume { get; set; }
 
         [DataMember]
@@ -138,5 +153,18 @@ namespace MisaFen.IObjects {
 
         [DataMember]
         public System.DateTime AuditTimeStamp { get; set; }
+
+        #region Import settings
+        /// <summary>
+        /// Réglages de l'import des lignes de carburant, communs à tous les imports (statiques, pas des colonnes) :
+        /// saut de kilométrage au-delà duquel la distance parcourue compte pour 0 (sans réglage : aucun saut écarté),
+        /// mise à jour de l'odomètre du véhicule par l'import, y compris vers une valeur inférieure (sans réglage : non).
+        /// </summary>
+        public static int FuelLineMaxKm { get; set; } = int.MaxValue;
+
+        public static bool FuelLineUpdateVehicleOdometer { get; set; }
+
+        public static bool FuelLineUpdateVehicleInfOdometer { get; set; }
+        #endregion
     }
 }

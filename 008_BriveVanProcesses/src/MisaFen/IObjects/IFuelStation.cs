@@ -17,6 +17,12 @@ namespace MisaFen.IObjects {
         public string Label { get; set; }
 
         [DataMember]
+        public int StationNumber { get; set; }
+
+        [DataMember]
+        public string StationName { get; set; }
+
+        [DataMember]
         public System.DateTime AuditTimeStamp { get; set; }
     }
 }

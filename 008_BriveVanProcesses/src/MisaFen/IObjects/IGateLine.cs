@@ -116,6 +116,15 @@ namespace MisaFen.IObjects {
         public string ID_F_Enterprise { get; set; }
 
         [DataMember]
+        public int IDDrivenKm { get; set; }
+
+        [DataMember]
+        public string ID_P_GATE_ENTRY { get; set; }
+
+        [DataMember]
+        public string ID_P_GATE_EXIT { get; set; }
+
+        [DataMember]
         public string Source { get; set; }
 
         [DataMember]

@@ -108,5 +108,18 @@ namespace MisaFen.IObjects {
 
         [DataMember]
         public byte[] PersonVignette { get; set; }
+
+        /// <summary>
+        /// Nom complet et nom court (nom et initiale du prénom), comme IPersonParc ; pas des colonnes.
+        /// </summary>
+        public string FullName
+        {
+            get { return LastName + " " + Name; }
+        }
+
+        public string FullNameShort
+        {
+            get { return LastName + (string.IsNullOrEmpty(Name) ? "" : " " + Name.Substring(0, 1).ToUpper() + "."); }
+        }
     }
 }

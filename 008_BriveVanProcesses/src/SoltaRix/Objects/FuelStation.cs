@@ -30,6 +30,28 @@ namespace SoltaRix.Objects
         }
         string _Label = EmptyValues.STRING;
 
+        /// <summary>
+        /// Numéro de la station lu à l'import (0 s'il n'est pas numérique)
+        /// </summary>
+        public static readonly string StationNumberFullStr = FuelStation.DatatableName + ".StationNumber";
+        public int StationNumber
+        {
+            get { return _StationNumber; }
+            set { _StationNumber = value; }
+        }
+        int _StationNumber = EmptyValues.INT32;
+
+        /// <summary>
+        /// Nom de la station lu à l'import
+        /// </summary>
+        public static readonly string StationNameFullStr = FuelStation.DatatableName + ".StationName";
+        public string StationName
+        {
+            get { return _StationName; }
+            set { _StationName = value; }
+        }
+        string _StationName = EmptyValues.STRING;
+
         public static readonly string AuditTimeStampFullStr = FuelStation.DatatableName + ".AuditTimeStamp";
         public DateTime AuditTimeStamp
         {
@@ -40,15 +62,21 @@ namespace SoltaRix.Objects
 
         public static readonly string CodeTsl = "Code";
         public static readonly string LabelTsl = "Label";
+        public static readonly string StationNumberTsl = "StationNumber";
+        public static readonly string StationNameTsl = "StationName";
         public static readonly string AuditTimeStampTsl = "AuditTimeStamp";
 
         public static readonly List<string> AllPropertiesFullStr = new List<string>(){CodeFullStr,
                                                                     LabelFullStr,
+                                                                    StationNumberFullStr,
+                                                                    StationNameFullStr,
                                                                     AuditTimeStampFullStr};
 
         public static readonly List<string> AllPropertiesTsl = new List<string>(){FkBusinessObject.PkIdPropertyName,
                                                                     CodeTsl,
                                                                     LabelTsl,
+                                                                    StationNumberTsl,
+                                                                    StationNameTsl,
                                                                     AuditTimeStampTsl};
 
         public FuelStation():base()
@@ -64,6 +92,8 @@ namespace SoltaRix.Objects
          PrimaryKey = PrimaryKeyColumn;
          _allPropertiesSaving = new List<string>(){CodeTsl,
                                                   LabelTsl,
+                                                  StationNumberTsl,
+                                                  StationNameTsl,
                                                   AuditTimeStampTsl};
         }
 

@@ -7,5 +7,9 @@ namespace SL_Tools.Enums
 	{
 		Declarative = 0,
 		FMSBuscan = 1,
+		/// <summary>
+		/// Couplings read from an associated-material import file (9560 format).
+		/// </summary>
+		InputSourceType_9560 = 2,
 	}
 }

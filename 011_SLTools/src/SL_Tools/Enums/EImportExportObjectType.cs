@@ -18,6 +18,10 @@ namespace SL_Tools.Enums
 		Kilometer = 11,
 		Odometeur = 12,
 		Alerte = 13,
-		Vehicle = 14
+		Vehicle = 14,
+		/// <summary>
+		/// Safety data (the only type the kilometre export accepts; not a kilometre configuration).
+		/// </summary>
+		SafetyData = 15
 	}
 }
