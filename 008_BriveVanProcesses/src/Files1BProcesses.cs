@@ -91,8 +91,8 @@ namespace BriveVan.Processes
                 // A null connection skips the query and returns null without logging anything.
                 if (dbConn != null)
                 {
-                    List<string> colToLoad = new List<string>() { ParamSolidDB.GMTTimeFullStr, ParamSolidDB.SummerTimeFullStr, ParamSolidDB.SummerTimeThresholdFullStr };
-                    // Only the GMT offset, summer time and summer time threshold columns are
+                    List<string> colToLoad = new List<string>() { ParamSolidDB.GMTTimeFullStr, ParamSolidDB.SummerTimeFullStr, ParamSolidDB.SummerTimeThresholdFullStr, ParamSolidDB.ParametersArrayFullStr };
+                    // Only the GMT offset, summer time, summer time threshold and parameter array (read by InsertFile1B/1C) columns are
                     // requested, so other ParamSolidDB members stay unloaded in the returned
                     // object.
                     paramSolids = ParamSolidDBDao.GetByParams<ParamSolidDB>(dbConn, colToLoad, null, null, null, null);
