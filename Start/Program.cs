@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
 using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
 using System.Threading;
 
 namespace Start
@@ -24,6 +25,7 @@ namespace Start
         {
             // SQL Server is not here: its stand-in takes the name "System.Data.SqlClient".
             SqlServerStandIn.SqlServerStandInFactory.Register();
+            StartServices();
             List<ServiceHost> hosts = OpenServices(ConfigurationManager.AppSettings["BaseAddress"]);
             Console.WriteLine("Services opened: " + hosts.Count + ". Ctrl+C to stop.");
             ManualResetEvent stop = new ManualResetEvent(false);
@@ -34,6 +36,15 @@ namespace Start
                 host.Close();
             }
             return 0;
+        }
+
+        /// <summary>
+        /// The connection of the parameter database ("ConnectionStringParam") for the services, as the web host
+        /// set it when it started them.
+        /// </summary>
+        public static void StartServices()
+        {
+            SL_Services.Services.SessionService.SetAppConnectionString(ConfigurationManager.ConnectionStrings["ConnectionStringParam"].ConnectionString);
         }
 
         /// <summary>
@@ -65,11 +76,66 @@ namespace Start
                 binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
                 binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
                 host.AddServiceEndpoint(contract, binding, "");
+                host.Description.Behaviors.Add(new ConnectedInstances(service));
                 host.Open();
                 hosts.Add(host);
                 Console.WriteLine(contract.Name + " " + address);
             }
             return hosts;
+        }
+
+        /// <summary>
+        /// Creates each instance of a service with the connection of the parameter database in its
+        /// MyConnectionString, as the client web service does for the services it calls.
+        /// </summary>
+        private class ConnectedInstances : IServiceBehavior, IInstanceProvider
+        {
+            private readonly Type _Service;
+
+            public ConnectedInstances(Type service)
+            {
+                _Service = service;
+            }
+
+            public object GetInstance(InstanceContext instanceContext)
+            {
+                object instance = Activator.CreateInstance(_Service);
+                PropertyInfo connection = _Service.GetProperty("MyConnectionString");
+                if (connection != null && connection.CanWrite && connection.GetValue(instance) == null)
+                {
+                    connection.SetValue(instance, SL_Services.Services.SessionService.GetAppConnectionString());
+                }
+                return instance;
+            }
+
+            public object GetInstance(InstanceContext instanceContext, System.ServiceModel.Channels.Message message)
+            {
+                return GetInstance(instanceContext);
+            }
+
+            public void ReleaseInstance(InstanceContext instanceContext, object instance)
+            {
+                (instance as IDisposable)?.Dispose();
+            }
+
+            public void ApplyDispatchBehavior(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase)
+            {
+                foreach (ChannelDispatcher channel in serviceHostBase.ChannelDispatchers.OfType<ChannelDispatcher>())
+                {
+                    foreach (EndpointDispatcher endpoint in channel.Endpoints)
+                    {
+                        endpoint.DispatchRuntime.InstanceProvider = this;
+                    }
+                }
+            }
+
+            public void AddBindingParameters(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase, System.Collections.ObjectModel.Collection<ServiceEndpoint> endpoints, System.ServiceModel.Channels.BindingParameterCollection bindingParameters)
+            {
+            }
+
+            public void Validate(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase)
+            {
+            }
         }
     }
 }

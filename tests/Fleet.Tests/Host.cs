@@ -26,6 +26,7 @@ namespace Fleet.Tests
             Thread opener = new Thread(() =>
             {
                 standIns = StandInHost.Open("http://127.0.0.1:8800/");
+                Start.Program.StartServices();
                 services = Start.Program.OpenServices(ConfigurationManager.AppSettings["BaseAddress"]);
             });
             opener.Start();
