@@ -131,6 +131,46 @@ namespace SL_IContainers.IObjectsDAL
 			}
 		}
 		
+		public System.Data.Linq.Table<P_Immobilization> P_Immobilizations
+		{
+			get
+			{
+				return this.GetTable<P_Immobilization>();
+			}
+		}
+		
+		public System.Data.Linq.Table<R_Immobilization> R_Immobilizations
+		{
+			get
+			{
+				return this.GetTable<R_Immobilization>();
+			}
+		}
+		
+		public System.Data.Linq.Table<R_CalDatasMaterial> R_CalDatasMaterials
+		{
+			get
+			{
+				return this.GetTable<R_CalDatasMaterial>();
+			}
+		}
+		
+		public System.Data.Linq.Table<P_FreeField> P_FreeFields
+		{
+			get
+			{
+				return this.GetTable<P_FreeField>();
+			}
+		}
+		
+		public System.Data.Linq.Table<R_FreeField> R_FreeFields
+		{
+			get
+			{
+				return this.GetTable<R_FreeField>();
+			}
+		}
+		
 		public System.Data.Linq.Table<QualaZo.IObjectsDAL.F_BudgetEnterprise> F_BudgetEnterprises
 		{
 			get
@@ -280,6 +320,22 @@ namespace SL_IContainers.IObjectsDAL
 			get
 			{
 				return this.GetTable<C_TowInOut>();
+			}
+		}
+		
+		public System.Data.Linq.Table<F_HardwareControl> F_HardwareControls
+		{
+			get
+			{
+				return this.GetTable<F_HardwareControl>();
+			}
+		}
+		
+		public System.Data.Linq.Table<F_Historique> F_Historique
+		{
+			get
+			{
+				return this.GetTable<F_Historique>();
 			}
 		}
 	}
