@@ -1,12 +1,16 @@
+using System.Data.Common;
 using SL_Tools.Connection;
 
 namespace Fleet.Tests
 {
     /// <summary>
-    /// The parameter database that setup.sh creates (db/create.sh), reached through the SQL Server stand-in.
+    /// The databases that setup.sh creates (db/create.sh), reached through the SQL Server stand-in.
     /// </summary>
     public static class Database
     {
+        /// <summary>Id of the customer database SOLIDDB1 in the parameter database (db/param.sql).</summary>
+        public const string CustomerId = "0b7e5d3c-2a19-4f08-8e6d-5c4b3a291807";
+
         static Database()
         {
             SqlServerStandIn.SqlServerStandInFactory.Register();
@@ -15,6 +19,29 @@ namespace Fleet.Tests
         public static AppConnectionString Param
         {
             get { return new AppConnectionString("127.0.0.1", "SOLIDPARAM", "dbuser", "solid", false); }
+        }
+
+        /// <summary>Runs one statement on the customer database, its values as parameters @p0, @p1, ...</summary>
+        public static void Customer(string sql, params object[] values)
+        {
+            DbProviderFactory factory = DbProviderFactories.GetFactory("System.Data.SqlClient");
+            using (DbConnection connection = factory.CreateConnection())
+            {
+                connection.ConnectionString = "Data Source=127.0.0.1;Initial Catalog=SOLIDDB1;User ID=dbuser;Password=solid;";
+                connection.Open();
+                using (DbCommand command = connection.CreateCommand())
+                {
+                    command.CommandText = sql;
+                    for (int i = 0; i < values.Length; i++)
+                    {
+                        DbParameter parameter = command.CreateParameter();
+                        parameter.ParameterName = "@p" + i;
+                        parameter.Value = values[i];
+                        command.Parameters.Add(parameter);
+                    }
+                    command.ExecuteNonQuery();
+                }
+            }
         }
     }
 }

@@ -1,0 +1,86 @@
+using System;
+using System.Linq;
+using MisaFen.IObjects;
+using SL_ContractServices.Contracts;
+using SL_ContractServicesTransport.Contracts;
+using SL_IContainers.IObjects;
+using Xunit;
+
+namespace Fleet.Tests
+{
+    /// <summary>
+    /// The back-end services of the fleet client, called over WCF as the start opens them, on the
+    /// customer database named by its id in the parameter database.
+    /// </summary>
+    public class BackEndServiceTests
+    {
+        private static string NewId()
+        {
+            return Guid.NewGuid().ToString();
+        }
+
+        [Fact]
+        public void SessionServiceCreatesAUserOnlyOnceAndListsTheCustomerDatabase()
+        {
+            ISessionService session = Host.Client<ISessionService>("SessionService");
+            string name = "User " + NewId();
+
+            Assert.False(session.IsExistUser(name, "TST"));
+            Assert.False(string.IsNullOrEmpty(session.CreateUser(name, "TST", "", "")));
+            Assert.True(session.IsExistUser(name, "TST"));
+            Assert.Equal(string.Empty, session.CreateUser(name, "TST", "", "") ?? string.Empty);
+            Assert.Contains(session.GetAllDatabases(""), database => database.PkId == Database.CustomerId);
+        }
+
+        [Fact]
+        public void CountryEnterpriseAndPersonServicesReadTheCustomerDatabase()
+        {
+            string enterprise = NewId(), person = NewId();
+            Database.Customer("INSERT INTO F_Enterprise (PK_FE, Code, Name) VALUES (@p0, 'E1', @p1)", enterprise, "Enterprise " + enterprise);
+            Database.Customer("INSERT INTO F_Person (PK_FP, LastName, Name) VALUES (@p0, 'Driver', @p1)", person, "Name " + person);
+
+            Assert.Contains(Host.Client<IEnterpriseService>("EnterpriseService").GetAllEnterpriseOfDb(Database.CustomerId), e => e.PkId == enterprise);
+            Assert.Contains(Host.Client<IEnterpriseTrpService>("EnterpriseTrpService").GetAllEnterpriseOfDb(Database.CustomerId), e => e.PkId == enterprise);
+            Assert.Contains(Host.Client<IPersonService>("PersonService").GetAllPersonOfDb(Database.CustomerId), p => p.PkId == person);
+            Assert.NotNull(Host.Client<ICountryService>("CountryService").GetAllCountriesOfDb(Database.CustomerId));
+        }
+
+        [Fact]
+        public void VehicleServiceRefusesAnOdometerAboveTheDailyDistanceOrNotAfterTheLastReading()
+        {
+            IVehicleService vehicles = Host.Client<IVehicleService>("VehicleService");
+            DateTime old = new DateTime(2026, 1, 1);
+
+            // 2.5 days at 150 a day allow 375
+            Assert.True(vehicles.ValidOdometerNewValue(10300, 10000, old.AddHours(60), old, 150, false));
+            Assert.False(vehicles.ValidOdometerNewValue(10500, 10000, old.AddHours(60), old, 150, false));
+            Assert.False(vehicles.ValidOdometerNewValue(9000, 10000, old.AddHours(60), old, 150, false));
+            Assert.False(vehicles.ValidOdometerNewValue(0, 10000, old.AddHours(60), old, 150, true));
+        }
+
+        [Fact]
+        public void InsertExtractAndActivityServicesReadADriversRecords()
+        {
+            string driver = NewId();
+            Database.Customer("INSERT INTO T_InsertExtract (PK_IE, Type, BeginDate, EndDate, ID_FP_Person) VALUES (@p0, 1, @p1, @p2, @p3)", NewId(), new DateTime(2026, 3, 2, 6, 0, 0), new DateTime(2026, 3, 2, 18, 0, 0), driver);
+            Database.Customer("INSERT INTO R_CalActivity (PK_RCA, Day, BeginDate, EndTime, Duration, ID_F_Person, TotalDriving) VALUES (@p0, @p1, @p2, @p3, 720, @p4, 300)", NewId(), new DateTime(2026, 3, 2), new DateTime(2026, 3, 2, 6, 0, 0), new DateTime(2026, 3, 2, 18, 0, 0), driver);
+
+            ITInsertExtract cardUse = Assert.Single(Host.Client<IInsertExtractService>("InsertExtractService").GetAllInsertExtractByIdDriverOfDb(Database.CustomerId, driver));
+            Assert.Equal(new DateTime(2026, 3, 2, 18, 0, 0), cardUse.EndDate);
+            IRCalActivity day = Assert.Single(Host.Client<IActivityService>("ActivityService").GetAllRCalActivityByIdDriverOfDb(Database.CustomerId, driver));
+            Assert.Equal(300, day.TotalDriving);
+        }
+
+        [Fact]
+        public void GraphServiceSavesAGraphOfTheParameterDatabase()
+        {
+            IGraphService graphs = Host.Client<IGraphService>("GraphService");
+            string title = "Graph " + NewId();
+
+            string id = graphs.SaveITGraph(new ITGraph { Title = title });
+
+            Assert.False(string.IsNullOrEmpty(id));
+            Assert.Contains(graphs.GetAllGraphs(), graph => graph.PkId == id && graph.Title == title);
+        }
+    }
+}
