@@ -14,7 +14,8 @@ namespace Fleet.Tests
     public static class Host
     {
         private static readonly List<ServiceHost> _Services;
-        private static readonly StandInHost StandIns;
+        /// <summary>The outside services' stand-ins, for the data a test gives them.</summary>
+        public static readonly StandInHost StandIns;
 
         static Host()
         {
