@@ -554,6 +554,116 @@ COMMENT ON COLUMN dbo.T_MonitoringUser.ID_UserSession IS 'ID_UserSession';
 COMMENT ON COLUMN dbo.T_MonitoringUser.ID_E_Target IS 'ID_E_Target';
 COMMENT ON COLUMN dbo.T_MonitoringUser.AudiTimeStamp IS 'AudiTimeStamp';
 
+-- graphs: GraphService reads them through the parameter database
+CREATE TABLE dbo.T_Graph (
+    PK_Graph varchar(36) NOT NULL PRIMARY KEY,
+    Title varchar,
+    AxisXText varchar,
+    AxisYText varchar,
+    SecondAxisYText varchar,
+    AxisXCompass varchar,
+    AxisYCompass varchar,
+    GraphType smallint,
+    AxisXDataType varchar,
+    AxisYDataType varchar,
+    SeriesCount integer,
+    SeriesSymbolStyle bytea,
+    SeriesLineStyle bytea,
+    Famille smallint,
+    SousFamille smallint,
+    NationNumeric smallint,
+    Name varchar,
+    ID_F_ParamUser varchar,
+    RecordLimit integer,
+    Description varchar,
+    PeriodUsed boolean,
+    PeriodTypeSelect smallint,
+    PeriodSizeSelect smallint,
+    PeriodTimePosition smallint,
+    PeriodBegin timestamp,
+    PeriodEnd timestamp,
+    ID_Graph integer,
+    HideSeries varchar,
+    IsParcGraph boolean,
+    SubTitle varchar,
+    SeriesColumnTitle varchar,
+    CategoryColumnTitle varchar,
+    DatasColumnTitle varchar,
+    SeriesByGroup boolean,
+    ShowPeriodTreatment boolean,
+    ShowMajorGridLinesX boolean,
+    ShowMajorGridLinesY boolean,
+    LegendVisibility smallint,
+    ShowPointLabel boolean,
+    DatasFields varchar,
+    SeriesFields varchar,
+    CategoryFields varchar,
+    ShowDataTables boolean,
+    Landscape boolean,
+    ReportListCode varchar,
+    Is3DView boolean,
+    ShowIndicator boolean,
+    ShowAverageLine boolean,
+    SeriesDataByRowColAuto smallint,
+    ID_F_GroupUsers varchar
+);
+COMMENT ON COLUMN dbo.T_Graph.PK_Graph IS 'PK_Graph';
+COMMENT ON COLUMN dbo.T_Graph.Title IS 'Title';
+COMMENT ON COLUMN dbo.T_Graph.AxisXText IS 'AxisXText';
+COMMENT ON COLUMN dbo.T_Graph.AxisYText IS 'AxisYText';
+COMMENT ON COLUMN dbo.T_Graph.SecondAxisYText IS 'SecondAxisYText';
+COMMENT ON COLUMN dbo.T_Graph.AxisXCompass IS 'AxisXCompass';
+COMMENT ON COLUMN dbo.T_Graph.AxisYCompass IS 'AxisYCompass';
+COMMENT ON COLUMN dbo.T_Graph.GraphType IS 'GraphType';
+COMMENT ON COLUMN dbo.T_Graph.AxisXDataType IS 'AxisXDataType';
+COMMENT ON COLUMN dbo.T_Graph.AxisYDataType IS 'AxisYDataType';
+COMMENT ON COLUMN dbo.T_Graph.SeriesCount IS 'SeriesCount';
+COMMENT ON COLUMN dbo.T_Graph.SeriesSymbolStyle IS 'SeriesSymbolStyle';
+COMMENT ON COLUMN dbo.T_Graph.SeriesLineStyle IS 'SeriesLineStyle';
+COMMENT ON COLUMN dbo.T_Graph.Famille IS 'Famille';
+COMMENT ON COLUMN dbo.T_Graph.SousFamille IS 'SousFamille';
+COMMENT ON COLUMN dbo.T_Graph.NationNumeric IS 'NationNumeric';
+COMMENT ON COLUMN dbo.T_Graph.Name IS 'Name';
+COMMENT ON COLUMN dbo.T_Graph.ID_F_ParamUser IS 'ID_F_ParamUser';
+COMMENT ON COLUMN dbo.T_Graph.RecordLimit IS 'RecordLimit';
+COMMENT ON COLUMN dbo.T_Graph.Description IS 'Description';
+COMMENT ON COLUMN dbo.T_Graph.PeriodUsed IS 'PeriodUsed';
+COMMENT ON COLUMN dbo.T_Graph.PeriodTypeSelect IS 'PeriodTypeSelect';
+COMMENT ON COLUMN dbo.T_Graph.PeriodSizeSelect IS 'PeriodSizeSelect';
+COMMENT ON COLUMN dbo.T_Graph.PeriodTimePosition IS 'PeriodTimePosition';
+COMMENT ON COLUMN dbo.T_Graph.PeriodBegin IS 'PeriodBegin';
+COMMENT ON COLUMN dbo.T_Graph.PeriodEnd IS 'PeriodEnd';
+COMMENT ON COLUMN dbo.T_Graph.ID_Graph IS 'ID_Graph';
+COMMENT ON COLUMN dbo.T_Graph.HideSeries IS 'HideSeries';
+COMMENT ON COLUMN dbo.T_Graph.IsParcGraph IS 'IsParcGraph';
+COMMENT ON COLUMN dbo.T_Graph.SubTitle IS 'SubTitle';
+COMMENT ON COLUMN dbo.T_Graph.SeriesColumnTitle IS 'SeriesColumnTitle';
+COMMENT ON COLUMN dbo.T_Graph.CategoryColumnTitle IS 'CategoryColumnTitle';
+COMMENT ON COLUMN dbo.T_Graph.DatasColumnTitle IS 'DatasColumnTitle';
+COMMENT ON COLUMN dbo.T_Graph.SeriesByGroup IS 'SeriesByGroup';
+COMMENT ON COLUMN dbo.T_Graph.ShowPeriodTreatment IS 'ShowPeriodTreatment';
+COMMENT ON COLUMN dbo.T_Graph.ShowMajorGridLinesX IS 'ShowMajorGridLinesX';
+COMMENT ON COLUMN dbo.T_Graph.ShowMajorGridLinesY IS 'ShowMajorGridLinesY';
+COMMENT ON COLUMN dbo.T_Graph.LegendVisibility IS 'LegendVisibility';
+COMMENT ON COLUMN dbo.T_Graph.ShowPointLabel IS 'ShowPointLabel';
+COMMENT ON COLUMN dbo.T_Graph.DatasFields IS 'DatasFields';
+COMMENT ON COLUMN dbo.T_Graph.SeriesFields IS 'SeriesFields';
+COMMENT ON COLUMN dbo.T_Graph.CategoryFields IS 'CategoryFields';
+COMMENT ON COLUMN dbo.T_Graph.ShowDataTables IS 'ShowDataTables';
+COMMENT ON COLUMN dbo.T_Graph.Landscape IS 'Landscape';
+COMMENT ON COLUMN dbo.T_Graph.ReportListCode IS 'ReportListCode';
+COMMENT ON COLUMN dbo.T_Graph.Is3DView IS 'Is3DView';
+COMMENT ON COLUMN dbo.T_Graph.ShowIndicator IS 'ShowIndicator';
+COMMENT ON COLUMN dbo.T_Graph.ShowAverageLine IS 'ShowAverageLine';
+COMMENT ON COLUMN dbo.T_Graph.SeriesDataByRowColAuto IS 'SeriesDataByRowColAuto';
+COMMENT ON COLUMN dbo.T_Graph.ID_F_GroupUsers IS 'ID_F_GroupUsers';
+CREATE TABLE dbo.T_GraphParams (
+    PK_GraphParams varchar(36) NOT NULL PRIMARY KEY,
+    ID_Graph varchar
+);
+COMMENT ON COLUMN dbo.T_GraphParams.PK_GraphParams IS 'PK_GraphParams';
+COMMENT ON COLUMN dbo.T_GraphParams.ID_Graph IS 'ID_Graph';
+
 INSERT INTO dbo.P_DescriptionP (PK_Desc, LongName, Version, CreationDate, ModificationDate, BackupDaysAlarm, BackupAutomatic, CanNotUpdateDatabase)
 VALUES ('6f1c2a8e-3b4d-4e5f-9a0b-1c2d3e4f5a6b', 'SOLIDPARAM', 589, LOCALTIMESTAMP, LOCALTIMESTAMP, false, false, false);
 
