@@ -24,7 +24,7 @@ namespace RenteFen.Services
             {
                 // Matches only statuses whose Code equals EStatusCodeCheck.ProductUnit; it is
                 // static, so one delegate instance serves every service instance.
-                return parcOperationStatus.Code == ParcOperationStatus.EStatusCodeCheck.ProductUnit;
+                return parcOperationStatus.Code == (byte)SL_Tools.Enums.EOperationStatus.PreAffected;
             };
 
         #endregion
