@@ -98,7 +98,7 @@ namespace RenteFen.Services
                     // An activity is kept only when both its TableID and its DataTime match a kept
                     // source record. Matching on the id alone would also keep activities from a
                     // different recording of the same source.
-                    tCalActivityList    = tCalActivityList.Where(tca => dSourceDataDelList.Any(dsd => dsd.PkId == tca.TableID && tca.DataTime == dsd.DateHourOfTheDataRecording)).Distinct().ToList();
+                    tCalActivityList    = tCalActivityList.Where(tca => dSourceDataDelList.Any(dsd => dsd.PkId == tca.PK_DSD_D_SourceData && tca.DataTime == dsd.DateHourOfTheDataRecording)).Distinct().ToList();
                 }
 
                 tCalActivityList = tCalActivityList.OrderBy(tca => tca.BeginDate).ToList();
@@ -212,7 +212,7 @@ namespace RenteFen.Services
                     dDiskDataList = dDiskDataList.Join(dSourceDataDelList, data => data.ID_DSD
                                                                                , dsd => dsd.PkId, (data, dsd) => data).Distinct().ToList();
 
-                    tCalActivityList = tCalActivityList.Where(tca => dSourceDataDelList.Any(dsd => dsd.PkId == tca.TableID && tca.DataTime == dsd.DateHourOfTheDataRecording)).Distinct().ToList();
+                    tCalActivityList = tCalActivityList.Where(tca => dSourceDataDelList.Any(dsd => dsd.PkId == tca.PK_DSD_D_SourceData && tca.DataTime == dsd.DateHourOfTheDataRecording)).Distinct().ToList();
                 }
 
                 tCalActivityList = tCalActivityList.OrderBy(tca => tca.BeginDate).ToList();
@@ -306,7 +306,7 @@ namespace RenteFen.Services
                     dMDTPDataList       = dMDTPDataList.Join(dSourceDataDelList, data => data.ID_DSD
                                                                                , dsd => dsd.PkId, (data, dsd) => data).Distinct().ToList();
 
-                    tCalActivityList    = tCalActivityList.Where(tca => dSourceDataDelList.Any(dsd => dsd.PkId == tca.TableID && tca.DataTime == dsd.DateHourOfTheDataRecording)).Distinct().ToList();
+                    tCalActivityList    = tCalActivityList.Where(tca => dSourceDataDelList.Any(dsd => dsd.PkId == tca.PK_DSD_D_SourceData && tca.DataTime == dsd.DateHourOfTheDataRecording)).Distinct().ToList();
                 }
 
                 var tInsertExtrList = new List<TInsertExtract>();
