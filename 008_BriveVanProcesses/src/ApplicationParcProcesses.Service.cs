@@ -164,5 +164,115 @@ namespace BriveVan.Processes
         }
 
         #endregion GetTowId / GetChassisId
+
+        #region Articles
+
+        /// <summary>
+        /// Every article of the fleet database, checked by ArticleRules as the other article lists.
+        /// </summary>
+        public List<SoltaRix.Objects.Article> GetAllArticleOfDb(AppConnectionString parcConn)
+        {
+            return BriveVan.Rules.ArticleRules.ControlListArticles(ArticleDao.GetAll<SoltaRix.Objects.Article>(parcConn));
+        }
+
+        /// <summary>
+        /// One article by id, checked by ArticleRules; null when the id is empty or unknown.
+        /// </summary>
+        public SoltaRix.Objects.Article GetArticleById(AppConnectionString parcConn, string articleId)
+        {
+            SoltaRix.Objects.Article ret = null;
+            if (!string.IsNullOrEmpty(articleId))
+            {
+                ret = ArticleDao.GetById<SoltaRix.Objects.Article>(parcConn, articleId);
+                if (ret != null)
+                {
+                    ret = BriveVan.Rules.ArticleRules.ControlArticle(ret);
+                }
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// One article by id with only its key, label (Description) and code (Reference) read.
+        /// </summary>
+        public SoltaRix.Objects.Article GetArticleByIdWithLabelAndCode(AppConnectionString parcConn, string articleId)
+        {
+            SoltaRix.Objects.Article ret = null;
+            if (!string.IsNullOrEmpty(articleId))
+            {
+                ret = ArticleDao.GetByCriteria<SoltaRix.Objects.Article>(parcConn, SoltaRix.Objects.Article.PrimaryKeyWithTableName, articleId,
+                    new List<string>() { SoltaRix.Objects.Article.PrimaryKeyWithTableName, SoltaRix.Objects.Article.DescriptionFullStr, SoltaRix.Objects.Article.ReferenceFullStr });
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// Articles to order: those whose stock is below their minimum stock, in the store fStoreId
+        /// (C_ArticleStore of the store) or, without a store, over the article's own quantities.
+        /// </summary>
+        public List<SoltaRix.Objects.Article> GetAllArticleToOrderOfDb(AppConnectionString parcConn, string fStoreId)
+        {
+            List<SoltaRix.Objects.Article> ret = new List<SoltaRix.Objects.Article>();
+            DataClasses1SolidParcDB1DataContext parcDC = null;
+
+            try
+            {
+                if (string.IsNullOrEmpty(fStoreId))
+                {
+                    List<SoltaRix.Objects.Article> all = GetAllArticleOfDb(parcConn);
+                    if (all != null)
+                    {
+                        ret = all.Where(article => article.StockQuantity < article.MinimumStockQuantity).ToList();
+                    }
+                }
+                else if (parcConn != null)
+                {
+                    string parcConnString = DbConnectionManager.GetConnectionString(parcConn);
+                    if (!string.IsNullOrEmpty(parcConnString))
+                    {
+                        parcDC = new DataClasses1SolidParcDB1DataContext(parcConnString);
+                        List<string> articleIds = parcDC.C_ArticleStores
+                            .Where(cArticleStore => cArticleStore.ID_F_Store == fStoreId && cArticleStore.StockQuantity < cArticleStore.MinimumStockQuantity)
+                            .Select(cArticleStore => cArticleStore.ID_F_Article).Distinct().ToList();
+                        foreach (string articleId in articleIds)
+                        {
+                            SoltaRix.Objects.Article article = GetArticleById(parcConn, articleId);
+                            if (article != null)
+                            {
+                                ret.Add(article);
+                            }
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
+            }
+            finally
+            {
+                if (parcDC != null && parcDC.Connection != null && parcDC.Connection.State != ConnectionState.Closed)
+                {
+                    parcDC.Connection.Close();
+                }
+            }
+
+            return ret;
+        }
+
+        #endregion Articles
+
+        #region GetTowInfoByESSDataFieldBool
+
+        /// <summary>
+        /// Gets the tow info (yes / no) by ESS data field. ESSDataFieldTow has no yes / no field of
+        /// the tow itself, so every field answers false, as an unknown field does in the other getters.
+        /// </summary>
+        public bool GetTowInfoByESSDataFieldBool(AppConnectionString solidConn, AppConnectionString parcConn, string towId, ESSDataFieldTow eSSDataFieldTow, string dataFieldInfo)
+        {
+            return false;
+        }
+
+        #endregion GetTowInfoByESSDataFieldBool
     }
 }
