@@ -1,0 +1,51 @@
+using System;
+using MisaFen.BusinessObject;
+using SL_ContractServices.Contracts;
+using SL_Tools.Enums;
+using Xunit;
+
+namespace Fleet.Tests
+{
+    /// <summary>The database services over WCF: versions, database lists and the merge of duplicate rows.</summary>
+    public class DatabaseServiceTests
+    {
+        [Fact]
+        public void DatabaseServiceReadsTheVersionOfTheParameterDatabase()
+        {
+            int version = 0;
+            bool canNotUpdate = false;
+
+            ConnectionTestResult result = Host.Client<IDatabaseService>("DatabaseService").TestNewConnectionToDatabase("127.0.0.1", false, "dbuser", "solid", ref version, "SOLIDPARAM", ref canNotUpdate);
+
+            Assert.Equal(ConnectionTestResult.ConnectionOk, result);
+            Assert.Equal(589, version);
+        }
+
+        [Fact]
+        public void DatabaseServiceCountsDuplicateRulesDaysAndKeepsOneOfEach()
+        {
+            IDatabaseService databases = Host.Client<IDatabaseService>("DatabaseService");
+            string driver = Guid.NewGuid().ToString();
+            DateTime begin = new DateTime(1991, 5, 6, 6, 0, 0), end = begin.AddHours(10);
+            for (int i = 0; i < 3; i++)
+            {
+                Database.Customer("INSERT INTO R_EEC_RulesDay (PK_REEC, ID_Person, DateBegin, DateEnd) VALUES (@p0, @p1, @p2, @p3)", Guid.NewGuid().ToString(), driver, begin, end);
+            }
+            ISplitData rulesDays = new ISplitData("R_EEC_RulesDay", 0, 0, 0, true);
+
+            ISplitData found = databases.SearchSplitData(Database.CustomerId, rulesDays, begin.Date, begin.Date.AddDays(1));
+            Assert.Equal(new[] { 3, 1, 2 }, new[] { found.NbTotal, found.NbDistinct, found.NbToDelete });
+
+            databases.SplitData(Database.CustomerId, rulesDays, begin.Date, begin.Date.AddDays(1));
+            Assert.Equal(0, databases.SearchSplitData(Database.CustomerId, rulesDays, begin.Date, begin.Date.AddDays(1)).NbTotal);
+        }
+
+        [Fact]
+        public void DatabaseToolsServiceListsTheDatabasesOfTheServerByName()
+        {
+            IDatabaseToolsService tools = Host.Client<IDatabaseToolsService>("DatabaseToolsService");
+
+            Assert.Contains("SOLIDDB1", tools.GetListOfDataBasesName("SOLIDDB", false, "Data Source=127.0.0.1;Initial Catalog=SOLIDPARAM;User ID=dbuser;Password=solid;"));
+        }
+    }
+}
