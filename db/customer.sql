@@ -131,6 +131,13 @@ CREATE TABLE dbo.C_PersonInOut (
     DateEntry timestamp
 );
 
+CREATE TABLE dbo.C_SinisterMaintenancesLinks (
+    PK_CSML varchar(36) NOT NULL PRIMARY KEY,
+    ID_Sinister varchar,
+    ID_Maintenance varchar,
+    AuditTimeStamp timestamp
+);
+
 CREATE TABLE dbo.C_ThirdAddress (
     PK_CTA varchar(36) NOT NULL PRIMARY KEY,
     ID_Third varchar,
@@ -184,6 +191,13 @@ CREATE TABLE dbo.C_VehicleInOut (
     DateLeave timestamp,
     OdometerKmEntry integer,
     OdometerKmLeave integer
+);
+
+CREATE TABLE dbo.C_WorkshopLink (
+    PK_CWL varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_Workshop varchar,
+    ID_LINK varchar,
+    WorshopLinkType smallint NOT NULL DEFAULT 0
 );
 
 CREATE TABLE dbo.D_CardData (
@@ -259,6 +273,12 @@ CREATE TABLE dbo.D_SourceData (
     Generation smallint,
     Tacho_CardNumberDownload varchar,
     Tacho_CardTypeDownload varchar
+);
+
+CREATE TABLE dbo.D_TachoData (
+    PK_DTD varchar(36) NOT NULL PRIMARY KEY,
+    TachoData bytea,
+    ID_DSD varchar
 );
 
 CREATE TABLE dbo.F_AccreditedCard (
@@ -665,6 +685,11 @@ CREATE TABLE dbo.F_Financing (
     LifeDurationNbMonths integer
 );
 
+CREATE TABLE dbo.F_Gate (
+    PK_FG varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_Workshop varchar
+);
+
 CREATE TABLE dbo.F_GrayCard (
     PK_FGC varchar(36) NOT NULL PRIMARY KEY,
     AcquisitionDate timestamp,
@@ -785,6 +810,7 @@ CREATE TABLE dbo.F_OtherEquipment (
     Name varchar,
     IdentifiantParc varchar,
     ChassisNumber varchar,
+    VRN varchar,
     OutOfServiceDate timestamp,
     ValidityDate timestamp,
     Acquisistion timestamp,
@@ -901,7 +927,7 @@ CREATE TABLE dbo.F_PersonParc (
     UpdateRequired boolean,
     GrossPayAmount double precision,
     ChargedRate double precision,
-    IsMechanician boolean,
+    IsMechanician boolean NOT NULL DEFAULT false,
     IsWorkshopManager boolean,
     ID_WorkshopManager varchar,
     ProvidedWorkTime double precision,
@@ -909,7 +935,8 @@ CREATE TABLE dbo.F_PersonParc (
     WorkingTimeRate double precision,
     RateHourCharged double precision,
     WorkDayDuration integer,
-    ID_Bank_Account varchar
+    ID_Bank_Account varchar,
+    AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.F_PersonParcControl (
@@ -965,6 +992,16 @@ CREATE TABLE dbo.F_StorageAreas (
     Reference varchar,
     AuditTimeStamp timestamp,
     ID_F_Store varchar
+);
+
+CREATE TABLE dbo.F_Store (
+    PK_FST varchar(36) NOT NULL PRIMARY KEY,
+    Name varchar,
+    Abbreviation varchar,
+    Reference varchar,
+    Comment varchar,
+    ID_FP_Manager varchar,
+    Inactive boolean NOT NULL DEFAULT false
 );
 
 CREATE TABLE dbo.F_Synchronisation (
@@ -1091,6 +1128,7 @@ CREATE TABLE dbo.F_Tow (
     Code varchar,
     VRN varchar,
     OldVrn varchar,
+    VRNSinister varchar,
     OldVRNDate timestamp,
     OdometerKm integer,
     OwnerName varchar,
@@ -1187,6 +1225,11 @@ CREATE TABLE dbo.F_VehicleParc (
     PK_FV varchar(36) NOT NULL PRIMARY KEY,
     ID_Financing varchar,
     Comments varchar,
+    VRNSinister varchar,
+    HardwareControl varchar,
+    HardwareControlId varchar,
+    MappingHash varchar,
+    ID_InfoVersions varchar,
     BoardComputerKmActivated boolean,
     DiskKmActivated boolean,
     ID_CabinType varchar,
@@ -1220,12 +1263,26 @@ CREATE TABLE dbo.F_VehicleParc (
     TIPPParameter smallint,
     TIPPActivated boolean,
     ID_P_Consumables varchar,
-    NbAxles smallint,
+    NbAxles smallint NOT NULL DEFAULT 0,
     DateUpdateUsingHour timestamp,
     TSVR_Declared boolean,
     TICPE_Previous boolean,
     TICPE_Status smallint,
-    TICPE_StatusCustom varchar
+    TICPE_StatusCustom varchar,
+    AuditTimeStamp timestamp
+);
+
+CREATE TABLE dbo.F_Workshop (
+    PK_FW varchar(36) NOT NULL PRIMARY KEY,
+    Name varchar,
+    Abbreviation varchar,
+    Reference varchar,
+    Comment varchar,
+    ID_FP_Manager varchar,
+    ID_F_Store varchar,
+    Inactive boolean NOT NULL DEFAULT false,
+    OperationDurationHCC boolean NOT NULL DEFAULT false,
+    PathDatasImport varchar
 );
 
 CREATE TABLE dbo.P_AccreditedCardType (
@@ -1628,6 +1685,14 @@ CREATE TABLE dbo.P_Gate (
     ID_P_GateCompany varchar
 );
 
+CREATE TABLE dbo.P_GateCompany (
+    PK_PGC varchar(36) NOT NULL PRIMARY KEY,
+    CompanyName varchar,
+    CompanyShortName varchar,
+    CompanyCode varchar,
+    AuditTimeStamp timestamp
+);
+
 CREATE TABLE dbo.P_Glossary (
     PK_PG varchar(36) NOT NULL PRIMARY KEY,
     Libelle varchar,
@@ -1717,6 +1782,12 @@ CREATE TABLE dbo.P_OperationStatus (
     PK_OS varchar(36) NOT NULL PRIMARY KEY,
     LabelCustom varchar,
     Code smallint,
+    AuditTimeStamp timestamp
+);
+
+CREATE TABLE dbo.P_OtherExpenses (
+    PK_POE varchar(36) NOT NULL PRIMARY KEY,
+    Description varchar,
     AuditTimeStamp timestamp
 );
 
@@ -2655,6 +2726,17 @@ CREATE TABLE dbo.R_Expenses (
     AuditTimeStamp timestamp
 );
 
+CREATE TABLE dbo.R_FST_FW (
+    PK_RFSTFW varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_Store varchar,
+    ID_F_Workshop varchar
+);
+
+CREATE TABLE dbo.R_FW_ClassificationLine (
+    PK_RFWCL varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_Workshop varchar
+);
+
 CREATE TABLE dbo.R_FreeField (
     PK_RFF varchar(36) NOT NULL PRIMARY KEY,
     ID_PFF varchar,
@@ -2742,7 +2824,7 @@ CREATE TABLE dbo.R_GateLine (
     ExitGateName varchar,
     ExitHighway varchar,
     ExitDistributor integer,
-    OdometerValue integer,
+    OdometerValue double precision,
     ClassNumber integer,
     VRN varchar,
     Service varchar,
@@ -3179,6 +3261,11 @@ CREATE TABLE dbo.R_MaterialRequest (
     ID_Maintenance varchar
 );
 
+CREATE TABLE dbo.R_MaterialTransportFunction (
+    PK_RMTF varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_Workshop varchar
+);
+
 CREATE TABLE dbo.R_MechanicianPlanning (
     PK_MP varchar(36) NOT NULL PRIMARY KEY,
     ID_Mechanician varchar,
@@ -3200,7 +3287,8 @@ CREATE TABLE dbo.R_OtherExpenses (
     EffectivePeriodBegin timestamp,
     EffectivePeriodEnd timestamp,
     ID_F_Enterprise varchar,
-    AuditTimeStamp timestamp
+    AuditTimeStamp timestamp,
+    Reference varchar
 );
 
 CREATE TABLE dbo.R_PeriodKilometerData (
@@ -3558,6 +3646,20 @@ CREATE TABLE dbo.R_WorkingTimesCalcul (
     CalculParameters smallint
 );
 
+CREATE TABLE dbo.T_AbsencePlanner (
+    ID integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    AbsenceCode varchar,
+    Day timestamp,
+    Driver varchar,
+    Duration integer,
+    Operation smallint,
+    StatusUpdate smallint,
+    LastMark varchar,
+    TimeStamp timestamp,
+    DateCreate timestamp,
+    AuditTimeStamp timestamp
+);
+
 CREATE TABLE dbo.T_Acquisition (
     Pk_TA varchar(36) NOT NULL PRIMARY KEY,
     SaveInDB boolean,
@@ -3635,7 +3737,9 @@ CREATE TABLE dbo.T_CalActivity (
     TotalOccasionnel integer,
     MaxDriving integer,
     ID_F_Enterprise varchar,
-    IsActiveLocked boolean
+    IsActiveLocked boolean,
+    Km double precision,
+    ID_Material varchar
 );
 
 CREATE TABLE dbo.T_CardControl (
@@ -3651,6 +3755,11 @@ CREATE TABLE dbo.T_CardControl (
     ControlDownloadPeriodBegin timestamp,
     ControlDownloadPeriodEnd timestamp,
     AuditTimeStamp timestamp
+);
+
+CREATE TABLE dbo.T_CompanyLock (
+    PK_TCL varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_Vehicle varchar
 );
 
 CREATE TABLE dbo.T_Consent (
@@ -3713,6 +3822,15 @@ CREATE TABLE dbo.T_DocumentsTypes (
     Code varchar,
     TitleId smallint NOT NULL DEFAULT 0,
     Title varchar
+);
+
+CREATE TABLE dbo.T_DriverAbsence (
+    ID integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    AbsenceCode varchar,
+    Day timestamp,
+    Driver varchar,
+    Duration integer,
+    Operation smallint
 );
 
 CREATE TABLE dbo.T_Event (
@@ -3906,6 +4024,11 @@ CREATE TABLE dbo.T_UsersControlsP (
     IdentUC varchar
 );
 
+CREATE TABLE dbo.T_UsersControlsParc (
+    PK_TUC varchar(36) NOT NULL PRIMARY KEY,
+    IdentUC varchar
+);
+
 CREATE TABLE dbo.T_WageInter_WeeksTypes (
     PK_TWIWT varchar(36) NOT NULL PRIMARY KEY,
     ID_F_Person varchar,
@@ -4007,6 +4130,10 @@ COMMENT ON COLUMN dbo.C_PersonInOut.ID_F_Person IS 'ID_F_Person';
 COMMENT ON COLUMN dbo.C_PersonInOut.ID_F_Enterprise IS 'ID_F_Enterprise';
 COMMENT ON COLUMN dbo.C_PersonInOut.DateLeave IS 'DateLeave';
 COMMENT ON COLUMN dbo.C_PersonInOut.DateEntry IS 'DateEntry';
+COMMENT ON COLUMN dbo.C_SinisterMaintenancesLinks.PK_CSML IS 'PK_CSML';
+COMMENT ON COLUMN dbo.C_SinisterMaintenancesLinks.ID_Sinister IS 'ID_Sinister';
+COMMENT ON COLUMN dbo.C_SinisterMaintenancesLinks.ID_Maintenance IS 'ID_Maintenance';
+COMMENT ON COLUMN dbo.C_SinisterMaintenancesLinks.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.C_ThirdAddress.PK_CTA IS 'PK_CTA';
 COMMENT ON COLUMN dbo.C_ThirdAddress.ID_Third IS 'ID_Third';
 COMMENT ON COLUMN dbo.C_ThirdAddress.ID_Address IS 'ID_Address';
@@ -4041,6 +4168,10 @@ COMMENT ON COLUMN dbo.C_VehicleInOut.DateEntry IS 'DateEntry';
 COMMENT ON COLUMN dbo.C_VehicleInOut.DateLeave IS 'DateLeave';
 COMMENT ON COLUMN dbo.C_VehicleInOut.OdometerKmEntry IS 'OdometerKmEntry';
 COMMENT ON COLUMN dbo.C_VehicleInOut.OdometerKmLeave IS 'OdometerKmLeave';
+COMMENT ON COLUMN dbo.C_WorkshopLink.PK_CWL IS 'PK_CWL';
+COMMENT ON COLUMN dbo.C_WorkshopLink.ID_F_Workshop IS 'ID_F_Workshop';
+COMMENT ON COLUMN dbo.C_WorkshopLink.ID_LINK IS 'ID_LINK';
+COMMENT ON COLUMN dbo.C_WorkshopLink.WorshopLinkType IS 'WorshopLinkType';
 COMMENT ON COLUMN dbo.D_CardData.PK_CD IS 'PK_CD';
 COMMENT ON COLUMN dbo.D_CardData.CardData IS 'CardData';
 COMMENT ON COLUMN dbo.D_CardData.ID_DSD IS 'ID_DSD';
@@ -4104,6 +4235,9 @@ COMMENT ON COLUMN dbo.D_SourceData.Disk_ID_F_Enterprise IS 'Disk_ID_F_Enterprise
 COMMENT ON COLUMN dbo.D_SourceData.Generation IS 'Generation';
 COMMENT ON COLUMN dbo.D_SourceData.Tacho_CardNumberDownload IS 'Tacho_CardNumberDownload';
 COMMENT ON COLUMN dbo.D_SourceData.Tacho_CardTypeDownload IS 'Tacho_CardTypeDownload';
+COMMENT ON COLUMN dbo.D_TachoData.PK_DTD IS 'PK_DTD';
+COMMENT ON COLUMN dbo.D_TachoData.TachoData IS 'TachoData';
+COMMENT ON COLUMN dbo.D_TachoData.ID_DSD IS 'ID_DSD';
 COMMENT ON COLUMN dbo.F_AccreditedCard.PK_AC IS 'PK_AC';
 COMMENT ON COLUMN dbo.F_AccreditedCard.ID_Material IS 'ID_Material';
 COMMENT ON COLUMN dbo.F_AccreditedCard.MaterialModel IS 'MaterialModel';
@@ -4436,6 +4570,8 @@ COMMENT ON COLUMN dbo.F_Financing.LastMonthDateRent IS 'LastMonthDateRent';
 COMMENT ON COLUMN dbo.F_Financing.ResaleValue IS 'ResaleValue';
 COMMENT ON COLUMN dbo.F_Financing.InitialConsumablesValue IS 'InitialConsumablesValue';
 COMMENT ON COLUMN dbo.F_Financing.LifeDurationNbMonths IS 'LifeDurationNbMonths';
+COMMENT ON COLUMN dbo.F_Gate.PK_FG IS 'PK_FG';
+COMMENT ON COLUMN dbo.F_Gate.ID_F_Workshop IS 'ID_F_Workshop';
 COMMENT ON COLUMN dbo.F_GrayCard.PK_FGC IS 'PK_FGC';
 COMMENT ON COLUMN dbo.F_GrayCard.AcquisitionDate IS 'AcquisitionDate';
 COMMENT ON COLUMN dbo.F_GrayCard.FirstReleaseDate IS 'FirstReleaseDate';
@@ -4531,6 +4667,7 @@ COMMENT ON COLUMN dbo.F_OtherEquipment.PK_OM IS 'PK_OM';
 COMMENT ON COLUMN dbo.F_OtherEquipment.Name IS 'Name';
 COMMENT ON COLUMN dbo.F_OtherEquipment.IdentifiantParc IS 'IdentifiantParc';
 COMMENT ON COLUMN dbo.F_OtherEquipment.ChassisNumber IS 'ChassisNumber';
+COMMENT ON COLUMN dbo.F_OtherEquipment.VRN IS 'VRN';
 COMMENT ON COLUMN dbo.F_OtherEquipment.OutOfServiceDate IS 'OutOfServiceDate';
 COMMENT ON COLUMN dbo.F_OtherEquipment.ValidityDate IS 'ValidityDate';
 COMMENT ON COLUMN dbo.F_OtherEquipment.Acquisistion IS 'Acquisistion';
@@ -4644,6 +4781,7 @@ COMMENT ON COLUMN dbo.F_PersonParc.WorkingTimeRate IS 'WorkingTimeRate';
 COMMENT ON COLUMN dbo.F_PersonParc.RateHourCharged IS 'RateHourCharged';
 COMMENT ON COLUMN dbo.F_PersonParc.WorkDayDuration IS 'WorkDayDuration';
 COMMENT ON COLUMN dbo.F_PersonParc.ID_Bank_Account IS 'ID_Bank_Account';
+COMMENT ON COLUMN dbo.F_PersonParc.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.F_PersonParcControl.PK_PPC IS 'PK_PPC';
 COMMENT ON COLUMN dbo.F_PersonParcControl.ID_ParcControl IS 'ID_ParcControl';
 COMMENT ON COLUMN dbo.F_PersonParcControl.StartDate IS 'StartDate';
@@ -4687,6 +4825,13 @@ COMMENT ON COLUMN dbo.F_StorageAreas.Code IS 'Code';
 COMMENT ON COLUMN dbo.F_StorageAreas.Reference IS 'Reference';
 COMMENT ON COLUMN dbo.F_StorageAreas.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.F_StorageAreas.ID_F_Store IS 'ID_F_Store';
+COMMENT ON COLUMN dbo.F_Store.PK_FST IS 'PK_FST';
+COMMENT ON COLUMN dbo.F_Store.Name IS 'Name';
+COMMENT ON COLUMN dbo.F_Store.Abbreviation IS 'Abbreviation';
+COMMENT ON COLUMN dbo.F_Store.Reference IS 'Reference';
+COMMENT ON COLUMN dbo.F_Store.Comment IS 'Comment';
+COMMENT ON COLUMN dbo.F_Store.ID_FP_Manager IS 'ID_FP_Manager';
+COMMENT ON COLUMN dbo.F_Store.Inactive IS 'Inactive';
 COMMENT ON COLUMN dbo.F_Synchronisation.PK_S IS 'PK_S';
 COMMENT ON COLUMN dbo.F_Synchronisation.ID_Software IS 'ID_Software';
 COMMENT ON COLUMN dbo.F_Synchronisation.ID_DataType IS 'ID_DataType';
@@ -4795,6 +4940,7 @@ COMMENT ON COLUMN dbo.F_Tow.PK_FT IS 'PK_FT';
 COMMENT ON COLUMN dbo.F_Tow.Code IS 'Code';
 COMMENT ON COLUMN dbo.F_Tow.VRN IS 'VRN';
 COMMENT ON COLUMN dbo.F_Tow.OldVrn IS 'OldVrn';
+COMMENT ON COLUMN dbo.F_Tow.VRNSinister IS 'VRNSinister';
 COMMENT ON COLUMN dbo.F_Tow.OldVRNDate IS 'OldVRNDate';
 COMMENT ON COLUMN dbo.F_Tow.OdometerKm IS 'OdometerKm';
 COMMENT ON COLUMN dbo.F_Tow.OwnerName IS 'OwnerName';
@@ -4882,6 +5028,11 @@ COMMENT ON COLUMN dbo.F_VehicleControl.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.F_VehicleParc.PK_FV IS 'PK_FV';
 COMMENT ON COLUMN dbo.F_VehicleParc.ID_Financing IS 'ID_Financing';
 COMMENT ON COLUMN dbo.F_VehicleParc.Comments IS 'Comments';
+COMMENT ON COLUMN dbo.F_VehicleParc.VRNSinister IS 'VRNSinister';
+COMMENT ON COLUMN dbo.F_VehicleParc.HardwareControl IS 'HardwareControl';
+COMMENT ON COLUMN dbo.F_VehicleParc.HardwareControlId IS 'HardwareControlId';
+COMMENT ON COLUMN dbo.F_VehicleParc.MappingHash IS 'MappingHash';
+COMMENT ON COLUMN dbo.F_VehicleParc.ID_InfoVersions IS 'ID_InfoVersions';
 COMMENT ON COLUMN dbo.F_VehicleParc.BoardComputerKmActivated IS 'BoardComputerKmActivated';
 COMMENT ON COLUMN dbo.F_VehicleParc.DiskKmActivated IS 'DiskKmActivated';
 COMMENT ON COLUMN dbo.F_VehicleParc.ID_CabinType IS 'ID_CabinType';
@@ -4921,6 +5072,17 @@ COMMENT ON COLUMN dbo.F_VehicleParc.TSVR_Declared IS 'TSVR_Declared';
 COMMENT ON COLUMN dbo.F_VehicleParc.TICPE_Previous IS 'TICPE_Previous';
 COMMENT ON COLUMN dbo.F_VehicleParc.TICPE_Status IS 'TICPE_Status';
 COMMENT ON COLUMN dbo.F_VehicleParc.TICPE_StatusCustom IS 'TICPE_StatusCustom';
+COMMENT ON COLUMN dbo.F_VehicleParc.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.F_Workshop.PK_FW IS 'PK_FW';
+COMMENT ON COLUMN dbo.F_Workshop.Name IS 'Name';
+COMMENT ON COLUMN dbo.F_Workshop.Abbreviation IS 'Abbreviation';
+COMMENT ON COLUMN dbo.F_Workshop.Reference IS 'Reference';
+COMMENT ON COLUMN dbo.F_Workshop.Comment IS 'Comment';
+COMMENT ON COLUMN dbo.F_Workshop.ID_FP_Manager IS 'ID_FP_Manager';
+COMMENT ON COLUMN dbo.F_Workshop.ID_F_Store IS 'ID_F_Store';
+COMMENT ON COLUMN dbo.F_Workshop.Inactive IS 'Inactive';
+COMMENT ON COLUMN dbo.F_Workshop.OperationDurationHCC IS 'OperationDurationHCC';
+COMMENT ON COLUMN dbo.F_Workshop.PathDatasImport IS 'PathDatasImport';
 COMMENT ON COLUMN dbo.P_AccreditedCardType.PK_PACT IS 'PK_PACT';
 COMMENT ON COLUMN dbo.P_AccreditedCardType.Label IS 'Label';
 COMMENT ON COLUMN dbo.P_AccreditedCardType.Code IS 'Code';
@@ -5246,6 +5408,11 @@ COMMENT ON COLUMN dbo.P_Gate.Forbidden IS 'Forbidden';
 COMMENT ON COLUMN dbo.P_Gate.EntryExit IS 'EntryExit';
 COMMENT ON COLUMN dbo.P_Gate.MaxRide IS 'MaxRide';
 COMMENT ON COLUMN dbo.P_Gate.ID_P_GateCompany IS 'ID_P_GateCompany';
+COMMENT ON COLUMN dbo.P_GateCompany.PK_PGC IS 'PK_PGC';
+COMMENT ON COLUMN dbo.P_GateCompany.CompanyName IS 'CompanyName';
+COMMENT ON COLUMN dbo.P_GateCompany.CompanyShortName IS 'CompanyShortName';
+COMMENT ON COLUMN dbo.P_GateCompany.CompanyCode IS 'CompanyCode';
+COMMENT ON COLUMN dbo.P_GateCompany.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.P_Glossary.PK_PG IS 'PK_PG';
 COMMENT ON COLUMN dbo.P_Glossary.Libelle IS 'Libelle';
 COMMENT ON COLUMN dbo.P_Glossary.Code IS 'Code';
@@ -5311,6 +5478,9 @@ COMMENT ON COLUMN dbo.P_OperationStatus.PK_OS IS 'PK_OS';
 COMMENT ON COLUMN dbo.P_OperationStatus.LabelCustom IS 'LabelCustom';
 COMMENT ON COLUMN dbo.P_OperationStatus.Code IS 'Code';
 COMMENT ON COLUMN dbo.P_OperationStatus.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.P_OtherExpenses.PK_POE IS 'PK_POE';
+COMMENT ON COLUMN dbo.P_OtherExpenses.Description IS 'Description';
+COMMENT ON COLUMN dbo.P_OtherExpenses.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.P_ParamDB.PK_PDB IS 'PK_PDB';
 COMMENT ON COLUMN dbo.P_ParamDB.ID_PC_Country IS 'ID_PC_Country';
 COMMENT ON COLUMN dbo.P_ParamDB.ID_PC_CountryWage IS 'ID_PC_CountryWage';
@@ -6132,6 +6302,11 @@ COMMENT ON COLUMN dbo.R_Expenses.Type IS 'Type';
 COMMENT ON COLUMN dbo.R_Expenses.Code IS 'Code';
 COMMENT ON COLUMN dbo.R_Expenses.ID_F_Enterprise IS 'ID_F_Enterprise';
 COMMENT ON COLUMN dbo.R_Expenses.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.R_FST_FW.PK_RFSTFW IS 'PK_RFSTFW';
+COMMENT ON COLUMN dbo.R_FST_FW.ID_F_Store IS 'ID_F_Store';
+COMMENT ON COLUMN dbo.R_FST_FW.ID_F_Workshop IS 'ID_F_Workshop';
+COMMENT ON COLUMN dbo.R_FW_ClassificationLine.PK_RFWCL IS 'PK_RFWCL';
+COMMENT ON COLUMN dbo.R_FW_ClassificationLine.ID_F_Workshop IS 'ID_F_Workshop';
 COMMENT ON COLUMN dbo.R_FreeField.PK_RFF IS 'PK_RFF';
 COMMENT ON COLUMN dbo.R_FreeField.ID_PFF IS 'ID_PFF';
 COMMENT ON COLUMN dbo.R_FreeField.ID_Material IS 'ID_Material';
@@ -6581,6 +6756,8 @@ COMMENT ON COLUMN dbo.R_MaterialRequest.SourceType IS 'SourceType';
 COMMENT ON COLUMN dbo.R_MaterialRequest.SourceLabel IS 'SourceLabel';
 COMMENT ON COLUMN dbo.R_MaterialRequest.RequestPerformed IS 'RequestPerformed';
 COMMENT ON COLUMN dbo.R_MaterialRequest.ID_Maintenance IS 'ID_Maintenance';
+COMMENT ON COLUMN dbo.R_MaterialTransportFunction.PK_RMTF IS 'PK_RMTF';
+COMMENT ON COLUMN dbo.R_MaterialTransportFunction.ID_F_Workshop IS 'ID_F_Workshop';
 COMMENT ON COLUMN dbo.R_MechanicianPlanning.PK_MP IS 'PK_MP';
 COMMENT ON COLUMN dbo.R_MechanicianPlanning.ID_Mechanician IS 'ID_Mechanician';
 COMMENT ON COLUMN dbo.R_MechanicianPlanning.DateBegin IS 'DateBegin';
@@ -6599,6 +6776,7 @@ COMMENT ON COLUMN dbo.R_OtherExpenses.EffectivePeriodBegin IS 'EffectivePeriodBe
 COMMENT ON COLUMN dbo.R_OtherExpenses.EffectivePeriodEnd IS 'EffectivePeriodEnd';
 COMMENT ON COLUMN dbo.R_OtherExpenses.ID_F_Enterprise IS 'ID_F_Enterprise';
 COMMENT ON COLUMN dbo.R_OtherExpenses.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.R_OtherExpenses.Reference IS 'Reference';
 COMMENT ON COLUMN dbo.R_PeriodKilometerData.PK_PKD IS 'PK_PKD';
 COMMENT ON COLUMN dbo.R_PeriodKilometerData.ID_Material IS 'ID_Material';
 COMMENT ON COLUMN dbo.R_PeriodKilometerData.MaterialModel IS 'MaterialModel';
@@ -6921,6 +7099,17 @@ COMMENT ON COLUMN dbo.R_WorkingTimesCalcul.IsOverExploitYear IS 'IsOverExploitYe
 COMMENT ON COLUMN dbo.R_WorkingTimesCalcul.IsSinceBeginExploitYear IS 'IsSinceBeginExploitYear';
 COMMENT ON COLUMN dbo.R_WorkingTimesCalcul.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.R_WorkingTimesCalcul.CalculParameters IS 'CalculParameters';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.ID IS 'ID';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.AbsenceCode IS 'AbsenceCode';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.Day IS 'Day';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.Driver IS 'Driver';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.Duration IS 'Duration';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.Operation IS 'Operation';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.StatusUpdate IS 'StatusUpdate';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.LastMark IS 'LastMark';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.TimeStamp IS 'TimeStamp';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.DateCreate IS 'DateCreate';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.T_Acquisition.Pk_TA IS 'Pk_TA';
 COMMENT ON COLUMN dbo.T_Acquisition.SaveInDB IS 'SaveInDB';
 COMMENT ON COLUMN dbo.T_Acquisition.Signature IS 'Signature';
@@ -6992,6 +7181,8 @@ COMMENT ON COLUMN dbo.T_CalActivity.TotalOccasionnel IS 'TotalOccasionnel';
 COMMENT ON COLUMN dbo.T_CalActivity.MaxDriving IS 'MaxDriving';
 COMMENT ON COLUMN dbo.T_CalActivity.ID_F_Enterprise IS 'ID_F_Enterprise';
 COMMENT ON COLUMN dbo.T_CalActivity.IsActiveLocked IS 'IsActiveLocked';
+COMMENT ON COLUMN dbo.T_CalActivity.Km IS 'Km';
+COMMENT ON COLUMN dbo.T_CalActivity.ID_Material IS 'ID_Material';
 COMMENT ON COLUMN dbo.T_CardControl.PK_TCC IS 'PK_TCC';
 COMMENT ON COLUMN dbo.T_CardControl.ID_FC_Card IS 'ID_FC_Card';
 COMMENT ON COLUMN dbo.T_CardControl.ControlType IS 'ControlType';
@@ -7004,6 +7195,8 @@ COMMENT ON COLUMN dbo.T_CardControl.VehicleRegistrationNumber IS 'VehicleRegistr
 COMMENT ON COLUMN dbo.T_CardControl.ControlDownloadPeriodBegin IS 'ControlDownloadPeriodBegin';
 COMMENT ON COLUMN dbo.T_CardControl.ControlDownloadPeriodEnd IS 'ControlDownloadPeriodEnd';
 COMMENT ON COLUMN dbo.T_CardControl.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.T_CompanyLock.PK_TCL IS 'PK_TCL';
+COMMENT ON COLUMN dbo.T_CompanyLock.ID_F_Vehicle IS 'ID_F_Vehicle';
 COMMENT ON COLUMN dbo.T_Consent.PK_TC IS 'PK_TC';
 COMMENT ON COLUMN dbo.T_Consent.ID_FP_Person IS 'ID_FP_Person';
 COMMENT ON COLUMN dbo.T_Consent.ID_FV_Vehicle IS 'ID_FV_Vehicle';
@@ -7048,6 +7241,12 @@ COMMENT ON COLUMN dbo.T_DocumentsTypes.TargetType IS 'TargetType';
 COMMENT ON COLUMN dbo.T_DocumentsTypes.Code IS 'Code';
 COMMENT ON COLUMN dbo.T_DocumentsTypes.TitleId IS 'TitleId';
 COMMENT ON COLUMN dbo.T_DocumentsTypes.Title IS 'Title';
+COMMENT ON COLUMN dbo.T_DriverAbsence.ID IS 'ID';
+COMMENT ON COLUMN dbo.T_DriverAbsence.AbsenceCode IS 'AbsenceCode';
+COMMENT ON COLUMN dbo.T_DriverAbsence.Day IS 'Day';
+COMMENT ON COLUMN dbo.T_DriverAbsence.Driver IS 'Driver';
+COMMENT ON COLUMN dbo.T_DriverAbsence.Duration IS 'Duration';
+COMMENT ON COLUMN dbo.T_DriverAbsence.Operation IS 'Operation';
 COMMENT ON COLUMN dbo.T_Event.PK_TE IS 'PK_TE';
 COMMENT ON COLUMN dbo.T_Event.ID_CodeEvent IS 'ID_CodeEvent';
 COMMENT ON COLUMN dbo.T_Event.BeginDate IS 'BeginDate';
@@ -7200,6 +7399,8 @@ COMMENT ON COLUMN dbo.T_UserHistory.Module IS 'Module';
 COMMENT ON COLUMN dbo.T_UserHistory.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.T_UsersControlsP.PK_TUC IS 'PK_TUC';
 COMMENT ON COLUMN dbo.T_UsersControlsP.IdentUC IS 'IdentUC';
+COMMENT ON COLUMN dbo.T_UsersControlsParc.PK_TUC IS 'PK_TUC';
+COMMENT ON COLUMN dbo.T_UsersControlsParc.IdentUC IS 'IdentUC';
 COMMENT ON COLUMN dbo.T_WageInter_WeeksTypes.PK_TWIWT IS 'PK_TWIWT';
 COMMENT ON COLUMN dbo.T_WageInter_WeeksTypes.ID_F_Person IS 'ID_F_Person';
 COMMENT ON COLUMN dbo.T_WageInter_WeeksTypes.DateBegin IS 'DateBegin';
