@@ -1,4 +1,5 @@
--- Customer database (SOLIDDB1): tables of the record classes and LINQ to SQL entities; description row.
+-- Customer database (SOLIDDB1): tables of the record classes and LINQ to SQL entities (those of the parc, document and SPID
+-- contexts too: their databases live in this one); description row.
 CREATE SCHEMA dbo;
 
 CREATE FUNCTION public.bool_eq_int(boolean, integer) RETURNS boolean AS 'SELECT $1 = ($2 <> 0)' LANGUAGE sql IMMUTABLE;
