@@ -761,6 +761,12 @@ CREATE TABLE dbo.F_HardwareControl (
     Is_ForMaintenanceProvider boolean
 );
 
+CREATE TABLE dbo.F_Historique (
+    ID_Element varchar,
+    DateHisto timestamp,
+    indLast integer NOT NULL DEFAULT 0
+);
+
 CREATE TABLE dbo.F_Insurance (
     PK_FI varchar(36) NOT NULL PRIMARY KEY,
     ID_Material varchar,
@@ -4634,6 +4640,9 @@ COMMENT ON COLUMN dbo.F_HardwareControl.RestHrBeforeProvided IS 'RestHrBeforePro
 COMMENT ON COLUMN dbo.F_HardwareControl.RestHrBeforeProvidedInPercent IS 'RestHrBeforeProvidedInPercent';
 COMMENT ON COLUMN dbo.F_HardwareControl.AlertImage IS 'AlertImage';
 COMMENT ON COLUMN dbo.F_HardwareControl.Is_ForMaintenanceProvider IS 'Is_ForMaintenanceProvider';
+COMMENT ON COLUMN dbo.F_Historique.ID_Element IS 'ID_Element';
+COMMENT ON COLUMN dbo.F_Historique.DateHisto IS 'DateHisto';
+COMMENT ON COLUMN dbo.F_Historique.indLast IS 'indLast';
 COMMENT ON COLUMN dbo.F_Insurance.PK_FI IS 'PK_FI';
 COMMENT ON COLUMN dbo.F_Insurance.ID_Material IS 'ID_Material';
 COMMENT ON COLUMN dbo.F_Insurance.MaterialModel IS 'MaterialModel';
