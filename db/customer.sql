@@ -989,7 +989,7 @@ CREATE TABLE dbo.F_RepairOrderLine (
     ExpectedAmount double precision,
     QuantityUsed double precision,
     PricePerUnit double precision,
-    TireDisponibility varchar
+    TireDisponibility smallint
 );
 
 CREATE TABLE dbo.F_StorageAreas (
