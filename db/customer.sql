@@ -114,7 +114,8 @@ CREATE TABLE dbo.C_OrderOfParcControl (
     PK_COOPC varchar(36) NOT NULL PRIMARY KEY,
     ID_RepairOrder varchar,
     ID_ParcControl varchar,
-    ID_F_Store varchar
+    ID_F_Store varchar,
+    ID_HardwareControl varchar
 );
 
 CREATE TABLE dbo.C_PersonGroup (
@@ -758,7 +759,13 @@ CREATE TABLE dbo.F_HardwareControl (
     RestHrBeforeProvided integer,
     RestHrBeforeProvidedInPercent double precision,
     AlertImage bytea,
-    Is_ForMaintenanceProvider boolean
+    Is_ForMaintenanceProvider boolean,
+    Control_Date timestamp,
+    Sens7size integer,
+    AwarenessCount integer,
+    TotalStarterCount integer,
+    CollectorIrCount integer,
+    SensorNCount integer
 );
 
 CREATE TABLE dbo.F_Historique (
@@ -890,7 +897,14 @@ CREATE TABLE dbo.F_Person (
     PersonImg bytea,
     PersonVignette bytea,
     DateCreate timestamp,
-    SmartCardNumber varchar
+    SmartCardNumber varchar,
+    CardNumberReference varchar,
+    Ik bigint,
+    BoardComputerID bigint,
+    SecondaryReferenceKey varchar,
+    TertiaryReferenceKey varchar,
+    FullName varchar,
+    FullNameShort varchar
 );
 
 CREATE TABLE dbo.F_PersonControl (
@@ -1058,7 +1072,8 @@ CREATE TABLE dbo.F_Tacho (
     Generation smallint,
     VuAbility boolean,
     VuApprovalNumberGen2 bytea,
-    SensorApprovalNumberGen2 bytea
+    SensorApprovalNumberGen2 bytea,
+    DriverCardNumber varchar
 );
 
 CREATE TABLE dbo.F_Tank (
@@ -1216,6 +1231,20 @@ CREATE TABLE dbo.F_Vehicle (
     ScannerThreshold smallint,
     ArchiveStatut smallint,
     DateLastReadingTachy timestamp,
+    Comments varchar,
+    AquisitionDate timestamp,
+    Capacity double precision,
+    DatePurchased timestamp,
+    DemarrageDate timestamp,
+    InitialPurchasedPrice double precision,
+    InstallationCard varchar,
+    IssueDataOfRegistration timestamp,
+    OperationNumber varchar,
+    PlaceOFRegistration varchar,
+    Trapping varchar,
+    VrnDate timestamp,
+    HasVehicleInRepository boolean,
+    InitialKm integer,
     ID_P_VehicleBrand varchar
 );
 
@@ -1232,6 +1261,7 @@ CREATE TABLE dbo.F_VehicleParc (
     PK_FV varchar(36) NOT NULL PRIMARY KEY,
     ID_Financing varchar,
     Comments varchar,
+    IDDrivenKm integer,
     VRNSinister varchar,
     HardwareControl varchar,
     HardwareControlId varchar,
@@ -1674,6 +1704,8 @@ CREATE TABLE dbo.P_FuelStation (
     PK_FS varchar(36) NOT NULL PRIMARY KEY,
     Code varchar,
     Label varchar,
+    StationNumber integer,
+    StationName varchar,
     AuditTimeStamp timestamp
 );
 
@@ -2752,7 +2784,8 @@ CREATE TABLE dbo.R_FreeField (
     DataFloat double precision,
     DataNum integer,
     DataDate timestamp,
-    DataBool boolean
+    DataBool boolean,
+    AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.R_FreeFieldS (
@@ -2773,6 +2806,7 @@ CREATE TABLE dbo.R_FuelLine (
     VehicleCard integer,
     DriverCard integer,
     ProductCode integer,
+    ProductCodeInternal integer,
     ProductName varchar,
     Volume double precision,
     TakingTime timestamp,
@@ -2807,6 +2841,7 @@ CREATE TABLE dbo.R_FuelLine (
     ID_F_Person varchar,
     ID_P_FuelStation varchar,
     Refueling boolean,
+    IsControled boolean,
     RefuelingVolume double precision,
     RefuelingTravelerKm integer,
     RefuelingPaymentAmount double precision,
@@ -2852,6 +2887,9 @@ CREATE TABLE dbo.R_GateLine (
     ID_Vehicle varchar,
     ID_F_Person varchar,
     ID_F_Enterprise varchar,
+    IDDrivenKm integer,
+    ID_P_GATE_ENTRY varchar,
+    ID_P_GATE_EXIT varchar,
     Source varchar,
     AuditTimeStamp timestamp
 );
@@ -4057,6 +4095,10 @@ CREATE TABLE dbo.T_XMDTPImport (
     MagnifiedImg bytea
 );
 
+CREATE VIEW dbo.V_Vehicle AS
+SELECT PK_FV
+FROM dbo.F_Vehicle;
+
 COMMENT ON COLUMN dbo.C_ArticleEqualityReference.PK_CAER IS 'PK_CAER';
 COMMENT ON COLUMN dbo.C_ArticleEqualityReference.ID_MainArticle IS 'ID_MainArticle';
 COMMENT ON COLUMN dbo.C_ArticleEqualityReference.ID_ArticleEquality IS 'ID_ArticleEquality';
@@ -4128,6 +4170,7 @@ COMMENT ON COLUMN dbo.C_OrderOfParcControl.PK_COOPC IS 'PK_COOPC';
 COMMENT ON COLUMN dbo.C_OrderOfParcControl.ID_RepairOrder IS 'ID_RepairOrder';
 COMMENT ON COLUMN dbo.C_OrderOfParcControl.ID_ParcControl IS 'ID_ParcControl';
 COMMENT ON COLUMN dbo.C_OrderOfParcControl.ID_F_Store IS 'ID_F_Store';
+COMMENT ON COLUMN dbo.C_OrderOfParcControl.ID_HardwareControl IS 'ID_HardwareControl';
 COMMENT ON COLUMN dbo.C_PersonGroup.PK_PG IS 'PK_PG';
 COMMENT ON COLUMN dbo.C_PersonGroup.ID_FG_Group IS 'ID_FG_Group';
 COMMENT ON COLUMN dbo.C_PersonGroup.ID_FP_Person IS 'ID_FP_Person';
@@ -4640,6 +4683,12 @@ COMMENT ON COLUMN dbo.F_HardwareControl.RestHrBeforeProvided IS 'RestHrBeforePro
 COMMENT ON COLUMN dbo.F_HardwareControl.RestHrBeforeProvidedInPercent IS 'RestHrBeforeProvidedInPercent';
 COMMENT ON COLUMN dbo.F_HardwareControl.AlertImage IS 'AlertImage';
 COMMENT ON COLUMN dbo.F_HardwareControl.Is_ForMaintenanceProvider IS 'Is_ForMaintenanceProvider';
+COMMENT ON COLUMN dbo.F_HardwareControl.Control_Date IS 'Control_Date';
+COMMENT ON COLUMN dbo.F_HardwareControl.Sens7size IS 'Sens7size';
+COMMENT ON COLUMN dbo.F_HardwareControl.AwarenessCount IS 'AwarenessCount';
+COMMENT ON COLUMN dbo.F_HardwareControl.TotalStarterCount IS 'TotalStarterCount';
+COMMENT ON COLUMN dbo.F_HardwareControl.CollectorIrCount IS 'CollectorIrCount';
+COMMENT ON COLUMN dbo.F_HardwareControl.SensorNCount IS 'SensorNCount';
 COMMENT ON COLUMN dbo.F_Historique.ID_Element IS 'ID_Element';
 COMMENT ON COLUMN dbo.F_Historique.DateHisto IS 'DateHisto';
 COMMENT ON COLUMN dbo.F_Historique.indLast IS 'indLast';
@@ -4748,6 +4797,13 @@ COMMENT ON COLUMN dbo.F_Person.PersonImg IS 'PersonImg';
 COMMENT ON COLUMN dbo.F_Person.PersonVignette IS 'PersonVignette';
 COMMENT ON COLUMN dbo.F_Person.DateCreate IS 'DateCreate';
 COMMENT ON COLUMN dbo.F_Person.SmartCardNumber IS 'SmartCardNumber';
+COMMENT ON COLUMN dbo.F_Person.CardNumberReference IS 'CardNumberReference';
+COMMENT ON COLUMN dbo.F_Person.Ik IS 'Ik';
+COMMENT ON COLUMN dbo.F_Person.BoardComputerID IS 'BoardComputerID';
+COMMENT ON COLUMN dbo.F_Person.SecondaryReferenceKey IS 'SecondaryReferenceKey';
+COMMENT ON COLUMN dbo.F_Person.TertiaryReferenceKey IS 'TertiaryReferenceKey';
+COMMENT ON COLUMN dbo.F_Person.FullName IS 'FullName';
+COMMENT ON COLUMN dbo.F_Person.FullNameShort IS 'FullNameShort';
 COMMENT ON COLUMN dbo.F_PersonControl.PK_FPC IS 'PK_FPC';
 COMMENT ON COLUMN dbo.F_PersonControl.ID_Person IS 'ID_Person';
 COMMENT ON COLUMN dbo.F_PersonControl.DateControl IS 'DateControl';
@@ -4886,6 +4942,7 @@ COMMENT ON COLUMN dbo.F_Tacho.Generation IS 'Generation';
 COMMENT ON COLUMN dbo.F_Tacho.VuAbility IS 'VuAbility';
 COMMENT ON COLUMN dbo.F_Tacho.VuApprovalNumberGen2 IS 'VuApprovalNumberGen2';
 COMMENT ON COLUMN dbo.F_Tacho.SensorApprovalNumberGen2 IS 'SensorApprovalNumberGen2';
+COMMENT ON COLUMN dbo.F_Tacho.DriverCardNumber IS 'DriverCardNumber';
 COMMENT ON COLUMN dbo.F_Tank.PK_FTA IS 'PK_FTA';
 COMMENT ON COLUMN dbo.F_Tank.MaterialType IS 'MaterialType';
 COMMENT ON COLUMN dbo.F_Tank.ID_Material IS 'ID_Material';
@@ -5028,6 +5085,20 @@ COMMENT ON COLUMN dbo.F_Vehicle.DiskKm IS 'DiskKm';
 COMMENT ON COLUMN dbo.F_Vehicle.ScannerThreshold IS 'ScannerThreshold';
 COMMENT ON COLUMN dbo.F_Vehicle.ArchiveStatut IS 'ArchiveStatut';
 COMMENT ON COLUMN dbo.F_Vehicle.DateLastReadingTachy IS 'DateLastReadingTachy';
+COMMENT ON COLUMN dbo.F_Vehicle.Comments IS 'Comments';
+COMMENT ON COLUMN dbo.F_Vehicle.AquisitionDate IS 'AquisitionDate';
+COMMENT ON COLUMN dbo.F_Vehicle.Capacity IS 'Capacity';
+COMMENT ON COLUMN dbo.F_Vehicle.DatePurchased IS 'DatePurchased';
+COMMENT ON COLUMN dbo.F_Vehicle.DemarrageDate IS 'DemarrageDate';
+COMMENT ON COLUMN dbo.F_Vehicle.InitialPurchasedPrice IS 'InitialPurchasedPrice';
+COMMENT ON COLUMN dbo.F_Vehicle.InstallationCard IS 'InstallationCard';
+COMMENT ON COLUMN dbo.F_Vehicle.IssueDataOfRegistration IS 'IssueDataOfRegistration';
+COMMENT ON COLUMN dbo.F_Vehicle.OperationNumber IS 'OperationNumber';
+COMMENT ON COLUMN dbo.F_Vehicle.PlaceOFRegistration IS 'PlaceOFRegistration';
+COMMENT ON COLUMN dbo.F_Vehicle.Trapping IS 'Trapping';
+COMMENT ON COLUMN dbo.F_Vehicle.VrnDate IS 'VrnDate';
+COMMENT ON COLUMN dbo.F_Vehicle.HasVehicleInRepository IS 'HasVehicleInRepository';
+COMMENT ON COLUMN dbo.F_Vehicle.InitialKm IS 'InitialKm';
 COMMENT ON COLUMN dbo.F_Vehicle.ID_P_VehicleBrand IS 'ID_P_VehicleBrand';
 COMMENT ON COLUMN dbo.F_VehicleControl.PK_FVC IS 'PK_FVC';
 COMMENT ON COLUMN dbo.F_VehicleControl.ID_Vehicle IS 'ID_Vehicle';
@@ -5038,6 +5109,7 @@ COMMENT ON COLUMN dbo.F_VehicleControl.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.F_VehicleParc.PK_FV IS 'PK_FV';
 COMMENT ON COLUMN dbo.F_VehicleParc.ID_Financing IS 'ID_Financing';
 COMMENT ON COLUMN dbo.F_VehicleParc.Comments IS 'Comments';
+COMMENT ON COLUMN dbo.F_VehicleParc.IDDrivenKm IS 'IDDrivenKm';
 COMMENT ON COLUMN dbo.F_VehicleParc.VRNSinister IS 'VRNSinister';
 COMMENT ON COLUMN dbo.F_VehicleParc.HardwareControl IS 'HardwareControl';
 COMMENT ON COLUMN dbo.F_VehicleParc.HardwareControlId IS 'HardwareControlId';
@@ -5405,6 +5477,8 @@ COMMENT ON COLUMN dbo.P_Fuel.PriceLiter IS 'PriceLiter';
 COMMENT ON COLUMN dbo.P_FuelStation.PK_FS IS 'PK_FS';
 COMMENT ON COLUMN dbo.P_FuelStation.Code IS 'Code';
 COMMENT ON COLUMN dbo.P_FuelStation.Label IS 'Label';
+COMMENT ON COLUMN dbo.P_FuelStation.StationNumber IS 'StationNumber';
+COMMENT ON COLUMN dbo.P_FuelStation.StationName IS 'StationName';
 COMMENT ON COLUMN dbo.P_FuelStation.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.P_Gate.PK_PGL IS 'PK_PGL';
 COMMENT ON COLUMN dbo.P_Gate.Number IS 'Number';
@@ -6325,6 +6399,7 @@ COMMENT ON COLUMN dbo.R_FreeField.DataFloat IS 'DataFloat';
 COMMENT ON COLUMN dbo.R_FreeField.DataNum IS 'DataNum';
 COMMENT ON COLUMN dbo.R_FreeField.DataDate IS 'DataDate';
 COMMENT ON COLUMN dbo.R_FreeField.DataBool IS 'DataBool';
+COMMENT ON COLUMN dbo.R_FreeField.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.R_FreeFieldS.PK_RFFS IS 'PK_RFFS';
 COMMENT ON COLUMN dbo.R_FreeFieldS.ID_PFFS IS 'ID_PFFS';
 COMMENT ON COLUMN dbo.R_FreeFieldS.ID_Target IS 'ID_Target';
@@ -6339,6 +6414,7 @@ COMMENT ON COLUMN dbo.R_FuelLine.ContractNumber IS 'ContractNumber';
 COMMENT ON COLUMN dbo.R_FuelLine.VehicleCard IS 'VehicleCard';
 COMMENT ON COLUMN dbo.R_FuelLine.DriverCard IS 'DriverCard';
 COMMENT ON COLUMN dbo.R_FuelLine.ProductCode IS 'ProductCode';
+COMMENT ON COLUMN dbo.R_FuelLine.ProductCodeInternal IS 'ProductCodeInternal';
 COMMENT ON COLUMN dbo.R_FuelLine.ProductName IS 'ProductName';
 COMMENT ON COLUMN dbo.R_FuelLine.Volume IS 'Volume';
 COMMENT ON COLUMN dbo.R_FuelLine.TakingTime IS 'TakingTime';
@@ -6373,6 +6449,7 @@ COMMENT ON COLUMN dbo.R_FuelLine.ID_Vehicle IS 'ID_Vehicle';
 COMMENT ON COLUMN dbo.R_FuelLine.ID_F_Person IS 'ID_F_Person';
 COMMENT ON COLUMN dbo.R_FuelLine.ID_P_FuelStation IS 'ID_P_FuelStation';
 COMMENT ON COLUMN dbo.R_FuelLine.Refueling IS 'Refueling';
+COMMENT ON COLUMN dbo.R_FuelLine.IsControled IS 'IsControled';
 COMMENT ON COLUMN dbo.R_FuelLine.RefuelingVolume IS 'RefuelingVolume';
 COMMENT ON COLUMN dbo.R_FuelLine.RefuelingTravelerKm IS 'RefuelingTravelerKm';
 COMMENT ON COLUMN dbo.R_FuelLine.RefuelingPaymentAmount IS 'RefuelingPaymentAmount';
@@ -6415,6 +6492,9 @@ COMMENT ON COLUMN dbo.R_GateLine.VehicleCard IS 'VehicleCard';
 COMMENT ON COLUMN dbo.R_GateLine.ID_Vehicle IS 'ID_Vehicle';
 COMMENT ON COLUMN dbo.R_GateLine.ID_F_Person IS 'ID_F_Person';
 COMMENT ON COLUMN dbo.R_GateLine.ID_F_Enterprise IS 'ID_F_Enterprise';
+COMMENT ON COLUMN dbo.R_GateLine.IDDrivenKm IS 'IDDrivenKm';
+COMMENT ON COLUMN dbo.R_GateLine.ID_P_GATE_ENTRY IS 'ID_P_GATE_ENTRY';
+COMMENT ON COLUMN dbo.R_GateLine.ID_P_GATE_EXIT IS 'ID_P_GATE_EXIT';
 COMMENT ON COLUMN dbo.R_GateLine.Source IS 'Source';
 COMMENT ON COLUMN dbo.R_GateLine.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.R_Immobilization.PK_IM IS 'PK_IM';

@@ -14,7 +14,8 @@ namespace Fleet.Tests
     public static class Host
     {
         private static readonly List<ServiceHost> _Services;
-        private static readonly StandInHost StandIns;
+        /// <summary>The outside services' stand-ins, for the data a test gives them.</summary>
+        public static readonly StandInHost StandIns;
 
         static Host()
         {
@@ -26,6 +27,7 @@ namespace Fleet.Tests
             Thread opener = new Thread(() =>
             {
                 standIns = StandInHost.Open("http://127.0.0.1:8800/");
+                Start.Program.StartServices();
                 services = Start.Program.OpenServices(ConfigurationManager.AppSettings["BaseAddress"]);
             });
             opener.Start();
