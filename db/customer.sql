@@ -1,4 +1,5 @@
--- Customer database (SOLIDDB1): tables of the record classes and LINQ to SQL entities; description row.
+-- Customer database (SOLIDDB1): tables of the record classes and LINQ to SQL entities (those of the parc, document and SPID
+-- contexts too: their databases live in this one); description row.
 CREATE SCHEMA dbo;
 
 CREATE FUNCTION public.bool_eq_int(boolean, integer) RETURNS boolean AS 'SELECT $1 = ($2 <> 0)' LANGUAGE sql IMMUTABLE;
@@ -132,6 +133,13 @@ CREATE TABLE dbo.C_PersonInOut (
     DateEntry timestamp
 );
 
+CREATE TABLE dbo.C_SinisterMaintenancesLinks (
+    PK_CSML varchar(36) NOT NULL PRIMARY KEY,
+    ID_Sinister varchar,
+    ID_Maintenance varchar,
+    AuditTimeStamp timestamp
+);
+
 CREATE TABLE dbo.C_ThirdAddress (
     PK_CTA varchar(36) NOT NULL PRIMARY KEY,
     ID_Third varchar,
@@ -185,6 +193,13 @@ CREATE TABLE dbo.C_VehicleInOut (
     DateLeave timestamp,
     OdometerKmEntry integer,
     OdometerKmLeave integer
+);
+
+CREATE TABLE dbo.C_WorkshopLink (
+    PK_CWL varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_Workshop varchar,
+    ID_LINK varchar,
+    WorshopLinkType smallint NOT NULL DEFAULT 0
 );
 
 CREATE TABLE dbo.D_CardData (
@@ -260,6 +275,12 @@ CREATE TABLE dbo.D_SourceData (
     Generation smallint,
     Tacho_CardNumberDownload varchar,
     Tacho_CardTypeDownload varchar
+);
+
+CREATE TABLE dbo.D_TachoData (
+    PK_DTD varchar(36) NOT NULL PRIMARY KEY,
+    TachoData bytea,
+    ID_DSD varchar
 );
 
 CREATE TABLE dbo.F_AccreditedCard (
@@ -666,6 +687,11 @@ CREATE TABLE dbo.F_Financing (
     LifeDurationNbMonths integer
 );
 
+CREATE TABLE dbo.F_Gate (
+    PK_FG varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_Workshop varchar
+);
+
 CREATE TABLE dbo.F_GrayCard (
     PK_FGC varchar(36) NOT NULL PRIMARY KEY,
     AcquisitionDate timestamp,
@@ -742,6 +768,12 @@ CREATE TABLE dbo.F_HardwareControl (
     SensorNCount integer
 );
 
+CREATE TABLE dbo.F_Historique (
+    ID_Element varchar,
+    DateHisto timestamp,
+    indLast integer NOT NULL DEFAULT 0
+);
+
 CREATE TABLE dbo.F_Insurance (
     PK_FI varchar(36) NOT NULL PRIMARY KEY,
     ID_Material varchar,
@@ -792,6 +824,7 @@ CREATE TABLE dbo.F_OtherEquipment (
     Name varchar,
     IdentifiantParc varchar,
     ChassisNumber varchar,
+    VRN varchar,
     OutOfServiceDate timestamp,
     ValidityDate timestamp,
     Acquisistion timestamp,
@@ -869,7 +902,9 @@ CREATE TABLE dbo.F_Person (
     Ik bigint,
     BoardComputerID bigint,
     SecondaryReferenceKey varchar,
-    TertiaryReferenceKey varchar
+    TertiaryReferenceKey varchar,
+    FullName varchar,
+    FullNameShort varchar
 );
 
 CREATE TABLE dbo.F_PersonControl (
@@ -913,7 +948,7 @@ CREATE TABLE dbo.F_PersonParc (
     UpdateRequired boolean,
     GrossPayAmount double precision,
     ChargedRate double precision,
-    IsMechanician boolean,
+    IsMechanician boolean NOT NULL DEFAULT false,
     IsWorkshopManager boolean,
     ID_WorkshopManager varchar,
     ProvidedWorkTime double precision,
@@ -921,7 +956,8 @@ CREATE TABLE dbo.F_PersonParc (
     WorkingTimeRate double precision,
     RateHourCharged double precision,
     WorkDayDuration integer,
-    ID_Bank_Account varchar
+    ID_Bank_Account varchar,
+    AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.F_PersonParcControl (
@@ -967,7 +1003,7 @@ CREATE TABLE dbo.F_RepairOrderLine (
     ExpectedAmount double precision,
     QuantityUsed double precision,
     PricePerUnit double precision,
-    TireDisponibility varchar
+    TireDisponibility smallint
 );
 
 CREATE TABLE dbo.F_StorageAreas (
@@ -977,6 +1013,16 @@ CREATE TABLE dbo.F_StorageAreas (
     Reference varchar,
     AuditTimeStamp timestamp,
     ID_F_Store varchar
+);
+
+CREATE TABLE dbo.F_Store (
+    PK_FST varchar(36) NOT NULL PRIMARY KEY,
+    Name varchar,
+    Abbreviation varchar,
+    Reference varchar,
+    Comment varchar,
+    ID_FP_Manager varchar,
+    Inactive boolean NOT NULL DEFAULT false
 );
 
 CREATE TABLE dbo.F_Synchronisation (
@@ -1104,6 +1150,7 @@ CREATE TABLE dbo.F_Tow (
     Code varchar,
     VRN varchar,
     OldVrn varchar,
+    VRNSinister varchar,
     OldVRNDate timestamp,
     OdometerKm integer,
     OwnerName varchar,
@@ -1184,7 +1231,6 @@ CREATE TABLE dbo.F_Vehicle (
     ScannerThreshold smallint,
     ArchiveStatut smallint,
     DateLastReadingTachy timestamp,
-    ID_P_VehicleBrand varchar,
     Comments varchar,
     AquisitionDate timestamp,
     Capacity double precision,
@@ -1198,7 +1244,8 @@ CREATE TABLE dbo.F_Vehicle (
     Trapping varchar,
     VrnDate timestamp,
     HasVehicleInRepository boolean,
-    InitialKm integer
+    InitialKm integer,
+    ID_P_VehicleBrand varchar
 );
 
 CREATE TABLE dbo.F_VehicleControl (
@@ -1215,6 +1262,11 @@ CREATE TABLE dbo.F_VehicleParc (
     ID_Financing varchar,
     Comments varchar,
     IDDrivenKm integer,
+    VRNSinister varchar,
+    HardwareControl varchar,
+    HardwareControlId varchar,
+    MappingHash varchar,
+    ID_InfoVersions varchar,
     BoardComputerKmActivated boolean,
     DiskKmActivated boolean,
     ID_CabinType varchar,
@@ -1248,12 +1300,26 @@ CREATE TABLE dbo.F_VehicleParc (
     TIPPParameter smallint,
     TIPPActivated boolean,
     ID_P_Consumables varchar,
-    NbAxles smallint,
+    NbAxles smallint NOT NULL DEFAULT 0,
     DateUpdateUsingHour timestamp,
     TSVR_Declared boolean,
     TICPE_Previous boolean,
     TICPE_Status smallint,
-    TICPE_StatusCustom varchar
+    TICPE_StatusCustom varchar,
+    AuditTimeStamp timestamp
+);
+
+CREATE TABLE dbo.F_Workshop (
+    PK_FW varchar(36) NOT NULL PRIMARY KEY,
+    Name varchar,
+    Abbreviation varchar,
+    Reference varchar,
+    Comment varchar,
+    ID_FP_Manager varchar,
+    ID_F_Store varchar,
+    Inactive boolean NOT NULL DEFAULT false,
+    OperationDurationHCC boolean NOT NULL DEFAULT false,
+    PathDatasImport varchar
 );
 
 CREATE TABLE dbo.P_AccreditedCardType (
@@ -1658,6 +1724,14 @@ CREATE TABLE dbo.P_Gate (
     ID_P_GateCompany varchar
 );
 
+CREATE TABLE dbo.P_GateCompany (
+    PK_PGC varchar(36) NOT NULL PRIMARY KEY,
+    CompanyName varchar,
+    CompanyShortName varchar,
+    CompanyCode varchar,
+    AuditTimeStamp timestamp
+);
+
 CREATE TABLE dbo.P_Glossary (
     PK_PG varchar(36) NOT NULL PRIMARY KEY,
     Libelle varchar,
@@ -1747,6 +1821,12 @@ CREATE TABLE dbo.P_OperationStatus (
     PK_OS varchar(36) NOT NULL PRIMARY KEY,
     LabelCustom varchar,
     Code smallint,
+    AuditTimeStamp timestamp
+);
+
+CREATE TABLE dbo.P_OtherExpenses (
+    PK_POE varchar(36) NOT NULL PRIMARY KEY,
+    Description varchar,
     AuditTimeStamp timestamp
 );
 
@@ -2685,6 +2765,17 @@ CREATE TABLE dbo.R_Expenses (
     AuditTimeStamp timestamp
 );
 
+CREATE TABLE dbo.R_FST_FW (
+    PK_RFSTFW varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_Store varchar,
+    ID_F_Workshop varchar
+);
+
+CREATE TABLE dbo.R_FW_ClassificationLine (
+    PK_RFWCL varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_Workshop varchar
+);
+
 CREATE TABLE dbo.R_FreeField (
     PK_RFF varchar(36) NOT NULL PRIMARY KEY,
     ID_PFF varchar,
@@ -2775,7 +2866,7 @@ CREATE TABLE dbo.R_GateLine (
     ExitGateName varchar,
     ExitHighway varchar,
     ExitDistributor integer,
-    OdometerValue integer,
+    OdometerValue double precision,
     ClassNumber integer,
     VRN varchar,
     Service varchar,
@@ -3215,6 +3306,11 @@ CREATE TABLE dbo.R_MaterialRequest (
     ID_Maintenance varchar
 );
 
+CREATE TABLE dbo.R_MaterialTransportFunction (
+    PK_RMTF varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_Workshop varchar
+);
+
 CREATE TABLE dbo.R_MechanicianPlanning (
     PK_MP varchar(36) NOT NULL PRIMARY KEY,
     ID_Mechanician varchar,
@@ -3236,7 +3332,8 @@ CREATE TABLE dbo.R_OtherExpenses (
     EffectivePeriodBegin timestamp,
     EffectivePeriodEnd timestamp,
     ID_F_Enterprise varchar,
-    AuditTimeStamp timestamp
+    AuditTimeStamp timestamp,
+    Reference varchar
 );
 
 CREATE TABLE dbo.R_PeriodKilometerData (
@@ -3594,6 +3691,20 @@ CREATE TABLE dbo.R_WorkingTimesCalcul (
     CalculParameters smallint
 );
 
+CREATE TABLE dbo.T_AbsencePlanner (
+    ID integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    AbsenceCode varchar,
+    Day timestamp,
+    Driver varchar,
+    Duration integer,
+    Operation smallint,
+    StatusUpdate smallint,
+    LastMark varchar,
+    TimeStamp timestamp,
+    DateCreate timestamp,
+    AuditTimeStamp timestamp
+);
+
 CREATE TABLE dbo.T_Acquisition (
     Pk_TA varchar(36) NOT NULL PRIMARY KEY,
     SaveInDB boolean,
@@ -3671,7 +3782,9 @@ CREATE TABLE dbo.T_CalActivity (
     TotalOccasionnel integer,
     MaxDriving integer,
     ID_F_Enterprise varchar,
-    IsActiveLocked boolean
+    IsActiveLocked boolean,
+    Km double precision,
+    ID_Material varchar
 );
 
 CREATE TABLE dbo.T_CardControl (
@@ -3687,6 +3800,11 @@ CREATE TABLE dbo.T_CardControl (
     ControlDownloadPeriodBegin timestamp,
     ControlDownloadPeriodEnd timestamp,
     AuditTimeStamp timestamp
+);
+
+CREATE TABLE dbo.T_CompanyLock (
+    PK_TCL varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_Vehicle varchar
 );
 
 CREATE TABLE dbo.T_Consent (
@@ -3749,6 +3867,15 @@ CREATE TABLE dbo.T_DocumentsTypes (
     Code varchar,
     TitleId smallint NOT NULL DEFAULT 0,
     Title varchar
+);
+
+CREATE TABLE dbo.T_DriverAbsence (
+    ID integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    AbsenceCode varchar,
+    Day timestamp,
+    Driver varchar,
+    Duration integer,
+    Operation smallint
 );
 
 CREATE TABLE dbo.T_Event (
@@ -3942,6 +4069,11 @@ CREATE TABLE dbo.T_UsersControlsP (
     IdentUC varchar
 );
 
+CREATE TABLE dbo.T_UsersControlsParc (
+    PK_TUC varchar(36) NOT NULL PRIMARY KEY,
+    IdentUC varchar
+);
+
 CREATE TABLE dbo.T_WageInter_WeeksTypes (
     PK_TWIWT varchar(36) NOT NULL PRIMARY KEY,
     ID_F_Person varchar,
@@ -4048,6 +4180,10 @@ COMMENT ON COLUMN dbo.C_PersonInOut.ID_F_Person IS 'ID_F_Person';
 COMMENT ON COLUMN dbo.C_PersonInOut.ID_F_Enterprise IS 'ID_F_Enterprise';
 COMMENT ON COLUMN dbo.C_PersonInOut.DateLeave IS 'DateLeave';
 COMMENT ON COLUMN dbo.C_PersonInOut.DateEntry IS 'DateEntry';
+COMMENT ON COLUMN dbo.C_SinisterMaintenancesLinks.PK_CSML IS 'PK_CSML';
+COMMENT ON COLUMN dbo.C_SinisterMaintenancesLinks.ID_Sinister IS 'ID_Sinister';
+COMMENT ON COLUMN dbo.C_SinisterMaintenancesLinks.ID_Maintenance IS 'ID_Maintenance';
+COMMENT ON COLUMN dbo.C_SinisterMaintenancesLinks.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.C_ThirdAddress.PK_CTA IS 'PK_CTA';
 COMMENT ON COLUMN dbo.C_ThirdAddress.ID_Third IS 'ID_Third';
 COMMENT ON COLUMN dbo.C_ThirdAddress.ID_Address IS 'ID_Address';
@@ -4082,6 +4218,10 @@ COMMENT ON COLUMN dbo.C_VehicleInOut.DateEntry IS 'DateEntry';
 COMMENT ON COLUMN dbo.C_VehicleInOut.DateLeave IS 'DateLeave';
 COMMENT ON COLUMN dbo.C_VehicleInOut.OdometerKmEntry IS 'OdometerKmEntry';
 COMMENT ON COLUMN dbo.C_VehicleInOut.OdometerKmLeave IS 'OdometerKmLeave';
+COMMENT ON COLUMN dbo.C_WorkshopLink.PK_CWL IS 'PK_CWL';
+COMMENT ON COLUMN dbo.C_WorkshopLink.ID_F_Workshop IS 'ID_F_Workshop';
+COMMENT ON COLUMN dbo.C_WorkshopLink.ID_LINK IS 'ID_LINK';
+COMMENT ON COLUMN dbo.C_WorkshopLink.WorshopLinkType IS 'WorshopLinkType';
 COMMENT ON COLUMN dbo.D_CardData.PK_CD IS 'PK_CD';
 COMMENT ON COLUMN dbo.D_CardData.CardData IS 'CardData';
 COMMENT ON COLUMN dbo.D_CardData.ID_DSD IS 'ID_DSD';
@@ -4145,6 +4285,9 @@ COMMENT ON COLUMN dbo.D_SourceData.Disk_ID_F_Enterprise IS 'Disk_ID_F_Enterprise
 COMMENT ON COLUMN dbo.D_SourceData.Generation IS 'Generation';
 COMMENT ON COLUMN dbo.D_SourceData.Tacho_CardNumberDownload IS 'Tacho_CardNumberDownload';
 COMMENT ON COLUMN dbo.D_SourceData.Tacho_CardTypeDownload IS 'Tacho_CardTypeDownload';
+COMMENT ON COLUMN dbo.D_TachoData.PK_DTD IS 'PK_DTD';
+COMMENT ON COLUMN dbo.D_TachoData.TachoData IS 'TachoData';
+COMMENT ON COLUMN dbo.D_TachoData.ID_DSD IS 'ID_DSD';
 COMMENT ON COLUMN dbo.F_AccreditedCard.PK_AC IS 'PK_AC';
 COMMENT ON COLUMN dbo.F_AccreditedCard.ID_Material IS 'ID_Material';
 COMMENT ON COLUMN dbo.F_AccreditedCard.MaterialModel IS 'MaterialModel';
@@ -4477,6 +4620,8 @@ COMMENT ON COLUMN dbo.F_Financing.LastMonthDateRent IS 'LastMonthDateRent';
 COMMENT ON COLUMN dbo.F_Financing.ResaleValue IS 'ResaleValue';
 COMMENT ON COLUMN dbo.F_Financing.InitialConsumablesValue IS 'InitialConsumablesValue';
 COMMENT ON COLUMN dbo.F_Financing.LifeDurationNbMonths IS 'LifeDurationNbMonths';
+COMMENT ON COLUMN dbo.F_Gate.PK_FG IS 'PK_FG';
+COMMENT ON COLUMN dbo.F_Gate.ID_F_Workshop IS 'ID_F_Workshop';
 COMMENT ON COLUMN dbo.F_GrayCard.PK_FGC IS 'PK_FGC';
 COMMENT ON COLUMN dbo.F_GrayCard.AcquisitionDate IS 'AcquisitionDate';
 COMMENT ON COLUMN dbo.F_GrayCard.FirstReleaseDate IS 'FirstReleaseDate';
@@ -4544,6 +4689,9 @@ COMMENT ON COLUMN dbo.F_HardwareControl.AwarenessCount IS 'AwarenessCount';
 COMMENT ON COLUMN dbo.F_HardwareControl.TotalStarterCount IS 'TotalStarterCount';
 COMMENT ON COLUMN dbo.F_HardwareControl.CollectorIrCount IS 'CollectorIrCount';
 COMMENT ON COLUMN dbo.F_HardwareControl.SensorNCount IS 'SensorNCount';
+COMMENT ON COLUMN dbo.F_Historique.ID_Element IS 'ID_Element';
+COMMENT ON COLUMN dbo.F_Historique.DateHisto IS 'DateHisto';
+COMMENT ON COLUMN dbo.F_Historique.indLast IS 'indLast';
 COMMENT ON COLUMN dbo.F_Insurance.PK_FI IS 'PK_FI';
 COMMENT ON COLUMN dbo.F_Insurance.ID_Material IS 'ID_Material';
 COMMENT ON COLUMN dbo.F_Insurance.MaterialModel IS 'MaterialModel';
@@ -4578,6 +4726,7 @@ COMMENT ON COLUMN dbo.F_OtherEquipment.PK_OM IS 'PK_OM';
 COMMENT ON COLUMN dbo.F_OtherEquipment.Name IS 'Name';
 COMMENT ON COLUMN dbo.F_OtherEquipment.IdentifiantParc IS 'IdentifiantParc';
 COMMENT ON COLUMN dbo.F_OtherEquipment.ChassisNumber IS 'ChassisNumber';
+COMMENT ON COLUMN dbo.F_OtherEquipment.VRN IS 'VRN';
 COMMENT ON COLUMN dbo.F_OtherEquipment.OutOfServiceDate IS 'OutOfServiceDate';
 COMMENT ON COLUMN dbo.F_OtherEquipment.ValidityDate IS 'ValidityDate';
 COMMENT ON COLUMN dbo.F_OtherEquipment.Acquisistion IS 'Acquisistion';
@@ -4653,6 +4802,8 @@ COMMENT ON COLUMN dbo.F_Person.Ik IS 'Ik';
 COMMENT ON COLUMN dbo.F_Person.BoardComputerID IS 'BoardComputerID';
 COMMENT ON COLUMN dbo.F_Person.SecondaryReferenceKey IS 'SecondaryReferenceKey';
 COMMENT ON COLUMN dbo.F_Person.TertiaryReferenceKey IS 'TertiaryReferenceKey';
+COMMENT ON COLUMN dbo.F_Person.FullName IS 'FullName';
+COMMENT ON COLUMN dbo.F_Person.FullNameShort IS 'FullNameShort';
 COMMENT ON COLUMN dbo.F_PersonControl.PK_FPC IS 'PK_FPC';
 COMMENT ON COLUMN dbo.F_PersonControl.ID_Person IS 'ID_Person';
 COMMENT ON COLUMN dbo.F_PersonControl.DateControl IS 'DateControl';
@@ -4696,6 +4847,7 @@ COMMENT ON COLUMN dbo.F_PersonParc.WorkingTimeRate IS 'WorkingTimeRate';
 COMMENT ON COLUMN dbo.F_PersonParc.RateHourCharged IS 'RateHourCharged';
 COMMENT ON COLUMN dbo.F_PersonParc.WorkDayDuration IS 'WorkDayDuration';
 COMMENT ON COLUMN dbo.F_PersonParc.ID_Bank_Account IS 'ID_Bank_Account';
+COMMENT ON COLUMN dbo.F_PersonParc.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.F_PersonParcControl.PK_PPC IS 'PK_PPC';
 COMMENT ON COLUMN dbo.F_PersonParcControl.ID_ParcControl IS 'ID_ParcControl';
 COMMENT ON COLUMN dbo.F_PersonParcControl.StartDate IS 'StartDate';
@@ -4739,6 +4891,13 @@ COMMENT ON COLUMN dbo.F_StorageAreas.Code IS 'Code';
 COMMENT ON COLUMN dbo.F_StorageAreas.Reference IS 'Reference';
 COMMENT ON COLUMN dbo.F_StorageAreas.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.F_StorageAreas.ID_F_Store IS 'ID_F_Store';
+COMMENT ON COLUMN dbo.F_Store.PK_FST IS 'PK_FST';
+COMMENT ON COLUMN dbo.F_Store.Name IS 'Name';
+COMMENT ON COLUMN dbo.F_Store.Abbreviation IS 'Abbreviation';
+COMMENT ON COLUMN dbo.F_Store.Reference IS 'Reference';
+COMMENT ON COLUMN dbo.F_Store.Comment IS 'Comment';
+COMMENT ON COLUMN dbo.F_Store.ID_FP_Manager IS 'ID_FP_Manager';
+COMMENT ON COLUMN dbo.F_Store.Inactive IS 'Inactive';
 COMMENT ON COLUMN dbo.F_Synchronisation.PK_S IS 'PK_S';
 COMMENT ON COLUMN dbo.F_Synchronisation.ID_Software IS 'ID_Software';
 COMMENT ON COLUMN dbo.F_Synchronisation.ID_DataType IS 'ID_DataType';
@@ -4848,6 +5007,7 @@ COMMENT ON COLUMN dbo.F_Tow.PK_FT IS 'PK_FT';
 COMMENT ON COLUMN dbo.F_Tow.Code IS 'Code';
 COMMENT ON COLUMN dbo.F_Tow.VRN IS 'VRN';
 COMMENT ON COLUMN dbo.F_Tow.OldVrn IS 'OldVrn';
+COMMENT ON COLUMN dbo.F_Tow.VRNSinister IS 'VRNSinister';
 COMMENT ON COLUMN dbo.F_Tow.OldVRNDate IS 'OldVRNDate';
 COMMENT ON COLUMN dbo.F_Tow.OdometerKm IS 'OdometerKm';
 COMMENT ON COLUMN dbo.F_Tow.OwnerName IS 'OwnerName';
@@ -4925,7 +5085,6 @@ COMMENT ON COLUMN dbo.F_Vehicle.DiskKm IS 'DiskKm';
 COMMENT ON COLUMN dbo.F_Vehicle.ScannerThreshold IS 'ScannerThreshold';
 COMMENT ON COLUMN dbo.F_Vehicle.ArchiveStatut IS 'ArchiveStatut';
 COMMENT ON COLUMN dbo.F_Vehicle.DateLastReadingTachy IS 'DateLastReadingTachy';
-COMMENT ON COLUMN dbo.F_Vehicle.ID_P_VehicleBrand IS 'ID_P_VehicleBrand';
 COMMENT ON COLUMN dbo.F_Vehicle.Comments IS 'Comments';
 COMMENT ON COLUMN dbo.F_Vehicle.AquisitionDate IS 'AquisitionDate';
 COMMENT ON COLUMN dbo.F_Vehicle.Capacity IS 'Capacity';
@@ -4940,6 +5099,7 @@ COMMENT ON COLUMN dbo.F_Vehicle.Trapping IS 'Trapping';
 COMMENT ON COLUMN dbo.F_Vehicle.VrnDate IS 'VrnDate';
 COMMENT ON COLUMN dbo.F_Vehicle.HasVehicleInRepository IS 'HasVehicleInRepository';
 COMMENT ON COLUMN dbo.F_Vehicle.InitialKm IS 'InitialKm';
+COMMENT ON COLUMN dbo.F_Vehicle.ID_P_VehicleBrand IS 'ID_P_VehicleBrand';
 COMMENT ON COLUMN dbo.F_VehicleControl.PK_FVC IS 'PK_FVC';
 COMMENT ON COLUMN dbo.F_VehicleControl.ID_Vehicle IS 'ID_Vehicle';
 COMMENT ON COLUMN dbo.F_VehicleControl.ID_PDC_DatesControl IS 'ID_PDC_DatesControl';
@@ -4950,6 +5110,11 @@ COMMENT ON COLUMN dbo.F_VehicleParc.PK_FV IS 'PK_FV';
 COMMENT ON COLUMN dbo.F_VehicleParc.ID_Financing IS 'ID_Financing';
 COMMENT ON COLUMN dbo.F_VehicleParc.Comments IS 'Comments';
 COMMENT ON COLUMN dbo.F_VehicleParc.IDDrivenKm IS 'IDDrivenKm';
+COMMENT ON COLUMN dbo.F_VehicleParc.VRNSinister IS 'VRNSinister';
+COMMENT ON COLUMN dbo.F_VehicleParc.HardwareControl IS 'HardwareControl';
+COMMENT ON COLUMN dbo.F_VehicleParc.HardwareControlId IS 'HardwareControlId';
+COMMENT ON COLUMN dbo.F_VehicleParc.MappingHash IS 'MappingHash';
+COMMENT ON COLUMN dbo.F_VehicleParc.ID_InfoVersions IS 'ID_InfoVersions';
 COMMENT ON COLUMN dbo.F_VehicleParc.BoardComputerKmActivated IS 'BoardComputerKmActivated';
 COMMENT ON COLUMN dbo.F_VehicleParc.DiskKmActivated IS 'DiskKmActivated';
 COMMENT ON COLUMN dbo.F_VehicleParc.ID_CabinType IS 'ID_CabinType';
@@ -4989,6 +5154,17 @@ COMMENT ON COLUMN dbo.F_VehicleParc.TSVR_Declared IS 'TSVR_Declared';
 COMMENT ON COLUMN dbo.F_VehicleParc.TICPE_Previous IS 'TICPE_Previous';
 COMMENT ON COLUMN dbo.F_VehicleParc.TICPE_Status IS 'TICPE_Status';
 COMMENT ON COLUMN dbo.F_VehicleParc.TICPE_StatusCustom IS 'TICPE_StatusCustom';
+COMMENT ON COLUMN dbo.F_VehicleParc.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.F_Workshop.PK_FW IS 'PK_FW';
+COMMENT ON COLUMN dbo.F_Workshop.Name IS 'Name';
+COMMENT ON COLUMN dbo.F_Workshop.Abbreviation IS 'Abbreviation';
+COMMENT ON COLUMN dbo.F_Workshop.Reference IS 'Reference';
+COMMENT ON COLUMN dbo.F_Workshop.Comment IS 'Comment';
+COMMENT ON COLUMN dbo.F_Workshop.ID_FP_Manager IS 'ID_FP_Manager';
+COMMENT ON COLUMN dbo.F_Workshop.ID_F_Store IS 'ID_F_Store';
+COMMENT ON COLUMN dbo.F_Workshop.Inactive IS 'Inactive';
+COMMENT ON COLUMN dbo.F_Workshop.OperationDurationHCC IS 'OperationDurationHCC';
+COMMENT ON COLUMN dbo.F_Workshop.PathDatasImport IS 'PathDatasImport';
 COMMENT ON COLUMN dbo.P_AccreditedCardType.PK_PACT IS 'PK_PACT';
 COMMENT ON COLUMN dbo.P_AccreditedCardType.Label IS 'Label';
 COMMENT ON COLUMN dbo.P_AccreditedCardType.Code IS 'Code';
@@ -5316,6 +5492,11 @@ COMMENT ON COLUMN dbo.P_Gate.Forbidden IS 'Forbidden';
 COMMENT ON COLUMN dbo.P_Gate.EntryExit IS 'EntryExit';
 COMMENT ON COLUMN dbo.P_Gate.MaxRide IS 'MaxRide';
 COMMENT ON COLUMN dbo.P_Gate.ID_P_GateCompany IS 'ID_P_GateCompany';
+COMMENT ON COLUMN dbo.P_GateCompany.PK_PGC IS 'PK_PGC';
+COMMENT ON COLUMN dbo.P_GateCompany.CompanyName IS 'CompanyName';
+COMMENT ON COLUMN dbo.P_GateCompany.CompanyShortName IS 'CompanyShortName';
+COMMENT ON COLUMN dbo.P_GateCompany.CompanyCode IS 'CompanyCode';
+COMMENT ON COLUMN dbo.P_GateCompany.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.P_Glossary.PK_PG IS 'PK_PG';
 COMMENT ON COLUMN dbo.P_Glossary.Libelle IS 'Libelle';
 COMMENT ON COLUMN dbo.P_Glossary.Code IS 'Code';
@@ -5381,6 +5562,9 @@ COMMENT ON COLUMN dbo.P_OperationStatus.PK_OS IS 'PK_OS';
 COMMENT ON COLUMN dbo.P_OperationStatus.LabelCustom IS 'LabelCustom';
 COMMENT ON COLUMN dbo.P_OperationStatus.Code IS 'Code';
 COMMENT ON COLUMN dbo.P_OperationStatus.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.P_OtherExpenses.PK_POE IS 'PK_POE';
+COMMENT ON COLUMN dbo.P_OtherExpenses.Description IS 'Description';
+COMMENT ON COLUMN dbo.P_OtherExpenses.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.P_ParamDB.PK_PDB IS 'PK_PDB';
 COMMENT ON COLUMN dbo.P_ParamDB.ID_PC_Country IS 'ID_PC_Country';
 COMMENT ON COLUMN dbo.P_ParamDB.ID_PC_CountryWage IS 'ID_PC_CountryWage';
@@ -6202,6 +6386,11 @@ COMMENT ON COLUMN dbo.R_Expenses.Type IS 'Type';
 COMMENT ON COLUMN dbo.R_Expenses.Code IS 'Code';
 COMMENT ON COLUMN dbo.R_Expenses.ID_F_Enterprise IS 'ID_F_Enterprise';
 COMMENT ON COLUMN dbo.R_Expenses.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.R_FST_FW.PK_RFSTFW IS 'PK_RFSTFW';
+COMMENT ON COLUMN dbo.R_FST_FW.ID_F_Store IS 'ID_F_Store';
+COMMENT ON COLUMN dbo.R_FST_FW.ID_F_Workshop IS 'ID_F_Workshop';
+COMMENT ON COLUMN dbo.R_FW_ClassificationLine.PK_RFWCL IS 'PK_RFWCL';
+COMMENT ON COLUMN dbo.R_FW_ClassificationLine.ID_F_Workshop IS 'ID_F_Workshop';
 COMMENT ON COLUMN dbo.R_FreeField.PK_RFF IS 'PK_RFF';
 COMMENT ON COLUMN dbo.R_FreeField.ID_PFF IS 'ID_PFF';
 COMMENT ON COLUMN dbo.R_FreeField.ID_Material IS 'ID_Material';
@@ -6657,6 +6846,8 @@ COMMENT ON COLUMN dbo.R_MaterialRequest.SourceType IS 'SourceType';
 COMMENT ON COLUMN dbo.R_MaterialRequest.SourceLabel IS 'SourceLabel';
 COMMENT ON COLUMN dbo.R_MaterialRequest.RequestPerformed IS 'RequestPerformed';
 COMMENT ON COLUMN dbo.R_MaterialRequest.ID_Maintenance IS 'ID_Maintenance';
+COMMENT ON COLUMN dbo.R_MaterialTransportFunction.PK_RMTF IS 'PK_RMTF';
+COMMENT ON COLUMN dbo.R_MaterialTransportFunction.ID_F_Workshop IS 'ID_F_Workshop';
 COMMENT ON COLUMN dbo.R_MechanicianPlanning.PK_MP IS 'PK_MP';
 COMMENT ON COLUMN dbo.R_MechanicianPlanning.ID_Mechanician IS 'ID_Mechanician';
 COMMENT ON COLUMN dbo.R_MechanicianPlanning.DateBegin IS 'DateBegin';
@@ -6675,6 +6866,7 @@ COMMENT ON COLUMN dbo.R_OtherExpenses.EffectivePeriodBegin IS 'EffectivePeriodBe
 COMMENT ON COLUMN dbo.R_OtherExpenses.EffectivePeriodEnd IS 'EffectivePeriodEnd';
 COMMENT ON COLUMN dbo.R_OtherExpenses.ID_F_Enterprise IS 'ID_F_Enterprise';
 COMMENT ON COLUMN dbo.R_OtherExpenses.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.R_OtherExpenses.Reference IS 'Reference';
 COMMENT ON COLUMN dbo.R_PeriodKilometerData.PK_PKD IS 'PK_PKD';
 COMMENT ON COLUMN dbo.R_PeriodKilometerData.ID_Material IS 'ID_Material';
 COMMENT ON COLUMN dbo.R_PeriodKilometerData.MaterialModel IS 'MaterialModel';
@@ -6997,6 +7189,17 @@ COMMENT ON COLUMN dbo.R_WorkingTimesCalcul.IsOverExploitYear IS 'IsOverExploitYe
 COMMENT ON COLUMN dbo.R_WorkingTimesCalcul.IsSinceBeginExploitYear IS 'IsSinceBeginExploitYear';
 COMMENT ON COLUMN dbo.R_WorkingTimesCalcul.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.R_WorkingTimesCalcul.CalculParameters IS 'CalculParameters';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.ID IS 'ID';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.AbsenceCode IS 'AbsenceCode';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.Day IS 'Day';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.Driver IS 'Driver';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.Duration IS 'Duration';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.Operation IS 'Operation';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.StatusUpdate IS 'StatusUpdate';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.LastMark IS 'LastMark';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.TimeStamp IS 'TimeStamp';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.DateCreate IS 'DateCreate';
+COMMENT ON COLUMN dbo.T_AbsencePlanner.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.T_Acquisition.Pk_TA IS 'Pk_TA';
 COMMENT ON COLUMN dbo.T_Acquisition.SaveInDB IS 'SaveInDB';
 COMMENT ON COLUMN dbo.T_Acquisition.Signature IS 'Signature';
@@ -7068,6 +7271,8 @@ COMMENT ON COLUMN dbo.T_CalActivity.TotalOccasionnel IS 'TotalOccasionnel';
 COMMENT ON COLUMN dbo.T_CalActivity.MaxDriving IS 'MaxDriving';
 COMMENT ON COLUMN dbo.T_CalActivity.ID_F_Enterprise IS 'ID_F_Enterprise';
 COMMENT ON COLUMN dbo.T_CalActivity.IsActiveLocked IS 'IsActiveLocked';
+COMMENT ON COLUMN dbo.T_CalActivity.Km IS 'Km';
+COMMENT ON COLUMN dbo.T_CalActivity.ID_Material IS 'ID_Material';
 COMMENT ON COLUMN dbo.T_CardControl.PK_TCC IS 'PK_TCC';
 COMMENT ON COLUMN dbo.T_CardControl.ID_FC_Card IS 'ID_FC_Card';
 COMMENT ON COLUMN dbo.T_CardControl.ControlType IS 'ControlType';
@@ -7080,6 +7285,8 @@ COMMENT ON COLUMN dbo.T_CardControl.VehicleRegistrationNumber IS 'VehicleRegistr
 COMMENT ON COLUMN dbo.T_CardControl.ControlDownloadPeriodBegin IS 'ControlDownloadPeriodBegin';
 COMMENT ON COLUMN dbo.T_CardControl.ControlDownloadPeriodEnd IS 'ControlDownloadPeriodEnd';
 COMMENT ON COLUMN dbo.T_CardControl.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.T_CompanyLock.PK_TCL IS 'PK_TCL';
+COMMENT ON COLUMN dbo.T_CompanyLock.ID_F_Vehicle IS 'ID_F_Vehicle';
 COMMENT ON COLUMN dbo.T_Consent.PK_TC IS 'PK_TC';
 COMMENT ON COLUMN dbo.T_Consent.ID_FP_Person IS 'ID_FP_Person';
 COMMENT ON COLUMN dbo.T_Consent.ID_FV_Vehicle IS 'ID_FV_Vehicle';
@@ -7124,6 +7331,12 @@ COMMENT ON COLUMN dbo.T_DocumentsTypes.TargetType IS 'TargetType';
 COMMENT ON COLUMN dbo.T_DocumentsTypes.Code IS 'Code';
 COMMENT ON COLUMN dbo.T_DocumentsTypes.TitleId IS 'TitleId';
 COMMENT ON COLUMN dbo.T_DocumentsTypes.Title IS 'Title';
+COMMENT ON COLUMN dbo.T_DriverAbsence.ID IS 'ID';
+COMMENT ON COLUMN dbo.T_DriverAbsence.AbsenceCode IS 'AbsenceCode';
+COMMENT ON COLUMN dbo.T_DriverAbsence.Day IS 'Day';
+COMMENT ON COLUMN dbo.T_DriverAbsence.Driver IS 'Driver';
+COMMENT ON COLUMN dbo.T_DriverAbsence.Duration IS 'Duration';
+COMMENT ON COLUMN dbo.T_DriverAbsence.Operation IS 'Operation';
 COMMENT ON COLUMN dbo.T_Event.PK_TE IS 'PK_TE';
 COMMENT ON COLUMN dbo.T_Event.ID_CodeEvent IS 'ID_CodeEvent';
 COMMENT ON COLUMN dbo.T_Event.BeginDate IS 'BeginDate';
@@ -7276,6 +7489,8 @@ COMMENT ON COLUMN dbo.T_UserHistory.Module IS 'Module';
 COMMENT ON COLUMN dbo.T_UserHistory.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.T_UsersControlsP.PK_TUC IS 'PK_TUC';
 COMMENT ON COLUMN dbo.T_UsersControlsP.IdentUC IS 'IdentUC';
+COMMENT ON COLUMN dbo.T_UsersControlsParc.PK_TUC IS 'PK_TUC';
+COMMENT ON COLUMN dbo.T_UsersControlsParc.IdentUC IS 'IdentUC';
 COMMENT ON COLUMN dbo.T_WageInter_WeeksTypes.PK_TWIWT IS 'PK_TWIWT';
 COMMENT ON COLUMN dbo.T_WageInter_WeeksTypes.ID_F_Person IS 'ID_F_Person';
 COMMENT ON COLUMN dbo.T_WageInter_WeeksTypes.DateBegin IS 'DateBegin';
