@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
-using SL_Services.OSpecificGestion.Object;
 using SolidClientWebServices.Object;
 using SL_IContainers.IObjects;
 using MisaFen.IObjects;
 using SolidClientWebServices.Enums;
-using SolidClientWebServices.Filters;
 
 namespace SolidClientWebServices
 {

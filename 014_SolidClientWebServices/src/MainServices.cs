@@ -313,7 +313,7 @@ namespace SolidClientWebServices
             Boolean result = false;
             databaseVersionInfo = String.Empty;
 
-            SL_IContainers.IObjects.IDescriptionP descriptionParam = DatabaseProxy.LoadIDescriptionPOfSolidParam();
+            QualaZo.IObjects.IDescriptionP descriptionParam = DatabaseProxy.LoadIDescriptionPOfSolidParam();
             // A missing description or an empty PkId leaves the info empty and the result false.
             // This is indistinguishable from a version mismatch except by the empty info.
             if ((descriptionParam != null) && !String.IsNullOrEmpty(descriptionParam.PkId))
@@ -344,20 +344,20 @@ namespace SolidClientWebServices
             // value, not VersionOk, VersionSup or VersionInf.
             SL_Tools.Enums.EControlDatabaseVersion result = new SL_Tools.Enums.EControlDatabaseVersion();
 
-            SL_IContainers.IObjects.IDescriptionP descriptionParam = DatabaseProxy.LoadIDescriptionPOfSolidParam();
+            QualaZo.IObjects.IDescriptionP descriptionParam = DatabaseProxy.LoadIDescriptionPOfSolidParam();
             if ((descriptionParam != null) && !String.IsNullOrEmpty(descriptionParam.PkId))
             {
                 if (descriptionParam.Version == 589)
                 {
-                    result = SL_Tools.Enums.EControlDatabaseVersion.VersionOk;
+                    result = SL_Tools.Enums.EControlDatabaseVersion.VersionControlOk;
                 }
                 else if (descriptionParam.Version > 589)
                 {
-                    result = SL_Tools.Enums.EControlDatabaseVersion.VersionSup;
+                    result = SL_Tools.Enums.EControlDatabaseVersion.DatabaseMoreRecent;
                 }
                 else
                 {
-                    result = SL_Tools.Enums.EControlDatabaseVersion.VersionInf;
+                    result = SL_Tools.Enums.EControlDatabaseVersion.SolidClientWebServiceMoreRecent;
                 }
             }
             return result;
@@ -454,16 +454,16 @@ namespace SolidClientWebServices
                 // the info without that suffix.
                 if (dbVersion == 589)
                 {
-                    _ListDatabaseIdVersionOk.Add(new KeyValuePair<String, SL_Tools.Enums.EControlDatabaseVersion>(databaseId, SL_Tools.Enums.EControlDatabaseVersion.VersionOk));
+                    _ListDatabaseIdVersionOk.Add(new KeyValuePair<String, SL_Tools.Enums.EControlDatabaseVersion>(databaseId, SL_Tools.Enums.EControlDatabaseVersion.VersionControlOk));
                 }
                 else if (dbVersion > 589)
                 {
-                    _ListDatabaseIdVersionOk.Add(new KeyValuePair<String, SL_Tools.Enums.EControlDatabaseVersion>(databaseId, SL_Tools.Enums.EControlDatabaseVersion.VersionSup));
+                    _ListDatabaseIdVersionOk.Add(new KeyValuePair<String, SL_Tools.Enums.EControlDatabaseVersion>(databaseId, SL_Tools.Enums.EControlDatabaseVersion.DatabaseMoreRecent));
                     databaseVersionInfo += " - SLF v" + (589).ToString();
                 }
                 else
                 {
-                    _ListDatabaseIdVersionOk.Add(new KeyValuePair<String, SL_Tools.Enums.EControlDatabaseVersion>(databaseId, SL_Tools.Enums.EControlDatabaseVersion.VersionInf));
+                    _ListDatabaseIdVersionOk.Add(new KeyValuePair<String, SL_Tools.Enums.EControlDatabaseVersion>(databaseId, SL_Tools.Enums.EControlDatabaseVersion.SolidClientWebServiceMoreRecent));
                     databaseVersionInfo += " - SLF v" + (589).ToString();
                 }
                 _ListDatabaseIdVersionInfo.Add(new KeyValuePair<String, string>(databaseId, databaseVersionInfo));

@@ -276,8 +276,8 @@ namespace SolidClientWebServices
 						if (listPBolidEventIn == null || listPBolidEventIn.Count == 0
 							|| listPBolidEventOut == null || listPBolidEventOut.Count == 0)
 						{
-							listPBolidEventIn = MainServices.DefaultInstance.ActivityProxy.GetAllIPBolidEventByEBolidMessageType(solidDatabaseId, EBolidMessageType.ClockIn);
-							listPBolidEventOut = MainServices.DefaultInstance.ActivityProxy.GetAllIPBolidEventByEBolidMessageType(solidDatabaseId, EBolidMessageType.ClockOut);
+							listPBolidEventIn = MainServices.DefaultInstance.ActivityProxy.GetAllIPBolidEventByEBolidMessageType(solidDatabaseId, EBolidMessageType.TimeClockIn);
+							listPBolidEventOut = MainServices.DefaultInstance.ActivityProxy.GetAllIPBolidEventByEBolidMessageType(solidDatabaseId, EBolidMessageType.TimeClockOut);
 							
 							if (listPBolidEventIn != null && listPBolidEventIn.Count > 0)
                             {
@@ -382,15 +382,15 @@ namespace SolidClientWebServices
 
                     if (MainServices.DefaultInstance.IsServicesStarted
                         && MainServices.DefaultInstance.IsDatabaseParamVersionOk
-                        && MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.IsOk)
+                        && MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.VersionControlOk)
                     {
                         switch (eSSDataType)
                         {
                             // Each data type maps to the list of active ids that its own proxy
                             // returns for the current date.
-                            case (int)ESSDataType.SSInfo: ret = MainServices.DefaultInstance.ApplicationParcServiceProxy.GetAllChassisIdListOfDb(solidDatabaseId, DateTime.Now, true);
+                            case (int)ESSDataType.Chassis: ret = MainServices.DefaultInstance.ApplicationParcServiceProxy.GetAllChassisIdListOfDb(solidDatabaseId, DateTime.Now, true);
                                 break;
-                            case (int)ESSDataType.SyBoitier: ret = MainServices.DefaultInstance.ApplicationParcServiceProxy.GetAllOtherEquipmentIdListOfDb(solidDatabaseId, DateTime.Now, true);
+                            case (int)ESSDataType.OtherEquipment: ret = MainServices.DefaultInstance.ApplicationParcServiceProxy.GetAllOtherEquipmentIdListOfDb(solidDatabaseId, DateTime.Now, true);
                                 break;
                             case (int)ESSDataType.Person: ret = MainServices.DefaultInstance.PersonTrpProxy.GetAllPersonIdListOfDb(solidDatabaseId, DateTime.Now, true);
                                 break;
@@ -446,13 +446,13 @@ namespace SolidClientWebServices
                         {
                             if (MainServices.DefaultInstance.IsDatabaseParamVersionOk)
                             {
-                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.IsOk)
+                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.VersionControlOk)
                                 {
                                     switch (essDataType)
                                     {
-                                        case ESSDataType.SSInfo: ret.ValueStr = MainServices.DefaultInstance.ApplicationParcServiceProxy.GetChassisId(solidDatabaseId, searchIdentifier, listEITypes);
+                                        case ESSDataType.Chassis: ret.ValueStr = MainServices.DefaultInstance.ApplicationParcServiceProxy.GetChassisId(solidDatabaseId, searchIdentifier, listEITypes);
                                             break;
-                                        case ESSDataType.SyBoitier: ret.ValueStr = MainServices.DefaultInstance.ApplicationParcServiceProxy.GetOtherEquipmentId(solidDatabaseId, searchIdentifier, listEITypes);
+                                        case ESSDataType.OtherEquipment: ret.ValueStr = MainServices.DefaultInstance.ApplicationParcServiceProxy.GetOtherEquipmentId(solidDatabaseId, searchIdentifier, listEITypes);
                                             break;
                                         case ESSDataType.Person: ret.ValueStr = MainServices.DefaultInstance.PersonTrpProxy.GetPersonId(solidDatabaseId, searchIdentifier, listEITypes);
                                             break;
@@ -510,11 +510,11 @@ namespace SolidClientWebServices
         {
             Object.DataTypeFileInfo ret = new Object.DataTypeFileInfo();
             ESSDataType essDataType = ESSDataType.Person;
-            ESSDataFieldPerson essDataFieldPerson = ESSDataFieldPerson.ExtraInfo;
-            ESSDataFieldVehicle essDataFieldVehicle = ESSDataFieldVehicle.ExtraInfo;
-            ESSDataFieldTow essDataFieldTow = ESSDataFieldTow.TowCode;
-            ESSDataFieldChassis essDataFieldChassis = ESSDataFieldChassis.ChassisCode;
-            ESSDataFieldOtherEquipment essDataFieldOtherEquipment = ESSDataFieldOtherEquipment.OtherEquipmentCode;
+            ESSDataFieldPerson essDataFieldPerson = ESSDataFieldPerson.InOutEnterprise;
+            ESSDataFieldVehicle essDataFieldVehicle = ESSDataFieldVehicle.InOutEnterprise;
+            ESSDataFieldTow essDataFieldTow = ESSDataFieldTow.Code;
+            ESSDataFieldChassis essDataFieldChassis = ESSDataFieldChassis.VRN;
+            ESSDataFieldOtherEquipment essDataFieldOtherEquipment = ESSDataFieldOtherEquipment.IdentifierParc;
 
             try
             {
@@ -541,13 +541,13 @@ namespace SolidClientWebServices
                         {
                             if (MainServices.DefaultInstance.IsDatabaseParamVersionOk)
                             {
-                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.IsOk)
+                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.VersionControlOk)
                                 {
                                     switch (essDataType)
                                     {
-                                        case ESSDataType.SSInfo: ret = GetDataTypeFileInfoChassis(solidDatabaseId, dataTypeID, essDataFieldChassis, dataFieldInfo);
+                                        case ESSDataType.Chassis: ret = GetDataTypeFileInfoChassis(solidDatabaseId, dataTypeID, essDataFieldChassis, dataFieldInfo);
                                             break;
-                                        case ESSDataType.SyBoitier: ret = GetDataTypeFileInfoOtherEquipment(solidDatabaseId, dataTypeID, essDataFieldOtherEquipment, dataFieldInfo);
+                                        case ESSDataType.OtherEquipment: ret = GetDataTypeFileInfoOtherEquipment(solidDatabaseId, dataTypeID, essDataFieldOtherEquipment, dataFieldInfo);
                                             break;
                                         case ESSDataType.Person: ret = GetDataTypeFileInfoPerson(solidDatabaseId, dataTypeID, essDataFieldPerson, dataFieldInfo);
                                             break;
@@ -602,47 +602,47 @@ namespace SolidClientWebServices
                 switch (eSSDataFieldPerson)
                 {
                     // string
-                    case ESSDataFieldPerson.ExtraInfo:
-                    case ESSDataFieldPerson.Code:
+                    case ESSDataFieldPerson.InOutEnterprise:
+                    case ESSDataFieldPerson.Identifier:
                     case ESSDataFieldPerson.LastName:
-                    case ESSDataFieldPerson.FirstName:
-                    case ESSDataFieldPerson.Picture:
-                    case ESSDataFieldPerson.ID_F_PersonPositions:
-                    case ESSDataFieldPerson.F_TrhBreak:
-                    case ESSDataFieldPerson.F_TrhWorking:
-                    case ESSDataFieldPerson.F_TrhWaiting:
-                    case ESSDataFieldPerson.F_TrhDoubleCrew:
-                    case ESSDataFieldPerson.F_NightWork1:
-                    case ESSDataFieldPerson.F_NightWork2:
-                    case ESSDataFieldPerson.RDT_Additional1:
-                    case ESSDataFieldPerson.RDT_Additional2:
-                    case ESSDataFieldPerson.RDT_Additional3:
-                    case ESSDataFieldPerson.RDT_Additional4:
+                    case ESSDataFieldPerson.Name:
                     case ESSDataFieldPerson.SerialNumber:
-                    case ESSDataFieldPerson.TAD:
-                    case ESSDataFieldPerson.InSupervisionPeriod:
-                    case ESSDataFieldPerson.IDLCV:
+                    case ESSDataFieldPerson.SmartcardNumber:
+                    case ESSDataFieldPerson.Telephone:
+                    case ESSDataFieldPerson.TelMobile:
+                    case ESSDataFieldPerson.Address1:
+                    case ESSDataFieldPerson.Address2:
+                    case ESSDataFieldPerson.PostCode:
+                    case ESSDataFieldPerson.City:
+                    case ESSDataFieldPerson.StrFree1:
+                    case ESSDataFieldPerson.StrFree2:
+                    case ESSDataFieldPerson.StrFree3:
+                    case ESSDataFieldPerson.StrFree4:
+                    case ESSDataFieldPerson.SSN:
+                    case ESSDataFieldPerson.BoardComputerCardId:
+                    case ESSDataFieldPerson.QualificationCardNumber:
+                    case ESSDataFieldPerson.LicenceNumber:
                         {
                             ret = new Object.DataTypeFileInfo();
                             ret.ValueStr = MainServices.DefaultInstance.PersonTrpProxy.GetPersonInfoByESSDataField(solidDatabaseId, dataTypeID, eSSDataFieldPerson);
                         }
                         break;
                     // datetime
-                    case ESSDataFieldPerson.DTDB:
-                    case ESSDataFieldPerson.DTFPS:
-                    case ESSDataFieldPerson.LasCOL:
-                    case ESSDataFieldPerson.DTModified:
-                    case ESSDataFieldPerson.IDRFEIL:
-                    case ESSDataFieldPerson.IDPFEIL:
-                    case ESSDataFieldPerson.IDROAIL:
-                    case ESSDataFieldPerson.DFPF:
+                    case ESSDataFieldPerson.BirthDay:
+                    case ESSDataFieldPerson.DateSeniority:
+                    case ESSDataFieldPerson.DateLastReadingCard:
+                    case ESSDataFieldPerson.DateWageClosing:
+                    case ESSDataFieldPerson.ControlDateSolid:
+                    case ESSDataFieldPerson.DateEntry:
+                    case ESSDataFieldPerson.DateLeave:
+                    case ESSDataFieldPerson.LicenceDeliveryDate:
                         {
                             ret = new Object.DataTypeFileInfo();
                             ret.ValueDatetime = MainServices.DefaultInstance.PersonTrpProxy.GetPersonInfoByESSDataFieldDt(solidDatabaseId, dataTypeID, eSSDataFieldPerson, dataFieldInfo);
                         }
                         break;
                     // bool?
-                    case ESSDataFieldPerson.PTAD:
+                    case ESSDataFieldPerson.Inactive:
                         {
                             ret = new Object.DataTypeFileInfo();
                             ret.ValueBool = MainServices.DefaultInstance.PersonTrpProxy.GetPersonInfoByESSDataFieldBool(solidDatabaseId, dataTypeID, eSSDataFieldPerson, dataFieldInfo);
@@ -666,92 +666,92 @@ namespace SolidClientWebServices
                 switch (essDataFieldVehicle)
                 {
                     // string
-                    case ESSDataFieldVehicle.ExtraInfo:
+                    case ESSDataFieldVehicle.InOutEnterprise:
                     case ESSDataFieldVehicle.VRN:
                     case ESSDataFieldVehicle.Code:
-                    case ESSDataFieldVehicle.Type:
-                    case ESSDataFieldVehicle.Fin10Symboles:
-                    case ESSDataFieldVehicle.VINVehicleIdentificationNumber:
-                    case ESSDataFieldVehicle.CodeServiceContractNumber:
-                    case ESSDataFieldVehicle.NomFichiered1:
-                    case ESSDataFieldVehicle.NomFichiered2:
-                    case ESSDataFieldVehicle.NomFichiered3:
-                    case ESSDataFieldVehicle.NomGroupedIndication:
-                    case ESSDataFieldVehicle.CodeExterne:
-                    case ESSDataFieldVehicle.ERN:
-                    case ESSDataFieldVehicle.SerialNumber:
-                    case ESSDataFieldVehicle.ID_F_Performance:
-                    case ESSDataFieldVehicle.Naming:
-                    case ESSDataFieldVehicle.CodeConstructeurC:
-                    case ESSDataFieldVehicle.CodeConstructeurM1:
-                    case ESSDataFieldVehicle.CodeConstructeurM2:
-                    case ESSDataFieldVehicle.CodeConstructeurM3:
-                    case ESSDataFieldVehicle.CodeConstructeurM4:
-                    case ESSDataFieldVehicle.CodeConstructeurM5:
-                    case ESSDataFieldVehicle.CodeConstructeurM6:
-                    case ESSDataFieldVehicle.CodeConstructeurM7:
-                    case ESSDataFieldVehicle.IDL:
+                    case ESSDataFieldVehicle.GCGenre:
+                    case ESSDataFieldVehicle.OldVRN:
+                    case ESSDataFieldVehicle.VIN:
+                    case ESSDataFieldVehicle.Financing_RentalContractNumber:
+                    case ESSDataFieldVehicle.Telephone:
+                    case ESSDataFieldVehicle.CommunityLicense:
+                    case ESSDataFieldVehicle.GCEuroStandard:
+                    case ESSDataFieldVehicle.GCEquipmentType:
+                    case ESSDataFieldVehicle.IdentifierParc:
+                    case ESSDataFieldVehicle.GCIdenficationNumberE:
+                    case ESSDataFieldVehicle.BoardComputerId:
+                    case ESSDataFieldVehicle.Brand:
+                    case ESSDataFieldVehicle.Description:
+                    case ESSDataFieldVehicle.FFChampsCLT1:
+                    case ESSDataFieldVehicle.FFChampsCLT2:
+                    case ESSDataFieldVehicle.FFChampsCLT3:
+                    case ESSDataFieldVehicle.FFChampsCLT4:
+                    case ESSDataFieldVehicle.FFChampsCLT5:
+                    case ESSDataFieldVehicle.FFChampsCLT6:
+                    case ESSDataFieldVehicle.FFChampsCLT7:
+                    case ESSDataFieldVehicle.FFChampsCLT8:
+                    case ESSDataFieldVehicle.Comments:
                         {
                             ret = new Object.DataTypeFileInfo();
                             ret.ValueStr = MainServices.DefaultInstance.VehicleTrpProxy.GetVehicleInfoByESSDataField(solidDatabaseId, dataTypeID, essDataFieldVehicle, dataFieldInfo);
                         }
                         break;
                     // datetime
-                    case ESSDataFieldVehicle.TFPF:
-                    case ESSDataFieldVehicle.DateITOD:
-                    case ESSDataFieldVehicle.MODDate:
-                    case ESSDataFieldVehicle.DFPF:
-                    case ESSDataFieldVehicle.Date1ere:
-                    case ESSDataFieldVehicle.CODetection:
-                    case ESSDataFieldVehicle.DGPeriodStartDate:
-                    case ESSDataFieldVehicle.DGPeriodEndDate:
-                    case ESSDataFieldVehicle.FirstUseDate:
-                    case ESSDataFieldVehicle.RenewedFirstUseDate:
-                    case ESSDataFieldVehicle.ReadDate1:
-                    case ESSDataFieldVehicle.ReadDate2:
+                    case ESSDataFieldVehicle.DateLastReadingTachy:
+                    case ESSDataFieldVehicle.DateUpdateOdometer:
+                    case ESSDataFieldVehicle.DateOldVRN:
+                    case ESSDataFieldVehicle.DateUpdateUsingHour:
+                    case ESSDataFieldVehicle.GCFirstReleaseDate:
+                    case ESSDataFieldVehicle.GCAcquisitionDate:
+                    case ESSDataFieldVehicle.Financing_FirstMonthDate:
+                    case ESSDataFieldVehicle.Financing_LastMonthDate:
+                    case ESSDataFieldVehicle.DateEntry:
+                    case ESSDataFieldVehicle.DateLeave:
+                    case ESSDataFieldVehicle.ControlDateSolid:
+                    case ESSDataFieldVehicle.ControlDateParc:
                         {
                             ret = new Object.DataTypeFileInfo();
                             ret.ValueDatetime = MainServices.DefaultInstance.VehicleTrpProxy.GetVehicleInfoByESSDataFieldDt(solidDatabaseId, dataTypeID, essDataFieldVehicle, dataFieldInfo);
                         }
                         break;
                     // int
-                    case ESSDataFieldVehicle.Year:
-                    case ESSDataFieldVehicle.K1Value:
-                    case ESSDataFieldVehicle.K2Value:
-                    case ESSDataFieldVehicle.Speed:
-                    case ESSDataFieldVehicle.Fuel:
-                    case ESSDataFieldVehicle.DGPeriodType:
-                    case ESSDataFieldVehicle.TDCG:
-                    case ESSDataFieldVehicle.TypeModel:
-                    case ESSDataFieldVehicle.NombreARI:
-                    case ESSDataFieldVehicle.CompteurHoraire:
-                    case ESSDataFieldVehicle.NbPlaces:
-                    case ESSDataFieldVehicle.IDServiceContractType:
-                    case ESSDataFieldVehicle.IDPerformanceContractType:
-                    case ESSDataFieldVehicle.IDColor:
-                    case ESSDataFieldVehicle.Period:
+                    case ESSDataFieldVehicle.KmEntree:
+                    case ESSDataFieldVehicle.ControlKmSolid:
+                    case ESSDataFieldVehicle.OdometerKm:
+                    case ESSDataFieldVehicle.ControlKmParc:
+                    case ESSDataFieldVehicle.ControlHourParc:
+                    case ESSDataFieldVehicle.GCPTRA:
+                    case ESSDataFieldVehicle.GCPTAC:
+                    case ESSDataFieldVehicle.GCAdministrativePower:
+                    case ESSDataFieldVehicle.NbrEssieu:
+                    case ESSDataFieldVehicle.UsingHour:
+                    case ESSDataFieldVehicle.GCSeatingNumber:
+                    case ESSDataFieldVehicle.GCPVN:
+                    case ESSDataFieldVehicle.FFTractMaxPalettes:
+                    case ESSDataFieldVehicle.FFTractChargeUtile:
+                    case ESSDataFieldVehicle.Financing_MonthlyNumber:
                         {
                             ret = new Object.DataTypeFileInfo();
                             ret.ValueInt = MainServices.DefaultInstance.VehicleTrpProxy.GetVehicleInfoByESSDataFieldInt(solidDatabaseId, dataTypeID, essDataFieldVehicle, dataFieldInfo);
                         }
                         break;
                     // float
-                    case ESSDataFieldVehicle.CO2ValueFloat:
-                    case ESSDataFieldVehicle.LongitudeAppFloat:
-                    case ESSDataFieldVehicle.LatitudeAppFloat:
-                    case ESSDataFieldVehicle.WeightMeasure:
-                    case ESSDataFieldVehicle.TareWeightMeasure:
-                    case ESSDataFieldVehicle.Odometer:
-                    case ESSDataFieldVehicle.Cylinder:
-                    case ESSDataFieldVehicle.FuelTankCapacity:
+                    case ESSDataFieldVehicle.Financing_YearRate:
+                    case ESSDataFieldVehicle.Financing_PurchasePrice:
+                    case ESSDataFieldVehicle.Financing_BorrowedAmount:
+                    case ESSDataFieldVehicle.FFTractMaxPoids:
+                    case ESSDataFieldVehicle.FFTractMaxML:
+                    case ESSDataFieldVehicle.Financing_MonthAmount:
+                    case ESSDataFieldVehicle.Financing_ResaleValue:
+                    case ESSDataFieldVehicle.FFTractMaxM3:
                         {
                             ret = new Object.DataTypeFileInfo();
                             ret.ValueFloat = MainServices.DefaultInstance.VehicleTrpProxy.GetVehicleInfoByESSDataFieldDouble(solidDatabaseId, dataTypeID, essDataFieldVehicle, dataFieldInfo);
                         }
                         break;
                     // bool?
-                    case ESSDataFieldVehicle.ITOD:
-                    case ESSDataFieldVehicle.OTOD:
+                    case ESSDataFieldVehicle.Inactive:
+                    case ESSDataFieldVehicle.FFMoyenTechnique:
                         {
                             ret = new Object.DataTypeFileInfo();
                             ret.ValueBool = MainServices.DefaultInstance.VehicleTrpProxy.GetVehicleInfoByESSDataFieldBool(solidDatabaseId, dataTypeID, essDataFieldVehicle, dataFieldInfo);
@@ -775,57 +775,57 @@ namespace SolidClientWebServices
                 switch (eSSDataFieldTow)
                 {
                     // string
-                    case ESSDataFieldTow.TowCode:
+                    case ESSDataFieldTow.Code:
                     case ESSDataFieldTow.VRN:
-                    case ESSDataFieldTow.F_Brand:
-                    case ESSDataFieldTow.ExtraInfo:
-                    case ESSDataFieldTow.F_TypeLibelle:
-                    case ESSDataFieldTow.SND1:
-                    case ESSDataFieldTow.F_JobCategories:
-                    case ESSDataFieldTow.F_TDA1:
-                    case ESSDataFieldTow.F_TDA2:
-                    case ESSDataFieldTow.F_TDA3:
-                    case ESSDataFieldTow.F_TDA4:
-                    case ESSDataFieldTow.F_TDA5:
-                    case ESSDataFieldTow.F_TDA6:
-                    case ESSDataFieldTow.F_TDA7:
-                    case ESSDataFieldTow.F_TDAD:
-                    case ESSDataFieldTow.F_TDA:
-                    case ESSDataFieldTow.F_TDAN:
+                    case ESSDataFieldTow.Brand:
+                    case ESSDataFieldTow.Comments:
+                    case ESSDataFieldTow.OldVRN:
+                    case ESSDataFieldTow.IdentifierParc:
+                    case ESSDataFieldTow.BoardComputerId:
+                    case ESSDataFieldTow.FFChampsCLTR1:
+                    case ESSDataFieldTow.FFChampsCLTR2:
+                    case ESSDataFieldTow.FFChampsCLTR3:
+                    case ESSDataFieldTow.FFChampsCLTR4:
+                    case ESSDataFieldTow.FFChampsCLTR5:
+                    case ESSDataFieldTow.FFChampsCLTR6:
+                    case ESSDataFieldTow.FFChampsCLTR7:
+                    case ESSDataFieldTow.FFChampsCLTR8:
+                    case ESSDataFieldTow.Financing_RentalContractNumber:
+                    case ESSDataFieldTow.InOutEnterprise:
                         {
                             ret = new Object.DataTypeFileInfo();
                             ret.ValueStr = MainServices.DefaultInstance.ApplicationParcServiceProxy.GetTowInfoByESSDataField(solidDatabaseId, dataTypeID, eSSDataFieldTow, dataFieldInfo);
                         }
                         break;
                     // datetime
-                    case ESSDataFieldTow.VDate:
-                    case ESSDataFieldTow.DateITOD:
-                    case ESSDataFieldTow.F_FirstRegistrationDate:
-                    case ESSDataFieldTow.F_ConstructorsYear:
-                    case ESSDataFieldTow.F_NodecmISSN:
-                    case ESSDataFieldTow.F_PreviousTavelSheetTask:
-                    case ESSDataFieldTow.FirstUseDate:
-                    case ESSDataFieldTow.F_NTT:
+                    case ESSDataFieldTow.ControlDateParc:
+                    case ESSDataFieldTow.DateOldVRN:
+                    case ESSDataFieldTow.GCFirstReleaseDate:
+                    case ESSDataFieldTow.GCAcquisitionDate:
+                    case ESSDataFieldTow.Financing_FirstMonthDate:
+                    case ESSDataFieldTow.Financing_LastMonthDate:
+                    case ESSDataFieldTow.DateEntry:
+                    case ESSDataFieldTow.DateLeave:
                         {
                             ret = new Object.DataTypeFileInfo();
                             ret.ValueDatetime = MainServices.DefaultInstance.ApplicationParcServiceProxy.GetTowInfoByESSDataFieldDt(solidDatabaseId, dataTypeID, eSSDataFieldTow, dataFieldInfo);
                         }
                         break;
                     // int
-                    case ESSDataFieldTow.ReadDate1:
-                    case ESSDataFieldTow.ReadDate2:
-                    case ESSDataFieldTow.Speed:
-                    case ESSDataFieldTow.Fuel:
-                    case ESSDataFieldTow.F_PowerKW:
-                    case ESSDataFieldTow.DGPeriodType:
-                    case ESSDataFieldTow.SizeClassNumber:
-                    case ESSDataFieldTow.NumberOfWheels:
-                    case ESSDataFieldTow.GearBox:
-                    case ESSDataFieldTow.ContractNumber:
-                    case ESSDataFieldTow.F_TypeNumber:
-                    case ESSDataFieldTow.F_NACell:
-                    case ESSDataFieldTow.IDColor:
-                    case ESSDataFieldTow.Co2EmissionGroup:
+                    case ESSDataFieldTow.ControlKmParc:
+                    case ESSDataFieldTow.ControlHourParc:
+                    case ESSDataFieldTow.OdometerKm:
+                    case ESSDataFieldTow.UsingHour:
+                    case ESSDataFieldTow.GCPTRA:
+                    case ESSDataFieldTow.Financing_MonthlyNumber:
+                    case ESSDataFieldTow.InsideLength:
+                    case ESSDataFieldTow.NbrEssieu:
+                    case ESSDataFieldTow.KmEntree:
+                    case ESSDataFieldTow.GCPTAC:
+                    case ESSDataFieldTow.GCPVN:
+                    case ESSDataFieldTow.MaxVolumeCharge:
+                    case ESSDataFieldTow.FFRemorMaxPalettes:
+                    case ESSDataFieldTow.FFRemorNbPalettes:
                         {
                             ret = new Object.DataTypeFileInfo();
                             ret.ValueInt = MainServices.DefaultInstance.ApplicationParcServiceProxy.GetTowInfoByESSDataFieldInt(solidDatabaseId, dataTypeID, eSSDataFieldTow, dataFieldInfo);
@@ -842,19 +842,19 @@ namespace SolidClientWebServices
                         }
                         break;
                     // float
-                    case ESSDataFieldTow.LongitudeAppFloat:
-                    case ESSDataFieldTow.LatitudeAppFloat:
-                    case ESSDataFieldTow.Specification_CO2_Norm:
-                    case ESSDataFieldTow.Weight:
-                    case ESSDataFieldTow.F_WeightMeasure:
-                    case ESSDataFieldTow.Co2Wltp:
+                    case ESSDataFieldTow.Financing_PurchasePrice:
+                    case ESSDataFieldTow.Financing_BorrowedAmount:
+                    case ESSDataFieldTow.Financing_YearRate:
+                    case ESSDataFieldTow.Financing_MonthAmount:
+                    case ESSDataFieldTow.FFRemorMaxML:
+                    case ESSDataFieldTow.Financing_ResaleValue:
                         {
                             ret = new Object.DataTypeFileInfo();
                             ret.ValueFloat = MainServices.DefaultInstance.ApplicationParcServiceProxy.GetTowInfoByESSDataFieldDouble(solidDatabaseId, dataTypeID, eSSDataFieldTow, dataFieldInfo);
                         }
                         break;
                     // bool?
-                    case ESSDataFieldTow.OriginRegister:
+                    case ESSDataFieldTow.FFMoyenTechnique:
                         {
                             ret = new Object.DataTypeFileInfo();
                             ret.ValueBool = MainServices.DefaultInstance.ApplicationParcServiceProxy.GetTowInfoByESSDataFieldBool(solidDatabaseId, dataTypeID, eSSDataFieldTow, dataFieldInfo);
@@ -878,25 +878,25 @@ namespace SolidClientWebServices
                 switch (essDataFieldChassis)
                 {
                     // string
-                    case ESSDataFieldChassis.ChassisCode:
-                    case ESSDataFieldChassis.Extrainfo:
+                    case ESSDataFieldChassis.VRN:
+                    case ESSDataFieldChassis.OldVRN:
                     case ESSDataFieldChassis.Code:
-                    case ESSDataFieldChassis.IDChassisInstall:
+                    case ESSDataFieldChassis.IdentifierParc:
                         {
                             ret = new Object.DataTypeFileInfo();
                             ret.ValueStr = MainServices.DefaultInstance.ApplicationParcServiceProxy.GetChassisInfoByESSDataField(solidDatabaseId, dataTypeID, essDataFieldChassis);
                         }
                         break;
                     // datetime
-                    case ESSDataFieldChassis.CreationDate:
+                    case ESSDataFieldChassis.ControlDateParc:
                         {
                             ret = new Object.DataTypeFileInfo();
                             ret.ValueDatetime = MainServices.DefaultInstance.ApplicationParcServiceProxy.GetChassisInfoByESSDataFieldDt(solidDatabaseId, dataTypeID, essDataFieldChassis, dataFieldInfo);
                         }
                         break;
                     // int
-                    case ESSDataFieldChassis.Mileage:
-                    case ESSDataFieldChassis.FoundReason:
+                    case ESSDataFieldChassis.ControlKmParc:
+                    case ESSDataFieldChassis.ControlHourParc:
                         {
                             ret = new Object.DataTypeFileInfo();
                             ret.ValueInt = MainServices.DefaultInstance.ApplicationParcServiceProxy.GetChassisInfoByESSDataFieldInt(solidDatabaseId, dataTypeID, essDataFieldChassis, dataFieldInfo);
@@ -920,23 +920,23 @@ namespace SolidClientWebServices
                 switch (essDataFieldOtherEquipment)
                 {
                     // string
-                    case ESSDataFieldOtherEquipment.OtherEquipmentCode:
-                    case ESSDataFieldOtherEquipment.ExtraInfo:
+                    case ESSDataFieldOtherEquipment.IdentifierParc:
+                    case ESSDataFieldOtherEquipment.Name:
                         {
                             ret = new Object.DataTypeFileInfo();
                             ret.ValueStr = MainServices.DefaultInstance.ApplicationParcServiceProxy.GetOtherEquipmentInfoByESSDataField(solidDatabaseId, dataTypeID, essDataFieldOtherEquipment);
                         }
                         break;
                     // datetime
-                    case ESSDataFieldOtherEquipment.CreationDate:
+                    case ESSDataFieldOtherEquipment.ControlDateParc:
                         {
                             ret = new Object.DataTypeFileInfo();
                             ret.ValueDatetime = MainServices.DefaultInstance.ApplicationParcServiceProxy.GetOtherEquipmentInfoByESSDataFieldDt(solidDatabaseId, dataTypeID, essDataFieldOtherEquipment, dataFieldInfo);
                         }
                         break;
                     // int
-                    case ESSDataFieldOtherEquipment.FoundReason:
-                    case ESSDataFieldOtherEquipment.FKState:
+                    case ESSDataFieldOtherEquipment.ControlKmParc:
+                    case ESSDataFieldOtherEquipment.ControlHourParc:
                         {
                             ret = new Object.DataTypeFileInfo();
                             ret.ValueInt = MainServices.DefaultInstance.ApplicationParcServiceProxy.GetOtherEquipmentInfoByESSDataFieldInt(solidDatabaseId, dataTypeID, essDataFieldOtherEquipment, dataFieldInfo);
@@ -973,7 +973,7 @@ namespace SolidClientWebServices
                         {
                             if (MainServices.DefaultInstance.IsDatabaseParamVersionOk)
                             {
-                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.IsOk)
+                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.VersionControlOk)
                                 {
                                     iDocument = MainServices.DefaultInstance.ApplicationServiceProxy.GetIDocumentById(solidDatabaseId, iD_DataDBTargetSource);
 
@@ -1039,7 +1039,7 @@ namespace SolidClientWebServices
 
                     if (MainServices.DefaultInstance.IsServicesStarted
                         && MainServices.DefaultInstance.IsDatabaseParamVersionOk
-                        && MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.IsOk)
+                        && MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.VersionControlOk)
                     {
                         ret = MainServices.DefaultInstance.ApplicationServiceProxy.IsDocumentGEDExisting(solidDatabaseId, iD_Document);
                     }
@@ -1058,11 +1058,11 @@ namespace SolidClientWebServices
             List<Object.DataTypeEventInfo> ret = new List<Object.DataTypeEventInfo>();
             List<Object.DataTypeEventInfo> retAdd = new List<Object.DataTypeEventInfo>();
             ESSDataType essDataType = ESSDataType.Person;
-            ESSDataFieldPerson essDataFieldPerson = ESSDataFieldPerson.ExtraInfo;
-            ESSDataFieldVehicle essDataFieldVehicle = ESSDataFieldVehicle.ExtraInfo;
-            ESSDataFieldTow essDataFieldTow = ESSDataFieldTow.TowCode;
-            ESSDataFieldChassis essDataFieldChassis = ESSDataFieldChassis.ChassisCode;
-            ESSDataFieldOtherEquipment essDataFieldOtherEquipment = ESSDataFieldOtherEquipment.OtherEquipmentCode;
+            ESSDataFieldPerson essDataFieldPerson = ESSDataFieldPerson.InOutEnterprise;
+            ESSDataFieldVehicle essDataFieldVehicle = ESSDataFieldVehicle.InOutEnterprise;
+            ESSDataFieldTow essDataFieldTow = ESSDataFieldTow.Code;
+            ESSDataFieldChassis essDataFieldChassis = ESSDataFieldChassis.VRN;
+            ESSDataFieldOtherEquipment essDataFieldOtherEquipment = ESSDataFieldOtherEquipment.IdentifierParc;
             int returnError = 0;
 
             try
@@ -1090,55 +1090,55 @@ namespace SolidClientWebServices
                         {
                             if (MainServices.DefaultInstance.IsDatabaseParamVersionOk)
                             {
-                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.IsOk)
+                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.VersionControlOk)
                                 {
                                     switch (essDataType)
                                     {
-                                        case ESSDataType.SSInfo:
-                                            if (essDataFieldChassis == ESSDataFieldChassis.Ged)
+                                        case ESSDataType.Chassis:
+                                            if (essDataFieldChassis == ESSDataFieldChassis.GED)
                                             {
                                                 ret = GetListDataTypeEventInfoGEDByEDocumentTargetType(solidDatabaseId, dataTypeID, dataFieldInfo, dtMinEvent,
-                                                                                                       (byte)EDocumentTargetType.Chassis);
+                                                                                                       (byte)EDocumentTargetType.ChassisFile);
                                             }
                                             break;
-                                        case ESSDataType.SyBoitier:
-                                            if (essDataFieldOtherEquipment == ESSDataFieldOtherEquipment.Ged)
+                                        case ESSDataType.OtherEquipment:
+                                            if (essDataFieldOtherEquipment == ESSDataFieldOtherEquipment.GED)
                                             {
                                                 ret = GetListDataTypeEventInfoGEDByEDocumentTargetType(solidDatabaseId, dataTypeID, dataFieldInfo, dtMinEvent, 
-                                                                                                       (byte)EDocumentTargetType.OtherEquipment);
+                                                                                                       (byte)EDocumentTargetType.OtherFile);
                                             }
                                             break;
                                         case ESSDataType.Person:
-                                            if (essDataFieldPerson == ESSDataFieldPerson.Otherfields)
+                                            if (essDataFieldPerson == ESSDataFieldPerson.Othertimes)
                                             {
                                                 ret = GetListDataTypeEventInfoPerson(solidDatabaseId, dataTypeID, essDataFieldPerson, dataFieldInfo, dtMinEvent);
                                             }
-                                            else if (essDataFieldPerson == ESSDataFieldPerson.Ged)
+                                            else if (essDataFieldPerson == ESSDataFieldPerson.GED)
                                             {
                                                 ret = GetListDataTypeEventInfoGEDByEDocumentTargetType(solidDatabaseId, dataTypeID, dataFieldInfo, dtMinEvent,
-                                                                                                       (byte)EDocumentTargetType.Person);
+                                                                                                       (byte)EDocumentTargetType.DriverFile);
                                             }
                                             break;
                                         case ESSDataType.Tow:
-                                            if (essDataFieldTow == ESSDataFieldTow.Unavailability)
+                                            if (essDataFieldTow == ESSDataFieldTow.Indisponibilities)
                                             {
                                                 ret = GetListDataTypeEventInfoIndisponibilityMaterial(solidDatabaseId, dataTypeID, dataFieldInfo, dtMinEvent);
                                             }
-                                            else if (essDataFieldTow == ESSDataFieldTow.Ged)
+                                            else if (essDataFieldTow == ESSDataFieldTow.GED)
                                             {
                                                 ret = GetListDataTypeEventInfoGEDByEDocumentTargetType(solidDatabaseId, dataTypeID, dataFieldInfo, dtMinEvent,
-                                                                                                       (byte)EDocumentTargetType.Tow);
+                                                                                                       (byte)EDocumentTargetType.TowFile);
                                             }
                                             break;
                                         case ESSDataType.Vehicle:
-                                            if (essDataFieldVehicle == ESSDataFieldVehicle.Unavailability)
+                                            if (essDataFieldVehicle == ESSDataFieldVehicle.Indisponibilities)
                                             {
                                                 ret = GetListDataTypeEventInfoIndisponibilityMaterial(solidDatabaseId, dataTypeID, dataFieldInfo, dtMinEvent);
                                             }
-                                            else if (essDataFieldVehicle == ESSDataFieldVehicle.Ged)
+                                            else if (essDataFieldVehicle == ESSDataFieldVehicle.GED)
                                             {
                                                 ret = GetListDataTypeEventInfoGEDByEDocumentTargetType(solidDatabaseId, dataTypeID, dataFieldInfo, dtMinEvent,
-                                                                                                       (byte)EDocumentTargetType.Vehicle);
+                                                                                                       (byte)EDocumentTargetType.VehicleFile);
                                             }
                                             break;
                                         default: returnError = 1;
@@ -1148,10 +1148,10 @@ namespace SolidClientWebServices
                                     // Documents linked between vehicle and driver are added only
                                     // when the vehicle field is Ged. The vehicle field variable
                                     // keeps its default unless the data type is Vehicle.
-                                    if (returnError == 0 && essDataFieldVehicle == ESSDataFieldVehicle.Ged)
+                                    if (returnError == 0 && essDataFieldVehicle == ESSDataFieldVehicle.GED)
                                     {
                                         retAdd = GetListDataTypeEventInfoGEDByEDocumentTargetType(solidDatabaseId, dataTypeID, dataFieldInfo, dtMinEvent,
-                                                                                                  (byte)EDocumentTargetType.VehidriverLink);
+                                                                                                  (byte)EDocumentTargetType.RegistrationCertificate);
 
                                         if (retAdd != null && retAdd.Count > 0)
                                         {
@@ -1216,7 +1216,7 @@ namespace SolidClientWebServices
                 {
                     switch (eSSDataFieldPerson)
                     {
-                        case ESSDataFieldPerson.Otherfields:
+                        case ESSDataFieldPerson.Othertimes:
                             listRCalData = MainServices.DefaultInstance.PersonTrpProxy.GetPersonAllR_CalDataOthertimesByCodeAndDateMin(solidDatabaseId, personId, dataFieldInfo, dtMinEvent);
                             break;
                     }
@@ -1236,8 +1236,8 @@ namespace SolidClientWebServices
                             
                                 dataTypeEventInfo.ReturnError = 0;
                                 dataTypeEventInfo.ErrorInfo = string.Empty;
-                                dataTypeEventInfo.EventType = (int)EEventType.DataField;
-                                dataTypeEventInfo.DataType = (int)EDataField.CompleteDay;
+                                dataTypeEventInfo.EventType = (int)ESSSynchroEventType.Othertime;
+                                dataTypeEventInfo.DataType = (int)ESSSynchroEventsDataType.CompleteDay;
                                 dataTypeEventInfo.IdObject = rCalData.PK_RCD;
                                 dataTypeEventInfo.DtBegin = rCalData.Day;
                                 if (rCalData.OT_ID_ATO_CompleteDayDuration != null)
@@ -1262,8 +1262,8 @@ namespace SolidClientWebServices
                             
                                 dataTypeEventInfo.ReturnError = 0;
                                 dataTypeEventInfo.ErrorInfo = string.Empty;
-                                dataTypeEventInfo.EventType = (int)EEventType.DataField;
-                                dataTypeEventInfo.DataType = (int)EDataField.Morning;
+                                dataTypeEventInfo.EventType = (int)ESSSynchroEventType.Othertime;
+                                dataTypeEventInfo.DataType = (int)ESSSynchroEventsDataType.Morning;
                                 dataTypeEventInfo.IdObject = rCalData.PK_RCD;
                                 dataTypeEventInfo.DtBegin = rCalData.Day;
                                 if (rCalData.OT_ID_ATO_MorningDuration != null)
@@ -1285,8 +1285,8 @@ namespace SolidClientWebServices
                             
                                 dataTypeEventInfo.ReturnError = 0;
                                 dataTypeEventInfo.ErrorInfo = string.Empty;
-                                dataTypeEventInfo.EventType = (int)EEventType.DataField;
-                                dataTypeEventInfo.DataType = (int)EDataField.AfterNoon;
+                                dataTypeEventInfo.EventType = (int)ESSSynchroEventType.Othertime;
+                                dataTypeEventInfo.DataType = (int)ESSSynchroEventsDataType.Afternoon;
                                 dataTypeEventInfo.IdObject = rCalData.PK_RCD;
                                 dataTypeEventInfo.DtBegin = rCalData.Day;
                                 if (rCalData.OT_ID_ATO_AfternoonDuration != null)
@@ -1308,8 +1308,8 @@ namespace SolidClientWebServices
                             
                                 dataTypeEventInfo.ReturnError = 0;
                                 dataTypeEventInfo.ErrorInfo = string.Empty;
-                                dataTypeEventInfo.EventType = (int)EEventType.DataField;
-                                dataTypeEventInfo.DataType = (int)EDataField.Additional_1;
+                                dataTypeEventInfo.EventType = (int)ESSSynchroEventType.Othertime;
+                                dataTypeEventInfo.DataType = (int)ESSSynchroEventsDataType.Additional1;
                                 dataTypeEventInfo.IdObject = rCalData.PK_RCD;
                                 dataTypeEventInfo.DtBegin = rCalData.Day;
                                 if (rCalData.OT_Duration_Additional1 != null)
@@ -1331,8 +1331,8 @@ namespace SolidClientWebServices
                             
                                 dataTypeEventInfo.ReturnError = 0;
                                 dataTypeEventInfo.ErrorInfo = string.Empty;
-                                dataTypeEventInfo.EventType = (int)EEventType.DataField;
-                                dataTypeEventInfo.DataType = (int)EDataField.Additional_2;
+                                dataTypeEventInfo.EventType = (int)ESSSynchroEventType.Othertime;
+                                dataTypeEventInfo.DataType = (int)ESSSynchroEventsDataType.Additional2;
                                 dataTypeEventInfo.IdObject = rCalData.PK_RCD;
                                 dataTypeEventInfo.DtBegin = rCalData.Day;
                                 if (rCalData.OT_Duration_Additional2 != null)
@@ -1354,8 +1354,8 @@ namespace SolidClientWebServices
                             
                                 dataTypeEventInfo.ReturnError = 0;
                                 dataTypeEventInfo.ErrorInfo = string.Empty;
-                                dataTypeEventInfo.EventType = (int)EEventType.DataField;
-                                dataTypeEventInfo.DataType = (int)EDataField.Additional_3;
+                                dataTypeEventInfo.EventType = (int)ESSSynchroEventType.Othertime;
+                                dataTypeEventInfo.DataType = (int)ESSSynchroEventsDataType.Additional3;
                                 dataTypeEventInfo.IdObject = rCalData.PK_RCD;
                                 dataTypeEventInfo.DtBegin = rCalData.Day;
                                 if (rCalData.OT_Duration_Additional3 != null)
@@ -1377,8 +1377,8 @@ namespace SolidClientWebServices
                             
                                 dataTypeEventInfo.ReturnError = 0;
                                 dataTypeEventInfo.ErrorInfo = string.Empty;
-                                dataTypeEventInfo.EventType = (int)EEventType.DataField;
-                                dataTypeEventInfo.DataType = (int)EDataField.Additional_4;
+                                dataTypeEventInfo.EventType = (int)ESSSynchroEventType.Othertime;
+                                dataTypeEventInfo.DataType = (int)ESSSynchroEventsDataType.Additional4;
                                 dataTypeEventInfo.IdObject = rCalData.PK_RCD;
                                 dataTypeEventInfo.DtBegin = rCalData.Day;
                                 if (rCalData.OT_Duration_Additional4 != null)
@@ -1425,8 +1425,8 @@ namespace SolidClientWebServices
 
                         dataTypeEventInfo.ReturnError = 0;
                         dataTypeEventInfo.ErrorInfo = string.Empty;
-                        dataTypeEventInfo.EventType = (int)EEventType.Availability;
-                        dataTypeEventInfo.DataType = (int)EAvailabilityType.Availability;
+                        dataTypeEventInfo.EventType = (int)ESSSynchroEventType.Indisponibility;
+                        dataTypeEventInfo.DataType = (int)ESSSynchroEventsDataType.Periode;
                         dataTypeEventInfo.IdObject = rImmobilization.PK_IM;
                         // The begin, end and duration values are read through .Value, so a record
                         // with any of them null throws, and the catch below returns null for the
@@ -1468,10 +1468,10 @@ namespace SolidClientWebServices
 
                         dataTypeEventInfo.ReturnError = 0;
                         dataTypeEventInfo.ErrorInfo = string.Empty;
-                        dataTypeEventInfo.EventType = (int)EEventType.Ged;
+                        dataTypeEventInfo.EventType = (int)ESSSynchroEventType.GED;
                         // Every document is reported with the photo type, whatever its stored
                         // format.
-                        dataTypeEventInfo.DataType = (int)EGedType.Photo;
+                        dataTypeEventInfo.DataType = (int)EDocumentDataType.Image;
                         dataTypeEventInfo.IdObject = tDocumentId;
                         // Document events have no real period, so both dates are set to the time
                         // of the call. Duration holds the document length instead of a time.
@@ -1516,14 +1516,14 @@ namespace SolidClientWebServices
                         // A person accepts only data-field and document events, and a vehicle
                         // accepts only availability and document events. Any other event type
                         // gives code 2, and nothing is removed.
-                        if (essDataType == ESSDataType.Person && eSSSynchroEventType != (int)EEventType.DataField
-                            && eSSSynchroEventType != (int)EEventType.Ged)
+                        if (essDataType == ESSDataType.Person && eSSSynchroEventType != (int)ESSSynchroEventType.Othertime
+                            && eSSSynchroEventType != (int)ESSSynchroEventType.GED)
                         {
                             returnError = 2;
                         }
 
-                        if (essDataType == ESSDataType.Vehicle && eSSSynchroEventType != (int)EEventType.Availability
-                            && eSSSynchroEventType != (int)EEventType.Ged)
+                        if (essDataType == ESSDataType.Vehicle && eSSSynchroEventType != (int)ESSSynchroEventType.Indisponibility
+                            && eSSSynchroEventType != (int)ESSSynchroEventType.GED)
                         {
                             returnError = 2;
                         }
@@ -1539,51 +1539,51 @@ namespace SolidClientWebServices
                             {
                                 if (MainServices.DefaultInstance.IsDatabaseParamVersionOk)
                                 {
-                                    if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.IsOk)
+                                    if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.VersionControlOk)
                                     {
                                         switch (essDataType)
                                         {
-                                            case ESSDataType.SSInfo:
-                                                if (eSSSynchroEventType == (int)EEventType.Ged)
+                                            case ESSDataType.Chassis:
+                                                if (eSSSynchroEventType == (int)ESSSynchroEventType.GED)
                                                 {
                                                     RemoveTargetDataGED(solidDatabaseId, idDataObject);
                                                 }
                                                 break;
-                                            case ESSDataType.SyBoitier:
-                                                if (eSSSynchroEventType == (int)EEventType.Ged)
+                                            case ESSDataType.OtherEquipment:
+                                                if (eSSSynchroEventType == (int)ESSSynchroEventType.GED)
                                                 {
                                                     RemoveTargetDataGED(solidDatabaseId, idDataObject);
                                                 }
                                                 break;
                                             case ESSDataType.Person:
-                                                if (eSSSynchroEventType == (int)EEventType.DataField)
+                                                if (eSSSynchroEventType == (int)ESSSynchroEventType.Othertime)
                                                 {
                                                     RemoveTargetDataOthertimesFromR_SynchroEvent(solidDatabaseId, iD_DataDBTargetSource, eSSSynchroEventsDataType,
                                                                                                  dtBegin, dtEnd, duration);
                                                 }
-                                                else if (eSSSynchroEventType == (int)EEventType.Ged)
+                                                else if (eSSSynchroEventType == (int)ESSSynchroEventType.GED)
                                                 {
                                                     RemoveTargetDataGED(solidDatabaseId, idDataObject);
                                                 }
                                                 break;
                                             case ESSDataType.Tow:
-                                                if (eSSSynchroEventType == (int)EEventType.Availability)
+                                                if (eSSSynchroEventType == (int)ESSSynchroEventType.Indisponibility)
                                                 {
                                                     RemoveTargetDataIndisponibilityFromR_SynchroEvent(solidDatabaseId, iD_DataDBTargetSource, idDataObject, 
                                                         (byte)EMaterialModel.Tow, eSSSynchroEventsDataType, dtBegin, dtEnd, duration);
                                                 }
-                                                else if (eSSSynchroEventType == (int)EEventType.Ged)
+                                                else if (eSSSynchroEventType == (int)ESSSynchroEventType.GED)
                                                 {
                                                     RemoveTargetDataGED(solidDatabaseId, idDataObject);
                                                 }
                                                 break;
                                             case ESSDataType.Vehicle:
-                                                if (eSSSynchroEventType == (int)EEventType.Availability)
+                                                if (eSSSynchroEventType == (int)ESSSynchroEventType.Indisponibility)
                                                 {
-                                                    RemoveTargetDataIndisponibilityFromR_SynchroEvent(solidDatabaseId, iD_DataDBTargetSource, idDataObject, (byte)EMaterialModel.Vehicle,
+                                                    RemoveTargetDataIndisponibilityFromR_SynchroEvent(solidDatabaseId, iD_DataDBTargetSource, idDataObject, (byte)EMaterialModel.Motor,
                                                                                                       eSSSynchroEventsDataType, dtBegin, dtEnd, duration);
                                                 }
-                                                else if (eSSSynchroEventType == (int)EEventType.Ged)
+                                                else if (eSSSynchroEventType == (int)ESSSynchroEventType.GED)
                                                 {
                                                     RemoveTargetDataGED(solidDatabaseId, idDataObject);
                                                 }
@@ -1637,7 +1637,7 @@ namespace SolidClientWebServices
                     {
                         if (MainServices.DefaultInstance.IsDatabaseParamVersionOk)
                         {
-                            if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.IsOk)
+                            if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.VersionControlOk)
                             {
                                 if (!string.IsNullOrEmpty(documentId))
                                 {
@@ -1689,45 +1689,45 @@ namespace SolidClientWebServices
 
                 switch (eSSSynchroEventsDataType)
                 {
-                    case (int)EDataField.Additional_1:
+                    case (int)ESSSynchroEventsDataType.Additional1:
                         {
-                            dataUPerson.DayPosition = (int)ENewEventType.Additional_1;
+                            dataUPerson.DayPosition = (int)ESSSynchroEventsDataType.Additional1;
                         }
                         break;
-                    case (int)EDataField.Additional_2:
+                    case (int)ESSSynchroEventsDataType.Additional2:
                         {
-                            dataUPerson.DayPosition = (int)ENewEventType.Additional_2;
+                            dataUPerson.DayPosition = (int)ESSSynchroEventsDataType.Additional2;
                         }
                         break;
-                    case (int)EDataField.Additional_3:
+                    case (int)ESSSynchroEventsDataType.Additional3:
                         {
-                            dataUPerson.DayPosition = (int)ENewEventType.Additional_3;
+                            dataUPerson.DayPosition = (int)ESSSynchroEventsDataType.Additional3;
                         }
                         break;
-                    case (int)EDataField.Additional_4:
+                    case (int)ESSSynchroEventsDataType.Additional4:
                         {
-                            dataUPerson.DayPosition = (int)ENewEventType.Additional_4;
+                            dataUPerson.DayPosition = (int)ESSSynchroEventsDataType.Additional4;
                         }
                         break;
-                    case (int)EDataField.AfterNoon:
+                    case (int)ESSSynchroEventsDataType.Afternoon:
                         {
-                            dataUPerson.DayPosition = (int)ENewEventType.AfterNoon;
+                            dataUPerson.DayPosition = (int)ESSSynchroEventsDataType.Afternoon;
                         }
                         break;
-                    case (int)EDataField.CompleteDay:
+                    case (int)ESSSynchroEventsDataType.CompleteDay:
                         {
-                            dataUPerson.DayPosition = (int)ENewEventType.CompleteDay;
+                            dataUPerson.DayPosition = (int)ESSSynchroEventsDataType.CompleteDay;
                         }
                         break;
-                    case (int)EDataField.Morning:
+                    case (int)ESSSynchroEventsDataType.Morning:
                         {
-                            dataUPerson.DayPosition = (int)ENewEventType.Morning;
+                            dataUPerson.DayPosition = (int)ESSSynchroEventsDataType.Morning;
                         }
                         break;
                     // No-event and availability leave DayPosition at its default value on the row
                     // that is then written.
-                    case (int)EDataField.NoEvent:
-                    case (int)EDataField.Availability:
+                    case (int)ESSSynchroEventsDataType.None:
+                    case (int)ESSSynchroEventsDataType.Periode:
                         {
                         }
                         break;
@@ -1751,8 +1751,8 @@ namespace SolidClientWebServices
                 // also the only positions that call SetMaterialsUnavailability in the next switch.
                 switch (eSSSynchroEventsDataType)
                 {
-                    case (int)EDataField.Morning:
-                    case (int)EDataField.AfterNoon:
+                    case (int)ESSSynchroEventsDataType.Morning:
+                    case (int)ESSSynchroEventsDataType.Afternoon:
                         {
                             dataUMaterial = new Object.DataUMaterial();
 
@@ -1766,29 +1766,29 @@ namespace SolidClientWebServices
 
                 switch (eSSSynchroEventsDataType)
                 {
-                    case (int)EDataField.AfterNoon:
+                    case (int)ESSSynchroEventsDataType.Afternoon:
                         {
-                            dataUMaterial.DayPosition = (int)ENewEventType.AfterNoon;
+                            dataUMaterial.DayPosition = (int)ESSSynchroEventsDataType.Afternoon;
 
                             SetMaterialsUnavailability(solidDatabaseId, new List<Object.DataUMaterial> { dataUMaterial });
                         }
                         break;
-                    case (int)EDataField.Morning:
+                    case (int)ESSSynchroEventsDataType.Morning:
                         {
-                            dataUMaterial.DayPosition = (int)ENewEventType.Morning;
+                            dataUMaterial.DayPosition = (int)ESSSynchroEventsDataType.Morning;
 
                             SetMaterialsUnavailability(solidDatabaseId, new List<Object.DataUMaterial> { dataUMaterial });
                         }
                         break;
                     // Complete-day and no-event removals do nothing for material.
-                    case (int)EDataField.NoEvent:
-                    case (int)EDataField.CompleteDay:
+                    case (int)ESSSynchroEventsDataType.None:
+                    case (int)ESSSynchroEventsDataType.CompleteDay:
                         {                            
                         }
                         break;
                     // An availability event removes the immobilization record itself, using
                     // idDataObject as its id, instead of clearing a half day.
-                    case (int)EDataField.Availability:
+                    case (int)ESSSynchroEventsDataType.Periode:
                         {
                             RemoveTargetDataIRImmobilizationFromR_SynchroEvent(solidDatabaseId, materialId, idDataObject, eMaterialModel, 
                                                                                eSSSynchroEventsDataType, dtBegin, dtEnd, duration);
@@ -1857,11 +1857,11 @@ namespace SolidClientWebServices
             string ret = string.Empty;
             int returnError = 0;
             ESSDataType essDataType = ESSDataType.Person;
-            ESSDataFieldPerson essDataFieldPerson = ESSDataFieldPerson.ExtraInfo;
-            ESSDataFieldVehicle essDataFieldVehicle = ESSDataFieldVehicle.ExtraInfo;
-            ESSDataFieldTow essDataFieldTow = ESSDataFieldTow.TowCode;
-            ESSDataFieldChassis essDataFieldChassis = ESSDataFieldChassis.ChassisCode;
-            ESSDataFieldOtherEquipment essDataFieldOtherEquipment = ESSDataFieldOtherEquipment.OtherEquipmentCode;
+            ESSDataFieldPerson essDataFieldPerson = ESSDataFieldPerson.InOutEnterprise;
+            ESSDataFieldVehicle essDataFieldVehicle = ESSDataFieldVehicle.InOutEnterprise;
+            ESSDataFieldTow essDataFieldTow = ESSDataFieldTow.Code;
+            ESSDataFieldChassis essDataFieldChassis = ESSDataFieldChassis.VRN;
+            ESSDataFieldOtherEquipment essDataFieldOtherEquipment = ESSDataFieldOtherEquipment.IdentifierParc;
 
             try
             {
@@ -1893,20 +1893,20 @@ namespace SolidClientWebServices
                         {
                             if (MainServices.DefaultInstance.IsDatabaseParamVersionOk)
                             {
-                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.IsOk)
+                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.VersionControlOk)
                                 {
                                     switch (essDataType)
                                     {
-                                        case ESSDataType.SSInfo:
-                                            if (essDataFieldChassis == ESSDataFieldChassis.Ged)
+                                        case ESSDataType.Chassis:
+                                            if (essDataFieldChassis == ESSDataFieldChassis.GED)
                                             {
                                                 ret = MainServices.DefaultInstance.ApplicationServiceProxy.AddOrModifyIDocument(solidDatabaseId, eSSDataType, iD_DataDBTargetSource,
                                                                                                                                 dataTypeEventInfo.GEDName, dataTypeEventInfo.GEDTypeFichier, dataTypeEventInfo.DataArray,
                                                                                                                                 dataTypeEventInfo.IdObject, dataFieldInfo);
                                             }
                                             break;
-                                        case ESSDataType.SyBoitier:
-                                            if (essDataFieldOtherEquipment == ESSDataFieldOtherEquipment.Ged)
+                                        case ESSDataType.OtherEquipment:
+                                            if (essDataFieldOtherEquipment == ESSDataFieldOtherEquipment.GED)
                                             {
                                                 ret = MainServices.DefaultInstance.ApplicationServiceProxy.AddOrModifyIDocument(solidDatabaseId, eSSDataType, iD_DataDBTargetSource,
                                                                                                                                 dataTypeEventInfo.GEDName, dataTypeEventInfo.GEDTypeFichier, dataTypeEventInfo.DataArray,
@@ -1914,11 +1914,11 @@ namespace SolidClientWebServices
                                             }
                                             break;
                                         case ESSDataType.Person:
-                                            if (essDataFieldPerson == ESSDataFieldPerson.Otherfields)
+                                            if (essDataFieldPerson == ESSDataFieldPerson.Othertimes)
                                             {
                                                 ret = SetDataTypeEventOthertimesFromR_SynchroEvent(solidDatabaseId, iD_DataDBTargetSource, dataTypeEventInfo, dataFieldInfo);
                                             }
-                                            else if (essDataFieldPerson == ESSDataFieldPerson.Ged)
+                                            else if (essDataFieldPerson == ESSDataFieldPerson.GED)
                                             {
                                                 ret = MainServices.DefaultInstance.ApplicationServiceProxy.AddOrModifyIDocument(solidDatabaseId, eSSDataType, iD_DataDBTargetSource,
                                                                                                                                 dataTypeEventInfo.GEDName, dataTypeEventInfo.GEDTypeFichier, dataTypeEventInfo.DataArray,
@@ -1926,12 +1926,12 @@ namespace SolidClientWebServices
                                             }
                                             break;
                                         case ESSDataType.Tow:
-                                            if (essDataFieldTow == ESSDataFieldTow.Unavailability)
+                                            if (essDataFieldTow == ESSDataFieldTow.Indisponibilities)
                                             {
                                                 ret = SetDataTypeEventIndisponibilityFromR_SynchroEvent(solidDatabaseId, iD_DataDBTargetSource, dataTypeEventInfo, dataFieldInfo,
                                                                                                         (byte)EMaterialModel.Tow);
                                             }
-                                            else if (essDataFieldTow == ESSDataFieldTow.Ged)
+                                            else if (essDataFieldTow == ESSDataFieldTow.GED)
                                             {
                                                 ret = MainServices.DefaultInstance.ApplicationServiceProxy.AddOrModifyIDocument(solidDatabaseId, eSSDataType, iD_DataDBTargetSource,
                                                                                                                                 dataTypeEventInfo.GEDName, dataTypeEventInfo.GEDTypeFichier, dataTypeEventInfo.DataArray,
@@ -1939,12 +1939,12 @@ namespace SolidClientWebServices
                                             }
                                             break;
                                         case ESSDataType.Vehicle:
-                                            if (essDataFieldVehicle == ESSDataFieldVehicle.Unavailability)
+                                            if (essDataFieldVehicle == ESSDataFieldVehicle.Indisponibilities)
                                             {
                                                 ret = SetDataTypeEventIndisponibilityFromR_SynchroEvent(solidDatabaseId, iD_DataDBTargetSource, dataTypeEventInfo, dataFieldInfo,
-                                                                                                        (byte)EMaterialModel.Vehicle);
+                                                                                                        (byte)EMaterialModel.Motor);
                                             }
-                                            else if (essDataFieldVehicle == ESSDataFieldVehicle.Ged)
+                                            else if (essDataFieldVehicle == ESSDataFieldVehicle.GED)
                                             {
                                                 ret = MainServices.DefaultInstance.ApplicationServiceProxy.AddOrModifyIDocument(solidDatabaseId, eSSDataType, iD_DataDBTargetSource,
                                                                                                                                 dataTypeEventInfo.GEDName, dataTypeEventInfo.GEDTypeFichier, dataTypeEventInfo.DataArray,
@@ -2012,43 +2012,43 @@ namespace SolidClientWebServices
 
                     switch (dataTypeEventInfo.DataType)
                     {
-                        case (int)EDataField.Additional_1:
+                        case (int)ESSSynchroEventsDataType.Additional1:
                             {
-                                dataUPerson.DayPosition = (int)ENewEventType.Additional_1;
+                                dataUPerson.DayPosition = (int)ESSSynchroEventsDataType.Additional1;
                             }
                             break;
-                        case (int)EDataField.Additional_2:
+                        case (int)ESSSynchroEventsDataType.Additional2:
                             {
-                                dataUPerson.DayPosition = (int)ENewEventType.Additional_2;
+                                dataUPerson.DayPosition = (int)ESSSynchroEventsDataType.Additional2;
                             }
                             break;
-                        case (int)EDataField.Additional_3:
+                        case (int)ESSSynchroEventsDataType.Additional3:
                             {
-                                dataUPerson.DayPosition = (int)ENewEventType.Additional_3;
+                                dataUPerson.DayPosition = (int)ESSSynchroEventsDataType.Additional3;
                             }
                             break;
-                        case (int)EDataField.Additional_4:
+                        case (int)ESSSynchroEventsDataType.Additional4:
                             {
-                                dataUPerson.DayPosition = (int)ENewEventType.Additional_4;
+                                dataUPerson.DayPosition = (int)ESSSynchroEventsDataType.Additional4;
                             }
                             break;
-                        case (int)EDataField.AfterNoon:
+                        case (int)ESSSynchroEventsDataType.Afternoon:
                             {
-                                dataUPerson.DayPosition = (int)ENewEventType.AfterNoon;
+                                dataUPerson.DayPosition = (int)ESSSynchroEventsDataType.Afternoon;
                             }
                             break;
-                        case (int)EDataField.CompleteDay:
+                        case (int)ESSSynchroEventsDataType.CompleteDay:
                             {
-                                dataUPerson.DayPosition = (int)ENewEventType.CompleteDay;
+                                dataUPerson.DayPosition = (int)ESSSynchroEventsDataType.CompleteDay;
                             }
                             break;
-                        case (int)EDataField.Morning:
+                        case (int)ESSSynchroEventsDataType.Morning:
                             {
-                                dataUPerson.DayPosition = (int)ENewEventType.Morning;
+                                dataUPerson.DayPosition = (int)ESSSynchroEventsDataType.Morning;
                             }
                             break;
-                        case (int)EDataField.NoEvent:
-                        case (int)EDataField.Availability:
+                        case (int)ESSSynchroEventsDataType.None:
+                        case (int)ESSSynchroEventsDataType.Periode:
                             {
                             }
                             break;
@@ -2180,11 +2180,11 @@ namespace SolidClientWebServices
         {
             int ret = 0;
             ESSDataType essDataType = ESSDataType.Person;
-            ESSDataFieldPerson essDataFieldPerson = ESSDataFieldPerson.ExtraInfo;
-            ESSDataFieldVehicle essDataFieldVehicle = ESSDataFieldVehicle.ExtraInfo;
-            ESSDataFieldTow essDataFieldTow = ESSDataFieldTow.TowCode;
-            ESSDataFieldChassis essDataFieldChassis = ESSDataFieldChassis.ChassisCode;
-            ESSDataFieldOtherEquipment essDataFieldOtherEquipment = ESSDataFieldOtherEquipment.OtherEquipmentCode;
+            ESSDataFieldPerson essDataFieldPerson = ESSDataFieldPerson.InOutEnterprise;
+            ESSDataFieldVehicle essDataFieldVehicle = ESSDataFieldVehicle.InOutEnterprise;
+            ESSDataFieldTow essDataFieldTow = ESSDataFieldTow.Code;
+            ESSDataFieldChassis essDataFieldChassis = ESSDataFieldChassis.VRN;
+            ESSDataFieldOtherEquipment essDataFieldOtherEquipment = ESSDataFieldOtherEquipment.IdentifierParc;
 
             try
             {
@@ -2216,13 +2216,13 @@ namespace SolidClientWebServices
                         {
                             if (MainServices.DefaultInstance.IsDatabaseParamVersionOk)
                             {
-                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.IsOk)
+                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.VersionControlOk)
                                 {
                                     switch (essDataType)
                                     {
-                                        case ESSDataType.SSInfo: ret = SetDataTypeFileInfoChassis(solidDatabaseId, dataTypeID, essDataFieldChassis, dataTypeFileInfo, dataFieldInfo);
+                                        case ESSDataType.Chassis: ret = SetDataTypeFileInfoChassis(solidDatabaseId, dataTypeID, essDataFieldChassis, dataTypeFileInfo, dataFieldInfo);
                                             break;
-                                        case ESSDataType.SyBoitier: ret = SetDataTypeFileInfoOtherEquipment(solidDatabaseId, dataTypeID, essDataFieldOtherEquipment, dataTypeFileInfo, dataFieldInfo);
+                                        case ESSDataType.OtherEquipment: ret = SetDataTypeFileInfoOtherEquipment(solidDatabaseId, dataTypeID, essDataFieldOtherEquipment, dataTypeFileInfo, dataFieldInfo);
                                             break;
                                         case ESSDataType.Person: ret = SetDataTypeFileInfoPerson(solidDatabaseId, dataTypeID, essDataFieldPerson, dataTypeFileInfo, dataFieldInfo);
                                             break;
@@ -2275,24 +2275,24 @@ namespace SolidClientWebServices
                 switch (eSSDataFieldPerson)
                 {
                     // string
-                    case ESSDataFieldPerson.ExtraInfo:
+                    case ESSDataFieldPerson.InOutEnterprise:
                     case ESSDataFieldPerson.LastName:
-                    case ESSDataFieldPerson.F_TrhBreak:
-                    case ESSDataFieldPerson.F_TrhWorking:
-                    case ESSDataFieldPerson.F_TrhWaiting:
-                    case ESSDataFieldPerson.F_TrhDoubleCrew:
-                    case ESSDataFieldPerson.F_NightWork1:
-                    case ESSDataFieldPerson.F_NightWork2:
-                    case ESSDataFieldPerson.RDT_Additional1:
-                    case ESSDataFieldPerson.RDT_Additional2:
-                    case ESSDataFieldPerson.RDT_Additional3:
-                    case ESSDataFieldPerson.RDT_Additional4:
-                    case ESSDataFieldPerson.Code:
-                    case ESSDataFieldPerson.FirstName:
-                    case ESSDataFieldPerson.SerialNumber:
-                    case ESSDataFieldPerson.TAD:
-                    case ESSDataFieldPerson.InSupervisionPeriod:
-                    case ESSDataFieldPerson.IDLCV:
+                    case ESSDataFieldPerson.Telephone:
+                    case ESSDataFieldPerson.TelMobile:
+                    case ESSDataFieldPerson.Address1:
+                    case ESSDataFieldPerson.Address2:
+                    case ESSDataFieldPerson.PostCode:
+                    case ESSDataFieldPerson.City:
+                    case ESSDataFieldPerson.StrFree1:
+                    case ESSDataFieldPerson.StrFree2:
+                    case ESSDataFieldPerson.StrFree3:
+                    case ESSDataFieldPerson.StrFree4:
+                    case ESSDataFieldPerson.Identifier:
+                    case ESSDataFieldPerson.Name:
+                    case ESSDataFieldPerson.SSN:
+                    case ESSDataFieldPerson.BoardComputerCardId:
+                    case ESSDataFieldPerson.QualificationCardNumber:
+                    case ESSDataFieldPerson.LicenceNumber:
                         {
                             valueStr = string.Empty;
 
@@ -2314,14 +2314,14 @@ namespace SolidClientWebServices
                         }
                         break;
                     // DateTime
-                    case ESSDataFieldPerson.DTDB:
-                    case ESSDataFieldPerson.DTFPS:
-                    case ESSDataFieldPerson.LasCOL:
-                    case ESSDataFieldPerson.DTModified:
-                    case ESSDataFieldPerson.IDRFEIL:
-                    case ESSDataFieldPerson.IDPFEIL:
-                    case ESSDataFieldPerson.IDROAIL:
-                    case ESSDataFieldPerson.DFPF:
+                    case ESSDataFieldPerson.BirthDay:
+                    case ESSDataFieldPerson.DateSeniority:
+                    case ESSDataFieldPerson.DateLastReadingCard:
+                    case ESSDataFieldPerson.DateWageClosing:
+                    case ESSDataFieldPerson.ControlDateSolid:
+                    case ESSDataFieldPerson.DateEntry:
+                    case ESSDataFieldPerson.DateLeave:
+                    case ESSDataFieldPerson.LicenceDeliveryDate:
                         {
                             // Dates must lie between the empty date and the maximum date, both
                             // inclusive. Otherwise the value is refused with 12.
@@ -2338,7 +2338,7 @@ namespace SolidClientWebServices
                         }
                         break;
                     // bool
-                    case ESSDataFieldPerson.PTAD:
+                    case ESSDataFieldPerson.Inactive:
                         {
                             ret = MainServices.DefaultInstance.PersonTrpProxy.SetDataTypeFileInfoPerson(solidDatabaseId, dataTypeID, eSSDataFieldPerson,
                                                                                                         dataTypeFileInfo.ValueBool, dataFieldInfo);
@@ -2367,30 +2367,30 @@ namespace SolidClientWebServices
                 {
                     // string
                     case ESSDataFieldVehicle.VRN:
-                    case ESSDataFieldVehicle.Type:
-                    case ESSDataFieldVehicle.ExtraInfo:
+                    case ESSDataFieldVehicle.GCGenre:
+                    case ESSDataFieldVehicle.InOutEnterprise:
                     case ESSDataFieldVehicle.Code:
-                    case ESSDataFieldVehicle.Fin10Symboles:
-                    case ESSDataFieldVehicle.VINVehicleIdentificationNumber:
-                    case ESSDataFieldVehicle.CodeServiceContractNumber:
-                    case ESSDataFieldVehicle.NomFichiered1:
-                    case ESSDataFieldVehicle.NomFichiered2:
-                    case ESSDataFieldVehicle.NomFichiered3:
-                    case ESSDataFieldVehicle.NomGroupedIndication:
-                    case ESSDataFieldVehicle.CodeExterne:
-                    case ESSDataFieldVehicle.ERN:
-                    case ESSDataFieldVehicle.SerialNumber:
-                    case ESSDataFieldVehicle.ID_F_Performance:
-                    case ESSDataFieldVehicle.Naming:
-                    case ESSDataFieldVehicle.CodeConstructeurC:
-                    case ESSDataFieldVehicle.CodeConstructeurM1:
-                    case ESSDataFieldVehicle.CodeConstructeurM2:
-                    case ESSDataFieldVehicle.CodeConstructeurM3:
-                    case ESSDataFieldVehicle.CodeConstructeurM4:
-                    case ESSDataFieldVehicle.CodeConstructeurM5:
-                    case ESSDataFieldVehicle.CodeConstructeurM6:
-                    case ESSDataFieldVehicle.CodeConstructeurM7:
-                    case ESSDataFieldVehicle.IDL:
+                    case ESSDataFieldVehicle.OldVRN:
+                    case ESSDataFieldVehicle.VIN:
+                    case ESSDataFieldVehicle.Financing_RentalContractNumber:
+                    case ESSDataFieldVehicle.Telephone:
+                    case ESSDataFieldVehicle.CommunityLicense:
+                    case ESSDataFieldVehicle.GCEuroStandard:
+                    case ESSDataFieldVehicle.GCEquipmentType:
+                    case ESSDataFieldVehicle.IdentifierParc:
+                    case ESSDataFieldVehicle.GCIdenficationNumberE:
+                    case ESSDataFieldVehicle.BoardComputerId:
+                    case ESSDataFieldVehicle.Brand:
+                    case ESSDataFieldVehicle.Description:
+                    case ESSDataFieldVehicle.FFChampsCLT1:
+                    case ESSDataFieldVehicle.FFChampsCLT2:
+                    case ESSDataFieldVehicle.FFChampsCLT3:
+                    case ESSDataFieldVehicle.FFChampsCLT4:
+                    case ESSDataFieldVehicle.FFChampsCLT5:
+                    case ESSDataFieldVehicle.FFChampsCLT6:
+                    case ESSDataFieldVehicle.FFChampsCLT7:
+                    case ESSDataFieldVehicle.FFChampsCLT8:
+                    case ESSDataFieldVehicle.Comments:
                         {
                             valueStr = string.Empty;
 
@@ -2410,18 +2410,18 @@ namespace SolidClientWebServices
                         }
                         break;
                     // DateTime
-                    case ESSDataFieldVehicle.TFPF:
-                    case ESSDataFieldVehicle.DateITOD:
-                    case ESSDataFieldVehicle.MODDate:
-                    case ESSDataFieldVehicle.DFPF:
-                    case ESSDataFieldVehicle.Date1ere:
-                    case ESSDataFieldVehicle.CODetection:
-                    case ESSDataFieldVehicle.DGPeriodStartDate:
-                    case ESSDataFieldVehicle.DGPeriodEndDate:
-                    case ESSDataFieldVehicle.FirstUseDate:
-                    case ESSDataFieldVehicle.RenewedFirstUseDate:
-                    case ESSDataFieldVehicle.ReadDate1:
-                    case ESSDataFieldVehicle.ReadDate2:
+                    case ESSDataFieldVehicle.DateLastReadingTachy:
+                    case ESSDataFieldVehicle.DateUpdateOdometer:
+                    case ESSDataFieldVehicle.DateOldVRN:
+                    case ESSDataFieldVehicle.DateUpdateUsingHour:
+                    case ESSDataFieldVehicle.GCFirstReleaseDate:
+                    case ESSDataFieldVehicle.GCAcquisitionDate:
+                    case ESSDataFieldVehicle.Financing_FirstMonthDate:
+                    case ESSDataFieldVehicle.Financing_LastMonthDate:
+                    case ESSDataFieldVehicle.DateEntry:
+                    case ESSDataFieldVehicle.DateLeave:
+                    case ESSDataFieldVehicle.ControlDateSolid:
+                    case ESSDataFieldVehicle.ControlDateParc:
                         {
                             if (dataTypeFileInfo.ValueDatetime.Ticks >= EmptyValues.DATETIME.Ticks
                                 && dataTypeFileInfo.ValueDatetime.Ticks <= EmptyValues.DATETIMEMAX.Ticks)
@@ -2436,21 +2436,21 @@ namespace SolidClientWebServices
                         }
                         break;
                     // int
-                    case ESSDataFieldVehicle.Year:
-                    case ESSDataFieldVehicle.K1Value:
-                    case ESSDataFieldVehicle.K2Value:
-                    case ESSDataFieldVehicle.Speed:
-                    case ESSDataFieldVehicle.Fuel:
-                    case ESSDataFieldVehicle.DGPeriodType:
-                    case ESSDataFieldVehicle.TDCG:
-                    case ESSDataFieldVehicle.TypeModel:
-                    case ESSDataFieldVehicle.NombreARI:
-                    case ESSDataFieldVehicle.CompteurHoraire:
-                    case ESSDataFieldVehicle.NbPlaces:
-                    case ESSDataFieldVehicle.IDServiceContractType:
-                    case ESSDataFieldVehicle.IDPerformanceContractType:
-                    case ESSDataFieldVehicle.IDColor:
-                    case ESSDataFieldVehicle.Period:
+                    case ESSDataFieldVehicle.KmEntree:
+                    case ESSDataFieldVehicle.ControlKmSolid:
+                    case ESSDataFieldVehicle.OdometerKm:
+                    case ESSDataFieldVehicle.ControlKmParc:
+                    case ESSDataFieldVehicle.ControlHourParc:
+                    case ESSDataFieldVehicle.GCPTRA:
+                    case ESSDataFieldVehicle.GCPTAC:
+                    case ESSDataFieldVehicle.GCAdministrativePower:
+                    case ESSDataFieldVehicle.NbrEssieu:
+                    case ESSDataFieldVehicle.UsingHour:
+                    case ESSDataFieldVehicle.GCSeatingNumber:
+                    case ESSDataFieldVehicle.GCPVN:
+                    case ESSDataFieldVehicle.FFTractMaxPalettes:
+                    case ESSDataFieldVehicle.FFTractChargeUtile:
+                    case ESSDataFieldVehicle.Financing_MonthlyNumber:
                         {
                             if (dataTypeFileInfo.ValueInt >= int.MinValue
                                 && dataTypeFileInfo.ValueInt <= int.MaxValue)
@@ -2465,14 +2465,14 @@ namespace SolidClientWebServices
                         }
                         break;
                     // float
-                    case ESSDataFieldVehicle.CO2ValueFloat:
-                    case ESSDataFieldVehicle.LongitudeAppFloat:
-                    case ESSDataFieldVehicle.LatitudeAppFloat:
-                    case ESSDataFieldVehicle.WeightMeasure:
-                    case ESSDataFieldVehicle.TareWeightMeasure:
-                    case ESSDataFieldVehicle.Odometer:
-                    case ESSDataFieldVehicle.Cylinder:
-                    case ESSDataFieldVehicle.FuelTankCapacity:
+                    case ESSDataFieldVehicle.Financing_YearRate:
+                    case ESSDataFieldVehicle.Financing_PurchasePrice:
+                    case ESSDataFieldVehicle.Financing_BorrowedAmount:
+                    case ESSDataFieldVehicle.FFTractMaxPoids:
+                    case ESSDataFieldVehicle.FFTractMaxML:
+                    case ESSDataFieldVehicle.Financing_MonthAmount:
+                    case ESSDataFieldVehicle.Financing_ResaleValue:
+                    case ESSDataFieldVehicle.FFTractMaxM3:
                         {
                             if (dataTypeFileInfo.ValueFloat >= double.MinValue
                                 && dataTypeFileInfo.ValueFloat <= double.MaxValue)
@@ -2487,8 +2487,8 @@ namespace SolidClientWebServices
                         }
                         break;
                     // bool
-                    case ESSDataFieldVehicle.ITOD:
-                    case ESSDataFieldVehicle.OTOD:
+                    case ESSDataFieldVehicle.Inactive:
+                    case ESSDataFieldVehicle.FFMoyenTechnique:
                         {
                             ret = MainServices.DefaultInstance.VehicleTrpProxy.SetDataTypeFileInfoVehicle(solidDatabaseId, dataTypeID, eSSDataFieldVehicle,
                                                                                                           dataTypeFileInfo.ValueBool, dataFieldInfo);
@@ -2516,10 +2516,10 @@ namespace SolidClientWebServices
                 switch (eSSDataFieldChassis)
                 {
                     // string
-                    case ESSDataFieldChassis.ChassisCode:
-                    case ESSDataFieldChassis.Extrainfo:
+                    case ESSDataFieldChassis.VRN:
+                    case ESSDataFieldChassis.OldVRN:
                     case ESSDataFieldChassis.Code:
-                    case ESSDataFieldChassis.IDChassisInstall:
+                    case ESSDataFieldChassis.IdentifierParc:
                         {
                             valueStr = string.Empty;
 
@@ -2539,7 +2539,7 @@ namespace SolidClientWebServices
                         }
                         break;
                     // DateTime
-                    case ESSDataFieldChassis.CreationDate:
+                    case ESSDataFieldChassis.ControlDateParc:
                         {
                             if (dataTypeFileInfo.ValueDatetime.Ticks >= EmptyValues.DATETIME.Ticks
                                 && dataTypeFileInfo.ValueDatetime.Ticks <= EmptyValues.DATETIMEMAX.Ticks)
@@ -2554,8 +2554,8 @@ namespace SolidClientWebServices
                         }
                         break;
                     // int
-                    case ESSDataFieldChassis.Mileage:
-                    case ESSDataFieldChassis.FoundReason:
+                    case ESSDataFieldChassis.ControlKmParc:
+                    case ESSDataFieldChassis.ControlHourParc:
                         {
                             if (dataTypeFileInfo.ValueInt >= int.MinValue
                                 && dataTypeFileInfo.ValueInt <= int.MaxValue)
@@ -2591,8 +2591,8 @@ namespace SolidClientWebServices
                 switch (eSSDataFieldOtherEquipment)
                 {
                     // string
-                    case ESSDataFieldOtherEquipment.OtherEquipmentCode:
-                    case ESSDataFieldOtherEquipment.ExtraInfo:
+                    case ESSDataFieldOtherEquipment.IdentifierParc:
+                    case ESSDataFieldOtherEquipment.Name:
                         {
                             valueStr = string.Empty;
 
@@ -2612,7 +2612,7 @@ namespace SolidClientWebServices
                         }
                         break;
                     // DateTime
-                    case ESSDataFieldOtherEquipment.CreationDate:
+                    case ESSDataFieldOtherEquipment.ControlDateParc:
                         {
                             if (dataTypeFileInfo.ValueDatetime.Ticks >= EmptyValues.DATETIME.Ticks
                                 && dataTypeFileInfo.ValueDatetime.Ticks <= EmptyValues.DATETIMEMAX.Ticks)
@@ -2627,8 +2627,8 @@ namespace SolidClientWebServices
                         }
                         break;
                     // int
-                    case ESSDataFieldOtherEquipment.FoundReason:
-                    case ESSDataFieldOtherEquipment.FKState:
+                    case ESSDataFieldOtherEquipment.ControlKmParc:
+                    case ESSDataFieldOtherEquipment.ControlHourParc:
                         {
                             if (dataTypeFileInfo.ValueInt >= int.MinValue
                                 && dataTypeFileInfo.ValueInt <= int.MaxValue)
@@ -2664,23 +2664,23 @@ namespace SolidClientWebServices
                 switch (eSSDataFieldTow)
                 {
                     // string
-                    case ESSDataFieldTow.TowCode:
+                    case ESSDataFieldTow.Code:
                     case ESSDataFieldTow.VRN:
-                    case ESSDataFieldTow.F_Brand:
-                    case ESSDataFieldTow.ExtraInfo:
-                    case ESSDataFieldTow.F_TypeLibelle:
-                    case ESSDataFieldTow.SND1:
-                    case ESSDataFieldTow.F_JobCategories:
-                    case ESSDataFieldTow.F_TDA1:
-                    case ESSDataFieldTow.F_TDA2:
-                    case ESSDataFieldTow.F_TDA3:
-                    case ESSDataFieldTow.F_TDA4:
-                    case ESSDataFieldTow.F_TDA5:
-                    case ESSDataFieldTow.F_TDA6:
-                    case ESSDataFieldTow.F_TDA7:
-                    case ESSDataFieldTow.F_TDAD:
-                    case ESSDataFieldTow.F_TDA:
-                    case ESSDataFieldTow.F_TDAN:
+                    case ESSDataFieldTow.Brand:
+                    case ESSDataFieldTow.Comments:
+                    case ESSDataFieldTow.OldVRN:
+                    case ESSDataFieldTow.IdentifierParc:
+                    case ESSDataFieldTow.BoardComputerId:
+                    case ESSDataFieldTow.FFChampsCLTR1:
+                    case ESSDataFieldTow.FFChampsCLTR2:
+                    case ESSDataFieldTow.FFChampsCLTR3:
+                    case ESSDataFieldTow.FFChampsCLTR4:
+                    case ESSDataFieldTow.FFChampsCLTR5:
+                    case ESSDataFieldTow.FFChampsCLTR6:
+                    case ESSDataFieldTow.FFChampsCLTR7:
+                    case ESSDataFieldTow.FFChampsCLTR8:
+                    case ESSDataFieldTow.Financing_RentalContractNumber:
+                    case ESSDataFieldTow.InOutEnterprise:
                         {
                             valueStr = string.Empty;
 
@@ -2701,14 +2701,14 @@ namespace SolidClientWebServices
                         }
                         break;
                     // DateTime
-                    case ESSDataFieldTow.VDate:
-                    case ESSDataFieldTow.DateITOD:
-                    case ESSDataFieldTow.F_FirstRegistrationDate:
-                    case ESSDataFieldTow.F_ConstructorsYear:
-                    case ESSDataFieldTow.F_NodecmISSN:
-                    case ESSDataFieldTow.F_PreviousTavelSheetTask:
-                    case ESSDataFieldTow.FirstUseDate:
-                    case ESSDataFieldTow.F_NTT:
+                    case ESSDataFieldTow.ControlDateParc:
+                    case ESSDataFieldTow.DateOldVRN:
+                    case ESSDataFieldTow.GCFirstReleaseDate:
+                    case ESSDataFieldTow.GCAcquisitionDate:
+                    case ESSDataFieldTow.Financing_FirstMonthDate:
+                    case ESSDataFieldTow.Financing_LastMonthDate:
+                    case ESSDataFieldTow.DateEntry:
+                    case ESSDataFieldTow.DateLeave:
                         {
                             if (dataTypeFileInfo.ValueDatetime.Ticks >= EmptyValues.DATETIME.Ticks
                                && dataTypeFileInfo.ValueDatetime.Ticks <= EmptyValues.DATETIMEMAX.Ticks)
@@ -2723,20 +2723,20 @@ namespace SolidClientWebServices
                         }
                         break;
                     // int
-                    case ESSDataFieldTow.ReadDate1:
-                    case ESSDataFieldTow.ReadDate2:
-                    case ESSDataFieldTow.Speed:
-                    case ESSDataFieldTow.Fuel:
-                    case ESSDataFieldTow.F_PowerKW:
-                    case ESSDataFieldTow.DGPeriodType:
-                    case ESSDataFieldTow.SizeClassNumber:
-                    case ESSDataFieldTow.NumberOfWheels:
-                    case ESSDataFieldTow.GearBox:
-                    case ESSDataFieldTow.ContractNumber:
-                    case ESSDataFieldTow.F_TypeNumber:
-                    case ESSDataFieldTow.F_NACell:
-                    case ESSDataFieldTow.IDColor:
-                    case ESSDataFieldTow.Co2EmissionGroup:
+                    case ESSDataFieldTow.ControlKmParc:
+                    case ESSDataFieldTow.ControlHourParc:
+                    case ESSDataFieldTow.OdometerKm:
+                    case ESSDataFieldTow.UsingHour:
+                    case ESSDataFieldTow.GCPTRA:
+                    case ESSDataFieldTow.Financing_MonthlyNumber:
+                    case ESSDataFieldTow.InsideLength:
+                    case ESSDataFieldTow.NbrEssieu:
+                    case ESSDataFieldTow.KmEntree:
+                    case ESSDataFieldTow.GCPTAC:
+                    case ESSDataFieldTow.GCPVN:
+                    case ESSDataFieldTow.MaxVolumeCharge:
+                    case ESSDataFieldTow.FFRemorMaxPalettes:
+                    case ESSDataFieldTow.FFRemorNbPalettes:
                         {
                             if (dataTypeFileInfo.ValueInt >= int.MinValue
                                 && dataTypeFileInfo.ValueInt <= int.MaxValue)
@@ -2751,12 +2751,12 @@ namespace SolidClientWebServices
                         }
                         break;
                     // float
-                    case ESSDataFieldTow.LongitudeAppFloat:
-                    case ESSDataFieldTow.LatitudeAppFloat:
-                    case ESSDataFieldTow.Specification_CO2_Norm:
-                    case ESSDataFieldTow.Weight:
-                    case ESSDataFieldTow.F_WeightMeasure:
-                    case ESSDataFieldTow.Co2Wltp:
+                    case ESSDataFieldTow.Financing_PurchasePrice:
+                    case ESSDataFieldTow.Financing_BorrowedAmount:
+                    case ESSDataFieldTow.Financing_YearRate:
+                    case ESSDataFieldTow.Financing_MonthAmount:
+                    case ESSDataFieldTow.FFRemorMaxML:
+                    case ESSDataFieldTow.Financing_ResaleValue:
                         {
                             if (dataTypeFileInfo.ValueFloat >= double.MinValue
                                 && dataTypeFileInfo.ValueFloat <= double.MaxValue)
@@ -2771,7 +2771,7 @@ namespace SolidClientWebServices
                         }
                         break;
                     // bool
-                    case ESSDataFieldTow.OriginRegister:
+                    case ESSDataFieldTow.FFMoyenTechnique:
                         {
                             ret = MainServices.DefaultInstance.ApplicationParcServiceProxy.SetDataTypeFileInfoTow(solidDatabaseId, dataTypeID, eSSDataFieldTow,
                                                                                                                   dataTypeFileInfo.ValueBool, dataFieldInfo);
@@ -2815,7 +2815,7 @@ namespace SolidClientWebServices
                         {
                             if (MainServices.DefaultInstance.IsDatabaseParamVersionOk)
                             {
-                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.IsOk)
+                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.VersionControlOk)
                                 {
                                     listIRCalDatas = MainServices.DefaultInstance.ActivityProxy.GetAllRCalDatasPersonUnavailabilityChangedPartial(solidDatabaseId,
                                                                                                                                    dateLastSynchro,
@@ -2846,7 +2846,7 @@ namespace SolidClientWebServices
                                                         {
                                                             personDataTypeID = r.ID_F_Person,
                                                             Day = r.Day,
-                                                            DayPosition = (int)ENewEventType.CompleteDay,
+                                                            DayPosition = (int)ESSSynchroEventsDataType.CompleteDay,
                                                             Code = r.OT_ID_ATO_CompleteDayStrShort,
                                                             Duration = r.OT_ID_ATO_CompleteDayDuration
                                                         });
@@ -2859,7 +2859,7 @@ namespace SolidClientWebServices
                                                         {
                                                             personDataTypeID = r.ID_F_Person,
                                                             Day = r.Day,
-                                                            DayPosition = (int)ENewEventType.Morning,
+                                                            DayPosition = (int)ESSSynchroEventsDataType.Morning,
                                                             Code = r.OT_ID_ATO_MorningStrShort,
                                                             Duration = r.OT_ID_ATO_MorningDuration
                                                         });
@@ -2872,7 +2872,7 @@ namespace SolidClientWebServices
                                                         {
                                                             personDataTypeID = r.ID_F_Person,
                                                             Day = r.Day,
-                                                            DayPosition = (int)ENewEventType.AfterNoon,
+                                                            DayPosition = (int)ESSSynchroEventsDataType.Afternoon,
                                                             Code = r.OT_ID_ATO_AfternoonStrShort,
                                                             Duration = r.OT_ID_ATO_AfternoonDuration
                                                         });
@@ -2885,7 +2885,7 @@ namespace SolidClientWebServices
                                                         {
                                                             personDataTypeID = r.ID_F_Person,
                                                             Day = r.Day,
-                                                            DayPosition = (int)ENewEventType.Additional_1,
+                                                            DayPosition = (int)ESSSynchroEventsDataType.Additional1,
                                                             Code = r.OT_ID_ATO_Additional1StrShort,
                                                             Duration = r.OT_Duration_Additional1
                                                         });
@@ -2898,7 +2898,7 @@ namespace SolidClientWebServices
                                                         {
                                                             personDataTypeID = r.ID_F_Person,
                                                             Day = r.Day,
-                                                            DayPosition = (int)ENewEventType.Additional_2,
+                                                            DayPosition = (int)ESSSynchroEventsDataType.Additional2,
                                                             Code = r.OT_ID_ATO_Additional2StrShort,
                                                             Duration = r.OT_Duration_Additional2
                                                         });
@@ -2911,7 +2911,7 @@ namespace SolidClientWebServices
                                                         {
                                                             personDataTypeID = r.ID_F_Person,
                                                             Day = r.Day,
-                                                            DayPosition = (int)ENewEventType.Additional_3,
+                                                            DayPosition = (int)ESSSynchroEventsDataType.Additional3,
                                                             Code = r.OT_ID_ATO_Additional3StrShort,
                                                             Duration = r.OT_Duration_Additional3
                                                         });
@@ -2924,7 +2924,7 @@ namespace SolidClientWebServices
                                                         {
                                                             personDataTypeID = r.ID_F_Person,
                                                             Day = r.Day,
-                                                            DayPosition = (int)ENewEventType.Additional_4,
+                                                            DayPosition = (int)ESSSynchroEventsDataType.Additional4,
                                                             Code = r.OT_ID_ATO_Additional4StrShort,
                                                             Duration = r.OT_Duration_Additional4
                                                         });
@@ -3006,7 +3006,7 @@ namespace SolidClientWebServices
                         {
                             if (MainServices.DefaultInstance.IsDatabaseParamVersionOk)
                             {
-                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.IsOk)
+                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.VersionControlOk)
                                 {
                                     iRCalDatas = MainServices.DefaultInstance.ActivityProxy.GetRCalDatasPersonUnavailabilityPartial(solidDatabaseId, personDataTypeID, dt);
 
@@ -3017,85 +3017,85 @@ namespace SolidClientWebServices
                                             // Only one position is returned. A position that
                                             // matches none of these gives null when there is no
                                             // error.
-                                            if (dayPosition == (int)ENewEventType.CompleteDay)
+                                            if (dayPosition == (int)ESSSynchroEventsDataType.CompleteDay)
                                             {
                                                 ret = new Object.DataUPerson()
                                                 {
                                                     personDataTypeID = iRCalDatas.ID_F_Person,
                                                     Day = iRCalDatas.Day,
-                                                    DayPosition = (int)ENewEventType.CompleteDay,
+                                                    DayPosition = (int)ESSSynchroEventsDataType.CompleteDay,
                                                     Code = iRCalDatas.OT_ID_ATO_CompleteDayStrShort,
                                                     Duration = iRCalDatas.OT_ID_ATO_CompleteDayDuration
                                                 };
                                             }
 
-                                            if (dayPosition == (int)ENewEventType.Morning)
+                                            if (dayPosition == (int)ESSSynchroEventsDataType.Morning)
                                             {
                                                 ret = new Object.DataUPerson()
                                                 {
                                                     personDataTypeID = iRCalDatas.ID_F_Person,
                                                     Day = iRCalDatas.Day,
-                                                    DayPosition = (int)ENewEventType.Morning,
+                                                    DayPosition = (int)ESSSynchroEventsDataType.Morning,
                                                     Code = iRCalDatas.OT_ID_ATO_MorningStrShort,
                                                     Duration = iRCalDatas.OT_ID_ATO_MorningDuration
                                                 };
                                             }
 
-                                            if (dayPosition == (int)ENewEventType.AfterNoon)
+                                            if (dayPosition == (int)ESSSynchroEventsDataType.Afternoon)
                                             {
                                                 ret = new Object.DataUPerson()
                                                 {
                                                     personDataTypeID = iRCalDatas.ID_F_Person,
                                                     Day = iRCalDatas.Day,
-                                                    DayPosition = (int)ENewEventType.AfterNoon,
+                                                    DayPosition = (int)ESSSynchroEventsDataType.Afternoon,
                                                     Code = iRCalDatas.OT_ID_ATO_AfternoonStrShort,
                                                     Duration = iRCalDatas.OT_ID_ATO_AfternoonDuration
                                                 };
                                             }
 
-                                            if (dayPosition == (int)ENewEventType.Additional_1)
+                                            if (dayPosition == (int)ESSSynchroEventsDataType.Additional1)
                                             {
                                                 ret = new Object.DataUPerson()
                                                 {
                                                     personDataTypeID = iRCalDatas.ID_F_Person,
                                                     Day = iRCalDatas.Day,
-                                                    DayPosition = (int)ENewEventType.Additional_1,
+                                                    DayPosition = (int)ESSSynchroEventsDataType.Additional1,
                                                     Code = iRCalDatas.OT_ID_ATO_Additional1StrShort,
                                                     Duration = iRCalDatas.OT_Duration_Additional1
                                                 };
                                             }
 
-                                            if (dayPosition == (int)ENewEventType.Additional_2)
+                                            if (dayPosition == (int)ESSSynchroEventsDataType.Additional2)
                                             {
                                                 ret = new Object.DataUPerson()
                                                 {
                                                     personDataTypeID = iRCalDatas.ID_F_Person,
                                                     Day = iRCalDatas.Day,
-                                                    DayPosition = (int)ENewEventType.Additional_2,
+                                                    DayPosition = (int)ESSSynchroEventsDataType.Additional2,
                                                     Code = iRCalDatas.OT_ID_ATO_Additional2StrShort,
                                                     Duration = iRCalDatas.OT_Duration_Additional2
                                                 };
                                             }
 
-                                            if (dayPosition == (int)ENewEventType.Additional_3)
+                                            if (dayPosition == (int)ESSSynchroEventsDataType.Additional3)
                                             {
                                                 ret = new Object.DataUPerson()
                                                 {
                                                     personDataTypeID = iRCalDatas.ID_F_Person,
                                                     Day = iRCalDatas.Day,
-                                                    DayPosition = (int)ENewEventType.Additional_3,
+                                                    DayPosition = (int)ESSSynchroEventsDataType.Additional3,
                                                     Code = iRCalDatas.OT_ID_ATO_Additional3StrShort,
                                                     Duration = iRCalDatas.OT_Duration_Additional3
                                                 };
                                             }
 
-                                            if (dayPosition == (int)ENewEventType.Additional_4)
+                                            if (dayPosition == (int)ESSSynchroEventsDataType.Additional4)
                                             {
                                                 ret = new Object.DataUPerson()
                                                 {
                                                     personDataTypeID = iRCalDatas.ID_F_Person,
                                                     Day = iRCalDatas.Day,
-                                                    DayPosition = (int)ENewEventType.Additional_4,
+                                                    DayPosition = (int)ESSSynchroEventsDataType.Additional4,
                                                     Code = iRCalDatas.OT_ID_ATO_Additional4StrShort,
                                                     Duration = iRCalDatas.OT_Duration_Additional4
                                                 };
@@ -3179,7 +3179,7 @@ namespace SolidClientWebServices
                     {
                         if (MainServices.DefaultInstance.IsDatabaseParamVersionOk)
                         {
-                            if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.IsOk)
+                            if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.VersionControlOk)
                             {
                                 if (pParamDB == null)
                                 {
@@ -3373,8 +3373,8 @@ namespace SolidClientWebServices
                         case ESSDataType.Person:
                         case ESSDataType.Vehicle:
                         case ESSDataType.Tow:
-                        case ESSDataType.SSInfo:
-                        case ESSDataType.SyBoitier:
+                        case ESSDataType.Chassis:
+                        case ESSDataType.OtherEquipment:
                             {
                             }
                             break;
@@ -3411,7 +3411,7 @@ namespace SolidClientWebServices
                 {
                     switch (eSSDataType1)
                     {
-                        case ESSDataType.SSInfo:
+                        case ESSDataType.Chassis:
                             {
                                 try
                                 {
@@ -3419,9 +3419,9 @@ namespace SolidClientWebServices
 
                                     switch (eSSDataFieldChassis)
                                     {
-                                        case ESSDataFieldChassis.CreationDate:
-                                        case ESSDataFieldChassis.Mileage:
-                                        case ESSDataFieldChassis.FoundReason:
+                                        case ESSDataFieldChassis.ControlDateParc:
+                                        case ESSDataFieldChassis.ControlKmParc:
+                                        case ESSDataFieldChassis.ControlHourParc:
                                             {
                                                 if (string.IsNullOrEmpty(dataFieldInfo))
                                                 {
@@ -3437,7 +3437,7 @@ namespace SolidClientWebServices
                                 }
                             }
                             break;
-                        case ESSDataType.SyBoitier:
+                        case ESSDataType.OtherEquipment:
                             {
                                 try
                                 {
@@ -3445,9 +3445,9 @@ namespace SolidClientWebServices
 
                                     switch (eSSDataFieldOtherEquipment)
                                     {
-                                        case ESSDataFieldOtherEquipment.CreationDate:
-                                        case ESSDataFieldOtherEquipment.FoundReason:
-                                        case ESSDataFieldOtherEquipment.FKState:
+                                        case ESSDataFieldOtherEquipment.ControlDateParc:
+                                        case ESSDataFieldOtherEquipment.ControlKmParc:
+                                        case ESSDataFieldOtherEquipment.ControlHourParc:
                                             {
                                                 if (string.IsNullOrEmpty(dataFieldInfo))
                                                 {
@@ -3474,8 +3474,8 @@ namespace SolidClientWebServices
                                         // For a person, the IDRFEIL field and the other-fields
                                         // case both need dataFieldInfo, which supplies the absence
                                         // code or the date detail.
-                                        case ESSDataFieldPerson.IDRFEIL:
-                                        case ESSDataFieldPerson.Otherfields:
+                                        case ESSDataFieldPerson.ControlDateSolid:
+                                        case ESSDataFieldPerson.Othertimes:
                                             {
                                                 if (string.IsNullOrEmpty(dataFieldInfo))
                                                 {
@@ -3499,9 +3499,9 @@ namespace SolidClientWebServices
 
                                     switch (eSSDataFieldTow)
                                     {
-                                        case ESSDataFieldTow.VDate:
-                                        case ESSDataFieldTow.ReadDate1:
-                                        case ESSDataFieldTow.ReadDate2:
+                                        case ESSDataFieldTow.ControlDateParc:
+                                        case ESSDataFieldTow.ControlKmParc:
+                                        case ESSDataFieldTow.ControlHourParc:
                                             {
                                                 if (string.IsNullOrEmpty(dataFieldInfo))
                                                 {
@@ -3527,11 +3527,11 @@ namespace SolidClientWebServices
                                     {
                                         // For a vehicle, the read dates, K1, speed and fuel need
                                         // dataFieldInfo to choose which record to read or write.
-                                        case ESSDataFieldVehicle.ReadDate1:
-                                        case ESSDataFieldVehicle.K1Value:
-                                        case ESSDataFieldVehicle.ReadDate2:
-                                        case ESSDataFieldVehicle.Speed:
-                                        case ESSDataFieldVehicle.Fuel:
+                                        case ESSDataFieldVehicle.ControlDateSolid:
+                                        case ESSDataFieldVehicle.ControlKmSolid:
+                                        case ESSDataFieldVehicle.ControlDateParc:
+                                        case ESSDataFieldVehicle.ControlKmParc:
+                                        case ESSDataFieldVehicle.ControlHourParc:
                                             {
                                                 if (string.IsNullOrEmpty(dataFieldInfo))
                                                 {
@@ -3621,7 +3621,7 @@ namespace SolidClientWebServices
                     if (MainServices.DefaultInstance.IsServicesStarted
                         && MainServices.DefaultInstance.IsDatabaseParamVersionOk)
                     {
-                        ret = MainServices.DefaultInstance.IsDatabaseVersionOk(databaseId, false) == EControlDatabaseVersion.IsOk;
+                        ret = MainServices.DefaultInstance.IsDatabaseVersionOk(databaseId, false) == EControlDatabaseVersion.VersionControlOk;
                     }
                 }
             }
@@ -3750,7 +3750,7 @@ namespace SolidClientWebServices
                         {
                             if (MainServices.DefaultInstance.IsDatabaseParamVersionOk)
                             {
-                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidParcDatabaseId, false) == EControlDatabaseVersion.IsOk)
+                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidParcDatabaseId, false) == EControlDatabaseVersion.VersionControlOk)
                                 {
                                     listIRCalDatasMaterial = MainServices.DefaultInstance.TreatmentProxy.GetAllRCalDatasMaterialUnavailabilityChanged(solidParcDatabaseId,
                                                                                                                                                        dateLastSynchro,
@@ -3777,10 +3777,10 @@ namespace SolidClientWebServices
                                                         ret.Add(new Object.DataUMaterial()
                                                         {
                                                             MaterialDataTypeID = r.ID_F_Material,
-                                                            MaterialModel = (byte)EMaterialModel.AllModel,
+                                                            MaterialModel = (byte)EMaterialModel.All,
                                                             Day = r.Day,
                                                             CodeUnavailability = r.ID_PI_MorningLabelShort,
-                                                            DayPosition = (int)EMaterialUnavailabilitySearchPosition.Morning
+                                                            DayPosition = (int)ESSSynchroEventsDataType.Morning
                                                         });
                                                     }
 
@@ -3789,10 +3789,10 @@ namespace SolidClientWebServices
                                                         ret.Add(new Object.DataUMaterial()
                                                         {
                                                             MaterialDataTypeID = r.ID_F_Material,
-                                                            MaterialModel = (byte)EMaterialModel.AllModel,
+                                                            MaterialModel = (byte)EMaterialModel.All,
                                                             Day = r.Day,
                                                             CodeUnavailability = r.ID_PI_AfternoonLabelShort,
-                                                            DayPosition = (int)EMaterialUnavailabilitySearchPosition.AfterNoon
+                                                            DayPosition = (int)ESSSynchroEventsDataType.Afternoon
                                                         });
                                                     }
                                                 }
@@ -3868,7 +3868,7 @@ namespace SolidClientWebServices
                         {
                             if (MainServices.DefaultInstance.IsDatabaseParamVersionOk)
                             {
-                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidParcDatabaseId, false) == EControlDatabaseVersion.IsOk)
+                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidParcDatabaseId, false) == EControlDatabaseVersion.VersionControlOk)
                                 {
                                     // Only the date part of dt is used to find the calendar day.
                                     iRCalDatasMaterial = MainServices.DefaultInstance.TreatmentProxy.GetRCalDatasMaterialByMaterialIdOfDay(solidParcDatabaseId,
@@ -3879,27 +3879,27 @@ namespace SolidClientWebServices
                                     {
                                         if (iRCalDatasMaterial.Day.Ticks > EmptyValues.DATETIME.Ticks)
                                         {
-                                            if (dayPostion == (int)EMaterialUnavailabilitySearchPosition.Morning)
+                                            if (dayPostion == (int)ESSSynchroEventsDataType.Morning)
                                             {
                                                 ret = new Object.DataUMaterial()
                                                 {
                                                     MaterialDataTypeID = iRCalDatasMaterial.ID_F_Material,
-                                                    MaterialModel = (byte)EMaterialModel.AllModel,
+                                                    MaterialModel = (byte)EMaterialModel.All,
                                                     Day = iRCalDatasMaterial.Day,
                                                     CodeUnavailability = iRCalDatasMaterial.ID_PI_MorningLabelShort,
-                                                    DayPosition = (int)EMaterialUnavailabilitySearchPosition.Morning
+                                                    DayPosition = (int)ESSSynchroEventsDataType.Morning
                                                 };
                                             }
 
-                                            if (dayPostion == (int)EMaterialUnavailabilitySearchPosition.AfterNoon)
+                                            if (dayPostion == (int)ESSSynchroEventsDataType.Afternoon)
                                             {
                                                 ret = new Object.DataUMaterial()
                                                 {
                                                     MaterialDataTypeID = iRCalDatasMaterial.ID_F_Material,
-                                                    MaterialModel = (byte)EMaterialModel.AllModel,
+                                                    MaterialModel = (byte)EMaterialModel.All,
                                                     Day = iRCalDatasMaterial.Day,
                                                     CodeUnavailability = iRCalDatasMaterial.ID_PI_AfternoonLabelShort,
-                                                    DayPosition = (int)EMaterialUnavailabilitySearchPosition.AfterNoon
+                                                    DayPosition = (int)ESSSynchroEventsDataType.Afternoon
                                                 };
                                             }
                                         }
@@ -3971,7 +3971,7 @@ namespace SolidClientWebServices
                         {
                             if (MainServices.DefaultInstance.IsDatabaseParamVersionOk)
                             {
-                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidParcDatabaseId, false) == EControlDatabaseVersion.IsOk)
+                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidParcDatabaseId, false) == EControlDatabaseVersion.VersionControlOk)
                                 {
                                     listMaterialDataTypeId = listDataUMaterial.Select(fp => fp.MaterialDataTypeID).Distinct().ToList();
 
@@ -3992,9 +3992,9 @@ namespace SolidClientWebServices
                                                         if (!string.IsNullOrEmpty(dataUMaterial.MaterialDataTypeID)
                                                             && dataUMaterial.Day.Ticks > EmptyValues.DATETIME.Ticks
                                                             && dataUMaterial.Day.Ticks < EmptyValues.DATETIMEMAX.Ticks
-                                                            && (dataUMaterial.DayPosition == (int)EMaterialUnavailabilitySearchPosition.CompleteDay
-                                                                || dataUMaterial.DayPosition == (int)EMaterialUnavailabilitySearchPosition.Morning
-                                                                || dataUMaterial.DayPosition == (int)EMaterialUnavailabilitySearchPosition.AfterNoon))
+                                                            && (dataUMaterial.DayPosition == (int)ESSSynchroEventsDataType.CompleteDay
+                                                                || dataUMaterial.DayPosition == (int)ESSSynchroEventsDataType.Morning
+                                                                || dataUMaterial.DayPosition == (int)ESSSynchroEventsDataType.Afternoon))
                                                         {
                                                             // An empty code clears the slot by writing parameter
                                                             // id 0 and an empty label. A code not found among
@@ -4030,19 +4030,19 @@ namespace SolidClientWebServices
                                                                     iRCalDatasMaterial.Day = dataUMaterial.Day;
                                                                 }
 
-                                                                if (dataUMaterial.DayPosition == (int)EMaterialUnavailabilitySearchPosition.CompleteDay)
+                                                                if (dataUMaterial.DayPosition == (int)ESSSynchroEventsDataType.CompleteDay)
                                                                 {
                                                                     iRCalDatasMaterial.ID_PI_Morning = iPImmobilization.ID_PI;
                                                                     iRCalDatasMaterial.ID_PI_MorningLabelShort = iPImmobilization.LabelShort;
                                                                     iRCalDatasMaterial.ID_PI_Afternoon = iPImmobilization.ID_PI;
                                                                     iRCalDatasMaterial.ID_PI_AfternoonLabelShort = iPImmobilization.LabelShort;
                                                                 }
-                                                                else if (dataUMaterial.DayPosition == (int)EMaterialUnavailabilitySearchPosition.Morning)
+                                                                else if (dataUMaterial.DayPosition == (int)ESSSynchroEventsDataType.Morning)
                                                                 {
                                                                     iRCalDatasMaterial.ID_PI_Morning = iPImmobilization.ID_PI;
                                                                     iRCalDatasMaterial.ID_PI_MorningLabelShort = iPImmobilization.LabelShort;
                                                                 }
-                                                                else if (dataUMaterial.DayPosition == (int)EMaterialUnavailabilitySearchPosition.AfterNoon)
+                                                                else if (dataUMaterial.DayPosition == (int)ESSSynchroEventsDataType.Afternoon)
                                                                 {
                                                                     iRCalDatasMaterial.ID_PI_Afternoon = iPImmobilization.ID_PI;
                                                                     iRCalDatasMaterial.ID_PI_AfternoonLabelShort = iPImmobilization.LabelShort;
@@ -4118,7 +4118,7 @@ namespace SolidClientWebServices
 
                     if (MainServices.DefaultInstance.IsServicesStarted
                         && MainServices.DefaultInstance.IsDatabaseParamVersionOk
-                        && MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.IsOk)
+                        && MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.VersionControlOk)
                     {
                         ret = MainServices.DefaultInstance.PersonTrpProxy.CreatePerson(solidDatabaseId, lastName, name, serialNumber);
                     }
@@ -4143,7 +4143,7 @@ namespace SolidClientWebServices
 
                     if (MainServices.DefaultInstance.IsServicesStarted
                         && MainServices.DefaultInstance.IsDatabaseParamVersionOk
-                        && MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.IsOk)
+                        && MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.VersionControlOk)
                     {
                         ret = MainServices.DefaultInstance.VehicleTrpProxy.CreateVehicle(solidDatabaseId, vrn, code, identifiantParc);
                     }
@@ -4168,7 +4168,7 @@ namespace SolidClientWebServices
 
                     if (MainServices.DefaultInstance.IsServicesStarted
                         && MainServices.DefaultInstance.IsDatabaseParamVersionOk
-                        && MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.IsOk)
+                        && MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.VersionControlOk)
                     {
                         ret = MainServices.DefaultInstance.ApplicationParcServiceProxy.CreateTow(solidDatabaseId, vrn, code, identifiantParc);
                     }
@@ -4211,7 +4211,7 @@ namespace SolidClientWebServices
                         {
                             if (MainServices.DefaultInstance.IsDatabaseParamVersionOk)
                             {
-                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.IsOk)
+                                if (MainServices.DefaultInstance.IsDatabaseVersionOk(solidDatabaseId, false) == EControlDatabaseVersion.VersionControlOk)
                                 {
                                     switch (essDataType)
                                     {

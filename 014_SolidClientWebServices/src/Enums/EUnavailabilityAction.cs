@@ -1,10 +1,4 @@
 using System.Runtime.Serialization;
-using SL_Services.OBeans;
-using SL_Services.OBeans.AEliénables;
-using SL_Services.OSpecificGestion.Object;
-using SL_Tools.OTools;
-using SL_Tools.OUtils;
-using SL_Services.OSpecificGestion.Filters;
 using SolidClientWebServices;
 
 namespace SolidClientWebServices.Enums
