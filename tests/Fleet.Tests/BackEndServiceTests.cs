@@ -82,5 +82,21 @@ namespace Fleet.Tests
             Assert.False(string.IsNullOrEmpty(id));
             Assert.Contains(graphs.GetAllGraphs(), graph => graph.PkId == id && graph.Title == title);
         }
+
+        [Fact]
+        public void WageServiceKeepsOneMonthOfInformationPerPersonAndMonth()
+        {
+            IWageTrpService wages = Host.Client<IWageTrpService>("WageTrpService");
+            string person = NewId();
+            DateTime month = new DateTime(2026, 2, 1);
+
+            string id = wages.SaveIRWageInter_PersonInformationMonthInDb(Database.CustomerId, new IRWageInter_PersonInformationMonth { ID_F_Person = person, DtRefMonth = month, DtCalculation = month, DateBegin = month, DateEnd = month.AddMonths(1).AddDays(-1), Service = 151 });
+
+            IRWageInter_PersonInformationMonth read = wages.GetIRWageInter_PersonInformationMonthByPersonIdAndDtRefMonth(Database.CustomerId, person, month);
+            Assert.Equal(id, read.PkId);
+            Assert.Equal(151, read.Service);
+            Assert.True(wages.DeleteIRWageInter_PersonInformationMonthInDb(Database.CustomerId, read));
+            Assert.Empty(wages.GetIRWageInter_PersonInformationMonthByPersonId(Database.CustomerId, person) ?? new System.Collections.Generic.List<IRWageInter_PersonInformationMonth>());
+        }
     }
 }
