@@ -7509,3 +7509,7 @@ COMMENT ON COLUMN dbo.T_XMDTPImport.MagnifiedImg IS 'MagnifiedImg';
 
 INSERT INTO dbo.P_Description (PK_Desc, LongName, Version, CreationDate, ModificationDate, BackupDaysAlarm, BackupAutomatic, CanNotUpdateDatabase)
 VALUES ('9c3e1f27-4d5a-4b6c-8d7e-0f1a2b3c4d5e', 'SOLIDDB1', 589, LOCALTIMESTAMP, LOCALTIMESTAMP, false, false, false);
+
+-- the database's parameters: times in UTC, every option of ParametersArray (ParamDB_ParametersArrayIndex) off
+INSERT INTO dbo.P_ParamDB (PK_PDB, GMTTime, SummerTime, SummerTimeThreshold, ParametersArray)
+VALUES ('4e8a2c61-7b3d-4f90-a1c5-2d6e8f0b3a47', 0, false, 3600, decode(repeat('00', 34), 'hex'));

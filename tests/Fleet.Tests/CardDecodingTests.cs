@@ -34,7 +34,7 @@ namespace Fleet.Tests
         }
 
         /// <summary>A driver card: application identification, identification, one day of activities.</summary>
-        static byte[] DriverCard(bool gen2)
+        internal static byte[] DriverCard(bool gen2)
         {
             List<byte> file = new List<byte>();
             Block(file, 0x0501, gen2, new byte[] { 1, 0, 0, 12, 12 }, U16(64), U16(84), gen2 ? new byte[] { 0, 112, 0, 0, 0, 0, 0, 0 } : new byte[] { 112 });

@@ -24,10 +24,16 @@ namespace Fleet.Tests
         /// <summary>Runs one statement on the customer database, its values as parameters @p0, @p1, ...</summary>
         public static void Customer(string sql, params object[] values)
         {
+            Run("SOLIDDB1", sql, values);
+        }
+
+        /// <summary>Runs one statement on a database of this machine and gives the first value it reads.</summary>
+        public static object Run(string database, string sql, params object[] values)
+        {
             DbProviderFactory factory = DbProviderFactories.GetFactory("System.Data.SqlClient");
             using (DbConnection connection = factory.CreateConnection())
             {
-                connection.ConnectionString = "Data Source=127.0.0.1;Initial Catalog=SOLIDDB1;User ID=dbuser;Password=solid;";
+                connection.ConnectionString = "Data Source=127.0.0.1;Initial Catalog=" + database + ";User ID=dbuser;Password=solid;";
                 connection.Open();
                 using (DbCommand command = connection.CreateCommand())
                 {
@@ -39,7 +45,7 @@ namespace Fleet.Tests
                         parameter.Value = values[i];
                         command.Parameters.Add(parameter);
                     }
-                    command.ExecuteNonQuery();
+                    return command.ExecuteScalar();
                 }
             }
         }
