@@ -274,7 +274,9 @@ CREATE TABLE dbo.D_SourceData (
     Disk_ID_F_Enterprise varchar,
     Generation smallint,
     Tacho_CardNumberDownload varchar,
-    Tacho_CardTypeDownload varchar
+    Tacho_CardTypeDownload varchar,
+    BeginDate timestamp,
+    EndDate timestamp
 );
 
 CREATE TABLE dbo.D_TachoData (
@@ -4285,6 +4287,8 @@ COMMENT ON COLUMN dbo.D_SourceData.Disk_ID_F_Enterprise IS 'Disk_ID_F_Enterprise
 COMMENT ON COLUMN dbo.D_SourceData.Generation IS 'Generation';
 COMMENT ON COLUMN dbo.D_SourceData.Tacho_CardNumberDownload IS 'Tacho_CardNumberDownload';
 COMMENT ON COLUMN dbo.D_SourceData.Tacho_CardTypeDownload IS 'Tacho_CardTypeDownload';
+COMMENT ON COLUMN dbo.D_SourceData.BeginDate IS 'BeginDate';
+COMMENT ON COLUMN dbo.D_SourceData.EndDate IS 'EndDate';
 COMMENT ON COLUMN dbo.D_TachoData.PK_DTD IS 'PK_DTD';
 COMMENT ON COLUMN dbo.D_TachoData.TachoData IS 'TachoData';
 COMMENT ON COLUMN dbo.D_TachoData.ID_DSD IS 'ID_DSD';

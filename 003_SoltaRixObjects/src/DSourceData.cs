@@ -95,6 +95,9 @@ namespace SoltaRix.Objects
         byte _Generation = Constants.EmptyValues.BYTE;
         string _Tacho_CardNumberDownload = Constants.EmptyValues.STRING;
         string _Tacho_CardTypeDownload = Constants.EmptyValues.STRING;
+        // Period covered by MDTP and manual source data (card and tacho data keep their own)
+        DateTime _BeginDate = Constants.EmptyValues.DATETIME;
+        DateTime _EndDate = Constants.EmptyValues.DATETIME;
         #endregion attributes
 
         #region full column name view for get property
@@ -152,10 +155,12 @@ namespace SoltaRix.Objects
         public readonly static string GenerationFullStr = DatatableName + "." + nameof(Generation);
         public readonly static string Tacho_CardNumberDownloadFullStr = DatatableName + "." + nameof(Tacho_CardNumberDownload);
         public readonly static string Tacho_CardTypeDownloadFullStr = DatatableName + "." + nameof(Tacho_CardTypeDownload);
+        public readonly static string BeginDateFullStr = DatatableName + "." + nameof(BeginDate);
+        public readonly static string EndDateFullStr = DatatableName + "." + nameof(EndDate);
 
         /// <summary>
         /// Every readable column in declaration order, starting with the base class's key property
-        /// name and followed by the table-qualified columns. It has 49 column entries plus the key,
+        /// name and followed by the table-qualified columns. It has 51 column entries plus the key,
         /// matching the saving list one to one after the key.
         /// </summary>
         public readonly static List<string> AllPropertiesFullStr = new List<string>() { 
@@ -208,7 +213,9 @@ namespace SoltaRix.Objects
             Disk_ID_F_EnterpriseFullStr,
             GenerationFullStr,
             Tacho_CardNumberDownloadFullStr,
-            Tacho_CardTypeDownloadFullStr
+            Tacho_CardTypeDownloadFullStr,
+            BeginDateFullStr,
+            EndDateFullStr
 		};
         #endregion full column name view for get property
 
@@ -476,6 +483,16 @@ namespace SoltaRix.Objects
             set { _Tacho_CardTypeDownload = value; }
             get { return _Tacho_CardTypeDownload; }
         }
+        public DateTime BeginDate
+        {
+            set { _BeginDate = value; }
+            get { return _BeginDate; }
+        }
+        public DateTime EndDate
+        {
+            set { _EndDate = value; }
+            get { return _EndDate; }
+        }
         #endregion public properties
 
         #region private methodss
@@ -539,7 +556,9 @@ namespace SoltaRix.Objects
                 Disk_ID_F_EnterpriseFullStr,
                 GenerationFullStr,
                 Tacho_CardNumberDownloadFullStr,
-                Tacho_CardTypeDownloadFullStr
+                Tacho_CardTypeDownloadFullStr,
+                BeginDateFullStr,
+                EndDateFullStr
 				};
             // The data layer matches this list against property names: keep the bare column names.
             this._allPropertiesSaving = this._allPropertiesSaving.ConvertAll(col => col.Substring(DatatableName.Length + 1));

@@ -87,8 +87,8 @@ namespace RenteFen.Services
                     // DateHourOfTheDataRecording is compared as ticks, so both bounds are
                     // inclusive to the tick. An endDate at midnight keeps only recordings at
                     // exactly that instant of its day.
-                    dSourceDataDelList  = dSourceDataDelList.Where(ds => beginDate.Ticks <= ds.DateHourOfTheDataRecording && 
-                                                                    ds.DateHourOfTheDataRecording <= endDate.Ticks).Distinct().ToList();
+                    dSourceDataDelList  = dSourceDataDelList.Where(ds => beginDate.Ticks <= ds.Disk_WorkingDate.Ticks && 
+                                                                    ds.Disk_WorkingDate.Ticks <= endDate.Ticks).Distinct().ToList();
                     // Only disk files whose ID_DSD matches a kept source record survive. Distinct
                     // removes duplicates that the join yields when the same PkId appears more than
                     // once in the kept list.
@@ -98,7 +98,7 @@ namespace RenteFen.Services
                     // An activity is kept only when both its TableID and its DataTime match a kept
                     // source record. Matching on the id alone would also keep activities from a
                     // different recording of the same source.
-                    tCalActivityList    = tCalActivityList.Where(tca => dSourceDataDelList.Any(dsd => dsd.PkId == tca.PK_DSD_D_SourceData && tca.DataTime == dsd.DateHourOfTheDataRecording)).Distinct().ToList();
+                    tCalActivityList    = tCalActivityList.Where(tca => dSourceDataDelList.Any(dsd => dsd.PkId == tca.PK_DSD_D_SourceData && tca.Day.Date == dsd.Disk_WorkingDate.Date)).Distinct().ToList();
                 }
 
                 tCalActivityList = tCalActivityList.OrderBy(tca => tca.BeginDate).ToList();
@@ -207,12 +207,12 @@ namespace RenteFen.Services
 
                 if (!deleteAllOrDate)
                 {
-                    dSourceDataDelList = dSourceDataDelList.Where(ds => beginDate.Ticks <= ds.DateHourOfTheDataRecording && 
-                                                                    ds.DateHourOfTheDataRecording <= endDate.Ticks).Distinct().ToList();
+                    dSourceDataDelList = dSourceDataDelList.Where(ds => beginDate.Ticks <= ds.Disk_WorkingDate.Ticks && 
+                                                                    ds.Disk_WorkingDate.Ticks <= endDate.Ticks).Distinct().ToList();
                     dDiskDataList = dDiskDataList.Join(dSourceDataDelList, data => data.ID_DSD
                                                                                , dsd => dsd.PkId, (data, dsd) => data).Distinct().ToList();
 
-                    tCalActivityList = tCalActivityList.Where(tca => dSourceDataDelList.Any(dsd => dsd.PkId == tca.PK_DSD_D_SourceData && tca.DataTime == dsd.DateHourOfTheDataRecording)).Distinct().ToList();
+                    tCalActivityList = tCalActivityList.Where(tca => dSourceDataDelList.Any(dsd => dsd.PkId == tca.PK_DSD_D_SourceData && tca.Day.Date == dsd.Disk_WorkingDate.Date)).Distinct().ToList();
                 }
 
                 tCalActivityList = tCalActivityList.OrderBy(tca => tca.BeginDate).ToList();
@@ -301,12 +301,12 @@ namespace RenteFen.Services
 
                 if (!deleteAllOrDate)
                 {
-                    dSourceDataDelList  = dSourceDataDelList.Where(ds => beginDate.Ticks <= ds.DateHourOfTheDataRecording &&
-                                           ds.DateHourOfTheDataRecording <= endDate.Ticks).Distinct().ToList();
+                    dSourceDataDelList  = dSourceDataDelList.Where(ds => beginDate.Ticks <= ds.MDTP_ReadingDate.Ticks &&
+                                           ds.MDTP_ReadingDate.Ticks <= endDate.Ticks).Distinct().ToList();
                     dMDTPDataList       = dMDTPDataList.Join(dSourceDataDelList, data => data.ID_DSD
                                                                                , dsd => dsd.PkId, (data, dsd) => data).Distinct().ToList();
 
-                    tCalActivityList    = tCalActivityList.Where(tca => dSourceDataDelList.Any(dsd => dsd.PkId == tca.PK_DSD_D_SourceData && tca.DataTime == dsd.DateHourOfTheDataRecording)).Distinct().ToList();
+                    tCalActivityList    = tCalActivityList.Where(tca => dSourceDataDelList.Any(dsd => dsd.PkId == tca.PK_DSD_D_SourceData && tca.Day.Date <= dsd.MDTP_ReadingDate.Date)).Distinct().ToList();
                 }
 
                 var tInsertExtrList = new List<TInsertExtract>();

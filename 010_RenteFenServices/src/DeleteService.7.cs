@@ -58,7 +58,7 @@ namespace RenteFen.Services
                                 // period refers to it through FkType. Each FkType is cast to
                                 // TInsertExtract, so an activity with another FkType type throws
                                 // here.
-                                if (!tpList.Exists(tca => ((FkBusinessObject) tie).PkId == ((TInsertExtract) tca.FkType).PkId))
+                                if (!tpList.Exists(tca => tca.ID_F_Person == tie.ID_FP_Person && tca.BeginDate == tie.BeginDate))
                                 {
                                     nextCondition = true;
                                     deleteListTInsertExtract.Add(tie);
@@ -159,8 +159,8 @@ namespace RenteFen.Services
                     // (BeginDateDrive plus TotalDurationW minutes) is at or before endDate. A
                     // start of 08:00 with 90 minutes ends at 09:30.
                     taActToDelete = taActToDelete.Where(t =>
-                        t.BeginDateDrive >= beginDate && t.BeginDateDrive <= endDate ||
-                        t.BeginDateDrive.AddMinutes(t.TotalDurationW) <= endDate
+                        t.BeginDate >= beginDate && t.BeginDate <= endDate ||
+                        t.EndDate <= endDate
                                                 ).Distinct().ToList();
                 }
 
@@ -480,14 +480,10 @@ namespace RenteFen.Services
                     // A vehicle is kept when any assignment, asset or circulation period starts on
                     // or after beginDate and its end, moved back one day, is on or before endDate.
                     // An end at 00:00 on day 11 counts as day 10.
-                    listVehicleTrp = listVehicleTrp.Where(v => v.AffectationDates.Any(a =>
-                                                                       a.StartDate.Date >= beginDate.Date &&
-                                                                       a.EndDate.AddDays(-1).Date <= endDate.Date) ||
-                                                               v.AssetDates.Any(a => a.StartDate.Date >= beginDate.Date &&
-                                                                       a.EndDateAdd.AddDays(-1).Date <= endDate.Date) ||
-                                                               v.CirculationDates.Any(a =>
-                                                                       a.StartDate.Date >= beginDate.Date &&
-                                                                       a.EndDate.AddDays(-1).Date <= endDate.Date) 
+                    var vehicleInOuts = new VehicleProcesses().GetAllIVehicleInOutEnterpriseByEnterpriseID(myConnectionStringDB, enterpriseId);
+                    listVehicleTrp = listVehicleTrp.Where(v => vehicleInOuts.Any(a => a.ID_F_Vehicle == v.PkId &&
+                                                                       a.DateEntry.Date >= beginDate.Date &&
+                                                                       a.DateLeave.AddDays(-1).Date <= endDate.Date)
                                                          ).
                                                          ToList();
                 }
@@ -521,8 +517,9 @@ namespace RenteFen.Services
                 {
                     // When the period is not used, only drivers with no service times (null or
                     // empty list) are deleted.
+                    var personInOuts = new PersonProcesses().GetAllIPersonInOutEnterpriseByEnterpriseID(myConnectionStringDB, enterpriseId);
                     listPersonTrp = listPersonTrp.
-                        Where(s => s.ListOfServicesTimesLight == null || (s.ListOfServicesTimesLight != null && s.ListOfServicesTimesLight.Count == 0)).
+                        Where(s => !personInOuts.Any(p => p.ID_F_Person == s.PkId)).
                         ToList();
                 }
 

@@ -138,7 +138,7 @@ namespace RenteFen.Services
                     // One timestamp is shared by every row, so all activities saved in this call
                     // carry the same UpdateDate. IsManual is cleared on each row as well.
                     DateTime dtNow = DateTime.Now;
-                    tCalActivities.ForEach(tca => { tca.IsManual = false; tca.AuditTimeStamp = dtNow; });
+                    tCalActivities.ForEach(tca => { tca.TypeDataSource = (byte)EDataTypes.MDTP; tca.AuditTimeStamp = dtNow; });
 
                     // Activities are saved before their extracts. Each save result overwrites
                     // bResult, which the method does not return.
@@ -251,7 +251,7 @@ namespace RenteFen.Services
                     #region prepare tcalactivity
 
                     DateTime dtNow = DateTime.Now;
-                    tCalActivities.ForEach(tca => { tca.IsManual = false; tca.AuditTimeStamp = dtNow; });
+                    tCalActivities.ForEach(tca => { tca.TypeDataSource = (byte)EDataTypes.MDTP; tca.AuditTimeStamp = dtNow; });
 
                     bResult = ObjTreatment.SaveListTCalActivity(connString, ref tCalActivities, false);
                     bResult = ObjTreatment.SaveListTInsertExtract(connString, ref tInsertExtracts, false);
