@@ -724,7 +724,9 @@ CREATE TABLE dbo.F_GrayCard (
     IdentificationNumberMaterial varchar,
     ImmatCountry varchar,
     CarbonEmission integer,
-    CritAir integer
+    CritAir integer,
+    BadgesInfo4 varchar,
+    Comment varchar
 );
 
 CREATE TABLE dbo.F_Group (
@@ -4656,6 +4658,8 @@ COMMENT ON COLUMN dbo.F_GrayCard.IdentificationNumberMaterial IS 'Identification
 COMMENT ON COLUMN dbo.F_GrayCard.ImmatCountry IS 'ImmatCountry';
 COMMENT ON COLUMN dbo.F_GrayCard.CarbonEmission IS 'CarbonEmission';
 COMMENT ON COLUMN dbo.F_GrayCard.CritAir IS 'CritAir';
+COMMENT ON COLUMN dbo.F_GrayCard.BadgesInfo4 IS 'BadgesInfo4';
+COMMENT ON COLUMN dbo.F_GrayCard.Comment IS 'Comment';
 COMMENT ON COLUMN dbo.F_Group.PK_FG IS 'PK_FG';
 COMMENT ON COLUMN dbo.F_Group.ID_F_Activity IS 'ID_F_Activity';
 COMMENT ON COLUMN dbo.F_Group.Label IS 'Label';

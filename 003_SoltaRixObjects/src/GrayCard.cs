@@ -245,6 +245,25 @@ namespace SoltaRix.Objects
         }
         int _CritAir = EmptyValues.INT32;
 
+        /// <summary>
+        /// Id de la carte grise du porteur
+        /// </summary>
+        public static readonly string BadgesInfo4FullStr = GrayCard.DatatableName + ".BadgesInfo4";
+        public string BadgesInfo4
+        {
+            get { return _BadgesInfo4; }
+            set { _BadgesInfo4 = value; }
+        }
+        string _BadgesInfo4 = EmptyValues.STRING;
+
+        public static readonly string CommentFullStr = GrayCard.DatatableName + ".Comment";
+        public string Comment
+        {
+            get { return _Comment; }
+            set { _Comment = value; }
+        }
+        string _Comment = EmptyValues.STRING;
+
         public static readonly List<string> AllPropertiesFullStr = new List<string>(){AcquisitionDateFullStr,
                                                                          FirstReleaseDateFullStr,
                                                                          SoldDateFullStr,
@@ -273,7 +292,9 @@ namespace SoltaRix.Objects
                                                                          IdentificationNumberMaterialFullStr,
                                                                          ImmatCountryFullStr,
                                                                          CarbonEmissionFullStr,
-                                                                         CritAirFullStr};
+                                                                         CritAirFullStr,
+                                                                         BadgesInfo4FullStr,
+                                                                         CommentFullStr};
 
         public static readonly string AcquisitionDateTsl = "AcquisitionDate";
         public static readonly string FirstReleaseDateTsl = "FirstReleaseDate";
@@ -304,6 +325,8 @@ namespace SoltaRix.Objects
         public static readonly string ImmatCountryTsl = "ImmatCountry";
         public static readonly string CarbonEmissionTsl = "CarbonEmission";
         public static readonly string CritAirTsl = "CritAir";
+        public static readonly string BadgesInfo4Tsl = "BadgesInfo4";
+        public static readonly string CommentTsl = "Comment";
         public static readonly List<string> AllPropertiesTsl = new List<string>(){FkBusinessObject.PkIdPropertyName,
                                                                     AcquisitionDateTsl,
                                                                     FirstReleaseDateTsl,
@@ -333,7 +356,9 @@ namespace SoltaRix.Objects
                                                                     IdentificationNumberMaterialTsl,
                                                                     ImmatCountryTsl,
                                                                     CarbonEmissionTsl,
-                                                                    CritAirTsl};
+                                                                    CritAirTsl,
+                                                                    BadgesInfo4Tsl,
+                                                                    CommentTsl};
 
         public GrayCard():base()
         {
@@ -374,7 +399,9 @@ namespace SoltaRix.Objects
                                                   IdentificationNumberMaterialTsl,
                                                   ImmatCountryTsl,
                                                   CarbonEmissionTsl,
-                                                  CritAirTsl};
+                                                  CritAirTsl,
+                                                  BadgesInfo4Tsl,
+                                                  CommentTsl};
         }
 
         public new void Dispose()

@@ -84,7 +84,7 @@ namespace RenteFen.Services
 
                 if (!deleteAllOrDate)
                 {
-                    // DateHourOfTheDataRecording is compared as ticks, so both bounds are
+                    // The disk working date is compared as ticks, so both bounds are
                     // inclusive to the tick. An endDate at midnight keeps only recordings at
                     // exactly that instant of its day.
                     dSourceDataDelList  = dSourceDataDelList.Where(ds => beginDate.Ticks <= ds.Disk_WorkingDate.Ticks && 
@@ -95,7 +95,7 @@ namespace RenteFen.Services
                     dDiskDataList       = dDiskDataList.Join(dSourceDataDelList, data => data.ID_DSD
                                                                                , dsd => dsd.PkId, (data, dsd) => data).Distinct().ToList();
 
-                    // An activity is kept only when both its TableID and its DataTime match a kept
+                    // An activity is kept only when both its source id and its day match a kept
                     // source record. Matching on the id alone would also keep activities from a
                     // different recording of the same source.
                     tCalActivityList    = tCalActivityList.Where(tca => dSourceDataDelList.Any(dsd => dsd.PkId == tca.PK_DSD_D_SourceData && tca.Day.Date == dsd.Disk_WorkingDate.Date)).Distinct().ToList();

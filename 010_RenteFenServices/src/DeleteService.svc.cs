@@ -136,7 +136,7 @@ namespace RenteFen.Services
                     #region prepare tcalactivity
 
                     // One timestamp is shared by every row, so all activities saved in this call
-                    // carry the same UpdateDate. IsManual is cleared on each row as well.
+                    // carry the same UpdateDate. Each row is marked as MDTP data as well.
                     DateTime dtNow = DateTime.Now;
                     tCalActivities.ForEach(tca => { tca.TypeDataSource = (byte)EDataTypes.MDTP; tca.AuditTimeStamp = dtNow; });
 
