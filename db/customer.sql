@@ -274,7 +274,9 @@ CREATE TABLE dbo.D_SourceData (
     Disk_ID_F_Enterprise varchar,
     Generation smallint,
     Tacho_CardNumberDownload varchar,
-    Tacho_CardTypeDownload varchar
+    Tacho_CardTypeDownload varchar,
+    BeginDate timestamp,
+    EndDate timestamp
 );
 
 CREATE TABLE dbo.D_TachoData (
@@ -722,7 +724,9 @@ CREATE TABLE dbo.F_GrayCard (
     IdentificationNumberMaterial varchar,
     ImmatCountry varchar,
     CarbonEmission integer,
-    CritAir integer
+    CritAir integer,
+    BadgesInfo4 varchar,
+    Comment varchar
 );
 
 CREATE TABLE dbo.F_Group (
@@ -4285,6 +4289,8 @@ COMMENT ON COLUMN dbo.D_SourceData.Disk_ID_F_Enterprise IS 'Disk_ID_F_Enterprise
 COMMENT ON COLUMN dbo.D_SourceData.Generation IS 'Generation';
 COMMENT ON COLUMN dbo.D_SourceData.Tacho_CardNumberDownload IS 'Tacho_CardNumberDownload';
 COMMENT ON COLUMN dbo.D_SourceData.Tacho_CardTypeDownload IS 'Tacho_CardTypeDownload';
+COMMENT ON COLUMN dbo.D_SourceData.BeginDate IS 'BeginDate';
+COMMENT ON COLUMN dbo.D_SourceData.EndDate IS 'EndDate';
 COMMENT ON COLUMN dbo.D_TachoData.PK_DTD IS 'PK_DTD';
 COMMENT ON COLUMN dbo.D_TachoData.TachoData IS 'TachoData';
 COMMENT ON COLUMN dbo.D_TachoData.ID_DSD IS 'ID_DSD';
@@ -4652,6 +4658,8 @@ COMMENT ON COLUMN dbo.F_GrayCard.IdentificationNumberMaterial IS 'Identification
 COMMENT ON COLUMN dbo.F_GrayCard.ImmatCountry IS 'ImmatCountry';
 COMMENT ON COLUMN dbo.F_GrayCard.CarbonEmission IS 'CarbonEmission';
 COMMENT ON COLUMN dbo.F_GrayCard.CritAir IS 'CritAir';
+COMMENT ON COLUMN dbo.F_GrayCard.BadgesInfo4 IS 'BadgesInfo4';
+COMMENT ON COLUMN dbo.F_GrayCard.Comment IS 'Comment';
 COMMENT ON COLUMN dbo.F_Group.PK_FG IS 'PK_FG';
 COMMENT ON COLUMN dbo.F_Group.ID_F_Activity IS 'ID_F_Activity';
 COMMENT ON COLUMN dbo.F_Group.Label IS 'Label';
