@@ -1,6 +1,7 @@
 #!/bin/bash
-# Creates the parameter database SOLIDPARAM, the customer database SOLIDDB1 and its temporary database
-# SOLIDTMP1 (the files waiting for their treatment) on this machine's PostgreSQL (run as root).
+# Creates the parameter database SOLIDPARAM and the customer databases: SOLIDDB1, its fleet database
+# SOLIDPARCDB1, its document database FENVARO1 and its temporary database SOLIDTMP1 (the files waiting
+# for their treatment), all four from customer.sql, on this machine's PostgreSQL (run as root).
 set -euo pipefail
 
 HERE=$(cd "$(dirname "$0")" && pwd)
@@ -8,6 +9,8 @@ ROLE=dbuser
 PASSWORD=solid
 PARAM_DB=SOLIDPARAM
 CUSTOMER_DB=SOLIDDB1
+PARC_DB=SOLIDPARCDB1
+DOC_DB=FENVARO1
 TMP_DB=SOLIDTMP1
 
 if ! ls /usr/lib/postgresql/*/bin/postgres >/dev/null 2>&1; then
@@ -39,7 +42,7 @@ END
 \$\$;
 SQL
 
-for pair in "$PARAM_DB:param.sql" "$CUSTOMER_DB:customer.sql" "$TMP_DB:customer.sql"; do
+for pair in "$PARAM_DB:param.sql" "$CUSTOMER_DB:customer.sql" "$PARC_DB:customer.sql" "$DOC_DB:customer.sql" "$TMP_DB:customer.sql"; do
     db=${pair%%:*}
     file=${pair#*:}
     as_postgres -d postgres -c "DROP DATABASE IF EXISTS \"$db\" WITH (FORCE)"
@@ -48,4 +51,4 @@ for pair in "$PARAM_DB:param.sql" "$CUSTOMER_DB:customer.sql" "$TMP_DB:customer.
     as_postgres -d "$db" -c "SET ROLE $ROLE" -f - < "$HERE/$file"
 done
 
-echo "databases $PARAM_DB, $CUSTOMER_DB and $TMP_DB created on 127.0.0.1 for role $ROLE"
+echo "databases $PARAM_DB, $CUSTOMER_DB, $PARC_DB, $DOC_DB and $TMP_DB created on 127.0.0.1 for role $ROLE"

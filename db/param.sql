@@ -669,3 +669,7 @@ VALUES ('6f1c2a8e-3b4d-4e5f-9a0b-1c2d3e4f5a6b', 'SOLIDPARAM', 589, LOCALTIMESTAM
 
 INSERT INTO dbo.F_Database (PK_Dt, ShortName, LongName, Server, WindowsAuthentication, UserName, Password, SharedPath, CompletePath)
 VALUES ('0b7e5d3c-2a19-4f08-8e6d-5c4b3a291807', 'SOLIDDB1', 'SOLIDDB1', '127.0.0.1', false, 'dbuser', 'solid', '', '');
+
+-- its fleet database, found by its name on the same server
+INSERT INTO dbo.F_Database (PK_Dt, ShortName, LongName, Server, WindowsAuthentication, UserName, Password, SharedPath, CompletePath)
+VALUES ('5d2f8a13-6c4e-4b71-9e08-3a7b1c5d9f26', 'SOLIDPARCDB1', 'SOLIDPARCDB1', '127.0.0.1', false, 'dbuser', 'solid', '', '');

@@ -10,13 +10,14 @@ namespace Fleet.Tests
         [Fact]
         public void DriverCardFileIsQueuedWithItsCardNumberHolderAndPeriod()
         {
+            string host = "host-" + Guid.NewGuid().ToString("N");
+
             // "S_": the name of a driver card file
-            string name = "S_" + Guid.NewGuid().ToString("N") + ".C1B";
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").InsertFile1B_1C(Database.CustomerId, "S_DRIVER.C1B", CardDecodingTests.DriverCard(false), host, "user-1", ""));
 
-            Assert.True(Host.Client<IImportExportService>("ImportExportService").InsertFile1B_1C(Database.CustomerId, name, CardDecodingTests.DriverCard(false), "host-1", "user-1", ""));
-
-            Assert.Equal("F1234567890123", Database.Run("SOLIDTMP1", "SELECT CardNumber FROM T_Acquisition WHERE FileName LIKE @p0", "%" + name + "%"));
-            Assert.Equal("DUPONT J", Database.Run("SOLIDTMP1", "SELECT FullName FROM T_Acquisition WHERE FileName LIKE @p0", "%" + name + "%"));
+            Assert.Equal("F1234567890123", Database.Run("SOLIDTMP1", "SELECT CardNumber FROM T_Acquisition WHERE Host = @p0", host));
+            Assert.Equal("DUPONT J", Database.Run("SOLIDTMP1", "SELECT FullName FROM T_Acquisition WHERE Host = @p0", host));
+            Assert.Equal(new DateTime(2024, 5, 14), Database.Run("SOLIDTMP1", "SELECT BeginDate FROM T_Acquisition WHERE Host = @p0", host));
         }
     }
 }
