@@ -98,5 +98,19 @@ namespace Fleet.Tests
             Assert.True(wages.DeleteIRWageInter_PersonInformationMonthInDb(Database.CustomerId, read));
             Assert.Empty(wages.GetIRWageInter_PersonInformationMonthByPersonId(Database.CustomerId, person) ?? new System.Collections.Generic.List<IRWageInter_PersonInformationMonth>());
         }
+
+        [Fact]
+        public void FleetServiceGivesTheControlsOfATargetTypeWithTheVehicleOnesSortedByLabel()
+        {
+            string tag = Guid.NewGuid().ToString("N");
+            // target types: 0 vehicle (motor), 1 tow, 2 chassis
+            Database.Run("SOLIDPARCDB1", "INSERT INTO P_ParcControl (PK_PC, Label, ControlTargetType) VALUES (@p0, @p1, 1)", NewId(), "B tow " + tag);
+            Database.Run("SOLIDPARCDB1", "INSERT INTO P_ParcControl (PK_PC, Label, ControlTargetType) VALUES (@p0, @p1, 0)", NewId(), "A vehicle " + tag);
+            Database.Run("SOLIDPARCDB1", "INSERT INTO P_ParcControl (PK_PC, Label, ControlTargetType) VALUES (@p0, @p1, 2)", NewId(), "C chassis " + tag);
+
+            var controls = Host.Client<IApplicationParcService>("ApplicationParcService").GetAllParcControlByTargetTypeOfDb(Database.CustomerId, 1);
+
+            Assert.Equal(new[] { "A vehicle " + tag, "B tow " + tag }, controls.Where(c => c.Label.EndsWith(tag)).Select(c => c.Label));
+        }
     }
 }
