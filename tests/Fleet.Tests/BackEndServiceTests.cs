@@ -112,5 +112,17 @@ namespace Fleet.Tests
 
             Assert.Equal(new[] { "A vehicle " + tag, "B tow " + tag }, controls.Where(c => c.Label.EndsWith(tag)).Select(c => c.Label));
         }
+
+        [Fact]
+        public void TreatmentServiceGivesAWorkshopsLinksOfOneTypeOrAll()
+        {
+            string workshop = NewId();
+            Database.Run("SOLIDPARCDB1", "INSERT INTO C_WorkshopLink (PK_CWL, ID_LINK, ID_F_Workshop, WorshopLinkType) VALUES (@p0, 'E1', @p1, 1)", NewId(), workshop);
+            Database.Run("SOLIDPARCDB1", "INSERT INTO C_WorkshopLink (PK_CWL, ID_LINK, ID_F_Workshop, WorshopLinkType) VALUES (@p0, 'S1', @p1, 2)", NewId(), workshop);
+            ITreatmentService treatments = Host.Client<ITreatmentService>("TreatmentService");
+
+            Assert.Equal("E1", Assert.Single(treatments.GetAllCWorkshopLinkByWorkshopId(Database.CustomerId, workshop, 1)).ID_LINK);
+            Assert.Equal(2, treatments.GetAllCWorkshopLinkByWorkshopId(Database.CustomerId, workshop, 0).Count);
+        }
     }
 }
