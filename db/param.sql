@@ -664,6 +664,110 @@ CREATE TABLE dbo.T_GraphParams (
 COMMENT ON COLUMN dbo.T_GraphParams.PK_GraphParams IS 'PK_GraphParams';
 COMMENT ON COLUMN dbo.T_GraphParams.ID_Graph IS 'ID_Graph';
 
+-- reports: ReportService reads and saves them in the parameter database
+CREATE TABLE dbo.P_ReportList (
+    PK_PRL varchar(36) NOT NULL PRIMARY KEY,
+    ID_P_ReportListRef varchar,
+    ID_F_ParamUser varchar,
+    ID_P_ReportCustomList varchar,
+    ID_LINK varchar,
+    Famille smallint,
+    SousFamille smallint,
+    Name varchar,
+    Title varchar,
+    Description varchar,
+    DescriptionFiltre varchar,
+    Type smallint,
+    PeriodType smallint,
+    PeriodSize smallint,
+    PeriodTimePosition smallint,
+    DateBegin timestamp,
+    DateEnd timestamp,
+    NationNumeric smallint,
+    Code varchar,
+    LabelId integer,
+    DisplayPeriodLabel boolean,
+    ID_F_GroupUsers varchar,
+    SQLQuery varchar,
+    MultiElementToSoft integer,
+    IsParcReport boolean,
+    MoreSettings varchar,
+    IsDefault boolean,
+    NotPrintArrayWithOutData boolean
+);
+COMMENT ON COLUMN dbo.P_ReportList.PK_PRL IS 'PK_PRL';
+COMMENT ON COLUMN dbo.P_ReportList.ID_P_ReportListRef IS 'ID_P_ReportListRef';
+COMMENT ON COLUMN dbo.P_ReportList.ID_F_ParamUser IS 'ID_F_ParamUser';
+COMMENT ON COLUMN dbo.P_ReportList.ID_P_ReportCustomList IS 'ID_P_ReportCustomList';
+COMMENT ON COLUMN dbo.P_ReportList.ID_LINK IS 'ID_LINK';
+COMMENT ON COLUMN dbo.P_ReportList.Famille IS 'Famille';
+COMMENT ON COLUMN dbo.P_ReportList.SousFamille IS 'SousFamille';
+COMMENT ON COLUMN dbo.P_ReportList.Name IS 'Name';
+COMMENT ON COLUMN dbo.P_ReportList.Title IS 'Title';
+COMMENT ON COLUMN dbo.P_ReportList.Description IS 'Description';
+COMMENT ON COLUMN dbo.P_ReportList.DescriptionFiltre IS 'DescriptionFiltre';
+COMMENT ON COLUMN dbo.P_ReportList.Type IS 'Type';
+COMMENT ON COLUMN dbo.P_ReportList.PeriodType IS 'PeriodType';
+COMMENT ON COLUMN dbo.P_ReportList.PeriodSize IS 'PeriodSize';
+COMMENT ON COLUMN dbo.P_ReportList.PeriodTimePosition IS 'PeriodTimePosition';
+COMMENT ON COLUMN dbo.P_ReportList.DateBegin IS 'DateBegin';
+COMMENT ON COLUMN dbo.P_ReportList.DateEnd IS 'DateEnd';
+COMMENT ON COLUMN dbo.P_ReportList.NationNumeric IS 'NationNumeric';
+COMMENT ON COLUMN dbo.P_ReportList.Code IS 'Code';
+COMMENT ON COLUMN dbo.P_ReportList.LabelId IS 'LabelId';
+COMMENT ON COLUMN dbo.P_ReportList.DisplayPeriodLabel IS 'DisplayPeriodLabel';
+COMMENT ON COLUMN dbo.P_ReportList.ID_F_GroupUsers IS 'ID_F_GroupUsers';
+COMMENT ON COLUMN dbo.P_ReportList.SQLQuery IS 'SQLQuery';
+COMMENT ON COLUMN dbo.P_ReportList.MultiElementToSoft IS 'MultiElementToSoft';
+COMMENT ON COLUMN dbo.P_ReportList.IsParcReport IS 'IsParcReport';
+COMMENT ON COLUMN dbo.P_ReportList.MoreSettings IS 'MoreSettings';
+COMMENT ON COLUMN dbo.P_ReportList.IsDefault IS 'IsDefault';
+COMMENT ON COLUMN dbo.P_ReportList.NotPrintArrayWithOutData IS 'NotPrintArrayWithOutData';
+
+CREATE TABLE dbo.P_ReportCustomList (
+    PK_PRCL varchar(36) NOT NULL PRIMARY KEY,
+    ReadOnlySolid boolean,
+    FieldsSeparator varchar,
+    TextDelimiteur varchar,
+    ShowLevel integer,
+    ShowLevelTotal boolean,
+    ShowSubTotalLines boolean,
+    Landscape boolean,
+    InsertMemo smallint,
+    ID_T_LetterModel varchar,
+    ShowLetterModelHearder boolean,
+    ShowLetterModelFooter boolean,
+    HourMinuteDecimal smallint,
+    FontSize smallint,
+    ExportColumnsHeaders boolean,
+    ShowPagination boolean,
+    ExportEncodingTextFile smallint
+);
+COMMENT ON COLUMN dbo.P_ReportCustomList.PK_PRCL IS 'PK_PRCL';
+COMMENT ON COLUMN dbo.P_ReportCustomList.ReadOnlySolid IS 'ReadOnlySolid';
+COMMENT ON COLUMN dbo.P_ReportCustomList.FieldsSeparator IS 'FieldsSeparator';
+COMMENT ON COLUMN dbo.P_ReportCustomList.TextDelimiteur IS 'TextDelimiteur';
+COMMENT ON COLUMN dbo.P_ReportCustomList.ShowLevel IS 'ShowLevel';
+COMMENT ON COLUMN dbo.P_ReportCustomList.ShowLevelTotal IS 'ShowLevelTotal';
+COMMENT ON COLUMN dbo.P_ReportCustomList.ShowSubTotalLines IS 'ShowSubTotalLines';
+COMMENT ON COLUMN dbo.P_ReportCustomList.Landscape IS 'Landscape';
+COMMENT ON COLUMN dbo.P_ReportCustomList.InsertMemo IS 'InsertMemo';
+COMMENT ON COLUMN dbo.P_ReportCustomList.ID_T_LetterModel IS 'ID_T_LetterModel';
+COMMENT ON COLUMN dbo.P_ReportCustomList.ShowLetterModelHearder IS 'ShowLetterModelHearder';
+COMMENT ON COLUMN dbo.P_ReportCustomList.ShowLetterModelFooter IS 'ShowLetterModelFooter';
+COMMENT ON COLUMN dbo.P_ReportCustomList.HourMinuteDecimal IS 'HourMinuteDecimal';
+COMMENT ON COLUMN dbo.P_ReportCustomList.FontSize IS 'FontSize';
+COMMENT ON COLUMN dbo.P_ReportCustomList.ExportColumnsHeaders IS 'ExportColumnsHeaders';
+COMMENT ON COLUMN dbo.P_ReportCustomList.ShowPagination IS 'ShowPagination';
+COMMENT ON COLUMN dbo.P_ReportCustomList.ExportEncodingTextFile IS 'ExportEncodingTextFile';
+
+CREATE TABLE dbo.T_ReportFields (
+    PK_TRF varchar(36) NOT NULL PRIMARY KEY,
+    ID_P_ReportList varchar
+);
+COMMENT ON COLUMN dbo.T_ReportFields.PK_TRF IS 'PK_TRF';
+COMMENT ON COLUMN dbo.T_ReportFields.ID_P_ReportList IS 'ID_P_ReportList';
+
 INSERT INTO dbo.P_DescriptionP (PK_Desc, LongName, Version, CreationDate, ModificationDate, BackupDaysAlarm, BackupAutomatic, CanNotUpdateDatabase)
 VALUES ('6f1c2a8e-3b4d-4e5f-9a0b-1c2d3e4f5a6b', 'SOLIDPARAM', 589, LOCALTIMESTAMP, LOCALTIMESTAMP, false, false, false);
 
