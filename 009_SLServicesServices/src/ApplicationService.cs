@@ -255,9 +255,7 @@ namespace SL_Services.Services
             List<Document> documents = null;
 
             AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo, ref _connDBList, ref _relationsBetweenDB);
-            // The dataType argument is passed to the lookup by target type, so it is matched
-            // against the target type, not a separate data type.
-            documents = ApplicationProcesses.GetAllDocumentByTargetType(connectionString, dataType);
+            documents = ApplicationProcesses.GetAllDocumentByDataType(connectionString, dataType);
             
             return ObjectConverter.GetListObjectsOutListFromInList<IDocument, Document>(documents);
         }
