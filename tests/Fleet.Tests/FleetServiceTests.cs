@@ -8,7 +8,7 @@ using Xunit;
 namespace Fleet.Tests
 {
     /// <summary>
-    /// The fleet client's delete and level services, called over WCF as the start opens them, on the
+    /// The fleet client's delete, level, fleet and treatment services, called over WCF as the start opens them, on the
     /// customer database named by its id in the parameter database.
     /// </summary>
     public class FleetServiceTests
@@ -55,6 +55,32 @@ namespace Fleet.Tests
 
             Assert.Equal(2, Count("SOLIDDB1", "SELECT COUNT(*) FROM C_FEnvironnement_FLevel WHERE ID_F_Environnement = @p0", environment));
             Assert.Equal(saved.OrderBy(id => id), levels.GetAllIFLevelByFEnvironnementId(Database.CustomerId, environment).Select(level => level.PkId).OrderBy(id => id));
+        }
+        [Fact]
+        public void FleetServiceSavesArticlesAndSearchesTheSharedOnesAndThoseOfTheStore()
+        {
+            IApplicationParcService parc = Host.Client<IApplicationParcService>("ApplicationParcService");
+            string tag = Guid.NewGuid().ToString("N"), store = NewId();
+            string shared = parc.SaveArticleInDb(Database.CustomerId, new IArticle { Description = "Shared " + tag, Reference = "R1" });
+            string own = parc.SaveArticleInDb(Database.CustomerId, new IArticle { Description = "Own " + tag, Reference = "R2", SingleStore = true, ID_FStore_Single = store });
+            parc.SaveArticleInDb(Database.CustomerId, new IArticle { Description = "Other " + tag, Reference = "R3", SingleStore = true, ID_FStore_Single = NewId() });
+
+            List<IArticle> found = parc.GetAllArticleBySearchOfDb(Database.CustomerId, tag, null, null, null, store);
+
+            Assert.Equal(new[] { own, shared }.OrderBy(id => id), found.Select(article => article.PkId).OrderBy(id => id));
+            Assert.Equal("Own " + tag, parc.GetArticleById(Database.CustomerId, own).Description);
+        }
+
+        [Fact]
+        public void TreatmentServiceGivesTheMaintenanceContractCoveringADayOrElseTheLatest()
+        {
+            ITreatmentService treatments = Host.Client<ITreatmentService>("TreatmentService");
+            string vehicle = NewId();
+            string first = treatments.SaveMaintenanceContractInDb(Database.CustomerId, new IMaintenanceContract { ID_Material = vehicle, BeginContract = new DateTime(2024, 1, 1), EndContract = new DateTime(2024, 12, 31) });
+            string latest = treatments.SaveMaintenanceContractInDb(Database.CustomerId, new IMaintenanceContract { ID_Material = vehicle, BeginContract = new DateTime(2025, 1, 1), EndContract = new DateTime(2025, 12, 31) });
+
+            Assert.Equal(first, treatments.GetActualMaintenanceContractForMaterialIdOfDb(Database.CustomerId, vehicle, new DateTime(2024, 6, 15)).PkId);
+            Assert.Equal(latest, treatments.GetActualMaintenanceContractForMaterialIdOfDb(Database.CustomerId, vehicle, new DateTime(2027, 3, 1)).PkId);
         }
     }
 }
