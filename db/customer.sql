@@ -7515,9 +7515,35 @@ COMMENT ON COLUMN dbo.T_XMDTPImport.SaveInDatabase IS 'SaveInDatabase';
 COMMENT ON COLUMN dbo.T_XMDTPImport.DiskImg IS 'DiskImg';
 COMMENT ON COLUMN dbo.T_XMDTPImport.MagnifiedImg IS 'MagnifiedImg';
 
+-- the calendars of the persons and of the materials are stamped by the database at each write: the days
+-- changed since a synchronisation are read from their AuditTimeStamp, which their writers leave empty
+CREATE FUNCTION dbo.StampAuditTimeStamp() RETURNS trigger AS $$
+BEGIN
+    NEW.AuditTimeStamp := LOCALTIMESTAMP;
+    RETURN NEW;
+END $$ LANGUAGE plpgsql;
+CREATE TRIGGER R_CalDatas_AuditTimeStamp BEFORE INSERT OR UPDATE ON dbo.R_CalDatas
+    FOR EACH ROW EXECUTE FUNCTION dbo.StampAuditTimeStamp();
+CREATE TRIGGER R_CalDatasMaterial_AuditTimeStamp BEFORE INSERT OR UPDATE ON dbo.R_CalDatasMaterial
+    FOR EACH ROW EXECUTE FUNCTION dbo.StampAuditTimeStamp();
+
 INSERT INTO dbo.P_Description (PK_Desc, LongName, Version, CreationDate, ModificationDate, BackupDaysAlarm, BackupAutomatic, CanNotUpdateDatabase)
 VALUES ('9c3e1f27-4d5a-4b6c-8d7e-0f1a2b3c4d5e', 'SOLIDDB1', 589, LOCALTIMESTAMP, LOCALTIMESTAMP, false, false, false);
 
--- the database's parameters: times in UTC, every option of ParametersArray (ParamDB_ParametersArrayIndex) off
-INSERT INTO dbo.P_ParamDB (PK_PDB, GMTTime, SummerTime, SummerTimeThreshold, ParametersArray)
-VALUES ('4e8a2c61-7b3d-4f90-a1c5-2d6e8f0b3a47', 0, false, 3600, decode(repeat('00', 34), 'hex'));
+-- the database's parameters: times in UTC, every option of ParametersArray (ParamDB_ParametersArrayIndex) off;
+-- valid (Version above 1), wages after the rules of France (its contracts below)
+INSERT INTO dbo.P_ParamDB (PK_PDB, GMTTime, SummerTime, SummerTimeThreshold, ParametersArray, Version, ID_PC_CountryWage)
+VALUES ('4e8a2c61-7b3d-4f90-a1c5-2d6e8f0b3a47', 0, false, 3600, decode(repeat('00', 34), 'hex'), 2, 'a3f1c2d4-5e6b-4c7d-8e9f-0a1b2c3d4e5f');
+INSERT INTO dbo.P_Country (PK_PC, NationNumeric, NationAlpha) VALUES ('a3f1c2d4-5e6b-4c7d-8e9f-0a1b2c3d4e5f', 17, 'F');
+
+-- the contract group of the persons of France that have none, its contract and the contract's absence code
+-- CP (paid leave: 7 h a day, 3 h 30 a half day)
+INSERT INTO dbo.F_ContractsGroups (PK_FCOG, Label, NationNumeric) VALUES ('b4e2d3c5-6f7a-4d8e-9fa0-1b2c3d4e5f60', 'France', 17);
+INSERT INTO dbo.F_Contracts (PK_FCO, EffectDate) VALUES ('c5f3e4d6-7a8b-4e9f-a0b1-2c3d4e5f6071', '2000-01-01');
+INSERT INTO dbo.C_ContractsGroups (PK_CCOG, ID_FCOG_ContractsGroups, ID_FCO_Contracts)
+VALUES ('d6a4f5e7-8b9c-4fa0-b1c2-3d4e5f607182', 'b4e2d3c5-6f7a-4d8e-9fa0-1b2c3d4e5f60', 'c5f3e4d6-7a8b-4e9f-a0b1-2c3d4e5f6071');
+INSERT INTO dbo.P_ContractsOthertimes (PK_COT, ID_FCO_Contracts, ID_ATO, ShowStrShort, ImportStrShort, Paid, IsActive, DurationDay, DurationHalfDay)
+VALUES ('e7b5a6f8-9cad-4ab1-c2d3-4e5f60718293', 'c5f3e4d6-7a8b-4e9f-a0b1-2c3d4e5f6071', 1, 'CP', 'CP', true, true, 25200, 12600);
+
+-- the immobilization of a vehicle or a tow: at the garage
+INSERT INTO dbo.P_Immobilization (PK_PI, ID_PI, Label, LabelShort, Code) VALUES ('f8c6b7a9-adbe-4bc2-d3e4-5f6071829304', 1, 'Garage', 'GAR', 'GAR');

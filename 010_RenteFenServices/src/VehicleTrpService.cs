@@ -262,7 +262,7 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(materialId) && !string.IsNullOrEmpty(code))
                 {
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidDB,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidParcDB,
                                                                                                        ref _connDBList, ref _relationsBetweenDB);
 
                     // The date and code are passed through unchanged. The choice of the nearest
