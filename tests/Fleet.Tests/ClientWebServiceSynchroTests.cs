@@ -91,5 +91,33 @@ namespace Fleet.Tests
             DataUMaterial read = client.GetDayMaterialUnavailability(Database.CustomerId, vehicleId, (byte)EMaterialModel.Motor, day, (int)ESSSynchroEventsDataType.Afternoon);
             Assert.Equal("GAR", read.CodeUnavailability);
         }
+    
+        [Fact]
+        public void UnavailabilityCodesUnknownToTheParametersAreRefused()
+        {
+            ISolidClientWebService client = Client();
+            string personId = client.CreatePerson(Database.CustomerId, "Roux", "Marc", Unique("SN"));
+            string vrn = Unique("UK-");
+            string vehicleId = client.CreateVehicle(Database.CustomerId, vrn, "V3", "P-" + vrn);
+            DateTime day = new DateTime(2024, 7, 1);
+
+            Assert.Equal(9, client.SetPersonsUnavailability(Database.CustomerId, new List<DataUPerson> {
+                new DataUPerson { personDataTypeID = personId, Day = day, DayPosition = 1, Code = "ZZ" } }));
+            Assert.Equal(17, client.SetMaterialsUnavailability(Database.CustomerId, new List<DataUMaterial> {
+                new DataUMaterial { MaterialDataTypeID = vehicleId, Day = day, DayPosition = (int)ESSSynchroEventsDataType.Morning, CodeUnavailability = "ZZ" } }));
+            Assert.Null(client.GetDayMaterialUnavailability(Database.CustomerId, vehicleId, (byte)EMaterialModel.Motor, day, (int)ESSSynchroEventsDataType.Morning));
+        }
+
+        [Fact]
+        public void DataTypeRequestsOutsideTheRulesGiveTheirErrorCodes()
+        {
+            ISolidClientWebService client = Client();
+
+            Assert.Equal(8, client.GetDataTypeID(Database.CustomerId, (int)ESSDataType.Person, Unique("NONE"), (int)ESSDataFieldPerson.SerialNumber).ReturnError);
+            Assert.Equal(1, client.GetDataTypeID(Database.CustomerId, 999, "X", 0).ReturnError);
+            Assert.Equal("error18", client.SetDataTypeEventInfo(Database.CustomerId, (int)ESSDataType.Person, (int)ESSDataFieldPerson.Othertimes, "P1", null, "CP"));
+            Assert.Equal(7, Assert.Single(client.GetListDataTypeEventInfo(Database.CustomerId, (int)ESSDataType.Vehicle, (int)ESSDataFieldVehicle.Indisponibilities,
+                                                                          "GAR", string.Empty, DateTime.Today)).ReturnError);
+        }
     }
 }
