@@ -45,7 +45,7 @@ namespace Fleet.Tests
             string vrn = "AB-" + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
 
             Assert.False(string.IsNullOrEmpty(client.CreateVehicle(Database.CustomerId, vrn, "V1", "P-" + vrn)));
-            Assert.Equal(vrn, Database.Run("SOLIDPARCDB1", "SELECT VRN FROM F_Vehicle WHERE VRN = @p0", vrn));
+            Assert.Equal(vrn, Database.Run("SOLIDDB1", "SELECT VRN FROM F_Vehicle WHERE VRN = @p0", vrn));
             Assert.False(string.IsNullOrEmpty(client.CreateTow(Database.CustomerId, "T" + vrn, "T1", "P-T" + vrn)));
             Assert.Equal("T" + vrn, Database.Run("SOLIDPARCDB1", "SELECT VRN FROM F_Tow WHERE VRN = @p0", "T" + vrn));
         }
