@@ -1162,7 +1162,7 @@ CREATE TABLE dbo.F_Tow (
     MaxWeightCharge integer,
     MaxVolumeCharge integer,
     MaxLitrageCharge integer,
-    MaxLengthCharge double precision,
+    MaxLengthCharge integer,
     InsideHeight double precision,
     InsideWidth double precision,
     InsideLength double precision,
@@ -2677,6 +2677,14 @@ CREATE TABLE dbo.R_CalDatasWageInter (
     YearWeekNumber integer
 );
 
+CREATE TABLE dbo.R_CertificatesActivity (
+    PK_RCA varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_Person varchar,
+    PeriodBegin timestamp,
+    PeriodEnd timestamp,
+    ID_F_Enterprise varchar
+);
+
 CREATE TABLE dbo.R_EEC_RulesDay (
     PK_REEC varchar(36) NOT NULL PRIMARY KEY,
     ID_Person varchar,
@@ -3518,6 +3526,14 @@ CREATE TABLE dbo.R_SynchronisationData (
     IsActive boolean,
     DataFieldSrcInfo varchar,
     DataFieldTargetInfo varchar
+);
+
+CREATE TABLE dbo.R_Tour (
+    PK_RT varchar(36) NOT NULL PRIMARY KEY,
+    ID_F_Person varchar,
+    BeginDate timestamp,
+    EndDate timestamp,
+    ID_F_Enterprise varchar
 );
 
 CREATE TABLE dbo.R_WageFr_PersonInformationMonth (
