@@ -40,10 +40,17 @@ namespace Start
 
         /// <summary>
         /// The connection of the parameter database ("ConnectionStringParam") for the services, as the web host
-        /// set it when it started them.
+        /// set it when it started them; and the application's folder and virtual path, as the web host gives them
+        /// to its domain: HostingEnvironment.ApplicationPhysicalPath answers the folder, and Mono's System.Web,
+        /// once touched, reads the settings from the folder's Web.config (App.config's copy) as a hosted
+        /// application's, not from the entry assembly's .config that a test runner's domain lacks.
         /// </summary>
         public static void StartServices()
         {
+            AppDomain domain = AppDomain.CurrentDomain;
+            domain.SetData(".appPath", domain.BaseDirectory);
+            domain.SetData(".appVPath", "/");
+            domain.SetData(".:!MonoAspNetHostedApp!:.", "yes");
             SL_Services.Services.SessionService.SetAppConnectionString(ConfigurationManager.ConnectionStrings["ConnectionStringParam"].ConnectionString);
         }
 

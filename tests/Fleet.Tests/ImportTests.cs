@@ -1,5 +1,6 @@
 using System;
 using SL_ContractServicesTransport.Contracts;
+using SolidClientWebServices;
 using Xunit;
 
 namespace Fleet.Tests
@@ -18,6 +19,17 @@ namespace Fleet.Tests
             Assert.Equal("F1234567890123", Database.Run("SOLIDTMP1", "SELECT CardNumber FROM T_Acquisition WHERE Host = @p0", host));
             Assert.Equal("DUPONT J", Database.Run("SOLIDTMP1", "SELECT FullName FROM T_Acquisition WHERE Host = @p0", host));
             Assert.Equal(new DateTime(2024, 5, 14), Database.Run("SOLIDTMP1", "SELECT BeginDate FROM T_Acquisition WHERE Host = @p0", host));
+        }
+
+        [Fact]
+        public void DriverCardFileSentToTheClientWebServiceIsQueued()
+        {
+            string queued = "SELECT COUNT(*) FROM T_Acquisition WHERE Username = 'WSSolidClient' AND CardNumber = 'F1234567890123'";
+            long count = Convert.ToInt64(Database.Run("SOLIDTMP1", queued));
+
+            Assert.True(Host.Client<ISolidClientWebService>("SolidClientWebService").InsertFile1B(Database.CustomerId, "S_DRIVER.C1B", CardDecodingTests.DriverCard(false)));
+
+            Assert.Equal(count + 1, Convert.ToInt64(Database.Run("SOLIDTMP1", queued)));
         }
     }
 }
