@@ -3248,12 +3248,13 @@ namespace SolidClientWebServices
                                                             listDataUPersonOfPersonId.ForEach(dataUPerson =>
                                                             {
                                                                 // A row is written only when its person id is set,
-                                                                // its DayPosition lies between 0 and 6 inclusive,
+                                                                // its DayPosition is a slot of ESSSynchroEventsDataType
+                                                                // (1 whole day to 7), handed to the calendar from 0,
                                                                 // and its Day lies strictly between the empty date
                                                                 // and the maximum date. Any other row is skipped
                                                                 // without changing the return code.
                                                                 if (!string.IsNullOrEmpty(dataUPerson.personDataTypeID)
-                                                                    && (dataUPerson.DayPosition >= 0 && dataUPerson.DayPosition <= 6)
+                                                                    && (dataUPerson.DayPosition >= (int)ESSSynchroEventsDataType.CompleteDay && dataUPerson.DayPosition <= (int)ESSSynchroEventsDataType.Additional4)
                                                                     && dataUPerson.Day.Ticks > EmptyValues.DATETIME.Ticks
                                                                     && dataUPerson.Day.Ticks < EmptyValues.DATETIMEMAX.Ticks)
                                                                 {
@@ -3278,7 +3279,7 @@ namespace SolidClientWebServices
                                                                             if (listP_ContractsOthertime != null && listP_ContractsOthertime.Count > 0)
                                                                             {
                                                                                 ret = MainServices.DefaultInstance.ActivityProxy.SetRCalDatasPersonUnavailability(solidDatabaseId, dataUPerson.personDataTypeID,
-                                                                                                 dataUPerson.Day, dataUPerson.DayPosition, dataUPerson.Duration, dataUPerson.Code,
+                                                                                                 dataUPerson.Day, dataUPerson.DayPosition - (int)ESSSynchroEventsDataType.CompleteDay, dataUPerson.Duration, dataUPerson.Code,
                                                                                                  personDurationOnDay, personDurationHalfDay, averageAbsenceDayDuration,
                                                                                                  averageAbsenceHalfDayDuration, pParamDB, listP_ContractsOthertime);
                                                                             }

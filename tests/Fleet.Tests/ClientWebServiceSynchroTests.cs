@@ -64,9 +64,8 @@ namespace Fleet.Tests
             DateTime day = new DateTime(2024, 5, 6);
             DateTime before = DateTime.Now.AddMinutes(-1);
 
-            // the calendar's own slot numbers (0 whole day, 1 morning, 2 afternoon), read back as ESSSynchroEventsDataType
             Assert.Equal(0, client.SetPersonsUnavailability(Database.CustomerId, new List<DataUPerson> {
-                new DataUPerson { personDataTypeID = id, Day = day, DayPosition = 1, Duration = 0, Code = "CP" } }));
+                new DataUPerson { personDataTypeID = id, Day = day, DayPosition = (int)ESSSynchroEventsDataType.Morning, Duration = 0, Code = "CP" } }));
             Assert.Contains(client.GetAllDaysPersonUnavailabilityChanged(Database.CustomerId, before, id, day.AddDays(-1), day.AddDays(1), new List<string> { "CP" }),
                             u => u.Day == day && u.Code == "CP");
             DataUPerson read = client.GetDayPersonUnavailability(Database.CustomerId, id, day, (int)ESSSynchroEventsDataType.Morning);
@@ -102,7 +101,7 @@ namespace Fleet.Tests
             DateTime day = new DateTime(2024, 7, 1);
 
             Assert.Equal(9, client.SetPersonsUnavailability(Database.CustomerId, new List<DataUPerson> {
-                new DataUPerson { personDataTypeID = personId, Day = day, DayPosition = 1, Code = "ZZ" } }));
+                new DataUPerson { personDataTypeID = personId, Day = day, DayPosition = (int)ESSSynchroEventsDataType.Morning, Code = "ZZ" } }));
             Assert.Equal(17, client.SetMaterialsUnavailability(Database.CustomerId, new List<DataUMaterial> {
                 new DataUMaterial { MaterialDataTypeID = vehicleId, Day = day, DayPosition = (int)ESSSynchroEventsDataType.Morning, CodeUnavailability = "ZZ" } }));
             Assert.Null(client.GetDayMaterialUnavailability(Database.CustomerId, vehicleId, (byte)EMaterialModel.Motor, day, (int)ESSSynchroEventsDataType.Morning));

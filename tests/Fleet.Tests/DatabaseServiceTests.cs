@@ -26,7 +26,8 @@ namespace Fleet.Tests
         {
             IDatabaseService databases = Host.Client<IDatabaseService>("DatabaseService");
             string driver = Guid.NewGuid().ToString();
-            DateTime begin = new DateTime(1991, 5, 6, 6, 0, 0), end = begin.AddHours(10);
+            // a day of its own: the search and the merge take every row of the day
+            DateTime begin = new DateTime(1900, 1, 1, 6, 0, 0).AddDays(new Random().Next(36500)), end = begin.AddHours(10);
             for (int i = 0; i < 3; i++)
             {
                 Database.Customer("INSERT INTO R_EEC_RulesDay (PK_REEC, ID_Person, DateBegin, DateEnd) VALUES (@p0, @p1, @p2, @p3)", Guid.NewGuid().ToString(), driver, begin, end);
