@@ -897,8 +897,8 @@ namespace RenteFen.Services
                     vehi.DateLeave = SLV.Constants.EmptyValues.DATETIMEMAX;
                     vehi.IdentifiantParc = Misc.ControlStringLength(identifiantParc, 20);
                     
-                    // The save receives the main connection first and the fleet connection second.
-                    creationIdVehiGpi = VehicleParcProcesses.SaveVehicleParcInDb(appConnSolid, appConnParc, vehi);
+                    // The save receives the fleet connection first and the main connection second.
+                    creationIdVehiGpi = VehicleParcProcesses.SaveVehicleParcInDb(appConnParc, appConnSolid, vehi);
 
                 }
             }

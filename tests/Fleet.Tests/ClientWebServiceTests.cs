@@ -44,8 +44,9 @@ namespace Fleet.Tests
             ISolidClientWebService client = Client();
             string vrn = "AB-" + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
 
-            Assert.False(string.IsNullOrEmpty(client.CreateVehicle(Database.CustomerId, vrn, "V1", "P-" + vrn)));
-            Assert.Equal(vrn, Database.Run("SOLIDPARCDB1", "SELECT VRN FROM F_Vehicle WHERE VRN = @p0", vrn));
+            string id = client.CreateVehicle(Database.CustomerId, vrn, "V1", "P-" + vrn);
+            Assert.Equal(vrn, Database.Run("SOLIDDB1", "SELECT VRN FROM F_Vehicle WHERE PK_FV = @p0", id));
+            Assert.Equal("P-" + vrn, Database.Run("SOLIDPARCDB1", "SELECT IdentifiantParc FROM F_VehicleParc WHERE PK_FV = @p0", id));
             Assert.False(string.IsNullOrEmpty(client.CreateTow(Database.CustomerId, "T" + vrn, "T1", "P-T" + vrn)));
             Assert.Equal("T" + vrn, Database.Run("SOLIDPARCDB1", "SELECT VRN FROM F_Tow WHERE VRN = @p0", "T" + vrn));
         }
