@@ -7518,6 +7518,15 @@ COMMENT ON COLUMN dbo.T_XMDTPImport.MagnifiedImg IS 'MagnifiedImg';
 INSERT INTO dbo.P_Description (PK_Desc, LongName, Version, CreationDate, ModificationDate, BackupDaysAlarm, BackupAutomatic, CanNotUpdateDatabase)
 VALUES ('9c3e1f27-4d5a-4b6c-8d7e-0f1a2b3c4d5e', 'SOLIDDB1', 589, LOCALTIMESTAMP, LOCALTIMESTAMP, false, false, false);
 
+-- the fleet database's description, read by the version check of SOLIDPARCDB1
+INSERT INTO dbo.P_DescriptionPA (PK_Desc, LongName, Version, CreationDate, ModificationDate, BackupDaysAlarm, BackupAutomatic, CanNotUpdateDatabase)
+VALUES ('2a6d9e14-8f3b-4c57-b0e2-7d1c4a9f6b38', 'SOLIDPARCDB1', 589, LOCALTIMESTAMP, LOCALTIMESTAMP, false, false, false);
+
+-- the clock-in and clock-out event types (EBolidMessageType 5 and 6) the clocking-log import records
+INSERT INTO dbo.P_BolidEvent (PK_PBE, Code, Title, TitleShort, IdType, IdSoftwareTarget, Activated)
+VALUES ('7b1e4c92-3d6a-4f85-a2c9-5e8d0f3b6a14', 'CLOCKIN', 'Clock in', 'In', 5, 0, true),
+       ('c3f8a2d5-9e1b-4a67-b4d0-8f2c6e1a9b53', 'CLOCKOUT', 'Clock out', 'Out', 6, 0, true);
+
 -- the database's parameters: times in UTC, every option of ParametersArray (ParamDB_ParametersArrayIndex) off
 INSERT INTO dbo.P_ParamDB (PK_PDB, GMTTime, SummerTime, SummerTimeThreshold, ParametersArray)
 VALUES ('4e8a2c61-7b3d-4f90-a1c5-2d6e8f0b3a47', 0, false, 3600, decode(repeat('00', 34), 'hex'));

@@ -198,7 +198,7 @@ namespace BriveVan.Processes
                                 // fields: field 1 is the material, field 2 is the date and field 3
                                 // is the kilometres. Lines with any other field count are skipped
                                 // without a message.
-                                messageCollection = line.Split(GeneralEnumsTools.GetLabelOfImportExportDelimiter(EImportExportDelimiter.Tabulator).ToCharArray()).ToList();
+                                messageCollection = line.Split(GeneralEnumsTools.GetSeparatorStrOfImportExportDelimiter(EImportExportDelimiter.Tabulator).ToCharArray()).ToList();
 
                                 if (messageCollection != null && messageCollection.Count == 4)
                                 {
