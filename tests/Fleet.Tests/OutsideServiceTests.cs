@@ -1,6 +1,9 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Text;
 using SL_WebServices.Clients;
+using SL_WebServices.ServiceReferenceBrimetoFiles;
 using SL_WebServices.ServiceReferenceBrimetoGeo;
 using Xunit;
 
@@ -48,6 +51,44 @@ namespace Fleet.Tests
             Assert.Equal("D1", Assert.Single(first.Value).driver);
             var next = WebServiceBrimetoDriverActivityClient.DefaultInstance.GetListDrivingTimesOfMark(account, "user", "pwd", first.Key);
             Assert.Empty(next.Value ?? Enumerable.Empty<SL_WebServices.ServiceReferenceBrimetoDriverActivity.DrivingTimesData>());
+        }
+
+        [Fact]
+        public void FilesClientDownloadsTheFilesAfterItsMarkIntoItsFolderOnly()
+        {
+            string account = "ACC-" + Guid.NewGuid().ToString("N");
+            string folder = Path.Combine(Path.GetTempPath(), account);
+            Directory.CreateDirectory(folder);
+            Host.StandIns.Files.AddFile(account, "note.txt", eBrimetoMessage_type.btText, Encoding.UTF8.GetBytes("hello"));
+            Host.StandIns.Files.AddFile(account, "data.bin", eBrimetoMessage_type.btBinary, new byte[] { 0, 1, 255 });
+            Host.StandIns.Files.AddFile(account, "../" + account + ".txt", eBrimetoMessage_type.btText, new byte[] { 1 });
+
+            var first = WebServiceBrimetoFilesClient.DefaultInstance.GetListFilesOfMark(account, "user", "pwd", "", folder);
+            Assert.Equal(new[] { "note.txt", "data.bin" }, first.Value);
+            Assert.Equal("hello", File.ReadAllText(Path.Combine(folder, "note.txt")));
+            Assert.Equal(new byte[] { 0, 1, 255 }, File.ReadAllBytes(Path.Combine(folder, "data.bin")));
+            Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), account + ".txt")));
+            Assert.Empty(WebServiceBrimetoFilesClient.DefaultInstance.GetListFilesOfMark(account, "user", "pwd", first.Key, folder).Value);
+        }
+
+        [Fact]
+        public void TrackingClientReadsThePagesOfTracesAfterItsMarkUpToItsCount()
+        {
+            string account = "ACC-" + Guid.NewGuid().ToString("N");
+            for (int i = 0; i < 3; i++)
+                Host.StandIns.Tracking.AddTrace(account, "T1", 48m + i, 16m, new DateTime(2026, 3, 2, 8, i, 0));
+            Host.StandIns.Tracking.PageSize = 2;
+            try
+            {
+                Assert.Equal(2, WebServiceBrimetoTrackingClient.DefaultInstance.GetListTraceDataMarkMax(account, "user", "pwd", "", null, 1).Value.Count);
+                var all = WebServiceBrimetoTrackingClient.DefaultInstance.GetListTraceDataMarkMax(account, "user", "pwd", "", null, 5);
+                Assert.Equal(new[] { 48m, 49m, 50m }, all.Value.Select(t => t.latitude));
+                Assert.Empty(WebServiceBrimetoTrackingClient.DefaultInstance.GetListTraceDataMarkMax(account, "user", "pwd", all.Key, null, 5).Value);
+            }
+            finally
+            {
+                Host.StandIns.Tracking.PageSize = 100;
+            }
         }
     }
 }
