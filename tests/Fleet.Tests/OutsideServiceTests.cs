@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using SL_Tools.Enums;
 using SL_WebServices.Clients;
 using SL_WebServices.ServiceReferenceBrimetoFiles;
 using SL_WebServices.ServiceReferenceBrimetoGeo;
@@ -89,6 +90,26 @@ namespace Fleet.Tests
             {
                 Host.StandIns.Tracking.PageSize = 100;
             }
+        }
+
+        [Fact]
+        public void AbsencePlannerClientSavesTheAbsencesItReadsOnePerDayAndOnlyOnce()
+        {
+            string driver = "E-" + Guid.NewGuid().ToString("N");
+            string db = "Data Source=127.0.0.1;Initial Catalog=SOLIDDB1;User ID=dbuser;Password=solid;";
+            Host.StandIns.AbsencePlanner.AddAbsence(Guid.NewGuid().ToString("N"), driver, "CP", new DateTime(2026, 3, 2, 8, 0, 0), new DateTime(2026, 3, 4, 12, 0, 0), "APPROVED");
+            string content = null, mark = "";
+            int added = 0, deleted = 0;
+
+            // one call only: under Mono the client's response stream, left open, keeps its connection
+            Assert.Equal(AbsencePlannerErrorEnum.Success, WebServiceAbsencePlannerClient.DefaultInstance.GetListDriverAbsenceOfMark("", "user", "pwd", ref content));
+            Assert.True(WebServiceAbsencePlannerClient.DefaultInstance.SaveDatasInDB(content, db, ref added, ref deleted, ref mark).All(e => e.error == null));
+            Assert.Equal(3, added);
+            Assert.NotEqual("", mark);
+            added = 0;
+            WebServiceAbsencePlannerClient.DefaultInstance.SaveDatasInDB(content, db, ref added, ref deleted, ref mark);
+            Assert.Equal(0, added);
+            Assert.Equal(3L, Convert.ToInt64(Database.Run("SOLIDDB1", "SELECT COUNT(*) FROM dbo.T_AbsencePlanner WHERE Driver = @p0 AND AbsenceCode = 'CP' AND Duration = 14400 AND Operation = 1", driver)));
         }
     }
 }

@@ -13,7 +13,7 @@ namespace SL_IContainers.IObjectsDAL
 		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
 		
 		public DataClassesSpidDataContext2(string connection) : 
-				base(connection, mappingSource)
+				base(DataContextConnection.Create(connection), mappingSource)
 		{
 		}
 		
