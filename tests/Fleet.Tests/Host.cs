@@ -34,10 +34,11 @@ namespace Fleet.Tests
             opener.Join();
             StandIns = standIns;
             _Services = services;
-            // the listeners would keep the test run alive: closed with the tests' domain
+            // the listeners would keep the test run alive: closed with the tests' domain, each waiting for its
+            // listening loop to end (Mono's abort does not, and the loop's ending then fails on a closed handle)
             AppDomain.CurrentDomain.DomainUnload += (sender, e) =>
             {
-                _Services.ForEach(service => service.Abort());
+                _Services.ForEach(service => service.Close(TimeSpan.FromSeconds(10)));
                 StandIns.Dispose();
             };
         }
