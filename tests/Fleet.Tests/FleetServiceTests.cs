@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using MisaFen.IObjects;
 using SL_ContractServicesTransport.Contracts;
+using SL_Tools.Enums;
 using Xunit;
 
 namespace Fleet.Tests
@@ -21,6 +22,21 @@ namespace Fleet.Tests
         private static long Count(string database, string sql, params object[] values)
         {
             return Convert.ToInt64(Database.Run(database, sql, values));
+        }
+
+        [Fact]
+        public void PersonAndVehicleServicesCreateARecordAndFindIt()
+        {
+            string serial = "SN" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            IPersonTrpService persons = Host.Client<IPersonTrpService>("PersonTrpService");
+            IPersonTrp person = persons.GetIPersonTrpById(Database.CustomerId, persons.CreatePerson(Database.CustomerId, "Martin", "Paul", serial), false);
+            Assert.Equal(new[] { "Martin", "Paul", serial }, new[] { person.LastName, person.Name, person.SerialNumber });
+
+            string vrn = "TR-" + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
+            IVehicleTrpService vehicles = Host.Client<IVehicleTrpService>("VehicleTrpService");
+            string vehicle = vehicles.CreateVehicle(Database.CustomerId, vrn, "V9", "P-" + vrn);
+            Assert.Equal(vehicle, vehicles.GetVehicleId(Database.CustomerId, vrn, new List<int> { (int)ESSDataFieldVehicle.VRN }));
+            Assert.Equal(vehicle, vehicles.GetVehicleId(Database.CustomerId, "P-" + vrn, new List<int> { (int)ESSDataFieldVehicle.IdentifierParc }));
         }
 
         [Fact]
