@@ -47,7 +47,9 @@ namespace Fleet.Tests
         public static T Client<T>(string serviceName)
         {
             Uri address = new Uri(new Uri(ConfigurationManager.AppSettings["BaseAddress"]), serviceName);
-            BasicHttpBinding binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
+            // the first call of a run waits for Mono's thread pool to grow past the threads the listeners hold
+            // (about a minute, the default timeout)
+            BasicHttpBinding binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, SendTimeout = TimeSpan.FromMinutes(5) };
             return new ChannelFactory<T>(binding, new EndpointAddress(address)).CreateChannel();
         }
     }
