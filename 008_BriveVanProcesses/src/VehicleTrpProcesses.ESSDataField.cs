@@ -296,7 +296,8 @@ namespace BriveVan.Processes
         }
 
         /// <summary>
-        /// Valeur booléenne d'un champ ESS du véhicule : seul Inactive (fiche véhicule) est lu.
+        /// Valeur booléenne d'un champ ESS du véhicule : Inactive (fiche véhicule) et le champ libre
+        /// oui / non FFMoyenTechnique (R_FreeField de code dataFieldInfo, comme à l'écriture).
         /// Faux pour un autre champ, un véhicule absent ou une erreur (journalisée).
         /// </summary>
         public bool GetVehicleInfoByESSDataFieldBool(AppConnectionString solidConn, AppConnectionString parcConn, string vehicleId, ESSDataFieldVehicle eSSDataFieldVehicle, string dataFieldInfo)
@@ -305,6 +306,7 @@ namespace BriveVan.Processes
             bool? vehicleInfoN = null;
             DataClasses1SolidParcDB1DataContext dbParc = null;
             DataClasses1SolidDB1DataContext dbSolid = null;
+            R_FreeField rFreeField = null;
 
             try
             {
@@ -316,6 +318,13 @@ namespace BriveVan.Processes
                     {
                         case ESSDataFieldVehicle.Inactive:
                             vehicleInfoN = dbSolid.F_Vehicles.Where(fV => fV.PK_FV == vehicleId).Select(fV => (bool?)fV.Inactive).SingleOrDefault();
+                            break;
+                        case ESSDataFieldVehicle.FFMoyenTechnique:
+                            rFreeField = GetRFreeFieldByMaterialIdAndPFreeFieldCode(dbParc, vehicleId, (byte)EMaterialModel.Motor, dataFieldInfo, false);
+                            if (rFreeField != null)
+                            {
+                                vehicleInfoN = rFreeField.DataBool;
+                            }
                             break;
                     }
 
@@ -404,7 +413,9 @@ namespace BriveVan.Processes
         #region Set
 
         /// <summary>
-        /// Écrit un champ booléen du véhicule : seul Inactive (fiche véhicule). Codes retour de
+        /// Écrit un champ booléen du véhicule : Inactive (fiche véhicule) ou le champ libre oui / non
+        /// FFMoyenTechnique (R_FreeField de code dataFieldInfo, créé au besoin comme les champs libres
+        /// numériques). Codes retour de
         /// EResultProcess comme les autres écritures : Ok, ErrorType (autre champ), Person_Select
         /// (véhicule non chargé), ErrorExecuting (exception journalisée).
         /// </summary>
@@ -414,6 +425,7 @@ namespace BriveVan.Processes
             DataClasses1SolidParcDB1DataContext dbParc = null;
             DataClasses1SolidDB1DataContext dbSolid = null;
             F_Vehicle fVehicle = null;
+            R_FreeField rFreeField = null;
 
             try
             {
@@ -429,6 +441,9 @@ namespace BriveVan.Processes
                                 fVehicle = dbSolid.F_Vehicles.Single(fV => fV.PK_FV == vehicleId);
                             }
                             break;
+                        case ESSDataFieldVehicle.FFMoyenTechnique:
+                            rFreeField = GetRFreeFieldByMaterialIdAndPFreeFieldCode(dbParc, vehicleId, (byte)EMaterialModel.Motor, dataFieldInfo, true);
+                            break;
                         default:
                             r = (int)EResultProcess.ErrorType;
                             break;
@@ -441,6 +456,11 @@ namespace BriveVan.Processes
                             fVehicle.Inactive = value;
                             fVehicle.AuditTimeStamp = DateTime.Now;
                             dbSolid.SubmitChanges();
+                        }
+                        else if (rFreeField != null)
+                        {
+                            rFreeField.DataBool = value;
+                            dbParc.SubmitChanges();
                         }
                         else
                         {

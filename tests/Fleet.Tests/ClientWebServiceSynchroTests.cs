@@ -37,6 +37,20 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void VehicleYesNoFreeFieldIsWrittenAndReadBackUnderItsCode()
+        {
+            ISolidClientWebService client = Client();
+            string vrn = Unique("FF-");
+            string vehicleId = client.CreateVehicle(Database.CustomerId, vrn, "V1", "P-" + vrn);
+            string code = Unique("MT");
+            Database.Run("SOLIDPARCDB1", "INSERT INTO P_FreeField (PK_PF, Code, Label) VALUES (@p0, @p1, 'Moyen technique')", Guid.NewGuid().ToString(), code);
+
+            Assert.Equal(0, client.SetDataTypeFileInfo(Database.CustomerId, (int)ESSDataType.Vehicle, (int)ESSDataFieldVehicle.FFMoyenTechnique, vehicleId,
+                                                       new DataTypeFileInfo { ValueBool = true }, code));
+            Assert.True(client.GetDataTypeFileInfo(Database.CustomerId, (int)ESSDataType.Vehicle, (int)ESSDataFieldVehicle.FFMoyenTechnique, code, vehicleId).ValueBool);
+        }
+
+        [Fact]
         public void VehicleUnavailabilityEventIsSetListedAndRemoved()
         {
             ISolidClientWebService client = Client();
