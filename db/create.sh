@@ -51,4 +51,20 @@ for pair in "$PARAM_DB:param.sql" "$CUSTOMER_DB:customer.sql" "$PARC_DB:customer
     as_postgres -d "$db" -c "SET ROLE $ROLE" -f - < "$HERE/$file"
 done
 
+# the vehicles (F_Vehicle) are one table for the customer database and its fleet database: part of the code
+# reads and writes them on the one connection, part on the other, so the fleet database reaches the
+# customer database's table (postgres_fdw), its columns named as there
+as_postgres -d "$PARC_DB" <<SQL
+CREATE EXTENSION IF NOT EXISTS postgres_fdw;
+CREATE SERVER customer_db FOREIGN DATA WRAPPER postgres_fdw OPTIONS (host '127.0.0.1', dbname '$CUSTOMER_DB');
+CREATE USER MAPPING FOR $ROLE SERVER customer_db OPTIONS (user '$ROLE', password '$PASSWORD');
+GRANT USAGE ON FOREIGN SERVER customer_db TO $ROLE;
+SET ROLE $ROLE;
+DROP VIEW dbo.V_Vehicle;
+DROP TABLE dbo.F_Vehicle;
+IMPORT FOREIGN SCHEMA dbo LIMIT TO (f_vehicle) FROM SERVER customer_db INTO dbo;
+$(grep -E '^COMMENT ON COLUMN dbo\.F_Vehicle\.' "$HERE/customer.sql")
+$(sed -n '/^CREATE VIEW dbo.V_Vehicle AS/,/;$/p' "$HERE/customer.sql")
+SQL
+
 echo "databases $PARAM_DB, $CUSTOMER_DB, $PARC_DB, $DOC_DB and $TMP_DB created on 127.0.0.1 for role $ROLE"

@@ -25,7 +25,7 @@ namespace Fleet.Tests
         }
 
         [Fact]
-        public void PersonAndVehicleServicesCreateARecordAndFindIt()
+        public void PersonAndVehicleServicesCreateARecordAndReadItBack()
         {
             string serial = "SN" + Guid.NewGuid().ToString("N").Substring(0, 10);
             IPersonTrpService persons = Host.Client<IPersonTrpService>("PersonTrpService");
@@ -35,7 +35,7 @@ namespace Fleet.Tests
             string vrn = "TR-" + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
             IVehicleTrpService vehicles = Host.Client<IVehicleTrpService>("VehicleTrpService");
             string vehicle = vehicles.CreateVehicle(Database.CustomerId, vrn, "V9", "P-" + vrn);
-            Assert.Equal(vehicle, vehicles.GetVehicleId(Database.CustomerId, vrn, new List<int> { (int)ESSDataFieldVehicle.VRN }));
+            Assert.Equal(vrn, vehicles.GetByIdWithVRN(Database.CustomerId, vehicle).VRN);
             Assert.Equal(vehicle, vehicles.GetVehicleId(Database.CustomerId, "P-" + vrn, new List<int> { (int)ESSDataFieldVehicle.IdentifierParc }));
         }
 
