@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Data.Common;
 using SL_Tools.Connection;
 
@@ -16,9 +17,12 @@ namespace Fleet.Tests
             SqlServerStandIn.SqlServerStandInFactory.Register();
         }
 
+        /// <summary>The database server of the start's settings (ConnectionStringParam).</summary>
+        public static readonly string Server = new DbConnectionStringBuilder { ConnectionString = ConfigurationManager.ConnectionStrings["ConnectionStringParam"].ConnectionString }["Data Source"].ToString();
+
         public static AppConnectionString Param
         {
-            get { return new AppConnectionString("127.0.0.1", "SOLIDPARAM", "dbuser", "solid", false); }
+            get { return new AppConnectionString(Server, "SOLIDPARAM", "dbuser", "solid", false); }
         }
 
         /// <summary>Runs one statement on the customer database, its values as parameters @p0, @p1, ...</summary>
@@ -33,7 +37,7 @@ namespace Fleet.Tests
             DbProviderFactory factory = DbProviderFactories.GetFactory("System.Data.SqlClient");
             using (DbConnection connection = factory.CreateConnection())
             {
-                connection.ConnectionString = "Data Source=127.0.0.1;Initial Catalog=" + database + ";User ID=dbuser;Password=solid;";
+                connection.ConnectionString = "Data Source=" + Server + ";Initial Catalog=" + database + ";User ID=dbuser;Password=solid;";
                 connection.Open();
                 using (DbCommand command = connection.CreateCommand())
                 {

@@ -15,7 +15,7 @@ namespace Fleet.Tests
             int version = 0;
             bool canNotUpdate = false;
 
-            ConnectionTestResult result = Host.Client<IDatabaseService>("DatabaseService").TestNewConnectionToDatabase("127.0.0.1", false, "dbuser", "solid", ref version, "SOLIDPARAM", ref canNotUpdate);
+            ConnectionTestResult result = Host.Client<IDatabaseService>("DatabaseService").TestNewConnectionToDatabase(Database.Server, false, "dbuser", "solid", ref version, "SOLIDPARAM", ref canNotUpdate);
 
             Assert.Equal(ConnectionTestResult.ConnectionOk, result);
             Assert.Equal(589, version);
@@ -46,7 +46,7 @@ namespace Fleet.Tests
         {
             IDatabaseToolsService tools = Host.Client<IDatabaseToolsService>("DatabaseToolsService");
 
-            Assert.Contains("SOLIDDB1", tools.GetListOfDataBasesName("SOLIDDB", false, "Data Source=127.0.0.1;Initial Catalog=SOLIDPARAM;User ID=dbuser;Password=solid;"));
+            Assert.Contains("SOLIDDB1", tools.GetListOfDataBasesName("SOLIDDB", false, "Data Source=" + Database.Server + ";Initial Catalog=SOLIDPARAM;User ID=dbuser;Password=solid;"));
         }
     }
 }

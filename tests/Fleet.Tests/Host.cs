@@ -26,7 +26,7 @@ namespace Fleet.Tests
             List<ServiceHost> services = null;
             Thread opener = new Thread(() =>
             {
-                standIns = StandInHost.Open("http://127.0.0.1:8800/");
+                standIns = StandInHost.Open(new Uri(ConfigurationManager.AppSettings["WebServiceAbsencePlannerClient"]).GetLeftPart(UriPartial.Authority) + "/");
                 Start.Program.StartServices();
                 services = Start.Program.OpenServices(ConfigurationManager.AppSettings["BaseAddress"]);
             });

@@ -96,7 +96,7 @@ namespace Fleet.Tests
         public void AbsencePlannerClientSavesTheAbsencesItReadsOnePerDayAndOnlyOnce()
         {
             string driver = "E-" + Guid.NewGuid().ToString("N");
-            string db = "Data Source=127.0.0.1;Initial Catalog=SOLIDDB1;User ID=dbuser;Password=solid;";
+            string db = "Data Source=" + Database.Server + ";Initial Catalog=SOLIDDB1;User ID=dbuser;Password=solid;";
             Host.StandIns.AbsencePlanner.AddAbsence(Guid.NewGuid().ToString("N"), driver, "CP", new DateTime(2026, 3, 2, 8, 0, 0), new DateTime(2026, 3, 4, 12, 0, 0), "APPROVED");
             string content = null, mark = "";
             int added = 0, deleted = 0;
