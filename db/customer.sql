@@ -195,6 +195,11 @@ CREATE TABLE dbo.C_VehicleInOut (
     OdometerKmLeave integer
 );
 
+-- only the vehicle merge reads it, moving its rows to the kept vehicle: its vehicle column alone
+CREATE TABLE dbo.C_VehiclePerson (
+    ID_Vehicle varchar
+);
+
 CREATE TABLE dbo.C_WorkshopLink (
     PK_CWL varchar(36) NOT NULL PRIMARY KEY,
     ID_F_Workshop varchar,
@@ -214,6 +219,11 @@ CREATE TABLE dbo.D_DiskData (
     DiskImg bytea,
     MagnifiedImg bytea,
     ID_DSD varchar
+);
+
+-- only the vehicle merge reads it, moving its rows to the kept vehicle: its vehicle column alone
+CREATE TABLE dbo.D_DiskInfo (
+    ID_FV_Vehicle varchar
 );
 
 CREATE TABLE dbo.D_MDTPData (
@@ -3836,6 +3846,11 @@ CREATE TABLE dbo.T_Consent (
     Consent boolean
 );
 
+-- only the vehicle merge reads it, moving its rows to the kept vehicle: its vehicle column alone
+CREATE TABLE dbo.T_DBUser (
+    ID_FV_Vehicle varchar
+);
+
 CREATE TABLE dbo.T_DTU (
     PK_DTU varchar(36) NOT NULL PRIMARY KEY,
     DeleteDate timestamp,
@@ -4033,6 +4048,15 @@ CREATE TABLE dbo.T_Location (
     RegisteredCountryCode smallint,
     RegistrationNumber varchar,
     Label varchar
+);
+
+-- the monitoring of the users: SessionService writes it on the customer database
+CREATE TABLE dbo.T_MonitoringUser (
+    PK_TMU varchar(36) NOT NULL PRIMARY KEY,
+    ID_Target varchar,
+    ID_UserSession varchar,
+    ID_E_Target varchar,
+    AudiTimeStamp timestamp
 );
 
 CREATE TABLE dbo.T_PlaceSpecCond (
@@ -4238,6 +4262,7 @@ COMMENT ON COLUMN dbo.C_VehicleInOut.DateEntry IS 'DateEntry';
 COMMENT ON COLUMN dbo.C_VehicleInOut.DateLeave IS 'DateLeave';
 COMMENT ON COLUMN dbo.C_VehicleInOut.OdometerKmEntry IS 'OdometerKmEntry';
 COMMENT ON COLUMN dbo.C_VehicleInOut.OdometerKmLeave IS 'OdometerKmLeave';
+COMMENT ON COLUMN dbo.C_VehiclePerson.ID_Vehicle IS 'ID_Vehicle';
 COMMENT ON COLUMN dbo.C_WorkshopLink.PK_CWL IS 'PK_CWL';
 COMMENT ON COLUMN dbo.C_WorkshopLink.ID_F_Workshop IS 'ID_F_Workshop';
 COMMENT ON COLUMN dbo.C_WorkshopLink.ID_LINK IS 'ID_LINK';
@@ -4250,6 +4275,7 @@ COMMENT ON COLUMN dbo.D_DiskData.DiskData IS 'DiskData';
 COMMENT ON COLUMN dbo.D_DiskData.DiskImg IS 'DiskImg';
 COMMENT ON COLUMN dbo.D_DiskData.MagnifiedImg IS 'MagnifiedImg';
 COMMENT ON COLUMN dbo.D_DiskData.ID_DSD IS 'ID_DSD';
+COMMENT ON COLUMN dbo.D_DiskInfo.ID_FV_Vehicle IS 'ID_FV_Vehicle';
 COMMENT ON COLUMN dbo.D_MDTPData.PK_MD IS 'PK_MD';
 COMMENT ON COLUMN dbo.D_MDTPData.MDTPData IS 'MDTPData';
 COMMENT ON COLUMN dbo.D_MDTPData.MagnifiedImg IS 'MagnifiedImg';
@@ -7317,6 +7343,7 @@ COMMENT ON COLUMN dbo.T_Consent.ID_FV_Vehicle IS 'ID_FV_Vehicle';
 COMMENT ON COLUMN dbo.T_Consent.FullCardNumber IS 'FullCardNumber';
 COMMENT ON COLUMN dbo.T_Consent.Generation IS 'Generation';
 COMMENT ON COLUMN dbo.T_Consent.Consent IS 'Consent';
+COMMENT ON COLUMN dbo.T_DBUser.ID_FV_Vehicle IS 'ID_FV_Vehicle';
 COMMENT ON COLUMN dbo.T_DTU.PK_DTU IS 'PK_DTU';
 COMMENT ON COLUMN dbo.T_DTU.DeleteDate IS 'DeleteDate';
 COMMENT ON COLUMN dbo.T_DTU.Login IS 'Login';
@@ -7477,6 +7504,11 @@ COMMENT ON COLUMN dbo.T_Location.DateEnd IS 'DateEnd';
 COMMENT ON COLUMN dbo.T_Location.RegisteredCountryCode IS 'RegisteredCountryCode';
 COMMENT ON COLUMN dbo.T_Location.RegistrationNumber IS 'RegistrationNumber';
 COMMENT ON COLUMN dbo.T_Location.Label IS 'Label';
+COMMENT ON COLUMN dbo.T_MonitoringUser.PK_TMU IS 'PK_TMU';
+COMMENT ON COLUMN dbo.T_MonitoringUser.ID_Target IS 'ID_Target';
+COMMENT ON COLUMN dbo.T_MonitoringUser.ID_UserSession IS 'ID_UserSession';
+COMMENT ON COLUMN dbo.T_MonitoringUser.ID_E_Target IS 'ID_E_Target';
+COMMENT ON COLUMN dbo.T_MonitoringUser.AudiTimeStamp IS 'AudiTimeStamp';
 COMMENT ON COLUMN dbo.T_PlaceSpecCond.PK_PSC IS 'PK_PSC';
 COMMENT ON COLUMN dbo.T_PlaceSpecCond.TypePSC IS 'TypePSC';
 COMMENT ON COLUMN dbo.T_PlaceSpecCond.EntryTime IS 'EntryTime';
@@ -7549,6 +7581,12 @@ VALUES ('9c3e1f27-4d5a-4b6c-8d7e-0f1a2b3c4d5e', 'SOLIDDB1', 589, LOCALTIMESTAMP,
 -- the fleet database's description, read by the version check of SOLIDPARCDB1
 INSERT INTO dbo.P_DescriptionPA (PK_Desc, LongName, Version, CreationDate, ModificationDate, BackupDaysAlarm, BackupAutomatic, CanNotUpdateDatabase)
 VALUES ('2a6d9e14-8f3b-4c57-b0e2-7d1c4a9f6b38', 'SOLIDPARCDB1', 589, LOCALTIMESTAMP, LOCALTIMESTAMP, false, false, false);
+
+-- the document and temporary databases' descriptions, read by their version checks and stamped by DbUpdate
+INSERT INTO dbo.P_DescriptionA (PK_Desc, LongName, Version, CreationDate, ModificationDate)
+VALUES ('8e4b1d73-5a2c-4f69-b3d8-6c0e9a2f7b15', 'FENVARO1', 589, LOCALTIMESTAMP, LOCALTIMESTAMP);
+INSERT INTO dbo.P_DescriptionTMP (PK_Desc, LongName, Version, CreationDate, ModificationDate)
+VALUES ('d1c7a5e9-2b8f-4e36-9a40-5f3b7c1e8d62', 'SOLIDTMP1', 589, LOCALTIMESTAMP, LOCALTIMESTAMP);
 
 -- the clock-in and clock-out event types (EBolidMessageType 5 and 6) the clocking-log import records
 INSERT INTO dbo.P_BolidEvent (PK_PBE, Code, Title, TitleShort, IdType, IdSoftwareTarget, Activated)

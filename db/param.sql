@@ -768,6 +768,56 @@ CREATE TABLE dbo.T_ReportFields (
 COMMENT ON COLUMN dbo.T_ReportFields.PK_TRF IS 'PK_TRF';
 COMMENT ON COLUMN dbo.T_ReportFields.ID_P_ReportList IS 'ID_P_ReportList';
 
+-- letter models: ReportService reads and saves them in the parameter database
+CREATE TABLE dbo.T_LetterModel (
+    PK_TLM varchar(36) NOT NULL PRIMARY KEY,
+    LM_Title varchar,
+    LM_Header varchar,
+    LM_Footer varchar,
+    Language smallint,
+    CodeId smallint,
+    ShowSoftwareFooter boolean,
+    ShowRecordInfo boolean,
+    ReportCode varchar,
+    HeaderImage bytea,
+    FooterImage bytea,
+    HImageTop double precision,
+    HImageLeft double precision,
+    HImageWidth double precision,
+    HImageHeight double precision,
+    FImageTop double precision,
+    FImageLeft double precision,
+    FImageWidth double precision,
+    FImageHeight double precision
+);
+COMMENT ON COLUMN dbo.T_LetterModel.PK_TLM IS 'PK_TLM';
+COMMENT ON COLUMN dbo.T_LetterModel.LM_Title IS 'LM_Title';
+COMMENT ON COLUMN dbo.T_LetterModel.LM_Header IS 'LM_Header';
+COMMENT ON COLUMN dbo.T_LetterModel.LM_Footer IS 'LM_Footer';
+COMMENT ON COLUMN dbo.T_LetterModel.Language IS 'Language';
+COMMENT ON COLUMN dbo.T_LetterModel.CodeId IS 'CodeId';
+COMMENT ON COLUMN dbo.T_LetterModel.ShowSoftwareFooter IS 'ShowSoftwareFooter';
+COMMENT ON COLUMN dbo.T_LetterModel.ShowRecordInfo IS 'ShowRecordInfo';
+COMMENT ON COLUMN dbo.T_LetterModel.ReportCode IS 'ReportCode';
+COMMENT ON COLUMN dbo.T_LetterModel.HeaderImage IS 'HeaderImage';
+COMMENT ON COLUMN dbo.T_LetterModel.FooterImage IS 'FooterImage';
+COMMENT ON COLUMN dbo.T_LetterModel.HImageTop IS 'HImageTop';
+COMMENT ON COLUMN dbo.T_LetterModel.HImageLeft IS 'HImageLeft';
+COMMENT ON COLUMN dbo.T_LetterModel.HImageWidth IS 'HImageWidth';
+COMMENT ON COLUMN dbo.T_LetterModel.HImageHeight IS 'HImageHeight';
+COMMENT ON COLUMN dbo.T_LetterModel.FImageTop IS 'FImageTop';
+COMMENT ON COLUMN dbo.T_LetterModel.FImageLeft IS 'FImageLeft';
+COMMENT ON COLUMN dbo.T_LetterModel.FImageWidth IS 'FImageWidth';
+COMMENT ON COLUMN dbo.T_LetterModel.FImageHeight IS 'FImageHeight';
+
+-- the sessions of the users, counted against their number at each connection to a fleet database
+CREATE TABLE dbo.T_UsersControlsP (
+    PK_TUC varchar(36) NOT NULL PRIMARY KEY,
+    IdentUC varchar
+);
+COMMENT ON COLUMN dbo.T_UsersControlsP.PK_TUC IS 'PK_TUC';
+COMMENT ON COLUMN dbo.T_UsersControlsP.IdentUC IS 'IdentUC';
+
 INSERT INTO dbo.P_DescriptionP (PK_Desc, LongName, Version, CreationDate, ModificationDate, BackupDaysAlarm, BackupAutomatic, CanNotUpdateDatabase)
 VALUES ('6f1c2a8e-3b4d-4e5f-9a0b-1c2d3e4f5a6b', 'SOLIDPARAM', 589, LOCALTIMESTAMP, LOCALTIMESTAMP, false, false, false);
 

@@ -16,6 +16,7 @@
 //                                              TABLE_SCHEMA, TABLE_CATALOG: SQL Server compares these
 //                                              names without case, PostgreSQL keeps them lower-cased)
 //   SELECT [DISTINCT] TOP n | TOP (n) ...   -> SELECT [DISTINCT] ... LIMIT n
+//   DELETE Table WHERE ...                  -> DELETE FROM Table WHERE ...   (T-SQL's FROM is optional)
 // String literals and "--" comments are left untouched. The dbo. prefix needs no rewriting: the
 // connection looks in the "dbo" schema first. "@name" parameters are Npgsql's too.
 using System;
@@ -47,6 +48,7 @@ namespace SqlServerStandIn
         private static readonly Regex _ValuesThenSelect = new Regex(@"(\bVALUES\s*\((?:[^()]|\((?:[^()]|\([^()]*\))*\))*\))\s+(?=SELECT\b)", RegexOptions.IgnoreCase);
         private static readonly Regex _Convert = new Regex(@"\bCONVERT\s*\(", RegexOptions.IgnoreCase);
         private static readonly Regex _Top = new Regex(@"\bTOP\s*(?:\(\s*(?<n>[^()]+?)\s*\)|(?<n>\d+))", RegexOptions.IgnoreCase);
+        private static readonly Regex _DeleteWithoutFrom = new Regex(@"\bDELETE\s+(?!FROM\b)(?=[\w.""]+\s+WHERE\b)", RegexOptions.IgnoreCase);
         private static readonly Regex _TypeName = new Regex(@"^\s*(?<name>\w+)\s*(?:\((?<size>[^)]*)\))?\s*$");
 
         #endregion
@@ -79,6 +81,7 @@ namespace SqlServerStandIn
             text = _ValuesThenSelect.Replace(text, "$1;\n");
             text = RewriteCalls(text, _Convert, args => args.Count >= 2 ? "CAST(" + args[1] + " AS " + ToPostgresType(args[0]) + ")" : null, 1);
             text = RewriteTops(text);
+            text = _DeleteWithoutFrom.Replace(text, "DELETE FROM ");
 
             return UnmaskLiterals(text, literals);
         }
