@@ -53,10 +53,10 @@ done
 
 # the vehicles (F_Vehicle) are one table for the customer database and its fleet database: part of the code
 # reads and writes them on the one connection, part on the other, so the fleet database reaches the
-# customer database's table (postgres_fdw), its columns named as there
+# customer database's table (postgres_fdw), its columns named as there, its text compared there (citext)
 as_postgres -d "$PARC_DB" <<SQL
 CREATE EXTENSION IF NOT EXISTS postgres_fdw;
-CREATE SERVER customer_db FOREIGN DATA WRAPPER postgres_fdw OPTIONS (host '127.0.0.1', dbname '$CUSTOMER_DB');
+CREATE SERVER customer_db FOREIGN DATA WRAPPER postgres_fdw OPTIONS (host '127.0.0.1', dbname '$CUSTOMER_DB', extensions 'citext');
 CREATE USER MAPPING FOR $ROLE SERVER customer_db OPTIONS (user '$ROLE', password '$PASSWORD');
 GRANT USAGE ON FOREIGN SERVER customer_db TO $ROLE;
 SET ROLE $ROLE;

@@ -7,35 +7,40 @@ CREATE FUNCTION public.bool_ne_int(boolean, integer) RETURNS boolean AS 'SELECT 
 CREATE OPERATOR public.= (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = public.bool_eq_int, NEGATOR = OPERATOR(public.<>));
 CREATE OPERATOR public.<> (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = public.bool_ne_int, NEGATOR = OPERATOR(public.=));
 
+-- text compares without case, as under SQL Server's usual collation (=, LIKE, ORDER BY, keys): the text columns are
+-- citext, and REPLACE keeps a citext column citext (the lookups compare a column stripped of its punctuation)
+CREATE EXTENSION citext SCHEMA public;
+CREATE FUNCTION public.replace(citext, text, text) RETURNS citext AS 'SELECT public.replace($1, $2::citext, $3::citext)::citext' LANGUAGE sql IMMUTABLE;
+
 CREATE TABLE dbo.C_ArticleEqualityReference (
-    PK_CAER varchar(36) NOT NULL PRIMARY KEY,
-    ID_MainArticle varchar,
-    ID_ArticleEquality varchar,
+    PK_CAER citext NOT NULL PRIMARY KEY,
+    ID_MainArticle citext,
+    ID_ArticleEquality citext,
     AuditTimeStamp timestamp,
-    ID_F_Store varchar
+    ID_F_Store citext
 );
 
 CREATE TABLE dbo.C_ArticleStorageAreas (
-    PK_CFAFSA varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Article varchar,
-    ID_F_StorageAreas varchar,
-    ID_F_Store varchar
+    PK_CFAFSA citext NOT NULL PRIMARY KEY,
+    ID_F_Article citext,
+    ID_F_StorageAreas citext,
+    ID_F_Store citext
 );
 
 CREATE TABLE dbo.C_ArticleStore (
-    PK_CS varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Article varchar,
-    ID_F_Store varchar,
+    PK_CS citext NOT NULL PRIMARY KEY,
+    ID_F_Article citext,
+    ID_F_Store citext,
     StockQuantity double precision NOT NULL DEFAULT 0,
     StockQuantityFuture double precision NOT NULL DEFAULT 0,
     MinimumStockQuantity double precision NOT NULL DEFAULT 0
 );
 
 CREATE TABLE dbo.C_AssociatedMaterial (
-    PK_CAM varchar(36) NOT NULL PRIMARY KEY,
-    ID_MainHardware varchar,
-    ID_AttachedHardware varchar,
-    ID_SecondAttachedHardware varchar,
+    PK_CAM citext NOT NULL PRIMARY KEY,
+    ID_MainHardware citext,
+    ID_AttachedHardware citext,
+    ID_SecondAttachedHardware citext,
     MainType smallint,
     AttachedType smallint,
     BeginDate timestamp,
@@ -46,132 +51,132 @@ CREATE TABLE dbo.C_AssociatedMaterial (
     Longitude double precision,
     Latitude double precision,
     Country smallint,
-    Localization varchar,
+    Localization citext,
     LongitudeDisconnected double precision,
     LatitudeDisconnected double precision,
     CountryDisconnected smallint,
-    LocalizationDisconnected varchar,
+    LocalizationDisconnected citext,
     InputTypeSource smallint,
-    Description varchar,
+    Description citext,
     ActionType smallint,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.C_CheckListRepairOrder (
-    PK_CCR varchar(36) NOT NULL PRIMARY KEY,
-    ID_Document varchar,
-    ID_RepairOrder varchar
+    PK_CCR citext NOT NULL PRIMARY KEY,
+    ID_Document citext,
+    ID_RepairOrder citext
 );
 
 CREATE TABLE dbo.C_ContactAddress (
-    PK_CCA varchar(36) NOT NULL PRIMARY KEY,
-    ID_Contact varchar,
-    ID_Address varchar
+    PK_CCA citext NOT NULL PRIMARY KEY,
+    ID_Contact citext,
+    ID_Address citext
 );
 
 CREATE TABLE dbo.C_ContractsGroups (
-    PK_CCOG varchar(36) NOT NULL PRIMARY KEY,
-    ID_FCOG_ContractsGroups varchar,
-    ID_FCO_Contracts varchar
+    PK_CCOG citext NOT NULL PRIMARY KEY,
+    ID_FCOG_ContractsGroups citext,
+    ID_FCO_Contracts citext
 );
 
 CREATE TABLE dbo.C_FEnvironnement_FLevel (
-    PK_CFEFL varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Environnement varchar,
-    ID_F_Level varchar
+    PK_CFEFL citext NOT NULL PRIMARY KEY,
+    ID_F_Environnement citext,
+    ID_F_Level citext
 );
 
 CREATE TABLE dbo.C_MaintenanceGroupLinks (
-    PK_CMGL varchar(36) NOT NULL PRIMARY KEY,
-    ID_Maintenance varchar,
-    ID_MaintenanceGroup varchar,
+    PK_CMGL citext NOT NULL PRIMARY KEY,
+    ID_Maintenance citext,
+    ID_MaintenanceGroup citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.C_Maintenance_FHardwareControl (
-    PK_CMFHC varchar(36) NOT NULL PRIMARY KEY,
-    ID_RMaintenance varchar,
-    ID_FHardwareControl varchar
+    PK_CMFHC citext NOT NULL PRIMARY KEY,
+    ID_RMaintenance citext,
+    ID_FHardwareControl citext
 );
 
 CREATE TABLE dbo.C_ObjectAddress (
-    PK_COA varchar(36) NOT NULL PRIMARY KEY,
-    ID_Address varchar,
-    ID_LINK varchar,
-    ID_F_Person varchar,
-    ID_F_Enterprise varchar,
+    PK_COA citext NOT NULL PRIMARY KEY,
+    ID_Address citext,
+    ID_LINK citext,
+    ID_F_Person citext,
+    ID_F_Enterprise citext,
     AddressLinkType smallint NOT NULL DEFAULT 0,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.C_OrderArticle (
-    PK_COA varchar(36) NOT NULL PRIMARY KEY,
-    ID_Article varchar,
-    ID_Order varchar
+    PK_COA citext NOT NULL PRIMARY KEY,
+    ID_Article citext,
+    ID_Order citext
 );
 
 CREATE TABLE dbo.C_OrderOfParcControl (
-    PK_COOPC varchar(36) NOT NULL PRIMARY KEY,
-    ID_RepairOrder varchar,
-    ID_ParcControl varchar,
-    ID_F_Store varchar,
-    ID_HardwareControl varchar
+    PK_COOPC citext NOT NULL PRIMARY KEY,
+    ID_RepairOrder citext,
+    ID_ParcControl citext,
+    ID_F_Store citext,
+    ID_HardwareControl citext
 );
 
 CREATE TABLE dbo.C_PersonGroup (
-    PK_PG varchar(36) NOT NULL PRIMARY KEY,
-    ID_FG_Group varchar,
-    ID_FP_Person varchar,
+    PK_PG citext NOT NULL PRIMARY KEY,
+    ID_FG_Group citext,
+    ID_FP_Person citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.C_PersonInOut (
-    PK_CPIO varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Person varchar,
-    ID_F_Enterprise varchar,
+    PK_CPIO citext NOT NULL PRIMARY KEY,
+    ID_F_Person citext,
+    ID_F_Enterprise citext,
     DateLeave timestamp,
     DateEntry timestamp
 );
 
 CREATE TABLE dbo.C_SinisterMaintenancesLinks (
-    PK_CSML varchar(36) NOT NULL PRIMARY KEY,
-    ID_Sinister varchar,
-    ID_Maintenance varchar,
+    PK_CSML citext NOT NULL PRIMARY KEY,
+    ID_Sinister citext,
+    ID_Maintenance citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.C_ThirdAddress (
-    PK_CTA varchar(36) NOT NULL PRIMARY KEY,
-    ID_Third varchar,
-    ID_Address varchar,
+    PK_CTA citext NOT NULL PRIMARY KEY,
+    ID_Third citext,
+    ID_Address citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.C_ThirdBank (
-    PK_CTB varchar(36) NOT NULL PRIMARY KEY,
-    ID_Third varchar,
-    ID_Bank varchar,
+    PK_CTB citext NOT NULL PRIMARY KEY,
+    ID_Third citext,
+    ID_Bank citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.C_ThirdCategories (
-    PK_CTCA varchar(36) NOT NULL PRIMARY KEY,
-    ID_Third varchar,
-    ID_Category varchar,
+    PK_CTCA citext NOT NULL PRIMARY KEY,
+    ID_Third citext,
+    ID_Category citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.C_ThirdContacts (
-    PK_CTC varchar(36) NOT NULL PRIMARY KEY,
-    ID_Third varchar,
-    ID_Contact varchar,
+    PK_CTC citext NOT NULL PRIMARY KEY,
+    ID_Third citext,
+    ID_Contact citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.C_TowInOut (
-    PK_CTIO varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Tow varchar,
-    ID_F_Enterprise varchar,
+    PK_CTIO citext NOT NULL PRIMARY KEY,
+    ID_F_Tow citext,
+    ID_F_Enterprise citext,
     DateLeave timestamp,
     DateEntry timestamp,
     OdometerKmEntry integer NOT NULL DEFAULT 0,
@@ -179,16 +184,16 @@ CREATE TABLE dbo.C_TowInOut (
 );
 
 CREATE TABLE dbo.C_VehicleGroup (
-    PK_VG varchar(36) NOT NULL PRIMARY KEY,
-    ID_FG_Group varchar,
-    ID_FV_Vehicle varchar,
+    PK_VG citext NOT NULL PRIMARY KEY,
+    ID_FG_Group citext,
+    ID_FV_Vehicle citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.C_VehicleInOut (
-    PK_CVIO varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Vehicle varchar,
-    ID_F_Enterprise varchar,
+    PK_CVIO citext NOT NULL PRIMARY KEY,
+    ID_F_Vehicle citext,
+    ID_F_Enterprise citext,
     DateEntry timestamp,
     DateLeave timestamp,
     OdometerKmEntry integer,
@@ -197,66 +202,66 @@ CREATE TABLE dbo.C_VehicleInOut (
 
 -- only the vehicle merge reads it, moving its rows to the kept vehicle: its vehicle column alone
 CREATE TABLE dbo.C_VehiclePerson (
-    ID_Vehicle varchar
+    ID_Vehicle citext
 );
 
 CREATE TABLE dbo.C_WorkshopLink (
-    PK_CWL varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Workshop varchar,
-    ID_LINK varchar,
+    PK_CWL citext NOT NULL PRIMARY KEY,
+    ID_F_Workshop citext,
+    ID_LINK citext,
     WorshopLinkType smallint NOT NULL DEFAULT 0
 );
 
 CREATE TABLE dbo.D_CardData (
-    PK_CD varchar(36) NOT NULL PRIMARY KEY,
+    PK_CD citext NOT NULL PRIMARY KEY,
     CardData bytea,
-    ID_DSD varchar
+    ID_DSD citext
 );
 
 CREATE TABLE dbo.D_DiskData (
-    PK_DD varchar(36) NOT NULL PRIMARY KEY,
+    PK_DD citext NOT NULL PRIMARY KEY,
     DiskData bytea,
     DiskImg bytea,
     MagnifiedImg bytea,
-    ID_DSD varchar
+    ID_DSD citext
 );
 
 -- only the vehicle merge reads it, moving its rows to the kept vehicle: its vehicle column alone
 CREATE TABLE dbo.D_DiskInfo (
-    ID_FV_Vehicle varchar
+    ID_FV_Vehicle citext
 );
 
 CREATE TABLE dbo.D_MDTPData (
-    PK_MD varchar(36) NOT NULL PRIMARY KEY,
+    PK_MD citext NOT NULL PRIMARY KEY,
     MDTPData bytea,
     MagnifiedImg bytea,
     DiskImg bytea,
-    ID_DSD varchar
+    ID_DSD citext
 );
 
 CREATE TABLE dbo.D_SourceData (
-    PK_DSD varchar(36) NOT NULL PRIMARY KEY,
+    PK_DSD citext NOT NULL PRIMARY KEY,
     TypeData smallint,
-    Card_ID_F_Person varchar,
-    Card_ID_FC_Card varchar,
+    Card_ID_F_Person citext,
+    Card_ID_FC_Card citext,
     Card_ReadingDate timestamp,
-    Card_FileName varchar,
-    Card_CardNumber varchar,
+    Card_FileName citext,
+    Card_CardNumber citext,
     Card_CardType smallint,
     Card_SignatureOK smallint,
-    Card_LastName varchar,
-    Card_Name varchar,
+    Card_LastName citext,
+    Card_Name citext,
     Card_ActivityBeginDate timestamp,
     Card_ActivityEndDate timestamp,
     Card_GMTTime integer,
     Card_SummerTime integer,
-    MDTP_Manufacturer varchar,
+    MDTP_Manufacturer citext,
     MDTP_ReadingDate timestamp,
-    MDTP_Filename varchar,
-    Tacho_ID_F_Vehicle varchar,
-    Tacho_ID_FT_Tacho varchar,
+    MDTP_Filename citext,
+    Tacho_ID_F_Vehicle citext,
+    Tacho_ID_FT_Tacho citext,
     Tacho_CurrentDateTime timestamp,
-    Tacho_FT_VIN varchar,
+    Tacho_FT_VIN citext,
     Tacho_DataZone smallint,
     Tacho_ActBeginDate timestamp,
     Tacho_ActEndDate timestamp,
@@ -266,45 +271,45 @@ CREATE TABLE dbo.D_SourceData (
     Tacho_NumberOfActivityDays integer,
     Tacho_SignatureOK smallint,
     Manual_DateModification timestamp,
-    Manual_Initial varchar,
-    Disk_ID_FP_Person varchar,
-    Disk_ID_PDT_DiskType varchar,
+    Manual_Initial citext,
+    Disk_ID_FP_Person citext,
+    Disk_ID_PDT_DiskType citext,
     Disk_KmScan integer,
     Disk_ReadingDate timestamp,
     Disk_DayDuration integer,
     Disk_StateSwitching smallint,
     Disk_Shift integer,
     AuditTimeStamp timestamp,
-    MDTP_ID_FP_Person varchar,
+    MDTP_ID_FP_Person citext,
     Disk_WorkingDate timestamp,
     Disk_GiveBack boolean,
-    DayType_ID_TCAL_DAY_TYPE varchar,
-    Manual_ID_FP_Person varchar,
-    Card_Index varchar,
-    Disk_ID_F_Enterprise varchar,
+    DayType_ID_TCAL_DAY_TYPE citext,
+    Manual_ID_FP_Person citext,
+    Card_Index citext,
+    Disk_ID_F_Enterprise citext,
     Generation smallint,
-    Tacho_CardNumberDownload varchar,
-    Tacho_CardTypeDownload varchar,
+    Tacho_CardNumberDownload citext,
+    Tacho_CardTypeDownload citext,
     BeginDate timestamp,
     EndDate timestamp
 );
 
 CREATE TABLE dbo.D_TachoData (
-    PK_DTD varchar(36) NOT NULL PRIMARY KEY,
+    PK_DTD citext NOT NULL PRIMARY KEY,
     TachoData bytea,
-    ID_DSD varchar
+    ID_DSD citext
 );
 
 CREATE TABLE dbo.F_AccreditedCard (
-    PK_AC varchar(36) NOT NULL PRIMARY KEY,
-    ID_Material varchar,
+    PK_AC citext NOT NULL PRIMARY KEY,
+    ID_Material citext,
     MaterialModel smallint,
     ValidityBegin timestamp,
     ValidityEnd timestamp,
-    Number varchar,
-    Company varchar,
+    Number citext,
+    Company citext,
     CardType smallint,
-    ID_Person varchar,
+    ID_Person citext,
     DieselService boolean,
     GateService boolean,
     ADBlueService boolean,
@@ -312,42 +317,42 @@ CREATE TABLE dbo.F_AccreditedCard (
     WashService boolean,
     RepairService boolean,
     AuditTimeStamp timestamp,
-    AccessCode varchar,
-    ID_P_AccreditedCardType varchar,
-    Service varchar
+    AccessCode citext,
+    ID_P_AccreditedCardType citext,
+    Service citext
 );
 
 CREATE TABLE dbo.F_Activity (
-    PK_FA varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
-    Code varchar
+    PK_FA citext NOT NULL PRIMARY KEY,
+    Label citext,
+    Code citext
 );
 
 CREATE TABLE dbo.F_ActivityCostStructure (
-    PK_FACS varchar(36) NOT NULL PRIMARY KEY,
+    PK_FACS citext NOT NULL PRIMARY KEY,
     Quota double precision,
     VehiclesNb integer,
     CostPerVehicle double precision,
     TotalCost double precision,
-    ID_Activity varchar,
-    ID_Enterprise varchar,
+    ID_Activity citext,
+    ID_Enterprise citext,
     OperationYearBegin timestamp,
     OperationYearEnd timestamp,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.F_Address (
-    PK_FA varchar(36) NOT NULL PRIMARY KEY,
-    AddressLabel varchar,
-    Address1 varchar,
-    Address2 varchar,
-    PostCode varchar,
-    City varchar,
-    ID_PC_Country varchar,
-    Telephone varchar,
-    TelMobile varchar,
-    Fax varchar,
-    EMail varchar,
+    PK_FA citext NOT NULL PRIMARY KEY,
+    AddressLabel citext,
+    Address1 citext,
+    Address2 citext,
+    PostCode citext,
+    City citext,
+    ID_PC_Country citext,
+    Telephone citext,
+    TelMobile citext,
+    Fax citext,
+    EMail citext,
     DefaultType smallint NOT NULL DEFAULT 0,
     Latitude double precision,
     Longitude double precision,
@@ -356,44 +361,44 @@ CREATE TABLE dbo.F_Address (
 );
 
 CREATE TABLE dbo.F_AggregateWarranty (
-    PK_AW varchar(36) NOT NULL PRIMARY KEY,
+    PK_AW citext NOT NULL PRIMARY KEY,
     KmEnd integer,
     KmBegin integer,
     DateEnd timestamp,
-    ID_Article varchar,
+    ID_Article citext,
     DateBegin timestamp,
     AuditTimeStamp timestamp,
-    ContractNb varchar,
+    ContractNb citext,
     MaterialModel smallint,
-    ID_Material varchar,
-    Label varchar
+    ID_Material citext,
+    Label citext
 );
 
 CREATE TABLE dbo.F_AgreementBonusesGroups (
-    PK_FABG varchar(36) NOT NULL PRIMARY KEY,
-    IdF_AgreementBonusesGroups varchar,
-    Label varchar,
+    PK_FABG citext NOT NULL PRIMARY KEY,
+    IdF_AgreementBonusesGroups citext,
+    Label citext,
     NationNumeric smallint,
-    CodeId varchar,
+    CodeId citext,
     FilterDriverType smallint
 );
 
 CREATE TABLE dbo.F_AgreementExpensesGroups (
-    PK_FAEG varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
+    PK_FAEG citext NOT NULL PRIMARY KEY,
+    Label citext,
     NationNumeric smallint,
-    CodeId varchar,
+    CodeId citext,
     FilterDriverType smallint,
-    IdF_AgrementExpensesGroups varchar
+    IdF_AgrementExpensesGroups citext
 );
 
 CREATE TABLE dbo.F_Article (
-    PK_FA varchar(36) NOT NULL PRIMARY KEY,
-    Description varchar,
-    Reference varchar,
-    ID_Family varchar,
-    ID_SubFamily varchar,
-    ID_Unit varchar,
+    PK_FA citext NOT NULL PRIMARY KEY,
+    Description citext,
+    Reference citext,
+    ID_Family citext,
+    ID_SubFamily citext,
+    ID_Unit citext,
     AuditTimeStamp timestamp,
     ArticleImg bytea,
     AccountingCode integer,
@@ -407,36 +412,36 @@ CREATE TABLE dbo.F_Article (
     WarrantyTimePeriodicityType smallint,
     PurchasePrice double precision,
     PurchaseDate timestamp,
-    LotNumber varchar,
-    SerialNumber varchar,
-    BuilderCatalogRef varchar,
-    ID_BrandLinked varchar,
-    ID_ModelLinked varchar,
+    LotNumber citext,
+    SerialNumber citext,
+    BuilderCatalogRef citext,
+    ID_BrandLinked citext,
+    ID_ModelLinked citext,
     StockQuantityFuture double precision,
-    ID_F_Third varchar,
+    ID_F_Third citext,
     Inactive boolean,
     InventoryValuationExclude boolean,
-    ID_FStorageAreas varchar,
+    ID_FStorageAreas citext,
     PublicPrice double precision,
     Rate double precision,
     VATCode smallint,
     SingleStore boolean,
-    ID_FStore_Single varchar
+    ID_FStore_Single citext
 );
 
 CREATE TABLE dbo.F_BankAccount (
-    PK_BA varchar(36) NOT NULL PRIMARY KEY,
-    AccountNb varchar,
-    Name varchar,
-    PlaceName varchar,
-    IdentifierCode varchar,
-    IBAN varchar,
+    PK_BA citext NOT NULL PRIMARY KEY,
+    AccountNb citext,
+    Name citext,
+    PlaceName citext,
+    IdentifierCode citext,
+    IBAN citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.F_BillProfile (
-    PK_FBP varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
+    PK_FBP citext NOT NULL PRIMARY KEY,
+    Label citext,
     TimeUnit smallint,
     CreationDate timestamp,
     ModificationDate timestamp,
@@ -445,11 +450,11 @@ CREATE TABLE dbo.F_BillProfile (
 );
 
 CREATE TABLE dbo.F_BillRate (
-    PK_FBR varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_BillProfile varchar,
-    ID_Third varchar,
-    RateNature varchar,
-    RateName varchar,
+    PK_FBR citext NOT NULL PRIMARY KEY,
+    ID_F_BillProfile citext,
+    ID_Third citext,
+    RateNature citext,
+    RateName citext,
     ValidationDateBegin timestamp,
     ValidationDateEnd timestamp,
     RateType smallint,
@@ -457,62 +462,62 @@ CREATE TABLE dbo.F_BillRate (
     RateCurrency smallint,
     RatePrecision smallint,
     Currency smallint,
-    RateUnitValue varchar,
+    RateUnitValue citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.F_BudgetEnterprise (
-    PK_FB varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Enterprise varchar,
+    PK_FB citext NOT NULL PRIMARY KEY,
+    ID_F_Enterprise citext,
     DtRefMonth timestamp,
     DraftBudgetAmount double precision NOT NULL DEFAULT 0,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.F_Card (
-    PK_FC varchar(36) NOT NULL PRIMARY KEY,
+    PK_FC citext NOT NULL PRIMARY KEY,
     CardIssuingMemberState smallint NOT NULL DEFAULT 0,
     RawCardNumber bytea,
     CardType smallint NOT NULL DEFAULT 0,
-    LastName varchar,
-    Name varchar,
+    LastName citext,
+    Name citext,
     LastReadingDate timestamp,
     ReadingDate timestamp,
     AuditTimeStamp timestamp,
-    CardNumberIdentification varchar,
+    CardNumberIdentification citext,
     CardConsecutiveIndex smallint,
     CardReplacementIndex smallint NOT NULL DEFAULT 0,
     CardRenewalIndex smallint NOT NULL DEFAULT 0,
     CardValidityBegin timestamp,
     CardExpiryDate timestamp,
-    ID_F_Person varchar
+    ID_F_Person citext
 );
 
 CREATE TABLE dbo.F_CardEnterprise (
-    PK_FCE varchar(36) NOT NULL PRIMARY KEY,
-    CardNumber varchar,
+    PK_FCE citext NOT NULL PRIMARY KEY,
+    CardNumber citext,
     CardValidityBegin timestamp,
     CardExpiryDate timestamp,
     CardIssueDate timestamp,
-    CompanyName varchar,
-    CompanyAddress varchar,
-    ID_F_Enterprise varchar,
-    CardIssuingAuthorityName varchar
+    CompanyName citext,
+    CompanyAddress citext,
+    ID_F_Enterprise citext,
+    CardIssuingAuthorityName citext
 );
 
 CREATE TABLE dbo.F_Chassis (
-    PK_FC varchar(36) NOT NULL PRIMARY KEY,
-    IdentifiantParc varchar,
-    Code varchar,
-    VRN varchar,
-    OldVRN varchar,
+    PK_FC citext NOT NULL PRIMARY KEY,
+    IdentifiantParc citext,
+    Code citext,
+    VRN citext,
+    OldVRN citext,
     OldVRNDate timestamp,
     OdometerKm integer,
     ChassisImg bytea,
-    ID_GrayCard varchar,
-    OwnerName varchar,
-    ID_Third varchar,
-    Description varchar,
+    ID_GrayCard citext,
+    OwnerName citext,
+    ID_Third citext,
+    Description citext,
     MaxWeightCharge integer,
     MaxVolumeCharge integer,
     MaxLitrageCharge integer,
@@ -525,7 +530,7 @@ CREATE TABLE dbo.F_Chassis (
     OutsideLength integer,
     EntranceHeight integer,
     ExpensePerKm double precision,
-    Comments varchar,
+    Comments citext,
     EntryDate timestamp,
     LeaveDate timestamp,
     AuditTimeStamp timestamp,
@@ -539,15 +544,15 @@ CREATE TABLE dbo.F_Chassis (
     OutOfService timestamp,
     OdometerKmEntry integer,
     OdometerKmLeave integer,
-    ID_Financing varchar,
+    ID_Financing citext,
     WarrantyDate timestamp,
     WarrantyKm integer,
     RealKilometerCostingAmount double precision,
     MaintenanceBirthdayDt timestamp,
-    ID_Family varchar,
-    ID_SubFamily varchar,
-    ID_Unit varchar,
-    ID_FE_Enterprise varchar,
+    ID_Family citext,
+    ID_SubFamily citext,
+    ID_Unit citext,
+    ID_FE_Enterprise citext,
     ChassisVignette bytea,
     ProvidedAnnualKm integer,
     MaterialModel smallint,
@@ -555,80 +560,80 @@ CREATE TABLE dbo.F_Chassis (
     ProvidedAnnualHr integer,
     HourEntry integer,
     HourLeave integer,
-    ID_P_ParamKilometerCostCalcul varchar,
-    CommunityLicenses varchar,
+    ID_P_ParamKilometerCostCalcul citext,
+    CommunityLicenses citext,
     NbAxles smallint,
     DateUpdateUsingHour timestamp
 );
 
 CREATE TABLE dbo.F_Contacts (
-    PK_PC varchar(36) NOT NULL PRIMARY KEY,
-    AddressCode varchar,
-    PersonInitials varchar,
-    Lastname varchar,
-    Firstname varchar,
-    ContactFunction varchar,
-    Phone varchar,
-    Fax varchar,
-    Mail varchar,
+    PK_PC citext NOT NULL PRIMARY KEY,
+    AddressCode citext,
+    PersonInitials citext,
+    Lastname citext,
+    Firstname citext,
+    ContactFunction citext,
+    Phone citext,
+    Fax citext,
+    Mail citext,
     AuditTimeStamp timestamp,
     IsDefaultContact boolean
 );
 
 CREATE TABLE dbo.F_Contracts (
-    PK_FCO varchar(36) NOT NULL PRIMARY KEY,
+    PK_FCO citext NOT NULL PRIMARY KEY,
     EffectDate timestamp
 );
 
 CREATE TABLE dbo.F_ContractsGroups (
-    PK_FCOG varchar(36) NOT NULL PRIMARY KEY,
-    CodeId varchar,
-    Label varchar,
+    PK_FCOG citext NOT NULL PRIMARY KEY,
+    CodeId citext,
+    Label citext,
     NationNumeric smallint NOT NULL DEFAULT 0
 );
 
 CREATE TABLE dbo.F_CostStructureLine (
-    PK_FCSL varchar(36) NOT NULL PRIMARY KEY,
-    ID_EnterpriseParc varchar,
-    CostType varchar,
+    PK_FCSL citext NOT NULL PRIMARY KEY,
+    ID_EnterpriseParc citext,
+    CostType citext,
     Cost double precision,
     AuditTimeStamp timestamp,
     OperationYearBegin timestamp,
     OperationYearEnd timestamp,
     CostDutyFree double precision,
     DateCostStructure timestamp,
-    BillNumber varchar
+    BillNumber citext
 );
 
 CREATE TABLE dbo.F_DriverLicence (
-    PK_FDL varchar(36) NOT NULL PRIMARY KEY,
+    PK_FDL citext NOT NULL PRIMARY KEY,
     ValidityDateBegin timestamp,
     ValidityDateEnd timestamp,
     Description smallint,
     LicenceType smallint,
     LicenceImg bytea,
-    ID_Driver varchar,
+    ID_Driver citext,
     AuditTimeStamp timestamp,
-    LicenceNumber varchar
+    LicenceNumber citext
 );
 
 CREATE TABLE dbo.F_Enterprise (
-    PK_FE varchar(36) NOT NULL PRIMARY KEY,
-    Code varchar,
-    Name varchar,
-    ID_FP_Manager varchar,
+    PK_FE citext NOT NULL PRIMARY KEY,
+    Code citext,
+    Name citext,
+    ID_FP_Manager citext,
     MaxPayedVacationDays smallint,
     EndVacationDate timestamp,
     NbPerson integer,
     DeleguePersonnel boolean,
     EnterpriseImg bytea,
-    ID_PPT_PersonType varchar,
+    ID_PPT_PersonType citext,
     AuditTimeStamp timestamp,
     EnterpriseVignette bytea,
     DateCreate timestamp,
     Inactive boolean,
-    FolderArchiveCard1B varchar,
-    FolderCopyMDTP varchar,
+    FolderArchiveCard1B citext,
+    FolderCopyMDTP citext,
     DP_AccesArticle10 smallint,
     RoadControl boolean,
     ExpensesDefault smallint,
@@ -646,31 +651,31 @@ CREATE TABLE dbo.F_Enterprise (
     NightTimeBegin integer,
     NightTimeEnd integer,
     NightTimeActive boolean,
-    SiretNumber varchar
+    SiretNumber citext
 );
 
 CREATE TABLE dbo.F_EnterpriseParc (
-    PK_FE varchar(36) NOT NULL PRIMARY KEY,
+    PK_FE citext NOT NULL PRIMARY KEY,
     GlobalCost double precision,
     OperationYearBegin timestamp,
     OperationYearEnd timestamp,
     RateHourCharged double precision,
     Budget double precision,
-    NumTVA varchar,
-    Activity varchar,
-    SirenNumber varchar,
-    NumTSVR varchar,
+    NumTVA citext,
+    Activity citext,
+    SirenNumber citext,
+    NumTSVR citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.F_Environnement (
-    PK_FE varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
-    Code varchar
+    PK_FE citext NOT NULL PRIMARY KEY,
+    Label citext,
+    Code citext
 );
 
 CREATE TABLE dbo.F_Financing (
-    PK_FF varchar(36) NOT NULL PRIMARY KEY,
+    PK_FF citext NOT NULL PRIMARY KEY,
     PurchasePrice double precision,
     HaveCredit boolean,
     BorrowedAmount double precision,
@@ -679,8 +684,8 @@ CREATE TABLE dbo.F_Financing (
     MonthAmount double precision,
     FirstMonthDate timestamp,
     LastMonthDate timestamp,
-    RentalContractNumber varchar,
-    ID_Third varchar,
+    RentalContractNumber citext,
+    ID_Third citext,
     InitialOdometerKm integer,
     ResidualValue double precision,
     TireNumber integer,
@@ -700,56 +705,56 @@ CREATE TABLE dbo.F_Financing (
 );
 
 CREATE TABLE dbo.F_Gate (
-    PK_FG varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Workshop varchar
+    PK_FG citext NOT NULL PRIMARY KEY,
+    ID_F_Workshop citext
 );
 
 CREATE TABLE dbo.F_GrayCard (
-    PK_FGC varchar(36) NOT NULL PRIMARY KEY,
+    PK_FGC citext NOT NULL PRIMARY KEY,
     AcquisitionDate timestamp,
     FirstReleaseDate timestamp,
     SoldDate timestamp,
-    SerialNumber varchar,
-    EquipmentKind varchar,
-    ID_Brand varchar,
-    EquipmentType varchar,
-    ID_EquipmentModel varchar,
+    SerialNumber citext,
+    EquipmentKind citext,
+    ID_Brand citext,
+    EquipmentType citext,
+    ID_EquipmentModel citext,
     EnergyType smallint,
     EuroStandard smallint,
     PTAC integer,
     PVN integer,
     PTRA integer,
     PreviousCertificateDate timestamp,
-    PreviousCertificateNumber varchar,
+    PreviousCertificateNumber citext,
     AdministrativePower integer,
     RPM integer,
     SeatingNumber integer,
     DoorNumber integer,
     GrayCardImg bytea,
     NoiseLevel integer,
-    ID_Equipment varchar,
-    Owner varchar,
+    ID_Equipment citext,
+    Owner citext,
     AuditTimeStamp timestamp,
-    ID_Third varchar,
-    IdentificationNumberMaterial varchar,
-    ImmatCountry varchar,
+    ID_Third citext,
+    IdentificationNumberMaterial citext,
+    ImmatCountry citext,
     CarbonEmission integer,
     CritAir integer,
-    BadgesInfo4 varchar,
-    Comment varchar
+    BadgesInfo4 citext,
+    Comment citext
 );
 
 CREATE TABLE dbo.F_Group (
-    PK_FG varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Activity varchar,
-    Label varchar,
-    Code varchar,
+    PK_FG citext NOT NULL PRIMARY KEY,
+    ID_F_Activity citext,
+    Label citext,
+    Code citext,
     GroupType smallint
 );
 
 CREATE TABLE dbo.F_HardwareControl (
-    PK_HC varchar(36) NOT NULL PRIMARY KEY,
-    ID_ParcControl varchar,
+    PK_HC citext NOT NULL PRIMARY KEY,
+    ID_ParcControl citext,
     StartDate timestamp,
     StartTime double precision,
     StartKm integer,
@@ -759,7 +764,7 @@ CREATE TABLE dbo.F_HardwareControl (
     PerformedDate timestamp,
     PerformedTime double precision,
     PerformedKm integer,
-    ID_Hardware varchar,
+    ID_Hardware citext,
     AuditTimeStamp timestamp,
     MaterialModel smallint,
     RestDaysBeforeProvided integer,
@@ -783,112 +788,112 @@ CREATE TABLE dbo.F_HardwareControl (
 );
 
 CREATE TABLE dbo.F_Historique (
-    ID_Element varchar,
+    ID_Element citext,
     DateHisto timestamp,
     indLast integer NOT NULL DEFAULT 0
 );
 
 CREATE TABLE dbo.F_Insurance (
-    PK_FI varchar(36) NOT NULL PRIMARY KEY,
-    ID_Material varchar,
+    PK_FI citext NOT NULL PRIMARY KEY,
+    ID_Material citext,
     MaterialModel smallint,
-    ID_Third varchar,
+    ID_Third citext,
     ContractBeginDate timestamp,
     ContractEndDate timestamp,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.F_Invoice (
-    PK_FI varchar(36) NOT NULL PRIMARY KEY,
-    ID_Third varchar,
+    PK_FI citext NOT NULL PRIMARY KEY,
+    ID_Third citext,
     InvoiceDate timestamp,
     Status smallint,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.F_Level (
-    PK_FL varchar(36) NOT NULL PRIMARY KEY
+    PK_FL citext NOT NULL PRIMARY KEY
 );
 
 CREATE TABLE dbo.F_MaintenanceContract (
-    PK_FMC varchar(36) NOT NULL PRIMARY KEY,
+    PK_FMC citext NOT NULL PRIMARY KEY,
     CostPer100Km double precision,
     BeginContract timestamp,
     EndContract timestamp,
-    ID_Material varchar,
+    ID_Material citext,
     MaterialModel smallint,
     AuditTimeStamp timestamp,
-    ID_Third varchar,
-    Label varchar,
+    ID_Third citext,
+    Label citext,
     NbKm integer
 );
 
 CREATE TABLE dbo.F_Order (
-    PK_FO varchar(36) NOT NULL PRIMARY KEY,
-    CodeOrder varchar,
-    ID_Third varchar,
+    PK_FO citext NOT NULL PRIMARY KEY,
+    CodeOrder citext,
+    ID_Third citext,
     DateOrder timestamp,
     AuditTimeStamp timestamp,
-    ID_Document varchar,
-    ID_F_Store varchar
+    ID_Document citext,
+    ID_F_Store citext
 );
 
 CREATE TABLE dbo.F_OtherEquipment (
-    PK_OM varchar(36) NOT NULL PRIMARY KEY,
-    Name varchar,
-    IdentifiantParc varchar,
-    ChassisNumber varchar,
-    VRN varchar,
+    PK_OM citext NOT NULL PRIMARY KEY,
+    Name citext,
+    IdentifiantParc citext,
+    ChassisNumber citext,
+    VRN citext,
     OutOfServiceDate timestamp,
     ValidityDate timestamp,
     Acquisistion timestamp,
     SoldDate timestamp,
-    ID_Brand varchar,
-    ID_EquipmentModel varchar,
-    OwnerName varchar,
-    ID_Third varchar,
-    EquipmentType varchar,
-    Description varchar,
+    ID_Brand citext,
+    ID_EquipmentModel citext,
+    OwnerName citext,
+    ID_Third citext,
+    EquipmentType citext,
+    Description citext,
     EnergyType smallint,
     EquipmentMaintenance boolean,
-    Comments varchar,
-    MaintenanceContractNb varchar,
+    Comments citext,
+    MaintenanceContractNb citext,
     MaintenanceValidityDate timestamp,
     EntryDate timestamp,
     LeaveDate timestamp,
     AuditTimeStamp timestamp,
     OtherEquipmentImg bytea,
     MaintenanceBirthdayDt timestamp,
-    ID_FE_Enterprise varchar,
-    ID_Family varchar,
-    ID_SubFamily varchar,
-    ID_Unit varchar,
-    ID_Financing varchar,
+    ID_FE_Enterprise citext,
+    ID_Family citext,
+    ID_SubFamily citext,
+    ID_Unit citext,
+    ID_Financing citext,
     OtherEquipmentVignette bytea,
     MaterialModel smallint,
     UsingHour integer,
     HourEntry integer,
     HourLeave integer,
     ProvidedAnnualHr integer,
-    ID_P_ParamKilometerCostCalcul varchar,
-    CommunityLicenses varchar,
+    ID_P_ParamKilometerCostCalcul citext,
+    CommunityLicenses citext,
     NbAxles smallint,
     DateUpdateUsingHour timestamp,
     WarrantyDate timestamp
 );
 
 CREATE TABLE dbo.F_Person (
-    PK_FP varchar(36) NOT NULL PRIMARY KEY,
-    LastName varchar,
-    Name varchar,
-    SerialNumber varchar,
+    PK_FP citext NOT NULL PRIMARY KEY,
+    LastName citext,
+    Name citext,
+    SerialNumber citext,
     Identifier bigint,
-    SSN varchar,
-    QualificationCardNumber varchar,
-    StrFree1 varchar,
-    StrFree2 varchar,
-    StrFree3 varchar,
-    StrFree4 varchar,
+    SSN citext,
+    QualificationCardNumber citext,
+    StrFree1 citext,
+    StrFree2 citext,
+    StrFree3 citext,
+    StrFree4 citext,
     BirthDay timestamp,
     DateEntry timestamp,
     DateLeave timestamp,
@@ -899,48 +904,48 @@ CREATE TABLE dbo.F_Person (
     Weekday smallint NOT NULL DEFAULT 0,
     AverageAbsenceDayDuration integer,
     AverageAbsenceHalfDayDuration integer,
-    ID_FE_Enterprise varchar,
-    ID_FCOG_ContractsGroups varchar,
-    ID_F_AgreementBonusesGroups varchar,
-    ID_F_AgreementExpensesGroups varchar,
-    ID_PersonLicence varchar,
-    ID_PersonType varchar,
+    ID_FE_Enterprise citext,
+    ID_FCOG_ContractsGroups citext,
+    ID_F_AgreementBonusesGroups citext,
+    ID_F_AgreementExpensesGroups citext,
+    ID_PersonLicence citext,
+    ID_PersonType citext,
     AuditTimeStamp timestamp,
-    ID_Bank_Account varchar,
-    Fonction varchar,
+    ID_Bank_Account citext,
+    Fonction citext,
     PersonImg bytea,
     PersonVignette bytea,
     DateCreate timestamp,
-    SmartCardNumber varchar,
-    CardNumberReference varchar,
+    SmartCardNumber citext,
+    CardNumberReference citext,
     Ik bigint,
     BoardComputerID bigint,
-    SecondaryReferenceKey varchar,
-    TertiaryReferenceKey varchar,
-    FullName varchar,
-    FullNameShort varchar
+    SecondaryReferenceKey citext,
+    TertiaryReferenceKey citext,
+    FullName citext,
+    FullNameShort citext
 );
 
 CREATE TABLE dbo.F_PersonControl (
-    PK_FPC varchar(36) NOT NULL PRIMARY KEY,
-    ID_Person varchar,
+    PK_FPC citext NOT NULL PRIMARY KEY,
+    ID_Person citext,
     DateControl timestamp,
     AuditTimeStamp timestamp,
-    ID_PDC_DatesControl varchar,
+    ID_PDC_DatesControl citext,
     PlannedDate timestamp,
     Performed boolean
 );
 
 CREATE TABLE dbo.F_PersonLicence (
-    PK_PL varchar(36) NOT NULL PRIMARY KEY,
-    LicenceNumber varchar,
+    PK_PL citext NOT NULL PRIMARY KEY,
+    LicenceNumber citext,
     A boolean NOT NULL DEFAULT false,
     B boolean NOT NULL DEFAULT false,
     E boolean NOT NULL DEFAULT false,
     F boolean NOT NULL DEFAULT false,
     DeliveryDate timestamp,
     LicenceIssuingNation smallint,
-    LicenceIssuingAuthority varchar,
+    LicenceIssuingAuthority citext,
     AuditTimeStamp timestamp,
     B1 boolean,
     BE boolean,
@@ -955,53 +960,53 @@ CREATE TABLE dbo.F_PersonLicence (
 );
 
 CREATE TABLE dbo.F_PersonParc (
-    PK_FP varchar(36) NOT NULL PRIMARY KEY,
-    BoardComputerCardId varchar,
-    Comments varchar,
+    PK_FP citext NOT NULL PRIMARY KEY,
+    BoardComputerCardId citext,
+    Comments citext,
     FamilySituation smallint,
     UpdateRequired boolean,
     GrossPayAmount double precision,
     ChargedRate double precision,
     IsMechanician boolean NOT NULL DEFAULT false,
     IsWorkshopManager boolean,
-    ID_WorkshopManager varchar,
+    ID_WorkshopManager citext,
     ProvidedWorkTime double precision,
     WorkedTime double precision,
     WorkingTimeRate double precision,
     RateHourCharged double precision,
     WorkDayDuration integer,
-    ID_Bank_Account varchar,
+    ID_Bank_Account citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.F_PersonParcControl (
-    PK_PPC varchar(36) NOT NULL PRIMARY KEY,
-    ID_ParcControl varchar,
+    PK_PPC citext NOT NULL PRIMARY KEY,
+    ID_ParcControl citext,
     StartDate timestamp,
     ProvidedDate timestamp,
     PerformedDate timestamp,
-    ID_Person varchar,
+    ID_Person citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.F_RepairOrder (
-    PK_RO varchar(36) NOT NULL PRIMARY KEY,
-    RepairOrderNumber varchar,
-    Label varchar,
+    PK_RO citext NOT NULL PRIMARY KEY,
+    RepairOrderNumber citext,
+    Label citext,
     RepairOrderType smallint,
-    ID_F_Store varchar,
+    ID_F_Store citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.F_RepairOrderLine (
-    PK_ROL varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
+    PK_ROL citext NOT NULL PRIMARY KEY,
+    Label citext,
     AuditTimeStamp timestamp,
-    RepairOrderLineCode varchar,
+    RepairOrderLineCode citext,
     WorkDuration double precision,
     HourCost double precision,
-    ID_Article varchar,
-    ID_RepairOrder varchar,
+    ID_Article citext,
+    ID_RepairOrder citext,
     ArticleForcingPrice double precision,
     ArticleCount double precision,
     RealCost double precision,
@@ -1010,7 +1015,7 @@ CREATE TABLE dbo.F_RepairOrderLine (
     ExpectedCost double precision,
     FixedCost double precision,
     AccountingCode integer,
-    ID_PVAT varchar,
+    ID_PVAT citext,
     VATRate double precision,
     RealCostTTC double precision,
     ProfitRate double precision,
@@ -1021,21 +1026,21 @@ CREATE TABLE dbo.F_RepairOrderLine (
 );
 
 CREATE TABLE dbo.F_StorageAreas (
-    PK_FSA varchar(36) NOT NULL PRIMARY KEY,
-    Name varchar,
-    Code varchar,
-    Reference varchar,
+    PK_FSA citext NOT NULL PRIMARY KEY,
+    Name citext,
+    Code citext,
+    Reference citext,
     AuditTimeStamp timestamp,
-    ID_F_Store varchar
+    ID_F_Store citext
 );
 
 CREATE TABLE dbo.F_Store (
-    PK_FST varchar(36) NOT NULL PRIMARY KEY,
-    Name varchar,
-    Abbreviation varchar,
-    Reference varchar,
-    Comment varchar,
-    ID_FP_Manager varchar,
+    PK_FST citext NOT NULL PRIMARY KEY,
+    Name citext,
+    Abbreviation citext,
+    Reference citext,
+    Comment citext,
+    ID_FP_Manager citext,
     Inactive boolean NOT NULL DEFAULT false
 );
 
@@ -1044,12 +1049,12 @@ CREATE TABLE dbo.F_Synchronisation (
     ID_Software integer,
     ID_DataType integer,
     SynchroDirection integer,
-    Designation varchar,
+    Designation citext,
     SynchroOrder integer,
     DateLastSynchro timestamp,
     SynchroError smallint,
     IsActive boolean,
-    SynchroDataInfo varchar,
+    SynchroDataInfo citext,
     DataBeginDate timestamp,
     NbPreviousDays integer,
     EventType smallint,
@@ -1059,41 +1064,41 @@ CREATE TABLE dbo.F_Synchronisation (
 );
 
 CREATE TABLE dbo.F_Tacho (
-    PK_FT varchar(36) NOT NULL PRIMARY KEY,
-    VIN varchar,
-    VRN varchar,
-    EnterpriseLastLock varchar,
+    PK_FT citext NOT NULL PRIMARY KEY,
+    VIN citext,
+    VRN citext,
+    EnterpriseLastLock citext,
     NextCalibrationDate timestamp,
     LastLockDate timestamp,
     VuSerialNumber bytea,
-    VuSite varchar,
-    VuPlateSite varchar,
+    VuSite citext,
+    VuPlateSite citext,
     LastReadingDate timestamp,
     VuSoftwareVersion bytea,
     VuManufacturingDate timestamp,
     VuApprovalNumber bytea,
     MaxTachoDays smallint,
     TachoWarningDays smallint,
-    VuManufacturerName varchar,
-    VuManufacturerAddress varchar,
+    VuManufacturerName citext,
+    VuManufacturerAddress citext,
     VuPartNumber bytea,
     VuSoftInstallationDate timestamp,
     SensorSerialNumber bytea,
     SensorApprovalNumber bytea,
     SensorPairingDateFirst timestamp,
-    ID_F_Vehicle varchar,
+    ID_F_Vehicle citext,
     AuditTimeStamp timestamp,
     Generation smallint,
     VuAbility boolean,
     VuApprovalNumberGen2 bytea,
     SensorApprovalNumberGen2 bytea,
-    DriverCardNumber varchar
+    DriverCardNumber citext
 );
 
 CREATE TABLE dbo.F_Tank (
-    PK_FTA varchar(36) NOT NULL PRIMARY KEY,
+    PK_FTA citext NOT NULL PRIMARY KEY,
     MaterialType smallint,
-    ID_Material varchar,
+    ID_Material citext,
     TankNumber integer,
     Volume double precision,
     EnergyType smallint,
@@ -1101,74 +1106,74 @@ CREATE TABLE dbo.F_Tank (
 );
 
 CREATE TABLE dbo.F_Third (
-    PK_FT varchar(36) NOT NULL PRIMARY KEY,
-    ThirdName varchar,
-    Reference varchar,
-    SIREN varchar,
-    ID_DefaultContact varchar,
-    ID_MainAddress varchar,
-    ID_BankAccount varchar,
-    ID_BillingProfile varchar,
+    PK_FT citext NOT NULL PRIMARY KEY,
+    ThirdName citext,
+    Reference citext,
+    SIREN citext,
+    ID_DefaultContact citext,
+    ID_MainAddress citext,
+    ID_BankAccount citext,
+    ID_BillingProfile citext,
     Currency smallint,
-    DebtorAccountNb varchar,
-    CreditAccountNb varchar,
+    DebtorAccountNb citext,
+    CreditAccountNb citext,
     Balance double precision,
     PaymentMode smallint,
-    VATNb varchar,
-    VATTypeNb varchar,
+    VATNb citext,
+    VATTypeNb citext,
     FinalDateCalculValue integer,
     FinalDateCalculType smallint,
     TermDaysNb integer,
     BillingCopies integer,
     PrintSpecification boolean,
-    Comments varchar,
+    Comments citext,
     ThirdImg bytea,
     AuditTimeStamp timestamp,
-    AccountingCode varchar,
+    AccountingCode citext,
     Inactive boolean
 );
 
 CREATE TABLE dbo.F_Tire (
-    PK_FTI varchar(36) NOT NULL PRIMARY KEY,
-    Description varchar,
+    PK_FTI citext NOT NULL PRIMARY KEY,
+    Description citext,
     RecommendedSpeed integer,
-    ID_Family varchar,
-    ID_SubFamily varchar,
-    ID_Unit varchar,
-    ID_F_Article varchar,
-    ID_P_TireBrand varchar,
-    ID_P_TireSize varchar,
-    ID_P_TireProfile varchar,
+    ID_Family citext,
+    ID_SubFamily citext,
+    ID_Unit citext,
+    ID_F_Article citext,
+    ID_P_TireBrand citext,
+    ID_P_TireSize citext,
+    ID_P_TireProfile citext,
     WearRate double precision,
     AxleNumber smallint,
-    ID_P_TireAxlePosition varchar,
-    ID_P_TireOrigine varchar,
-    ID_Material varchar,
+    ID_P_TireAxlePosition citext,
+    ID_P_TireOrigine citext,
+    ID_Material citext,
     MaterialModel smallint,
     Inflation smallint,
     AssemblyDate timestamp,
     AssemblyKm integer,
-    Number varchar,
+    Number citext,
     Disponibility smallint,
     WearRateDate timestamp,
     OrigineTraveledKm integer,
-    ID_F_Store varchar,
-    ID_F_StoreParent varchar,
+    ID_F_Store citext,
+    ID_F_StoreParent citext,
     DisassemblyDate timestamp,
     DisassemblyKm integer,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.F_Tow (
-    PK_FT varchar(36) NOT NULL PRIMARY KEY,
-    Code varchar,
-    VRN varchar,
-    OldVrn varchar,
-    VRNSinister varchar,
+    PK_FT citext NOT NULL PRIMARY KEY,
+    Code citext,
+    VRN citext,
+    OldVrn citext,
+    VRNSinister citext,
     OldVRNDate timestamp,
     OdometerKm integer,
-    OwnerName varchar,
-    Description varchar,
+    OwnerName citext,
+    Description citext,
     MaxWeightCharge integer,
     MaxVolumeCharge integer,
     MaxLitrageCharge integer,
@@ -1180,7 +1185,7 @@ CREATE TABLE dbo.F_Tow (
     OutsideWidth double precision,
     OutsideLength double precision,
     EntranceHeight double precision,
-    Comments varchar,
+    Comments citext,
     EntryDate timestamp,
     LeaveDate timestamp,
     OdometerKmEntry integer,
@@ -1191,16 +1196,16 @@ CREATE TABLE dbo.F_Tow (
     OutOfService timestamp,
     MaintenanceBirthdayDt timestamp,
     ProvidedAnnualKm integer,
-    IdentifiantParc varchar,
-    ID_Family varchar,
-    ID_SubFamily varchar,
-    ID_Unit varchar,
-    ID_FE_Enterprise varchar,
-    ID_Financing varchar,
-    ID_GrayCard varchar,
-    ID_P_ParamKilometerCostCalcul varchar,
+    IdentifiantParc citext,
+    ID_Family citext,
+    ID_SubFamily citext,
+    ID_Unit citext,
+    ID_FE_Enterprise citext,
+    ID_Financing citext,
+    ID_GrayCard citext,
+    ID_P_ParamKilometerCostCalcul citext,
     BoardComputerKmActivated boolean,
-    BoardComputerId varchar,
+    BoardComputerId citext,
     KilometerCostingAmount double precision,
     KilometerCostingBegin timestamp,
     KilometerCostingEnd timestamp,
@@ -1214,190 +1219,190 @@ CREATE TABLE dbo.F_Tow (
 );
 
 CREATE TABLE dbo.F_Vehicle (
-    PK_FV varchar(36) NOT NULL PRIMARY KEY,
-    Code varchar,
-    Description varchar,
-    VIN varchar,
-    VRN varchar,
-    OldVRN varchar,
+    PK_FV citext NOT NULL PRIMARY KEY,
+    Code citext,
+    Description citext,
+    VIN citext,
+    VRN citext,
+    OldVRN citext,
     OldVRNDate timestamp,
-    ID_VM varchar,
-    Telephone varchar,
+    ID_VM citext,
+    Telephone citext,
     OdometerKm integer,
     VehicleImg bytea,
     AuditTimeStamp timestamp,
-    VULocation varchar,
-    VUPlateLocation varchar,
+    VULocation citext,
+    VUPlateLocation citext,
     VehicleVignette bytea,
     DateCreate timestamp,
     Inactive boolean NOT NULL DEFAULT false,
     DateEntry timestamp,
     DateLeave timestamp,
-    ID_FE_Enterprise varchar,
+    ID_FE_Enterprise citext,
     OdometerKmEntry integer,
     OdometerKmLeave integer,
-    CommunityLicenses varchar,
+    CommunityLicenses citext,
     NbEnterpriseInOut integer,
     DateUpdateOdometer timestamp,
     OdometerInDay integer,
-    ID_PDT_DiskType varchar,
+    ID_PDT_DiskType citext,
     DiskKm integer,
     ScannerThreshold smallint,
     ArchiveStatut smallint,
     DateLastReadingTachy timestamp,
-    Comments varchar,
+    Comments citext,
     AquisitionDate timestamp,
     Capacity double precision,
     DatePurchased timestamp,
     DemarrageDate timestamp,
     InitialPurchasedPrice double precision,
-    InstallationCard varchar,
+    InstallationCard citext,
     IssueDataOfRegistration timestamp,
-    OperationNumber varchar,
-    PlaceOFRegistration varchar,
-    Trapping varchar,
+    OperationNumber citext,
+    PlaceOFRegistration citext,
+    Trapping citext,
     VrnDate timestamp,
     HasVehicleInRepository boolean,
     InitialKm integer,
-    ID_P_VehicleBrand varchar
+    ID_P_VehicleBrand citext
 );
 
 CREATE TABLE dbo.F_VehicleControl (
-    PK_FVC varchar(36) NOT NULL PRIMARY KEY,
-    ID_Vehicle varchar,
-    ID_PDC_DatesControl varchar,
+    PK_FVC citext NOT NULL PRIMARY KEY,
+    ID_Vehicle citext,
+    ID_PDC_DatesControl citext,
     DateControl timestamp,
     KmControl integer,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.F_VehicleParc (
-    PK_FV varchar(36) NOT NULL PRIMARY KEY,
-    ID_Financing varchar,
-    Comments varchar,
+    PK_FV citext NOT NULL PRIMARY KEY,
+    ID_Financing citext,
+    Comments citext,
     IDDrivenKm integer,
-    VRNSinister varchar,
-    HardwareControl varchar,
-    HardwareControlId varchar,
-    MappingHash varchar,
-    ID_InfoVersions varchar,
+    VRNSinister citext,
+    HardwareControl citext,
+    HardwareControlId citext,
+    MappingHash citext,
+    ID_InfoVersions citext,
     BoardComputerKmActivated boolean,
     DiskKmActivated boolean,
-    ID_CabinType varchar,
+    ID_CabinType citext,
     MinFuelConsumer double precision,
     MaxFuelConsumer double precision,
-    BoardComputerId varchar,
-    GPRSBoardComputer varchar,
-    ID_ChronoType varchar,
-    ID_GrayCard varchar,
+    BoardComputerId citext,
+    GPRSBoardComputer citext,
+    ID_ChronoType citext,
+    ID_GrayCard citext,
     KilometerCostingAmount double precision,
     KilometerCostingBegin timestamp,
     KilometerCostingEnd timestamp,
-    IdentifiantParc varchar,
+    IdentifiantParc citext,
     WarrantyDate timestamp,
     WarrantyKm integer,
     RealKilometerCostingAmount double precision,
     MaintenanceBirthdayDt timestamp,
     ForecastWorkTime integer,
     ForecastUseRate double precision,
-    ID_Family varchar,
-    ID_SubFamily varchar,
-    ID_Unit varchar,
+    ID_Family citext,
+    ID_SubFamily citext,
+    ID_Unit citext,
     ProvidedAnnualKm integer,
     MaterialModel smallint,
     UsingHour integer,
     ProvidedAnnualHr integer,
     HourEntry integer,
     HourLeave integer,
-    ID_P_ParamKilometerCostCalcul varchar,
+    ID_P_ParamKilometerCostCalcul citext,
     Class integer,
     TIPPParameter smallint,
     TIPPActivated boolean,
-    ID_P_Consumables varchar,
+    ID_P_Consumables citext,
     NbAxles smallint NOT NULL DEFAULT 0,
     DateUpdateUsingHour timestamp,
     TSVR_Declared boolean,
     TICPE_Previous boolean,
     TICPE_Status smallint,
-    TICPE_StatusCustom varchar,
+    TICPE_StatusCustom citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.F_Workshop (
-    PK_FW varchar(36) NOT NULL PRIMARY KEY,
-    Name varchar,
-    Abbreviation varchar,
-    Reference varchar,
-    Comment varchar,
-    ID_FP_Manager varchar,
-    ID_F_Store varchar,
+    PK_FW citext NOT NULL PRIMARY KEY,
+    Name citext,
+    Abbreviation citext,
+    Reference citext,
+    Comment citext,
+    ID_FP_Manager citext,
+    ID_F_Store citext,
     Inactive boolean NOT NULL DEFAULT false,
     OperationDurationHCC boolean NOT NULL DEFAULT false,
-    PathDatasImport varchar
+    PathDatasImport citext
 );
 
 CREATE TABLE dbo.P_AccreditedCardType (
-    PK_PACT varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
-    Code varchar,
+    PK_PACT citext NOT NULL PRIMARY KEY,
+    Label citext,
+    Code citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.P_AdministrativeStatus (
-    PK_AS varchar(36) NOT NULL PRIMARY KEY,
-    LabelCustom varchar,
+    PK_AS citext NOT NULL PRIMARY KEY,
+    LabelCustom citext,
     Code smallint,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.P_BolidEvent (
-    PK_PBE varchar(36) NOT NULL PRIMARY KEY,
-    Code varchar,
-    Title varchar,
-    TitleShort varchar,
-    Description varchar,
+    PK_PBE citext NOT NULL PRIMARY KEY,
+    Code citext,
+    Title citext,
+    TitleShort citext,
+    Description citext,
     IdType smallint,
-    AnswerMailTo varchar,
-    LabelDataText1 varchar,
-    LabelDataText2 varchar,
-    LabelDataText3 varchar,
-    LabelDataText4 varchar,
-    LabelDataNumber1 varchar,
-    LabelDataNumber2 varchar,
-    LabelDataNumber3 varchar,
-    LabelDataNumber4 varchar,
-    LabelDataDate1 varchar,
-    LabelDataDate2 varchar,
-    LabelDataDate3 varchar,
-    LabelDataDate4 varchar,
+    AnswerMailTo citext,
+    LabelDataText1 citext,
+    LabelDataText2 citext,
+    LabelDataText3 citext,
+    LabelDataText4 citext,
+    LabelDataNumber1 citext,
+    LabelDataNumber2 citext,
+    LabelDataNumber3 citext,
+    LabelDataNumber4 citext,
+    LabelDataDate1 citext,
+    LabelDataDate2 citext,
+    LabelDataDate3 citext,
+    LabelDataDate4 citext,
     IdSoftwareTarget smallint,
-    ID_T_Document varchar,
-    AnswerUsers varchar,
-    CodeReport varchar,
+    ID_T_Document citext,
+    AnswerUsers citext,
+    CodeReport citext,
     Activated boolean,
-    IdActivities varchar
+    IdActivities citext
 );
 
 CREATE TABLE dbo.P_Bonuses (
-    PK_PB varchar(36) NOT NULL PRIMARY KEY,
-    Code varchar,
+    PK_PB citext NOT NULL PRIMARY KEY,
+    Code citext,
     EffectDate timestamp
 );
 
 CREATE TABLE dbo.P_Consumables (
-    PK_PC varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
-    DetailConsumables varchar,
-    ID_F_Store varchar
+    PK_PC citext NOT NULL PRIMARY KEY,
+    Label citext,
+    DetailConsumables citext,
+    ID_F_Store citext
 );
 
 CREATE TABLE dbo.P_ContractsOthertimes (
-    PK_COT varchar(36) NOT NULL PRIMARY KEY,
-    ID_FCO_Contracts varchar,
+    PK_COT citext NOT NULL PRIMARY KEY,
+    ID_FCO_Contracts citext,
     ID_ATO integer NOT NULL DEFAULT 0,
     ShowColor integer NOT NULL DEFAULT 0,
-    ShowStrShort varchar,
-    ShowStrCustom varchar,
+    ShowStrShort citext,
+    ShowStrCustom citext,
     ShowStrLanguage integer,
     ShowIcon bytea,
     PaidIncidence boolean NOT NULL DEFAULT false,
@@ -1416,18 +1421,18 @@ CREATE TABLE dbo.P_ContractsOthertimes (
     DurationHalfDay integer NOT NULL DEFAULT 0,
     EffectifWork boolean NOT NULL DEFAULT false,
     OrderDisplay integer,
-    ExportStrShort varchar,
+    ExportStrShort citext,
     OTCaisseDuration1 integer,
     OTCaisseDuration2 integer,
     OTCaisseDuration3 integer,
     QuotaCR boolean,
     QuotaCRReplacement boolean,
     QuotaCRNight boolean,
-    ImportStrShort varchar
+    ImportStrShort citext
 );
 
 CREATE TABLE dbo.P_ContractsOvertimes (
-    PK_COV varchar(36) NOT NULL PRIMARY KEY,
+    PK_COV citext NOT NULL PRIMARY KEY,
     TypeWage smallint,
     RateDrive double precision,
     RateWork double precision,
@@ -1524,14 +1529,14 @@ CREATE TABLE dbo.P_ContractsOvertimes (
 );
 
 CREATE TABLE dbo.P_ContractsWageInter (
-    PK_PCWI varchar(36) NOT NULL PRIMARY KEY
+    PK_PCWI citext NOT NULL PRIMARY KEY
 );
 
 CREATE TABLE dbo.P_Country (
-    PK_PC varchar(36) NOT NULL PRIMARY KEY,
+    PK_PC citext NOT NULL PRIMARY KEY,
     CodeNumeric smallint,
     NationNumeric smallint NOT NULL DEFAULT 0,
-    NationAlpha varchar,
+    NationAlpha citext,
     LabelID smallint,
     AuditTimeStamp timestamp,
     FirstDayOfWeek smallint,
@@ -1545,10 +1550,10 @@ CREATE TABLE dbo.P_Country (
 );
 
 CREATE TABLE dbo.P_DatesControl (
-    PK_PDC varchar(36) NOT NULL PRIMARY KEY,
+    PK_PDC citext NOT NULL PRIMARY KEY,
     NumberDaysAlarm smallint,
     LabelID smallint,
-    Description varchar,
+    Description citext,
     AlarmKm integer,
     Type smallint,
     AuditTimeStamp timestamp,
@@ -1556,13 +1561,13 @@ CREATE TABLE dbo.P_DatesControl (
 );
 
 CREATE TABLE dbo.P_Description (
-    PK_Desc varchar(36) NOT NULL PRIMARY KEY,
-    LongName varchar,
+    PK_Desc citext NOT NULL PRIMARY KEY,
+    LongName citext,
     Version integer,
     CreationDate timestamp,
     ModificationDate timestamp,
-    Integrity varchar,
-    BackupRootOnServer varchar,
+    Integrity citext,
+    BackupRootOnServer citext,
     BackupLastDate timestamp,
     BackupDaysAlarm boolean,
     BackupNbDaysAlarm integer,
@@ -1570,26 +1575,26 @@ CREATE TABLE dbo.P_Description (
     BackupAutoNbDays integer,
     BackupMaxDBFilesCount integer,
     CanNotUpdateDatabase boolean,
-    BackupRootDuplicate varchar
+    BackupRootDuplicate citext
 );
 
 CREATE TABLE dbo.P_DescriptionA (
-    PK_Desc varchar(36) NOT NULL PRIMARY KEY,
-    LongName varchar,
+    PK_Desc citext NOT NULL PRIMARY KEY,
+    LongName citext,
     Version integer,
     CreationDate timestamp,
     ModificationDate timestamp,
-    Integrity varchar
+    Integrity citext
 );
 
 CREATE TABLE dbo.P_DescriptionPA (
-    PK_Desc varchar(36) NOT NULL PRIMARY KEY,
-    LongName varchar,
+    PK_Desc citext NOT NULL PRIMARY KEY,
+    LongName citext,
     Version integer,
     CreationDate timestamp,
     ModificationDate timestamp,
-    Integrity varchar,
-    BackupRootOnServer varchar,
+    Integrity citext,
+    BackupRootOnServer citext,
     BackupLastDate timestamp,
     BackupDaysAlarm boolean,
     BackupNbDaysAlarm integer,
@@ -1597,17 +1602,17 @@ CREATE TABLE dbo.P_DescriptionPA (
     BackupAutoNbDays integer,
     BackupMaxDBFilesCount integer,
     CanNotUpdateDatabase boolean,
-    BackupRootDuplicate varchar
+    BackupRootDuplicate citext
 );
 
 CREATE TABLE dbo.P_DescriptionParc (
-    PK_PDPA varchar(36) NOT NULL PRIMARY KEY,
-    LongName varchar,
+    PK_PDPA citext NOT NULL PRIMARY KEY,
+    LongName citext,
     Version integer,
     CreationDate timestamp,
     ModificationDate timestamp,
-    Integrity varchar,
-    BackupRootOnServer varchar,
+    Integrity citext,
+    BackupRootOnServer citext,
     BackupLastDate timestamp,
     BackupDaysAlarm boolean,
     BackupNbDaysAlarm integer,
@@ -1615,37 +1620,37 @@ CREATE TABLE dbo.P_DescriptionParc (
     BackupAutoNbDays integer,
     BackupMaxDBFilesCount integer,
     CanNotUpdateDatabase boolean,
-    BackupRootDuplicate varchar
+    BackupRootDuplicate citext
 );
 
 CREATE TABLE dbo.P_DescriptionSpid (
-    PK_Desc varchar(36) NOT NULL PRIMARY KEY,
-    LongName varchar,
+    PK_Desc citext NOT NULL PRIMARY KEY,
+    LongName citext,
     Version integer NOT NULL DEFAULT 0,
     CreationDate timestamp,
     ModificationDate timestamp,
-    Integrity varchar,
+    Integrity citext,
     CanNotUpdateDatabase boolean,
-    BackupRootOnServer varchar,
+    BackupRootOnServer citext,
     BackupLastDate timestamp
 );
 
 CREATE TABLE dbo.P_DescriptionTMP (
-    PK_Desc varchar(36) NOT NULL PRIMARY KEY,
-    LongName varchar,
+    PK_Desc citext NOT NULL PRIMARY KEY,
+    LongName citext,
     Version integer,
     CreationDate timestamp,
     ModificationDate timestamp,
-    Integrity varchar
+    Integrity citext
 );
 
 CREATE TABLE dbo.P_Expenses (
-    PK_CE varchar(36) NOT NULL PRIMARY KEY,
+    PK_CE citext NOT NULL PRIMARY KEY,
     DriverNumberType smallint,
     LabelID smallint,
-    CustomLabel varchar,
+    CustomLabel citext,
     Type smallint,
-    Code varchar,
+    Code citext,
     EffectDate timestamp,
     TimeBegin integer,
     TimeEnd integer,
@@ -1658,125 +1663,125 @@ CREATE TABLE dbo.P_Expenses (
     AuditTimeStamp timestamp,
     NationNumeric smallint,
     CalculAuto boolean,
-    ID_F_AgreementExpensesGroups varchar,
-    CustomLabelShortNational varchar,
-    CustomLabelShortInternational varchar,
+    ID_F_AgreementExpensesGroups citext,
+    CustomLabelShortNational citext,
+    CustomLabelShortInternational citext,
     WageSummaryIncluded boolean
 );
 
 CREATE TABLE dbo.P_Family (
-    PK_PF varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
+    PK_PF citext NOT NULL PRIMARY KEY,
+    Label citext,
     IsBillingLevel boolean,
     AuditTimeStamp timestamp,
-    Code varchar,
+    Code citext,
     IsTireFamily boolean,
     FamilyMaterial smallint,
     IsActive boolean
 );
 
 CREATE TABLE dbo.P_FreeField (
-    PK_PF varchar(36) NOT NULL PRIMARY KEY,
-    Code varchar,
-    Label varchar,
-    ID_PFFT varchar,
+    PK_PF citext NOT NULL PRIMARY KEY,
+    Code citext,
+    Label citext,
+    ID_PFFT citext,
     TypeField smallint NOT NULL DEFAULT 0
 );
 
 CREATE TABLE dbo.P_FreeFieldS (
-    PK_PFS varchar(36) NOT NULL PRIMARY KEY,
-    Code varchar,
-    Label varchar,
-    ID_PFFTS varchar,
+    PK_PFS citext NOT NULL PRIMARY KEY,
+    Code citext,
+    Label citext,
+    ID_PFFTS citext,
     TypeField smallint
 );
 
 CREATE TABLE dbo.P_FreeFieldTheme (
-    PK_PFFT varchar(36) NOT NULL PRIMARY KEY,
-    Code varchar,
-    Description varchar,
+    PK_PFFT citext NOT NULL PRIMARY KEY,
+    Code citext,
+    Description citext,
     MaterialModel smallint NOT NULL DEFAULT 0
 );
 
 CREATE TABLE dbo.P_FreeFieldThemeS (
-    PK_PFFTS varchar(36) NOT NULL PRIMARY KEY,
-    Code varchar,
-    Description varchar,
+    PK_PFFTS citext NOT NULL PRIMARY KEY,
+    Code citext,
+    Description citext,
     TargetType smallint
 );
 
 CREATE TABLE dbo.P_Fuel (
-    PK_PF varchar(36) NOT NULL PRIMARY KEY,
+    PK_PF citext NOT NULL PRIMARY KEY,
     Id integer,
-    Label varchar,
-    ShortLabel varchar,
-    SearchText varchar,
+    Label citext,
+    ShortLabel citext,
+    SearchText citext,
     PriceLiter double precision
 );
 
 CREATE TABLE dbo.P_FuelStation (
-    PK_FS varchar(36) NOT NULL PRIMARY KEY,
-    Code varchar,
-    Label varchar,
+    PK_FS citext NOT NULL PRIMARY KEY,
+    Code citext,
+    Label citext,
     StationNumber integer,
-    StationName varchar,
+    StationName citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.P_Gate (
-    PK_PGL varchar(36) NOT NULL PRIMARY KEY,
+    PK_PGL citext NOT NULL PRIMARY KEY,
     Number integer,
-    Label varchar,
-    Identifiant varchar,
+    Label citext,
+    Identifiant citext,
     GateNumber integer,
-    GateName varchar,
-    GateMotorWay varchar,
-    GateCompany varchar,
+    GateName citext,
+    GateMotorWay citext,
+    GateCompany citext,
     Forbidden smallint,
     EntryExit smallint,
     MaxRide smallint,
-    ID_P_GateCompany varchar
+    ID_P_GateCompany citext
 );
 
 CREATE TABLE dbo.P_GateCompany (
-    PK_PGC varchar(36) NOT NULL PRIMARY KEY,
-    CompanyName varchar,
-    CompanyShortName varchar,
-    CompanyCode varchar,
+    PK_PGC citext NOT NULL PRIMARY KEY,
+    CompanyName citext,
+    CompanyShortName citext,
+    CompanyCode citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.P_Glossary (
-    PK_PG varchar(36) NOT NULL PRIMARY KEY,
-    Libelle varchar,
-    Code varchar,
+    PK_PG citext NOT NULL PRIMARY KEY,
+    Libelle citext,
+    Code citext,
     TypeGlossary smallint
 );
 
 CREATE TABLE dbo.P_GlossaryParc (
-    PK_PGP varchar(36) NOT NULL PRIMARY KEY,
-    Libelle varchar,
-    Code varchar,
+    PK_PGP citext NOT NULL PRIMARY KEY,
+    Libelle citext,
+    Code citext,
     TypeGlossaryParc smallint,
-    Datas varchar,
-    Data2 varchar
+    Datas citext,
+    Data2 citext
 );
 
 CREATE TABLE dbo.P_Immobilization (
-    PK_PI varchar(36) NOT NULL PRIMARY KEY,
+    PK_PI citext NOT NULL PRIMARY KEY,
     ID_PI smallint NOT NULL DEFAULT 0,
-    Label varchar,
-    LabelShort varchar,
+    Label citext,
+    LabelShort citext,
     ShowColor integer NOT NULL DEFAULT 0,
     PriorityOrder smallint NOT NULL DEFAULT 0,
-    Code varchar
+    Code citext
 );
 
 CREATE TABLE dbo.P_Infringements (
-    PK_PI varchar(36) NOT NULL PRIMARY KEY,
-    ID_FE_Enterprise varchar,
+    PK_PI citext NOT NULL PRIMARY KEY,
+    ID_FE_Enterprise citext,
     CodeInf integer,
-    ID_P_InfringementsFamily varchar,
+    ID_P_InfringementsFamily citext,
     Time1 integer,
     Time2 integer,
     Time3 integer,
@@ -1787,25 +1792,25 @@ CREATE TABLE dbo.P_Infringements (
     Class5Percent smallint,
     Class5Value smallint,
     LabelId integer,
-    LabelCustom varchar,
+    LabelCustom citext,
     ApplicationDateBegin timestamp,
     ApplicationDateEnd timestamp,
-    Article varchar,
-    ArticleLink varchar,
+    Article citext,
+    ArticleLink citext,
     AuditTimeStamp timestamp,
     PeriodType smallint,
     IsVisibleForStation boolean
 );
 
 CREATE TABLE dbo.P_Level (
-    PK_PL varchar(36) NOT NULL PRIMARY KEY
+    PK_PL citext NOT NULL PRIMARY KEY
 );
 
 CREATE TABLE dbo.P_MaintenanceCauseType (
-    PK_PMCT varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
+    PK_PMCT citext NOT NULL PRIMARY KEY,
+    Label citext,
     AuditTimeStamp timestamp,
-    Code varchar,
+    Code citext,
     IsSinisterCause boolean,
     IsMaintenanceCause boolean
 );
@@ -1822,32 +1827,32 @@ CREATE TABLE dbo.P_MappingIdentifier (
 );
 
 CREATE TABLE dbo.P_MeasureUnit (
-    PK_PMU varchar(36) NOT NULL PRIMARY KEY,
-    UnitFullName varchar,
+    PK_PMU citext NOT NULL PRIMARY KEY,
+    UnitFullName citext,
     UnitLiterValue double precision,
     UnitCubicMeter double precision,
     UnitKilogram double precision,
-    UnitShortName varchar,
+    UnitShortName citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.P_OperationStatus (
-    PK_OS varchar(36) NOT NULL PRIMARY KEY,
-    LabelCustom varchar,
+    PK_OS citext NOT NULL PRIMARY KEY,
+    LabelCustom citext,
     Code smallint,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.P_OtherExpenses (
-    PK_POE varchar(36) NOT NULL PRIMARY KEY,
-    Description varchar,
+    PK_POE citext NOT NULL PRIMARY KEY,
+    Description citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.P_ParamDB (
-    PK_PDB varchar(36) NOT NULL PRIMARY KEY,
-    ID_PC_Country varchar,
-    ID_PC_CountryWage varchar,
+    PK_PDB citext NOT NULL PRIMARY KEY,
+    ID_PC_Country citext,
+    ID_PC_CountryWage citext,
     FirstDayOfWeek smallint,
     ShowVehicleBy smallint,
     FuelPriceByLitre double precision,
@@ -1856,14 +1861,14 @@ CREATE TABLE dbo.P_ParamDB (
     DelayAlarmCard integer,
     ThresholdTachoOrange integer,
     ThresholdCardOrange integer,
-    MDTP_Management_FoundFiles varchar,
+    MDTP_Management_FoundFiles citext,
     AuditTimeStamp timestamp,
     GMTTime integer,
     SummerTime boolean,
     SummerTimeThreshold integer,
     Version integer NOT NULL DEFAULT 0,
     TCalActivityIndexIsActive bytea,
-    PCParamManager varchar,
+    PCParamManager citext,
     NightTimeBegin integer,
     NightTimeEnd integer,
     CompanyTypeTruckOrBus smallint,
@@ -1877,56 +1882,56 @@ CREATE TABLE dbo.P_ParamDB (
     XMDTPLongerWaitingTime integer,
     XMDTPTakeEventBeforeLastArchiveDate boolean,
     ParametersArray bytea,
-    ID_RCalDatas_OT001 varchar,
-    ID_RCalDatas_OT002 varchar,
-    ID_RCalDatas_OT003 varchar,
-    ID_RCalDatas_OT004 varchar,
-    ID_RCalDatas_OT005 varchar,
-    ID_RCalDatas_OT006 varchar,
-    ID_RCalDatas_OT007 varchar,
-    ID_RCalDatas_OT008 varchar,
-    ID_RCalDatas_OT009 varchar,
-    ID_RCalDatas_OT010 varchar,
-    ID_RCalDatas_OT011 varchar,
-    ID_RCalDatas_OT012 varchar,
-    ID_RCalDatas_OT013 varchar,
-    ID_RCalDatas_OT014 varchar,
-    ID_RCalDatas_OT015 varchar,
-    ID_RCalDatas_OT016 varchar,
-    ID_RCalDatas_OT017 varchar,
-    ID_RCalDatas_OT018 varchar,
-    ID_RCalDatas_OT019 varchar,
-    ID_RCalDatas_OT020 varchar,
-    ID_RCalDatas_OT021 varchar,
-    ID_RCalDatas_OT022 varchar,
-    ID_RCalDatas_OT023 varchar,
-    ID_RCalDatas_OT024 varchar,
-    ID_RCalDatas_OT025 varchar,
-    ID_RCalDatas_OT026 varchar,
-    ID_RCalDatas_OT027 varchar,
-    ID_RCalDatas_OT028 varchar,
-    ID_RCalDatas_OT029 varchar,
-    ID_RCalDatas_OT030 varchar,
-    ID_RCalDatas_OT031 varchar,
-    ID_RCalDatas_OT032 varchar,
-    ID_RCalDatas_OT033 varchar,
-    ID_RCalDatas_OT034 varchar,
-    ID_RCalDatas_OT035 varchar,
-    ID_RCalDatas_OT036 varchar,
-    ID_RCalDatas_OT037 varchar,
-    ID_RCalDatas_OT038 varchar,
-    ID_RCalDatas_OT039 varchar,
-    ID_RCalDatas_OT040 varchar,
-    ID_RCalDatas_OT041 varchar,
-    ID_RCalDatas_OT042 varchar,
-    ID_RCalDatas_OT043 varchar,
-    ID_RCalDatas_OT044 varchar,
-    ID_RCalDatas_OT045 varchar,
-    ID_RCalDatas_OT046 varchar,
-    ID_RCalDatas_OT047 varchar,
-    ID_RCalDatas_OT048 varchar,
-    ID_RCalDatas_OT049 varchar,
-    ID_RCalDatas_OT050 varchar,
+    ID_RCalDatas_OT001 citext,
+    ID_RCalDatas_OT002 citext,
+    ID_RCalDatas_OT003 citext,
+    ID_RCalDatas_OT004 citext,
+    ID_RCalDatas_OT005 citext,
+    ID_RCalDatas_OT006 citext,
+    ID_RCalDatas_OT007 citext,
+    ID_RCalDatas_OT008 citext,
+    ID_RCalDatas_OT009 citext,
+    ID_RCalDatas_OT010 citext,
+    ID_RCalDatas_OT011 citext,
+    ID_RCalDatas_OT012 citext,
+    ID_RCalDatas_OT013 citext,
+    ID_RCalDatas_OT014 citext,
+    ID_RCalDatas_OT015 citext,
+    ID_RCalDatas_OT016 citext,
+    ID_RCalDatas_OT017 citext,
+    ID_RCalDatas_OT018 citext,
+    ID_RCalDatas_OT019 citext,
+    ID_RCalDatas_OT020 citext,
+    ID_RCalDatas_OT021 citext,
+    ID_RCalDatas_OT022 citext,
+    ID_RCalDatas_OT023 citext,
+    ID_RCalDatas_OT024 citext,
+    ID_RCalDatas_OT025 citext,
+    ID_RCalDatas_OT026 citext,
+    ID_RCalDatas_OT027 citext,
+    ID_RCalDatas_OT028 citext,
+    ID_RCalDatas_OT029 citext,
+    ID_RCalDatas_OT030 citext,
+    ID_RCalDatas_OT031 citext,
+    ID_RCalDatas_OT032 citext,
+    ID_RCalDatas_OT033 citext,
+    ID_RCalDatas_OT034 citext,
+    ID_RCalDatas_OT035 citext,
+    ID_RCalDatas_OT036 citext,
+    ID_RCalDatas_OT037 citext,
+    ID_RCalDatas_OT038 citext,
+    ID_RCalDatas_OT039 citext,
+    ID_RCalDatas_OT040 citext,
+    ID_RCalDatas_OT041 citext,
+    ID_RCalDatas_OT042 citext,
+    ID_RCalDatas_OT043 citext,
+    ID_RCalDatas_OT044 citext,
+    ID_RCalDatas_OT045 citext,
+    ID_RCalDatas_OT046 citext,
+    ID_RCalDatas_OT047 citext,
+    ID_RCalDatas_OT048 citext,
+    ID_RCalDatas_OT049 citext,
+    ID_RCalDatas_OT050 citext,
     DataSettingsInfringements integer,
     ArchiveShowBegin timestamp,
     ArchiveShowEnd timestamp,
@@ -1950,68 +1955,68 @@ CREATE TABLE dbo.P_ParamDB (
     TransAutoR_BetweenPeriods boolean,
     TransAutoR_BetweenPeriodsActivity smallint,
     TCalActivityIndexIsActiveInf bytea,
-    ID_RCalDatas_OT051 varchar,
-    ID_RCalDatas_OT052 varchar,
-    ID_RCalDatas_OT053 varchar,
-    ID_RCalDatas_OT054 varchar,
-    ID_RCalDatas_OT055 varchar,
-    ID_RCalDatas_OT056 varchar,
-    ID_RCalDatas_OT057 varchar,
-    ID_RCalDatas_OT058 varchar,
-    ID_RCalDatas_OT059 varchar,
-    ID_RCalDatas_OT060 varchar,
-    ID_RCalDatas_OT061 varchar,
-    ID_RCalDatas_OT062 varchar,
-    ID_RCalDatas_OT063 varchar,
-    ID_RCalDatas_OT064 varchar,
-    ID_RCalDatas_OT065 varchar,
-    ID_RCalDatas_OT066 varchar,
-    ID_RCalDatas_OT067 varchar,
-    ID_RCalDatas_OT068 varchar,
-    ID_RCalDatas_OT069 varchar,
-    ID_RCalDatas_OT070 varchar,
-    ID_RCalDatas_OT071 varchar,
-    ID_RCalDatas_OT072 varchar,
-    ID_RCalDatas_OT073 varchar,
-    ID_RCalDatas_OT074 varchar,
-    ID_RCalDatas_OT075 varchar,
-    ID_RCalDatas_OT076 varchar,
-    ID_RCalDatas_OT077 varchar,
-    ID_RCalDatas_OT078 varchar,
-    ID_RCalDatas_OT079 varchar,
-    ID_RCalDatas_OT080 varchar,
-    ID_RCalDatas_OT081 varchar,
-    ID_RCalDatas_OT082 varchar,
-    ID_RCalDatas_OT083 varchar,
-    ID_RCalDatas_OT084 varchar,
-    ID_RCalDatas_OT085 varchar,
-    ID_RCalDatas_OT086 varchar,
-    ID_RCalDatas_OT087 varchar,
-    ID_RCalDatas_OT088 varchar,
-    ID_RCalDatas_OT089 varchar,
-    ID_RCalDatas_OT090 varchar,
-    ID_RCalDatas_OT091 varchar,
-    ID_RCalDatas_OT092 varchar,
-    ID_RCalDatas_OT093 varchar,
-    ID_RCalDatas_OT094 varchar,
-    ID_RCalDatas_OT095 varchar,
-    ID_RCalDatas_OT096 varchar,
-    ID_RCalDatas_OT097 varchar,
-    ID_RCalDatas_OT098 varchar,
-    ID_RCalDatas_OT099 varchar,
-    ID_RCalDatas_OT100 varchar,
+    ID_RCalDatas_OT051 citext,
+    ID_RCalDatas_OT052 citext,
+    ID_RCalDatas_OT053 citext,
+    ID_RCalDatas_OT054 citext,
+    ID_RCalDatas_OT055 citext,
+    ID_RCalDatas_OT056 citext,
+    ID_RCalDatas_OT057 citext,
+    ID_RCalDatas_OT058 citext,
+    ID_RCalDatas_OT059 citext,
+    ID_RCalDatas_OT060 citext,
+    ID_RCalDatas_OT061 citext,
+    ID_RCalDatas_OT062 citext,
+    ID_RCalDatas_OT063 citext,
+    ID_RCalDatas_OT064 citext,
+    ID_RCalDatas_OT065 citext,
+    ID_RCalDatas_OT066 citext,
+    ID_RCalDatas_OT067 citext,
+    ID_RCalDatas_OT068 citext,
+    ID_RCalDatas_OT069 citext,
+    ID_RCalDatas_OT070 citext,
+    ID_RCalDatas_OT071 citext,
+    ID_RCalDatas_OT072 citext,
+    ID_RCalDatas_OT073 citext,
+    ID_RCalDatas_OT074 citext,
+    ID_RCalDatas_OT075 citext,
+    ID_RCalDatas_OT076 citext,
+    ID_RCalDatas_OT077 citext,
+    ID_RCalDatas_OT078 citext,
+    ID_RCalDatas_OT079 citext,
+    ID_RCalDatas_OT080 citext,
+    ID_RCalDatas_OT081 citext,
+    ID_RCalDatas_OT082 citext,
+    ID_RCalDatas_OT083 citext,
+    ID_RCalDatas_OT084 citext,
+    ID_RCalDatas_OT085 citext,
+    ID_RCalDatas_OT086 citext,
+    ID_RCalDatas_OT087 citext,
+    ID_RCalDatas_OT088 citext,
+    ID_RCalDatas_OT089 citext,
+    ID_RCalDatas_OT090 citext,
+    ID_RCalDatas_OT091 citext,
+    ID_RCalDatas_OT092 citext,
+    ID_RCalDatas_OT093 citext,
+    ID_RCalDatas_OT094 citext,
+    ID_RCalDatas_OT095 citext,
+    ID_RCalDatas_OT096 citext,
+    ID_RCalDatas_OT097 citext,
+    ID_RCalDatas_OT098 citext,
+    ID_RCalDatas_OT099 citext,
+    ID_RCalDatas_OT100 citext,
     XMDTPWhileNoOthersDataToleranceDuration integer,
     DateBeginDataAcquisition timestamp,
-    File1BDestination varchar,
+    File1BDestination citext,
     NightTimePenibilityBegin integer,
     NightTimePenibilityEnd integer,
     MultiCountryInfringement smallint
 );
 
 CREATE TABLE dbo.P_ParamKilometerCostCalcul (
-    PK_KCC varchar(36) NOT NULL PRIMARY KEY,
-    Code varchar,
-    Description varchar,
+    PK_KCC citext NOT NULL PRIMARY KEY,
+    Code citext,
+    Description citext,
     IsDefault smallint,
     StructureCost smallint,
     FinancingCost smallint,
@@ -2031,14 +2036,14 @@ CREATE TABLE dbo.P_ParamKilometerCostCalcul (
 );
 
 CREATE TABLE dbo.P_ParamParcDB (
-    PK_PADB varchar(36) NOT NULL PRIMARY KEY,
+    PK_PADB citext NOT NULL PRIMARY KEY,
     BillReportMadeState boolean,
     OperationBeginDt timestamp,
     OperationEndDt timestamp,
     CRKForecastIsPreviousOperationYear boolean,
     WorkHoursActivitiesTaken smallint,
     AllowMessageBoxShow boolean,
-    ID_PC_Country varchar,
+    ID_PC_Country citext,
     MotorShowingMode smallint,
     ApplicationRunningMode smallint,
     MaterialIdentificationMode smallint,
@@ -2050,16 +2055,16 @@ CREATE TABLE dbo.P_ParamParcDB (
     WearRateRed double precision,
     PeriodSupplementaryForServicingAndRepair integer,
     ParametersArrayParc bytea,
-    LastOrderCodeOrder varchar,
-    LastMaintenanceReference varchar,
+    LastOrderCodeOrder citext,
+    LastMaintenanceReference citext,
     FuelLineMaxKm integer,
-    LastSinisterStump varchar,
-    LastSinisterCode varchar
+    LastSinisterStump citext,
+    LastSinisterCode citext
 );
 
 CREATE TABLE dbo.P_ParcControl (
-    PK_PC varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
+    PK_PC citext NOT NULL PRIMARY KEY,
+    Label citext,
     ControlTargetType smallint,
     TimePeriodicityType smallint,
     KmPeriodicityValue integer,
@@ -2067,15 +2072,15 @@ CREATE TABLE dbo.P_ParcControl (
     ControlImg bytea,
     AlertDaysBefore integer,
     AuditTimeStamp timestamp,
-    Code varchar,
-    ID_Contact varchar,
+    Code citext,
+    ID_Contact citext,
     SpecialDatetimeAlert timestamp,
     OdometerPeriodicityType smallint,
     TimePeriodicityValue integer,
     TimePeriodicityValueType smallint,
     AlertKmBefore integer,
     ControlVignette bytea,
-    ID_Third varchar,
+    ID_Third citext,
     HourPeriodicityValue integer,
     AlertHrBefore integer,
     HourPeriodicityType smallint,
@@ -2084,8 +2089,8 @@ CREATE TABLE dbo.P_ParcControl (
 );
 
 CREATE TABLE dbo.P_PersonType (
-    PK_PPE varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
+    PK_PPE citext NOT NULL PRIMARY KEY,
+    Label citext,
     CanDrive boolean NOT NULL DEFAULT false,
     AuditTimeStamp timestamp,
     NumberType integer NOT NULL DEFAULT 0,
@@ -2095,12 +2100,12 @@ CREATE TABLE dbo.P_PersonType (
 );
 
 CREATE TABLE dbo.P_RegionFR (
-    PK_PRFR varchar(36) NOT NULL PRIMARY KEY,
-    NameRegion varchar
+    PK_PRFR citext NOT NULL PRIMARY KEY,
+    NameRegion citext
 );
 
 CREATE TABLE dbo.P_RegionRateFR (
-    PK_RR varchar(36) NOT NULL PRIMARY KEY,
+    PK_RR citext NOT NULL PRIMARY KEY,
     RateTIPP double precision,
     NumberRegion integer,
     DateEffect timestamp,
@@ -2108,16 +2113,16 @@ CREATE TABLE dbo.P_RegionRateFR (
 );
 
 CREATE TABLE dbo.P_ReportCustomList (
-    PK_PRCL varchar(36) NOT NULL PRIMARY KEY,
+    PK_PRCL citext NOT NULL PRIMARY KEY,
     ReadOnlySolid boolean,
-    FieldsSeparator varchar,
-    TextDelimiteur varchar,
+    FieldsSeparator citext,
+    TextDelimiteur citext,
     ShowLevel integer,
     ShowLevelTotal boolean,
     ShowSubTotalLines boolean,
     Landscape boolean,
     InsertMemo smallint,
-    ID_T_LetterModel varchar,
+    ID_T_LetterModel citext,
     ShowLetterModelHearder boolean,
     ShowLetterModelFooter boolean,
     HourMinuteDecimal smallint,
@@ -2128,17 +2133,17 @@ CREATE TABLE dbo.P_ReportCustomList (
 );
 
 CREATE TABLE dbo.P_ReportList (
-    PK_PRL varchar(36) NOT NULL PRIMARY KEY,
-    ID_P_ReportListRef varchar,
-    ID_F_ParamUser varchar,
-    ID_P_ReportCustomList varchar,
-    ID_LINK varchar,
+    PK_PRL citext NOT NULL PRIMARY KEY,
+    ID_P_ReportListRef citext,
+    ID_F_ParamUser citext,
+    ID_P_ReportCustomList citext,
+    ID_LINK citext,
     Famille smallint,
     SousFamille smallint,
-    Name varchar,
-    Title varchar,
-    Description varchar,
-    DescriptionFiltre varchar,
+    Name citext,
+    Title citext,
+    Description citext,
+    DescriptionFiltre citext,
     Type smallint,
     PeriodType smallint,
     PeriodSize smallint,
@@ -2146,71 +2151,71 @@ CREATE TABLE dbo.P_ReportList (
     DateBegin timestamp,
     DateEnd timestamp,
     NationNumeric smallint,
-    Code varchar,
+    Code citext,
     LabelId integer,
     DisplayPeriodLabel boolean,
-    ID_F_GroupUsers varchar,
-    SQLQuery varchar,
+    ID_F_GroupUsers citext,
+    SQLQuery citext,
     MultiElementToSoft integer,
     IsParcReport boolean,
-    MoreSettings varchar,
+    MoreSettings citext,
     IsDefault boolean,
     NotPrintArrayWithOutData boolean
 );
 
 CREATE TABLE dbo.P_ReportParentChild (
-    PK_PRPC varchar(36) NOT NULL PRIMARY KEY,
-    ID_P_ReportList varchar,
+    PK_PRPC citext NOT NULL PRIMARY KEY,
+    ID_P_ReportList citext,
     ReportTable smallint,
     TableParent boolean
 );
 
 CREATE TABLE dbo.P_ReportTableLink (
-    Pk_RTL varchar(36) NOT NULL PRIMARY KEY,
-    ID_LINK varchar,
+    Pk_RTL citext NOT NULL PRIMARY KEY,
+    ID_LINK citext,
     ParentTable smallint,
     ChildTable smallint,
-    CriteriaFrom varchar,
-    CriteriaWhere varchar,
-    ShowFields varchar
+    CriteriaFrom citext,
+    CriteriaWhere citext,
+    ShowFields citext
 );
 
 CREATE TABLE dbo.P_SelectedMaterial (
-    PK_PSM varchar(36) NOT NULL PRIMARY KEY,
-    Description varchar,
+    PK_PSM citext NOT NULL PRIMARY KEY,
+    Description citext,
     MaterialModel smallint,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.P_SubFamily (
-    PK_PSF varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
+    PK_PSF citext NOT NULL PRIMARY KEY,
+    Label citext,
     IsBillingLevel boolean,
-    ID_Family varchar,
-    Code varchar,
+    ID_Family citext,
+    Code citext,
     AuditTimeStamp timestamp,
     IsActive boolean,
     TypeSubFamily integer
 );
 
 CREATE TABLE dbo.P_TireAxlePosition (
-    PK_PTAP varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
+    PK_PTAP citext NOT NULL PRIMARY KEY,
+    Label citext,
     AudiTimeStamp timestamp,
-    Code varchar,
+    Code citext,
     AxleOrientation smallint,
     AxlePosition smallint
 );
 
 CREATE TABLE dbo.P_TireBrand (
-    PK_PTB varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
+    PK_PTB citext NOT NULL PRIMARY KEY,
+    Label citext,
     AudiTimeStamp timestamp
 );
 
 CREATE TABLE dbo.P_TireOrigine (
-    PK_PTO varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
+    PK_PTO citext NOT NULL PRIMARY KEY,
+    Label citext,
     NbKmRed integer,
     NbKmOrange integer,
     NbDayRed integer,
@@ -2219,65 +2224,65 @@ CREATE TABLE dbo.P_TireOrigine (
 );
 
 CREATE TABLE dbo.P_TireProfile (
-    PK_PTP varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
+    PK_PTP citext NOT NULL PRIMARY KEY,
+    Label citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.P_TireSize (
-    PK_PTS varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
+    PK_PTS citext NOT NULL PRIMARY KEY,
+    Label citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.P_Unavailability (
-    PK_PU varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
+    PK_PU citext NOT NULL PRIMARY KEY,
+    Label citext,
     DisplayColor integer,
-    Code varchar,
+    Code citext,
     DefaultDuration integer
 );
 
 CREATE TABLE dbo.P_Unit (
-    PK_PU varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
-    ID_Parent varchar,
+    PK_PU citext NOT NULL PRIMARY KEY,
+    Label citext,
+    ID_Parent citext,
     IsBillingLevel boolean,
     AuditTimeStamp timestamp,
-    Code varchar,
+    Code citext,
     IsActive boolean
 );
 
 CREATE TABLE dbo.P_VAT (
-    PK_PVAT varchar(36) NOT NULL PRIMARY KEY,
-    Name varchar,
+    PK_PVAT citext NOT NULL PRIMARY KEY,
+    Name citext,
     Code integer,
     DefaultValue boolean,
     AccountingCode integer
 );
 
 CREATE TABLE dbo.P_VAT_Rates (
-    PK_PVATRates varchar(36) NOT NULL PRIMARY KEY,
-    ID_P_VAT varchar,
+    PK_PVATRates citext NOT NULL PRIMARY KEY,
+    ID_P_VAT citext,
     Rate double precision,
     EffectDate timestamp
 );
 
 CREATE TABLE dbo.P_VehicleBrand (
-    PK_PVB varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
+    PK_PVB citext NOT NULL PRIMARY KEY,
+    Label citext,
     EquipmentType smallint
 );
 
 CREATE TABLE dbo.P_VehicleModel (
-    PK_VM varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
-    ID_PVB_Brand varchar,
+    PK_VM citext NOT NULL PRIMARY KEY,
+    Label citext,
+    ID_PVB_Brand citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.P_WageInter_WeeksTypes (
-    PK_WIWT varchar(36) NOT NULL PRIMARY KEY,
+    PK_WIWT citext NOT NULL PRIMARY KEY,
     Code smallint,
     MondayMin integer,
     MondayMax integer,
@@ -2295,74 +2300,74 @@ CREATE TABLE dbo.P_WageInter_WeeksTypes (
     SundayMax integer,
     IsNightWorking boolean,
     MaxWeekDuration integer,
-    Label varchar,
+    Label citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.R_ArticleMoving (
-    PK_AM varchar(36) NOT NULL PRIMARY KEY,
-    ID_Third varchar,
-    ID_Article varchar,
+    PK_AM citext NOT NULL PRIMARY KEY,
+    ID_Third citext,
+    ID_Article citext,
     MovingDate timestamp,
     Quantity double precision,
     MovingType smallint,
     PurchasePrice double precision,
     InvoicingPrice double precision,
     AuditTimeStamp timestamp,
-    ID_Maintenance varchar,
-    ID_Material varchar,
-    ID_Mechanician varchar,
+    ID_Maintenance citext,
+    ID_Material citext,
+    ID_Mechanician citext,
     MaterialModel smallint,
-    Reference varchar,
+    Reference citext,
     Received boolean,
     PublicPrice double precision,
     Rate double precision,
-    ID_F_Tire varchar,
+    ID_F_Tire citext,
     OdometerMaterial integer,
-    CodeDelivery varchar,
-    ID_F_Store varchar,
-    ID_F_Bill varchar,
+    CodeDelivery citext,
+    ID_F_Store citext,
+    ID_F_Bill citext,
     IsChecked boolean,
-    ReferenceExt varchar
+    ReferenceExt citext
 );
 
 CREATE TABLE dbo.R_BillCalendar (
-    PK_RBC varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_BillRate varchar,
+    PK_RBC citext NOT NULL PRIMARY KEY,
+    ID_F_BillRate citext,
     Calendar smallint,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.R_Bonuses (
-    PK_RB varchar(36) NOT NULL PRIMARY KEY,
-    ID_Person varchar,
-    ID_P_Bonuses varchar,
+    PK_RB citext NOT NULL PRIMARY KEY,
+    ID_Person citext,
+    ID_P_Bonuses citext,
     Day timestamp,
     Amount double precision,
     Manual boolean NOT NULL DEFAULT false,
     State smallint,
     Type smallint,
-    Code varchar,
-    ID_F_Enterprise varchar,
+    Code citext,
+    ID_F_Enterprise citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.R_BusinessLine (
-    PK_RBL varchar(36) NOT NULL PRIMARY KEY,
-    ID_Hardware varchar,
+    PK_RBL citext NOT NULL PRIMARY KEY,
+    ID_Hardware citext,
     HardwareModel smallint,
     BusinessDate timestamp,
     Amount double precision
 );
 
 CREATE TABLE dbo.R_CalActivity (
-    PK_RCA varchar(36) NOT NULL PRIMARY KEY,
+    PK_RCA citext NOT NULL PRIMARY KEY,
     Day timestamp,
     BeginDate timestamp,
     EndTime timestamp,
     Duration integer,
     Chrono bytea,
-    ID_F_Person varchar,
+    ID_F_Person citext,
     TotalDriving integer,
     TotalWorking integer,
     TotalWaiting integer,
@@ -2382,7 +2387,7 @@ CREATE TABLE dbo.R_CalActivity (
     TotalRegulier integer,
     TotalOccasionnel integer,
     VacationCompletion integer,
-    ID_F_Enterprise varchar,
+    ID_F_Enterprise citext,
     TotalNightMorningBonuses integer,
     TotalNightEveningBonuses integer,
     TotalNightEveningBonusesWaiting integer,
@@ -2392,13 +2397,13 @@ CREATE TABLE dbo.R_CalActivity (
 );
 
 CREATE TABLE dbo.R_CalActivityInf (
-    PK_RCAI varchar(36) NOT NULL PRIMARY KEY,
+    PK_RCAI citext NOT NULL PRIMARY KEY,
     Day timestamp,
     BeginDate timestamp,
     EndTime timestamp,
     Duration integer,
     Chrono bytea,
-    ID_F_Person varchar,
+    ID_F_Person citext,
     TotalDriving integer,
     TotalWorking integer,
     TotalWaiting integer,
@@ -2418,7 +2423,7 @@ CREATE TABLE dbo.R_CalActivityInf (
     TotalRegulier integer,
     TotalOccasionnel integer,
     VacationCompletion integer,
-    ID_F_Enterprise varchar,
+    ID_F_Enterprise citext,
     TotalNightMorningBonuses integer,
     TotalNightEveningBonuses integer,
     TotalNightEveningBonusesWaiting integer,
@@ -2428,14 +2433,14 @@ CREATE TABLE dbo.R_CalActivityInf (
 );
 
 CREATE TABLE dbo.R_CalActivityVehicle (
-    PK_RCAV varchar(36) NOT NULL PRIMARY KEY,
+    PK_RCAV citext NOT NULL PRIMARY KEY,
     Day timestamp,
     BeginDate timestamp,
     EndTime timestamp,
     Duration integer,
     Chrono bytea,
-    ID_F_Person varchar,
-    ID_F_Vehicle varchar,
+    ID_F_Person citext,
+    ID_F_Vehicle citext,
     TotalDriving integer,
     TotalWorking integer,
     TotalWaiting integer,
@@ -2455,14 +2460,14 @@ CREATE TABLE dbo.R_CalActivityVehicle (
     TotalRegulier integer,
     TotalOccasionnel integer,
     VacationCompletion integer,
-    ID_F_Enterprise varchar,
+    ID_F_Enterprise citext,
     OdometerStart integer,
     OdometerEnd integer
 );
 
 CREATE TABLE dbo.R_CalDatas (
-    PK_RCD varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Person varchar,
+    PK_RCD citext NOT NULL PRIMARY KEY,
+    ID_F_Person citext,
     Day timestamp,
     OT_ID_ATO_CompleteDay integer,
     OT_ID_ATO_Morning integer,
@@ -2493,13 +2498,13 @@ CREATE TABLE dbo.R_CalDatas (
     OT_ID_ATO_CompleteDayDuration integer,
     OT_ID_ATO_MorningDuration integer,
     OT_ID_ATO_AfternoonDuration integer,
-    OT_ID_ATO_CompleteDayStrShort varchar,
-    OT_ID_ATO_MorningStrShort varchar,
-    OT_ID_ATO_AfternoonStrShort varchar,
-    OT_ID_ATO_Additional1StrShort varchar,
-    OT_ID_ATO_Additional2StrShort varchar,
-    OT_ID_ATO_Additional3StrShort varchar,
-    OT_ID_ATO_Additional4StrShort varchar,
+    OT_ID_ATO_CompleteDayStrShort citext,
+    OT_ID_ATO_MorningStrShort citext,
+    OT_ID_ATO_AfternoonStrShort citext,
+    OT_ID_ATO_Additional1StrShort citext,
+    OT_ID_ATO_Additional2StrShort citext,
+    OT_ID_ATO_Additional3StrShort citext,
+    OT_ID_ATO_Additional4StrShort citext,
     EXP_MorningNational double precision,
     EXP_MorningInternational double precision,
     EXP_MorningUniqueMeal double precision,
@@ -2615,37 +2620,37 @@ CREATE TABLE dbo.R_CalDatas (
     OT_098_Duration integer,
     OT_099_Duration integer,
     OT_100_Duration integer,
-    ID_F_Enterprise varchar,
-    ServiceDurationInAdditionDescription varchar,
+    ID_F_Enterprise citext,
+    ServiceDurationInAdditionDescription citext,
     EXP_NightNational double precision,
     EXP_NightInternational double precision,
     OT_QuotaCR integer,
     OT_QuotaCRReplacement integer,
     OT_QuotaCRNight integer,
-    CommentDay varchar
+    CommentDay citext
 );
 
 CREATE TABLE dbo.R_CalDatasMaterial (
-    PK_RCDM varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Material varchar,
+    PK_RCDM citext NOT NULL PRIMARY KEY,
+    ID_F_Material citext,
     Day timestamp,
     ID_PI_Morning smallint,
     ID_PI_Afternoon smallint,
-    ID_PI_MorningLabelShort varchar,
-    ID_PI_AfternoonLabelShort varchar,
-    ID_F_Enterprise varchar,
+    ID_PI_MorningLabelShort citext,
+    ID_PI_AfternoonLabelShort citext,
+    ID_F_Enterprise citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.R_CalDatasWageInter (
-    PK_RCDWI varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Person varchar,
+    PK_RCDWI citext NOT NULL PRIMARY KEY,
+    ID_F_Person citext,
     Day timestamp,
     DateBegin timestamp,
     DateEnd timestamp,
     TrainBoatDurationInf4 integer,
     TrainBoatDurationSup4 integer,
-    DayTypeStr varchar,
+    DayTypeStr citext,
     Service integer,
     Working integer,
     Working200Percent integer,
@@ -2661,7 +2666,7 @@ CREATE TABLE dbo.R_CalDatasWageInter (
     RGPT integer,
     TotalNight integer,
     Team integer,
-    Comment varchar,
+    Comment citext,
     ExpenseMN smallint,
     ExpenseMI smallint,
     ExpenseSN smallint,
@@ -2681,23 +2686,23 @@ CREATE TABLE dbo.R_CalDatasWageInter (
     AmplitudeCorrected integer,
     RegOcca smallint,
     WorkingAdjustment integer,
-    ID_F_Enterprise varchar,
-    DayTypeStrExport varchar,
+    ID_F_Enterprise citext,
+    DayTypeStrExport citext,
     PWIWT_Code smallint,
     YearWeekNumber integer
 );
 
 CREATE TABLE dbo.R_CertificatesActivity (
-    PK_RCA varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Person varchar,
+    PK_RCA citext NOT NULL PRIMARY KEY,
+    ID_F_Person citext,
     PeriodBegin timestamp,
     PeriodEnd timestamp,
-    ID_F_Enterprise varchar
+    ID_F_Enterprise citext
 );
 
 CREATE TABLE dbo.R_EEC_RulesDay (
-    PK_REEC varchar(36) NOT NULL PRIMARY KEY,
-    ID_Person varchar,
+    PK_REEC citext NOT NULL PRIMARY KEY,
+    ID_Person citext,
     DateBegin timestamp,
     DateEnd timestamp,
     TotalDriving integer,
@@ -2728,15 +2733,15 @@ CREATE TABLE dbo.R_EEC_RulesDay (
     DurationAmplitudeLDAgreement integer,
     TravelerAmplitudeIndemnity1 integer,
     TravelerAmplitudeIndemnity2 integer,
-    ID_F_Enterprise varchar,
+    ID_F_Enterprise citext,
     TotalNightTimesBonuses integer,
     TotalNightTimesBonusesWaiting integer,
     TotalNightTimesPenibility integer
 );
 
 CREATE TABLE dbo.R_EEC_RulesDayInf (
-    PK_REECI varchar(36) NOT NULL PRIMARY KEY,
-    ID_Person varchar,
+    PK_REECI citext NOT NULL PRIMARY KEY,
+    ID_Person citext,
     DateBegin timestamp,
     DateEnd timestamp,
     TotalDriving integer,
@@ -2767,42 +2772,42 @@ CREATE TABLE dbo.R_EEC_RulesDayInf (
     DurationAmplitudeLDAgreement integer,
     TravelerAmplitudeIndemnity1 integer,
     TravelerAmplitudeIndemnity2 integer,
-    ID_F_Enterprise varchar,
+    ID_F_Enterprise citext,
     TotalNightTimesBonuses integer,
     TotalNightTimesBonusesWaiting integer,
     TotalNightTimesPenibility integer
 );
 
 CREATE TABLE dbo.R_Expenses (
-    PK_RE varchar(36) NOT NULL PRIMARY KEY,
-    ID_Person varchar,
-    ID_P_Expenses varchar,
+    PK_RE citext NOT NULL PRIMARY KEY,
+    ID_Person citext,
+    ID_P_Expenses citext,
     Day timestamp,
     Amount double precision,
     Manual boolean,
     State smallint,
     Type smallint,
-    Code varchar,
-    ID_F_Enterprise varchar,
+    Code citext,
+    ID_F_Enterprise citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.R_FST_FW (
-    PK_RFSTFW varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Store varchar,
-    ID_F_Workshop varchar
+    PK_RFSTFW citext NOT NULL PRIMARY KEY,
+    ID_F_Store citext,
+    ID_F_Workshop citext
 );
 
 CREATE TABLE dbo.R_FW_ClassificationLine (
-    PK_RFWCL varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Workshop varchar
+    PK_RFWCL citext NOT NULL PRIMARY KEY,
+    ID_F_Workshop citext
 );
 
 CREATE TABLE dbo.R_FreeField (
-    PK_RFF varchar(36) NOT NULL PRIMARY KEY,
-    ID_PFF varchar,
-    ID_Material varchar,
-    DataText varchar,
+    PK_RFF citext NOT NULL PRIMARY KEY,
+    ID_PFF citext,
+    ID_Material citext,
+    DataText citext,
     DataFloat double precision,
     DataNum integer,
     DataDate timestamp,
@@ -2811,11 +2816,11 @@ CREATE TABLE dbo.R_FreeField (
 );
 
 CREATE TABLE dbo.R_FreeFieldS (
-    PK_RFFS varchar(36) NOT NULL PRIMARY KEY,
-    ID_PFFS varchar,
-    ID_Target varchar,
+    PK_RFFS citext NOT NULL PRIMARY KEY,
+    ID_PFFS citext,
+    ID_Target citext,
     TargetDate timestamp,
-    DataText varchar,
+    DataText citext,
     DataFloat double precision,
     DataNum integer,
     DataDate timestamp,
@@ -2823,33 +2828,33 @@ CREATE TABLE dbo.R_FreeFieldS (
 );
 
 CREATE TABLE dbo.R_FuelLine (
-    PK_RFL varchar(36) NOT NULL PRIMARY KEY,
-    ContractNumber varchar,
+    PK_RFL citext NOT NULL PRIMARY KEY,
+    ContractNumber citext,
     VehicleCard integer,
     DriverCard integer,
     ProductCode integer,
     ProductCodeInternal integer,
-    ProductName varchar,
+    ProductName citext,
     Volume double precision,
     TakingTime timestamp,
-    CountryCode varchar,
-    StationNumber varchar,
-    StationName varchar,
+    CountryCode citext,
+    StationNumber citext,
+    StationName citext,
     InvoiceTime timestamp,
-    InvoiceNumber varchar,
+    InvoiceNumber citext,
     AbductionVATRate double precision,
-    AbductionCurrencyCode varchar,
+    AbductionCurrencyCode citext,
     AbductionWithoutVATAmount double precision,
     AbductionVATAmount double precision,
     AbductionAmount double precision,
-    PaymentCurrencyCode varchar,
+    PaymentCurrencyCode citext,
     PaymentWithoutVATAmount double precision,
     PaymentVATAmount double precision,
     PaymentAmount double precision,
     OdometerValue integer,
-    VRN varchar,
-    ArticleType varchar,
-    Service varchar,
+    VRN citext,
+    ArticleType citext,
+    Service citext,
     UnitPrice double precision,
     Duration integer,
     TraveledKm integer,
@@ -2858,85 +2863,85 @@ CREATE TABLE dbo.R_FuelLine (
     TraveledHour double precision,
     FuelHourConsuming double precision,
     InputTypeSource smallint,
-    PersonIdentity varchar,
-    ID_Vehicle varchar,
-    ID_F_Person varchar,
-    ID_P_FuelStation varchar,
+    PersonIdentity citext,
+    ID_Vehicle citext,
+    ID_F_Person citext,
+    ID_P_FuelStation citext,
     Refueling boolean,
     IsControled boolean,
     RefuelingVolume double precision,
     RefuelingTravelerKm integer,
     RefuelingPaymentAmount double precision,
-    Source varchar,
+    Source citext,
     AuditTimeStamp timestamp,
-    ID_F_Enterprise varchar
+    ID_F_Enterprise citext
 );
 
 CREATE TABLE dbo.R_GateLine (
-    PK_RGL varchar(36) NOT NULL PRIMARY KEY,
-    CodeEnr varchar,
-    SubFleet varchar,
-    PAN varchar,
+    PK_RGL citext NOT NULL PRIMARY KEY,
+    CodeEnr citext,
+    SubFleet citext,
+    PAN citext,
     Day timestamp,
     ExitDate timestamp,
-    Company varchar,
+    Company citext,
     EntryGate integer,
-    EntryGateName varchar,
-    EntryHighway varchar,
+    EntryGateName citext,
+    EntryHighway citext,
     EntryDistributor integer,
     ExitGate integer,
-    ExitGateName varchar,
-    ExitHighway varchar,
+    ExitGateName citext,
+    ExitHighway citext,
     ExitDistributor integer,
     OdometerValue double precision,
     ClassNumber integer,
-    VRN varchar,
-    Service varchar,
+    VRN citext,
+    Service citext,
     Quantity double precision,
     VATRate double precision,
     DutyFreeAmount double precision,
     VATAmount double precision,
     Amount double precision,
-    Type varchar,
-    BadgeNumber varchar,
-    BadgeType varchar,
-    Country varchar,
-    Currency varchar,
+    Type citext,
+    BadgeNumber citext,
+    BadgeType citext,
+    Country citext,
+    Currency citext,
     PerformedKilometer integer,
-    PersonIdentity varchar,
+    PersonIdentity citext,
     DriverCard integer,
     VehicleCard integer,
-    ID_Vehicle varchar,
-    ID_F_Person varchar,
-    ID_F_Enterprise varchar,
+    ID_Vehicle citext,
+    ID_F_Person citext,
+    ID_F_Enterprise citext,
     IDDrivenKm integer,
-    ID_P_GATE_ENTRY varchar,
-    ID_P_GATE_EXIT varchar,
-    Source varchar,
+    ID_P_GATE_ENTRY citext,
+    ID_P_GATE_EXIT citext,
+    Source citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.R_Immobilization (
-    PK_IM varchar(36) NOT NULL PRIMARY KEY,
+    PK_IM citext NOT NULL PRIMARY KEY,
     BeginImmobilization timestamp,
     EndImmobilization timestamp,
-    ID_Maintenance varchar,
-    ID_Material varchar,
+    ID_Maintenance citext,
+    ID_Material citext,
     MaterialModel smallint,
     AuditTimeStamp timestamp,
-    ID_MaintenanceGroup varchar,
+    ID_MaintenanceGroup citext,
     Duration integer,
     ID_PImmobilization smallint,
-    ID_F_Enterprise varchar,
-    ExternalID varchar,
-    ExternalLabel varchar,
+    ID_F_Enterprise citext,
+    ExternalID citext,
+    ExternalLabel citext,
     SyncStatus smallint
 );
 
 CREATE TABLE dbo.R_Infringements (
-    PK_RI varchar(36) NOT NULL PRIMARY KEY,
-    ID_Person varchar,
-    ID_PI_Infringements varchar,
+    PK_RI citext NOT NULL PRIMARY KEY,
+    ID_Person citext,
+    ID_PI_Infringements citext,
     DateBegin timestamp,
     DateEnd timestamp,
     Duration integer,
@@ -2947,34 +2952,34 @@ CREATE TABLE dbo.R_Infringements (
     PeriodType smallint,
     PointsDRE integer,
     PointsQuality integer,
-    Detail varchar,
-    UserInformations varchar,
+    Detail citext,
+    UserInformations citext,
     GravityDegree smallint,
-    CodeSanction varchar,
-    ID_F_Enterprise varchar
+    CodeSanction citext,
+    ID_F_Enterprise citext
 );
 
 CREATE TABLE dbo.R_KCC_AdditionalKmCost (
-    PK_RKCC_AKC varchar(36) NOT NULL PRIMARY KEY,
+    PK_RKCC_AKC citext NOT NULL PRIMARY KEY,
     DtRefMonth timestamp,
-    ID_Material varchar,
+    ID_Material citext,
     MaterialModel smallint,
     AuditTimeStamp timestamp,
     IsManualRecord boolean,
     MoveRecordToNext boolean,
-    ID_Parent varchar
+    ID_Parent citext
 );
 
 CREATE TABLE dbo.R_KCC_AssosiatedMaterial (
-    PK_RKCC_AM varchar(36) NOT NULL PRIMARY KEY,
+    PK_RKCC_AM citext NOT NULL PRIMARY KEY,
     DtRefMonth timestamp,
-    ID_Material varchar,
+    ID_Material citext,
     MaterialModel smallint,
     AuditTimeStamp timestamp,
-    ID_MaterialAttached varchar,
+    ID_MaterialAttached citext,
     MaterialModelAttached smallint,
-    ID_C_AssociatedMaterial varchar,
-    AssociatedMaterialLabel varchar,
+    ID_C_AssociatedMaterial citext,
+    AssociatedMaterialLabel citext,
     AssociatedMaterialLabelManual boolean,
     AssociatedMaterialAmount double precision,
     AssociatedMaterialAmountManual boolean,
@@ -2985,24 +2990,24 @@ CREATE TABLE dbo.R_KCC_AssosiatedMaterial (
 );
 
 CREATE TABLE dbo.R_KCC_CostStructure (
-    PK_RKCC_CS varchar(36) NOT NULL PRIMARY KEY,
+    PK_RKCC_CS citext NOT NULL PRIMARY KEY,
     DtRefMonth timestamp,
-    ID_Material varchar,
+    ID_Material citext,
     MaterialModel smallint,
     AuditTimeStamp timestamp,
-    ID_F_EnterpriseParc varchar,
-    ID_Activity varchar,
-    ActivityLabel varchar,
+    ID_F_EnterpriseParc citext,
+    ID_Activity citext,
+    ActivityLabel citext,
     ActivityLabelManual boolean,
     StructureCostAmount double precision,
     StructureCostAmountManual boolean,
-    ID_F_CostStructureLine varchar
+    ID_F_CostStructureLine citext
 );
 
 CREATE TABLE dbo.R_KCC_DistributionKeys (
-    PK_RKCC_DK varchar(36) NOT NULL PRIMARY KEY,
+    PK_RKCC_DK citext NOT NULL PRIMARY KEY,
     DtRefMonth timestamp,
-    ID_Material varchar,
+    ID_Material citext,
     MaterialModel smallint,
     AuditTimeStamp timestamp,
     DistanceKmMonth integer,
@@ -3016,12 +3021,12 @@ CREATE TABLE dbo.R_KCC_DistributionKeys (
 );
 
 CREATE TABLE dbo.R_KCC_DriverCost (
-    PK_RKCC_DC varchar(36) NOT NULL PRIMARY KEY,
+    PK_RKCC_DC citext NOT NULL PRIMARY KEY,
     DtRefMonth timestamp,
-    ID_Material varchar,
+    ID_Material citext,
     MaterialModel smallint,
     AuditTimeStamp timestamp,
-    ID_F_PersonParc varchar,
+    ID_F_PersonParc citext,
     DriverCostAmount double precision,
     DriverCostAmountManual boolean,
     ServiceDurationPersonMaterial integer,
@@ -3030,21 +3035,21 @@ CREATE TABLE dbo.R_KCC_DriverCost (
     ChargedPayAmountManual boolean,
     OtherExpensesAmount double precision,
     OtherExpensesAmountManual boolean,
-    ID_R_OtherExpenses varchar,
-    ID_POtherExpense varchar,
-    Description varchar,
+    ID_R_OtherExpenses citext,
+    ID_POtherExpense citext,
+    Description citext,
     DescriptionManual boolean,
     IsManualRecord boolean,
     MoveRecordToNext boolean,
-    ID_Parent varchar,
+    ID_Parent citext,
     DistributionKey integer,
     DistributionKeyManual boolean
 );
 
 CREATE TABLE dbo.R_KCC_Financing (
-    PK_RKCC_FIN varchar(36) NOT NULL PRIMARY KEY,
+    PK_RKCC_FIN citext NOT NULL PRIMARY KEY,
     DtRefMonth timestamp,
-    ID_Material varchar,
+    ID_Material citext,
     MaterialModel smallint,
     AuditTimeStamp timestamp,
     FinancingAmount double precision,
@@ -3056,125 +3061,125 @@ CREATE TABLE dbo.R_KCC_Financing (
 );
 
 CREATE TABLE dbo.R_KCC_Fuel (
-    PK_RKCC_F varchar(36) NOT NULL PRIMARY KEY,
+    PK_RKCC_F citext NOT NULL PRIMARY KEY,
     DtRefMonth timestamp,
-    ID_Material varchar,
+    ID_Material citext,
     MaterialModel smallint,
     AuditTimeStamp timestamp,
-    ID_P_Fuel varchar,
+    ID_P_Fuel citext,
     FuelAmount double precision,
     FuelAmountManual boolean,
     Volume double precision,
     VolumeManual boolean,
     IsManualRecord boolean,
     MoveRecordToNext boolean,
-    ID_Parent varchar
+    ID_Parent citext
 );
 
 CREATE TABLE dbo.R_KCC_Gates (
-    PK_RKCC_G varchar(36) NOT NULL PRIMARY KEY,
+    PK_RKCC_G citext NOT NULL PRIMARY KEY,
     DtRefMonth timestamp,
-    ID_Material varchar,
+    ID_Material citext,
     MaterialModel smallint,
     AuditTimeStamp timestamp,
     GatesAmount double precision,
     GatesAmountManual boolean,
-    ID_P_GatesCompany varchar,
+    ID_P_GatesCompany citext,
     IsManualRecord boolean,
     MoveRecordToNext boolean,
-    ID_Parent varchar
+    ID_Parent citext
 );
 
 CREATE TABLE dbo.R_KCC_Insurance (
-    PK_RKCC_INS varchar(36) NOT NULL PRIMARY KEY,
+    PK_RKCC_INS citext NOT NULL PRIMARY KEY,
     DtRefMonth timestamp,
-    ID_Material varchar,
+    ID_Material citext,
     MaterialModel smallint,
     AuditTimeStamp timestamp,
-    ID_F_Insurance varchar,
-    InsuranceLabel varchar,
+    ID_F_Insurance citext,
+    InsuranceLabel citext,
     InsuranceLabelManual boolean,
     InsuranceAmount double precision,
     InsuranceAmountManual boolean,
-    ID_F_Third varchar,
+    ID_F_Third citext,
     IsManualRecord boolean,
     MoveRecordToNext boolean,
-    ID_Parent varchar
+    ID_Parent citext
 );
 
 CREATE TABLE dbo.R_KCC_Maintenance (
-    PK_RKCC_M varchar(36) NOT NULL PRIMARY KEY,
+    PK_RKCC_M citext NOT NULL PRIMARY KEY,
     DtRefMonth timestamp,
-    ID_Material varchar,
+    ID_Material citext,
     MaterialModel smallint,
     AuditTimeStamp timestamp,
-    ID_F_Third varchar,
+    ID_F_Third citext,
     MaintenanceRealCost double precision,
     MaintenanceRealCostManual boolean,
-    ID_R_Maintenance varchar,
-    RepairOrderLabel varchar,
+    ID_R_Maintenance citext,
+    RepairOrderLabel citext,
     RepairOrderLabelManual boolean,
     IsManualRecord boolean,
     MoveRecordToNext boolean,
-    ID_Parent varchar
+    ID_Parent citext
 );
 
 CREATE TABLE dbo.R_KCC_MaintenanceContract (
-    PK_RKCC_MC varchar(36) NOT NULL PRIMARY KEY,
+    PK_RKCC_MC citext NOT NULL PRIMARY KEY,
     DtRefMonth timestamp,
-    ID_Material varchar,
+    ID_Material citext,
     MaterialModel smallint,
     AuditTimeStamp timestamp,
-    ID_F_MaintenanceContract varchar,
-    MaintenanceContractLabel varchar,
+    ID_F_MaintenanceContract citext,
+    MaintenanceContractLabel citext,
     MaintenanceContractLabelManual boolean,
     MaintenanceContractAmount double precision,
     MaintenanceContractAmountManual boolean,
-    ID_F_Third varchar,
+    ID_F_Third citext,
     IsManualRecord boolean,
     MoveRecordToNext boolean,
-    ID_Parent varchar
+    ID_Parent citext
 );
 
 CREATE TABLE dbo.R_KCC_OtherExpenses (
-    PK_RKCC_OTE varchar(36) NOT NULL PRIMARY KEY,
+    PK_RKCC_OTE citext NOT NULL PRIMARY KEY,
     DtRefMonth timestamp,
-    ID_Material varchar,
+    ID_Material citext,
     MaterialModel smallint,
     AuditTimeStamp timestamp,
-    ID_R_OtherExpenses varchar,
-    P_OtherExpenses varchar,
+    ID_R_OtherExpenses citext,
+    P_OtherExpenses citext,
     MonthCost double precision,
     MonthCostManual boolean,
-    Designation varchar,
+    Designation citext,
     DesignationManual boolean,
     IsManualRecord boolean,
     MoveRecordToNext boolean,
-    ID_Parent varchar
+    ID_Parent citext
 );
 
 CREATE TABLE dbo.R_KCC_Sinisters (
-    PK_RKCC_SI varchar(36) NOT NULL PRIMARY KEY,
+    PK_RKCC_SI citext NOT NULL PRIMARY KEY,
     DtRefMonth timestamp,
-    ID_Material varchar,
+    ID_Material citext,
     MaterialModel smallint,
     AuditTimeStamp timestamp,
-    ID_R_Sinisters varchar,
-    Description varchar,
+    ID_R_Sinisters citext,
+    Description citext,
     DescriptionManual boolean,
     SinisterBalance double precision,
     SinisterBalanceManual boolean,
-    SinisterReference varchar,
+    SinisterReference citext,
     SinisterReferenceManual boolean,
     IsManualRecord boolean,
     MoveRecordToNext boolean,
-    ID_Parent varchar
+    ID_Parent citext
 );
 
 CREATE TABLE dbo.R_KilometerCostCalcul (
-    PK_RCC varchar(36) NOT NULL PRIMARY KEY,
+    PK_RCC citext NOT NULL PRIMARY KEY,
     MaterialModel smallint,
-    ID_Material varchar,
+    ID_Material citext,
     CalculateDate timestamp,
     CRKValue double precision,
     MaterialOdometerValue integer,
@@ -3195,7 +3200,7 @@ CREATE TABLE dbo.R_KilometerCostCalcul (
     OtherExpensesAmount double precision,
     StructureCostAmount double precision,
     DriverCostAmount double precision,
-    ID_F_Enterprise varchar,
+    ID_F_Enterprise citext,
     AdditionalKmCostAmout double precision,
     AssociatedMaterialAmount double precision,
     CostOneDayAmount double precision,
@@ -3211,51 +3216,51 @@ CREATE TABLE dbo.R_KilometerCostCalcul (
 );
 
 CREATE TABLE dbo.R_Maintenance (
-    PK_PM varchar(36) NOT NULL PRIMARY KEY,
-    ID_Material varchar,
-    ID_RepairOrder varchar,
+    PK_PM citext NOT NULL PRIMARY KEY,
+    ID_Material citext,
+    ID_RepairOrder citext,
     MaterialModel smallint NOT NULL DEFAULT 0,
-    IdentifiantParc varchar,
+    IdentifiantParc citext,
     ExpiryDate timestamp,
-    ID_OperationStatus varchar,
-    ID_AdministrativeStatus varchar,
+    ID_OperationStatus citext,
+    ID_AdministrativeStatus citext,
     ExpectedCost double precision,
     RealCost double precision,
     MaintenanceType smallint NOT NULL DEFAULT 0,
     AuditTimeStamp timestamp,
     ExpiryKm integer,
     IsWarranty boolean,
-    ID_Third varchar,
-    ID_TriggerAlert varchar,
+    ID_Third citext,
+    ID_TriggerAlert citext,
     IsChecked boolean,
-    ID_Invoice varchar,
-    RequestNote varchar,
-    ID_Mechanician varchar,
+    ID_Invoice citext,
+    RequestNote citext,
+    ID_Mechanician citext,
     WorkshopStatus smallint,
-    Comments varchar,
+    Comments citext,
     IsExecuted boolean,
     Duration integer,
     DurationReal integer,
     ExpiryDateEnd timestamp,
-    Reference varchar,
+    Reference citext,
     DurationPerson integer,
     IsRealDurationManual boolean,
-    ID_Person varchar,
+    ID_Person citext,
     IsRealCostManual boolean,
-    ID_F_Enterprise varchar,
+    ID_F_Enterprise citext,
     UsingHour integer,
-    ORType varchar,
-    ID_ThirdAddress varchar,
+    ORType citext,
+    ID_ThirdAddress citext,
     DurationRealInternal integer,
     IsRealDurationInternalManual boolean,
     RealCostInternal double precision,
     IsRealCostInternalManual boolean,
-    BillNumber varchar,
+    BillNumber citext,
     BillDate timestamp,
-    ID_ThirdAddressBilling varchar,
-    ID_PVAT1 varchar,
-    ID_PVAT2 varchar,
-    ID_PVAT3 varchar,
+    ID_ThirdAddressBilling citext,
+    ID_PVAT1 citext,
+    ID_PVAT2 citext,
+    ID_PVAT3 citext,
     AmountHT_VAT1 double precision,
     AmountHT_VAT2 double precision,
     AmountHT_VAT3 double precision,
@@ -3266,36 +3271,36 @@ CREATE TABLE dbo.R_Maintenance (
     AmountTTC_VAT2 double precision,
     AmountTTC_VAT3 double precision,
     RealCostTTC double precision,
-    ID_F_EnterpriseEstimate varchar,
-    ID_F_AddressEnterpriseEstimate varchar,
-    BusinessResponsibleName varchar,
-    BusinessResponsiblePhone varchar,
-    ID_F_Store varchar,
+    ID_F_EnterpriseEstimate citext,
+    ID_F_AddressEnterpriseEstimate citext,
+    BusinessResponsibleName citext,
+    BusinessResponsiblePhone citext,
+    ID_F_Store citext,
     IsExternal boolean,
-    ID_F_Bill varchar,
+    ID_F_Bill citext,
     DateClosing timestamp,
     IsClosed boolean
 );
 
 CREATE TABLE dbo.R_MaintenanceCause (
-    PK_RMC varchar(36) NOT NULL PRIMARY KEY,
-    ID_PMCT varchar,
-    ID_Sinister varchar,
-    ID_Login varchar,
+    PK_RMC citext NOT NULL PRIMARY KEY,
+    ID_PMCT citext,
+    ID_Sinister citext,
+    ID_Login citext,
     RequestDate timestamp,
-    ID_Maintenance varchar,
-    ID_MaintenanceGroup varchar,
-    Description varchar,
-    Answer varchar,
+    ID_Maintenance citext,
+    ID_MaintenanceGroup citext,
+    Description citext,
+    Answer citext,
     AuditTimeStamp timestamp,
     AnswerDate timestamp,
-    ID_Mechanician varchar,
+    ID_Mechanician citext,
     AnswerByWorkshopManager boolean
 );
 
 CREATE TABLE dbo.R_MaintenanceGroup (
-    PK_MG varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
+    PK_MG citext NOT NULL PRIMARY KEY,
+    Label citext,
     ExpiryDate timestamp,
     AuditTimeStamp timestamp
 );
@@ -3303,12 +3308,12 @@ CREATE TABLE dbo.R_MaintenanceGroup (
 CREATE TABLE dbo.R_Mapping (
     PK_M integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
     ID_DataType integer,
-    SearchField varchar,
-    SearchFieldExternal varchar,
-    DataInformation varchar,
-    DataInformationExternal varchar,
-    ID_DataDBSolid varchar,
-    ID_DataDBExternal varchar,
+    SearchField citext,
+    SearchFieldExternal citext,
+    DataInformation citext,
+    DataInformationExternal citext,
+    ID_DataDBSolid citext,
+    ID_DataDBExternal citext,
     IsActive boolean,
     MappingError smallint,
     ID_Software integer,
@@ -3316,63 +3321,63 @@ CREATE TABLE dbo.R_Mapping (
 );
 
 CREATE TABLE dbo.R_MaterialRequest (
-    PK_MR varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
-    ID_Materail varchar,
-    ID_P_Glossary varchar,
+    PK_MR citext NOT NULL PRIMARY KEY,
+    Label citext,
+    ID_Materail citext,
+    ID_P_Glossary citext,
     RequestDate timestamp,
-    Code varchar,
+    Code citext,
     SourceType smallint,
-    SourceLabel varchar,
+    SourceLabel citext,
     RequestPerformed smallint,
-    ID_Maintenance varchar
+    ID_Maintenance citext
 );
 
 CREATE TABLE dbo.R_MaterialTransportFunction (
-    PK_RMTF varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Workshop varchar
+    PK_RMTF citext NOT NULL PRIMARY KEY,
+    ID_F_Workshop citext
 );
 
 CREATE TABLE dbo.R_MechanicianPlanning (
-    PK_MP varchar(36) NOT NULL PRIMARY KEY,
-    ID_Mechanician varchar,
+    PK_MP citext NOT NULL PRIMARY KEY,
+    ID_Mechanician citext,
     DateBegin timestamp,
     DateEnd timestamp,
     TimeBegin integer,
     TimeEnd integer,
     Duration integer,
-    ID_Maintenance varchar,
+    ID_Maintenance citext,
     IsTicking boolean,
     HourCost double precision,
     RealCost double precision
 );
 
 CREATE TABLE dbo.R_OtherExpenses (
-    PK_ROE varchar(36) NOT NULL PRIMARY KEY,
-    ID_Hardware varchar,
-    ID_Driver varchar,
+    PK_ROE citext NOT NULL PRIMARY KEY,
+    ID_Hardware citext,
+    ID_Driver citext,
     EffectivePeriodBegin timestamp,
     EffectivePeriodEnd timestamp,
-    ID_F_Enterprise varchar,
+    ID_F_Enterprise citext,
     AuditTimeStamp timestamp,
-    Reference varchar
+    Reference citext
 );
 
 CREATE TABLE dbo.R_PeriodKilometerData (
-    PK_PKD varchar(36) NOT NULL PRIMARY KEY,
-    ID_Material varchar,
+    PK_PKD citext NOT NULL PRIMARY KEY,
+    ID_Material citext,
     MaterialModel smallint,
     BeginDate timestamp,
     EndDate timestamp,
     KilometerStart integer,
     KilometerFinish integer,
-    ID_F_Enterprise varchar,
+    ID_F_Enterprise citext,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.R_PersonMonthChargedPay (
-    PK_RPCP varchar(36) NOT NULL PRIMARY KEY,
-    ID_Person varchar,
+    PK_RPCP citext NOT NULL PRIMARY KEY,
+    ID_Person citext,
     BeginMonth timestamp,
     EndMonth timestamp,
     GrossPayAmount double precision,
@@ -3383,53 +3388,53 @@ CREATE TABLE dbo.R_PersonMonthChargedPay (
 );
 
 CREATE TABLE dbo.R_PersonUnavailability (
-    PK_PU varchar(36) NOT NULL PRIMARY KEY,
-    ID_Mechanician varchar,
-    ID_PUnavailability varchar,
+    PK_PU citext NOT NULL PRIMARY KEY,
+    ID_Mechanician citext,
+    ID_PUnavailability citext,
     DateBegin timestamp,
     DateEnd timestamp,
     Duration integer
 );
 
 CREATE TABLE dbo.R_Rate (
-    PK_RA varchar(36) NOT NULL PRIMARY KEY,
-    ID_AffiliateTarget varchar,
+    PK_RA citext NOT NULL PRIMARY KEY,
+    ID_AffiliateTarget citext,
     RateValue double precision,
     QuantityRate double precision,
     AffiliateTargetType smallint,
     BeginDate timestamp,
     EndDate timestamp,
     AuditTimeStamp timestamp,
-    ID_Third varchar,
-    Reference varchar,
+    ID_Third citext,
+    Reference citext,
     RatePrice double precision,
     PublicPrice double precision,
-    ID_R_ArticleMoving varchar,
-    ID_ArticleType varchar
+    ID_R_ArticleMoving citext,
+    ID_ArticleType citext
 );
 
 CREATE TABLE dbo.R_RepairOrderLine (
-    PK_RROL varchar(36) NOT NULL PRIMARY KEY,
-    Label varchar,
+    PK_RROL citext NOT NULL PRIMARY KEY,
+    Label citext,
     AuditTimeStamp timestamp,
-    RepairOrderLineCode varchar,
+    RepairOrderLineCode citext,
     WorkDuration integer,
     HourCost double precision,
     RealCost double precision,
-    ID_R_ArticleMoving varchar,
-    ID_Maintenance varchar,
+    ID_R_ArticleMoving citext,
+    ID_Maintenance citext,
     ArticlePrice double precision,
     ArticleCount double precision,
     IsChecked boolean,
     IsRealCostManual boolean,
     FixedCost double precision,
     TireAction smallint,
-    ID_P_TireAxlePosition varchar,
+    ID_P_TireAxlePosition citext,
     TireAxleNumber smallint,
     TireDisassemblyReason smallint,
     TireWearRate double precision,
-    ID_F_Tire varchar,
-    ID_PVAT varchar,
+    ID_F_Tire citext,
+    ID_PVAT citext,
     VATRate double precision,
     ProfitRate double precision,
     RealCostTTC double precision,
@@ -3439,40 +3444,40 @@ CREATE TABLE dbo.R_RepairOrderLine (
 );
 
 CREATE TABLE dbo.R_Sinisters (
-    PK_RS varchar(36) NOT NULL PRIMARY KEY,
+    PK_RS citext NOT NULL PRIMARY KEY,
     SinisterDate timestamp,
-    Reference varchar,
-    ID_Hardware varchar,
-    Description varchar,
+    Reference citext,
+    ID_Hardware citext,
+    Description citext,
     SinisterResponsability smallint,
-    ID_Driver varchar,
-    FolderNumber varchar,
+    ID_Driver citext,
+    FolderNumber citext,
     SinisterCloseDate timestamp,
-    Remark varchar,
+    Remark citext,
     DamagesCausedEnterprise double precision,
     ReceivedAmount double precision,
     ReceivedAmountDate timestamp,
     SinisterBalance double precision,
-    Comments varchar,
-    SinisterPlace varchar,
+    Comments citext,
+    SinisterPlace citext,
     AuditTimeStamp timestamp,
     SinisterImg bytea,
     MaterialModel smallint,
     Excess double precision,
-    ID_Third varchar,
+    ID_Third citext,
     Interim smallint,
-    MailType varchar,
+    MailType citext,
     MailDateSend timestamp,
-    ThirdParty varchar,
-    ID_PGlossaryParc_Location varchar,
-    ID_PGlossaryParc_Configuration varchar,
-    ID_PGlossaryParc_Circumstances varchar,
-    ID_PGlossaryParc_Period varchar,
-    ID_PGlossaryParc_Cause varchar,
-    ID_PGlossaryParc_DamageInternalType varchar,
-    ID_PGlossaryParc_DamageThirdPartyNature varchar,
-    DamageInternal varchar,
-    DamageThirdParty varchar,
+    ThirdParty citext,
+    ID_PGlossaryParc_Location citext,
+    ID_PGlossaryParc_Configuration citext,
+    ID_PGlossaryParc_Circumstances citext,
+    ID_PGlossaryParc_Period citext,
+    ID_PGlossaryParc_Cause citext,
+    ID_PGlossaryParc_DamageInternalType citext,
+    ID_PGlossaryParc_DamageThirdPartyNature citext,
+    DamageInternal citext,
+    DamageThirdParty citext,
     DeclarationInsurance smallint,
     DeclarationInsuranceDate timestamp,
     DeclarationExpert smallint,
@@ -3481,7 +3486,7 @@ CREATE TABLE dbo.R_Sinisters (
     GrayCardMandatory smallint,
     PVGendarmerie smallint,
     MaterialImmobilized smallint,
-    PolicyNumber varchar,
+    PolicyNumber citext,
     InsuranceDirectPayment double precision,
     BillDate timestamp
 );
@@ -3493,19 +3498,19 @@ CREATE TABLE dbo.R_SynchroEvents (
     ID_R_SynchronisationData integer,
     EventTypeSrc smallint,
     DataTypeSrc smallint,
-    Code varchar,
+    Code citext,
     DtBeginSrc timestamp,
     DtEndSrc timestamp,
     DurationSrc integer,
-    DescriptionSrc varchar,
+    DescriptionSrc citext,
     DtBeginTarget timestamp,
     DtEndTarget timestamp,
-    IdSrc varchar,
-    IdTarget varchar,
+    IdSrc citext,
+    IdTarget citext,
     DataTypeTarget smallint,
     EventTypeTarget smallint,
     DurationTarget integer,
-    DescriptionTarget varchar
+    DescriptionTarget citext
 );
 
 CREATE TABLE dbo.R_SynchronisationData (
@@ -3513,14 +3518,14 @@ CREATE TABLE dbo.R_SynchronisationData (
     ID_F_Synchronisation integer,
     ID_R_Mapping integer,
     ID_DataField integer,
-    DataValueSrcStr varchar,
+    DataValueSrcStr citext,
     DataValueSrcInt integer,
     DataValueSrcFloat double precision,
     DataValueSrcBit boolean,
     DataValueSrcDateBegin timestamp,
     DataValueSrcDateEnd timestamp,
     DataValueSrcBinary bytea,
-    DataValueTargetStr varchar,
+    DataValueTargetStr citext,
     DataValueTargetInt integer,
     DataValueTargetFloat double precision,
     DataValueTargetBit boolean,
@@ -3534,22 +3539,22 @@ CREATE TABLE dbo.R_SynchronisationData (
     DataTypeSource smallint,
     DataTypeTarget smallint,
     IsActive boolean,
-    DataFieldSrcInfo varchar,
-    DataFieldTargetInfo varchar
+    DataFieldSrcInfo citext,
+    DataFieldTargetInfo citext
 );
 
 CREATE TABLE dbo.R_Tour (
-    PK_RT varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Person varchar,
+    PK_RT citext NOT NULL PRIMARY KEY,
+    ID_F_Person citext,
     BeginDate timestamp,
     EndDate timestamp,
-    ID_F_Enterprise varchar
+    ID_F_Enterprise citext
 );
 
 CREATE TABLE dbo.R_WageFr_PersonInformationMonth (
-    PK_WPMI varchar(36) NOT NULL PRIMARY KEY,
-    ID_Person varchar,
-    ID_FCO_Contract varchar,
+    PK_WPMI citext NOT NULL PRIMARY KEY,
+    ID_Person citext,
+    ID_FCO_Contract citext,
     DtRefMonth timestamp,
     DtCalculation timestamp,
     DateBegin timestamp,
@@ -3615,7 +3620,7 @@ CREATE TABLE dbo.R_WageFr_PersonInformationMonth (
     Bonuses2 double precision,
     PayedVacationMaxDays double precision,
     PayedVacationDaysTaken double precision,
-    CoefficientLabel varchar,
+    CoefficientLabel citext,
     OTDurationAutoNbEECRulesDay integer,
     NbBankHolidayWorkingPeriod integer,
     NbSundayWorkingPeriod integer,
@@ -3665,9 +3670,9 @@ CREATE TABLE dbo.R_WageFr_PersonInformationMonth (
 );
 
 CREATE TABLE dbo.R_WageInter_PersonInformationMonth (
-    PK_RWI varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Person varchar,
-    ID_FCO_Contract varchar,
+    PK_RWI citext NOT NULL PRIMARY KEY,
+    ID_F_Person citext,
+    ID_FCO_Contract citext,
     DtRefMonth timestamp,
     DtCalculation timestamp,
     DateBegin timestamp,
@@ -3703,9 +3708,9 @@ CREATE TABLE dbo.R_WageInter_PersonInformationMonth (
 );
 
 CREATE TABLE dbo.R_WorkingTimesCalcul (
-    PK_RWTC varchar(36) NOT NULL PRIMARY KEY,
+    PK_RWTC citext NOT NULL PRIMARY KEY,
     MaterialModel smallint,
-    ID_Material varchar,
+    ID_Material citext,
     CalculateDate timestamp,
     WTCValue integer,
     DrivingValue integer,
@@ -3723,45 +3728,45 @@ CREATE TABLE dbo.R_WorkingTimesCalcul (
 
 CREATE TABLE dbo.T_AbsencePlanner (
     ID integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
-    AbsenceCode varchar,
+    AbsenceCode citext,
     Day timestamp,
-    Driver varchar,
+    Driver citext,
     Duration integer,
     Operation smallint,
     StatusUpdate smallint,
-    LastMark varchar,
+    LastMark citext,
     TimeStamp timestamp,
     DateCreate timestamp,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.T_Acquisition (
-    Pk_TA varchar(36) NOT NULL PRIMARY KEY,
+    Pk_TA citext NOT NULL PRIMARY KEY,
     SaveInDB boolean,
     Signature boolean,
     FileType boolean,
     Mdtp boolean,
-    FullName varchar,
-    CardNumber varchar,
+    FullName citext,
+    CardNumber citext,
     Data bytea,
-    FileName varchar,
+    FileName citext,
     BeginDate timestamp,
     EndDate timestamp,
     IdentifyVehicle boolean,
     InOutDate timestamp,
-    Username varchar,
-    Host varchar,
+    Username citext,
+    Host citext,
     ReadingDate timestamp,
-    OriginalPath varchar
+    OriginalPath citext
 );
 
 CREATE TABLE dbo.T_BolidEvent (
-    PK_TBE varchar(36) NOT NULL PRIMARY KEY,
-    ID_P_BolidEvent varchar,
-    DataText1 varchar,
-    DataText2 varchar,
-    DataText3 varchar,
-    DataText4 varchar,
+    PK_TBE citext NOT NULL PRIMARY KEY,
+    ID_P_BolidEvent citext,
+    DataText1 citext,
+    DataText2 citext,
+    DataText3 citext,
+    DataText4 citext,
     DataNumber1 double precision,
     DataNumber2 double precision,
     DataNumber3 double precision,
@@ -3772,15 +3777,15 @@ CREATE TABLE dbo.T_BolidEvent (
     DataDate4 timestamp,
     DateEvent timestamp,
     DateTreatment timestamp,
-    ID_Person varchar,
-    ID_Vehicule varchar,
-    PersonTargetText varchar,
-    ID_F_Enterprise varchar
+    ID_Person citext,
+    ID_Vehicule citext,
+    PersonTargetText citext,
+    ID_F_Enterprise citext
 );
 
 CREATE TABLE dbo.T_CalActivity (
-    PK_TCA varchar(36) NOT NULL PRIMARY KEY,
-    PK_DSD_D_SourceData varchar,
+    PK_TCA citext NOT NULL PRIMARY KEY,
+    PK_DSD_D_SourceData citext,
     Day timestamp,
     BeginDate timestamp,
     EndDate timestamp,
@@ -3789,14 +3794,14 @@ CREATE TABLE dbo.T_CalActivity (
     KmEndDate timestamp,
     Chrono bytea,
     AuditTimeStamp timestamp,
-    ID_F_Person varchar,
-    ID_FV_Vehicle varchar,
+    ID_F_Person citext,
+    ID_FV_Vehicle citext,
     TotalDriving integer,
     TotalWorking integer,
     TotalWaiting integer,
     TotalRest integer,
     TotalDoubleCrew integer,
-    ID_R_CalActivity varchar,
+    ID_R_CalActivity citext,
     IsActive boolean,
     IndexCalculateRCal integer,
     Slot integer,
@@ -3811,55 +3816,55 @@ CREATE TABLE dbo.T_CalActivity (
     TotalRegulier integer,
     TotalOccasionnel integer,
     MaxDriving integer,
-    ID_F_Enterprise varchar,
+    ID_F_Enterprise citext,
     IsActiveLocked boolean,
     Km double precision,
-    ID_Material varchar
+    ID_Material citext
 );
 
 CREATE TABLE dbo.T_CardControl (
-    PK_TCC varchar(36) NOT NULL PRIMARY KEY,
-    ID_FC_Card varchar,
+    PK_TCC citext NOT NULL PRIMARY KEY,
+    ID_FC_Card citext,
     ControlType smallint,
     ControlTime timestamp,
     ControlCardNumber_CardType smallint,
     ControlCardNumber_CardIssuingMemberState smallint,
-    ControlCardNumber_CardNumber varchar,
+    ControlCardNumber_CardNumber citext,
     VehicleRegistrationNation smallint,
-    VehicleRegistrationNumber varchar,
+    VehicleRegistrationNumber citext,
     ControlDownloadPeriodBegin timestamp,
     ControlDownloadPeriodEnd timestamp,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.T_CompanyLock (
-    PK_TCL varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Vehicle varchar
+    PK_TCL citext NOT NULL PRIMARY KEY,
+    ID_F_Vehicle citext
 );
 
 CREATE TABLE dbo.T_Consent (
-    PK_TC varchar(36) NOT NULL PRIMARY KEY,
-    ID_FP_Person varchar,
-    ID_FV_Vehicle varchar,
-    FullCardNumber varchar,
+    PK_TC citext NOT NULL PRIMARY KEY,
+    ID_FP_Person citext,
+    ID_FV_Vehicle citext,
+    FullCardNumber citext,
     Generation smallint,
     Consent boolean
 );
 
 -- only the vehicle merge reads it, moving its rows to the kept vehicle: its vehicle column alone
 CREATE TABLE dbo.T_DBUser (
-    ID_FV_Vehicle varchar
+    ID_FV_Vehicle citext
 );
 
 CREATE TABLE dbo.T_DTU (
-    PK_DTU varchar(36) NOT NULL PRIMARY KEY,
+    PK_DTU citext NOT NULL PRIMARY KEY,
     DeleteDate timestamp,
-    Login varchar,
-    PCName varchar,
-    DriverFullName varchar,
-    VehicleVRN varchar,
-    EnterpriseName varchar,
-    DeleteContextInfo varchar,
+    Login citext,
+    PCName citext,
+    DriverFullName citext,
+    VehicleVRN citext,
+    EnterpriseName citext,
+    DeleteContextInfo citext,
     DeleteForPeriod boolean,
     DeletePeriodBegin timestamp,
     DeletePeriodEnd timestamp,
@@ -3868,86 +3873,86 @@ CREATE TABLE dbo.T_DTU (
 );
 
 CREATE TABLE dbo.T_DeletedDriverInfo (
-    PK_DDI varchar(36) NOT NULL PRIMARY KEY,
-    ID_DriverDeleted varchar,
+    PK_DDI citext NOT NULL PRIMARY KEY,
+    ID_DriverDeleted citext,
     FromParc boolean,
     DeleteDate timestamp,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.T_DeletedVehicleInfo (
-    PK_DVI varchar(36) NOT NULL PRIMARY KEY,
-    ID_VehicleDeleted varchar,
+    PK_DVI citext NOT NULL PRIMARY KEY,
+    ID_VehicleDeleted citext,
     FromParc boolean,
     DeleteDate timestamp,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.T_Document (
-    PK_TD varchar(36) NOT NULL PRIMARY KEY,
-    ID_Target varchar,
+    PK_TD citext NOT NULL PRIMARY KEY,
+    ID_Target citext,
     TargetType smallint,
-    SourceFileName varchar,
+    SourceFileName citext,
     DataType smallint,
-    Name varchar,
+    Name citext,
     DateCreation timestamp,
     DataVignette bytea,
     Data bytea,
-    ID_T_DocumentsTypes varchar
+    ID_T_DocumentsTypes citext
 );
 
 CREATE TABLE dbo.T_DocumentsTypes (
-    PK_TDT varchar(36) NOT NULL PRIMARY KEY,
+    PK_TDT citext NOT NULL PRIMARY KEY,
     TargetType smallint NOT NULL DEFAULT 0,
-    Code varchar,
+    Code citext,
     TitleId smallint NOT NULL DEFAULT 0,
-    Title varchar
+    Title citext
 );
 
 CREATE TABLE dbo.T_DriverAbsence (
     ID integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
-    AbsenceCode varchar,
+    AbsenceCode citext,
     Day timestamp,
-    Driver varchar,
+    Driver citext,
     Duration integer,
     Operation smallint
 );
 
 CREATE TABLE dbo.T_Event (
-    PK_TE varchar(36) NOT NULL PRIMARY KEY,
-    ID_CodeEvent varchar,
+    PK_TE citext NOT NULL PRIMARY KEY,
+    ID_CodeEvent citext,
     BeginDate timestamp,
     EndDate timestamp,
     AuditTimeStamp timestamp,
-    DriverCardNumber varchar,
-    ID_FP_Person varchar,
-    ID_FV_Vehicle varchar,
+    DriverCardNumber citext,
+    ID_FP_Person citext,
+    ID_FV_Vehicle citext,
     SimilarEventNumber smallint,
     MaxSpeedValue smallint,
     AverageSpeedValue smallint
 );
 
 CREATE TABLE dbo.T_Graph (
-    PK_Graph varchar(36) NOT NULL PRIMARY KEY,
-    Title varchar,
-    AxisXText varchar,
-    AxisYText varchar,
-    SecondAxisYText varchar,
-    AxisXCompass varchar,
-    AxisYCompass varchar,
+    PK_Graph citext NOT NULL PRIMARY KEY,
+    Title citext,
+    AxisXText citext,
+    AxisYText citext,
+    SecondAxisYText citext,
+    AxisXCompass citext,
+    AxisYCompass citext,
     GraphType smallint,
-    AxisXDataType varchar,
-    AxisYDataType varchar,
+    AxisXDataType citext,
+    AxisYDataType citext,
     SeriesCount integer,
     SeriesSymbolStyle bytea,
     SeriesLineStyle bytea,
     Famille smallint,
     SousFamille smallint,
     NationNumeric smallint,
-    Name varchar,
-    ID_F_ParamUser varchar,
+    Name citext,
+    ID_F_ParamUser citext,
     RecordLimit integer,
-    Description varchar,
+    Description citext,
     PeriodUsed boolean,
     PeriodTypeSelect smallint,
     PeriodSizeSelect smallint,
@@ -3955,38 +3960,38 @@ CREATE TABLE dbo.T_Graph (
     PeriodBegin timestamp,
     PeriodEnd timestamp,
     ID_Graph integer,
-    HideSeries varchar,
+    HideSeries citext,
     IsParcGraph boolean,
-    SubTitle varchar,
-    SeriesColumnTitle varchar,
-    CategoryColumnTitle varchar,
-    DatasColumnTitle varchar,
+    SubTitle citext,
+    SeriesColumnTitle citext,
+    CategoryColumnTitle citext,
+    DatasColumnTitle citext,
     SeriesByGroup boolean,
     ShowPeriodTreatment boolean,
     ShowMajorGridLinesX boolean,
     ShowMajorGridLinesY boolean,
     LegendVisibility smallint,
     ShowPointLabel boolean,
-    DatasFields varchar,
-    SeriesFields varchar,
-    CategoryFields varchar,
+    DatasFields citext,
+    SeriesFields citext,
+    CategoryFields citext,
     ShowDataTables boolean,
     Landscape boolean,
-    ReportListCode varchar,
+    ReportListCode citext,
     Is3DView boolean,
     ShowIndicator boolean,
     ShowAverageLine boolean,
     SeriesDataByRowColAuto smallint,
-    ID_F_GroupUsers varchar
+    ID_F_GroupUsers citext
 );
 
 CREATE TABLE dbo.T_GraphParams (
-    PK_GraphParams varchar(36) NOT NULL PRIMARY KEY,
-    ID_Graph varchar
+    PK_GraphParams citext NOT NULL PRIMARY KEY,
+    ID_Graph citext
 );
 
 CREATE TABLE dbo.T_InsertExtract (
-    PK_IE varchar(36) NOT NULL PRIMARY KEY,
+    PK_IE citext NOT NULL PRIMARY KEY,
     Type smallint,
     BeginDate timestamp,
     EndDate timestamp,
@@ -3999,35 +4004,35 @@ CREATE TABLE dbo.T_InsertExtract (
     RegionEnd smallint,
     SlotNumber smallint,
     AuditTimeStamp timestamp,
-    ID_FP_Person varchar,
-    ID_FV_Vehicle varchar,
-    ID_F_Enterprise varchar,
+    ID_FP_Person citext,
+    ID_FV_Vehicle citext,
+    ID_F_Enterprise citext,
     DistanceDriving integer,
-    FullCardNumber varchar,
-    PK_TIE varchar
+    FullCardNumber citext,
+    PK_TIE citext
 );
 
 CREATE TABLE dbo.T_Inventory (
-    PK_TI varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Article varchar,
+    PK_TI citext NOT NULL PRIMARY KEY,
+    ID_F_Article citext,
     DateRefInventory timestamp,
-    ID_F_StorageAreas varchar,
+    ID_F_StorageAreas citext,
     Quantity double precision NOT NULL DEFAULT 0,
     AuditTimeStamp timestamp,
     StockQuantityBefore double precision,
-    ID_F_Store varchar
+    ID_F_Store citext
 );
 
 CREATE TABLE dbo.T_LetterModel (
-    PK_TLM varchar(36) NOT NULL PRIMARY KEY,
-    LM_Title varchar,
-    LM_Header varchar,
-    LM_Footer varchar,
+    PK_TLM citext NOT NULL PRIMARY KEY,
+    LM_Title citext,
+    LM_Header citext,
+    LM_Footer citext,
     Language smallint,
     CodeId smallint,
     ShowSoftwareFooter boolean,
     ShowRecordInfo boolean,
-    ReportCode varchar,
+    ReportCode citext,
     HeaderImage bytea,
     FooterImage bytea,
     HImageTop double precision,
@@ -4041,26 +4046,26 @@ CREATE TABLE dbo.T_LetterModel (
 );
 
 CREATE TABLE dbo.T_Location (
-    PK_TL varchar(36) NOT NULL PRIMARY KEY,
-    ID_Vehicule varchar,
+    PK_TL citext NOT NULL PRIMARY KEY,
+    ID_Vehicule citext,
     DateBegin timestamp,
     DateEnd timestamp,
     RegisteredCountryCode smallint,
-    RegistrationNumber varchar,
-    Label varchar
+    RegistrationNumber citext,
+    Label citext
 );
 
 -- the monitoring of the users: SessionService writes it on the customer database
 CREATE TABLE dbo.T_MonitoringUser (
-    PK_TMU varchar(36) NOT NULL PRIMARY KEY,
-    ID_Target varchar,
-    ID_UserSession varchar,
-    ID_E_Target varchar,
+    PK_TMU citext NOT NULL PRIMARY KEY,
+    ID_Target citext,
+    ID_UserSession citext,
+    ID_E_Target citext,
     AudiTimeStamp timestamp
 );
 
 CREATE TABLE dbo.T_PlaceSpecCond (
-    PK_PSC varchar(36) NOT NULL PRIMARY KEY,
+    PK_PSC citext NOT NULL PRIMARY KEY,
     TypePSC smallint,
     EntryTime timestamp,
     EntryTypeDailyWorkPeriod smallint,
@@ -4068,8 +4073,8 @@ CREATE TABLE dbo.T_PlaceSpecCond (
     DailyWorkPeriodRegion smallint,
     VehicleOdometerValue integer,
     SpecificConditionType smallint,
-    ID_FP_Person varchar,
-    ID_FV_Vehicle varchar,
+    ID_FP_Person citext,
+    ID_FV_Vehicle citext,
     AuditTimeStamp timestamp,
     EntryGnssTimeStamp timestamp,
     GnssAccuracy smallint,
@@ -4078,59 +4083,59 @@ CREATE TABLE dbo.T_PlaceSpecCond (
 );
 
 CREATE TABLE dbo.T_ReportFields (
-    PK_TRF varchar(36) NOT NULL PRIMARY KEY,
-    ID_P_ReportList varchar
+    PK_TRF citext NOT NULL PRIMARY KEY,
+    ID_P_ReportList citext
 );
 
 CREATE TABLE dbo.T_TimeClock (
-    PK_TTC varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Person varchar,
+    PK_TTC citext NOT NULL PRIMARY KEY,
+    ID_F_Person citext,
     DtEvent timestamp,
     Type smallint NOT NULL DEFAULT 0,
-    ID_F_Enterprise varchar
+    ID_F_Enterprise citext
 );
 
 CREATE TABLE dbo.T_Tooltips (
-    PK_TT varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Person varchar,
-    ID_F_Vehicle varchar,
+    PK_TT citext NOT NULL PRIMARY KEY,
+    ID_F_Person citext,
+    ID_F_Vehicle citext,
     ActivityDate timestamp,
     TypeMemo smallint,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.T_UserHistory (
-    PK_TUH varchar(36) NOT NULL PRIMARY KEY,
+    PK_TUH citext NOT NULL PRIMARY KEY,
     DateClosed timestamp,
-    HistoryRecord varchar,
-    UserName varchar,
+    HistoryRecord citext,
+    UserName citext,
     Module integer,
     AuditTimeStamp timestamp
 );
 
 CREATE TABLE dbo.T_UsersControlsP (
-    PK_TUC varchar(36) NOT NULL PRIMARY KEY,
-    IdentUC varchar
+    PK_TUC citext NOT NULL PRIMARY KEY,
+    IdentUC citext
 );
 
 CREATE TABLE dbo.T_UsersControlsParc (
-    PK_TUC varchar(36) NOT NULL PRIMARY KEY,
-    IdentUC varchar
+    PK_TUC citext NOT NULL PRIMARY KEY,
+    IdentUC citext
 );
 
 CREATE TABLE dbo.T_WageInter_WeeksTypes (
-    PK_TWIWT varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Person varchar,
+    PK_TWIWT citext NOT NULL PRIMARY KEY,
+    ID_F_Person citext,
     DateBegin timestamp,
     DateEnd timestamp
 );
 
 CREATE TABLE dbo.T_XMDTPImport (
-    PK_XMDTP_Import varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Person varchar,
+    PK_XMDTP_Import citext NOT NULL PRIMARY KEY,
+    ID_F_Person citext,
     XMDTP_Data bytea,
     HaveFailure boolean,
-    ID_T_Acquisition varchar,
+    ID_T_Acquisition citext,
     BeginActivityDate timestamp,
     EndActivityDate timestamp,
     IsFiltered boolean,

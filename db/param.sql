@@ -6,42 +6,47 @@ CREATE FUNCTION public.bool_ne_int(boolean, integer) RETURNS boolean AS 'SELECT 
 CREATE OPERATOR public.= (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = public.bool_eq_int, NEGATOR = OPERATOR(public.<>));
 CREATE OPERATOR public.<> (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = public.bool_ne_int, NEGATOR = OPERATOR(public.=));
 
+-- text compares without case, as under SQL Server's usual collation (=, LIKE, ORDER BY, keys): the text columns are
+-- citext, and REPLACE keeps a citext column citext (the lookups compare a column stripped of its punctuation)
+CREATE EXTENSION citext SCHEMA public;
+CREATE FUNCTION public.replace(citext, text, text) RETURNS citext AS 'SELECT public.replace($1, $2::citext, $3::citext)::citext' LANGUAGE sql IMMUTABLE;
+
 CREATE TABLE dbo.F_ConnectionHost (
-    PK_CH varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_Host varchar,
-    ID_F_Database varchar,
+    PK_CH citext NOT NULL PRIMARY KEY,
+    ID_F_Host citext,
+    ID_F_Database citext,
     CreationTimeStamp timestamp
 );
 
 CREATE TABLE dbo.F_Database (
-    PK_Dt varchar(36) NOT NULL PRIMARY KEY,
-    ShortName varchar,
-    LongName varchar,
-    Server varchar,
+    PK_Dt citext NOT NULL PRIMARY KEY,
+    ShortName citext,
+    LongName citext,
+    Server citext,
     WindowsAuthentication boolean,
-    UserName varchar,
-    Password varchar,
-    SharedPath varchar,
-    CompletePath varchar
+    UserName citext,
+    Password citext,
+    SharedPath citext,
+    CompletePath citext
 );
 
 CREATE TABLE dbo.F_GroupUsers (
-    PK_FGU varchar(36) NOT NULL PRIMARY KEY,
-    Pswd varchar,
+    PK_FGU citext NOT NULL PRIMARY KEY,
+    Pswd citext,
     Profile bigint,
     Settings bytea,
     Widgets bytea,
-    GroupName varchar,
+    GroupName citext,
     Language smallint,
-    ID_F_Database varchar,
-    ID_F_Environnement varchar,
-    ParcProfile varchar,
-    SolidProfile varchar
+    ID_F_Database citext,
+    ID_F_Environnement citext,
+    ParcProfile citext,
+    SolidProfile citext
 );
 
 CREATE TABLE dbo.F_Host (
-    PK_Th varchar(36) NOT NULL PRIMARY KEY,
-    PCName varchar,
+    PK_Th citext NOT NULL PRIMARY KEY,
+    PCName citext,
     ShowInterface boolean,
     AutoCalibration boolean,
     BOLID boolean,
@@ -96,11 +101,11 @@ CREATE TABLE dbo.F_Host (
     DBoxOption4 smallint,
     DBoxOption5 smallint,
     DBoxKeepData smallint,
-    DKeyName varchar,
-    OptacKeyName varchar,
-    ID_PK_Lg varchar,
-    Path1B varchar,
-    PathMDTP varchar,
+    DKeyName citext,
+    OptacKeyName citext,
+    ID_PK_Lg citext,
+    Path1B citext,
+    PathMDTP citext,
     KeepDataInDBox boolean,
     KeepDataInDKey boolean,
     KeepDataInOptac boolean,
@@ -108,45 +113,45 @@ CREATE TABLE dbo.F_Host (
     KeepDataInMDTP boolean,
     SolidScanUsed boolean,
     SolidScanIndex integer,
-    ID_PK_LgParc varchar,
-    PCSCReadersUsed varchar,
+    ID_PK_LgParc citext,
+    PCSCReadersUsed citext,
     MainWindowState smallint,
     SolidScanUsedParc boolean,
     SolidScanIndexParc integer,
-    WindowSize varchar
+    WindowSize citext
 );
 
 CREATE TABLE dbo.F_Login (
-    PK_Lg varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_ParamUser varchar,
-    Pswd varchar,
+    PK_Lg citext NOT NULL PRIMARY KEY,
+    ID_F_ParamUser citext,
+    Pswd citext,
     Profile bigint,
-    ID_F_Database varchar,
-    ID_F_GroupUsers varchar,
-    ID_FP_Person varchar,
-    ID_FE_Enterprise varchar,
-    ID_FV_Vehicle varchar,
+    ID_F_Database citext,
+    ID_F_GroupUsers citext,
+    ID_FP_Person citext,
+    ID_FE_Enterprise citext,
+    ID_FV_Vehicle citext,
     PeriodBegin timestamp,
     PeriodEnd timestamp,
-    ID_F_Tour varchar,
+    ID_F_Tour citext,
     SwitchTourActive boolean,
-    ID_F_Level varchar,
-    ID_F_Group varchar,
-    ID_F_Activity varchar,
-    ID_F_Environnement varchar,
-    ParcProfile varchar,
-    SolidProfile varchar,
+    ID_F_Level citext,
+    ID_F_Group citext,
+    ID_F_Activity citext,
+    ID_F_Environnement citext,
+    ParcProfile citext,
+    SolidProfile citext,
     Widgets bytea,
     ArchiveShowBegin timestamp,
     ArchiveShowEnd timestamp
 );
 
 CREATE TABLE dbo.F_ParamUser (
-    PK_Pm varchar(36) NOT NULL PRIMARY KEY,
-    UserName varchar,
-    ActiveDirectoryLogin varchar,
+    PK_Pm citext NOT NULL PRIMARY KEY,
+    UserName citext,
+    ActiveDirectoryLogin citext,
     Language smallint,
-    Initial varchar,
+    Initial citext,
     Settings bytea,
     ExploitOffsetFirstMonthYear smallint,
     ExploitSelectedWorkingDay timestamp,
@@ -159,70 +164,70 @@ CREATE TABLE dbo.F_ParamUser (
     GotoHistoryAutoConnect boolean,
     Widgets bytea,
     UserImg bytea,
-    Telephone varchar,
-    EMail varchar,
+    Telephone citext,
+    EMail citext,
     InterfaceControlForeColor integer,
-    FilesDownloadDefaultPath varchar,
-    AutoImportRootPath varchar,
-    AutoExportRootPath varchar,
-    Export1BRootPath varchar,
+    FilesDownloadDefaultPath citext,
+    AutoImportRootPath citext,
+    AutoExportRootPath citext,
+    Export1BRootPath citext,
     PosSpliterReports integer,
     PosSpliterGraphs integer,
-    ID_P_ReportList_LastUsed varchar,
-    ID_T_Graph_LastUsed varchar,
+    ID_P_ReportList_LastUsed citext,
+    ID_T_Graph_LastUsed citext,
     ParametersArray bytea,
-    ExportWageRootPath varchar,
+    ExportWageRootPath citext,
     FilterDrivingDurationDay integer,
-    ShowingColumnsInfringements varchar,
-    ActiveDirectoryGroup varchar,
+    ShowingColumnsInfringements citext,
+    ActiveDirectoryGroup citext,
     _ExploitStartHourDisplayDay integer,
-    _ExportMDTPRootPath varchar,
+    _ExportMDTPRootPath citext,
     _ExportMDTPOthertimes boolean,
     _ExportMDTPLocalization boolean,
     _ExportMDTPCompress boolean
 );
 
 CREATE TABLE dbo.F_ParcParamUser (
-    PK_PPU varchar(36) NOT NULL PRIMARY KEY,
-    ID_F_ParamUser varchar,
+    PK_PPU citext NOT NULL PRIMARY KEY,
+    ID_F_ParamUser citext,
     ApplicationMainPeriodBegin timestamp,
     ApplicationMainPeriodEnd timestamp,
     CalendarAlertPeriodBegin timestamp,
     CalendarAlertPeriodEnd timestamp,
     CalendarSelectedPeriodBegin timestamp,
     CalendarSelectedPeriodEnd timestamp,
-    CalendarShowingItems varchar,
-    ID_DatabaseLastUsed varchar,
-    ImageDefaultDirectoryPath varchar,
+    CalendarShowingItems citext,
+    ID_DatabaseLastUsed citext,
+    ImageDefaultDirectoryPath citext,
     ImageDefaultType integer,
-    ID_EnterpriseLastUsed varchar,
-    ID_DriverLastUsed varchar,
+    ID_EnterpriseLastUsed citext,
+    ID_DriverLastUsed citext,
     MaterialModelLastUsed smallint,
-    ID_GroupLastUsed varchar,
-    ID_MaterialLastUsed varchar,
-    ID_MotorLastUsed varchar,
-    ID_SubFamilyMotorLastUsed varchar,
-    ID_UnitMotorLastUsed varchar,
-    ID_TowLastUsed varchar,
-    ID_SubFamilyTowLastUsed varchar,
-    ID_UnitTowLastUsed varchar,
-    ID_ChassisLastUsed varchar,
-    ID_SubFamilyChassisLastUsed varchar,
-    ID_UnitChassisLastUsed varchar,
-    ID_OtherEqLastUsed varchar,
-    ID_SubFamilyOtherEqLastUsed varchar,
-    ID_UnitOtherEqLastUsed varchar,
-    ID_ThirdLastUsed varchar,
-    ID_SubFamilyThirdLastUsed varchar,
+    ID_GroupLastUsed citext,
+    ID_MaterialLastUsed citext,
+    ID_MotorLastUsed citext,
+    ID_SubFamilyMotorLastUsed citext,
+    ID_UnitMotorLastUsed citext,
+    ID_TowLastUsed citext,
+    ID_SubFamilyTowLastUsed citext,
+    ID_UnitTowLastUsed citext,
+    ID_ChassisLastUsed citext,
+    ID_SubFamilyChassisLastUsed citext,
+    ID_UnitChassisLastUsed citext,
+    ID_OtherEqLastUsed citext,
+    ID_SubFamilyOtherEqLastUsed citext,
+    ID_UnitOtherEqLastUsed citext,
+    ID_ThirdLastUsed citext,
+    ID_SubFamilyThirdLastUsed citext,
     StatusForBilling smallint,
     ReportFirstDayOfWeek smallint,
-    ID_PReportListLastUsed varchar,
-    ID_GraphLastUsed varchar,
+    ID_PReportListLastUsed citext,
+    ID_GraphLastUsed citext,
     TimeShowingMode smallint,
-    ApplicationBackColor varchar,
-    ApplicationFontColor varchar,
-    ControlsBackColor varchar,
-    ControlsFontColor varchar,
+    ApplicationBackColor citext,
+    ApplicationFontColor citext,
+    ControlsBackColor citext,
+    ControlsFontColor citext,
     WidgetPeriodShowed smallint,
     CalendarSinistersPeriodBegin timestamp,
     CalendarSinistersPeriodEnd timestamp,
@@ -231,22 +236,22 @@ CREATE TABLE dbo.F_ParcParamUser (
     WidgetKmAndTimeVisibility boolean,
     WidgetMessagesAlertsVisibility boolean,
     WidgetHourVisibility boolean,
-    ID_Mechanician varchar,
-    ID_MechanicianGroup varchar,
+    ID_Mechanician citext,
+    ID_MechanicianGroup citext,
     SwitchWorkshopActive boolean,
     CalendarDisplayMode smallint,
     Settings bytea,
-    SelectedMaterialMotor varchar,
-    SelectedMaterialTow varchar,
-    SelectedMaterialChassis varchar,
-    SelectedMaterialOther varchar,
-    ID_F_EnterpriseEstimate varchar,
-    ID_F_AddressEnterpriseEstimate varchar,
+    SelectedMaterialMotor citext,
+    SelectedMaterialTow citext,
+    SelectedMaterialChassis citext,
+    SelectedMaterialOther citext,
+    ID_F_EnterpriseEstimate citext,
+    ID_F_AddressEnterpriseEstimate citext,
     EstimateValidity integer,
-    BusinessResponsibleName varchar,
-    BusinessResponsiblePhone varchar,
-    ID_F_WorkshopUsed varchar,
-    ID_F_StoreUsed varchar,
+    BusinessResponsibleName citext,
+    BusinessResponsiblePhone citext,
+    ID_F_WorkshopUsed citext,
+    ID_F_StoreUsed citext,
     WidgetExpenseCurrentMonthVisibility boolean,
     WidgetExpenseCumulEndMonthVisibility boolean,
     WidgetArticleOrderAlertVisibility boolean,
@@ -254,30 +259,30 @@ CREATE TABLE dbo.F_ParcParamUser (
 );
 
 CREATE TABLE dbo.F_ReportGroupUsers (
-    PK_FRGU varchar(36) NOT NULL PRIMARY KEY,
-    ID_FRGU_Parent varchar,
-    ID_F_GroupUsers varchar,
-    ID_F_Database varchar
+    PK_FRGU citext NOT NULL PRIMARY KEY,
+    ID_FRGU_Parent citext,
+    ID_F_GroupUsers citext,
+    ID_F_Database citext
 );
 
 CREATE TABLE dbo.F_SolidScan (
-    PK_SS varchar(36) NOT NULL PRIMARY KEY,
+    PK_SS citext NOT NULL PRIMARY KEY,
     ScanIndex integer NOT NULL DEFAULT 0,
-    RemoteAdress varchar,
-    RemotePort varchar,
+    RemoteAdress citext,
+    RemotePort citext,
     Parc boolean,
     DateLastUsed timestamp,
-    Comment varchar
+    Comment citext
 );
 
 CREATE TABLE dbo.P_DescriptionP (
-    PK_Desc varchar(36) NOT NULL PRIMARY KEY,
-    LongName varchar,
+    PK_Desc citext NOT NULL PRIMARY KEY,
+    LongName citext,
     Version integer,
     CreationDate timestamp,
     ModificationDate timestamp,
-    Integrity varchar,
-    BackupRootOnServer varchar,
+    Integrity citext,
+    BackupRootOnServer citext,
     BackupLastDate timestamp,
     BackupDaysAlarm boolean,
     BackupNbDaysAlarm integer,
@@ -285,14 +290,14 @@ CREATE TABLE dbo.P_DescriptionP (
     BackupAutoNbDays integer,
     BackupMaxDBFilesCount integer,
     CanNotUpdateDatabase boolean,
-    BackupRootDuplicate varchar
+    BackupRootDuplicate citext
 );
 
 CREATE TABLE dbo.T_MonitoringUser (
-    PK_TMU varchar(36) NOT NULL PRIMARY KEY,
-    ID_Target varchar,
-    ID_UserSession varchar,
-    ID_E_Target varchar,
+    PK_TMU citext NOT NULL PRIMARY KEY,
+    ID_Target citext,
+    ID_UserSession citext,
+    ID_E_Target citext,
     AudiTimeStamp timestamp
 );
 
@@ -556,26 +561,26 @@ COMMENT ON COLUMN dbo.T_MonitoringUser.AudiTimeStamp IS 'AudiTimeStamp';
 
 -- graphs: GraphService reads them through the parameter database
 CREATE TABLE dbo.T_Graph (
-    PK_Graph varchar(36) NOT NULL PRIMARY KEY,
-    Title varchar,
-    AxisXText varchar,
-    AxisYText varchar,
-    SecondAxisYText varchar,
-    AxisXCompass varchar,
-    AxisYCompass varchar,
+    PK_Graph citext NOT NULL PRIMARY KEY,
+    Title citext,
+    AxisXText citext,
+    AxisYText citext,
+    SecondAxisYText citext,
+    AxisXCompass citext,
+    AxisYCompass citext,
     GraphType smallint,
-    AxisXDataType varchar,
-    AxisYDataType varchar,
+    AxisXDataType citext,
+    AxisYDataType citext,
     SeriesCount integer,
     SeriesSymbolStyle bytea,
     SeriesLineStyle bytea,
     Famille smallint,
     SousFamille smallint,
     NationNumeric smallint,
-    Name varchar,
-    ID_F_ParamUser varchar,
+    Name citext,
+    ID_F_ParamUser citext,
     RecordLimit integer,
-    Description varchar,
+    Description citext,
     PeriodUsed boolean,
     PeriodTypeSelect smallint,
     PeriodSizeSelect smallint,
@@ -583,29 +588,29 @@ CREATE TABLE dbo.T_Graph (
     PeriodBegin timestamp,
     PeriodEnd timestamp,
     ID_Graph integer,
-    HideSeries varchar,
+    HideSeries citext,
     IsParcGraph boolean,
-    SubTitle varchar,
-    SeriesColumnTitle varchar,
-    CategoryColumnTitle varchar,
-    DatasColumnTitle varchar,
+    SubTitle citext,
+    SeriesColumnTitle citext,
+    CategoryColumnTitle citext,
+    DatasColumnTitle citext,
     SeriesByGroup boolean,
     ShowPeriodTreatment boolean,
     ShowMajorGridLinesX boolean,
     ShowMajorGridLinesY boolean,
     LegendVisibility smallint,
     ShowPointLabel boolean,
-    DatasFields varchar,
-    SeriesFields varchar,
-    CategoryFields varchar,
+    DatasFields citext,
+    SeriesFields citext,
+    CategoryFields citext,
     ShowDataTables boolean,
     Landscape boolean,
-    ReportListCode varchar,
+    ReportListCode citext,
     Is3DView boolean,
     ShowIndicator boolean,
     ShowAverageLine boolean,
     SeriesDataByRowColAuto smallint,
-    ID_F_GroupUsers varchar
+    ID_F_GroupUsers citext
 );
 COMMENT ON COLUMN dbo.T_Graph.PK_Graph IS 'PK_Graph';
 COMMENT ON COLUMN dbo.T_Graph.Title IS 'Title';
@@ -658,25 +663,25 @@ COMMENT ON COLUMN dbo.T_Graph.ShowAverageLine IS 'ShowAverageLine';
 COMMENT ON COLUMN dbo.T_Graph.SeriesDataByRowColAuto IS 'SeriesDataByRowColAuto';
 COMMENT ON COLUMN dbo.T_Graph.ID_F_GroupUsers IS 'ID_F_GroupUsers';
 CREATE TABLE dbo.T_GraphParams (
-    PK_GraphParams varchar(36) NOT NULL PRIMARY KEY,
-    ID_Graph varchar
+    PK_GraphParams citext NOT NULL PRIMARY KEY,
+    ID_Graph citext
 );
 COMMENT ON COLUMN dbo.T_GraphParams.PK_GraphParams IS 'PK_GraphParams';
 COMMENT ON COLUMN dbo.T_GraphParams.ID_Graph IS 'ID_Graph';
 
 -- reports: ReportService reads and saves them in the parameter database
 CREATE TABLE dbo.P_ReportList (
-    PK_PRL varchar(36) NOT NULL PRIMARY KEY,
-    ID_P_ReportListRef varchar,
-    ID_F_ParamUser varchar,
-    ID_P_ReportCustomList varchar,
-    ID_LINK varchar,
+    PK_PRL citext NOT NULL PRIMARY KEY,
+    ID_P_ReportListRef citext,
+    ID_F_ParamUser citext,
+    ID_P_ReportCustomList citext,
+    ID_LINK citext,
     Famille smallint,
     SousFamille smallint,
-    Name varchar,
-    Title varchar,
-    Description varchar,
-    DescriptionFiltre varchar,
+    Name citext,
+    Title citext,
+    Description citext,
+    DescriptionFiltre citext,
     Type smallint,
     PeriodType smallint,
     PeriodSize smallint,
@@ -684,14 +689,14 @@ CREATE TABLE dbo.P_ReportList (
     DateBegin timestamp,
     DateEnd timestamp,
     NationNumeric smallint,
-    Code varchar,
+    Code citext,
     LabelId integer,
     DisplayPeriodLabel boolean,
-    ID_F_GroupUsers varchar,
-    SQLQuery varchar,
+    ID_F_GroupUsers citext,
+    SQLQuery citext,
     MultiElementToSoft integer,
     IsParcReport boolean,
-    MoreSettings varchar,
+    MoreSettings citext,
     IsDefault boolean,
     NotPrintArrayWithOutData boolean
 );
@@ -725,16 +730,16 @@ COMMENT ON COLUMN dbo.P_ReportList.IsDefault IS 'IsDefault';
 COMMENT ON COLUMN dbo.P_ReportList.NotPrintArrayWithOutData IS 'NotPrintArrayWithOutData';
 
 CREATE TABLE dbo.P_ReportCustomList (
-    PK_PRCL varchar(36) NOT NULL PRIMARY KEY,
+    PK_PRCL citext NOT NULL PRIMARY KEY,
     ReadOnlySolid boolean,
-    FieldsSeparator varchar,
-    TextDelimiteur varchar,
+    FieldsSeparator citext,
+    TextDelimiteur citext,
     ShowLevel integer,
     ShowLevelTotal boolean,
     ShowSubTotalLines boolean,
     Landscape boolean,
     InsertMemo smallint,
-    ID_T_LetterModel varchar,
+    ID_T_LetterModel citext,
     ShowLetterModelHearder boolean,
     ShowLetterModelFooter boolean,
     HourMinuteDecimal smallint,
@@ -762,23 +767,23 @@ COMMENT ON COLUMN dbo.P_ReportCustomList.ShowPagination IS 'ShowPagination';
 COMMENT ON COLUMN dbo.P_ReportCustomList.ExportEncodingTextFile IS 'ExportEncodingTextFile';
 
 CREATE TABLE dbo.T_ReportFields (
-    PK_TRF varchar(36) NOT NULL PRIMARY KEY,
-    ID_P_ReportList varchar
+    PK_TRF citext NOT NULL PRIMARY KEY,
+    ID_P_ReportList citext
 );
 COMMENT ON COLUMN dbo.T_ReportFields.PK_TRF IS 'PK_TRF';
 COMMENT ON COLUMN dbo.T_ReportFields.ID_P_ReportList IS 'ID_P_ReportList';
 
 -- letter models: ReportService reads and saves them in the parameter database
 CREATE TABLE dbo.T_LetterModel (
-    PK_TLM varchar(36) NOT NULL PRIMARY KEY,
-    LM_Title varchar,
-    LM_Header varchar,
-    LM_Footer varchar,
+    PK_TLM citext NOT NULL PRIMARY KEY,
+    LM_Title citext,
+    LM_Header citext,
+    LM_Footer citext,
     Language smallint,
     CodeId smallint,
     ShowSoftwareFooter boolean,
     ShowRecordInfo boolean,
-    ReportCode varchar,
+    ReportCode citext,
     HeaderImage bytea,
     FooterImage bytea,
     HImageTop double precision,
@@ -812,8 +817,8 @@ COMMENT ON COLUMN dbo.T_LetterModel.FImageHeight IS 'FImageHeight';
 
 -- the sessions of the users, counted against their number at each connection to a fleet database
 CREATE TABLE dbo.T_UsersControlsP (
-    PK_TUC varchar(36) NOT NULL PRIMARY KEY,
-    IdentUC varchar
+    PK_TUC citext NOT NULL PRIMARY KEY,
+    IdentUC citext
 );
 COMMENT ON COLUMN dbo.T_UsersControlsP.PK_TUC IS 'PK_TUC';
 COMMENT ON COLUMN dbo.T_UsersControlsP.IdentUC IS 'IdentUC';

@@ -8,13 +8,25 @@ using Xunit;
 namespace Fleet.Tests
 {
     /// <summary>
-    /// What the vehicle jobs rest on in the databases: the tables the vehicle merge moves to the kept vehicle.
+    /// What the vehicle jobs rest on in the databases: text compared without case, as under SQL Server's usual
+    /// collation, and the tables the vehicle merge moves to the kept vehicle.
     /// </summary>
     public class DatabaseSchemaTests
     {
         private static long Count(string database, string sql, params object[] values)
         {
             return Convert.ToInt64(Database.Run(database, sql, values));
+        }
+
+        [Fact]
+        public void VehicleStoredWithALowerCaseRegistrationIsFoundByItsRegistrationInCapitals()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            IVehicleTrpService vehicles = Host.Client<IVehicleTrpService>("VehicleTrpService");
+            string vehicle = vehicles.CreateVehicle(Database.CustomerId, "ab-" + tag + "-cd", "V1", "P-" + tag);
+
+            Assert.Equal(vehicle, vehicles.GetVehicleId(Database.CustomerId, "AB-" + tag.ToUpper() + "-CD", new List<int> { (int)ESSDataFieldVehicle.VRN }));
+            Assert.Equal(string.Empty, vehicles.GetVehicleId(Database.CustomerId, "AB-" + tag.ToUpper() + "-CE", new List<int> { (int)ESSDataFieldVehicle.VRN }));
         }
 
         [Fact]
