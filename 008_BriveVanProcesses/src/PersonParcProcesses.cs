@@ -224,7 +224,7 @@ namespace BriveVan.Processes
 
                     strParams.Append("_)__)_");
                     critParams.Add(" where ", strParams.ToString());
-                    personParcRetLst = PersonDao.GetByParams<PersonParc>(appConn, null, null, critParams, null, null);
+                    personParcRetLst = PersonParcDao.GetByParams<PersonParc>(appConn, null, null, critParams, null, null);
                 }
             }
             catch (Exception ex)

@@ -213,7 +213,7 @@ namespace BriveVan.Processes
         /// </summary>
         public bool DeleteRExpensesOfDriver(AppConnectionString dbConn, string driverId)
         {
-            string expensesIdPerson = RExpenses.ID_P_ExpensesFullStr;
+            string expensesIdPerson = RExpenses.ID_PersonFullStr;
             return RExpensesDao.DeleteAllByCriteria<RExpenses>(dbConn, expensesIdPerson, driverId);
         }
 

@@ -652,7 +652,7 @@ namespace BriveVan.Processes
                     }
                 }
 
-                sb.Append("_)_");
+                sb.Append("_)__)_");
 
 
                 dicOfWhereStatement.Add(" where ", sb.ToString());
