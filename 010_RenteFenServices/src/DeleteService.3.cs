@@ -112,13 +112,11 @@ namespace RenteFen.Services
                 bool res = false;
                 if (updateCardActivities)
                 {
-                    // The property to clear is named by the text after the last dot in vehicleId.
-                    // For "X.ID_FV_Vehicle" that is "ID_FV_Vehicle". If no property of that name
-                    // exists on TCalActivity, GetProperty returns null and SetValue throws. The
-                    // catch below then logs and rethrows.
+                    // The property to clear is named by the text after the last dot of the vehicle
+                    // column, "ID_FV_Vehicle".
                     Action<TCalActivity> m = (TCalActivity tca) =>
                     {
-                        tca.GetType().GetProperty(vehicleId.Split('.').Last()).SetValue(tca, null);
+                        tca.GetType().GetProperty(TCalActivity.ID_FV_VehicleFullStr.Split('.').Last()).SetValue(tca, null);
                     };
 
                     if (lstTCalAll != null && lstTCalAll.Count > 0)
@@ -249,7 +247,7 @@ namespace RenteFen.Services
                 TreatmentProcesses myTreatmentProcesses = new TreatmentProcesses();
                 //get all activities
                 lstTCalAll = myTreatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(myConnectionStringWithoutVehicle, new List<string>() { vehicleId },
-                    TCalActivity.ID_FV_VehicleFullStr, ((int)EDataTypes.Card).ToString()).ToList();
+                    TCalActivity.ID_FV_VehicleFullStr, ((int)EDataTypes.Disk).ToString()).ToList();
                 // Only lstTCalAll goes on from here in this method, so the range filter, dates and
                 // saves below work on the period-type activities alone.
                 lstTCalActivitiesRapco = myTreatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(myConnectionStringWithoutVehicle, new List<string>() { vehicleId },
@@ -303,7 +301,7 @@ namespace RenteFen.Services
                 {
                     Action<TCalActivity> m = (TCalActivity tca) =>
                     {
-                        tca.GetType().GetProperty(vehicleId.Split('.').Last()).SetValue(tca, null);
+                        tca.GetType().GetProperty(TCalActivity.ID_FV_VehicleFullStr.Split('.').Last()).SetValue(tca, null);
                     };
 
                     if (lstTCalAll != null && lstTCalAll.Count > 0)
@@ -338,7 +336,7 @@ namespace RenteFen.Services
                 TreatmentProcesses myTreatmentProcesses = new TreatmentProcesses();
                 //get all activities
                 lstTCalAll = myTreatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(myConnectionStringWithoutVehicle, vehicleId,
-                    TCalActivity.ID_FV_VehicleFullStr, ((int)EDataTypes.Card).ToString()).ToList();
+                    TCalActivity.ID_FV_VehicleFullStr, ((int)EDataTypes.Disk).ToString()).ToList();
                 lstTCalActivitiesRapco = myTreatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(myConnectionStringWithoutVehicle, vehicleId,
                     TCalActivity.ID_FV_VehicleFullStr, ((int)EDataTypes.CardManual).ToString()).ToList();
 
@@ -393,11 +391,7 @@ namespace RenteFen.Services
                 {
                     Action<TCalActivity> m = (TCalActivity tca) =>
                     {
-                        // The property name comes from the first id only, and the same property is
-                        // cleared on every activity. An empty vehicleId list makes First() throw
-                        // InvalidOperationException, but only when at least one activity was
-                        // found.
-                        tca.GetType().GetProperty(vehicleId.First().Split('.').Last()).SetValue(tca, null);
+                        tca.GetType().GetProperty(TCalActivity.ID_FV_VehicleFullStr.Split('.').Last()).SetValue(tca, null);
                     };
                     if (lstTCalAll != null && lstTCalAll.Count > 0)
                     {

@@ -128,6 +128,7 @@ namespace RenteFen.Services
                     // call's outcome is kept, and the method returns ret.
                     deleteList = treatmentProcesses.DeleteListTInsertExtract(connDB, ref listTInsertExtract, false);
                 }
+                ret = deleteList;
                 if (deleteMDTP)
                 {
                     deleteList = treatmentProcesses.DeleteListDMDTPData(connDB, listDelDMDTP);

@@ -443,7 +443,7 @@ namespace RenteFen.Services
                 var treatProc = new TreatmentProcesses();
                 var myConnectionStringDB = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
-                treatProc.GetAllPInfringementsOfEnterprise(myConnectionStringDB, enterpriseId);
+                listPInfringementOfEnt = treatProc.GetAllPInfringementsOfEnterprise(myConnectionStringDB, enterpriseId);
 
                 if (!deleteAllOrDate)
                 {

@@ -34,6 +34,11 @@ namespace Fleet.Tests
             Database.Customer("INSERT INTO T_InsertExtract (PK_IE, Type, BeginDate, EndDate, ID_FP_Person, ID_FV_Vehicle) VALUES (@p0, 1, @p1, @p2, @p3, @p4)", NewId(), begin, begin.AddHours(8), person, vehicle);
         }
 
+        private static void NewActivity(string person, string vehicle, int type, DateTime begin)
+        {
+            Database.Customer("INSERT INTO T_CalActivity (PK_TCA, Day, BeginDate, EndDate, ID_F_Person, ID_FV_Vehicle, TypeDataSource) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)", NewId(), begin.Date, begin, begin.AddHours(8), person, vehicle, type);
+        }
+
         [Fact]
         public void DeleteServiceDeletesTheExpensesAndCardUsesOfTheDriversGivenOnly()
         {
@@ -82,6 +87,64 @@ namespace Fleet.Tests
             Assert.Equal(1, Count("SOLIDDB1", "SELECT COUNT(*) FROM F_Person WHERE PK_FP = @p0", persons[2]));
             Assert.Equal(1, Count("SOLIDDB1", "SELECT COUNT(*) FROM T_InsertExtract WHERE ID_FP_Person = @p0", persons[2]));
             Assert.Equal(1, Count("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_PersonParc WHERE PK_FP = @p0", persons[2]));
+        }
+
+        [Fact]
+        public void DeleteServiceUnlinksTheCardAndDiskActivitiesOfAVehicleAndKeepsThem()
+        {
+            string driver = NewPerson(), vehicle = NewId(), other = NewId();
+            NewActivity(driver, vehicle, 1, Day);
+            NewActivity(driver, vehicle, 2, Day.AddDays(1));
+            NewActivity(driver, vehicle, 3, Day.AddDays(2));
+            NewActivity(driver, other, 1, Day.AddDays(3));
+            NewCardUse(driver, vehicle, Day);
+            IDeleteService deletes = Host.Client<IDeleteService>("DeleteService");
+            DateTime begin = DateTime.MinValue, end = DateTime.MinValue;
+
+            deletes.UpdateCardsLinkedToVehicle(Database.CustomerId, vehicle, DateTime.MinValue, DateTime.MinValue, ref begin, ref end, true, true);
+            Assert.Equal(1, Count("SOLIDDB1", "SELECT COUNT(*) FROM T_CalActivity WHERE ID_FV_Vehicle = @p0", vehicle));
+            Assert.Equal(3, Count("SOLIDDB1", "SELECT TypeDataSource FROM T_CalActivity WHERE ID_FV_Vehicle = @p0", vehicle));
+            Assert.Equal(new DateTime(2026, 3, 2), begin);
+            Assert.Equal(new DateTime(2026, 3, 3, 23, 59, 59), end);
+
+            deletes.UpdateDisksLinkedToVehicle(Database.CustomerId, vehicle, DateTime.MinValue, DateTime.MinValue, ref begin, ref end, true, true);
+            Assert.Equal(0, Count("SOLIDDB1", "SELECT COUNT(*) FROM T_CalActivity WHERE ID_FV_Vehicle = @p0", vehicle));
+
+            Assert.Equal(1, Count("SOLIDDB1", "SELECT COUNT(*) FROM T_CalActivity WHERE ID_FV_Vehicle = @p0", other));
+            Assert.Equal(4, Count("SOLIDDB1", "SELECT COUNT(*) FROM T_CalActivity WHERE ID_F_Person = @p0", driver));
+        }
+
+        [Fact]
+        public void DeleteServiceDeletesTheInfringementParametersOfTheEnterpriseGivenOnly()
+        {
+            string enterprise = NewId(), other = NewId();
+            foreach (string owner in new[] { enterprise, enterprise, other })
+            {
+                Database.Customer("INSERT INTO P_Infringements (PK_PI, ID_FE_Enterprise, CodeInf) VALUES (@p0, @p1, 1)", NewId(), owner);
+            }
+            IDeleteService deletes = Host.Client<IDeleteService>("DeleteService");
+            DateTime begin = DateTime.MinValue, end = DateTime.MinValue;
+
+            deletes.DeleteInfringementParametersOfEnterprise(Database.CustomerId, enterprise, DateTime.MinValue, DateTime.MinValue, ref begin, ref end, true, true);
+
+            Assert.Equal(0, Count("SOLIDDB1", "SELECT COUNT(*) FROM P_Infringements WHERE ID_FE_Enterprise = @p0", enterprise));
+            Assert.Equal(1, Count("SOLIDDB1", "SELECT COUNT(*) FROM P_Infringements WHERE ID_FE_Enterprise = @p0", other));
+        }
+
+        [Fact]
+        public void DeleteServiceDeletesTheMdtpActivitiesOfAListOfDriversAndAnswersWhetherItDid()
+        {
+            string driver = NewPerson(), vehicle = NewId();
+            NewActivity(driver, vehicle, 6, Day);
+            NewCardUse(driver, vehicle, Day);
+            IDeleteService deletes = Host.Client<IDeleteService>("DeleteService");
+            DateTime begin = DateTime.MinValue, end = DateTime.MinValue;
+
+            Assert.False(deletes.DeleteMDTPOfDriverList(Database.CustomerId, new List<string> { NewId() }, DateTime.MinValue, DateTime.MinValue, ref begin, ref end, true, true, true, false));
+            Assert.True(deletes.DeleteMDTPOfDriverList(Database.CustomerId, new List<string> { driver }, DateTime.MinValue, DateTime.MinValue, ref begin, ref end, true, true, true, false));
+
+            Assert.Equal(0, Count("SOLIDDB1", "SELECT COUNT(*) FROM T_CalActivity WHERE ID_F_Person = @p0", driver));
+            Assert.Equal(0, Count("SOLIDDB1", "SELECT COUNT(*) FROM T_InsertExtract WHERE ID_FP_Person = @p0", driver));
         }
     }
 }
