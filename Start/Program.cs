@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
@@ -44,6 +45,7 @@ namespace Start
         /// to its domain: HostingEnvironment.ApplicationPhysicalPath answers the folder, and Mono's System.Web,
         /// once touched, reads the settings from the folder's Web.config (App.config's copy) as a hosted
         /// application's, not from the entry assembly's .config that a test runner's domain lacks.
+        /// The folders of the logs (the errors the services catch) and of the traces, under the application's folder.
         /// </summary>
         public static void StartServices()
         {
@@ -52,6 +54,8 @@ namespace Start
             domain.SetData(".appVPath", "/");
             domain.SetData(".:!MonoAspNetHostedApp!:.", "yes");
             SL_Services.Services.SessionService.SetAppConnectionString(ConfigurationManager.ConnectionStrings["ConnectionStringParam"].ConnectionString);
+            Solid.Tools.Logs.LogsTool.SetPathLogsApp(Directory.CreateDirectory(Path.Combine(domain.BaseDirectory, ConfigurationManager.AppSettings["PathLogs"])).FullName);
+            Solid.Tools.Traces.TraceTool.SetPathTracesApp(Directory.CreateDirectory(Path.Combine(domain.BaseDirectory, ConfigurationManager.AppSettings["PathTraces"])).FullName);
         }
 
         /// <summary>
