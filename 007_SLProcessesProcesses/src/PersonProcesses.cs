@@ -118,11 +118,8 @@ namespace SL_Processes.Processes
         {
             List<Address> result = null;
             List<string> fields = new List<string>();
-            // Selects every address column plus the person key, because the join below needs the
-            // person table in the query.
+            // Selects every address column only: the joins below bring in the person table.
             fields.AddRange(Address.AllPropertiesFullStr);
-
-            fields.Add("F_Person.PK_FP");
 
             Dictionary<string, string> basicCriteria = new Dictionary<string, string>();
             // These entries join tables by comparing columns, the address key to the link's

@@ -93,6 +93,10 @@ namespace SL_Services.Services
         {
             int entCount = 0;
 
+            AppConnectionString connSQL = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref EnterpriseService._connDBList, ref EnterpriseService._relationsBetweenDB);
+
+            entCount = EnterpriseProcesses.GetAll(connSQL).Count;
+
             return entCount;
         }
         #endregion

@@ -73,7 +73,14 @@ namespace SL_Services.Services
 
         public int GetPersonCountOfDb(string db)
         {
-            int count = 0;
+            AppConnectionString connectionString = SessionProcesses.GetConnectionStringForDatabase(
+                this.MyConnectionString,
+                db,
+                AppConnectionString.EDatabaseType.SolidDB,
+                ref _connDBList,
+                ref _relationsBetweenDB);
+
+            int count = PersonProcesses.GetAll(connectionString).Count;
             return count;
         }
 

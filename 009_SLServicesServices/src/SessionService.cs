@@ -321,8 +321,6 @@ namespace SL_Services.Services
         {
             #region VARIABLES
 
-            // ret is never assigned after this line, so this method always returns an empty
-            // string, whether ilogin is null or not.
             string ret = string.Empty;
 
             #endregion
@@ -333,7 +331,7 @@ namespace SL_Services.Services
             {
                 var paramLogin = ObjectConverter.GetOutObjectFromInObject<SL_Business.Objects.Login, ILogin>(ilogin);
 
-                SessionProcesses.SaveLoginInDb(this.MyConnectionString, paramLogin, this._reinit);
+                ret = SessionProcesses.SaveLoginInDb(this.MyConnectionString, paramLogin, this._reinit);
                 
             }
 

@@ -98,11 +98,13 @@ namespace SL_Services.Services
         }
 
         /// <summary>
-        /// Always returns 0 whatever db is given; no database is queried.
+        /// Returns the number of vehicles of the given database, as GetAllVehicleOfDb lists them.
         /// </summary>
         public int GetVehicleCountOfDb(string db)
         {
             int ret = 0;
+            AppConnectionString agoraSysConnStr = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+            ret = VehicleProcesses.GetAll(agoraSysConnStr).Count;
             return ret;
         }
 

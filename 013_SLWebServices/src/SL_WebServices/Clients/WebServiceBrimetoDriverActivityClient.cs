@@ -815,11 +815,8 @@ namespace SL_WebServices.Clients
                     {
                         message = String.Empty;
                         res = this.DeleteAnOtherTimeInBrimeto(accountNumber, userName, password, abs, ref message);
-                        // Bitwise AND of enum values, not a logical test. Once any record fails,
-                        // the combined value depends on how the members of
-                        // BrimetoErrorSendDriverAbsence are numbered, so it is not necessarily OK
-                        // or the failing code.
-                        result &= res;
+                        // A refused record gives its code to the result: Ok only when every record is deleted.
+                        if (res != BrimetoErrorSendDriverAbsence.Ok) result = res;
                         if (res != BrimetoErrorSendDriverAbsence.Ok)
                             sbLogs.AppendLine(DateTime.Now.ToString("dd/MM/yyyy HH:mm")
                                                + baseMsgError
