@@ -11,11 +11,14 @@ namespace SqlServerStandIn
     {
         private const int SQL_SERVER_DEFAULT_PORT = 1433;
         private const string LOCAL_SOCKET_FOLDER = "/var/run/postgresql";
+        /// <summary>The server's own database, as SQL Server's master: where a connection with no database goes.</summary>
+        internal const string DEFAULT_DATABASE = "postgres";
 
         /// <summary>
         /// Maps the SQL Server keywords to Npgsql's. The server's instance name ("SRV\SQLEXPRESS") and
         /// SQL Server's own port 1433 are dropped; "." and "(local)" mean this machine. The database name
-        /// goes as it is (the code lists and compares names in their case). Under Windows
+        /// goes as it is (the code lists and compares names in their case); with none, the connection
+        /// goes to the server's default database, as SQL Server's does. Under Windows
         /// authentication the login is the current user's, through the local socket when the server is
         /// this machine. Tables are looked up in the "dbo" schema first, then in "public".
         /// </summary>
@@ -35,10 +38,7 @@ namespace SqlServerStandIn
             {
                 target.Port = port;
             }
-            if (!string.IsNullOrEmpty(database))
-            {
-                target.Database = database;
-            }
+            target.Database = string.IsNullOrEmpty(database) ? DEFAULT_DATABASE : database;
             if (integrated)
             {
                 target.Username = Environment.UserName;
