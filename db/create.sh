@@ -34,13 +34,17 @@ as_postgres -d postgres <<SQL
 DO \$\$
 BEGIN
     IF EXISTS (SELECT 1 FROM pg_roles WHERE rolname = '$ROLE') THEN
-        ALTER ROLE $ROLE LOGIN PASSWORD '$PASSWORD';
+        ALTER ROLE $ROLE LOGIN CREATEDB PASSWORD '$PASSWORD';
     ELSE
-        CREATE ROLE $ROLE LOGIN PASSWORD '$PASSWORD';
+        CREATE ROLE $ROLE LOGIN CREATEDB PASSWORD '$PASSWORD';
     END IF;
 END
 \$\$;
 SQL
+
+# the databases the jobs create, restore or attach (CREATEDB above) are made from template1: give it the
+# same integer to boolean cast as the databases below
+as_postgres -d template1 -c "UPDATE pg_catalog.pg_cast SET castcontext = 'a' WHERE castsource = 'integer'::regtype AND casttarget = 'boolean'::regtype"
 
 for pair in "$PARAM_DB:param.sql" "$CUSTOMER_DB:customer.sql" "$PARC_DB:customer.sql" "$DOC_DB:customer.sql" "$TMP_DB:customer.sql"; do
     db=${pair%%:*}

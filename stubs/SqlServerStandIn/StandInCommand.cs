@@ -1,5 +1,6 @@
 // Stand-in for System.Data.SqlClient.SqlCommand: keeps the T-SQL text it is given and, when run,
-// hands PostgreSQL that text as rewritten by TSqlRewriter, with its parameters (NpgsqlParameter,
+// has a server-level statement carried out by ServerStatements, or hands PostgreSQL that text as
+// rewritten by TSqlRewriter, with its parameters (NpgsqlParameter,
 // named "@name" as in T-SQL). String parameters go untyped, so that PostgreSQL, like SQL Server,
 // reads them as the type of the column they meet ('12' for an integer column, NULL for a date).
 // Its readers name the result columns as SQL Server does (StandInDataReader).
@@ -108,18 +109,32 @@ namespace SqlServerStandIn
 
         public override int ExecuteNonQuery()
         {
+            if (RunServerStatement() != null)
+            {
+                return -1;
+            }
             PrepareText();
             return _Inner.ExecuteNonQuery();
         }
 
         public override object ExecuteScalar()
         {
+            DataTable done = RunServerStatement();
+            if (done != null)
+            {
+                return done.Rows.Count > 0 && done.Columns.Count > 0 ? done.Rows[0][0] : null;
+            }
             PrepareText();
             return _Inner.ExecuteScalar();
         }
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
+            DataTable done = RunServerStatement();
+            if (done != null)
+            {
+                return done.CreateDataReader();
+            }
             PrepareText();
             Dictionary<long, string> declared = _Connection != null && _Connection.State == ConnectionState.Open
                 ? DeclaredColumnNames.Of(_Connection.Inner) : new Dictionary<long, string>();
@@ -135,6 +150,12 @@ namespace SqlServerStandIn
         public override void Cancel()
         {
             _Inner.Cancel();
+        }
+
+        /// <summary>A server-level statement (a backup, a database created, ...) is carried out by ServerStatements, which gives its result.</summary>
+        private DataTable RunServerStatement()
+        {
+            return CommandType == CommandType.Text ? ServerStatements.Run(_CommandText, _Connection) : null;
         }
 
         /// <summary>Only text commands are rewritten; a procedure name goes as it is.</summary>

@@ -12,6 +12,7 @@
 //   INSERT ... VALUES (...) SELECT ...      -> INSERT ... VALUES (...); SELECT ...   (LINQ to SQL's
 //                                              insert then read of the identity, on two lines)
 //   sys.databases                           -> the databases of the PostgreSQL server (column name)
+//   master..syslogins                       -> the roles that can log in (column name)
 //   INFORMATION_SCHEMA ... TABLE_NAME = x   -> lower(TABLE_NAME) = lower(x)   (also <>, and COLUMN_NAME,
 //                                              TABLE_SCHEMA, TABLE_CATALOG: SQL Server compares these
 //                                              names without case, PostgreSQL keeps them lower-cased)
@@ -36,6 +37,7 @@ namespace SqlServerStandIn
         private static readonly Regex _AtAlias = new Regex(@"(?<![@\w""])([A-Za-z_]\w*@\w+)");
         private static readonly Regex _HexBytes = new Regex(@"\b0x([0-9A-Fa-f]*)\b");
         private static readonly Regex _SysDatabases = new Regex(@"\bsys\.databases\b", RegexOptions.IgnoreCase);
+        private static readonly Regex _SysLogins = new Regex(@"\bmaster\.\.syslogins\b", RegexOptions.IgnoreCase);
         private static readonly Regex _InformationSchema = new Regex(@"\bINFORMATION_SCHEMA\.", RegexOptions.IgnoreCase);
         private static readonly Regex _SchemaNameComparison = new Regex(@"((?:\w+\.)?\b(?:TABLE_NAME|COLUMN_NAME|TABLE_SCHEMA|TABLE_CATALOG))\s*(=|<>)\s*(@\w+|" + MASK_BEGIN + @"\d+" + MASK_END + ")", RegexOptions.IgnoreCase);
         private static readonly Regex _IsNull = new Regex(@"\bISNULL\s*\(", RegexOptions.IgnoreCase);
@@ -66,6 +68,7 @@ namespace SqlServerStandIn
             text = _AtAlias.Replace(text, "\"$1\"");
             text = _HexBytes.Replace(text, "'\\x$1'::bytea");
             text = _SysDatabases.Replace(text, "(SELECT datname AS name FROM pg_catalog.pg_database WHERE NOT datistemplate) AS sys_databases");
+            text = _SysLogins.Replace(text, "(SELECT rolname AS name FROM pg_catalog.pg_roles WHERE rolcanlogin) AS syslogins");
             if (_InformationSchema.IsMatch(text))
             {
                 text = _SchemaNameComparison.Replace(text, "lower($1) $2 lower($3)");

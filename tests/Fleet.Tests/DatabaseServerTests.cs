@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using SL_ContractServices.Contracts;
+using Xunit;
+
+namespace Fleet.Tests
+{
+    /// <summary>The database jobs on the server itself, through a connection with no database (the server's default one): its databases, backups and restores.</summary>
+    public class DatabaseServerTests
+    {
+        private static readonly string ServerConnection = "Data Source=" + Database.Server + ";User ID=dbuser;Password=solid;";
+
+        [Fact]
+        public void DatabaseServicesListTheDatabasesOfTheServer()
+        {
+            IDatabaseToolsService tools = Host.Client<IDatabaseToolsService>("DatabaseToolsService");
+            IDatabaseService databases = Host.Client<IDatabaseService>("DatabaseService");
+
+            List<string> endingWith1 = tools.GetListDatabasesFromServer(Database.Server, "dbuser", "solid", false, "1");
+            Assert.Contains("SOLIDDB1", endingWith1);
+            Assert.Contains("FENVARO1", endingWith1);
+            Assert.DoesNotContain("SOLIDPARAM", endingWith1);
+            Assert.True(tools.DatabaseExistOnServer(Database.Server, false, "dbuser", "solid", "SOLIDPARCDB1"));
+            Assert.Contains("SOLIDPARCDB1", databases.GetExistingDatabases("SOLIDPARCDB", Database.Server, false, "dbuser", "solid"));
+            Assert.Empty(tools.GetListDatabasesFromServer(Database.Server, "dbuser", "wrong", false, "1"));
+        }
+
+        [Fact]
+        public void DatabaseServiceBacksUpTheCustomerDatabasesAndRestoresThemUnderANameOfItsOwn()
+        {
+            IDatabaseToolsService tools = Host.Client<IDatabaseToolsService>("DatabaseToolsService");
+            IDatabaseService databases = Host.Client<IDatabaseService>("DatabaseService");
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            string marker = Guid.NewGuid().ToString();
+            Directory.CreateDirectory(folder);
+            Database.Customer("INSERT INTO R_EEC_RulesDay (PK_REEC, ID_Person) VALUES (@p0, @p1)", marker, marker);
+            try
+            {
+                Assert.True(databases.DoBackupSolidDB(folder, "SOLIDDB1", Database.Server, false, "dbuser", "solid", 0, new List<string>()));
+                string backup = Assert.Single(tools.GetListOfFiles(folder, ServerConnection), file => file.EndsWith("_SOLIDDB1.bak"));
+                Assert.Equal(3, databases.GetOnlyBackupOfSpecificDatabase(tools.GetListOfFiles(folder, ServerConnection), "SOLIDDB1").Count);
+
+                Assert.True(databases.DoRestoreBackupSolidDB(folder, backup, "SOLIDDBRESTORED", Database.Server, false, "dbuser", "solid", 0, false));
+                Assert.Equal(new[] { "FENVARORESTORED", "SOLIDDBRESTORED", "SOLIDTMPRESTORED" }, tools.GetListDatabasesFromServer(Database.Server, "dbuser", "solid", false, "RESTORED"));
+                Assert.Equal(1L, Database.Run("SOLIDDBRESTORED", "SELECT COUNT(*) FROM R_EEC_RulesDay WHERE PK_REEC = @p0", marker));
+                Assert.False(databases.DoRestoreBackupSolidDB(folder, "20000101000000_SOLIDDB1.bak", "SOLIDDBRESTORED", Database.Server, false, "dbuser", "solid", 0, false));
+            }
+            finally
+            {
+                databases.DeleteDatabase("SOLIDDBRESTORED", ServerConnection);
+                Database.Customer("DELETE FROM R_EEC_RulesDay WHERE PK_REEC = @p0", marker);
+                Directory.Delete(folder, true);
+            }
+            Assert.Empty(tools.GetListDatabasesFromServer(Database.Server, "dbuser", "solid", false, "RESTORED"));
+        }
+    }
+}
