@@ -410,11 +410,12 @@ namespace SL_DAL
         /// <returns></returns>
         public static Hashtable GetHashTableOfDomainObject<T>(T obj, ref string pkId, string pk_column, List<string> savingPropertiesList) where T : FkBusinessObject
         {
-            // Returns null when no properties are listed. Callers treat null as "nothing to save":
-            // SaveList leaves such objects out completely.
+            // Returns null when there is no property list. Callers treat null as "nothing to save":
+            // SaveList leaves such objects out completely. An empty list (a record whose only
+            // column is its key) gives a row holding the key alone.
             Hashtable hashTableToReturn = null;
 
-            if (savingPropertiesList != null && savingPropertiesList.Count > 0)
+            if (savingPropertiesList != null)
             {
                 hashTableToReturn = new Hashtable();
 
@@ -1183,8 +1184,8 @@ namespace SL_DAL
                 bool isAdding = string.IsNullOrEmpty(obj.PkId);
                 string pkId = obj.PkId;
 
-                // A null or empty columns_saved yields a null hashtable, which the requester then
-                // receives as the values to save.
+                // A null columns_saved yields a null hashtable, which the requester then receives
+                // as the values to save; an empty one, a row holding the key alone.
                 ret = SL_DAL.DaRequester.Save(GetHashTableOfDomainObject<T>(obj, ref pkId, pkCol, columns_saved), isAdding, pkCol, pkId, TableName, connStr, fastConn);
 
                 if (ret && isAdding)

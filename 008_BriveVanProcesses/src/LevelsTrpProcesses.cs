@@ -156,13 +156,9 @@ namespace BriveVan.Processes
         #endregion
 
         #region PLevel Process
-        /// <summary>
-        /// Looks the row up by the primary-key property name rather than through GetById, as the
-        /// FActivity and FGroup getters do.
-        /// </summary>
         public static PLevel GetPLevelById(AppConnectionString appConn, string idPLevel)
         {
-            return PLevelDao.GetByCriteria<PLevel>(appConn, FkBusinessObject.PkIdPropertyName, idPLevel);
+            return PLevelDao.GetById<PLevel>(appConn, idPLevel);
         }
 
         public static List<PLevel> GetAllPLevelOfDb(AppConnectionString appConn)
@@ -212,7 +208,7 @@ namespace BriveVan.Processes
         #region FLevel Process
         public static FLevel GetFLevelById(AppConnectionString appConn, string idFLevel)
         {
-            return FLevelDao.GetByCriteria<FLevel>(appConn, FkBusinessObject.PkIdPropertyName, idFLevel);
+            return FLevelDao.GetById<FLevel>(appConn, idFLevel);
         }
 
         public static List<FLevel> GetAllFLevelOfDb(AppConnectionString appConn)
@@ -608,6 +604,7 @@ namespace BriveVan.Processes
             {
                 Dictionary<string, string> listWithJoinPaires = new Dictionary<string, string>();
                 listWithJoinPaires.Add(CVehicleGroup.ID_FG_GroupFullStr, " = F_Group.PK_FG");
+                listWithJoinPaires.Add(CVehicleGroup.ID_FV_VehicleFullStr, " = F_Vehicle.PK_FV");
 
                 Dictionary<string, object> whereParams = new Dictionary<string, object>();
                 whereParams.Add(FGroup.ID_F_ActivityFullStr, idActivity);
@@ -931,7 +928,7 @@ namespace BriveVan.Processes
         #region FEnvironnement Process
         public static FEnvironnement GetFEnvironnementById(AppConnectionString appConn, string idFEnvironnement)
         {
-            return FEnvironnementDao.GetByCriteria<FEnvironnement>(appConn, FkBusinessObject.PkIdPropertyName, idFEnvironnement);
+            return FEnvironnementDao.GetById<FEnvironnement>(appConn, idFEnvironnement);
         }
 
         public static List<FEnvironnement> GetAllFEnvironnementOfDb(AppConnectionString appConn)

@@ -1287,10 +1287,6 @@ namespace RenteFen.Services
             }
         }
 
-        /// <summary>
-        /// Always returns false, whatever was removed, because nothing after the declaration of
-        /// lRet assigns it; callers cannot use the result to tell whether any link was deleted.
-        /// </summary>
         public bool RemoveListIFLevelOfIFEnvironnement(string db, List<IFLevel> listIFLevel, string idFEnvironnement)
         {
             bool lRet = false;
@@ -1321,7 +1317,7 @@ namespace RenteFen.Services
                 }
                 if (listCFEnvironnementFLevelFinal != null && listCFEnvironnementFLevelFinal.Count > 0)
                 {
-                    LevelsTrpProcesses.DeleteListCFEnvironnementFLevel(appConn, listCFEnvironnementFLevelFinal);
+                    lRet = LevelsTrpProcesses.DeleteListCFEnvironnementFLevel(appConn, listCFEnvironnementFLevelFinal);
                 }
             }
 
