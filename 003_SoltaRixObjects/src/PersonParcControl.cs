@@ -219,6 +219,8 @@ namespace SoltaRix.Objects
 		/// </summary>
 		public void InitPersonParcControl()
 		{
+			TableName = DatatableName;
+			PrimaryKey = PrimaryKeyColumn;
 		}
 		#endregion Constructors
 		#region Dispose

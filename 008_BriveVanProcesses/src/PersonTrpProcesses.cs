@@ -533,9 +533,6 @@ namespace BriveVan.Processes
         {
             List<string> extendRelationShipPropNames = new List<string>();
             extendRelationShipPropNames.AddRange(SL_Business.Objects.Address.AllPropertiesFullStr);
-            // The person key is added to the selected columns so it can be used as the filter
-            // below.
-            extendRelationShipPropNames.Add("F_Person.PK_FP");
 
             Dictionary<string, string> dicMatchingTables = new Dictionary<string, string>();
             dicMatchingTables.Add("F_Address.PK_FA"

@@ -74,7 +74,8 @@ namespace RenteFen.Services
         #region DeleteService
 
         /// <summary>
-        /// Created on first access and then shared by every instance through the static field.
+        /// Created on first access, with this service's connection, and then shared by every
+        /// instance through the static field.
         /// </summary>
         private static DeleteService _delService = null;
         private static DeleteService DeleteService
@@ -82,7 +83,7 @@ namespace RenteFen.Services
             get
             {
                 if (_delService == null)
-                    _delService = new DeleteService();
+                    _delService = new DeleteService() { MyConnectionString = _connStr };
                 return _delService;
             }
         }
@@ -1086,7 +1087,17 @@ namespace RenteFen.Services
         /// <returns></returns>
         public int GetPersonParcCountOfDb(string dbParc)
         {
-            return -1;
+            // The parc connection is resolved first for the relation it records; the persons are
+            // counted in the source database linked to dbParc, where GetAllPersonParcOfDb lists them.
+            SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
+            string keyValue = string.Empty;
+            if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(kvp => kvp.Key == dbParc))
+            {
+                keyValue = _relationsBetweenDB.Find(kvp => kvp.Key == dbParc).Value;
+            }
+            AppConnectionString appCS4sourcesolidDbLinkedToDbParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, keyValue, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+
+            return PersonTrpProcesses.GetPersonCountOfDb(appCS4sourcesolidDbLinkedToDbParc);
         }
 
         /// <summary>
@@ -1906,7 +1917,7 @@ namespace RenteFen.Services
             {
                 // Despite the variable name, this connection points to the parc database, the same
                 // one the other unavailability methods use.
-                AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                 isOK = PersonTrpProcesses.DeletePersonUnavailabilityInDb(appCS4SourceFromSolidDb, idPersonUnavailability);
             }
             return isOK;
@@ -1918,7 +1929,7 @@ namespace RenteFen.Services
             // A null or empty list returns false, so false does not always mean a failed delete.
             if (listIPersonUnavailability != null && listIPersonUnavailability.Count > 0)
             {
-                AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
+                AppConnectionString appCS4SourceFromSolidDb = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
                 isOK = PersonTrpProcesses.DeletePersonUnavailabilityListInDb(appCS4SourceFromSolidDb, listIPersonUnavailability);
             }
             return isOK;
