@@ -82,10 +82,13 @@ namespace BriveVan.Processes
                 var parcTrpList = VehicleParcDao.GetByParams<VehicleParc>(parcConn, parcAllProps, null, paramDict, null, null);
                 if (parcTrpList != null && parcTrpList.Count > 0)
                 {
-                    // Parc records are appended after the converted vehicles, not merged into
-                    // them. The returned list holds each matching vehicle once from the vehicle
-                    // database and, when it has a parc record, again from the parc database.
-                    parcTrpList.ForEach(parcTmp => parcListRet.Add(parcTmp));
+                    // Each parc record completes the converted vehicle with the same id.
+                    parcTrpList.ForEach(parcTmp =>
+                    {
+                        VehicleParc vehTmp = parcListRet.SingleOrDefault(p => p.PkId == parcTmp.PkId);
+                        if (vehTmp != null)
+                            LoadPropertiesOfVehicle(ref vehTmp, parcTmp);
+                    });
                 }
             }
             // Callers always get a list. It is empty when no active vehicle matched.
@@ -179,9 +182,13 @@ namespace BriveVan.Processes
                 }
                 if (parcTrpList != null && parcTrpList.Count > 0)
                 {
-                    // As in the date-filtered load, parc records follow the vehicle records in the
-                    // same list.
-                    parcTrpList.ForEach(parcTmp => parcListRet.Add(parcTmp));
+                    // As in the date-filtered load, parc records complete the vehicle records.
+                    parcTrpList.ForEach(parcTmp =>
+                    {
+                        VehicleParc vehTmp = parcListRet.SingleOrDefault(p => p.PkId == parcTmp.PkId);
+                        if (vehTmp != null)
+                            LoadPropertiesOfVehicle(ref vehTmp, parcTmp);
+                    });
                 }
             }
             // Callers always get a list, never null.
@@ -440,8 +447,7 @@ namespace BriveVan.Processes
                 parcListRet = ObjectConverter.GetListObjectsOutListFromInList<VehicleParc, VehicleTrp>(vehTrpList);
                 var vrnIdList = vehTrpList.Select(veh => veh.PkId).Distinct().ToList();
 
-                // From the parc table only the fleet identifier, subfamily and unit are read. Parc
-                // records in the result carry only these fields.
+                // From the parc table only the fleet identifier, subfamily and unit are read.
                 var parcProperties = new List<string>() { VehicleParc.IdentifiantParcFullStr, VehicleParc.ID_SubFamilyFullStr, VehicleParc.ID_UnitFullStr };
                 var paramDict = new Dictionary<string, object>();
                 var sb = new StringBuilder();
@@ -464,9 +470,13 @@ namespace BriveVan.Processes
                     .GetByParams<VehicleParc>(parcConn, parcProperties, null, paramDict, null, null).OrderBy(veh => veh.VRN).ToList();
                 if (parcTrpList != null && parcTrpList.Count > 0)
                 {
-                    // The parc records are appended after the vehicles, so each vehicle that has a
-                    // parc record appears twice in the result.
-                    parcTrpList.ForEach(parcTmp => parcListRet.Add(parcTmp));
+                    // The parc records complete the vehicles with the same id.
+                    parcTrpList.ForEach(parcTmp =>
+                    {
+                        VehicleParc vehTmp = parcListRet.SingleOrDefault(p => p.PkId == parcTmp.PkId);
+                        if (vehTmp != null)
+                            LoadPropertiesOfVehicle(ref vehTmp, parcTmp);
+                    });
                 }
             }
             if (parcListRet == null)

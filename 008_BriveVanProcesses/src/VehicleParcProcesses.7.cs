@@ -352,7 +352,7 @@ namespace BriveVan.Processes
               iLst[i].UpdateRequired = true;
             }
           }
-          List<string> propToFill = new List<string> { VehicleParc.TIPPActivatedFullStr };
+          List<string> propToFill = new List<string> { VehicleParc.TIPPActivatedTsl };
           // Runs even when the load returned null or empty, passing that list to the save.
           VehicleParcDao.SaveListWithParams<VehicleParc>(ref iLst, parcConn, propToFill);
         }

@@ -74,10 +74,10 @@ namespace BriveVan.Processes
                                                 {
                                                     lm.ForEach(delegate(string vin)
                                                     {
-                                                        // Case-insensitive VIN match. Only the first
-                                                        // matching vehicle is used.
+                                                        // The vehicle of the fleet row, by its key. Only the
+                                                        // first matching vehicle is used.
                                                         var curVeh = (from vp in dbSolid.F_Vehicles
-                                                                      where String.Compare(vp.VIN, vin, true) == 0
+                                                                      where String.Compare(vp.PK_FV, vin, true) == 0
                                                                       select vp).FirstOrDefault();
                                                         if (curVeh != null)
                                                         {

@@ -196,10 +196,10 @@ namespace RenteFen.Services
             {
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(code))
                 {
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidDB,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidParcDB,
                         ref _connDBList, ref _relationsBetweenDB);
-                    // Only the main database is needed for this lookup, so the fleet connection is
-                    // not resolved.
+                    // Only the fleet database, where the immobilization types are kept, is needed
+                    // for this lookup.
                     retour = VehicleTrpProcesses.GetPImmobilization_ID_PI_ByCode(appConnSolid, code);
                 }
             }
@@ -230,10 +230,10 @@ namespace RenteFen.Services
                 // through as it is.
                 if (!string.IsNullOrEmpty(solidDatabaseId) && !string.IsNullOrEmpty(materialId) && !string.IsNullOrEmpty(code))
                 {
-                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidDB,
+                    AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidParcDB,
                                                                                                        ref _connDBList, ref _relationsBetweenDB);
 
-                    // Only the main database connection is used for this query.
+                    // Only the fleet database connection is used for this query.
                     r_CalDatasMaterialLst = VehicleTrpProcesses.GetMaterialAllR_CalDatasMaterialByCodeAndDateMin(appConnSolid, materialId, code, dtMinEvent);
                 }
             }
@@ -660,10 +660,10 @@ namespace RenteFen.Services
             List<string> vehListID = new List<string>();
             try
             {
-                // Only the fleet database is queried, so the main connection is not resolved.
+                // Only the main database is queried, so the fleet connection is not resolved.
                 if (!string.IsNullOrEmpty(solidDatabaseId))
                 {
-                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidParcDB,
+                    AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDatabaseId, EDatabaseType.SolidDB,
                         ref _connDBList, ref _relationsBetweenDB);
                     // The onlyIsActive filter and dtNow are applied by VehicleTrpProcesses.
                     vehListID = VehicleTrpProcesses.GetAllVehicleIdListOfDB(appConnParc, dtNow, onlyIsActive);
@@ -689,11 +689,8 @@ namespace RenteFen.Services
             // caller.
             VehicleTrp vehTrp = null;
             VehicleParc vehParc = null;
-            // Both connections are needed because the last fallback looks up the parc identifier
-            // in the main database.
+            // The last fallback looks up the parc identifier in the fleet database too.
             AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
-                ref _connDBList, ref _relationsBetweenDB);
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // The lookups run in a fixed order: VRN, then VIN, then code, then parc identifier.
@@ -711,9 +708,9 @@ namespace RenteFen.Services
                     vehTrp = VehicleTrpProcesses.GetByCode(appConnParc, idVeh);
                     if (vehTrp == null)
                     {
-                        // The parc identifier lives in the main database. It yields the PkId used
+                        // The parc identifier lives in the fleet database. It yields the PkId used
                         // to load the transport vehicle.
-                        vehParc = VehicleParcProcesses.GetVehicleParcByIdParc(appConnSolid, idVeh);
+                        vehParc = VehicleParcProcesses.GetVehicleParcByIdParc(appConnParc, idVeh);
                         if (vehParc != null)
                         {
                             // If the parc record exists but no transport vehicle has that PkId,
@@ -745,8 +742,8 @@ namespace RenteFen.Services
                 // A null or empty identifier list returns null without resolving a connection.
                 if (listParcIdentifier != null && listParcIdentifier.Count > 0)
                 {
-                    // Only the main database holds the parc identifiers.
-                    appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
+                    // Only the fleet database holds the parc identifiers.
+                    appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                     ref _connDBList, ref _relationsBetweenDB);
                     if (appConnSolid != null)
                     {
@@ -1178,7 +1175,7 @@ namespace RenteFen.Services
                 if (deleteVehicleKnowed)
                 {
                     // The DeleteService is created per call and disposed by the using block.
-                    using (DeleteService deleteService = new DeleteService())
+                    using (DeleteService deleteService = new DeleteService() { MyConnectionString = MyConnectionString })
                     {
                         // The database number, not a connection, is passed on, so DeleteService
                         // resolves its own connection.
@@ -1204,8 +1201,8 @@ namespace RenteFen.Services
         /// <returns></returns>
         public string GetID_F_EnterpriseByVehicleIdAndDate(string solidDB, string idVehicle, DateTime dt, string id_FE_EnterpriseDefault, List<IVehicleInOut> listIVehicleInOut)
         {
-            // Only the fleet connection is used.
-            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDB, EDatabaseType.SolidParcDB,
+            // Only the main connection is used: C_VehicleInOut is in the main database.
+            AppConnectionString appConnParc = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDB, EDatabaseType.SolidDB,
                                                                                                ref _connDBList, ref _relationsBetweenDB);
             // The in/out list stays null unless the caller supplied at least one entry.
             List<VehicleInOut> listVehicleInOut = null;
@@ -1271,9 +1268,9 @@ namespace RenteFen.Services
         {
             // The empty initial value is overwritten by the processor result.
             string retour = string.Empty;
-            // Only the main-type connection is needed. The grey card is looked up first, and the
+            // Only the fleet connection is needed. The grey card is looked up first, and the
             // default behaviour is used otherwise.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                 ref _connDBList, ref _relationsBetweenDB);
 
             // idVehicle is passed through unchecked.
@@ -2564,11 +2561,10 @@ namespace RenteFen.Services
 
         public List<ITacho> GetAllTachoOfDb(string db)
         {
-            // Tachographs are listed from the fleet-type connection.
+            // Tachographs are listed from the main connection, where the unit files put them.
             List<FTacho> listTacho = null;
 
-            // The connection is resolved as EBaseParc.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // All tachographs are loaded.
             listTacho = VehicleTrpProcesses.GetAllTachoOfDb(appConn);
@@ -2582,8 +2578,8 @@ namespace RenteFen.Services
             // Null is returned when not found.
             FTacho tacho = null;
 
-            // EBaseParc connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
+            // Main connection.
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idTacho is forwarded unchecked.
             tacho = VehicleTrpProcesses.GetTachoById(appConn, idTacho);
@@ -2597,8 +2593,8 @@ namespace RenteFen.Services
             // This looks up the tachograph by vehicle.
             FTacho tacho = null;
 
-            // EBaseParc connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
+            // Main connection.
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idVehicle is forwarded unchecked.
             tacho = VehicleTrpProcesses.GetTachoByVehicleId(appConn, idVehicle);
@@ -2609,8 +2605,8 @@ namespace RenteFen.Services
 
         public string SaveTachoInDb(string db, ITacho tacho)
         {
-            // EBaseParc connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
+            // Main connection.
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The id of the saved tachograph is returned.
             return VehicleTrpProcesses.SaveTachoInDb(appConn, tacho);
@@ -2618,8 +2614,8 @@ namespace RenteFen.Services
 
         public bool DeleteTachoInDb(string db, string tachoId)
         {
-            // EBaseParc connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
+            // Main connection.
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleTrpProcesses.DeleteTachoInDb(appConn, tachoId);
@@ -2632,11 +2628,11 @@ namespace RenteFen.Services
         /// <returns></returns>
         public List<IGrayCard> GetAllGrayCardOfDb(string dbParc)
         {
-            // Grey cards use the EBaseSolid connection.
+            // Grey cards use the EBaseParc connection.
             List<GrayCard> listGrayCard = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // All grey cards are loaded.
             listGrayCard = VehicleParcProcesses.GetAllGrayCardOfDb(appConnSolid);
@@ -2651,7 +2647,7 @@ namespace RenteFen.Services
             List<GrayCard> listGrayCard = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idLst is forwarded unchecked.
             listGrayCard = VehicleParcProcesses.GetAllGrayCardByIdListOfDb(appConnSolid, idLst);
@@ -2666,7 +2662,7 @@ namespace RenteFen.Services
             GrayCard grayCard = null;
             
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idGrayCard is forwarded unchecked.
             grayCard = VehicleParcProcesses.GetGrayCardById(appConnSolid, idGrayCard);
@@ -2678,7 +2674,7 @@ namespace RenteFen.Services
         public string SaveGrayCardInDb(string dbParc, IGrayCard grayCard)
         {
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The id of the saved grey card is returned.
             return VehicleParcProcesses.SaveGrayCardInDb(appConnSolid, grayCard);
@@ -2687,7 +2683,7 @@ namespace RenteFen.Services
         public bool DeleteGrayCardInDb(string dbParc, string grayCardId)
         {
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleParcProcesses.DeleteGrayCardInDb(appConnSolid, grayCardId);
@@ -2696,7 +2692,7 @@ namespace RenteFen.Services
         public string GetGrayCardIdFromMaterialIdAndMaterialModelInDB(string dbParc, string materialId, byte materialModel)
         {
             // materialModel is forwarded as a byte.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The grey card id is returned.
             return VehicleParcProcesses.GetGrayCardIdFromMaterialIdAndMaterialModelInDB(appConnSolid, materialId, materialModel);
@@ -2711,7 +2707,7 @@ namespace RenteFen.Services
         public byte GetEnergyTypeFromIdGrayCard(string dbParc, string idGrayCard)
         {
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The energy type is returned as a raw byte.
             return VehicleParcProcesses.GetEnergyTypeFromIdGrayCard(appConnSolid, idGrayCard);
@@ -2719,11 +2715,11 @@ namespace RenteFen.Services
 
         public List<IInsurance> GetAllInsuranceOfDb(string dbParc)
         {
-            // Insurances use the EBaseSolid connection.
+            // Insurances use the EBaseParc connection.
             List<Insurance> listInsurance = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // All insurances are loaded.
             listInsurance = VehicleParcProcesses.GetAllInsuranceOfDb(appConnSolid);
@@ -2738,7 +2734,7 @@ namespace RenteFen.Services
             List<Insurance> listInsurance = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idThird is forwarded unchecked.
             listInsurance = VehicleParcProcesses.GetAllInsuranceOfThirdDb(appConnSolid, idThird);
@@ -2753,7 +2749,7 @@ namespace RenteFen.Services
             List<Insurance> listInsurance = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The bounds are forwarded unchecked.
             listInsurance = VehicleParcProcesses.GetAllInsuranceInPeriodOfDb(appConnSolid, begin, end);
@@ -2770,7 +2766,7 @@ namespace RenteFen.Services
             List<Insurance> listInsurance = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // materialModel is forwarded as a byte.
             listInsurance = VehicleParcProcesses.GetAllInsuranceByMaterialModelOfDb(appConnSolid, materialModel);
@@ -2785,7 +2781,7 @@ namespace RenteFen.Services
             List<Insurance> listInsurance = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idMaterial is forwarded unchecked.
             listInsurance = VehicleParcProcesses.GetAllInsuranceByMaterialIdOfDb(appConnSolid, idMaterial);
@@ -2800,7 +2796,7 @@ namespace RenteFen.Services
             List<Insurance> listInsurance = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The bounds are forwarded.
             listInsurance = VehicleParcProcesses.GetAllInsuranceByMaterialIdInPeriodOfDb(appConnSolid, idMaterial, begin, end);
@@ -2815,7 +2811,7 @@ namespace RenteFen.Services
             List<Insurance> listInsurance = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The list is forwarded unchecked.
             listInsurance = VehicleParcProcesses.GetAllInsuranceByMaterialIdListOfDb(appConnSolid, idMaterials);
@@ -2830,7 +2826,7 @@ namespace RenteFen.Services
             List<Insurance> listInsurance = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The list is forwarded.
             listInsurance = VehicleParcProcesses.GetInsuranceByIdListInDB(appConnSolid, idInsurance);
@@ -2845,7 +2841,7 @@ namespace RenteFen.Services
             Insurance insurance = null;
 
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idInsurance is forwarded unchecked.
             insurance = VehicleParcProcesses.GetInsuranceOfVehicleByIdInDB(appConnSolid, idInsurance);
@@ -2857,7 +2853,7 @@ namespace RenteFen.Services
         public string SaveInsuranceInDB(string dbParc, IInsurance insurance)
         {
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The id of the saved insurance is returned.
             return VehicleParcProcesses.SaveInsuranceInDB(appConnSolid, insurance);
@@ -2866,7 +2862,7 @@ namespace RenteFen.Services
         public List<string> SaveInsuranceListInDb(string dbParc, List<IInsurance> insuranceLst)
         {
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The ids of the saved insurances are returned.
             return VehicleParcProcesses.SaveInsuranceListInDb(appConnSolid, insuranceLst);
@@ -2875,7 +2871,7 @@ namespace RenteFen.Services
         public bool DeleteInsuranceInDb(string dbParc, string idInsurance)
         {
             // Single connection.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleParcProcesses.DeleteInsuranceInDb(appConnSolid, idInsurance);
@@ -2884,7 +2880,7 @@ namespace RenteFen.Services
         public bool DeleteInsuranceListInDb(string dbParc, List<IInsurance> idInsuranceLst)
         {
             // The insurances are passed as objects.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidDB,
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleParcProcesses.DeleteInsuranceListInDb(appConnSolid, idInsuranceLst);
@@ -2927,8 +2923,8 @@ namespace RenteFen.Services
             // Both connection types are resolved for the same database number.
             AppConnectionString appConnSolidTrp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDb, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
-            // The main connection is resolved alongside.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDb, EDatabaseType.SolidDB,
+            // The fleet connection is resolved alongside.
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDb, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // fromSolidParc and equipmentType are forwarded unchanged.
             retour = VehicleTrpProcesses.GetListMaterialUsingModel(appConnSolidTrp, appConnSolid, equipmentType, pModelId, fromSolidParc);
@@ -2943,8 +2939,8 @@ namespace RenteFen.Services
             // Both connection types are resolved.
             AppConnectionString appConnSolidTrp = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDb, EDatabaseType.SolidDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
-            // The main connection is resolved alongside.
-            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDb, EDatabaseType.SolidDB,
+            // The fleet connection is resolved alongside.
+            AppConnectionString appConnSolid = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, solidDb, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // fromSolidParc and equipmentType are forwarded unchanged.
             retour = VehicleTrpProcesses.GetListMaterialUsingBrand(appConnSolidTrp, appConnSolid, equipmentType, pBrandId, fromSolidParc);
@@ -3110,11 +3106,11 @@ namespace RenteFen.Services
 
         public List<IAssociatedMaterial> GetAllAssociatedMaterialOfDb(string db)
         {
-            // Associated equipment uses the EBaseSolid connection.
+            // Associated equipment uses the EBaseParc connection.
             List<AssociatedMaterial> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // All associations are loaded.
             listAssoc = VehicleTrpProcesses.GetAllAssociatedMaterialOfDb(appConn);
@@ -3129,7 +3125,7 @@ namespace RenteFen.Services
             List<AssociatedMaterial> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The bounds are forwarded.
             listAssoc = VehicleTrpProcesses.GetAllAssociatedMaterialInPeriod(appConn, begin, end);
@@ -3144,7 +3140,7 @@ namespace RenteFen.Services
             List<AssociatedMaterial> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The arguments are forwarded.
             listAssoc = VehicleTrpProcesses.GetAllAssociatedMaterialByIdHardwareInPeriod(appConn, materialId, begin, end);
@@ -3159,7 +3155,7 @@ namespace RenteFen.Services
             List<AssociatedMaterial> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The arguments are forwarded.
             listAssoc = VehicleTrpProcesses.GetAllAssociatedMaterialByID_AttachedHardwareInPeriod(appConn, materialId, begin, end);
@@ -3174,7 +3170,7 @@ namespace RenteFen.Services
             List<AssociatedMaterial> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idhardware is forwarded unchecked.
             listAssoc = VehicleTrpProcesses.GetAllAssociatedMaterialByIDHardware(appConn, idhardware);
@@ -3189,7 +3185,7 @@ namespace RenteFen.Services
             List<AssociatedMaterial> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idhardware is forwarded unchecked.
             listAssoc = VehicleTrpProcesses.GetAllMainAssociatedMaterialByIDHardware(appConn, idhardware);
@@ -3204,7 +3200,7 @@ namespace RenteFen.Services
             List<AssociatedMaterial> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idhardware is forwarded unchecked.
             listAssoc = VehicleTrpProcesses.GetAllMainAndAttachedMaterialByIDHarware(appConn, idhardware);
@@ -3218,7 +3214,7 @@ namespace RenteFen.Services
             List<AssociatedMaterial> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // inputSource is forwarded as a byte.
             listAssoc = VehicleTrpProcesses.GetAllAssociatedMaterialByIDHardwareListWithoutEndDateAndInputSourceType(appConn, idhardwareLst, inputSource);
@@ -3229,7 +3225,7 @@ namespace RenteFen.Services
         public string SaveAssociatedMaterialInDb(string db, IAssociatedMaterial associatedMaterial)
         {
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The id of the saved association is returned.
             return VehicleTrpProcesses.SaveAssociatedMaterialInDb(appConn, associatedMaterial);
@@ -3238,7 +3234,7 @@ namespace RenteFen.Services
         public bool DeleteAssociatedMaterialInDb(string db, string associatedMaterialId)
         {
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleTrpProcesses.DeleteAssociatedMaterialInDb(appConn, associatedMaterialId);
@@ -3247,7 +3243,7 @@ namespace RenteFen.Services
         public bool DeleteAssociatedMaterialForMaterialIdInDb(string db, string materialId)
         {
             // This removes every association of the given material.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleTrpProcesses.DeleteAssociatedMaterialForMaterialIdInDb(appConn, materialId);
@@ -3256,7 +3252,7 @@ namespace RenteFen.Services
         public List<string> SaveAssociatedMaterialListInDb(string db, List<IAssociatedMaterial> associatedMaterialsLst)
         {
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The ids of the saved associations are returned.
             return VehicleTrpProcesses.SaveAssociatedMaterialListInDb(appConn, associatedMaterialsLst);
@@ -3264,11 +3260,11 @@ namespace RenteFen.Services
 
         public List<IBusinessLine> GetAllBusinessLineOfDb(string db)
         {
-            // Business lines use the EBaseSolid connection.
+            // Business lines use the EBaseParc connection.
             List<BusinessLine> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // All business lines are loaded.
             listAssoc = VehicleTrpProcesses.GetAllBusinessLineOfDb(appConn);
@@ -3283,7 +3279,7 @@ namespace RenteFen.Services
             List<BusinessLine> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // idhardware is forwarded unchecked.
             listAssoc = VehicleTrpProcesses.GetAllBusinessLineByIdHardwareOfDb(appConn, idhardware);
@@ -3298,7 +3294,7 @@ namespace RenteFen.Services
             List<BusinessLine> listAssoc;
 
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // year is forwarded as it is.
             listAssoc = VehicleTrpProcesses.GetAllBusinessLineByIdHardwareAndYearOfDb(appConn, idhardware, year);
@@ -3310,7 +3306,7 @@ namespace RenteFen.Services
         public string SaveBusinessLineInDb(string db, IBusinessLine businessLine)
         {
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
 
             // The id of the saved business line is returned.
@@ -3320,7 +3316,7 @@ namespace RenteFen.Services
         public List<string> SaveBusinessLineListInDb(string db, List<IBusinessLine> businessLinesLst)
         {
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
 
             // The ids of the saved business lines are returned.
@@ -3330,7 +3326,7 @@ namespace RenteFen.Services
         public bool DeleteBusinessLineInDb(string db, string businessLineId)
         {
             // Single connection.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleTrpProcesses.DeleteBusinessLineInDb(appConn, businessLineId);
@@ -3339,7 +3335,7 @@ namespace RenteFen.Services
         public bool DeleteBusinessLineForMaterialIdInDb(string db, string materialId)
         {
             // This removes every business line of the given material.
-            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidDB,
+            AppConnectionString appConn = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, db, EDatabaseType.SolidParcDB,
                                                                                             ref _connDBList, ref _relationsBetweenDB);
             // The processor's result is returned.
             return VehicleTrpProcesses.DeleteBusinessLineForMaterialIdInDb(appConn, materialId);
