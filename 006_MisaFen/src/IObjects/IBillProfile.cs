@@ -24,40 +24,42 @@ namespace MisaFen.IObjects
             set { _PkId = value; }
         }
 
-        /// <summary>
-        /// Only PkId carries DataMember. The properties from here on are not serialized, so a
-        /// receiver sees null, 0 or DateTime.MinValue for them.
-        /// </summary>
+        [DataMember()]
         public DateTime AuditTimeStamp
         {
             get { return _AuditTimeStamp; }
             set { _AuditTimeStamp = value; }
         }
 
+        [DataMember()]
         public String Label
         {
             get { return _Label; }
             set { _Label = value; }
         }
 
+        [DataMember()]
         public Byte TimeUnit
         {
             get { return _TimeUnit; }
             set { _TimeUnit = value; }
         }
 
+        [DataMember()]
         public DateTime CreationDate
         {
             get { return _CreationDate; }
             set { _CreationDate = value; }
         }
 
+        [DataMember()]
         public DateTime ModificationDate
         {
             get { return _ModificationDate; }
             set { _ModificationDate = value; }
         }
 
+        [DataMember()]
         public DateTime DeleteDate
         {
             get { return _DeleteDate; }

@@ -13,13 +13,9 @@ namespace MisaFen.IObjects
 		private string _Label = string.Empty;
 		[DataMember]
 		public string PkId {get;set;}
-		/// <summary>
-		/// Not a data member, so it is never serialized; a received copy holds 0.
-		/// </summary>
+		[DataMember]
 		public byte AxlePosition {get;set;}
-		/// <summary>
-		/// Same as AxlePosition: not serialized.
-		/// </summary>
+		[DataMember]
 		public byte AxleOrientation {get;set;}
 		[DataMember]
 		public string Code

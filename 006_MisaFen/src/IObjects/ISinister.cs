@@ -227,9 +227,7 @@ namespace MisaFen.IObjects
             }
         }
 
-        /// <summary>
-        /// Not a DataMember, so it is not sent. A received copy holds the default value.
-        /// </summary>
+        [DataMember]
         public DateTime BillDate { get; set; }
 
         public event PropertyChangedEventHandler PropertyChanged;

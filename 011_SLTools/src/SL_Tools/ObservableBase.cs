@@ -1,7 +1,9 @@
 using System.ComponentModel;
+using System.Runtime.Serialization;
 
 namespace SL_Tools
 {
+    [DataContract]
     public abstract class ObservableBase : INotifyPropertyChanged
     {
         /// <summary>

@@ -24,7 +24,7 @@ namespace SL_IContainers.IObjectsDAL
             this._F_Tire = default(EntityRef<QualaZo.IObjectsDAL.F_Tire>);
         }
 
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_ID_Element", DbType = "VarChar(36)")]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_ID_Element", DbType = "VarChar(36)", IsPrimaryKey = true)]
         public string ID_Element
         {
             get
@@ -42,7 +42,7 @@ namespace SL_IContainers.IObjectsDAL
             }
         }
 
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_DateHisto", DbType = "DateTime")]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_DateHisto", DbType = "DateTime", IsPrimaryKey = true)]
         public DateTime? DateHisto
         {
             get

@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using MisaFen.IObjects;
+using SL_ContractServicesTransport.Contracts;
+using SL_IContainers.IObjectsDAL;
+using SL_Tools.Enums;
+using Xunit;
+
+namespace Fleet.Tests
+{
+    /// <summary>
+    /// The fleet service's records (tires, billing profiles, storage locations, stock, movements, tows, other
+    /// equipment) and its database integrity check, called over WCF on the customer database named by its id.
+    /// </summary>
+    public class ParcServiceTests
+    {
+        private static string NewId()
+        {
+            return Guid.NewGuid().ToString();
+        }
+
+        private static string Tag()
+        {
+            return Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+        }
+
+        private static IApplicationParcService Parc()
+        {
+            return Host.Client<IApplicationParcService>("ApplicationParcService");
+        }
+
+        private static void Parcs(string sql, params object[] values)
+        {
+            Database.Run("SOLIDPARCDB1", sql, values);
+        }
+
+        [Fact]
+        public void TiresAreSavedListedAndMadeAvailableFromTheirHistory()
+        {
+            IApplicationParcService parc = Parc();
+            string tag = Tag(), store = NewId();
+            string first = parc.SaveTireInDb(Database.CustomerId, new ITire { Number = "A-" + tag, ID_F_Store = store, ID_F_StoreParent = store, Disponibility = 1 });
+            string second = parc.SaveTireListInDb(Database.CustomerId, new List<ITire> { new ITire { Number = "B-" + tag, ID_F_Store = store, ID_F_StoreParent = NewId(), Disponibility = 1 } })[0];
+            Parcs("INSERT INTO F_Historique (ID_Element, DateHisto, indLast) VALUES (@p0, @p1, 1)", first, DateTime.Today.AddDays(-2));
+            Parcs("INSERT INTO F_Historique (ID_Element, DateHisto, indLast) VALUES (@p0, @p1, 1)", second, DateTime.Today.AddDays(-1));
+
+            Assert.Equal(new[] { "A-" + tag + " True", "B-" + tag + " False" },
+                         parc.GetAllTireOfDb(Database.CustomerId).Where(tire => tire.Number.EndsWith(tag)).Select(tire => tire.Number + " " + tire.IsF_StoreEqualF_StoreParent).OrderBy(s => s));
+            parc.SetTireDisponibility(Database.CustomerId, new List<string> { first, second }, DateTime.Today);
+
+            Assert.Equal(255, parc.GetTireByIdOfDb(Database.CustomerId, first).Disponibility);
+            Assert.Equal(255, parc.GetListTireByNumber(Database.CustomerId, "B-" + tag).Single().Disponibility);
+        }
+
+        [Fact]
+        public void BillingProfilesAxlePositionsAndClaimsKeepTheirFieldsOverTheWire()
+        {
+            IApplicationParcService parc = Parc();
+            string tag = Tag(), material = NewId();
+            string hourly = parc.SaveBillProfileInDb(Database.CustomerId, new IBillProfile { Label = "Hourly " + tag, TimeUnit = 2, CreationDate = new DateTime(2025, 1, 2) });
+            parc.SaveBillProfileInDb(Database.CustomerId, new IBillProfile { Label = "Daily " + tag, TimeUnit = 3 });
+            Parcs("INSERT INTO P_TireAxlePosition (PK_PTAP, Code, AxlePosition, AxleOrientation) VALUES (@p0, @p1, 1, 2)", NewId(), "FL" + tag);
+            Parcs("INSERT INTO P_TireAxlePosition (PK_PTAP, Code, AxlePosition, AxleOrientation) VALUES (@p0, @p1, 3, 1)", NewId(), "RR" + tag);
+            parc.SaveSinisterInDb(Database.CustomerId, new ISinister { ID_Hardware = material, Description = "A", BillDate = new DateTime(2025, 5, 6) });
+            parc.SaveSinisterInDb(Database.CustomerId, new ISinister { ID_Hardware = material, Description = "B", BillDate = new DateTime(2025, 7, 8) });
+
+            IBillProfile profile = parc.GetBillProfileById(Database.CustomerId, hourly);
+            Assert.Equal(new object[] { "Hourly " + tag, (byte)2, new DateTime(2025, 1, 2) }, new object[] { profile.Label, profile.TimeUnit, profile.CreationDate });
+            Assert.Equal(new[] { "Daily " + tag + " 3", "Hourly " + tag + " 2" },
+                         parc.GetAllBillProfileOfDb(Database.CustomerId).Where(p => p.Label != null && p.Label.EndsWith(tag)).Select(p => p.Label + " " + p.TimeUnit).OrderBy(s => s));
+            Assert.Equal(new[] { "RR" + tag + " 3/1" }, parc.GetAllTireAxlePositionByPositionOfDb(Database.CustomerId, 3).Where(p => p.Code.EndsWith(tag)).Select(p => p.Code + " " + p.AxlePosition + "/" + p.AxleOrientation));
+            Assert.Equal(new[] { new DateTime(2025, 5, 6), new DateTime(2025, 7, 8) }, parc.GetAllSinistersByIdHardwareOfDb(Database.CustomerId, material).Select(s => s.BillDate).OrderBy(d => d));
+        }
+
+        [Fact]
+        public void ArticleStorageLocationsAndMaintenanceAlertLinksAreSavedListedAndDeleted()
+        {
+            IApplicationParcService parc = Parc();
+            string article = NewId(), store = NewId(), control = NewId();
+            List<string> shelves = new[] { "S1", "S2" }.Select(code => parc.SaveIStorageAreasOfDb(Database.CustomerId, new IStorageAreas { Name = "Shelf " + code, Code = code, ID_F_Store = store })).ToList();
+            List<string> saved = shelves.ConvertAll(shelf => parc.SaveICArticleStorageAreasOfDb(Database.CustomerId, new ICArticleStorageAreas { ID_F_Article = article, ID_F_StorageAreas = shelf, ID_F_Store = store }));
+
+            List<ICArticleStorageAreas> listed = parc.GetAllCArticleStorageAeraOfDbByArticleIdAndStoreId(Database.CustomerId, article, store);
+            Assert.Equal(saved.OrderBy(id => id), listed.Select(link => link.PkId).OrderBy(id => id));
+            Assert.Equal(shelves.OrderBy(id => id), listed.Select(link => link.ID_F_StorageAreas).OrderBy(id => id));
+            Assert.True(parc.DeleteListICArticleStorageAreasOfDb(Database.CustomerId, listed.Take(1).ToList()));
+            Assert.Single(parc.GetAllCArticleStorageAeraOfDbByArticleIdAndStoreId(Database.CustomerId, article, store));
+
+            ITreatmentService treatments = Host.Client<ITreatmentService>("TreatmentService");
+            List<string> links = treatments.SaveC_Maintenance_FHardwareControlListInDb(Database.CustomerId, new List<ICMaintenance_FHardwareControl>
+            {
+                new ICMaintenance_FHardwareControl { ID_RMaintenance = NewId(), ID_FHardwareControl = control },
+                new ICMaintenance_FHardwareControl { ID_RMaintenance = NewId(), ID_FHardwareControl = control }
+            });
+            Assert.Equal(links.OrderBy(id => id), treatments.GetAllCMaintenanceFHardwareControlOfFHardwareControl(Database.CustomerId, control).Select(link => link.PkId).OrderBy(id => id));
+        }
+    }
+}
