@@ -204,7 +204,7 @@ namespace BriveVan.Processes
                             intReturn = 12;
                         }
                     }
-                    else
+                    else if (intReturn == 0)
                     {
                         intReturn = 7;
                     }
@@ -470,7 +470,7 @@ namespace BriveVan.Processes
                             intReturn = 12;
                         }
                     }
-                    else
+                    else if (intReturn == 0)
                     {
                         intReturn = 7;
                     }

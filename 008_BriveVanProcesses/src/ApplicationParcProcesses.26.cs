@@ -402,6 +402,7 @@ namespace BriveVan.Processes
                                     if (tmpRAMLst != null && tmpRAMLst.Count > 0)
                                     {
                                         result = ObjectConverter.GetListObjectsOutListFromInList<RArticleMoving, R_ArticleMoving>(tmpRAMLst);
+                                        for (int i = 0; i < result.Count; i++) result[i].PkId = tmpRAMLst[i].PK_AM;
                                     }
                                 }
                             }

@@ -304,6 +304,7 @@ namespace BriveVan.Processes
                         // if it throws, the error is only logged and nothing from the list is
                         // saved.
                         dbParc.SubmitChanges();
+                        listC_ArticleStore.ForEach(cArticleStore => ret.Add(cArticleStore.PK_CS));
                     }
                 }
             }
@@ -318,8 +319,6 @@ namespace BriveVan.Processes
                     dbParc.Connection.Close();
                 }
             }
-            // ret is never filled, so callers always get an empty list, whether the save succeeded
-            // or failed.
             return ret;
         }
 

@@ -265,12 +265,37 @@ namespace BriveVan.Processes
         #region GetTowInfoByESSDataFieldBool
 
         /// <summary>
-        /// Gets the tow info (yes / no) by ESS data field. ESSDataFieldTow has no yes / no field of
-        /// the tow itself, so every field answers false, as an unknown field does in the other getters.
+        /// Gets the tow info (yes / no) by ESS data field: the yes / no free field FFMoyenTechnique
+        /// (R_FreeField of code dataFieldInfo, as the vehicle keeps it). False for another field, a
+        /// missing value or an error (logged), as an unknown field does in the other getters.
         /// </summary>
         public bool GetTowInfoByESSDataFieldBool(AppConnectionString solidConn, AppConnectionString parcConn, string towId, ESSDataFieldTow eSSDataFieldTow, string dataFieldInfo)
         {
-            return false;
+            bool towInfo = false;
+            DataClasses1SolidParcDB1DataContext parcDC = null;
+
+            try
+            {
+                if (!string.IsNullOrEmpty(towId) && parcConn != null && eSSDataFieldTow == ESSDataFieldTow.FFMoyenTechnique)
+                {
+                    parcDC = new DataClasses1SolidParcDB1DataContext(DbConnectionManager.GetConnectionString(parcConn));
+                    R_FreeField rFreeField = this.VehicleTrpProcesses.GetRFreeFieldByMaterialIdAndPFreeFieldCode(parcDC, towId, (byte)EMaterialModel.Tow, dataFieldInfo, false);
+                    towInfo = rFreeField != null && rFreeField.DataBool == true;
+                }
+            }
+            catch (Exception ex)
+            {
+                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
+            }
+            finally
+            {
+                if (parcDC != null && parcDC.Connection != null && parcDC.Connection.State != ConnectionState.Closed)
+                {
+                    parcDC.Connection.Close();
+                }
+            }
+
+            return towInfo;
         }
 
         #endregion GetTowInfoByESSDataFieldBool
@@ -376,12 +401,124 @@ namespace BriveVan.Processes
         }
 
         /// <summary>
-        /// Writes one yes / no field of the tow. ESSDataFieldTow has no yes / no field, so every
-        /// field answers 10 (a field this overload does not handle), as the other overloads do.
+        /// Writes one yes / no field of the tow: the free field FFMoyenTechnique (R_FreeField of code
+        /// dataFieldInfo, created when missing, as the vehicle does). Returns 0 on success, 7 when the
+        /// free field code is unknown, 9 on any exception, 10 for a field this overload does not handle.
         /// </summary>
         public Int32 SetDataTypeFileInfoTow(AppConnectionString solidConn, AppConnectionString parcConn, String towId, ESSDataFieldTow eSSDataFieldTow, Boolean value, String dataFieldInfo)
         {
-            return 10;
+            int intReturn = 0;
+            DataClasses1SolidParcDB1DataContext parcDC = null;
+
+            try
+            {
+                if (!string.IsNullOrEmpty(towId))
+                {
+                    if (eSSDataFieldTow != ESSDataFieldTow.FFMoyenTechnique)
+                    {
+                        intReturn = 10;
+                    }
+                    else
+                    {
+                        R_FreeField rFreeField = null;
+                        if (parcConn != null)
+                        {
+                            parcDC = new DataClasses1SolidParcDB1DataContext(DbConnectionManager.GetConnectionString(parcConn));
+                            rFreeField = this.VehicleTrpProcesses.GetRFreeFieldByMaterialIdAndPFreeFieldCode(parcDC, towId, (byte)EMaterialModel.Tow, dataFieldInfo, true);
+                        }
+                        if (rFreeField != null)
+                        {
+                            rFreeField.DataBool = value;
+                            parcDC.SubmitChanges();
+                        }
+                        else
+                        {
+                            intReturn = 7;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                intReturn = 9;
+                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
+            }
+            finally
+            {
+                if (parcDC != null && parcDC.Connection != null && parcDC.Connection.State != ConnectionState.Closed)
+                {
+                    parcDC.Connection.Close();
+                }
+            }
+
+            return intReturn;
+        }
+
+        /// <summary>
+        /// Writes one integer field of the tow towId: odometer (F_Tow), or the planned kilometres /
+        /// hours of its parc control of code dataFieldInfo (F_HardwareControl; controls aimed at tows
+        /// (1) or at every material (255), as GetTowInfoByESSDataFieldInt reads them), as the chassis
+        /// overload does. Returns 0 on success, 7 when the row was not found, 9 on any exception, 10
+        /// for a field this overload does not handle.
+        /// </summary>
+        public Int32 SetDataTypeFileInfoTow(AppConnectionString solidConn, AppConnectionString parcConn, String towId, ESSDataFieldTow eSSDataFieldTow, Int32 value, String dataFieldInfo)
+        {
+            int ret = 0;
+            DataClasses1SolidParcDB1DataContext parcDC = null;
+            string parcConnString = string.Empty;
+
+            try
+            {
+                if (!string.IsNullOrEmpty(towId))
+                {
+                    if (parcConn != null)
+                    {
+                        parcConnString = DbConnectionManager.GetConnectionString(parcConn);
+                    }
+                    if (!string.IsNullOrEmpty(parcConnString))
+                    {
+                        parcDC = new DataClasses1SolidParcDB1DataContext(parcConnString);
+                    }
+
+                    switch (eSSDataFieldTow)
+                    {
+                        case ESSDataFieldTow.OdometerKm:
+                            F_Tow fTow = parcDC != null ? parcDC.F_Tows.SingleOrDefault(fT => fT.PK_FT == towId) : null;
+                            if (fTow != null)
+                            {
+                                fTow.OdometerKm = value;
+                                fTow.AuditTimeStamp = DateTime.Now;
+                                parcDC.SubmitChanges();
+                            }
+                            else
+                            {
+                                ret = 7;
+                            }
+                            break;
+                        case ESSDataFieldTow.ControlKmParc:
+                        case ESSDataFieldTow.ControlHourParc:
+                            ret = SetHardwareControlProvidedValue(parcDC, dataFieldInfo, towId, 1, eSSDataFieldTow == ESSDataFieldTow.ControlKmParc, value);
+                            break;
+                        default:
+                            ret = 10;
+                            break;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                ret = 9;
+                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
+            }
+            finally
+            {
+                if (parcDC != null && parcDC.Connection != null && parcDC.Connection.State != ConnectionState.Closed)
+                {
+                    parcDC.Connection.Close();
+                }
+            }
+
+            return ret;
         }
 
         /// <summary>
@@ -460,7 +597,8 @@ namespace BriveVan.Processes
         /// Writes one integer field of the other equipment otherEquipmentId: the planned kilometres /
         /// hours of its parc control of code dataFieldInfo (F_HardwareControl; controls aimed at
         /// other equipments (4) or at every material (255), as GetOtherEquipementInfoByESSDataFieldInt
-        /// reads them). F_OtherEquipment has no odometer or hour column: those fields answer 10.
+        /// reads them), or its using hours (F_OtherEquipment). F_OtherEquipment has no odometer
+        /// column: that field answers 10.
         /// </summary>
         public int SetDataTypeFileInfoOtherEquipment(AppConnectionString solidConn, AppConnectionString parcConn, string otherEquipmentId,
             ESSDataFieldOtherEquipment eSSDataFieldOtherEquipment, int value, string dataFieldInfo)
@@ -484,6 +622,19 @@ namespace BriveVan.Processes
 
                     switch (eSSDataFieldOtherEquipment)
                     {
+                        case ESSDataFieldOtherEquipment.UsingHour:
+                            F_OtherEquipment fOtherEquipment = parcDC != null ? parcDC.F_OtherEquipment.SingleOrDefault(fO => fO.PK_OM == otherEquipmentId) : null;
+                            if (fOtherEquipment != null)
+                            {
+                                fOtherEquipment.UsingHour = value;
+                                fOtherEquipment.AuditTimeStamp = DateTime.Now;
+                                parcDC.SubmitChanges();
+                            }
+                            else
+                            {
+                                ret = 7;
+                            }
+                            break;
                         case ESSDataFieldOtherEquipment.ControlKmParc:
                         case ESSDataFieldOtherEquipment.ControlHourParc:
                             ret = SetHardwareControlProvidedValue(parcDC, dataFieldInfo, otherEquipmentId, 4, eSSDataFieldOtherEquipment == ESSDataFieldOtherEquipment.ControlKmParc, value);

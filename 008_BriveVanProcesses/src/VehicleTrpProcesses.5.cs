@@ -448,7 +448,7 @@ namespace BriveVan.Processes
         /// materialModel est le type du matériel (EMaterialModel, 0 pour un véhicule). Null si le
         /// champ libre n'existe pas.
         /// </summary>
-        private R_FreeField GetRFreeFieldByMaterialIdAndPFreeFieldCode(DataClasses1SolidParcDB1DataContext dbParc, string materialId, byte materialModel, string pFreeFieldCode, bool createIfNotExist)
+        internal R_FreeField GetRFreeFieldByMaterialIdAndPFreeFieldCode(DataClasses1SolidParcDB1DataContext dbParc, string materialId, byte materialModel, string pFreeFieldCode, bool createIfNotExist)
         {
             R_FreeField rFreeField = null;
 

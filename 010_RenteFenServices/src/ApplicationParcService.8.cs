@@ -615,17 +615,14 @@ namespace RenteFen.Services
             // withVignette is passed straight to the process call. The parc connection is resolved
             // with no empty check on dbParc.
             result = ApplicationParcProcesses.GetAllTowPartialOfDb(thisAppParcConnectionString, withVignette);
+            // The Tow list is converted to ITow before completion, and completion then
+            // updates these converted objects, not the Tow instances in result.
+            resultAITow = SL_Tools.Conversion.ObjectConverter.GetListObjectsOutListFromInList<ITow, Tow>(result);
             if (completeAllTowBadgeInfo)
             {
-                if (result != null && result.Count > 0)
+                if (resultAITow != null && resultAITow.Count > 0)
                 {
-                    // The Tow list is converted to ITow before completion, and completion then
-                    // updates these converted objects, not the Tow instances in result.
-                    resultAITow = SL_Tools.Conversion.ObjectConverter.GetListObjectsOutListFromInList<ITow, Tow>(result);
-                    if (resultAITow != null && resultAITow.Count > 0)
-                    {
-                        CompleteAllTowBadgeInfo(thisAppParcConnectionString, thisAppSolidConnectionString, resultAITow);
-                    }
+                    CompleteAllTowBadgeInfo(thisAppParcConnectionString, thisAppSolidConnectionString, resultAITow);
                 }
             }
 

@@ -96,5 +96,79 @@ namespace Fleet.Tests
             });
             Assert.Equal(links.OrderBy(id => id), treatments.GetAllCMaintenanceFHardwareControlOfFHardwareControl(Database.CustomerId, control).Select(link => link.PkId).OrderBy(id => id));
         }
+
+        [Fact]
+        public void ArticleStockRowsSavedAnswerTheirKeys()
+        {
+            IApplicationParcService parc = Parc();
+            string store = NewId();
+            List<C_ArticleStore> rows = new[] { 3d, 5d }.Select(quantity => new C_ArticleStore { PK_CS = NewId(), ID_F_Article = NewId(), ID_F_Store = store, StockQuantity = quantity }).ToList();
+
+            Assert.Equal(rows.Select(row => row.PK_CS), parc.SaveListCArticleStoreInDb(Database.CustomerId, rows));
+            Assert.Equal(rows.Select(row => row.PK_CS).OrderBy(id => id), parc.GetListCArticleStoreByStoreId(Database.CustomerId, store).Select(row => row.PK_CS).OrderBy(id => id));
+        }
+
+        [Fact]
+        public void ArticleMovingsFoundByReferenceCarryTheirIds()
+        {
+            IApplicationParcService parc = Parc();
+            string tag = Tag(), store = NewId();
+            List<string> saved = new[] { "REF-" + tag + "-a", "ref-" + tag.ToLower() + "-B" }
+                .Select(reference => parc.SaveArticleMovingInDb(Database.CustomerId, new IRArticleMoving { ID_Article = NewId(), ID_F_Store = store, Reference = reference, Quantity = 1, MovingDate = DateTime.Today })).ToList();
+            parc.SaveArticleMovingInDb(Database.CustomerId, new IRArticleMoving { ID_Article = NewId(), ID_F_Store = NewId(), Reference = "REF-" + tag, Quantity = 1, MovingDate = DateTime.Today });
+
+            Assert.Equal(saved.OrderBy(id => id), parc.LoadArticleMovingsByReference(Database.CustomerId, "Ref-" + tag, store).Select(moving => moving.PkId).OrderBy(id => id));
+        }
+
+        [Fact]
+        public void TowsAreListedWithoutTheirBadgeCompletion()
+        {
+            IApplicationParcService parc = Parc();
+            string tag = Tag();
+            List<string> tows = new[] { "TA-", "TB-" }.Select(prefix => parc.CreateTow(Database.CustomerId, prefix + tag, "C" + tag, prefix + "P" + tag)).ToList();
+
+            List<ITow> listed = parc.GetAllTowPartialOfDb(Database.CustomerId, Database.CustomerId, false, false);
+
+            Assert.Equal(tows.OrderBy(id => id), listed.Where(tow => tows.Contains(tow.PkId)).Select(tow => tow.PkId).OrderBy(id => id));
+        }
+
+        [Fact]
+        public void TowIntegerAndYesNoFieldsAreWrittenAndReadBack()
+        {
+            IApplicationParcService parc = Parc();
+            string tag = Tag(), control = NewId(), freeField = "MT" + tag;
+            List<string> tows = new[] { "TC-", "TD-" }.Select(prefix => parc.CreateTow(Database.CustomerId, prefix + tag, "C" + tag, prefix + "P" + tag)).ToList();
+            Parcs("INSERT INTO P_ParcControl (PK_PC, Code, AlertType, ControlTargetType) VALUES (@p0, @p1, 2, 1)", control, "CT" + tag);
+            Parcs("INSERT INTO F_HardwareControl (PK_HC, ID_ParcControl, ID_Hardware) VALUES (@p0, @p1, @p2)", NewId(), control, tows[0]);
+            Parcs("INSERT INTO P_FreeField (PK_PF, Code, Label) VALUES (@p0, @p1, 'Moyen technique')", NewId(), freeField);
+
+            Assert.Equal(0, parc.SetDataTypeFileInfoTow(Database.CustomerId, tows[0], ESSDataFieldTow.OdometerKm, 123456, string.Empty));
+            Assert.Equal(0, parc.SetDataTypeFileInfoTow(Database.CustomerId, tows[1], ESSDataFieldTow.OdometerKm, 777, string.Empty));
+            Assert.Equal(0, parc.SetDataTypeFileInfoTow(Database.CustomerId, tows[0], ESSDataFieldTow.ControlKmParc, 150000, "CT" + tag));
+            Assert.Equal(0, parc.SetDataTypeFileInfoTow(Database.CustomerId, tows[0], ESSDataFieldTow.FFMoyenTechnique, true, freeField));
+            Assert.Equal(0, parc.SetDataTypeFileInfoTow(Database.CustomerId, tows[1], ESSDataFieldTow.FFMoyenTechnique, false, freeField));
+
+            Assert.Equal(new[] { 123456, 777 }, tows.Select(tow => parc.GetTowInfoByESSDataFieldInt(Database.CustomerId, tow, ESSDataFieldTow.OdometerKm, string.Empty)));
+            Assert.Equal(150000, parc.GetTowInfoByESSDataFieldInt(Database.CustomerId, tows[0], ESSDataFieldTow.ControlKmParc, "CT" + tag));
+            Assert.Equal(new[] { true, false }, tows.Select(tow => parc.GetTowInfoByESSDataFieldBool(Database.CustomerId, tow, ESSDataFieldTow.FFMoyenTechnique, freeField)));
+            // refusals: a field an overload does not handle (10), a control the tow is not planned for, a free field code unknown (7)
+            Assert.Equal(10, parc.SetDataTypeFileInfoTow(Database.CustomerId, tows[0], ESSDataFieldTow.UsingHour, 5, string.Empty));
+            Assert.Equal(10, parc.SetDataTypeFileInfoTow(Database.CustomerId, tows[0], ESSDataFieldTow.OdometerKm, 5d, string.Empty));
+            Assert.Equal(7, parc.SetDataTypeFileInfoTow(Database.CustomerId, tows[1], ESSDataFieldTow.ControlKmParc, 1, "CT" + tag));
+            Assert.Equal(7, parc.SetDataTypeFileInfoTow(Database.CustomerId, tows[1], ESSDataFieldTow.FFMoyenTechnique, true, "NO" + tag));
+        }
+
+        [Fact]
+        public void OtherEquipmentUsingHoursAreWritten()
+        {
+            IApplicationParcService parc = Parc();
+            string tag = Tag();
+            List<string> equipments = new[] { "Crane ", "Lift " }.Select(name => parc.SaveOtherEquipmentInDb(Database.CustomerId, new IOtherEquipment { Name = name + tag })).ToList();
+
+            Assert.Equal(new[] { 0, 0 }, equipments.Select((id, i) => parc.SetDataTypeFileInfoOtherEquipment(Database.CustomerId, id, ESSDataFieldOtherEquipment.UsingHour, 1200 + i, string.Empty)));
+            Assert.Equal(new[] { 1200, 1201 }, equipments.Select(id => parc.GetOtherEquipmentById(Database.CustomerId, id).UsingHour));
+            Assert.Equal(7, parc.SetDataTypeFileInfoOtherEquipment(Database.CustomerId, NewId(), ESSDataFieldOtherEquipment.UsingHour, 1, string.Empty));
+            Assert.Equal(10, parc.SetDataTypeFileInfoOtherEquipment(Database.CustomerId, equipments[0], ESSDataFieldOtherEquipment.OdometerKm, 1, string.Empty));
+        }
     }
 }

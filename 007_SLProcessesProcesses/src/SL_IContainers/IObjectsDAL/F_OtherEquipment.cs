@@ -17,6 +17,7 @@ namespace SL_IContainers.IObjectsDAL
         private string _IdentifiantParc;
         private DateTime? _Acquisistion;
         private DateTime? _LeaveDate;
+        private int? _UsingHour;
         private DateTime? _AuditTimeStamp;
 
         public F_OtherEquipment()
@@ -109,6 +110,24 @@ namespace SL_IContainers.IObjectsDAL
                     this.SendPropertyChanging();
                     this._LeaveDate = value;
                     this.SendPropertyChanged("LeaveDate");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_UsingHour", DbType = "Int")]
+        public int? UsingHour
+        {
+            get
+            {
+                return this._UsingHour;
+            }
+            set
+            {
+                if ((this._UsingHour != value))
+                {
+                    this.SendPropertyChanging();
+                    this._UsingHour = value;
+                    this.SendPropertyChanged("UsingHour");
                 }
             }
         }
