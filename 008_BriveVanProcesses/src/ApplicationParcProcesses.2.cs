@@ -359,7 +359,7 @@ namespace BriveVan.Processes
 				List<string> properties = null, properties2 = null;
 				object currentObj = null;
 				DataRow dtRow = null;
-				Assembly assembly = Assembly.Load("SoltaRix");
+				Assembly assembly = Assembly.Load("SoltaRix.Objects");
 				List<Type> ListTypes = assembly.GetTypes().ToList();
 
 				for (int i = 0; i < dtTable.Rows.Count; i++)
@@ -383,9 +383,11 @@ namespace BriveVan.Processes
 						tableNm = dtRow[TABLE_NM].ToString();
 						domainObj = null;
 						// The scan over all loaded types keeps the last type assignable to
-						// FkBusinessObject. It stays null when the assembly has no such type, and
-						// then every column of the table is skipped.
-						ListTypes.ForEach(type => domainObj = typeof(FkBusinessObject).IsAssignableFrom(type) ? type : domainObj);
+						// FkBusinessObject whose table name, read on a fresh instance, is this table's
+						// (as DatabaseProcesses.TestDBIntegrity). It stays null when the assembly has no
+						// such type, and then every column of the table is skipped.
+						ListTypes.ForEach(type => domainObj = typeof(FkBusinessObject).IsAssignableFrom(type) && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null
+							&& ((FkBusinessObject)Activator.CreateInstance(type)).TableName == tableNm ? type : domainObj);
 						properties = null;
 						properties2 = null;
 						if (domainObj != null)

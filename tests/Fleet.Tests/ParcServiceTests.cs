@@ -170,5 +170,24 @@ namespace Fleet.Tests
             Assert.Equal(7, parc.SetDataTypeFileInfoOtherEquipment(Database.CustomerId, NewId(), ESSDataFieldOtherEquipment.UsingHour, 1, string.Empty));
             Assert.Equal(10, parc.SetDataTypeFileInfoOtherEquipment(Database.CustomerId, equipments[0], ESSDataFieldOtherEquipment.OdometerKm, 1, string.Empty));
         }
+
+        [Fact]
+        public void IntegrityCheckListsEachTableColumnsWithoutARecordProperty()
+        {
+            DataTable columns = new DataTable("columns");
+            columns.Columns.Add("table_name");
+            columns.Columns.Add("column_name");
+            new[] { "PK_OM", "Name", "UsingHour", "GapColumn" }.ToList().ForEach(column => columns.Rows.Add("F_OtherEquipment", column));
+            new[] { "PK_FTA", "Volume", "OtherGap" }.ToList().ForEach(column => columns.Rows.Add("F_Tank", column));
+
+            string report = Parc().TestIntegrityParcDB(columns, "SOLIDPARCDB1", "Fleet");
+
+            List<string> reported = report.Split(new[] { ':', ',', '\n' }).Select(part => part.Trim()).ToList();
+            Assert.Contains("GapColumn", reported);
+            Assert.Contains("OtherGap", reported);
+            Assert.DoesNotContain("PK_OM", reported);
+            Assert.DoesNotContain("UsingHour", reported);
+            Assert.DoesNotContain("Volume", reported);
+        }
     }
 }
