@@ -55,11 +55,11 @@ namespace SL_Processes.Processes
 
                 if (IsParcDb)
                 {
-                    assemblyFile = Assembly.Load("SoltaRix");
+                    assemblyFile = Assembly.Load("SoltaRix.Objects");
                 }
                 else
                 {
-                    assemblyFile = Assembly.Load("SL_Business");
+                    assemblyFile = Assembly.Load("SL_Business.Objects");
                 }
 
                 if (assemblyFile != null)
