@@ -221,7 +221,7 @@ namespace BriveVan.Processes
                     // The manual type is written as a quoted literal ('7') in this query, while
                     // other queries compare it unquoted.
                     sb.Append(DSourceData.TypeDataFullStr + " = '" + TypeDataManual + "'");
-                    sb.Append("_)_");
+                    sb.Append("_)__)_");
                     parms.Add(" where ", sb.ToString());
                     listDSD = DSourceDataDao.GetByParams<DSourceData>(dbConn, null, null, parms, null, null);
                 }

@@ -514,7 +514,7 @@ namespace BriveVan.Processes
                 // this process; for example 2024-03-05 14:07:00 becomes
                 // CONVERT(DATETIME,'2024-03-05 14:07:00',120). Changing the format string without
                 // changing style 120 breaks the filter.
-                idVehicleBuilder.AppendFormat("and (" + "{0}" + " between " + "{1}" + " and " + "{2}" + "_)_)_", FuelLine.TakingTimeFullStr, "CONVERT({0})".Replace("{0}", "DATETIME,'" + begin.ToString("yyyy-MM-dd HH:mm:ss") + "',120"), "CONVERT({0})".Replace("{0}", "DATETIME,'" + end.ToString("yyyy-MM-dd HH:mm:ss") + "',120"));  // mssql ne prend pas les autres formats!!!
+                idVehicleBuilder.AppendFormat("and (" + "{0}" + " between " + "{1}" + " and " + "{2}" + "_)__)_", FuelLine.TakingTimeFullStr, "CONVERT({0})".Replace("{0}", "DATETIME,'" + begin.ToString("yyyy-MM-dd HH:mm:ss") + "',120"), "CONVERT({0})".Replace("{0}", "DATETIME,'" + end.ToString("yyyy-MM-dd HH:mm:ss") + "',120"));  // mssql ne prend pas les autres formats!!!
                 if (withoutFMSBuscan)
                 {
                     idVehicleBuilder.Append("and (" + FuelLine.InputTypeSourceFullStr + " <> " + ((byte)SL_Tools.Enums.EFuelInputTypeSource.FMSBuscan).ToString() + "_)_");

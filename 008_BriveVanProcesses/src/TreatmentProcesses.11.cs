@@ -342,7 +342,7 @@ namespace BriveVan.Processes {
             Dictionary<string, object> dicParams = new Dictionary<string, object>();
             StringBuilder strCriteria = new StringBuilder();
             strCriteria.Append(" where ");
-            strCriteria.Append("_(_");
+            strCriteria.Append("_(__(__(_");
             strCriteria.Append(HardwareControl.StartDateFullStr + " between " + SqlKeyWords.ConvertDate(begin) + " and " + SqlKeyWords.ConvertDate(end) + "_)_");
             strCriteria.Append("or (");
             strCriteria.Append(HardwareControl.ProvidedDateFullStr + " between " + SqlKeyWords.ConvertDate(begin) + " and " + SqlKeyWords.ConvertDate(end) + "_)_");
@@ -372,7 +372,7 @@ namespace BriveVan.Processes {
             Dictionary<string, object> dicParams = new Dictionary<string, object>();
             StringBuilder strCriteria = new StringBuilder();
             strCriteria.Append(" where ");
-            strCriteria.Append("_(_");
+            strCriteria.Append("_(__(__(_");
             strCriteria.Append(HardwareControl.StartDateFullStr + " between " + SqlKeyWords.ConvertDate(begin) + " and " + SqlKeyWords.ConvertDate(end) + "_)_");
             strCriteria.Append("or (");
             strCriteria.Append(HardwareControl.ProvidedDateFullStr + " between " + SqlKeyWords.ConvertDate(begin) + " and " + SqlKeyWords.ConvertDate(end) + "_)_");

@@ -122,7 +122,6 @@ namespace BriveVan.Processes
             builder.Append("or (" + HardwareControl.ProvidedDateFullStr + " between " + SqlKeyWords.ConvertDate(begin) + " and " + SqlKeyWords.ConvertDate(end) + "_)_"); // or begin < provided date < end condition
             
             builder.Append("_)_");
-            builder.Append("_)_");
             // The control-type test is appended after both groups are closed, so it is ANDed with
             // the date window.
             builder.Append("and (" + HardwareControl.ID_ParcControlFullStr + " = '" + EscapeSqlLiteral(ctrlParcId) + "'_)_");

@@ -309,7 +309,7 @@ namespace BriveVan.Processes
                     }
                 }
 
-                sbLstmodel.Append("_)_");
+                sbLstmodel.Append("_)__)_");
 
                 criteriaList.Add(" where ", sbLstmodel.ToString());
 
@@ -459,7 +459,7 @@ namespace BriveVan.Processes
                     }
                 }
 
-                sbLstmodel.Append("_)_");
+                sbLstmodel.Append("_)__)_");
 
                 criteriaList.Add(" where ", sbLstmodel.ToString());
 
