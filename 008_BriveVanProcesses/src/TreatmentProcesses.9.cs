@@ -270,7 +270,7 @@ namespace BriveVan.Processes
 
                     if (!System.String.IsNullOrEmpty(label))
                     {
-                        strWhere.Append(t1 + Gate.LabelFullStr + " like '%" + label.Replace("'", "''") + "%'_)_");
+                        strWhere.Append(t1 + FuelStation.LabelFullStr + " like '%" + label.Replace("'", "''") + "%'_)_");
                         t1 = "and (";
                     }
 
@@ -278,7 +278,7 @@ namespace BriveVan.Processes
 
                     wcd.Add(" where ", strWhere.ToString());
 
-                    ret = GateDao.GetByParams<FuelStation>(parcConn, null, null, wcd, null, null);
+                    ret = FuelStationDao.GetByParams<FuelStation>(parcConn, null, null, wcd, null, null);
                 }
                 else
                 {
