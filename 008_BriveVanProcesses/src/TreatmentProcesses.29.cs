@@ -189,10 +189,11 @@ namespace BriveVan.Processes {
 
                         listC_WorkshopLink.ForEach(cWorkshopLink => {
                             cWorkshopLinkTmp = cWorkshopLink;
-                            // DeleteOnSubmit on an entity this new context has not loaded requires
-                            // that LINQ to SQL can attach it. Passing entities still tracked by
+                            // The entity must be attached before DeleteOnSubmit because it comes
+                            // from outside this context. Passing entities still tracked by
                             // another live context will throw, and the failure is logged and
                             // returns false.
+                            dbParc.C_WorkshopLinks.Attach(cWorkshopLinkTmp);
                             dbParc.C_WorkshopLinks.DeleteOnSubmit(cWorkshopLinkTmp);
                         });
                         dbParc.SubmitChanges();
