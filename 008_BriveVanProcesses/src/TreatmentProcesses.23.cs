@@ -401,14 +401,12 @@ namespace BriveVan.Processes
 
                                                 if (listTemp != null && listTemp.Count > 0)
                                                 {
-                                                    // These two filters are not exact complements. An
-                                                    // entry with a null IPImmobilization but a nonzero
-                                                    // ID_PImmobilization lands in both lists, so it
-                                                    // appears twice in listTemp. This does no harm,
-                                                    // since entries with a null IPImmobilization are
-                                                    // ignored when half-days are assigned.
+                                                    // These two filters are exact complements: an
+                                                    // entry whose type is not in listIPImmobilization
+                                                    // goes with the untyped ones, so the priority sort
+                                                    // below only sees entries with an IPImmobilization.
                                                     listTemp2 = listTemp.FindAll(p => p.IPImmobilization == null || p.ID_PImmobilization == 0);
-                                                    listTemp = listTemp.FindAll(p => p.IPImmobilization != null || p.ID_PImmobilization != 0);
+                                                    listTemp = listTemp.FindAll(p => p.IPImmobilization != null && p.ID_PImmobilization != 0);
                                                     //si une immo avec ipi
                                                     if (listTemp != null && listTemp.Count > 0)
                                                     {
