@@ -6,6 +6,10 @@ CREATE FUNCTION public.bool_eq_int(boolean, integer) RETURNS boolean AS 'SELECT 
 CREATE FUNCTION public.bool_ne_int(boolean, integer) RETURNS boolean AS 'SELECT $1 <> ($2 <> 0)' LANGUAGE sql IMMUTABLE;
 CREATE OPERATOR public.= (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = public.bool_eq_int, NEGATOR = OPERATOR(public.<>));
 CREATE OPERATOR public.<> (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = public.bool_ne_int, NEGATOR = OPERATOR(public.=));
+CREATE FUNCTION public.smallint_eq_bool(smallint, boolean) RETURNS boolean AS 'SELECT $1 = $2::integer' LANGUAGE sql IMMUTABLE;
+CREATE FUNCTION public.smallint_ne_bool(smallint, boolean) RETURNS boolean AS 'SELECT $1 <> $2::integer' LANGUAGE sql IMMUTABLE;
+CREATE OPERATOR public.= (LEFTARG = smallint, RIGHTARG = boolean, FUNCTION = public.smallint_eq_bool, NEGATOR = OPERATOR(public.<>));
+CREATE OPERATOR public.<> (LEFTARG = smallint, RIGHTARG = boolean, FUNCTION = public.smallint_ne_bool, NEGATOR = OPERATOR(public.=));
 
 CREATE TABLE dbo.C_ArticleEqualityReference (
     PK_CAER varchar(36) NOT NULL PRIMARY KEY,
