@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using MisaFen.IObjects;
+using SL_ContractServicesTransport.Contracts;
+using SL_IContainers.IObjectsDAL;
+using SL_Tools.Enums;
+using Xunit;
+
+namespace Fleet.Tests
+{
+    /// <summary>
+    /// The treatment service's searches and saves over WCF, as the start opens it, on the customer database named by
+    /// its id in the parameter database.
+    /// </summary>
+    public class TreatmentServiceTests
+    {
+        private static string NewId()
+        {
+            return Guid.NewGuid().ToString();
+        }
+
+        private static ITreatmentService Treatments()
+        {
+            return Host.Client<ITreatmentService>("TreatmentService");
+        }
+
+        [Fact]
+        public void FuelLinesOfAVehicleListAreFoundInAPeriodWithOrWithoutTheBusReadings()
+        {
+            ITreatmentService treatments = Treatments();
+            string first = NewId(), second = NewId(), other = NewId();
+            treatments.SaveFuelLineListInDb(Database.CustomerId, new List<IFuelLine> {
+                new IFuelLine { ID_Vehicle = first, TakingTime = new DateTime(2031, 3, 5, 10, 0, 0), OdometerValue = 1000, InputTypeSource = 1 },
+                new IFuelLine { ID_Vehicle = second, TakingTime = new DateTime(2031, 3, 20, 10, 0, 0), OdometerValue = 2000, InputTypeSource = (byte)EFuelInputTypeSource.FMSBuscan },
+                new IFuelLine { ID_Vehicle = second, TakingTime = new DateTime(2031, 4, 20, 10, 0, 0), OdometerValue = 2500, InputTypeSource = 1 },
+                new IFuelLine { ID_Vehicle = other, TakingTime = new DateTime(2031, 3, 6, 10, 0, 0), OdometerValue = 500, InputTypeSource = 1 } });
+            List<string> vehicles = new List<string> { first, second };
+
+            Assert.Equal(new[] { 1000, 2000 }, treatments.GetAllFuelLineByVehicleIdListInPeriodOfDb(Database.CustomerId, vehicles, new DateTime(2031, 3, 1), new DateTime(2031, 3, 31), false).Select(f => f.OdometerValue));
+            Assert.Equal(1000, Assert.Single(treatments.GetAllFuelLineByVehicleIdListInPeriodOfDb(Database.CustomerId, vehicles, new DateTime(2031, 3, 1), new DateTime(2031, 3, 31), true)).OdometerValue);
+            Assert.Empty(treatments.GetAllFuelLineByVehicleIdListInPeriodOfDb(Database.CustomerId, new List<string>(), new DateTime(2031, 3, 1), new DateTime(2031, 3, 31), false) ?? new List<IFuelLine>());
+        }
+
+        [Fact]
+        public void AlertsAreFoundByTheirStartOrProvidedDateInAPeriod()
+        {
+            ITreatmentService treatments = Treatments();
+            string hardware = NewId(), control = NewId(), otherControl = NewId();
+            DateTime begin = new DateTime(2043, 5, 1), end = new DateTime(2043, 5, 31);
+            treatments.SaveListHardwareControlOfDb(Database.CustomerId, new List<IHardwareControl> {
+                new IHardwareControl { ID_Hardware = hardware, ID_ParcControl = control, StartDate = new DateTime(2043, 5, 3), ProvidedDate = new DateTime(2043, 9, 1) },
+                new IHardwareControl { ID_Hardware = hardware, ID_ParcControl = otherControl, StartDate = new DateTime(2043, 1, 3), ProvidedDate = new DateTime(2043, 5, 20), PerformedKm = 100 },
+                new IHardwareControl { ID_Hardware = hardware, ID_ParcControl = control, StartDate = new DateTime(2043, 1, 3), ProvidedDate = new DateTime(2043, 2, 20) } });
+
+            Assert.Equal(2, treatments.GetAllHardwareControlInPeriodOfDb(Database.CustomerId, begin, end).Count(h => h.ID_Hardware == hardware));
+            Assert.Equal(control, Assert.Single(treatments.GetAllHardwareControlNotValidatedInPeriodOfDb(Database.CustomerId, begin, end), h => h.ID_Hardware == hardware).ID_ParcControl);
+            Assert.Equal(new DateTime(2043, 5, 3), Assert.Single(treatments.GetAllHardwareControlByControlTypeIdInPeriodOfDb(Database.CustomerId, control, begin, end)).StartDate);
+            Assert.Equal(2, treatments.GetAllHardwareControlByControlTypeIdInPeriodOfDb(Database.CustomerId, control, new DateTime(2043, 1, 1), new DateTime(2043, 12, 31)).Count);
+        }
+
+        [Fact]
+        public void KilometrePeriodsAreFoundByMaterialIdListAndByModelList()
+        {
+            ITreatmentService treatments = Treatments();
+            string first = NewId(), second = NewId(), third = NewId();
+            treatments.SavePeriodKilometerDataListInDb(Database.CustomerId, new List<IRPeriodKilometerData> {
+                new IRPeriodKilometerData { ID_Material = first, MaterialModel = 201, BeginDate = new DateTime(2031, 1, 1), EndDate = new DateTime(2031, 1, 31), KilometerStart = 1000, KilometerFinish = 2000 },
+                new IRPeriodKilometerData { ID_Material = second, MaterialModel = 201, BeginDate = new DateTime(2031, 2, 1), EndDate = new DateTime(2031, 2, 28), KilometerStart = 2000, KilometerFinish = 2500 },
+                new IRPeriodKilometerData { ID_Material = third, MaterialModel = 202, BeginDate = new DateTime(2031, 3, 1), EndDate = new DateTime(2031, 3, 31), KilometerStart = 2500, KilometerFinish = 3100 } });
+
+            Assert.Equal(new[] { 2000, 2500 }, treatments.GetAllPeriodKilometerDataByMaterialIdListOfDb(Database.CustomerId, new List<string> { first, second }).Select(p => p.KilometerFinish));
+            List<IRPeriodKilometerData> byModel = treatments.GetAllPeriodKilometerDataByMaterialModelListOfDb(Database.CustomerId, new List<byte> { 201, 202 });
+            Assert.Equal(3, byModel.Count(p => p.ID_Material == first || p.ID_Material == second || p.ID_Material == third));
+            Assert.DoesNotContain(treatments.GetAllPeriodKilometerDataByMaterialModelListOfDb(Database.CustomerId, new List<byte> { 202 }), p => p.ID_Material == first);
+        }
+
+        [Fact]
+        public void MaterialRequestsAreFoundByWhetherTheyArePerformed()
+        {
+            ITreatmentService treatments = Treatments();
+            string vehicle = NewId();
+            treatments.SaveListMaterialRequestInDb(Database.CustomerId, new List<IRMaterialRequest> {
+                new IRMaterialRequest { ID_Materail = vehicle, Label = "done", RequestDate = new DateTime(2031, 1, 1), RequestPerformed = 1 },
+                new IRMaterialRequest { ID_Materail = vehicle, Label = "open 1", RequestDate = new DateTime(2031, 1, 2) },
+                new IRMaterialRequest { ID_Materail = vehicle, Label = "open 2", RequestDate = new DateTime(2031, 1, 3) } });
+
+            Assert.Equal("done", Assert.Single(treatments.GetAllRMaterialRequestByRequestPerformedInDb(Database.CustomerId, true), r => r.ID_Materail == vehicle).Label);
+            Assert.Equal(2, treatments.GetAllRMaterialRequestByRequestPerformedInDb(Database.CustomerId, false).Count(r => r.ID_Materail == vehicle));
+        }
+
+        [Fact]
+        public void FuelStationsAreSearchedByTheirLabel()
+        {
+            ITreatmentService treatments = Treatments();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            treatments.SaveFuelStationInDb(Database.CustomerId, new IFuelStation { Code = "N" + tag, Label = "North " + tag, StationNumber = 1 });
+            treatments.SaveFuelStationInDb(Database.CustomerId, new IFuelStation { Code = "S" + tag, Label = "South " + tag, StationNumber = 2 });
+
+            Assert.Equal(2, treatments.GetAllFuelStationBySearchOfDb(Database.CustomerId, tag).Count);
+            Assert.Equal("N" + tag, Assert.Single(treatments.GetAllFuelStationBySearchOfDb(Database.CustomerId, "North " + tag)).Code);
+            Assert.Contains(treatments.GetAllFuelStationBySearchOfDb(Database.CustomerId, string.Empty), s => s.Code == "S" + tag);
+        }
+
+        [Fact]
+        public void WorkshopLinksAreDeletedByListAndByWorkshop()
+        {
+            ITreatmentService treatments = Treatments();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string store = treatments.SaveListFStoreInDb(Database.CustomerId, new List<F_Store> { new F_Store { Name = "Store " + tag } }).Single();
+            string first = NewId(), second = NewId(), kept = NewId();
+            Assert.Empty(treatments.SaveListFWorkshopInDb(Database.CustomerId, new List<F_Workshop> {
+                new F_Workshop { PK_FW = first, Name = "W1 " + tag, Abbreviation = "1" + tag, ID_F_Store = store },
+                new F_Workshop { PK_FW = second, Name = "W2 " + tag, Abbreviation = "2" + tag, ID_F_Store = store } }));
+            treatments.SaveListCWorkshopLinkInDb(Database.CustomerId, new List<C_WorkshopLink> {
+                new C_WorkshopLink { ID_F_Workshop = first, ID_LINK = NewId(), WorshopLinkType = 1 },
+                new C_WorkshopLink { ID_F_Workshop = first, ID_LINK = kept, WorshopLinkType = 1 },
+                new C_WorkshopLink { ID_F_Workshop = second, ID_LINK = NewId(), WorshopLinkType = 1 } });
+
+            List<C_WorkshopLink> links = treatments.GetAllCWorkshopLinkByWorkshopId(Database.CustomerId, first, 0);
+            Assert.True(treatments.DeleteListCWorkshopLinkInDb(Database.CustomerId, links.Where(l => l.ID_LINK != kept).ToList()));
+            Assert.Equal(kept, Assert.Single(treatments.GetAllCWorkshopLinkByWorkshopId(Database.CustomerId, first, 0)).ID_LINK);
+            Assert.True(treatments.DeleteListCWorkshopLinkByWorkshopId(Database.CustomerId, second));
+            Assert.Empty(treatments.GetAllCWorkshopLinkByWorkshopId(Database.CustomerId, second, 0) ?? new List<C_WorkshopLink>());
+            Assert.False(treatments.DeleteListCWorkshopLinkInDb(Database.CustomerId, new List<C_WorkshopLink>()));
+        }
+
+        [Fact]
+        public void CalendarDaysOfImmobilizationsTakeTheirTypeByHalfDay()
+        {
+            ITreatmentService treatments = Treatments();
+            string vehicle = NewId(), other = NewId();
+            List<IPImmobilization> types = new List<IPImmobilization> {
+                new IPImmobilization { ID_PI = 41, LabelShort = "BR", PriorityOrder = 1 },
+                new IPImmobilization { ID_PI = 42, LabelShort = "RV", PriorityOrder = 2 } };
+            List<IRImmobilization> immobilizations = new List<IRImmobilization> {
+                new IRImmobilization { ID_Material = vehicle, BeginImmobilization = new DateTime(2031, 10, 20, 8, 0, 0), EndImmobilization = new DateTime(2031, 10, 22, 17, 0, 0), ID_PImmobilization = 41 },
+                new IRImmobilization { ID_Material = other, BeginImmobilization = new DateTime(2031, 10, 20, 14, 0, 0), EndImmobilization = new DateTime(2031, 10, 21, 10, 0, 0), ID_PImmobilization = 42 } };
+            // an immobilization of the vehicle whose type is not among those given sets no half-day
+            treatments.SaveImmobilizationListInDb(Database.CustomerId, immobilizations.Concat(new[] {
+                new IRImmobilization { ID_Material = vehicle, BeginImmobilization = new DateTime(2031, 10, 22, 8, 0, 0), EndImmobilization = new DateTime(2031, 10, 23, 17, 0, 0), ID_PImmobilization = 99 } }).ToList());
+
+            treatments.CreateOrUpdateRCalDatasMaterialFromListIRImmobilization(Database.CustomerId, immobilizations, false, types);
+
+            Func<string, IEnumerable<string>> days = id => treatments.GetAllRCalDatasMaterialByMaterialIdfDb(Database.CustomerId, id)
+                .OrderBy(d => d.Day).Select(d => d.Day.ToString("dd") + " " + d.ID_PI_Morning + "/" + d.ID_PI_Afternoon);
+            Assert.Equal(new[] { "20 41/41", "21 41/41", "22 41/41" }, days(vehicle));
+            Assert.Equal(new[] { "20 0/42", "21 42/0" }, days(other));
+        }
+    }
+}
