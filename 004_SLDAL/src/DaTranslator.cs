@@ -410,11 +410,11 @@ namespace SL_DAL
         /// <returns></returns>
         public static Hashtable GetHashTableOfDomainObject<T>(T obj, ref string pkId, string pk_column, List<string> savingPropertiesList) where T : FkBusinessObject
         {
-            // Returns null when no properties are listed. Callers treat null as "nothing to save":
-            // SaveList leaves such objects out completely.
+            // Returns null when no list is given. Callers treat null as "nothing to save":
+            // SaveList leaves such objects out completely. An empty list gives the key alone.
             Hashtable hashTableToReturn = null;
 
-            if (savingPropertiesList != null && savingPropertiesList.Count > 0)
+            if (savingPropertiesList != null)
             {
                 hashTableToReturn = new Hashtable();
 
@@ -1183,7 +1183,7 @@ namespace SL_DAL
                 bool isAdding = string.IsNullOrEmpty(obj.PkId);
                 string pkId = obj.PkId;
 
-                // A null or empty columns_saved yields a null hashtable, which the requester then
+                // A null columns_saved yields a null hashtable, which the requester then
                 // receives as the values to save.
                 ret = SL_DAL.DaRequester.Save(GetHashTableOfDomainObject<T>(obj, ref pkId, pkCol, columns_saved), isAdding, pkCol, pkId, TableName, connStr, fastConn);
 

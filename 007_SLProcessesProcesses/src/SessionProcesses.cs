@@ -1121,6 +1121,7 @@ namespace SL_Processes.Processes
                 if (listConnRet.Count > 1)
                 {
                     relationsBetweenDB.Add(new KeyValuePair<string, string>(dbPk, listConnRet.Last().Key));
+                    relationsBetweenDB.Add(new KeyValuePair<string, string>(listConnRet.Last().Key, dbPk));
                 }
 
             }

@@ -359,6 +359,11 @@ namespace BriveVan.Processes
             return retour;
         }
         
+        public int GetEnterpriseTrpCountOfDb(AppConnectionString appConn)
+        {
+            return EnterpriseTrpDao.GetCountByColumn<EnterpriseTrp>(appConn, "F_Enterprise.PK_FE");
+        }
+        
         public int GetEnterpriseTrpActiveCountOfDb(AppConnectionString appConn)
         {
             // Counts the companies whose inactive column equals 0, that is, the active ones.
@@ -1391,6 +1396,7 @@ namespace BriveVan.Processes
                             });
                             
                             dbSolid.SubmitChanges();
+                            retour = true;
                         }
                     }
                 }
@@ -1434,6 +1440,7 @@ namespace BriveVan.Processes
                                 }
                             }
                             dbSolid.SubmitChanges();
+                            retour = true;
                         }
                     }
                 }

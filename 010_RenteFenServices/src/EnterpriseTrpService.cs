@@ -227,6 +227,15 @@ namespace RenteFen.Services
         {
             int nbItems = 0;
 
+            AppConnectionString connectionStringForDb =
+                    SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
+                                                                    db,
+                                                                    AppConnectionString.EDatabaseType.SolidDB,
+                                                                    ref _connDBList,
+                                                                    ref _relationsBetweenDB);
+
+            nbItems = EnterpriseTrpProcesses.GetEnterpriseTrpCountOfDb(connectionStringForDb);
+
             return nbItems;
         }
 

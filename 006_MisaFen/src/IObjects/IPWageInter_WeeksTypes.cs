@@ -4,8 +4,7 @@ using static SL_ToolsSLV.Constants.EmptyValues;
 namespace MisaFen.IObjects
 {
 	/// <summary>
-	/// Weekly working-time template. Only PkId is a data member; the code, daily limits, label and
-	/// timestamp never cross the service.
+	/// Weekly working-time template.
 	/// </summary>
 	[DataContract(Namespace = "MisaFen.IObjects", Name = "IPWageInter_WeeksTypes")]
 	public class IPWageInter_WeeksTypes:INotifyPropertyChanged
@@ -44,6 +43,7 @@ namespace MisaFen.IObjects
 		/// Byte, so codes range 0 to 255.
 		/// </summary>
 		private byte _Code = 0;
+		[DataMember]
 		public byte Code 
 		{
 			get { return _Code; }
@@ -55,84 +55,98 @@ namespace MisaFen.IObjects
 		/// for all seven days.
 		/// </summary>
 		private int _MondayMin = 28800;
+		[DataMember]
 		public int MondayMin 
 		{
 			get { return _MondayMin; }
 			set { _MondayMin = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(MondayMinProperty)); }
 		}
 		private int _MondayMax = 32400;
+		[DataMember]
 		public int MondayMax 
 		{
 			get { return _MondayMax; }
 			set { _MondayMax = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(MondayMaxProperty)); }
 		}
 		private int _TuesdayMin = 28800;
+		[DataMember]
 		public int TuesdayMin 
 		{
 			get { return _TuesdayMin; }
 			set { _TuesdayMin = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(TuesdayMinProperty)); }
 		}
 		private int _TuesdayMax = 32400;
+		[DataMember]
 		public int TuesdayMax 
 		{
 			get { return _TuesdayMax; }
 			set { _TuesdayMax = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(TuesdayMaxProperty)); }
 		}
 		private int _WednesdayMin = 28800;
+		[DataMember]
 		public int WednesdayMin 
 		{
 			get { return _WednesdayMin; }
 			set { _WednesdayMin = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(WednesdayMinProperty)); }
 		}
 		private int _WednesdayMax = 32400;
+		[DataMember]
 		public int WednesdayMax 
 		{
 			get { return _WednesdayMax; }
 			set { _WednesdayMax = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(WednesdayMaxProperty)); }
 		}
 		private int _ThursdayMin = 28800;
+		[DataMember]
 		public int ThursdayMin 
 		{
 			get { return _ThursdayMin; }
 			set { _ThursdayMin = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(ThursdayMinProperty)); }
 		}
 		private int _ThursdayMax = 32400;
+		[DataMember]
 		public int ThursdayMax 
 		{
 			get { return _ThursdayMax; }
 			set { _ThursdayMax = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(ThursdayMaxProperty)); }
 		}
 		private int _FridayMin = 28800;
+		[DataMember]
 		public int FridayMin 
 		{
 			get { return _FridayMin; }
 			set { _FridayMin = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(FridayMinProperty)); }
 		}
 		private int _FridayMax = 32400;
+		[DataMember]
 		public int FridayMax 
 		{
 			get { return _FridayMax; }
 			set { _FridayMax = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(FridayMaxProperty)); }
 		}
 		private int _SaturdayMin = 28800;
+		[DataMember]
 		public int SaturdayMin 
 		{
 			get { return _SaturdayMin; }
 			set { _SaturdayMin = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(SaturdayMinProperty)); }
 		}
 		private int _SaturdayMax = 32400;
+		[DataMember]
 		public int SaturdayMax 
 		{
 			get { return _SaturdayMax; }
 			set { _SaturdayMax = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(SaturdayMaxProperty)); }
 		}
 		private int _SundayMin = 28800;
+		[DataMember]
 		public int SundayMin 
 		{
 			get { return _SundayMin; }
 			set { _SundayMin = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(SundayMinProperty)); }
 		}
 		private int _SundayMax = 32400;
+		[DataMember]
 		public int SundayMax 
 		{
 			get { return _SundayMax; }
@@ -142,6 +156,7 @@ namespace MisaFen.IObjects
 		/// New templates allow night work unless cleared.
 		/// </summary>
 		private bool _IsNightWorking = true;
+		[DataMember]
 		public bool IsNightWorking 
 		{
 			get { return _IsNightWorking; }
@@ -152,6 +167,7 @@ namespace MisaFen.IObjects
 		/// weekly cap is the tighter limit.
 		/// </summary>
 		private int _MaxWeekDuration = 169200;
+		[DataMember]
 		public int MaxWeekDuration 
 		{
 			get { return _MaxWeekDuration; }
@@ -161,6 +177,7 @@ namespace MisaFen.IObjects
 		/// An unset label equals STRING from EmptyValues.
 		/// </summary>
 		private string _Label = STRING;
+		[DataMember]
 		public string Label 
 		{
 			get { return _Label; }
@@ -170,6 +187,7 @@ namespace MisaFen.IObjects
 		/// Starts at the DATETIME placeholder, so an unset timestamp compares equal to it.
 		/// </summary>
 		private System.DateTime _AuditTimeStamp = DATETIME;
+		[DataMember]
 		public System.DateTime AuditTimeStamp 
 		{
 			get { return _AuditTimeStamp; }
