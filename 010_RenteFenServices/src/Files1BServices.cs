@@ -208,14 +208,13 @@ namespace RenteFen.Services
 
                     if (paramSolidDB != null)
                     {
+                        filename = Path.GetFileName(path).ToUpper();
                         if (isCard)
                         {
                             cardGeneric = new SmartCardGeneric();
                         }
                         else
                         {
-                            filename = Path.GetFileName(path).ToUpper();
-
                             bool b1 = false;
                             // The length guard keeps Substring(0, 3) in range. Names of three
                             // characters or fewer always get a tacho container.
