@@ -407,6 +407,7 @@ namespace SoltaRix.Objects
     /// <summary>
     /// Classe ImportExport pour la table de jointure matériel / association, permettant de charger un fichier CSV d'Attachement
     /// </summary>
+    [Serializable]
     public class AssociatedMaterialImportExport : SL_Business.Objects.FkImportExportBase, System.Runtime.Serialization.ISerializable
     {
         #region Constructeurs et destructeurs

@@ -154,7 +154,6 @@ namespace MisaFen.IObjects
         /// <summary>
         /// true si F_Sore=F_StoreParent, fal dans le cas contraire
         /// </summary>
-        [DataMember]
         public bool IsF_StoreEqualF_StoreParent { get { return string.Compare(ID_F_Store, ID_F_StoreParent) == 0; } }
 
 

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
@@ -12,6 +14,7 @@ namespace SL_Business.Objects
     /// reconstruites par la méthode Init de chaque classe dérivée et ne sont jamais relues.
     /// </summary>
     [Serializable]
+    [KnownType("GetKnownTypes")]
     public class FkImportExportBase
     {
         #region Fields
@@ -71,6 +74,28 @@ namespace SL_Business.Objects
             }
         }
         #endregion Constructors
+
+        /// <summary>
+        /// Types connus de WCF : les listes de colonnes et de lignes que les classes dérivées écrivent dans leurs
+        /// données (GetObjectData), et les configurations dérivées des parties chargées (GateLineImportExport,
+        /// TireImportExport, ...), qui traversent aussi sous ce type (GetImportExportFile).
+        /// </summary>
+        private static IEnumerable<Type> GetKnownTypes()
+        {
+            List<Type> types = new List<Type>() { typeof(List<ImportExportColumnConfig>), typeof(List<ImportExportRowConfig>) };
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                try
+                {
+                    types.AddRange(assembly.GetTypes().Where(type => type.IsSubclassOf(typeof(FkImportExportBase))));
+                }
+                catch (ReflectionTypeLoadException e)
+                {
+                    types.AddRange(e.Types.Where(type => type != null && type.IsSubclassOf(typeof(FkImportExportBase))));
+                }
+            }
+            return types;
+        }
 
         #region Properties
         #region Global

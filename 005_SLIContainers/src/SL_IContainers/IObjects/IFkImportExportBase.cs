@@ -104,10 +104,7 @@ namespace SL_IContainers.IObjects
         [DataMember]
         public string FilterStartColumnsToImport { get; set; }
 
-        /// <summary>
-        /// This has no DataMember attribute, so it is never serialized. It stays null on a
-        /// deserialized instance until it is set again.
-        /// </summary>
+        [DataMember]
         public List<IImportExportColumnConfig> ColumnsConfigurationList { get; set; }
         #endregion Filters
 

@@ -12,7 +12,8 @@ using SoltaRix.Objects;
 namespace SL_ContractServicesTransport.Contracts
 {
     /// <summary>
-    /// Contract of the WCF service ImportExportService: its public operations.
+    /// Contract of the WCF service ImportExportService: its public operations, but for the
+    /// GetTypeOf...Property ones, whose System.Type does not cross WCF.
     /// </summary>
     [ServiceContract]
     public interface IImportExportService
@@ -39,9 +40,6 @@ namespace SL_ContractServicesTransport.Contracts
         bool DeleteImportGateLineConfigurationFile(string fileName, string directory);
 
         [OperationContract]
-        Type GetTypeOfGateLineProperty(string propertyName);
-
-        [OperationContract]
         List<SoltaRix.Objects.FuelLineImportExport> GetAllImportExportFuelLineConfigurationFile(string directory);
 
         [OperationContract]
@@ -61,9 +59,6 @@ namespace SL_ContractServicesTransport.Contracts
 
         [OperationContract]
         bool DeleteImportFuelLineConfigurationFile(string fileName, string directory);
-
-        [OperationContract]
-        Type GetTypeOfFuelLineProperty(string propertyName);
 
         [OperationContract]
         void CalculateFuelConsumingByVehicleListIdAndPeriodBegin(string dbParc, List<string> listVehicleId, DateTime periodBegin);
@@ -87,9 +82,6 @@ namespace SL_ContractServicesTransport.Contracts
         bool DeleteImportAssociatedMaterialConfigurationFile(string fileName, string directory);
 
         [OperationContract]
-        Type GetTypeOfAssociatedMaterialProperty(string propertyName);
-
-        [OperationContract]
         List<SoltaRix.Objects.AlerteImportExport> GetAllImportExportAlerteConfigurationFile(string directory);
 
         [OperationContract]
@@ -105,9 +97,6 @@ namespace SL_ContractServicesTransport.Contracts
         bool DeleteImportAlerteConfigurationFile(string fileName, string directory);
 
         [OperationContract]
-        Type GetTypeOfAlerteProperty(string propertyName);
-
-        [OperationContract]
         List<SoltaRix.Objects.OdometerImportExport> GetAllImportExportOdometerConfigurationFile(string directory);
 
         [OperationContract]
@@ -121,9 +110,6 @@ namespace SL_ContractServicesTransport.Contracts
 
         [OperationContract]
         bool DeleteImportOdometerConfigurationFile(string fileName, string directory);
-
-        [OperationContract]
-        Type GetTypeOfOdometerProperty(string propertyName);
 
         [OperationContract]
         List<KilometerImportExport> GetAllImportExportKilometerConfigurationFile(string directory);
@@ -144,9 +130,6 @@ namespace SL_ContractServicesTransport.Contracts
         bool DeleteImportKilometerConfigurationFile(string fileName, string directory);
 
         [OperationContract]
-        Type GetTypeOfKilometerProperty(string propertyName);
-
-        [OperationContract]
         List<SoltaRix.Objects.TireImportExport> GetAllImportExportTireConfigurationFile(string directory);
 
         [OperationContract]
@@ -163,9 +146,6 @@ namespace SL_ContractServicesTransport.Contracts
 
         [OperationContract]
         bool DeleteImportTireConfigurationFile(string fileName, string directory);
-
-        [OperationContract]
-        Type GetTypeOfTireProperty(string propertyName);
 
         [OperationContract]
         List<SoltaRix.Objects.ArticleImportExport> GetAllImportExportArticleConfigurationFile(string directory);
@@ -186,9 +166,6 @@ namespace SL_ContractServicesTransport.Contracts
         bool DeleteImportArticleConfigurationFile(string fileName, string directory);
 
         [OperationContract]
-        Type GetTypeOfArticleProperty(string propertyName);
-
-        [OperationContract]
         List<SoltaRix.Objects.ThirdImportExport> GetAllImportExportThirdConfigurationFile(string directory);
 
         [OperationContract]
@@ -205,9 +182,6 @@ namespace SL_ContractServicesTransport.Contracts
 
         [OperationContract]
         bool DeleteImportThirdConfigurationFile(string fileName, string directory);
-
-        [OperationContract]
-        Type GetTypeOfThirdProperty(string propertyName);
 
         [OperationContract]
         List<SoltaRix.Objects.ChassisImportExport> GetAllImportExportChassisConfigurationFile(string directory);
@@ -228,9 +202,6 @@ namespace SL_ContractServicesTransport.Contracts
         bool DeleteImportChassisConfigurationFile(string fileName, string directory);
 
         [OperationContract]
-        Type GetTypeOfChassisProperty(string propertyName);
-
-        [OperationContract]
         List<SoltaRix.Objects.TowImportExport> GetAllImportExportTowConfigurationFile(string directory);
 
         [OperationContract]
@@ -247,9 +218,6 @@ namespace SL_ContractServicesTransport.Contracts
 
         [OperationContract]
         bool DeleteImportTowConfigurationFile(string fileName, string directory);
-
-        [OperationContract]
-        Type GetTypeOfTowProperty(string propertyName);
 
         [OperationContract]
         List<SoltaRix.Objects.VehicleImportExport> GetAllImportExportVehicleConfigurationFile(string directory);
@@ -270,15 +238,6 @@ namespace SL_ContractServicesTransport.Contracts
         bool DeleteImportVehicleConfigurationFile(string fileName, string directory);
 
         [OperationContract]
-        Type GetTypeOfVehicleProperty(string propertyName);
-
-        [OperationContract]
-        Type GetTypeOfVehicleParcProperty(string propertyName);
-
-        [OperationContract]
-        Type GetTypeOfGrayCardProperty(string propertyName);
-
-        [OperationContract]
         List<SoltaRix.Objects.OtherEquipmentImportExport> GetAllImportExportOtherEquipmentConfigurationFile(string directory);
 
         [OperationContract]
@@ -295,9 +254,6 @@ namespace SL_ContractServicesTransport.Contracts
 
         [OperationContract]
         bool DeleteImportOtherEquipmentConfigurationFile(string fileName, string directory);
-
-        [OperationContract]
-        Type GetTypeOfOtherEquipmentProperty(string propertyName);
 
         [OperationContract]
         List<SoltaRix.Objects.SolidWageImportExport> GetAllImportExportSolidWageConfigurationFile(string directory);
