@@ -7572,3 +7572,6 @@ VALUES ('e7b5a6f8-9cad-4ab1-c2d3-4e5f60718293', 'c5f3e4d6-7a8b-4e9f-a0b1-2c3d4e5
 
 -- the immobilization of a vehicle or a tow: at the garage
 INSERT INTO dbo.P_Immobilization (PK_PI, ID_PI, Label, LabelShort, Code) VALUES ('f8c6b7a9-adbe-4bc2-d3e4-5f6071829304', 1, 'Garage', 'GAR', 'GAR');
+
+-- the fleet database's parameters: times in UTC, as the database's above
+INSERT INTO dbo.P_ParamParcDB (PK_PADB, GMTTime, SummerTime) VALUES ('1d7f3b95-6e2a-4c18-9b40-8a5e2f7c1d63', 0, false);

@@ -192,13 +192,15 @@ namespace BriveVan.Processes
                 {
                     kilometerConfig = new KilometerImportExport();
                     obj = kilometerConfig;
-                    XMLManagerTool.ReadXML(configFile, ref obj, kilometerConfig.GetType());
-                    if (obj != null && obj is KilometerImportExport)
+                    XMLManagerTool.ReadXML(configFile, ref obj, typeof(FkImportExportBase));
+                    if (obj != null && obj is FkImportExportBase)
                     {
-                        kilometerConfig = (KilometerImportExport)obj;
+                        kilometerConfig = ObjectConverter.GetOutObjectFromInObject<KilometerImportExport, FkImportExportBase>((FkImportExportBase)obj);
+                        kilometerConfig.InitKilometerImportExport();
                         if (kilometerConfig.DbVersion == 1 && kilometerConfig.ColumnsConfigurationList != null && kilometerConfig.ColumnsConfigurationList.Count > 0
                             && kilometerConfig.Mode == (Int16)EImportExportFileMode.Import && kilometerConfig.ObjectTypeId == (Int16)EImportExportObjectType.Kilometer)
                         {
+                            return ImportKilometerFromConfig(parcConn, dbConn, kilometerConfig, importFile, directory);
                         }
                     }
                 }

@@ -199,11 +199,12 @@ namespace BriveVan.Processes
                     tireConfig = new TireImportExport();
                     outObject = tireConfig;
 
-                    XMLManagerTool.ReadXML(configFile, ref outObject, tireConfig.GetType());
+                    XMLManagerTool.ReadXML(configFile, ref outObject, typeof(FkImportExportBase));
 
-                    if ((outObject != null) && (outObject is TireImportExport))
+                    if ((outObject != null) && (outObject is FkImportExportBase))
                     {
-                        tireConfig = (TireImportExport)outObject;
+                        tireConfig = ObjectConverter.GetOutObjectFromInObject<TireImportExport, FkImportExportBase>((FkImportExportBase)outObject);
+                        tireConfig.InitTireImportExport();
 
                         // A config is accepted only when it is version 1, has at least one column,
                         // is in import mode and targets tires. Any other config returns true
@@ -748,11 +749,12 @@ namespace BriveVan.Processes
                     articleConfig = new ArticleImportExport();
                     outObject = articleConfig;
 
-                    XMLManagerTool.ReadXML(configFile, ref outObject, articleConfig.GetType());
+                    XMLManagerTool.ReadXML(configFile, ref outObject, typeof(FkImportExportBase));
 
-                    if ((outObject != null) && (outObject is ArticleImportExport))
+                    if ((outObject != null) && (outObject is FkImportExportBase))
                     {
-                        articleConfig = (ArticleImportExport)outObject;
+                        articleConfig = ObjectConverter.GetOutObjectFromInObject<ArticleImportExport, FkImportExportBase>((FkImportExportBase)outObject);
+                        articleConfig.InitArticleImportExport();
 
                         // Same acceptance rules as the tire import, except that the target must be
                         // articles.

@@ -738,10 +738,11 @@ namespace BriveVan.Processes
                 {
                     thirdConfig = new ThirdImportExport();
                     objDeclared = thirdConfig;
-                    XMLManagerTool.ReadXML(configFile, ref objDeclared, thirdConfig.GetType());
-                    if (objDeclared != null && objDeclared is ThirdImportExport)
+                    XMLManagerTool.ReadXML(configFile, ref objDeclared, typeof(SL_Business.Objects.FkImportExportBase));
+                    if (objDeclared != null && objDeclared is SL_Business.Objects.FkImportExportBase)
                     {
-                        thirdConfig = (ThirdImportExport)objDeclared;
+                        thirdConfig = ObjectConverter.GetOutObjectFromInObject<ThirdImportExport, SL_Business.Objects.FkImportExportBase>((SL_Business.Objects.FkImportExportBase)objDeclared);
+                        thirdConfig.InitThirdImportExport();
 
                         // Only version 1 settings with columns, import mode and the supplier
                         // object type are run. Any other file returns true without importing.

@@ -334,11 +334,12 @@ namespace BriveVan.Processes
                     config = new ChassisImportExport();
                     tmp = config;
 
-                    XMLManagerTool.ReadXML(configFile, ref tmp, config.GetType());
+                    XMLManagerTool.ReadXML(configFile, ref tmp, typeof(FkImportExportBase));
 
-                    if (tmp != null && tmp is ChassisImportExport)
+                    if (tmp != null && tmp is FkImportExportBase)
                     {
-                        config = (ChassisImportExport)tmp;
+                        config = ObjectConverter.GetOutObjectFromInObject<ChassisImportExport, FkImportExportBase>((FkImportExportBase)tmp);
+                        config.InitChassisImportExport();
                         // The configuration must target this database version, be an import of
                         // chassis and hold at least one column, or nothing is imported.
                         if (config.DbVersion == (int)EDataBaseVersion.V3_24 && config.ColumnsConfigurationList != null && config.ColumnsConfigurationList.Count > 0 && config.Mode == (int)EImportExportFileMode.Import && config.ObjectTypeId == (int)EImportExportObjectType.Chassis)

@@ -40,11 +40,12 @@ namespace BriveVan.Processes
                     configFromFile = towConfig;
                     // ReadXML receives the object by reference and may replace it or set it to
                     // null, so the result is type-checked again before it is used.
-                    XMLManagerTool.ReadXML(configFile, ref configFromFile, towConfig.GetType());
+                    XMLManagerTool.ReadXML(configFile, ref configFromFile, typeof(FkImportExportBase));
                     if (configFromFile != null
-                            && configFromFile is TowImportExport)
+                            && configFromFile is FkImportExportBase)
                     {
-                        towConfig = (TowImportExport)configFromFile;
+                        towConfig = ObjectConverter.GetOutObjectFromInObject<TowImportExport, FkImportExportBase>((FkImportExportBase)configFromFile);
+                        towConfig.InitTowImportExport();
                         // The configuration is accepted only for database version 1, a non-empty
                         // column mapping, import mode and the tow object type; anything else is
                         // skipped silently.

@@ -14,6 +14,7 @@ namespace BriveVan.Processes {
   using System.Reflection;
   using System;
   using SL_DAL;
+  using SL_ToolsSLV.Constants;
 
   public partial class ImportExportProcesses : IDisposable {
     /// <summary>
@@ -174,15 +175,17 @@ namespace BriveVan.Processes {
                   // Lengths are read in metres and stored in centimetres, so every dimension is
                   // scaled by 100 before saving; for example 2.45 read from the file becomes 245.
                   // This scaling happens only on the new-object path, so an existing trailer
-                  // reloaded for update is not rescaled here.
-                  towImport.MaxLengthCharge = towImport.MaxLengthCharge * (double)100;  // utilisation des cm en base
-                  towImport.InsideHeight = towImport.InsideHeight * (double)100;
-                  towImport.InsideWidth = towImport.InsideWidth * (double)100;
-                  towImport.InsideLength = towImport.InsideLength * (double)100;
-                  towImport.OutsideHeight = towImport.OutsideHeight * (double)100;
-                  towImport.OutsideWidth = towImport.OutsideWidth * (double)100;
-                  towImport.OutsideLength = towImport.OutsideLength * (double)100;
-                  towImport.EntranceHeight = towImport.EntranceHeight * (double)100;
+                  // reloaded for update is not rescaled here. An unset dimension is stored as 0,
+                  // as the tows created through the services have it (the maximum length's
+                  // column holds whole centimetres).
+                  towImport.MaxLengthCharge = towImport.MaxLengthCharge == EmptyValues.DOUBLE ? 0 : towImport.MaxLengthCharge * (double)100;  // utilisation des cm en base
+                  towImport.InsideHeight = towImport.InsideHeight == EmptyValues.DOUBLE ? 0 : towImport.InsideHeight * (double)100;
+                  towImport.InsideWidth = towImport.InsideWidth == EmptyValues.DOUBLE ? 0 : towImport.InsideWidth * (double)100;
+                  towImport.InsideLength = towImport.InsideLength == EmptyValues.DOUBLE ? 0 : towImport.InsideLength * (double)100;
+                  towImport.OutsideHeight = towImport.OutsideHeight == EmptyValues.DOUBLE ? 0 : towImport.OutsideHeight * (double)100;
+                  towImport.OutsideWidth = towImport.OutsideWidth == EmptyValues.DOUBLE ? 0 : towImport.OutsideWidth * (double)100;
+                  towImport.OutsideLength = towImport.OutsideLength == EmptyValues.DOUBLE ? 0 : towImport.OutsideLength * (double)100;
+                  towImport.EntranceHeight = towImport.EntranceHeight == EmptyValues.DOUBLE ? 0 : towImport.EntranceHeight * (double)100;
                   if (towConfig.ColumnsConfigurationList != null && towConfig.ColumnsConfigurationList.Count > 0) {
                     towConfig.ColumnsConfigurationList.ForEach(cfg => {
                       valueTmp = (double)0;
@@ -664,6 +667,7 @@ namespace BriveVan.Processes {
           towlist.ForEach(towSelect => {
             tow = ObjectConverter.GetOutObjectFromInObject<Tow, ITow>(towSelect);
             if (tow != null) {
+              sWrite.WriteLine(DaImportExportTranslator.GetExportLineFromBusinessObject<Tow>(tow, fkConfig));
             }
           });
         }

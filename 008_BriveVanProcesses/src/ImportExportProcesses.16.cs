@@ -237,15 +237,16 @@ namespace BriveVan.Processes
                     //Lecture du fichier de configuration d’importation
                     vImportExport = new VehicleImportExport();
                     o = vImportExport;
-                    XMLManagerTool.ReadXML(configFile, ref o, vImportExport.GetType());
+                    XMLManagerTool.ReadXML(configFile, ref o, typeof(FkImportExportBase));
 
                     if (
                         o != null //Fichier trouvé
                         &&
-                        o is VehicleImportExport //Type présent
+                        o is FkImportExportBase //Type présent
                         )
                     {
-                        vImportExport = (VehicleImportExport)o;
+                        vImportExport = ObjectConverter.GetOutObjectFromInObject<VehicleImportExport, FkImportExportBase>((FkImportExportBase)o);
+                        vImportExport.InitVehicleImportExport();
 
                         // The configuration is used only when all four checks pass: version 1, at
                         // least one column, import mode 1 and object type 14; otherwise nothing is

@@ -262,10 +262,11 @@ namespace BriveVan.Processes
                 {
                     otherEquipmentConfig = new OtherEquipmentImportExport();
                     configTmp= otherEquipmentConfig;
-                    XMLManagerTool.ReadXML(configFile, ref configTmp, otherEquipmentConfig.GetType());
-                    if (configTmp != null && configTmp is OtherEquipmentImportExport)
+                    XMLManagerTool.ReadXML(configFile, ref configTmp, typeof(FkImportExportBase));
+                    if (configTmp != null && configTmp is FkImportExportBase)
                 {
-                        otherEquipmentConfig = (OtherEquipmentImportExport)configTmp;
+                        otherEquipmentConfig = ObjectConverter.GetOutObjectFromInObject<OtherEquipmentImportExport, FkImportExportBase>((FkImportExportBase)configTmp);
+                        otherEquipmentConfig.InitOtherEquipmentImportExport();
                     // Only version-1 configurations in Import mode for the other-equipment type
                     // run. Any other configuration, or a missing file, does nothing and still
                     // returns true.

@@ -414,8 +414,8 @@ namespace BriveVan.Processes
         #endregion
 
         /// <summary>
-        /// Replays every stored gate line through the save routine. Always returns false, whatever
-        /// the saves do.
+        /// Replays every stored gate line through the save routine. Returns true once the lines
+        /// are saved again, false when there is none.
         /// </summary>
         public bool ImportGate(AppConnectionString parcConn, AppConnectionString dbConn)
         {
@@ -431,6 +431,7 @@ namespace BriveVan.Processes
                     lineToSave = c;
                     TreatmentDao.SaveGateLineListInDb(parcConn, new List<GateLine> { lineToSave });
                 });
+                ret = true;
             }
             return ret;
         }
@@ -633,11 +634,12 @@ namespace BriveVan.Processes
                 {
                     fuelLineConfig = new FuelLineImportExport();
                     obj = fuelLineConfig;
-                    SL_Tools.XML.XMLManagerTool.ReadXML(configFile, ref obj, fuelLineConfig.GetType());
+                    SL_Tools.XML.XMLManagerTool.ReadXML(configFile, ref obj, typeof(SL_Business.Objects.FkImportExportBase));
 
-                    if (obj != null && obj is FuelLineImportExport)
+                    if (obj != null && obj is SL_Business.Objects.FkImportExportBase)
                     {
-                        fuelLineConfig = (FuelLineImportExport)obj;
+                        fuelLineConfig = SL_Tools.Conversion.ObjectConverter.GetOutObjectFromInObject<FuelLineImportExport, SL_Business.Objects.FkImportExportBase>((SL_Business.Objects.FkImportExportBase)obj);
+                        fuelLineConfig.InitFuelLineImportExport();
 
                         if (fuelLineConfig.DbVersion == 1
                             && fuelLineConfig.ColumnsConfigurationList != null

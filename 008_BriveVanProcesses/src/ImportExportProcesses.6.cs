@@ -253,10 +253,11 @@ namespace BriveVan.Processes
                     object myTempObj = null;
                     AssociatedMaterialImportExport myConfigFromFile = new AssociatedMaterialImportExport();
                     myTempObj = myConfigFromFile;
-                    XMLManagerTool.ReadXML(configFile, ref myTempObj, myConfigFromFile.GetType());
-                    if (myTempObj != null && myTempObj is AssociatedMaterialImportExport)
+                    XMLManagerTool.ReadXML(configFile, ref myTempObj, typeof(FkImportExportBase));
+                    if (myTempObj != null && myTempObj is FkImportExportBase)
                     {
-                        myConfigFromFile = (AssociatedMaterialImportExport)myTempObj;
+                        myConfigFromFile = ObjectConverter.GetOutObjectFromInObject<AssociatedMaterialImportExport, FkImportExportBase>((FkImportExportBase)myTempObj);
+                        myConfigFromFile.InitAssociatedMaterialImportExport();
                         // A configuration from a file is used only with DbVersion 1, Mode 1,
                         // ObjectTypeId 10 and at least one column. Otherwise nothing is imported
                         // and the method returns true.

@@ -646,6 +646,12 @@ namespace BriveVan.Processes
 
                     assoMatList.ForEach(assoMatItem =>
                     {
+                        assoMat = assoMatItem;
+                        lineToExport = DaImportExportTranslator.GetExportLineFromBusinessObject(assoMat.GetOutObjectFromInObject<AssociatedMaterial, IAssociatedMaterial>(), fkConfig);
+                        if (!string.IsNullOrEmpty(lineToExport))
+                        {
+                            sWrite.WriteLine(lineToExport);
+                        }
                     });
                 }
             }

@@ -107,22 +107,22 @@ namespace BriveVan.Processes
             AlerteImportExport alerteConfig = null;
             try
             {
-                // Nothing is imported here whatever the configuration holds; the method always
-                // returns true unless an exception is logged.
                 if (File.Exists(configFile) && File.Exists(importFile))
                 {
                     alerteConfig = new AlerteImportExport();
                     objectLoad = alerteConfig;
-                    XMLManagerTool.ReadXML(configFile, ref objectLoad, alerteConfig.GetType());
+                    XMLManagerTool.ReadXML(configFile, ref objectLoad, typeof(FkImportExportBase));
 
-                    if (objectLoad != null && objectLoad is AlerteImportExport)
+                    if (objectLoad != null && objectLoad is FkImportExportBase)
                     {
-                        alerteConfig = objectLoad as AlerteImportExport;
+                        alerteConfig = ObjectConverter.GetOutObjectFromInObject<AlerteImportExport, FkImportExportBase>((FkImportExportBase)objectLoad);
+                        alerteConfig.InitAlerteImportExport();
 
                         // testabilite du fichier de config
                         if (alerteConfig.DbVersion == 1 && alerteConfig.ColumnsConfigurationList != null && alerteConfig.ColumnsConfigurationList.Count > 0
                            && alerteConfig.Mode == (int)EImportExportFileMode.Import && alerteConfig.ObjectTypeId == (int)EImportExportObjectType.Alerte)
                         {
+                            return ImportAlerteFromConfig(parcConn, dbConn, alerteConfig, importFile, directory);
                         }
                     }
                 }

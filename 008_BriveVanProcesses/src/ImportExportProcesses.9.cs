@@ -42,16 +42,16 @@ namespace BriveVan.Processes
                 {
                     odometeurConfig = new OdometerImportExport();
                     dataObject = odometeurConfig;
-                    XMLManagerTool.ReadXML(configFile, ref dataObject, odometeurConfig.GetType());
+                    XMLManagerTool.ReadXML(configFile, ref dataObject, typeof(FkImportExportBase));
 
-                    if (dataObject != null && dataObject is OdometerImportExport)
+                    if (dataObject != null && dataObject is FkImportExportBase)
                     {
-                        odometeurConfig = (OdometerImportExport)dataObject;
+                        odometeurConfig = ObjectConverter.GetOutObjectFromInObject<OdometerImportExport, FkImportExportBase>((FkImportExportBase)dataObject);
+                        odometeurConfig.InitOdometerImportExport();
 
-                        // The file-based entry only loads and checks the configuration. It always
-                        // returns true.
                         if (odometeurConfig.DbVersion == 1 && odometeurConfig.ColumnsConfigurationList != null && odometeurConfig.ColumnsConfigurationList.Count > 0 && odometeurConfig.Mode == (int)EImportExportFileMode.Import && odometeurConfig.ObjectTypeId == (int)EImportExportObjectType.Odometeur)
                         {
+                            return ImportOdometerFromConfig(parcConn, dbConn, odometeurConfig, importFile, directory);
                         }
                     }
                 }

@@ -201,11 +201,12 @@ namespace BriveVan.Processes
 
                     // ReadXML fills obj by reference; the type check below guards against it
                     // returning null or another type.
-                    XMLManagerTool.ReadXML(configFile, ref obj, gateConfig.GetType());
+                    XMLManagerTool.ReadXML(configFile, ref obj, typeof(FkImportExportBase));
 
-                    if (obj != null && obj is GateLineImportExport)
+                    if (obj != null && obj is FkImportExportBase)
                     {
-                        gateConfig = (GateLineImportExport)obj;
+                        gateConfig = SL_Tools.Conversion.ObjectConverter.GetOutObjectFromInObject<GateLineImportExport, FkImportExportBase>((FkImportExportBase)obj);
+                        gateConfig.InitGateLineImportExport();
 
                         // Only configurations with DbVersion 1, at least one column, Mode 1 and
                         // ObjectTypeId 1 are imported; anything else is silently skipped and still

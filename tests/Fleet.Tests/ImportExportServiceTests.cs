@@ -1,5 +1,13 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using MisaFen.IObjects;
+using SL_Business.Objects;
 using SL_ContractServicesTransport.Contracts;
+using SolidClientWebServices;
+using SoltaRix.Objects;
 using Xunit;
 
 namespace Fleet.Tests
@@ -10,6 +18,130 @@ namespace Fleet.Tests
     /// </summary>
     public class ImportExportServiceTests
     {
+        /// <summary>Id of the fleet database SOLIDPARCDB1 in the parameter database (db/param.sql).</summary>
+        private const string ParcId = "5d2f8a13-6c4e-4b71-9e08-3a7b1c5d9f26";
+
+        /// <summary>A configuration of two or more semicolon-separated columns, each aimed at the rubric of that id.</summary>
+        private static T Config<T>(T config, int objectTypeId, params int[] rubrics) where T : FkImportExportBase
+        {
+            config.DbVersion = 1;
+            config.Mode = 1; // import
+            config.ObjectTypeId = objectTypeId;
+            config.Separator = 1; // semicolon
+            config.ColumnsConfigurationList = rubrics.Select((rubric, i) => new ImportExportColumnConfig { ColumnIndex = i + 1, TargetColumnId = rubric }).ToList();
+            return config;
+        }
+
+        /// <summary>
+        /// Per kind of record: its configuration, the two lines of its file ({0}: the test's mark, V{0}1 and V{0}2 two
+        /// vehicles, T{0}1 and T{0}2 two tows), the statement that counts its rows read back in the fleet database
+        /// (@p0: the mark within), and two records to export, or none where the kind has no export.
+        /// </summary>
+        public static IEnumerable<object[]> Kinds()
+        {
+            yield return new object[] { Config(new TireImportExport(), 3, 1, 19, 18), new[] { "Tire A;A{0};100", "Tire B;B{0};200" },
+                "SELECT COUNT(*) FROM F_Tire WHERE Number LIKE @p0", new List<ITire> { new ITire { Description = "X", Number = "N1", AssemblyKm = 5 }, new ITire { Description = "Y", Number = "N2", AssemblyKm = 6 } } };
+            yield return new object[] { Config(new ArticleImportExport(), 4, 1, 2), new[] { "Article A;A{0}", "Article B;B{0}" },
+                "SELECT COUNT(*) FROM F_Article WHERE Reference LIKE @p0", new List<IArticle> { new IArticle { Description = "X", Reference = "R1" }, new IArticle { Description = "Y", Reference = "R2" } } };
+            yield return new object[] { Config(new ThirdImportExport(), 5, 1, 2, 3), new[] { "Third A{0};A{0};S{0}1", "Third B{0};B{0};S{0}2" },
+                "SELECT COUNT(*) FROM F_Third WHERE Reference LIKE @p0", new List<IThird> { new IThird { ThirdName = "X", Reference = "R1", SIREN = "1" }, new IThird { ThirdName = "Y", Reference = "R2", SIREN = "2" } } };
+            yield return new object[] { Config(new ChassisImportExport(), 6, 1, 2, 3), new[] { "P1;C1;A{0}", "P2;C2;B{0}" },
+                "SELECT COUNT(*) FROM F_Chassis WHERE VRN LIKE @p0", new List<IChassis> { new IChassis { IdentifiantParc = "P1", Code = "C1", VRN = "V1" }, new IChassis { IdentifiantParc = "P2", Code = "C2", VRN = "V2" } } };
+            // tows: code, registration, odometer, description; the dimensions are left unset
+            yield return new object[] { Config(new TowImportExport(), 7, 1, 2, 5, 7), new[] { "C1;A{0};1000;Tow", "C2;B{0};2000;Tow" },
+                "SELECT COUNT(*) FROM F_Tow WHERE VRN LIKE @p0 AND Description = 'Tow'", new List<ITow> { new ITow { Code = "C1", VRN = "V1", OdometerKm = 5, Description = "D1" }, new ITow { Code = "C2", VRN = "V2", OdometerKm = 6, Description = "D2" } } };
+            yield return new object[] { Config(new OtherEquipmentImportExport(), 8, 1, 7), new[] { "A{0};Other", "B{0};Other" },
+                "SELECT COUNT(*) FROM F_OtherEquipment WHERE Name LIKE @p0", new List<IOtherEquipment> { new IOtherEquipment { Name = "N1", Description = "D1" }, new IOtherEquipment { Name = "N2", Description = "D2" } } };
+            // vehicles: registration, code, VIN, fleet identifier
+            yield return new object[] { Config(new VehicleImportExport(), 14, 43, 44, 45, 16), new[] { "A{0};C1;VIN1;P1", "B{0};C2;VIN2;P2" },
+                "SELECT COUNT(*) FROM F_Vehicle WHERE VRN LIKE @p0 AND VIN IN ('VIN1', 'VIN2')", new List<IVehicleParc> { new IVehicleParc { VRN = "V1", Code = "C1", VIN = "VIN1", IdentifiantParc = "P1" }, new IVehicleParc { VRN = "V2", Code = "C2", VIN = "VIN2", IdentifiantParc = "P2" } } };
+            // odometers, kilometres and alerts of the two tows
+            yield return new object[] { Config(new OdometerImportExport(), 12, 1, 2, 3), new[] { "T{0}1;2024-05-01;1500", "T{0}2;2024-05-01;2500" },
+                "SELECT COUNT(*) FROM F_Tow WHERE VRN LIKE @p0 AND OdometerKm IN (1500, 2500)", null };
+            yield return new object[] { Config(new KilometerImportExport(), 11, 1, 2, 3, 4, 5), new[] { "T{0}1;2024-04-01;2024-04-30;1000;1400", "T{0}2;2024-05-01;2024-05-31;2000;2600" },
+                "SELECT COUNT(*) FROM R_PeriodKilometerData k JOIN F_Tow t ON t.PK_FT = k.ID_Material WHERE t.VRN LIKE @p0", null };
+            yield return new object[] { Config(new AlerteImportExport(), 13, 1, 2, 3, 5), new[] { "T{0}1;A{0};Alert;5000", "T{0}2;B{0};Alert;6000" },
+                "SELECT COUNT(*) FROM P_ParcControl WHERE Code LIKE @p0", null };
+            // toll gate and fuel lines of the two vehicles
+            yield return new object[] { Config(new GateLineImportExport(), 1, 16, 24, 6, 7, 10, 11, 22), new[] { "V{0}1;2024-05-01T10:00:00;11;Paris;12;Lyon;25.5", "V{0}2;2024-05-02T11:00:00;13;Lille;14;Nice;30" },
+                "SELECT COUNT(*) FROM R_GateLine WHERE VRN LIKE @p0", new List<IGateLine> {
+                    new IGateLine { VRN = "V1", ExitDate = new DateTime(2024, 5, 1), EntryGate = 1, EntryGateName = "E1", ExitGate = 2, ExitGateName = "S1", Amount = 10 },
+                    new IGateLine { VRN = "V2", ExitDate = new DateTime(2024, 5, 2), EntryGate = 3, EntryGateName = "E2", ExitGate = 4, ExitGateName = "S2", Amount = 20 } } };
+            yield return new object[] { Config(new FuelLineImportExport(), 2, 23, 7, 6, 5, 22, 17), new[] { "V{0}1;2024-05-01T10:00:00;50;Diesel;10000;80", "V{0}2;2024-05-02T11:00:00;60;Diesel;20000;90" },
+                "SELECT COUNT(*) FROM R_FuelLine WHERE VRN LIKE @p0", new List<IFuelLine> {
+                    new IFuelLine { VRN = "V1", TakingTime = new DateTime(2024, 5, 1), Volume = 50, ProductName = "Diesel", OdometerValue = 10000, AbductionAmount = 80 },
+                    new IFuelLine { VRN = "V2", TakingTime = new DateTime(2024, 5, 2), Volume = 60, ProductName = "Diesel", OdometerValue = 20000, AbductionAmount = 90 } } };
+            // hitching (action 98) of each tow to a vehicle, as read from a file (source 2)
+            yield return new object[] { Config(new AssociatedMaterialImportExport(), 10, 1, 2, 3, 4, 6, 11), new[] { "2024-05-01T08:00:00;98;V{0}1;T{0}1;10000;2", "2024-05-02T08:00:00;98;V{0}2;T{0}2;20000;2" },
+                "SELECT COUNT(*) FROM C_AssociatedMaterial c JOIN F_Tow t ON t.PK_FT = c.ID_AttachedHardware WHERE t.VRN LIKE @p0", new List<IAssociatedMaterial> {
+                    new IAssociatedMaterial { BeginDate = new DateTime(2024, 5, 1), ActionType = 98, ID_MainHardware = "V1", ID_AttachedHardware = "T1", BeginOdometerKm = 1, InputTypeSource = 2 },
+                    new IAssociatedMaterial { BeginDate = new DateTime(2024, 5, 2), ActionType = 98, ID_MainHardware = "V2", ID_AttachedHardware = "T2", BeginOdometerKm = 2, InputTypeSource = 2 } } };
+        }
+
+        [Theory]
+        [MemberData(nameof(Kinds))]
+        public void FileIsImportedWithAConfigurationSavedListedAndDeletedThroughTheServiceAndRecordsAreExported(FkImportExportBase config, string[] lines, string countSql, IList exported)
+        {
+            IImportExportService service = Host.Client<IImportExportService>("ImportExportService");
+            string kind = config.GetType().Name.Replace("ImportExport", string.Empty);
+            Func<string, object[], object> call = (operation, values) => typeof(IImportExportService).GetMethod(operation).Invoke(service, values);
+            string mark = Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
+            string directory = Path.Combine(Path.GetTempPath(), "ImportExportServiceTests", kind + mark);
+            Directory.CreateDirectory(directory);
+            ISolidClientWebService client = Host.Client<ISolidClientWebService>("SolidClientWebService");
+            foreach (string number in new[] { "1", "2" })
+            {
+                client.CreateVehicle(Database.CustomerId, "V" + mark + number, "V" + number, "P-V" + mark + number);
+                client.CreateTow(Database.CustomerId, "T" + mark + number, "T" + number, "P-T" + mark + number);
+            }
+            string importFile = Path.Combine(directory, "import.csv");
+            File.WriteAllLines(importFile, lines.Select(line => string.Format(line, mark)));
+
+            string saved = (string)call("SaveImport" + kind + "ConfigurationFile", new object[] { config, directory, string.Empty });
+            FkImportExportBase listed = Assert.IsAssignableFrom<FkImportExportBase>(Assert.Single((IList)call("GetAllImportExport" + kind + "ConfigurationFile", new object[] { directory })));
+            Assert.Equal(config.ColumnsConfigurationList.Select(column => column.TargetColumnId), listed.ColumnsConfigurationList.Select(column => column.TargetColumnId));
+
+            Assert.True((bool)call("Import" + kind + "FromFile", new object[] { ParcId, saved, importFile, directory }));
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", countSql, "%" + mark + "%")));
+
+            if (exported != null)
+            {
+                string exportFile = Path.Combine(directory, "export.csv");
+                Assert.True((bool)call("Export" + kind + "FromConfig", new object[] { ParcId, listed, exportFile, exported }));
+                Assert.Equal(2, File.ReadAllLines(exportFile).Count(line => line.Length > 0));
+            }
+
+            Assert.True((bool)call("DeleteImport" + kind + "ConfigurationFile", new object[] { Path.GetFileName(saved), directory }));
+            Assert.Empty((IList)call("GetAllImportExport" + kind + "ConfigurationFile", new object[] { directory }));
+        }
+
+        [Fact]
+        public void ConfigurationFilesAreReadBackWithTheirKindAndColumnsAndWageConfigurationsAreSavedListedAndDeleted()
+        {
+            IImportExportService service = Host.Client<IImportExportService>("ImportExportService");
+            string directory = Path.Combine(Path.GetTempPath(), "ImportExportServiceTests", "Files" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(directory);
+
+            string tire = service.SaveImportTireConfigurationFile(Config(new TireImportExport(), 3, 1, 19, 18), directory, string.Empty);
+            TireImportExport read = Assert.IsType<TireImportExport>(service.GetImportExportFile(tire, true));
+            Assert.Equal(3, read.ColumnsConfigurationList.Count);
+            Assert.Equal(3, service.GetIFkImportExportBase1(tire).ColumnsConfigurationList.Count);
+            Assert.Equal(3, service.GetIFkImportExportBase(read).ColumnsConfigurationList.Count);
+
+            string wage = service.SaveImportSolidWageConfigurationFile(Config(new SolidWageImportExport(), 9, 1, 2), directory, string.Empty);
+            Assert.Equal(2, Assert.Single(service.GetAllImportExportSolidWageConfigurationFile(directory)).ColumnsConfigurationList.Count);
+            Assert.True(service.DeleteImportSolidWageConfigurationFile(Path.GetFileName(wage), directory));
+            Assert.Empty(service.GetAllImportExportSolidWageConfigurationFile(directory));
+        }
+
+        [Fact]
+        public void GateLinesAreSavedAgainAndTheReplayAnswersTrue()
+        {
+            Database.Run("SOLIDPARCDB1", "INSERT INTO R_GateLine (PK_RGL, VRN, ExitDate, Amount) VALUES (@p0, 'G1', '2024-05-01', 12.5)", Guid.NewGuid().ToString());
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportGate(ParcId));
+        }
+
         [Fact]
         public void QueuedCardFileKeepsItsNameAndTheDownloadDateItGives()
         {

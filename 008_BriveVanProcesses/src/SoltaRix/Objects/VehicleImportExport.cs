@@ -35,7 +35,8 @@ namespace SoltaRix.Objects
         }
 
         /// <summary>
-        /// Rubriques : une par colonne de VehicleParc, identifiées par EVehicleColumnsId ; libellé = nom de la colonne.
+        /// Rubriques : une par colonne de VehicleParc, puis l'immatriculation, le code et le VIN du véhicule (qui
+        /// l'identifient à l'import), identifiées par EVehicleColumnsId ; libellé = nom de la colonne.
         /// </summary>
         public void InitVehicleImportExport()
         {
@@ -127,6 +128,12 @@ namespace SoltaRix.Objects
             _allPropertiesLabel.Add(new KeyValuePair<int, string>((int)EVehicleColumnsId.TICPE_Status, VehicleParc.TICPE_StatusTsl));
             _allPropertiesImportExport.Add(new KeyValuePair<int, string>((int)EVehicleColumnsId.TICPE_StatusCustom, VehicleParc.TICPE_StatusCustomTsl));
             _allPropertiesLabel.Add(new KeyValuePair<int, string>((int)EVehicleColumnsId.TICPE_StatusCustom, VehicleParc.TICPE_StatusCustomTsl));
+            _allPropertiesImportExport.Add(new KeyValuePair<int, string>((int)EVehicleColumnsId.VRN, VehicleParc.VRNTsl));
+            _allPropertiesLabel.Add(new KeyValuePair<int, string>((int)EVehicleColumnsId.VRN, VehicleParc.VRNTsl));
+            _allPropertiesImportExport.Add(new KeyValuePair<int, string>((int)EVehicleColumnsId.Code, VehicleParc.CodeTsl));
+            _allPropertiesLabel.Add(new KeyValuePair<int, string>((int)EVehicleColumnsId.Code, VehicleParc.CodeTsl));
+            _allPropertiesImportExport.Add(new KeyValuePair<int, string>((int)EVehicleColumnsId.VIN, VehicleParc.VINTsl));
+            _allPropertiesLabel.Add(new KeyValuePair<int, string>((int)EVehicleColumnsId.VIN, VehicleParc.VINTsl));
         }
 
         #endregion
@@ -208,7 +215,10 @@ namespace SoltaRix.Objects
             TSVR_Declared = 39,
             TICPE_Previous = 40,
             TICPE_Status = 41,
-            TICPE_StatusCustom = 42
+            TICPE_StatusCustom = 42,
+            VRN = 43,
+            Code = 44,
+            VIN = 45
         }
 
         #endregion
