@@ -27,7 +27,7 @@ namespace Fleet.Tests
 
             Assert.Equal("Fleet " + tag, enterprises.GetEnterpriseParcByIdOfDb(ParcId, fleetSaved).Name);
             Assert.Equal(300, enterprises.GetEnterpriseParcByIdOfDb(ParcId, customerSaved).Budget);
-            Assert.Equal(count + 2, enterprises.GetEnterpriseCountOfDb(Database.CustomerId));
+            Assert.Equal(count + 2, enterprises.GetEnterpriseCountOfDb(ParcId));
         }
 
         [Fact]
