@@ -137,7 +137,7 @@ namespace Fleet.Tests
         [Fact]
         public void GateLinesAreSavedAgainAndTheReplayAnswersTrue()
         {
-            Database.Run("SOLIDPARCDB1", "INSERT INTO R_GateLine (PK_RGL, VRN, ExitDate, Amount) VALUES (@p0, 'G1', '2024-05-01', 12.5)", Guid.NewGuid().ToString());
+            Database.Run("SOLIDPARCDB1", "INSERT INTO R_GateLine (PK_RGL, VRN, ExitDate, Amount) VALUES (@p0, @p1, @p2, @p3)", Guid.NewGuid().ToString(), "G1", new DateTime(2024, 5, 1), 12.5);
 
             Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportGate(ParcId));
         }
