@@ -67,6 +67,7 @@ SET ROLE $ROLE;
 DROP VIEW dbo.V_Vehicle;
 DROP TABLE dbo.F_Vehicle;
 IMPORT FOREIGN SCHEMA dbo LIMIT TO (f_vehicle) FROM SERVER customer_db INTO dbo;
+COMMENT ON FOREIGN TABLE dbo.F_Vehicle IS 'F_Vehicle';
 $(grep -E '^COMMENT ON COLUMN dbo\.F_Vehicle\.' "$HERE/customer.sql")
 $(sed -n '/^CREATE VIEW dbo.V_Vehicle AS/,/;$/p' "$HERE/customer.sql")
 SQL

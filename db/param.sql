@@ -301,10 +301,12 @@ CREATE TABLE dbo.T_MonitoringUser (
     AudiTimeStamp timestamp
 );
 
+COMMENT ON TABLE dbo.F_ConnectionHost IS 'F_ConnectionHost';
 COMMENT ON COLUMN dbo.F_ConnectionHost.PK_CH IS 'PK_CH';
 COMMENT ON COLUMN dbo.F_ConnectionHost.ID_F_Host IS 'ID_F_Host';
 COMMENT ON COLUMN dbo.F_ConnectionHost.ID_F_Database IS 'ID_F_Database';
 COMMENT ON COLUMN dbo.F_ConnectionHost.CreationTimeStamp IS 'CreationTimeStamp';
+COMMENT ON TABLE dbo.F_Database IS 'F_Database';
 COMMENT ON COLUMN dbo.F_Database.PK_Dt IS 'PK_Dt';
 COMMENT ON COLUMN dbo.F_Database.ShortName IS 'ShortName';
 COMMENT ON COLUMN dbo.F_Database.LongName IS 'LongName';
@@ -314,6 +316,7 @@ COMMENT ON COLUMN dbo.F_Database.UserName IS 'UserName';
 COMMENT ON COLUMN dbo.F_Database.Password IS 'Password';
 COMMENT ON COLUMN dbo.F_Database.SharedPath IS 'SharedPath';
 COMMENT ON COLUMN dbo.F_Database.CompletePath IS 'CompletePath';
+COMMENT ON TABLE dbo.F_GroupUsers IS 'F_GroupUsers';
 COMMENT ON COLUMN dbo.F_GroupUsers.PK_FGU IS 'PK_FGU';
 COMMENT ON COLUMN dbo.F_GroupUsers.Pswd IS 'Pswd';
 COMMENT ON COLUMN dbo.F_GroupUsers.Profile IS 'Profile';
@@ -325,6 +328,7 @@ COMMENT ON COLUMN dbo.F_GroupUsers.ID_F_Database IS 'ID_F_Database';
 COMMENT ON COLUMN dbo.F_GroupUsers.ID_F_Environnement IS 'ID_F_Environnement';
 COMMENT ON COLUMN dbo.F_GroupUsers.ParcProfile IS 'ParcProfile';
 COMMENT ON COLUMN dbo.F_GroupUsers.SolidProfile IS 'SolidProfile';
+COMMENT ON TABLE dbo.F_Host IS 'F_Host';
 COMMENT ON COLUMN dbo.F_Host.PK_Th IS 'PK_Th';
 COMMENT ON COLUMN dbo.F_Host.PCName IS 'PCName';
 COMMENT ON COLUMN dbo.F_Host.ShowInterface IS 'ShowInterface';
@@ -399,6 +403,7 @@ COMMENT ON COLUMN dbo.F_Host.MainWindowState IS 'MainWindowState';
 COMMENT ON COLUMN dbo.F_Host.SolidScanUsedParc IS 'SolidScanUsedParc';
 COMMENT ON COLUMN dbo.F_Host.SolidScanIndexParc IS 'SolidScanIndexParc';
 COMMENT ON COLUMN dbo.F_Host.WindowSize IS 'WindowSize';
+COMMENT ON TABLE dbo.F_Login IS 'F_Login';
 COMMENT ON COLUMN dbo.F_Login.PK_Lg IS 'PK_Lg';
 COMMENT ON COLUMN dbo.F_Login.ID_F_ParamUser IS 'ID_F_ParamUser';
 COMMENT ON COLUMN dbo.F_Login.Pswd IS 'Pswd';
@@ -421,6 +426,7 @@ COMMENT ON COLUMN dbo.F_Login.SolidProfile IS 'SolidProfile';
 COMMENT ON COLUMN dbo.F_Login.Widgets IS 'Widgets';
 COMMENT ON COLUMN dbo.F_Login.ArchiveShowBegin IS 'ArchiveShowBegin';
 COMMENT ON COLUMN dbo.F_Login.ArchiveShowEnd IS 'ArchiveShowEnd';
+COMMENT ON TABLE dbo.F_ParamUser IS 'F_ParamUser';
 COMMENT ON COLUMN dbo.F_ParamUser.PK_Pm IS 'PK_Pm';
 COMMENT ON COLUMN dbo.F_ParamUser.UserName IS 'UserName';
 COMMENT ON COLUMN dbo.F_ParamUser.ActiveDirectoryLogin IS 'ActiveDirectoryLogin';
@@ -459,6 +465,7 @@ COMMENT ON COLUMN dbo.F_ParamUser._ExportMDTPRootPath IS '_ExportMDTPRootPath';
 COMMENT ON COLUMN dbo.F_ParamUser._ExportMDTPOthertimes IS '_ExportMDTPOthertimes';
 COMMENT ON COLUMN dbo.F_ParamUser._ExportMDTPLocalization IS '_ExportMDTPLocalization';
 COMMENT ON COLUMN dbo.F_ParamUser._ExportMDTPCompress IS '_ExportMDTPCompress';
+COMMENT ON TABLE dbo.F_ParcParamUser IS 'F_ParcParamUser';
 COMMENT ON COLUMN dbo.F_ParcParamUser.PK_PPU IS 'PK_PPU';
 COMMENT ON COLUMN dbo.F_ParcParamUser.ID_F_ParamUser IS 'ID_F_ParamUser';
 COMMENT ON COLUMN dbo.F_ParcParamUser.ApplicationMainPeriodBegin IS 'ApplicationMainPeriodBegin';
@@ -527,10 +534,12 @@ COMMENT ON COLUMN dbo.F_ParcParamUser.WidgetExpenseCurrentMonthVisibility IS 'Wi
 COMMENT ON COLUMN dbo.F_ParcParamUser.WidgetExpenseCumulEndMonthVisibility IS 'WidgetExpenseCumulEndMonthVisibility';
 COMMENT ON COLUMN dbo.F_ParcParamUser.WidgetArticleOrderAlertVisibility IS 'WidgetArticleOrderAlertVisibility';
 COMMENT ON COLUMN dbo.F_ParcParamUser.WidgetHourDateVisibility IS 'WidgetHourDateVisibility';
+COMMENT ON TABLE dbo.F_ReportGroupUsers IS 'F_ReportGroupUsers';
 COMMENT ON COLUMN dbo.F_ReportGroupUsers.PK_FRGU IS 'PK_FRGU';
 COMMENT ON COLUMN dbo.F_ReportGroupUsers.ID_FRGU_Parent IS 'ID_FRGU_Parent';
 COMMENT ON COLUMN dbo.F_ReportGroupUsers.ID_F_GroupUsers IS 'ID_F_GroupUsers';
 COMMENT ON COLUMN dbo.F_ReportGroupUsers.ID_F_Database IS 'ID_F_Database';
+COMMENT ON TABLE dbo.F_SolidScan IS 'F_SolidScan';
 COMMENT ON COLUMN dbo.F_SolidScan.PK_SS IS 'PK_SS';
 COMMENT ON COLUMN dbo.F_SolidScan.ScanIndex IS 'ScanIndex';
 COMMENT ON COLUMN dbo.F_SolidScan.RemoteAdress IS 'RemoteAdress';
@@ -538,6 +547,7 @@ COMMENT ON COLUMN dbo.F_SolidScan.RemotePort IS 'RemotePort';
 COMMENT ON COLUMN dbo.F_SolidScan.Parc IS 'Parc';
 COMMENT ON COLUMN dbo.F_SolidScan.DateLastUsed IS 'DateLastUsed';
 COMMENT ON COLUMN dbo.F_SolidScan.Comment IS 'Comment';
+COMMENT ON TABLE dbo.P_DescriptionP IS 'P_DescriptionP';
 COMMENT ON COLUMN dbo.P_DescriptionP.PK_Desc IS 'PK_Desc';
 COMMENT ON COLUMN dbo.P_DescriptionP.LongName IS 'LongName';
 COMMENT ON COLUMN dbo.P_DescriptionP.Version IS 'Version';
@@ -553,6 +563,7 @@ COMMENT ON COLUMN dbo.P_DescriptionP.BackupAutoNbDays IS 'BackupAutoNbDays';
 COMMENT ON COLUMN dbo.P_DescriptionP.BackupMaxDBFilesCount IS 'BackupMaxDBFilesCount';
 COMMENT ON COLUMN dbo.P_DescriptionP.CanNotUpdateDatabase IS 'CanNotUpdateDatabase';
 COMMENT ON COLUMN dbo.P_DescriptionP.BackupRootDuplicate IS 'BackupRootDuplicate';
+COMMENT ON TABLE dbo.T_MonitoringUser IS 'T_MonitoringUser';
 COMMENT ON COLUMN dbo.T_MonitoringUser.PK_TMU IS 'PK_TMU';
 COMMENT ON COLUMN dbo.T_MonitoringUser.ID_Target IS 'ID_Target';
 COMMENT ON COLUMN dbo.T_MonitoringUser.ID_UserSession IS 'ID_UserSession';
@@ -612,6 +623,7 @@ CREATE TABLE dbo.T_Graph (
     SeriesDataByRowColAuto smallint,
     ID_F_GroupUsers citext
 );
+COMMENT ON TABLE dbo.T_Graph IS 'T_Graph';
 COMMENT ON COLUMN dbo.T_Graph.PK_Graph IS 'PK_Graph';
 COMMENT ON COLUMN dbo.T_Graph.Title IS 'Title';
 COMMENT ON COLUMN dbo.T_Graph.AxisXText IS 'AxisXText';
@@ -666,6 +678,7 @@ CREATE TABLE dbo.T_GraphParams (
     PK_GraphParams citext NOT NULL PRIMARY KEY,
     ID_Graph citext
 );
+COMMENT ON TABLE dbo.T_GraphParams IS 'T_GraphParams';
 COMMENT ON COLUMN dbo.T_GraphParams.PK_GraphParams IS 'PK_GraphParams';
 COMMENT ON COLUMN dbo.T_GraphParams.ID_Graph IS 'ID_Graph';
 
@@ -700,6 +713,7 @@ CREATE TABLE dbo.P_ReportList (
     IsDefault boolean,
     NotPrintArrayWithOutData boolean
 );
+COMMENT ON TABLE dbo.P_ReportList IS 'P_ReportList';
 COMMENT ON COLUMN dbo.P_ReportList.PK_PRL IS 'PK_PRL';
 COMMENT ON COLUMN dbo.P_ReportList.ID_P_ReportListRef IS 'ID_P_ReportListRef';
 COMMENT ON COLUMN dbo.P_ReportList.ID_F_ParamUser IS 'ID_F_ParamUser';
@@ -748,6 +762,7 @@ CREATE TABLE dbo.P_ReportCustomList (
     ShowPagination boolean,
     ExportEncodingTextFile smallint
 );
+COMMENT ON TABLE dbo.P_ReportCustomList IS 'P_ReportCustomList';
 COMMENT ON COLUMN dbo.P_ReportCustomList.PK_PRCL IS 'PK_PRCL';
 COMMENT ON COLUMN dbo.P_ReportCustomList.ReadOnlySolid IS 'ReadOnlySolid';
 COMMENT ON COLUMN dbo.P_ReportCustomList.FieldsSeparator IS 'FieldsSeparator';
@@ -770,6 +785,7 @@ CREATE TABLE dbo.T_ReportFields (
     PK_TRF citext NOT NULL PRIMARY KEY,
     ID_P_ReportList citext
 );
+COMMENT ON TABLE dbo.T_ReportFields IS 'T_ReportFields';
 COMMENT ON COLUMN dbo.T_ReportFields.PK_TRF IS 'PK_TRF';
 COMMENT ON COLUMN dbo.T_ReportFields.ID_P_ReportList IS 'ID_P_ReportList';
 
@@ -795,6 +811,7 @@ CREATE TABLE dbo.T_LetterModel (
     FImageWidth double precision,
     FImageHeight double precision
 );
+COMMENT ON TABLE dbo.T_LetterModel IS 'T_LetterModel';
 COMMENT ON COLUMN dbo.T_LetterModel.PK_TLM IS 'PK_TLM';
 COMMENT ON COLUMN dbo.T_LetterModel.LM_Title IS 'LM_Title';
 COMMENT ON COLUMN dbo.T_LetterModel.LM_Header IS 'LM_Header';
@@ -820,6 +837,7 @@ CREATE TABLE dbo.T_UsersControlsP (
     PK_TUC citext NOT NULL PRIMARY KEY,
     IdentUC citext
 );
+COMMENT ON TABLE dbo.T_UsersControlsP IS 'T_UsersControlsP';
 COMMENT ON COLUMN dbo.T_UsersControlsP.PK_TUC IS 'PK_TUC';
 COMMENT ON COLUMN dbo.T_UsersControlsP.IdentUC IS 'IdentUC';
 

@@ -16,6 +16,8 @@
 //   INFORMATION_SCHEMA ... TABLE_NAME = x   -> lower(TABLE_NAME) = lower(x)   (also <>, and COLUMN_NAME,
 //                                              TABLE_SCHEMA, TABLE_CATALOG: SQL Server compares these
 //                                              names without case, PostgreSQL keeps them lower-cased)
+//   INFORMATION_SCHEMA.TABLES | COLUMNS     -> the same, TABLE_NAME and COLUMN_NAME as declared (the schema
+//                                              records each table's and column's declared name as its comment)
 //   SELECT [DISTINCT] TOP n | TOP (n) ...   -> SELECT [DISTINCT] ... LIMIT n
 //   DELETE Table WHERE ...                  -> DELETE FROM Table WHERE ...   (T-SQL's FROM is optional)
 // String literals and "--" comments are left untouched. The dbo. prefix needs no rewriting: the
@@ -41,6 +43,7 @@ namespace SqlServerStandIn
         private static readonly Regex _SysLogins = new Regex(@"\bmaster\.\.syslogins\b", RegexOptions.IgnoreCase);
         private static readonly Regex _InformationSchema = new Regex(@"\bINFORMATION_SCHEMA\.", RegexOptions.IgnoreCase);
         private static readonly Regex _SchemaNameComparison = new Regex(@"((?:\w+\.)?\b(?:TABLE_NAME|COLUMN_NAME|TABLE_SCHEMA|TABLE_CATALOG))\s*(=|<>)\s*(@\w+|" + MASK_BEGIN + @"\d+" + MASK_END + ")", RegexOptions.IgnoreCase);
+        private static readonly Regex _CatalogView = new Regex(@"\bINFORMATION_SCHEMA\.(?<view>TABLES|COLUMNS)\b(?<aliased>(?=\s+AS\b))?", RegexOptions.IgnoreCase);
         private static readonly Regex _IsNull = new Regex(@"\bISNULL\s*\(", RegexOptions.IgnoreCase);
         private static readonly Regex _GetDate = new Regex(@"\bGETDATE\s*\(\s*\)", RegexOptions.IgnoreCase);
         private static readonly Regex _ScopeIdentity = new Regex(@"\bSCOPE_IDENTITY\s*\(\s*\)", RegexOptions.IgnoreCase);
@@ -52,6 +55,12 @@ namespace SqlServerStandIn
         private static readonly Regex _Top = new Regex(@"\bTOP\s*(?:\(\s*(?<n>[^()]+?)\s*\)|(?<n>\d+))", RegexOptions.IgnoreCase);
         private static readonly Regex _DeleteWithoutFrom = new Regex(@"\bDELETE\s+(?!FROM\b)(?=[\w.""]+\s+WHERE\b)", RegexOptions.IgnoreCase);
         private static readonly Regex _TypeName = new Regex(@"^\s*(?<name>\w+)\s*(?:\((?<size>[^)]*)\))?\s*$");
+
+        private const string RELATION = "format('%I.%I', table_schema, table_name)::regclass";
+        private static readonly string _DeclaredTables = "(SELECT table_catalog, table_schema, " + Declared("table_name", "pg_catalog.obj_description(" + RELATION + ", 'pg_class')")
+            + " AS table_name, table_type FROM information_schema.tables)";
+        private static readonly string _DeclaredColumns = "(SELECT table_catalog, table_schema, " + Declared("table_name", "pg_catalog.obj_description(" + RELATION + ", 'pg_class')")
+            + " AS table_name, " + Declared("column_name", "pg_catalog.col_description(" + RELATION + ", ordinal_position)") + " AS column_name, ordinal_position, data_type FROM information_schema.columns)";
 
         #endregion
 
@@ -74,6 +83,8 @@ namespace SqlServerStandIn
             if (_InformationSchema.IsMatch(text))
             {
                 text = _SchemaNameComparison.Replace(text, "lower($1) $2 lower($3)");
+                text = _CatalogView.Replace(text, m => (m.Groups["view"].Value.Equals("TABLES", StringComparison.OrdinalIgnoreCase) ? _DeclaredTables : _DeclaredColumns)
+                    + (m.Groups["aliased"].Success ? string.Empty : " AS " + m.Groups["view"].Value.ToLowerInvariant()));
             }
             text = _IsNull.Replace(text, "COALESCE(");
             text = _GetDate.Replace(text, "LOCALTIMESTAMP");
@@ -87,6 +98,12 @@ namespace SqlServerStandIn
             text = _DeleteWithoutFrom.Replace(text, "DELETE FROM ");
 
             return UnmaskLiterals(text, literals);
+        }
+
+        /// <summary>A catalog name as declared: its object's comment when the comment is that name in another case.</summary>
+        private static string Declared(string name, string comment)
+        {
+            return "CASE WHEN lower(" + comment + ") = " + name + " THEN " + comment + " ELSE " + name + " END";
         }
 
         /// <summary>

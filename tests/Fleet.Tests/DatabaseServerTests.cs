@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Fleet.Tests
 {
-    /// <summary>The database jobs on the server itself, through a connection with no database (the server's default one): its databases, backups and restores.</summary>
+    /// <summary>The database jobs on the server itself, through a connection with no database (the server's default one): its databases, backups and restores, the integrity check.</summary>
     public class DatabaseServerTests
     {
         private static readonly string ServerConnection = "Data Source=" + Database.Server + ";User ID=dbuser;Password=solid;";
@@ -53,6 +53,32 @@ namespace Fleet.Tests
                 Directory.Delete(folder, true);
             }
             Assert.Empty(tools.GetListDatabasesFromServer(Database.Server, "dbuser", "solid", false, "RESTORED"));
+        }
+
+        [Fact]
+        public void DatabaseServiceIntegrityCheckReportsAColumnMissingFromARecordsTable()
+        {
+            IDatabaseService databases = Host.Client<IDatabaseService>("DatabaseService");
+            const string name = "SOLIDPARAMINTEGRITY";
+            Database.Run("postgres", "CREATE DATABASE \"" + name + "\"");
+            try
+            {
+                // the connection hosts' table declared as db/param.sql does
+                Database.Run(name, "CREATE SCHEMA dbo; CREATE TABLE dbo.F_ConnectionHost (PK_CH text PRIMARY KEY, ID_F_Host text, ID_F_Database text, CreationTimeStamp timestamp);"
+                    + " COMMENT ON TABLE dbo.F_ConnectionHost IS 'F_ConnectionHost'; COMMENT ON COLUMN dbo.F_ConnectionHost.PK_CH IS 'PK_CH';"
+                    + " COMMENT ON COLUMN dbo.F_ConnectionHost.ID_F_Host IS 'ID_F_Host'; COMMENT ON COLUMN dbo.F_ConnectionHost.ID_F_Database IS 'ID_F_Database';"
+                    + " COMMENT ON COLUMN dbo.F_ConnectionHost.CreationTimeStamp IS 'CreationTimeStamp'");
+                Assert.Equal(string.Empty, databases.TestIntegrityOfDB(name, "Integrity", Database.Server, false, "dbuser", "solid"));
+
+                Database.Run(name, "ALTER TABLE dbo.F_ConnectionHost DROP COLUMN CreationTimeStamp");
+                string report = databases.TestIntegrityOfDB(name, "Integrity", Database.Server, false, "dbuser", "solid");
+                Assert.Contains("ConnectionHost", report);
+                Assert.Contains("CreationTimeStamp", report);
+            }
+            finally
+            {
+                databases.DeleteDatabase(name, ServerConnection);
+            }
         }
     }
 }
