@@ -25,8 +25,14 @@
 //                                                          -> ALTER ROLE "name" SUPERUSER | accepted (the stand-in
 //                                                             writes the server's files itself)
 //   ... [db].information_schema.x ...                       -> the query run on db
-// The data folder (the files of detached databases) is the stand-in's own, in the temporary folder.
+//   CREATE PROCEDURE dbo.p AS body                         -> body kept as the procedure p of the database (not
+//                                                             checked: T-SQL bodies are rewritten when run)
+//   IF OBJECT_ID ( 'dbo.p', 'P' ) IS NOT NULL DROP PROCEDURE dbo.p -> the procedure p of the database dropped
+//   p run as a stored procedure (CommandType.StoredProcedure) -> its body run as a text command
+// The data folder (the files of detached databases) is the stand-in's own, in the temporary folder, and
+// the procedures are kept by the stand-in's process.
 using System;
+using System.Collections.Concurrent;
 using System.Data;
 using System.Data.Common;
 using System.Diagnostics;
@@ -65,6 +71,11 @@ namespace SqlServerStandIn
         private static readonly Regex _Login = new Regex(@"^\s*CREATE\s+LOGIN\s+" + Name("login") + @"\s+WITH\s+PASSWORD\s*=\s*(?<password>'(?:[^']|'')*')\s*$", OPTIONS);
         private static readonly Regex _ServerRole = new Regex(@"^\s*EXEC(?:UTE)?\s+sys\.sp_addsrvrolemember\s+@loginame\s*=\s*" + Literal("login") + @"\s*,\s*@rolename\s*=\s*'(?<role>sysadmin|diskadmin)'\s*$", OPTIONS);
         private static readonly Regex _OtherDatabase = new Regex(Name("db") + @"\.(?=information_schema\.)", OPTIONS);
+        private static readonly Regex _CreateProcedure = new Regex(@"^\s*CREATE\s+PROCEDURE\s+(?:dbo\.)?(?<proc>\w+)\s+AS\s+(?<body>\S.*)$", OPTIONS);
+        private static readonly Regex _DropProcedure = new Regex(@"^\s*IF\s+OBJECT_ID\s*\(\s*'(?:dbo\.)?(?<proc>\w+)'\s*,\s*'P'\s*\)\s*IS\s+NOT\s+NULL\s+DROP\s+PROCEDURE\s+(?:dbo\.)?\k<proc>\s*$", OPTIONS);
+
+        /// <summary>The bodies of the procedures created, by server, database and name.</summary>
+        private static readonly ConcurrentDictionary<string, string> _Procedures = new ConcurrentDictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
         #endregion
 
@@ -79,7 +90,15 @@ namespace SqlServerStandIn
         {
             DataTable result = new DataTable();
             Match match;
-            if ((match = _Backup.Match(sql)).Success)
+            if ((match = _CreateProcedure.Match(sql)).Success)
+            {
+                _Procedures[Procedure(connection, match.Groups["proc"].Value)] = match.Groups["body"].Value;
+            }
+            else if ((match = _DropProcedure.Match(sql)).Success)
+            {
+                _Procedures.TryRemove(Procedure(connection, match.Groups["proc"].Value), out string body);
+            }
+            else if ((match = _Backup.Match(sql)).Success)
             {
                 Tool("pg_dump", "--format=custom --file=" + Quote(Value(match, "file")), connection, Value(match, "db"));
             }
@@ -198,6 +217,30 @@ namespace SqlServerStandIn
                 return null;
             }
             return result;
+        }
+
+        /// <summary>
+        /// Runs the body of the procedure created on the command's database (an empty result) as a text command
+        /// with the command's timeout and transaction; null if there is no such procedure.
+        /// </summary>
+        internal static DataTable Execute(StandInCommand procedure)
+        {
+            if (!_Procedures.TryGetValue(Procedure((StandInConnection)procedure.Connection, Regex.Replace(procedure.CommandText, @"^\s*(?:dbo\.)?", string.Empty)), out string body))
+            {
+                return null;
+            }
+            using (StandInCommand command = new StandInCommand(body, (StandInConnection)procedure.Connection) { CommandTimeout = procedure.CommandTimeout, Transaction = procedure.Transaction })
+            {
+                command.ExecuteNonQuery();
+            }
+            // the types the body may have created (an extension's, e.g. citext) are read by the next connections
+            ((StandInConnection)procedure.Connection).Inner.ReloadTypes();
+            return new DataTable();
+        }
+
+        private static string Procedure(StandInConnection connection, string name)
+        {
+            return connection.Inner.Host + ":" + connection.Inner.Port + "/" + connection.Inner.Database + "/" + name.Trim();
         }
 
         /// <summary>The database created and the backup file restored into it (pg_restore), as the connection's user.</summary>

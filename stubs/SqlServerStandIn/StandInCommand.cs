@@ -152,10 +152,11 @@ namespace SqlServerStandIn
             _Inner.Cancel();
         }
 
-        /// <summary>A server-level statement (a backup, a database created, ...) is carried out by ServerStatements, which gives its result.</summary>
+        /// <summary>A server-level statement (a backup, a database created, ...) or a procedure created through the stand-in is carried out by ServerStatements, which gives its result.</summary>
         private DataTable RunServerStatement()
         {
-            return CommandType == CommandType.Text ? ServerStatements.Run(_CommandText, _Connection) : null;
+            return CommandType == CommandType.Text ? ServerStatements.Run(_CommandText, _Connection)
+                : CommandType == CommandType.StoredProcedure ? ServerStatements.Execute(this) : null;
         }
 
         /// <summary>Only text commands are rewritten; a procedure name goes as it is.</summary>
