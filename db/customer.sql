@@ -1345,6 +1345,11 @@ CREATE TABLE dbo.F_Workshop (
     PathDatasImport citext
 );
 
+-- only a database's creation fills it, from its template (db/Scripts), and no code reads it: its key alone
+CREATE TABLE dbo.P_AT_Categories (
+    PK_PATC citext NOT NULL PRIMARY KEY
+);
+
 CREATE TABLE dbo.P_AccreditedCardType (
     PK_PACT citext NOT NULL PRIMARY KEY,
     Label citext,
@@ -1352,11 +1357,21 @@ CREATE TABLE dbo.P_AccreditedCardType (
     AuditTimeStamp timestamp
 );
 
+-- only a database's creation fills it, from its template (db/Scripts), and no code reads it: its key alone
+CREATE TABLE dbo.P_ActivitiesTypes (
+    PK_PAT citext NOT NULL PRIMARY KEY
+);
+
 CREATE TABLE dbo.P_AdministrativeStatus (
     PK_AS citext NOT NULL PRIMARY KEY,
     LabelCustom citext,
     Code smallint,
     AuditTimeStamp timestamp
+);
+
+-- only a database's creation fills it, from its template (db/Scripts), and no code reads it: its key alone
+CREATE TABLE dbo.P_BankHoliday (
+    PK_PBH citext NOT NULL PRIMARY KEY
 );
 
 CREATE TABLE dbo.P_BolidEvent (
@@ -1398,6 +1413,11 @@ CREATE TABLE dbo.P_Consumables (
     Label citext,
     DetailConsumables citext,
     ID_F_Store citext
+);
+
+-- only a database's creation fills it, from its template (db/Scripts), and no code reads it: its key alone
+CREATE TABLE dbo.P_ContractsCompensatoryRest (
+    PK_CCR citext NOT NULL PRIMARY KEY
 );
 
 CREATE TABLE dbo.P_ContractsOthertimes (
@@ -1532,6 +1552,16 @@ CREATE TABLE dbo.P_ContractsOvertimes (
     BalanceHSThresholdMax integer
 );
 
+-- only a database's creation fills it, from its template (db/Scripts), and no code reads it: its key alone
+CREATE TABLE dbo.P_ContractsThreshold (
+    PK_CTH citext NOT NULL PRIMARY KEY
+);
+
+-- only a database's creation fills it, from its template (db/Scripts), and no code reads it: its key alone
+CREATE TABLE dbo.P_ContractsWageFr (
+    PK_CWF citext NOT NULL PRIMARY KEY
+);
+
 CREATE TABLE dbo.P_ContractsWageInter (
     PK_PCWI citext NOT NULL PRIMARY KEY
 );
@@ -1639,13 +1669,23 @@ CREATE TABLE dbo.P_DescriptionSpid (
     BackupLastDate timestamp
 );
 
-CREATE TABLE dbo.P_DescriptionTMP (
+CREATE TABLE dbo.P_DescriptionT (
     PK_Desc citext NOT NULL PRIMARY KEY,
     LongName citext,
     Version integer,
     CreationDate timestamp,
     ModificationDate timestamp,
     Integrity citext
+);
+
+-- only a database's creation fills it, from its template (db/Scripts), and no code reads it: its key alone
+CREATE TABLE dbo.P_DiskType (
+    PK_PDT citext NOT NULL PRIMARY KEY
+);
+
+-- only a database's creation fills it, from its template (db/Scripts), and no code reads it: its key alone
+CREATE TABLE dbo.P_Event (
+    PK_PE citext NOT NULL PRIMARY KEY
 );
 
 CREATE TABLE dbo.P_Expenses (
@@ -1804,6 +1844,21 @@ CREATE TABLE dbo.P_Infringements (
     AuditTimeStamp timestamp,
     PeriodType smallint,
     IsVisibleForStation boolean
+);
+
+-- only a database's creation fills it, from its template (db/Scripts), and no code reads it: its key alone
+CREATE TABLE dbo.P_InfringementsFamily (
+    PK_PIF citext NOT NULL PRIMARY KEY
+);
+
+-- only a database's creation fills it, from its template (db/Scripts), and no code reads it: its key alone
+CREATE TABLE dbo.P_InfringementsSanction (
+    PK_PIS citext NOT NULL PRIMARY KEY
+);
+
+-- only a database's creation fills it, from its template (db/Scripts), and no code reads it: its key alone
+CREATE TABLE dbo.P_InfringementsScale (
+    PK_PISC citext NOT NULL PRIMARY KEY
 );
 
 CREATE TABLE dbo.P_Level (
@@ -2202,6 +2257,11 @@ CREATE TABLE dbo.P_SubFamily (
     TypeSubFamily integer
 );
 
+-- only a database's creation fills it, from its template (db/Scripts), and no code reads it: its key alone
+CREATE TABLE dbo.P_TimeRate (
+    PK_PTR citext NOT NULL PRIMARY KEY
+);
+
 CREATE TABLE dbo.P_TireAxlePosition (
     PK_PTAP citext NOT NULL PRIMARY KEY,
     Label citext,
@@ -2237,6 +2297,11 @@ CREATE TABLE dbo.P_TireSize (
     PK_PTS citext NOT NULL PRIMARY KEY,
     Label citext,
     AuditTimeStamp timestamp
+);
+
+-- only a database's creation fills it, from its template (db/Scripts), and no code reads it: its key alone
+CREATE TABLE dbo.P_TransformationAuto (
+    PK_PTA citext NOT NULL PRIMARY KEY
 );
 
 CREATE TABLE dbo.P_Unavailability (
@@ -5224,14 +5289,17 @@ COMMENT ON COLUMN dbo.F_Workshop.ID_F_Store IS 'ID_F_Store';
 COMMENT ON COLUMN dbo.F_Workshop.Inactive IS 'Inactive';
 COMMENT ON COLUMN dbo.F_Workshop.OperationDurationHCC IS 'OperationDurationHCC';
 COMMENT ON COLUMN dbo.F_Workshop.PathDatasImport IS 'PathDatasImport';
+COMMENT ON COLUMN dbo.P_AT_Categories.PK_PATC IS 'PK_PATC';
 COMMENT ON COLUMN dbo.P_AccreditedCardType.PK_PACT IS 'PK_PACT';
 COMMENT ON COLUMN dbo.P_AccreditedCardType.Label IS 'Label';
 COMMENT ON COLUMN dbo.P_AccreditedCardType.Code IS 'Code';
 COMMENT ON COLUMN dbo.P_AccreditedCardType.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.P_ActivitiesTypes.PK_PAT IS 'PK_PAT';
 COMMENT ON COLUMN dbo.P_AdministrativeStatus.PK_AS IS 'PK_AS';
 COMMENT ON COLUMN dbo.P_AdministrativeStatus.LabelCustom IS 'LabelCustom';
 COMMENT ON COLUMN dbo.P_AdministrativeStatus.Code IS 'Code';
 COMMENT ON COLUMN dbo.P_AdministrativeStatus.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.P_BankHoliday.PK_PBH IS 'PK_PBH';
 COMMENT ON COLUMN dbo.P_BolidEvent.PK_PBE IS 'PK_PBE';
 COMMENT ON COLUMN dbo.P_BolidEvent.Code IS 'Code';
 COMMENT ON COLUMN dbo.P_BolidEvent.Title IS 'Title';
@@ -5264,6 +5332,7 @@ COMMENT ON COLUMN dbo.P_Consumables.PK_PC IS 'PK_PC';
 COMMENT ON COLUMN dbo.P_Consumables.Label IS 'Label';
 COMMENT ON COLUMN dbo.P_Consumables.DetailConsumables IS 'DetailConsumables';
 COMMENT ON COLUMN dbo.P_Consumables.ID_F_Store IS 'ID_F_Store';
+COMMENT ON COLUMN dbo.P_ContractsCompensatoryRest.PK_CCR IS 'PK_CCR';
 COMMENT ON COLUMN dbo.P_ContractsOthertimes.PK_COT IS 'PK_COT';
 COMMENT ON COLUMN dbo.P_ContractsOthertimes.ID_FCO_Contracts IS 'ID_FCO_Contracts';
 COMMENT ON COLUMN dbo.P_ContractsOthertimes.ID_ATO IS 'ID_ATO';
@@ -5390,6 +5459,8 @@ COMMENT ON COLUMN dbo.P_ContractsOvertimes.BalanceHSThreshold IS 'BalanceHSThres
 COMMENT ON COLUMN dbo.P_ContractsOvertimes.Overtimes_UseReferenceDate IS 'Overtimes_UseReferenceDate';
 COMMENT ON COLUMN dbo.P_ContractsOvertimes.RCRTrimesterTake IS 'RCRTrimesterTake';
 COMMENT ON COLUMN dbo.P_ContractsOvertimes.BalanceHSThresholdMax IS 'BalanceHSThresholdMax';
+COMMENT ON COLUMN dbo.P_ContractsThreshold.PK_CTH IS 'PK_CTH';
+COMMENT ON COLUMN dbo.P_ContractsWageFr.PK_CWF IS 'PK_CWF';
 COMMENT ON COLUMN dbo.P_ContractsWageInter.PK_PCWI IS 'PK_PCWI';
 COMMENT ON COLUMN dbo.P_Country.PK_PC IS 'PK_PC';
 COMMENT ON COLUMN dbo.P_Country.CodeNumeric IS 'CodeNumeric';
@@ -5473,12 +5544,14 @@ COMMENT ON COLUMN dbo.P_DescriptionSpid.Integrity IS 'Integrity';
 COMMENT ON COLUMN dbo.P_DescriptionSpid.CanNotUpdateDatabase IS 'CanNotUpdateDatabase';
 COMMENT ON COLUMN dbo.P_DescriptionSpid.BackupRootOnServer IS 'BackupRootOnServer';
 COMMENT ON COLUMN dbo.P_DescriptionSpid.BackupLastDate IS 'BackupLastDate';
-COMMENT ON COLUMN dbo.P_DescriptionTMP.PK_Desc IS 'PK_Desc';
-COMMENT ON COLUMN dbo.P_DescriptionTMP.LongName IS 'LongName';
-COMMENT ON COLUMN dbo.P_DescriptionTMP.Version IS 'Version';
-COMMENT ON COLUMN dbo.P_DescriptionTMP.CreationDate IS 'CreationDate';
-COMMENT ON COLUMN dbo.P_DescriptionTMP.ModificationDate IS 'ModificationDate';
-COMMENT ON COLUMN dbo.P_DescriptionTMP.Integrity IS 'Integrity';
+COMMENT ON COLUMN dbo.P_DescriptionT.PK_Desc IS 'PK_Desc';
+COMMENT ON COLUMN dbo.P_DescriptionT.LongName IS 'LongName';
+COMMENT ON COLUMN dbo.P_DescriptionT.Version IS 'Version';
+COMMENT ON COLUMN dbo.P_DescriptionT.CreationDate IS 'CreationDate';
+COMMENT ON COLUMN dbo.P_DescriptionT.ModificationDate IS 'ModificationDate';
+COMMENT ON COLUMN dbo.P_DescriptionT.Integrity IS 'Integrity';
+COMMENT ON COLUMN dbo.P_DiskType.PK_PDT IS 'PK_PDT';
+COMMENT ON COLUMN dbo.P_Event.PK_PE IS 'PK_PE';
 COMMENT ON COLUMN dbo.P_Expenses.PK_CE IS 'PK_CE';
 COMMENT ON COLUMN dbo.P_Expenses.DriverNumberType IS 'DriverNumberType';
 COMMENT ON COLUMN dbo.P_Expenses.LabelID IS 'LabelID';
@@ -5595,6 +5668,9 @@ COMMENT ON COLUMN dbo.P_Infringements.ArticleLink IS 'ArticleLink';
 COMMENT ON COLUMN dbo.P_Infringements.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.P_Infringements.PeriodType IS 'PeriodType';
 COMMENT ON COLUMN dbo.P_Infringements.IsVisibleForStation IS 'IsVisibleForStation';
+COMMENT ON COLUMN dbo.P_InfringementsFamily.PK_PIF IS 'PK_PIF';
+COMMENT ON COLUMN dbo.P_InfringementsSanction.PK_PIS IS 'PK_PIS';
+COMMENT ON COLUMN dbo.P_InfringementsScale.PK_PISC IS 'PK_PISC';
 COMMENT ON COLUMN dbo.P_Level.PK_PL IS 'PK_PL';
 COMMENT ON COLUMN dbo.P_MaintenanceCauseType.PK_PMCT IS 'PK_PMCT';
 COMMENT ON COLUMN dbo.P_MaintenanceCauseType.Label IS 'Label';
@@ -5934,6 +6010,7 @@ COMMENT ON COLUMN dbo.P_SubFamily.Code IS 'Code';
 COMMENT ON COLUMN dbo.P_SubFamily.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.P_SubFamily.IsActive IS 'IsActive';
 COMMENT ON COLUMN dbo.P_SubFamily.TypeSubFamily IS 'TypeSubFamily';
+COMMENT ON COLUMN dbo.P_TimeRate.PK_PTR IS 'PK_PTR';
 COMMENT ON COLUMN dbo.P_TireAxlePosition.PK_PTAP IS 'PK_PTAP';
 COMMENT ON COLUMN dbo.P_TireAxlePosition.Label IS 'Label';
 COMMENT ON COLUMN dbo.P_TireAxlePosition.AudiTimeStamp IS 'AudiTimeStamp';
@@ -5956,6 +6033,7 @@ COMMENT ON COLUMN dbo.P_TireProfile.AuditTimeStamp IS 'AuditTimeStamp';
 COMMENT ON COLUMN dbo.P_TireSize.PK_PTS IS 'PK_PTS';
 COMMENT ON COLUMN dbo.P_TireSize.Label IS 'Label';
 COMMENT ON COLUMN dbo.P_TireSize.AuditTimeStamp IS 'AuditTimeStamp';
+COMMENT ON COLUMN dbo.P_TransformationAuto.PK_PTA IS 'PK_PTA';
 COMMENT ON COLUMN dbo.P_Unavailability.PK_PU IS 'PK_PU';
 COMMENT ON COLUMN dbo.P_Unavailability.Label IS 'Label';
 COMMENT ON COLUMN dbo.P_Unavailability.DisplayColor IS 'DisplayColor';
@@ -7594,7 +7672,7 @@ VALUES ('2a6d9e14-8f3b-4c57-b0e2-7d1c4a9f6b38', 'SOLIDPARCDB1', 589, LOCALTIMEST
 -- the document and temporary databases' descriptions, read by their version checks and stamped by DbUpdate
 INSERT INTO dbo.P_DescriptionA (PK_Desc, LongName, Version, CreationDate, ModificationDate)
 VALUES ('8e4b1d73-5a2c-4f69-b3d8-6c0e9a2f7b15', 'FENVARO1', 589, LOCALTIMESTAMP, LOCALTIMESTAMP);
-INSERT INTO dbo.P_DescriptionTMP (PK_Desc, LongName, Version, CreationDate, ModificationDate)
+INSERT INTO dbo.P_DescriptionT (PK_Desc, LongName, Version, CreationDate, ModificationDate)
 VALUES ('d1c7a5e9-2b8f-4e36-9a40-5f3b7c1e8d62', 'SOLIDTMP1', 589, LOCALTIMESTAMP, LOCALTIMESTAMP);
 
 -- the clock-in and clock-out event types (EBolidMessageType 5 and 6) the clocking-log import records

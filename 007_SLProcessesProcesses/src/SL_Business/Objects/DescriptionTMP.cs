@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SL_Business.Objects
 {
     /// <summary>
-    /// Description de la base temporaire (table P_DescriptionTMP) : nom long, version, dates, intégrité (mêmes noms que IDescriptionTMP).
+    /// Description de la base temporaire (table P_DescriptionT) : nom long, version, dates, intégrité (mêmes noms que IDescriptionTMP).
     /// </summary>
     public class DescriptionTMP : FkBusinessObject, IDisposable
     {
@@ -74,7 +74,7 @@ namespace SL_Business.Objects
         #endregion
 
         #region 4) Database properties
-        public const string DatatableName = "P_DescriptionTMP";
+        public const string DatatableName = "P_DescriptionT";
         private const string PrimaryKeyColumn = "PK_Desc";
         public const string PrimaryKeyWithTableName = DatatableName + "." + PrimaryKeyColumn;
 

@@ -1,0 +1,1 @@
+-- The document database's constraints, indexes and triggers come with its tables (SA_CreateTables.sql: customer.sql).

@@ -1,0 +1,1 @@
+-- The customer database's constraints, indexes and triggers come with its tables (SDB_CreateTables.sql: customer.sql).

@@ -1,0 +1,1 @@
+-- The fleet database's constraints, indexes and triggers come with its tables (SPA_CreateTables.sql: customer.sql).

@@ -1,0 +1,1 @@
+-- The SPID database's constraints, indexes and triggers come with its tables (SPID_CreateTables.sql: customer.sql).

@@ -1,0 +1,1 @@
+-- The temporary database's constraints, indexes and triggers come with its tables (ST_CreateTables.sql: customer.sql).

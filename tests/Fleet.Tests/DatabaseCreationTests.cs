@@ -1,0 +1,68 @@
+using System;
+using System.IO;
+using System.Linq;
+using SL_ContractServices.Contracts;
+using SL_Tools.Enums;
+using Xunit;
+
+namespace Fleet.Tests
+{
+    /// <summary>The database jobs that run the installation's script files (db/Scripts, db/Maintenance): the creation of a customer's databases and the recalculation of their indexes.</summary>
+    public class DatabaseCreationTests
+    {
+        private static readonly string ServerConnection = "Data Source=" + Database.Server + ";User ID=dbuser;Password=solid;";
+        private static readonly string Db = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "db"));
+
+        [Fact]
+        public void DatabaseServiceCreatesACustomerDatabaseWithItsDocumentAndTemporaryDatabases()
+        {
+            IDatabaseService databases = Host.Client<IDatabaseService>("DatabaseService");
+            IDatabaseToolsService tools = Host.Client<IDatabaseToolsService>("DatabaseToolsService");
+            string scripts = Path.Combine(Db, "Scripts"), maintenance = Path.Combine(Db, "Maintenance");
+            try
+            {
+                Assert.True(databases.DBActions(1, Database.Server, false, "dbuser", "solid", "9001", scripts, string.Empty, maintenance, ServerConnection + "Initial Catalog=SOLIDPARAM;"));
+                Assert.Equal(new[] { "FENVARO9001", "SOLIDDB9001", "SOLIDTMP9001" }, tools.GetListDatabasesFromServer(Database.Server, "dbuser", "solid", false, "9001"));
+                int version = 0;
+                bool canNotUpdate = false;
+                Assert.Equal(ConnectionTestResult.ConnectionOk, databases.TestNewConnectionToDatabase(Database.Server, false, "dbuser", "solid", ref version, "SOLIDDB9001", ref canNotUpdate));
+                Assert.Equal(589, version);
+                Assert.Equal(0L, Database.Run("SOLIDDB9001", "SELECT COUNT(*) FROM F_Person"));
+                Assert.Equal(589, Database.Run("FENVARO9001", "SELECT Version FROM P_DescriptionA"));
+                Assert.Equal(589, Database.Run("SOLIDTMP9001", "SELECT Version FROM P_DescriptionT"));
+
+                Assert.False(databases.DBActions(1, Database.Server, false, "dbuser", "wrong", "9002", scripts, string.Empty, maintenance, ServerConnection + "Initial Catalog=SOLIDPARAM;"));
+            }
+            finally
+            {
+                databases.DeleteDatabase("SOLIDDB9001", ServerConnection);
+            }
+            Assert.Empty(tools.GetListDatabasesFromServer(Database.Server, "dbuser", "solid", false, "9001"));
+        }
+
+        [Fact]
+        public void DatabaseServiceRebuildsTheIndexesOfACustomersDatabases()
+        {
+            IDatabaseService databases = Host.Client<IDatabaseService>("DatabaseService");
+            string[] names = { "SOLIDDB9003", "FENVARO9003", "SOLIDTMP9003" };
+            const string Index = "SELECT relfilenode FROM pg_catalog.pg_class WHERE relname = 't_rebuilt_pkey'";
+            try
+            {
+                foreach (string name in names)
+                {
+                    Database.Run(string.Empty, "CREATE DATABASE \"" + name + "\"");
+                    Database.Run(name, "CREATE SCHEMA dbo; CREATE TABLE dbo.T_Rebuilt (PK_TR text PRIMARY KEY)");
+                }
+                object[] before = names.Select(name => Database.Run(name, Index)).ToArray();
+
+                Assert.True(databases.RecalculDatabasesIndexesSolid(Database.Server, false, "dbuser", "solid", "SOLIDDB9003", Path.Combine(Db, "Maintenance")));
+                Assert.All(names.Zip(before, (name, file) => Database.Run(name, Index).Equals(file)), same => Assert.False(same));
+                Assert.False(databases.RecalculDatabasesIndexesSolid(Database.Server, false, "dbuser", "solid", "SOLIDDB9003", Path.Combine(Db, "Scripts")));
+            }
+            finally
+            {
+                databases.DeleteDatabase("SOLIDDB9003", ServerConnection);
+            }
+        }
+    }
+}
