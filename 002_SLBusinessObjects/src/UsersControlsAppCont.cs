@@ -5,8 +5,8 @@ namespace SL_Business.Objects
 {
     public class UsersControlsAppCont
     {
-        private string PassPhrase = "YOUR_PASS_PHRASE";      // Can be any string
-        private string InitVector = "YOUR_INIT_VECTOR";              // Must be 16 bytes
+        public const string PassPhrase = "YOUR_PASS_PHRASE";      // Can be any string
+        public const string InitVector = "YOUR_INIT_VECTOR";              // Must be 16 bytes
 
         [DataMember]
         public int Ns { get; set; }

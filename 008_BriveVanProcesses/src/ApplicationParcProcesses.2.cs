@@ -760,8 +760,8 @@ namespace BriveVan.Processes
 		private string ComputeIdentUC(uint spSN, string uN, int idTse, string ho, string currAppName)
 		{
 			string retStr = string.Empty;
-			string key = "IDENTUC_ENCRYPTION_KEY_PLACEHOLDER";
-			string iv = "IDENTUC_IV_PLACEHOLDER";
+			string key = UsersControlsAppCont.PassPhrase;
+			string iv = UsersControlsAppCont.InitVector;
 
 			try
 			{

@@ -159,9 +159,9 @@ namespace BriveVan.Processes
                                     using (DataClasses1SolidDB1DataContext dbSolid = new DataClasses1SolidDB1DataContext(solidCon))
                                     {
                                         // In the solid-only path, inactive vehicles are excluded.
-                                        // The VRN is used as the key when matching against
-                                        // V_Vehicles.PK_FV below.
-                                        List<string> ids = dbSolid.F_Vehicles.Where(v => !v.Inactive && string.Compare(pBrandId, v.ID_P_VehicleBrand, true) == 0).Select(v => v.VRN).ToList();
+                                        // Each vehicle's key is matched against V_Vehicles.PK_FV
+                                        // below.
+                                        List<string> ids = dbSolid.F_Vehicles.Where(v => !v.Inactive && string.Compare(pBrandId, v.ID_P_VehicleBrand, true) == 0).Select(v => v.PK_FV).ToList();
 
                                         if (ids != null && ids.Count > 0)
                                         {

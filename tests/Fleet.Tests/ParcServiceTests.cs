@@ -4,7 +4,9 @@ using System.Data;
 using System.Linq;
 using MisaFen.IObjects;
 using SL_ContractServicesTransport.Contracts;
+using SL_IContainers.IObjects;
 using SL_IContainers.IObjectsDAL;
+using SL_Tools.Configuration;
 using SL_Tools.Enums;
 using Xunit;
 
@@ -12,7 +14,8 @@ namespace Fleet.Tests
 {
     /// <summary>
     /// The fleet service's records (tires, billing profiles, storage locations, stock, movements, tows, other
-    /// equipment) and its database integrity check, called over WCF on the customer database named by its id.
+    /// equipment), its database integrity check and the users' sessions, called over WCF on the customer database
+    /// named by its id.
     /// </summary>
     public class ParcServiceTests
     {
@@ -169,6 +172,27 @@ namespace Fleet.Tests
             Assert.Equal(new[] { 1200, 1201 }, equipments.Select(id => parc.GetOtherEquipmentById(Database.CustomerId, id).UsingHour));
             Assert.Equal(7, parc.SetDataTypeFileInfoOtherEquipment(Database.CustomerId, NewId(), ESSDataFieldOtherEquipment.UsingHour, 1, string.Empty));
             Assert.Equal(10, parc.SetDataTypeFileInfoOtherEquipment(Database.CustomerId, equipments[0], ESSDataFieldOtherEquipment.OdometerKm, 1, string.Empty));
+        }
+
+        [Fact]
+        public void ASessionIsKeptOnceUntilKilledAndASessionPastTheUsersNumberIsRefused()
+        {
+            IApplicationParcService parc = Parc();
+            // refreshed within the hour, so the init's removal of sessions that stopped refreshing keeps them
+            ISoftwareConfiguration config = new ISoftwareConfiguration { UserControlNbMinutesToRefresh = 60 };
+            string tag = Tag(), user = "U" + tag, host = "H" + tag, app = "A" + tag;
+            Func<long, long[]> rows = added => new[] { (long)Database.Run("SOLIDPARAM", "SELECT COUNT(*) FROM T_UsersControlsP") - added, (long)Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM T_UsersControlsParc") - added };
+            long[] before = rows(0);
+
+            Assert.Equal(SoftwareTools.CONNECTION_OK, parc.InitTUsersControlsParcOfDb(Database.CustomerId, config, user, host, 2, 1, 1, app));
+            Assert.Equal(SoftwareTools.CONNECTION_OK, parc.InitTUsersControlsParcOfDb(Database.CustomerId, config, user, host, 2, 1, 1, app));
+            Assert.Equal(before, rows(1));
+            Assert.Equal(SoftwareTools.CONNECTION_OK, parc.InitTUsersControlsParcOfDb(Database.CustomerId, config, user, host, 2, 2, 2, app));
+            Assert.Equal(SoftwareTools.CONNECTION_DatabaseSPTooManyUsers, parc.InitTUsersControlsParcOfDb(Database.CustomerId, config, user, host, 2, 3, 3, app));
+            Assert.Equal(before, rows(2));
+            parc.KillTUsersControlsParcOfDb(Database.CustomerId, config, user, host, 2, 1, 1, app);
+            parc.KillTUsersControlsParcOfDb(Database.CustomerId, config, user, host, 2, 2, 2, app);
+            Assert.Equal(before, rows(0));
         }
 
         [Fact]
