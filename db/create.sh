@@ -45,6 +45,9 @@ SQL
 # the databases the jobs create, restore or attach (CREATEDB above) are made from template1: give it the
 # same integer to boolean cast as the databases below
 as_postgres -d template1 -c "UPDATE pg_catalog.pg_cast SET castcontext = 'a' WHERE castsource = 'integer'::regtype AND casttarget = 'boolean'::regtype"
+# and the postgres_fdw of a fleet database (below), which its backups create if missing and comment on, as only a
+# superuser may: the role's restores find it there, uncommented, its wrapper theirs to use
+as_postgres -d template1 -c "CREATE EXTENSION IF NOT EXISTS postgres_fdw" -c "COMMENT ON EXTENSION postgres_fdw IS NULL" -c "GRANT USAGE ON FOREIGN DATA WRAPPER postgres_fdw TO $ROLE"
 
 for pair in "$PARAM_DB:param.sql" "$CUSTOMER_DB:customer.sql" "$PARC_DB:customer.sql" "$DOC_DB:customer.sql" "$TMP_DB:customer.sql"; do
     db=${pair%%:*}
@@ -60,6 +63,7 @@ done
 # customer database's table (postgres_fdw), its columns named as there, its text compared there (citext)
 as_postgres -d "$PARC_DB" <<SQL
 CREATE EXTENSION IF NOT EXISTS postgres_fdw;
+COMMENT ON EXTENSION postgres_fdw IS NULL;
 CREATE SERVER customer_db FOREIGN DATA WRAPPER postgres_fdw OPTIONS (host '127.0.0.1', dbname '$CUSTOMER_DB', extensions 'citext');
 CREATE USER MAPPING FOR $ROLE SERVER customer_db OPTIONS (user '$ROLE', password '$PASSWORD');
 GRANT USAGE ON FOREIGN SERVER customer_db TO $ROLE;

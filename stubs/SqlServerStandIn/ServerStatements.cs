@@ -5,14 +5,15 @@
 //   BACKUP DATABASE [db] TO DISK = 'file' ...              -> pg_dump of db (custom format) into file
 //   RESTORE FILELISTONLY FROM DISK = 'file' ...            -> pg_restore -l of file: its database's data and
 //                                                             log logical names (LogicalName)
-//   RESTORE DATABASE [db] FROM DISK = N'file' ... REPLACE  -> db dropped if there, created, file restored into it
+//   RESTORE DATABASE [db] FROM DISK = N'file' ... REPLACE  -> db dropped if there, created, file restored into it (a fleet
+//                                                             database's link to its customer database's vehicles renamed)
 //   DBCC SHRINKDATABASE(N'db')                             -> VACUUM on db
 //   IF NOT EXISTS (... sys.databases ...) CREATE DATABASE [db] -> CREATE DATABASE "db" if there is none
 //   IF EXISTS (... sys.databases ...) DROP DATABASE [db]   -> DROP DATABASE IF EXISTS "db"
 //   ALTER DATABASE [db] MODIFY FILE (...) | SET ...         -> accepted: file sizes, recovery model, auto close and
 //                                                             auto shrink are nothing PostgreSQL sets
 //   sp_detach_db 'db', ...                                 -> pg_dump of db into the data folder (db.mdf), db dropped
-//   sp_attach_db @dbname = 'db', @filename1 = 'file', ...  -> db created, file restored into it
+//   sp_attach_db @dbname = 'db', @filename1 = 'file', ...  -> db created, file restored into it (as by RESTORE)
 //   select * from sysdatabases                             -> the databases: name, filename (data folder/name.mdf)
 //   xp_instance_regread ..., 'SqlArg0' | 'SqlArg2'         -> the data folder, as the -d and -l start parameters (Data)
 //   SELECT COUNT(*) as 'n' FROM master..sysprocesses WHERE dbid=db_id('db') -> the sessions on db (pg_stat_activity)
@@ -51,6 +52,8 @@ namespace SqlServerStandIn
         private const string NAME = @"\[(?<{0}>(?:[^\]]|\]\])+)\]";
         private const string LITERAL = @"N?'(?<{0}>(?:[^']|'')*)'";
         private const RegexOptions OPTIONS = RegexOptions.IgnoreCase | RegexOptions.Singleline;
+        private const string FLEET_SERVER = "DO $$ BEGIN IF EXISTS (SELECT 1 FROM pg_catalog.pg_foreign_server WHERE srvname = 'customer_db') THEN"
+            + " EXECUTE format('ALTER SERVER customer_db OPTIONS (SET dbname %L)', replace(current_database(), 'SOLIDPARCDB', 'SOLIDDB')); END IF; END $$";
 
         private static readonly Regex _Backup = new Regex(@"^\s*BACKUP\s+DATABASE\s+" + Name("db") + @"\s+TO\s+DISK\s*=\s*" + Literal("file"), OPTIONS);
         private static readonly Regex _FileList = new Regex(@"^\s*RESTORE\s+FILELISTONLY\s+FROM\s+DISK\s*=\s*" + Literal("file"), OPTIONS);
@@ -252,6 +255,16 @@ namespace SqlServerStandIn
             }
             NonQuery(connection, "CREATE DATABASE " + Identifier(database));
             Tool("pg_restore", "--no-owner --exit-on-error --dbname=" + Quote(database) + " " + Quote(file), connection, database);
+            // a fleet database (db/create.sh) reaches the vehicles of its own customer database (SOLIDPARCDB<n>: SOLIDDB<n>),
+            // not those of the one its backup was made against
+            if (database.Contains("SOLIDPARCDB"))
+            {
+                using (NpgsqlConnection restored = new NpgsqlConnection(OnDatabase(connection, database).ConnectionString))
+                {
+                    restored.Open();
+                    NonQuery(restored, FLEET_SERVER);
+                }
+            }
         }
 
         /// <summary>Runs a PostgreSQL client program on the connection's server and database (the PG* settings) and gives its output.</summary>

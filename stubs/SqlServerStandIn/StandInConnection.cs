@@ -68,6 +68,7 @@ namespace SqlServerStandIn
         public override void Open()
         {
             Inner.Open();
+            ReloadIfRenewed();
         }
 
         public override void Close()
@@ -79,6 +80,19 @@ namespace SqlServerStandIn
         {
             Inner.ChangeDatabase(databaseName);
             _Database = databaseName;
+            ReloadIfRenewed();
+        }
+
+        /// <summary>
+        /// A database made anew under the same name (DeclaredColumnNames.Renewed) has new type oids (citext), which
+        /// Npgsql keeps by connection string: they are read anew.
+        /// </summary>
+        private void ReloadIfRenewed()
+        {
+            if (DeclaredColumnNames.Renewed(Inner))
+            {
+                Inner.ReloadTypes();
+            }
         }
 
         /// <summary>

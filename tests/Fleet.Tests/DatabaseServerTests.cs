@@ -35,21 +35,33 @@ namespace Fleet.Tests
             string marker = Guid.NewGuid().ToString();
             Directory.CreateDirectory(folder);
             Database.Customer("INSERT INTO R_EEC_RulesDay (PK_REEC, ID_Person) VALUES (@p0, @p1)", marker, marker);
+            Database.Run("SOLIDPARCDB1", "INSERT INTO F_Tow (PK_FT, VRN) VALUES (@p0, @p1)", marker, marker);
+            // the fleet database a restore goes into is found by its name in the parameter database
+            Database.Run("SOLIDPARAM", "INSERT INTO F_Database (PK_DT, ShortName, LongName, Server, WindowsAuthentication, UserName, Password) VALUES (@p0, 'SOLIDPARCDBRESTORED', 'Restored', @p1, false, 'dbuser', 'solid')", marker, Database.Server);
             try
             {
                 Assert.True(databases.DoBackupSolidDB(folder, "SOLIDDB1", Database.Server, false, "dbuser", "solid", 0, new List<string>()));
-                string backup = Assert.Single(tools.GetListOfFiles(folder, ServerConnection), file => file.EndsWith("_SOLIDDB1.bak"));
+                Assert.Single(tools.GetListOfFiles(folder, ServerConnection), file => file.EndsWith("_SOLIDDB1.bak"));
                 Assert.Equal(3, databases.GetOnlyBackupOfSpecificDatabase(tools.GetListOfFiles(folder, ServerConnection), "SOLIDDB1").Count);
+                Assert.True(databases.DoBackupSolidParcDB(folder, string.Empty, "SOLIDPARCDB1", Database.Server, false, "dbuser", "solid", 0, new List<string>()));
+                string backup = Assert.Single(tools.GetListOfFiles(folder, ServerConnection), file => file.EndsWith("_SOLIDPARCDB1.bak")).Replace("SOLIDPARCDB", "SOLIDDB");
 
-                Assert.True(databases.DoRestoreBackupSolidDB(folder, backup, "SOLIDDBRESTORED", Database.Server, false, "dbuser", "solid", 0, false));
-                Assert.Equal(new[] { "FENVARORESTORED", "SOLIDDBRESTORED", "SOLIDTMPRESTORED" }, tools.GetListDatabasesFromServer(Database.Server, "dbuser", "solid", false, "RESTORED"));
+                Assert.True(databases.DoRestoreBackupSolidDB(folder, backup, "SOLIDDBRESTORED", Database.Server, false, "dbuser", "solid", 0, true));
+                Assert.Equal(new[] { "FENVARORESTORED", "SOLIDDBRESTORED", "SOLIDPARCDBRESTORED", "SOLIDTMPRESTORED" }, tools.GetListDatabasesFromServer(Database.Server, "dbuser", "solid", false, "RESTORED"));
                 Assert.Equal(1L, Database.Run("SOLIDDBRESTORED", "SELECT COUNT(*) FROM R_EEC_RulesDay WHERE PK_REEC = @p0", marker));
+                Assert.Equal(1L, Database.Run("SOLIDPARCDBRESTORED", "SELECT COUNT(*) FROM F_Tow WHERE PK_FT = @p0", marker));
+                // the restored fleet database reaches the vehicles of its own customer database
+                Database.Run("SOLIDDBRESTORED", "INSERT INTO F_Vehicle (PK_FV, VRN) VALUES (@p0, @p1)", marker, marker);
+                Assert.Equal(1L, Database.Run("SOLIDPARCDBRESTORED", "SELECT COUNT(*) FROM F_Vehicle WHERE PK_FV = @p0", marker));
+
                 Assert.False(databases.DoRestoreBackupSolidDB(folder, "20000101000000_SOLIDDB1.bak", "SOLIDDBRESTORED", Database.Server, false, "dbuser", "solid", 0, false));
             }
             finally
             {
                 databases.DeleteDatabase("SOLIDDBRESTORED", ServerConnection);
                 Database.Customer("DELETE FROM R_EEC_RulesDay WHERE PK_REEC = @p0", marker);
+                Database.Run("SOLIDPARCDB1", "DELETE FROM F_Tow WHERE PK_FT = @p0", marker);
+                Database.Run("SOLIDPARAM", "DELETE FROM F_Database WHERE PK_DT = @p0", marker);
                 Directory.Delete(folder, true);
             }
             Assert.Empty(tools.GetListDatabasesFromServer(Database.Server, "dbuser", "solid", false, "RESTORED"));
