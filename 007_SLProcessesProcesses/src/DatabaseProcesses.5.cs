@@ -965,8 +965,17 @@ namespace SL_Processes.Processes
         private string TestIntegrity(DataTable dtTable,
                                      string dbName, string dbLongName)
         {
+            string Result = string.Empty;
+
+            string nullOrEmptyMessage = string.Empty;
+            string primaryKeyMoreThanOne = string.Empty;
+            string primaryKeyNotNull = string.Empty;
+            string signInSoCreSoCre = string.Empty;
+
             // a customer, document or temporary database is no fleet database (IsParcDb false)
-            return TestDBIntegrity(dtTable, dbName, dbLongName, false);
+            Result = TestDBIntegrity(dtTable, dbName, dbLongName, false);
+
+            return Result;       
         }
 
         private static List<string> GetListPropertiesByTableName(List<KeyValuePair<string, List<string>>> listObjectPropertiesToExclude, string tableName)
