@@ -122,6 +122,8 @@ namespace SoltaRix.Objects
       ObjectTypeId = 13;
 
       // save values
+      info.AddValue("Name", Name);
+      info.AddValue("FileName", FileName);
       info.AddValue("DbVersion", DbVersion);
       info.AddValue("Mode", Mode);
       info.AddValue("HaveHeader", HaveHeader);

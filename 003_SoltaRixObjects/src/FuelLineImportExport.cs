@@ -169,6 +169,8 @@ namespace SoltaRix.Objects
             // ObjectTypeId is set to 2 before it is written, so every serialized
             // FuelLineImportExport carries type 2 whatever value it held before.
             ObjectTypeId = 2;
+            info.AddValue("Name", Name);
+            info.AddValue("FileName", FileName);
             info.AddValue("DbVersion", DbVersion);
             info.AddValue("Mode", Mode);
             info.AddValue("HaveHeader", HaveHeader);

@@ -215,6 +215,7 @@ namespace SoltaRix.Objects
             // Renaming a key makes previously saved configuration files unreadable under the new
             // name.
             info.AddValue("Name", this.Name);
+            info.AddValue("FileName", this.FileName);
 
             info.AddValue("DbVersion", this.DbVersion);
             info.AddValue("Mode", this.Mode);

@@ -514,6 +514,8 @@ namespace SoltaRix.Objects
 
             // The string keys below are the names under which a reader finds each value, so
             // renaming one breaks the loading of settings that were already saved.
+            info.AddValue("Name", Name);
+            info.AddValue("FileName", FileName);
             info.AddValue("DbVersion", DbVersion);
 
             // File layout settings: mode, whether a header row exists, how many header lines to

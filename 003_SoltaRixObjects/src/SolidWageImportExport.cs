@@ -327,6 +327,8 @@ namespace SoltaRix.Objects
             // Only these settings are written, each under its own name. The names must stay the
             // same as the ones the base deserialization constructor reads, or saved settings will
             // not load.
+            info.AddValue("Name", Name);
+            info.AddValue("FileName", FileName);
             info.AddValue("DbVersion", DbVersion);
             info.AddValue("Mode", Mode);
             info.AddValue("HaveHeader", HaveHeader);

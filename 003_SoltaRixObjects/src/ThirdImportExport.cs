@@ -125,6 +125,8 @@ namespace SoltaRix.Objects
     public void GetObjectData(SerializationInfo info, StreamingContext context)
     {
       this.ObjectTypeId = (int)SL_Tools.Enums.EImportExportObjectType.Third;
+      info.AddValue("Name", base.Name);
+      info.AddValue("FileName", base.FileName);
       info.AddValue("DbVersion", this.DbVersion);
       info.AddValue("Mode", base.Mode);
       info.AddValue("HaveHeader", base.HaveHeader);

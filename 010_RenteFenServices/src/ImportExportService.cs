@@ -1160,6 +1160,11 @@ namespace RenteFen.Services
                                     otherEquipment.InitOtherEquipmentImportExport();
                                     item = otherEquipment;
                                     break;
+                                case (byte)SL_Tools.Enums.EImportExportObjectType.CAssociatedMaterial:
+                                    SoltaRix.Objects.AssociatedMaterialImportExport assoMat = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.AssociatedMaterialImportExport, SL_Business.Objects.FkImportExportBase>(item);
+                                    assoMat.InitAssociatedMaterialImportExport();
+                                    item = assoMat;
+                                    break;
                                 case (byte)SL_Tools.Enums.EImportExportObjectType.SolidWage:
                                     SoltaRix.Objects.SolidWageImportExport solidWage = ObjectConverter.GetOutObjectFromInObject<SoltaRix.Objects.SolidWageImportExport, SL_Business.Objects.FkImportExportBase>(item);
                                     solidWage.InitWageLineImportExport();
