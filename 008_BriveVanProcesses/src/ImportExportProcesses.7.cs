@@ -280,16 +280,17 @@ namespace BriveVan.Processes
                                                     // Looks first among records already collected from
                                                     // this file, so several closing lines for the same
                                                     // tow and vehicle act on one record. Only records
-                                                    // still open and from this input source match.
-                                                    assoMatToMerge = retAssoMatList.Find(a => a.ID_MainHardware == firstTow.PkId && a.ID_AttachedHardware == veh.PkId
-                                                         && a.InputTypeSource == (int)EAssociatedMaterialInputTypeSource.InputSourceType_9560 && a.EndDate == DateTime.MinValue);
+                                                    // still open (the empty date a new record holds)
+                                                    // and from this input source match.
+                                                    assoMatToMerge = retAssoMatList.Find(a => a.ID_MainHardware == veh.PkId && a.ID_AttachedHardware == firstTow.PkId
+                                                         && a.InputTypeSource == (int)EAssociatedMaterialInputTypeSource.InputSourceType_9560 && a.EndDate == SL_ToolsSLV.Constants.EmptyValues.DATETIME);
                                                     if (assoMatToMerge == null)
                                                     {
                                                         // Falls back to the open records loaded from the
                                                         // database at the start. Database records that get
                                                         // closed must be added to the save list, which is
                                                         // what mergeInto marks.
-                                                        assoMatToMerge = assoMatListInDb.Find(a => a.ID_MainHardware == firstTow.PkId && a.ID_AttachedHardware == veh.PkId
+                                                        assoMatToMerge = assoMatListInDb.Find(a => a.ID_MainHardware == veh.PkId && a.ID_AttachedHardware == firstTow.PkId
                                                               && a.EndDate == DateTime.MinValue);
                                                         mergeInto = true;
                                                     }
@@ -336,11 +337,11 @@ namespace BriveVan.Processes
                                                 mergeInto = false;
                                                 if (secondTow != null)
                                                 {
-                                                    assoMatToMerge2 = retAssoMatList.Find(a => a.ID_MainHardware == secondTow.PkId && a.ID_AttachedHardware == veh.PkId
-                                                         && a.InputTypeSource == (int)EAssociatedMaterialInputTypeSource.InputSourceType_9560 && a.EndDate == DateTime.MinValue);
+                                                    assoMatToMerge2 = retAssoMatList.Find(a => a.ID_MainHardware == mainHardware && a.ID_AttachedHardware == secondTow.PkId
+                                                         && a.InputTypeSource == (int)EAssociatedMaterialInputTypeSource.InputSourceType_9560 && a.EndDate == SL_ToolsSLV.Constants.EmptyValues.DATETIME);
                                                     if (assoMatToMerge2 == null)
                                                     {
-                                                        assoMatToMerge2 = assoMatListInDb.Find(a => a.ID_MainHardware == secondTow.PkId && a.ID_AttachedHardware == veh.PkId
+                                                        assoMatToMerge2 = assoMatListInDb.Find(a => a.ID_MainHardware == mainHardware && a.ID_AttachedHardware == secondTow.PkId
                                                               && a.EndDate == DateTime.MinValue);
                                                         mergeInto = true;
                                                     }

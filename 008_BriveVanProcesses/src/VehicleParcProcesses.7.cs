@@ -47,26 +47,26 @@ namespace BriveVan.Processes
       VehicleParc returnValue = null;
       try
       {
-        // The input is normalised before comparing; the stored values are compared as they are.
+        // The input and the stored values are normalised before comparing.
         vrn = Misc.GetVRNToCompare(vrn);
         if (listVehicleParc != null && listVehicleParc.Count > 0)
         {
           returnValue = listVehicleParc.Find
             (
-            vp => vp.VRN == vrn
+            vp => Misc.GetVRNToCompare(vp.VRN) == vrn
             );
           if (returnValue == null)
           {
             returnValue = listVehicleParc.Find
               (
-              vp => vp.OldVRN == vrn
+              vp => Misc.GetVRNToCompare(vp.OldVRN) == vrn
               );
           }
           if (returnValue == null)
           {
             returnValue = listVehicleParc.Find
               (
-              vp => vp.VRNSinister == vrn
+              vp => Misc.GetVRNToCompare(vp.VRNSinister) == vrn
               );
           }
         }
@@ -91,20 +91,20 @@ namespace BriveVan.Processes
         {
           returnValue = listTow.Find
             (
-            t => t.VRN == vrn
+            t => Misc.GetVRNToCompare(t.VRN) == vrn
             );
           if (returnValue == null)
           {
             returnValue = listTow.Find
               (
-              t => t.OldVrn == vrn
+              t => Misc.GetVRNToCompare(t.OldVrn) == vrn
               );
           }
           if (returnValue == null)
           {
             returnValue = listTow.Find
               (
-              t => t.VRNSinister == vrn
+              t => Misc.GetVRNToCompare(t.VRNSinister) == vrn
               );
           }
         }

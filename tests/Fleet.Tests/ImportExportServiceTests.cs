@@ -71,11 +71,11 @@ namespace Fleet.Tests
                 "SELECT COUNT(*) FROM R_FuelLine WHERE VRN LIKE @p0", new List<IFuelLine> {
                     new IFuelLine { VRN = "V1", TakingTime = new DateTime(2024, 5, 1), Volume = 50, ProductName = "Diesel", OdometerValue = 10000, AbductionAmount = 80 },
                     new IFuelLine { VRN = "V2", TakingTime = new DateTime(2024, 5, 2), Volume = 60, ProductName = "Diesel", OdometerValue = 20000, AbductionAmount = 90 } } };
-            // hitching (action 98) of each tow to a vehicle, as read from a file (source 2)
-            yield return new object[] { Config(new AssociatedMaterialImportExport(), 10, 1, 2, 3, 4, 6, 11), new[] { "2024-05-01T08:00:00;98;V{0}1;T{0}1;10000;2", "2024-05-02T08:00:00;98;V{0}2;T{0}2;20000;2" },
-                "SELECT COUNT(*) FROM C_AssociatedMaterial c JOIN F_Tow t ON t.PK_FT = c.ID_AttachedHardware WHERE t.VRN LIKE @p0", new List<IAssociatedMaterial> {
-                    new IAssociatedMaterial { BeginDate = new DateTime(2024, 5, 1), ActionType = 98, ID_MainHardware = "V1", ID_AttachedHardware = "T1", BeginOdometerKm = 1, InputTypeSource = 2 },
-                    new IAssociatedMaterial { BeginDate = new DateTime(2024, 5, 2), ActionType = 98, ID_MainHardware = "V2", ID_AttachedHardware = "T2", BeginOdometerKm = 2, InputTypeSource = 2 } } };
+            // hitching (action 98) of both tows to a vehicle, as read from a file (source 2), then their unhitching (action 99)
+            yield return new object[] { Config(new AssociatedMaterialImportExport(), 10, 1, 2, 3, 4, 5, 6, 11), new[] { "2024-05-01T08:00:00;98;V{0}1;T{0}1;T{0}2;10000;2", "2024-05-03T08:00:00;99;V{0}1;T{0}1;T{0}2;10500;2" },
+                "SELECT COUNT(*) FROM C_AssociatedMaterial c JOIN F_Tow t ON t.PK_FT = c.ID_AttachedHardware WHERE t.VRN LIKE @p0 AND c.EndDate > c.BeginDate AND c.EndOdometerKm = 10500", new List<IAssociatedMaterial> {
+                    new IAssociatedMaterial { BeginDate = new DateTime(2024, 5, 1), ActionType = 98, ID_MainHardware = "V1", ID_AttachedHardware = "T1", ID_SecondAttachedHardware = "T3", BeginOdometerKm = 1, InputTypeSource = 2 },
+                    new IAssociatedMaterial { BeginDate = new DateTime(2024, 5, 2), ActionType = 98, ID_MainHardware = "V2", ID_AttachedHardware = "T2", ID_SecondAttachedHardware = "T4", BeginOdometerKm = 2, InputTypeSource = 2 } } };
         }
 
         [Theory]
@@ -91,17 +91,20 @@ namespace Fleet.Tests
             ISolidClientWebService client = Host.Client<ISolidClientWebService>("SolidClientWebService");
             foreach (string number in new[] { "1", "2" })
             {
-                client.CreateVehicle(Database.CustomerId, "V" + mark + number, "V" + number, "P-V" + mark + number);
+                // stored with a separator that the lines' registrations do not have
+                client.CreateVehicle(Database.CustomerId, "V-" + mark + number, "V" + number, "P-V" + mark + number);
                 client.CreateTow(Database.CustomerId, "T" + mark + number, "T" + number, "P-T" + mark + number);
             }
             string importFile = Path.Combine(directory, "import.csv");
             File.WriteAllLines(importFile, lines.Select(line => string.Format(line, mark)));
 
+            config.Name = kind + " " + mark;
             string saved = (string)call("SaveImport" + kind + "ConfigurationFile", new object[] { config, directory, string.Empty });
             FkImportExportBase listed = Assert.IsAssignableFrom<FkImportExportBase>(Assert.Single((IList)call("GetAllImportExport" + kind + "ConfigurationFile", new object[] { directory })));
             Assert.Equal(config.ColumnsConfigurationList.Select(column => column.TargetColumnId), listed.ColumnsConfigurationList.Select(column => column.TargetColumnId));
+            Assert.Equal(new[] { config.Name, Path.GetFileName(saved) }, new[] { listed.Name, listed.FileName });
 
-            Assert.True((bool)call("Import" + kind + "FromFile", new object[] { ParcId, saved, importFile, directory }));
+            Assert.True((bool)call("Import" + kind + "FromFile", new object[] { ParcId, Path.Combine(directory, listed.FileName), importFile, directory }));
             Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", countSql, "%" + mark + "%")));
 
             if (exported != null)
@@ -111,7 +114,7 @@ namespace Fleet.Tests
                 Assert.Equal(2, File.ReadAllLines(exportFile).Count(line => line.Length > 0));
             }
 
-            Assert.True((bool)call("DeleteImport" + kind + "ConfigurationFile", new object[] { Path.GetFileName(saved), directory }));
+            Assert.True((bool)call("DeleteImport" + kind + "ConfigurationFile", new object[] { listed.FileName, directory }));
             Assert.Empty((IList)call("GetAllImportExport" + kind + "ConfigurationFile", new object[] { directory }));
         }
 
@@ -127,10 +130,16 @@ namespace Fleet.Tests
             Assert.Equal(3, read.ColumnsConfigurationList.Count);
             Assert.Equal(3, service.GetIFkImportExportBase1(tire).ColumnsConfigurationList.Count);
             Assert.Equal(3, service.GetIFkImportExportBase(read).ColumnsConfigurationList.Count);
+            string hitching = service.SaveImportAssociatedMaterialConfigurationFile(Config(new AssociatedMaterialImportExport(), 10, 1, 2, 3), directory, string.Empty);
+            Assert.Equal(3, Assert.IsType<AssociatedMaterialImportExport>(service.GetImportExportFile(hitching, true)).ColumnsConfigurationList.Count);
 
-            string wage = service.SaveImportSolidWageConfigurationFile(Config(new SolidWageImportExport(), 9, 1, 2), directory, string.Empty);
-            Assert.Equal(2, Assert.Single(service.GetAllImportExportSolidWageConfigurationFile(directory)).ColumnsConfigurationList.Count);
-            Assert.True(service.DeleteImportSolidWageConfigurationFile(Path.GetFileName(wage), directory));
+            SolidWageImportExport wage = Config(new SolidWageImportExport(), 9, 1, 2);
+            wage.Name = "Wage";
+            service.SaveImportSolidWageConfigurationFile(wage, directory, string.Empty);
+            SolidWageImportExport listed = Assert.Single(service.GetAllImportExportSolidWageConfigurationFile(directory));
+            Assert.Equal("Wage", listed.Name);
+            Assert.Equal(2, listed.ColumnsConfigurationList.Count);
+            Assert.True(service.DeleteImportSolidWageConfigurationFile(listed.FileName, directory));
             Assert.Empty(service.GetAllImportExportSolidWageConfigurationFile(directory));
         }
 
