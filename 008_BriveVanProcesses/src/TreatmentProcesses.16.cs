@@ -497,7 +497,7 @@ namespace BriveVan.Processes
                 List<TCalActivity> tcas = GetTCalActivityForKmOfVehicle(dbConn, vehList, beginExploitYear.Date.AddDays(-1), endPer);
                 List<TCalActivity> calActVeh = null;
 
-                // mise à jour du total à date et sauvegarde des changements en base du véhicule
+                // calcul des temps de travail à date de chaque véhicule, qui n'est pas modifié
                 IVehicleParc vehic = null;
 
                 // création d'une liste des wtcs
@@ -512,7 +512,8 @@ namespace BriveVan.Processes
                         // on récupère les tcals restant correspondant au véhicule.
                         calActVeh = tcas.FindAll(tca => tca.ID_Material == vehic.PkId).OrderBy(tca => tca.BeginDate).ToList();
 
-                    // The vehicle is passed by ref and may be changed here. New calculations are
+                    // Only the vehicle's id is read here; the vehicle itself is not changed, so it
+                    // is not saved back. New calculations are
                     // appended to wtcs and saved together after the loop.
                     CalculWorkingTimesForVehicle(ref vehic, ref wtcs, wtcDB, beginExploitYear, calculDt, beginPer, endPer, calActVeh, calculMode);
                 }
@@ -524,9 +525,6 @@ namespace BriveVan.Processes
                     // only when there is at least one.
                     bool saved = WorkingTimesDao.SaveList<WorkingTimesCalcul>(parcConn, ref wtcs);
                 }
-
-                // save des VehicleParcs
-                VehicleParcDao.SaveVehicleParcListInDb(parcConn, dbConn, vehicles);
             }
         }
 

@@ -106,10 +106,7 @@ namespace BriveVan.Processes
                 {
                   vehicleToUpdate.ID_VM = modelId;
                 }
-                // dupliquage veh
-                context.F_Vehicles.DeleteOnSubmit(vehicleToUpdate);
-                vehicleToUpdate.PK_FV = null;
-                context.F_Vehicles.InsertOnSubmit(vehicleToUpdate);
+                context.SubmitChanges();
               }
             }
           }

@@ -147,5 +147,25 @@ namespace Fleet.Tests
             Assert.Equal(new[] { "20 41/41", "21 41/41", "22 41/41" }, days(vehicle));
             Assert.Equal(new[] { "20 0/42", "21 42/0" }, days(other));
         }
+
+        [Fact]
+        public void WorkingTimesAreCalculatedFromTheActivitiesWithoutRewritingTheVehicles()
+        {
+            IVehicleTrpService vehicles = Host.Client<IVehicleTrpService>("VehicleTrpService");
+            string tag = NewId().Substring(0, 8);
+            string vehicle = vehicles.CreateVehicle(Database.CustomerId, "WT1-" + tag, "W1" + tag, "PW1-" + tag);
+            string other = vehicles.CreateVehicle(Database.CustomerId, "WT2-" + tag, "W2" + tag, "PW2-" + tag);
+            Database.Customer("UPDATE F_Vehicle SET DateEntry = @p0, Description = VRN, ID_FE_Enterprise = @p1 WHERE PK_FV IN (@p2, @p3)", new DateTime(2023, 3, 1), "E" + tag, vehicle, other);
+            Database.Customer("INSERT INTO T_CalActivity (PK_TCA, BeginDate, ID_FV_Vehicle, ID_Material, TotalDriving, TotalWorking, TotalWaiting, TotalDoubleCrew) VALUES (@p0, @p1, @p2, @p2, 3600, 600, 0, 0)", NewId(), new DateTime(2033, 2, 10, 6, 0, 0), vehicle);
+            Database.Customer("INSERT INTO T_CalActivity (PK_TCA, BeginDate, ID_FV_Vehicle, ID_Material, TotalDriving, TotalWorking, TotalWaiting, TotalDoubleCrew) VALUES (@p0, @p1, @p2, @p2, 7200, 900, 0, 0)", NewId(), new DateTime(2033, 3, 10, 6, 0, 0), vehicle);
+
+            Treatments().CalculateWorkingTimes(Database.CustomerId, new DateTime(2033, 1, 1), new DateTime(2033, 3, 1), new DateTime(2033, 3, 31), new DateTime(2033, 4, 1), 3);
+
+            // one calculation since the start of the year and one of the period, for the vehicle with activities only
+            Assert.Equal(new[] { "False 7200 900", "True 10800 1500" }, Treatments().GetAllWorkingTimesCalculOfDb(Database.CustomerId).Where(wtc => wtc.ID_Material == vehicle || wtc.ID_Material == other)
+                .Select(wtc => wtc.IsSinceBeginExploitYear + " " + wtc.DrivingValue + " " + wtc.WorkingValue).OrderBy(text => text));
+            foreach (string id in new[] { vehicle, other })
+                Assert.Equal("2023-03-01 E" + tag, Database.Run("SOLIDDB1", "SELECT to_char(DateEntry, 'YYYY-MM-DD') || ' ' || ID_FE_Enterprise FROM F_Vehicle WHERE PK_FV = @p0 AND Description = VRN", id));
+        }
     }
 }

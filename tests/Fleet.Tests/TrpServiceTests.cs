@@ -186,10 +186,11 @@ namespace Fleet.Tests
             vehicles.SaveBrandModelVehicle(Database.CustomerId, vehicle, brand, model);
             Assert.Equal(brand + " " + model, Database.Run("SOLIDPARCDB1", "SELECT ID_Brand || ' ' || ID_EquipmentModel FROM F_GrayCard WHERE PK_FGC = @p0", heavy));
             Assert.Equal("G1-" + tag, vehicles.GetListMaterialUsingBrand(Database.CustomerId, 0, brand, true));
-            // the customer database's list finds each vehicle of the brand by its key
+            // the customer database's lists find each vehicle saved with the brand and model by its key
             string other = vehicles.CreateVehicle(Database.CustomerId, "G2-" + tag, "C2" + tag, "P2-" + tag);
-            Database.Customer("UPDATE F_Vehicle SET ID_P_VehicleBrand = @p0 WHERE PK_FV IN (@p1, @p2)", brand, vehicle, other);
+            vehicles.SaveBrandModelVehicle(Database.CustomerId, other, brand, model);
             Assert.Equal(new[] { "G1-" + tag, "G2-" + tag }, vehicles.GetListMaterialUsingBrand(Database.CustomerId, 0, brand, false).Split(new[] { " / " }, StringSplitOptions.None).OrderBy(vrn => vrn));
+            Assert.Equal(new[] { "G1-" + tag, "G2-" + tag }, vehicles.GetListMaterialUsingModel(Database.CustomerId, 0, model, false).Split(new[] { ", " }, StringSplitOptions.None).OrderBy(vrn => vrn));
             Assert.StartsWith(vehicle, vehicles.GetListMaterialUsingModel(Database.CustomerId, 0, model, true));
             vehicles.SetTIPPActivatedFromListVehicleID(Database.CustomerId, new DateTime(2025, 1, 1), new DateTime(2025, 6, 30), new List<string> { vehicle });
             Assert.Equal(true, Database.Run("SOLIDPARCDB1", "SELECT TIPPActivated FROM F_VehicleParc WHERE PK_FV = @p0", vehicle));
