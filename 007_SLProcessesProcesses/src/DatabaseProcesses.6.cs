@@ -30,8 +30,8 @@ namespace SL_Processes.Processes
         /// Compares the database column list in dtTable with the public properties of the business
         /// classes and returns the mismatch report. Rows must be grouped by TABLE_NM, because a
         /// table's leftover properties are only reported when the next table name starts. IsParcDb
-        /// picks which business assembly the classes are searched in. Any exception is logged and
-        /// the text built so far is returned.
+        /// picks which business assembly, with its namespace in the domain's other assemblies, the
+        /// classes are searched in. Any exception is logged and the text built so far is returned.
         /// </summary>
         public string TestDBIntegrity(DataTable dtTable, string dbName, string dbLongName, bool IsParcDb)
         {
@@ -62,8 +62,12 @@ namespace SL_Processes.Processes
                     assemblyFile = Assembly.Load("SL_Business.Objects");
                 }
 
+                // The build also puts records of the assembly's namespace into other assemblies,
+                // so the types of that namespace in the domain's other assemblies come too.
                 if (assemblyFile != null)
-                    ListTypes = assemblyFile.GetTypes().ToList();
+                    ListTypes = assemblyFile.GetTypes().Concat(AppDomain.CurrentDomain.GetAssemblies().Where(a => a != assemblyFile)
+                        .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException ex) { return ex.Types.Where(t => t != null).ToArray(); } })
+                        .Where(t => t.Namespace == assemblyFile.GetName().Name)).ToList();
 
                 if (ListTypes != null && ListTypes.Count > 0)
                 {
@@ -115,7 +119,7 @@ namespace SL_Processes.Processes
 
                             domainObj = null;
                             // Every type is scanned. If several types match by table name or XML
-                            // file name, the last match in GetTypes order wins.
+                            // file name, the last match in ListTypes order wins.
                             ListTypes.ForEach(delegate(Type type)
                             {
                                 if (type.BaseType != null)

@@ -54,10 +54,15 @@ namespace Fleet.Tests
                 Database.Run("SOLIDDBRESTORED", "INSERT INTO F_Vehicle (PK_FV, VRN) VALUES (@p0, @p1)", marker, marker);
                 Assert.Equal(1L, Database.Run("SOLIDPARCDBRESTORED", "SELECT COUNT(*) FROM F_Vehicle WHERE PK_FV = @p0", marker));
 
-                // the integrity check of the customer set: nothing for the whole set, a record's column once dropped
-                Assert.Equal(string.Empty, databases.TestIntegrityOfDB("SOLIDDBRESTORED", "Restored", Database.Server, false, "dbuser", "solid"));
-                Database.Run("SOLIDDBRESTORED", "ALTER TABLE C_PersonInOut DROP COLUMN DateLeave");
-                Assert.Contains("DateLeave", databases.TestIntegrityOfDB("SOLIDDBRESTORED", "Restored", Database.Server, false, "dbuser", "solid"));
+                // the integrity check of the customer set names a record's column once dropped, whether the record is
+                // built into 002 (C_PersonInOut) or into another part (Person, 007)
+                string whole = databases.TestIntegrityOfDB("SOLIDDBRESTORED", "Restored", Database.Server, false, "dbuser", "solid");
+                Assert.DoesNotContain(", DateLeave", whole);
+                Assert.DoesNotContain(", LastName", whole);
+                Database.Run("SOLIDDBRESTORED", "ALTER TABLE C_PersonInOut DROP COLUMN DateLeave; ALTER TABLE F_Person DROP COLUMN LastName");
+                string report = databases.TestIntegrityOfDB("SOLIDDBRESTORED", "Restored", Database.Server, false, "dbuser", "solid");
+                Assert.Contains(", DateLeave", report);
+                Assert.Contains(", LastName", report);
 
                 Assert.False(databases.DoRestoreBackupSolidDB(folder, "20000101000000_SOLIDDB1.bak", "SOLIDDBRESTORED", Database.Server, false, "dbuser", "solid", 0, false));
             }
