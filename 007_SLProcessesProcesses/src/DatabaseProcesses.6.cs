@@ -46,6 +46,7 @@ namespace SL_Processes.Processes
             DataRow drRow = null;
             Assembly assemblyFile = null;
             List<Type> ListTypes = null;
+            List<string> derivedProperties = null;
             FkBusinessObject currentObj = null;
             Type domainObj = null;
 
@@ -64,10 +65,11 @@ namespace SL_Processes.Processes
 
                 // The build also puts records of the assembly's namespace into other assemblies,
                 // so the types of that namespace in the domain's other assemblies come too.
+                List<Type> domainTypes = AppDomain.CurrentDomain.GetAssemblies()
+                    .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException ex) { return ex.Types.Where(t => t != null).ToArray(); } }).ToList();
+
                 if (assemblyFile != null)
-                    ListTypes = assemblyFile.GetTypes().Concat(AppDomain.CurrentDomain.GetAssemblies().Where(a => a != assemblyFile)
-                        .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException ex) { return ex.Types.Where(t => t != null).ToArray(); } })
-                        .Where(t => t.Namespace == assemblyFile.GetName().Name)).ToList();
+                    ListTypes = assemblyFile.GetTypes().Concat(domainTypes.Where(t => t.Assembly != assemblyFile && t.Namespace == assemblyFile.GetName().Name)).ToList();
 
                 if (ListTypes != null && ListTypes.Count > 0)
                 {
@@ -161,6 +163,12 @@ namespace SL_Processes.Processes
                                 // Distinct is needed because a property hidden with "new" appears
                                 // twice under the same name in GetProperties.
                                 listProperties = domainObj.GetProperties().Select(prp => prp.Name).Distinct().ToList();
+
+                                // A record derived from domainObj on the same table (PersonTrp on
+                                // F_Person) adds its own columns there; those are its, not domainObj's.
+                                derivedProperties = domainTypes.Where(t => t.IsSubclassOf(domainObj) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null
+                                    && tableName.Equals(t.GetProperty(FkBusinessObject.TableNamePropertyName).GetValue(Activator.CreateInstance(t), null)))
+                                    .SelectMany(t => t.GetProperties().Select(prp => prp.Name)).ToList();
 
                                 if (listProperties != null && listProperties.Count > 0)
                                 {
@@ -259,10 +267,10 @@ namespace SL_Processes.Processes
 
                             if (column != string.Empty)
                             {
-                                bool businessCheck = true;
+                                bool businessCheck = !derivedProperties.Contains(column);
 
-                                // A column with no property of the same name is reported as an
-                                // extra column. A matched column is removed from listProperties,
+                                // A column with no property of the same name, here or on a derived
+                                // record, is reported as an extra column. A matched column is removed from listProperties,
                                 // so only properties without a column remain at the next table
                                 // change.
                                 if (listProperties != null && listProperties.Contains(column) == false && column != FkBusinessObject.PrimaryKeyPropertyName && businessCheck == true)

@@ -54,11 +54,10 @@ namespace Fleet.Tests
                 Database.Run("SOLIDDBRESTORED", "INSERT INTO F_Vehicle (PK_FV, VRN) VALUES (@p0, @p1)", marker, marker);
                 Assert.Equal(1L, Database.Run("SOLIDPARCDBRESTORED", "SELECT COUNT(*) FROM F_Vehicle WHERE PK_FV = @p0", marker));
 
-                // the integrity check of the customer set names a record's column once dropped, whether the record is
+                // the integrity check finds a whole customer set whole, the columns that PersonTrp and the other derived
+                // records add to their tables included, and names a record's column once dropped, whether the record is
                 // built into 002 (C_PersonInOut) or into another part (Person, 007)
-                string whole = databases.TestIntegrityOfDB("SOLIDDBRESTORED", "Restored", Database.Server, false, "dbuser", "solid");
-                Assert.DoesNotContain(", DateLeave", whole);
-                Assert.DoesNotContain(", LastName", whole);
+                Assert.Equal(string.Empty, databases.TestIntegrityOfDB("SOLIDDBRESTORED", "Restored", Database.Server, false, "dbuser", "solid"));
                 Database.Run("SOLIDDBRESTORED", "ALTER TABLE C_PersonInOut DROP COLUMN DateLeave; ALTER TABLE F_Person DROP COLUMN LastName");
                 string report = databases.TestIntegrityOfDB("SOLIDDBRESTORED", "Restored", Database.Server, false, "dbuser", "solid");
                 Assert.Contains(", DateLeave", report);

@@ -41,6 +41,12 @@ namespace SL_Business.Objects
         public string ID_VM { get { return _ID_VM; } set { _ID_VM = value; } }
         private string _ID_VM = EmptyValues.STRING;
 
+        /// <summary>
+        /// Marque du modèle ID_VM ; seul SaveBrandModelVehicle l'écrit, elle n'est donc pas dans les colonnes enregistrées
+        /// </summary>
+        public string ID_P_VehicleBrand { get { return _ID_P_VehicleBrand; } set { _ID_P_VehicleBrand = value; } }
+        private string _ID_P_VehicleBrand = EmptyValues.STRING;
+
         public string Telephone { get { return _Telephone; } set { _Telephone = value; } }
         private string _Telephone = EmptyValues.STRING;
 
