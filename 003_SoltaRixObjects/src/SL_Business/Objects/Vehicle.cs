@@ -42,7 +42,7 @@ namespace SL_Business.Objects
         private string _ID_VM = EmptyValues.STRING;
 
         /// <summary>
-        /// Marque du modèle ID_VM ; seul SaveBrandModelVehicle l'écrit, elle n'est donc pas dans les colonnes enregistrées
+        /// Marque du modèle ID_VM ; écrite par LINQ (SaveBrandModelVehicle, SetDataTypeFileInfoVehicle), elle n'est pas dans les colonnes enregistrées
         /// </summary>
         public string ID_P_VehicleBrand { get { return _ID_P_VehicleBrand; } set { _ID_P_VehicleBrand = value; } }
         private string _ID_P_VehicleBrand = EmptyValues.STRING;
