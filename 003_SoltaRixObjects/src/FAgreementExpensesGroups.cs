@@ -32,6 +32,14 @@ namespace SoltaRix.Objects {
 		#endregion // Declarations
 		#region Constructor
         public FAgreementExpensesGroups(): base() {
+            TableName = DatatableName;
+            PrimaryKey = PrimaryKeyColumn;
+            _allPropertiesSaving = new System.Collections.Generic.List<string>() {
+                            LabelTsl,
+                            NationNumericTsl,
+                            CodeIdTsl,
+                            FilterDriverTypeTsl
+            };
         }
 		#endregion // Constructor
 
