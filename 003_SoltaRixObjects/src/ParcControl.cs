@@ -56,9 +56,8 @@ namespace SoltaRix.Objects
     private byte _HourPeriodicityType = EmptyValues.BYTE;
     private int _PlanificationDelay = 0;
     /// <summary>
-    /// PlanificationDelay and UsePlanificationDelay are not in _allPropertiesSaving, so their
-    /// values are not written by the save list here, although both appear in the FullStr and Tsl
-    /// lists.
+    /// PlanificationDelay and UsePlanificationDelay are in _allPropertiesSaving, so their values
+    /// are written by the save list here, and both also appear in the FullStr and Tsl lists.
     /// </summary>
     private bool _UsePlanificationDelay = EmptyValues.BOOLEAN;
 
@@ -108,6 +107,8 @@ namespace SoltaRix.Objects
         HourPeriodicityValueTsl,
         AlertHrBeforeTsl,
         HourPeriodicityTypeTsl,
+        PlanificationDelayTsl,
+        UsePlanificationDelayTsl,
       };
     }
 
