@@ -319,7 +319,7 @@ namespace SoltaRix.Objects
             // unchanged.
             this._allPropertiesSaving = new List<string>
             {
-              ID_PersonTsl, DateBeginTsl, DateEndTsl, TotalDrivingTsl, TotalWorkingTsl, TotalWaitingTsl, TotalDoubleCrewTsl, DurationRestingTsl, DurationAmplitudeTsl, ValueRestInf9Tsl, TotalKmTsl, Service22HTsl, ExpensesMapMorningTsl, ExpensesMapNightTsl, BaseStartTsl, BaseReturnTsl, RegularOccasionalTsl, AuditTimeStampTsl, TotalNightTimesTsl, TotalNightTimesExpensesTsl, CalculInfringementsTsl, TotalCoupure1Tsl, TotalCoupure2Tsl, TotalCoupure3Tsl, TotalCoupure4Tsl, TotalRegulierTsl, TotalOccasionnelTsl, AmplitudeIndemnityTsl, DurationAmplitudeLDAgreementTsl, TravelerAmplitudeIndemnity1Tsl, TravelerAmplitudeIndemnity2Tsl, ID_F_EnterpriseTsl, TotalNightTimesBonusesTsl, TotalNightTimesBonusesWaitingTsl
+              ID_PersonTsl, DateBeginTsl, DateEndTsl, TotalDrivingTsl, TotalWorkingTsl, TotalWaitingTsl, TotalDoubleCrewTsl, DurationRestingTsl, DurationAmplitudeTsl, ValueRestInf9Tsl, TotalKmTsl, Service22HTsl, ExpensesMapMorningTsl, ExpensesMapNightTsl, BaseStartTsl, BaseReturnTsl, RegularOccasionalTsl, AuditTimeStampTsl, TotalNightTimesTsl, TotalNightTimesExpensesTsl, CalculInfringementsTsl, TotalCoupure1Tsl, TotalCoupure2Tsl, TotalCoupure3Tsl, TotalCoupure4Tsl, TotalRegulierTsl, TotalOccasionnelTsl, AmplitudeIndemnityTsl, DurationAmplitudeLDAgreementTsl, TravelerAmplitudeIndemnity1Tsl, TravelerAmplitudeIndemnity2Tsl, ID_F_EnterpriseTsl, TotalNightTimesBonusesTsl, TotalNightTimesBonusesWaitingTsl, TotalNightTimesPenibilityTsl
             };
         }
         #endregion
