@@ -281,9 +281,9 @@ namespace SoltaRix.Objects
             base.PrimaryKey = PrimaryKeyColumn;
 
             // A property is included in the save only if its name appears in this list. The
-            // primary key and TotalNightTimesPenibility are not in it. A column added to the class
+            // primary key is not in it. A column added to the class
             // needs its Tsl name here as well, or it will not be written.
-            _allPropertiesSaving = new List<string>() { ID_PersonTsl, DateBeginTsl, DateEndTsl, TotalDrivingTsl, TotalWorkingTsl, TotalWaitingTsl, TotalDoubleCrewTsl, DurationRestingTsl, DurationAmplitudeTsl, ValueRestInf9Tsl, TotalKmTsl, Service22HTsl, ExpensesMapMorningTsl, ExpensesMapNightTsl, BaseStartTsl, BaseReturnTsl, RegularOccasionalTsl, AuditTimeStampTsl, TotalNightTimesTsl, TotalNightTimesExpensesTsl, CalculInfringementsTsl, TotalCoupure1Tsl, TotalCoupure2Tsl, TotalCoupure3Tsl, TotalCoupure4Tsl, TotalRegulierTsl, TotalOccasionnelTsl, AmplitudeIndemnityTsl, DurationAmplitudeLDAgreementTsl, TravelerAmplitudeIndemnity1Tsl, TravelerAmplitudeIndemnity2Tsl, ID_F_EnterpriseTsl, TotalNightTimesBonusesTsl, TotalNightTimesBonusesWaitingTsl };
+            _allPropertiesSaving = new List<string>() { ID_PersonTsl, DateBeginTsl, DateEndTsl, TotalDrivingTsl, TotalWorkingTsl, TotalWaitingTsl, TotalDoubleCrewTsl, DurationRestingTsl, DurationAmplitudeTsl, ValueRestInf9Tsl, TotalKmTsl, Service22HTsl, ExpensesMapMorningTsl, ExpensesMapNightTsl, BaseStartTsl, BaseReturnTsl, RegularOccasionalTsl, AuditTimeStampTsl, TotalNightTimesTsl, TotalNightTimesExpensesTsl, CalculInfringementsTsl, TotalCoupure1Tsl, TotalCoupure2Tsl, TotalCoupure3Tsl, TotalCoupure4Tsl, TotalRegulierTsl, TotalOccasionnelTsl, AmplitudeIndemnityTsl, DurationAmplitudeLDAgreementTsl, TravelerAmplitudeIndemnity1Tsl, TravelerAmplitudeIndemnity2Tsl, ID_F_EnterpriseTsl, TotalNightTimesBonusesTsl, TotalNightTimesBonusesWaitingTsl, TotalNightTimesPenibilityTsl };
         }
     }
 }
