@@ -284,13 +284,13 @@ namespace SoltaRix.Objects
 		public static readonly string TireDisassemblyReasonFullStr = "R_RepairOrderLine.TireDisassemblyReason";
 		public static readonly string TireWearRateFullStr = "R_RepairOrderLine.TireWearRate";
 		public static readonly string ID_F_TireFullStr = "R_RepairOrderLine.ID_F_Tire";
-		public static readonly string ID_PVATFullStr = "F_RepairOrderLine.ID_PVAT";
-		public static readonly string VATRateFullStr = "F_RepairOrderLine.VATRate";
-		public static readonly string ProfitRateFullStr = "F_RepairOrderLine.ProfitRate";
-		public static readonly string RealCostTTCFullStr = "F_RepairOrderLine.RealCostTTC";
-		public static readonly string AccountingCodeFullStr = "F_RepairOrderLine.AccountingCode";
-		public static readonly string DisplayOrderFullStr = "F_RepairOrderLine.DisplayOrder";
-		public static readonly string TireDisponibilityFullStr = "F_RepairOrderLine.TireDisponibility";
+		public static readonly string ID_PVATFullStr = "R_RepairOrderLine.ID_PVAT";
+		public static readonly string VATRateFullStr = "R_RepairOrderLine.VATRate";
+		public static readonly string ProfitRateFullStr = "R_RepairOrderLine.ProfitRate";
+		public static readonly string RealCostTTCFullStr = "R_RepairOrderLine.RealCostTTC";
+		public static readonly string AccountingCodeFullStr = "R_RepairOrderLine.AccountingCode";
+		public static readonly string DisplayOrderFullStr = "R_RepairOrderLine.DisplayOrder";
+		public static readonly string TireDisponibilityFullStr = "R_RepairOrderLine.TireDisponibility";
 		/// <summary>
 		/// Table-qualified names, one per data property, for use where a column must be named
 		/// together with its table. The primary key has its own qualified form in
