@@ -123,7 +123,7 @@ namespace SoltaRix.Objects
         public static readonly List<string> AllPropertiesFullStr = new List<string>() {
             RateValueFullStr,
             AffiliateTargetTypeFullStr,
-            QuantityRateTsl,
+            QuantityRateFullStr,
             BeginDateFullStr,
             EndDateFullStr,
             ID_AffiliateTargetFullStr,
