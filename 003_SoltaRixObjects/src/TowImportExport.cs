@@ -9,7 +9,7 @@ namespace SoltaRix.Objects
     /// Classe des arguments de la requête d'import des registres des tows
     /// </summary>
     [Serializable]
-    public class TowImportExport : FkImportExportBase, IDisposable
+    public class TowImportExport : FkImportExportBase, IDisposable, ISerializable
     {
         #region Constructors
 
@@ -242,6 +242,8 @@ namespace SoltaRix.Objects
             // values up by name, so renaming a key means files saved earlier no longer offer the
             // value under the new name. The list written here is also the whole of what gets
             // persisted; a setting left out of it is not saved.
+            info.AddValue("Name", Name);
+            info.AddValue("FileName", FileName);
             info.AddValue("DbVersion", DbVersion);
             info.AddValue("Mode", Mode);
             info.AddValue("HaveHeader", HaveHeader);
