@@ -231,10 +231,13 @@ namespace SL_DAL
                 }
                 catch (Exception e)
                 {
-                    // An exception thrown outside the per-column comparison is logged but does not
-                    // clear noError, so the partly filled object may still be returned.
+                    // An exception thrown outside the per-column comparison is logged and clears
+                    // noError, so the partly filled object is not returned.
                     LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " +
                                  e.StackTrace + Environment.NewLine + logInfo);
+
+                    noError = false;
+                    errorTmp = EImportExportError.WrongValue;
                 }
             }
 
@@ -439,6 +442,9 @@ namespace SL_DAL
                 {
                     LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " +
                                  e.StackTrace + Environment.NewLine + logInfo);
+
+                    noError = false;
+                    errorTmp = EImportExportError.WrongValue;
                 }
             }
 
@@ -487,9 +493,8 @@ namespace SL_DAL
                     string colValue = string.Empty;
                     object propertyValue = null;
 
-                    // Columns are written in list order, not by ColumnIndex, whereas the header
-                    // sorts by ColumnIndex, so the two can disagree when the list is not sorted.
-                    config.ColumnsConfigurationList.ForEach(colConf =>
+                    // Columns are written sorted by ColumnIndex, in the same order as the header.
+                    config.ColumnsConfigurationList.OrderBy(c => c.ColumnIndex).ToList().ForEach(colConf =>
                     {
                         if (noError)
                         {
@@ -505,9 +510,9 @@ namespace SL_DAL
                             }
                             else
                             {
-                                // The separator is cast as configured, with no fallback when it is
-                                // None, unlike the header.
-                                retline += GeneralEnumsTools.GetLabelOfImportExportDelimiter((EImportExportDelimiter)config.Separator);
+                                // A None separator falls back to a semicolon, as in the header.
+                                retline += GeneralEnumsTools.GetLabelOfImportExportDelimiter(config.Separator == (int)EImportExportDelimiter.None ?
+                                    EImportExportDelimiter.Semicolon : (EImportExportDelimiter)config.Separator);
                             }
 
                             // Test avec l'indice
@@ -714,10 +719,11 @@ namespace SL_DAL
 
                             valueTmp = valueTmp.Replace(" ", string.Empty);
 
-                            // Only "1" or "oui" in any case, after removing spaces, give true; any
+                            // Only "1", "oui" or "true" in any case, after removing spaces, give true; any
                             // other text gives false and never fails.
                             if (!string.IsNullOrEmpty(valueTmp) &&
-                                (valueTmp == "1" || string.Compare(valueTmp, "oui", true) == 0))
+                                (valueTmp == "1" || string.Compare(valueTmp, "oui", true) == 0 ||
+                                 string.Compare(valueTmp, bool.TrueString, true) == 0))
                             {
                                 value = true;
                             }
@@ -799,10 +805,10 @@ namespace SL_DAL
                 PropertyInfo propInfo = cvEmpty.GetType().GetProperty(typeName);
 
                 // Types with no empty value defined are never treated as empty; a null value
-                // throws here for types that do have one.
+                // counts as empty for types that do have one.
                 if (propInfo != null)
                 {
-                    retValue = value.Equals(propInfo.GetValue(cvEmpty, null));
+                    retValue = value == null || value.Equals(propInfo.GetValue(cvEmpty, null));
                 }
             }
 
