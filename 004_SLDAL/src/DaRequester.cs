@@ -105,9 +105,8 @@ namespace SL_DAL
             }
             catch (Exception e)
             {
-                // Errors are reported only while the command's connection is still not closed;
-                // failures after it closes return silently.
-                if (e != null && cmd != null && cmd.Connection != null && cmd.Connection.State != System.Data.ConnectionState.Closed)
+                // Errors are reported whatever state the command's connection is left in.
+                if (e != null)
                 {
                     if (!string.IsNullOrEmpty(e.Message))
                     {
@@ -197,7 +196,7 @@ namespace SL_DAL
             }
             catch (Exception e)
             {
-                if (e != null && cmd != null && cmd.Connection != null && cmd.Connection.State != System.Data.ConnectionState.Closed)
+                if (e != null)
                 {
                     string str = string.Empty;
                     if (req != null && req.Count > 0)
@@ -435,8 +434,7 @@ namespace SL_DAL
         /// <summary>
         /// Each key holds column values for one row, and a true value means insert while false
         /// means update by the primary-key value stored in that row. Rows run as separate
-        /// statements with no transaction, and the result reflects only the last row, so an earlier
-        /// failure can be hidden.
+        /// statements with no transaction, and the result is true only when every row succeeds.
         /// </summary>
         public static bool SaveList(Dictionary<Hashtable, bool> tables, string pkCol, string TableName, AppConnectionString connStr, bool fastConn)
         {
@@ -450,6 +448,7 @@ namespace SL_DAL
                         DbConnectionManager.DataBaseFactory = connStr.ConnectionFactory;
 
                         Dictionary<string, List<DbParameter>> query = null;
+                        ret = true;
                         foreach (KeyValuePair<Hashtable, bool> kp in tables)
                         {
                             if (kp.Value)
@@ -461,7 +460,7 @@ namespace SL_DAL
                                 query = QueryManager.Update(TableName, kp.Key, pkCol, kp.Key[pkCol]);
                             }
 
-                            ret = ExecuteNonQuery(connStr, query, fastConn);
+                            ret = ExecuteNonQuery(connStr, query, fastConn) && ret;
                         }
                     }
                 }
@@ -480,12 +479,13 @@ namespace SL_DAL
                         DbConnectionManager.DataBaseFactory = connStr.ConnectionFactory;
 
                         Dictionary<string, List<DbParameter>> query = null;
-                        // Each id is deleted in its own statement; as with SaveList, only the last
-                        // outcome is returned.
+                        // Each id is deleted in its own statement; as with SaveList, true is
+                        // returned only when every delete succeeds.
+                        ret = true;
                         foreach (string pkId in pkIdDeleted)
                         {
                             query = QueryManager.Delete(TableName, pkCol, pkId);
-                            ret = ExecuteNonQuery(connStr, query, fastConn);
+                            ret = ExecuteNonQuery(connStr, query, fastConn) && ret;
                         }
                     }
                 }
