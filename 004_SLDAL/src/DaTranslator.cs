@@ -422,8 +422,8 @@ namespace SL_DAL
                 object valueToSet = null;
 
                 // A missing id is replaced with a new GUID string, and it is written to obj.PkId
-                // immediately, before any database call. So the object keeps that id even when the
-                // save later fails.
+                // immediately, before any database call. Save puts the previous id back when the
+                // save fails; the objects of a list saved keep their new ids.
                 if (pkId == string.Empty || pkId == null)
                 {
                     pkId = Guid.NewGuid().ToString();
@@ -1097,12 +1097,17 @@ namespace SL_DAL
                 }
 
                 // A new GUID is assigned to obj.PkId inside GetHashTableOfDomainObject before this
-                // call runs. A failed save therefore still leaves the object holding that id.
+                // call runs. A failed save puts the previous id back on the object.
+                string previousPkId = obj.PkId;
                 ret = SL_DAL.DaRequester.Save(GetHashTableOfDomainObject<T>(obj, ref pkId, pkCol, savingPropertiesList), isAdding, pkCol, pkId, TableName, connStr, fastConn);
 
                 if (ret && isAdding)
                 {
                     obj.PkId = pkId;
+                }
+                else if (!ret)
+                {
+                    obj.PkId = previousPkId;
                 }
             }
 
