@@ -232,7 +232,7 @@ namespace SL_DAL
               
                 // CreateConnection returns null when no factory is set, and an empty string from
                 // GetConnectionString reaches Open and fails there; either way this method returns
-                // null or an unopened connection instead of throwing.
+                // null instead of throwing.
                 connDb = CreateConnection(GetConnectionString(appConnStr));
 
                 if (connDb != null)
@@ -255,6 +255,11 @@ namespace SL_DAL
                 else
                 {
                     LogsTool.New("DbConnectionManager.OpenConnection2:" + isFast + " connection: null\n\t exception: " + ex.Message, writelog);
+                }
+                if (connDb != null)
+                {
+                    connDb.Dispose();
+                    connDb = null;
                 }
             }
 
