@@ -591,7 +591,7 @@ namespace SL_DAL
                         param.Direction = ParameterDirection.Input;
                         query.Append(nextColumn + columnName + " = " + param.ParameterName);
 
-                        if (param.DbType == DbType.String && keysValues[columnName].ToString() == EmptyValues.STRING_TO_NULL)
+                        if (keysValues[columnName] == null || (param.DbType == DbType.String && keysValues[columnName].ToString() == EmptyValues.STRING_TO_NULL))
                         {
                             param.Value = DBNull.Value;
                         }
@@ -662,13 +662,13 @@ namespace SL_DAL
                 query_string = query_string.Replace("{1}", AddDBOToTableName(table));
 
                 DbParameter param = null;
-                if (column != string.Empty && value != null)
+                if (column != string.Empty && (column != null || value != null))
                 {
                     param = DbConnectionManager.DataBaseFactory.CreateParameter();
                     param.ParameterName = "@" + column.Replace('.', '_');
                     param.DbType = GetTypeOfValue(value);
                     param.Direction = ParameterDirection.Input;
-                    param.Value = value;
+                    param.Value = value == null ? DBNull.Value : value;
                     parameters.Add(param);
 
                     query_string += "where {2} = {3}";
@@ -920,7 +920,7 @@ namespace SL_DAL
                 {
                     columName = columnName;
                     lastKey = columName.Replace("DISTINCT ", string.Empty).Replace("max ({0})",string.Empty).Replace("sum ({0})",string.Empty).Replace("TOP ", string.Empty);
-                    if (columName.Contains("max ({0})"))
+                    if (columName.Contains("max ({0})") || columName.Contains("sum ({0})"))
                     {
                         columName = columName.Replace(lastKey, string.Empty).Replace("{0}", lastKey);
                     }
