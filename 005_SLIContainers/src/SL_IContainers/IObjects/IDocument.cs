@@ -98,6 +98,7 @@ namespace SL_IContainers.IObjects
                 {
                     PropertyChanged(this, new PropertyChangedEventArgs(DataTypeProperty));
                 }
+                DataLength = _DataLength;
             }
         }
 
