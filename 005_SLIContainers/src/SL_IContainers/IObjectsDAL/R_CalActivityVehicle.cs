@@ -85,7 +85,7 @@ namespace SL_IContainers.IObjectsDAL
 		/// Although string allows null, the column is NOT NULL, so this must be set before insert.
 		/// Thirty-six characters fits a hyphenated GUID string.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PK_RCAV", DbType="VarChar(36) NOT NULL", CanBeNull=false)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PK_RCAV", DbType="VarChar(36) NOT NULL", CanBeNull=false, IsPrimaryKey=true)]
 		public string PK_RCAV
 		{
 			get
