@@ -157,7 +157,18 @@ namespace MisaFen.BusinessObject
                         // This must run before CalculKmActivities, which reads IsVehicleDriving
                         // and ActivityDurationDriving.
                         daily.totalDrivingWithDoubleCrew = CalculTotalDrivingWithDoubleCrew(daily.activities);
-                        CalculKmActivities(daily.activities, daily.totalDrivingWithDoubleCrew, daily.activityDayDistance);
+                        // Without the double-crew km option, only CONDUITE periods share the day's km.
+                        int kmDrivingTotal = daily.totalDrivingWithDoubleCrew;
+                        if (!calculCardKmDoubleCrew)
+                        {
+                            foreach (Activity dc in daily.activities.Where(p => p.IsVehicleDriving && p.BaseType != SL_Tools.Enums.BaseActivitiesTypes.CONDUITE))
+                            {
+                                kmDrivingTotal -= dc.ActivityDurationDriving;
+                                dc.IsVehicleDriving = false;
+                                dc.ActivityDurationDriving = 0;
+                            }
+                        }
+                        CalculKmActivities(daily.activities, kmDrivingTotal, daily.activityDayDistance);
                     }
 
                     /** Gestion du shift pour l'état actuel sur l'ecran situation actuelle (WinMidle) **/
