@@ -442,7 +442,8 @@ namespace MisaFen.BusinessObject
                     // records dated after today at 23:59:59. At 10:00 on some day, a record for
                     // the next day is passed over and one for that day is kept. The inner loop
                     // also stops at the first record, so the record left may still have no
-                    // activities; the check below covers that.
+                    // activities; the check below covers that. The outer loop stops there too, so
+                    // the record left may be dated after today: then no end date is given.
                     do
                     {
                         do
@@ -451,9 +452,9 @@ namespace MisaFen.BusinessObject
                         }
                         while (idx >= 0 && record.activities.Count == 0);
                     }
-                    while (record.activityRecordDate > DateTime.Now.Date.AddDays(1).AddSeconds(-1));
+                    while (idx >= 0 && record.activityRecordDate > DateTime.Now.Date.AddDays(1).AddSeconds(-1));
 
-                    dt = record.activityRecordDate;
+                    dt = record.activityRecordDate > DateTime.Now.Date.AddDays(1).AddSeconds(-1) ? EmptyValues.DATETIME : record.activityRecordDate;
 
                     if (record.activities.Count > 0)
                     {
