@@ -782,7 +782,7 @@ namespace MisaFen.BusinessObject
             FileStream fileStream = null;
             try
             {
-                fileStream = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                fileStream = new FileStream(path, FileMode.Create, FileAccess.ReadWrite);
                 fileStream.Write(buffer, 0, buffer.Length);
 
                 fileStream.Close();
