@@ -98,9 +98,8 @@ namespace MisaFen.BusinessObject
             FileStream fs = null;
             try
             {
-                // OpenOrCreate keeps an existing file's content: the buffer overwrites from the
-                // start, and any longer tail of the older file remains.
-                fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                // Create truncates an existing file, so the buffer replaces its whole content.
+                fs = new FileStream(path, FileMode.Create, FileAccess.ReadWrite);
                 fs.Write(buffer, 0, buffer.Length);
                 fs.Close();
                 fs.Dispose();
@@ -426,8 +425,8 @@ namespace MisaFen.BusinessObject
                         tmp = DateTime.Now;
                         tmp = tmp.Date;
                         tmp = tmp.AddDays(1);
-                    } while (tmpRecordDate > tmp.AddSeconds(-1));
-                    retVal = record.activityRecordDate;
+                    } while (index >= 0 && tmpRecordDate > tmp.AddSeconds(-1));
+                    retVal = tmpRecordDate > tmp.AddSeconds(-1) ? EmptyValues.DATETIME : record.activityRecordDate;
                     if (record.activities.Count > 0)
                     {
                         if (retVal.Ticks > EmptyValues.DATETIME.Ticks)
