@@ -624,14 +624,14 @@ namespace MisaFen.BusinessObject
 
                     if (noOfCompanyActivityRecords != -1)
                     {
-                        data = new Data("no Of Company Activity Records", new[] { (byte)noOfCompanyActivityRecords }, DataCoding.Short);
+                        data = new Data("no Of Company Activity Records", new[] { (byte)(noOfCompanyActivityRecords >> 8), (byte)noOfCompanyActivityRecords }, DataCoding.HexToDecimal);
                         dataList.Add(data);
                         data.Dispose();
                     }
 
                     if (noOfControlActivityRecords != -1)
                     {
-                        data = new Data("no Of Control Activity Records", new[] { (byte)noOfControlActivityRecords }, DataCoding.Short);
+                        data = new Data("no Of Control Activity Records", new[] { (byte)(noOfControlActivityRecords >> 8), (byte)noOfControlActivityRecords }, DataCoding.HexToDecimal);
                         dataList.Add(data);
                         data.Dispose();
                     }
