@@ -467,7 +467,8 @@ namespace MisaFen.BusinessObject
 
                                         if (recordSetInd != activityDailyRecordsSet.recordsSet.Count - 1)
                                         {
-                                            nextDayDate = nextDayDate.AddSeconds(activityDailyRecordsSet.recordsSet[recordSetInd + 1].activities.First().DateStart.TimeOfDay.TotalSeconds);
+                                            if (activityDailyRecordsSet.recordsSet[recordSetInd + 1].activities.Count != 0)
+                                                nextDayDate = nextDayDate.AddSeconds(activityDailyRecordsSet.recordsSet[recordSetInd + 1].activities.First().DateStart.TimeOfDay.TotalSeconds);
                                         }
                                         else
                                         {
@@ -542,6 +543,7 @@ namespace MisaFen.BusinessObject
                             if (dailyRecord.activities.Count == 0)
                             {
                                 activityDailyRecordsSet.recordsSet.Remove(dailyRecord);
+                                recordSetInd--;
                             }
                         }
                     }
@@ -1136,6 +1138,8 @@ namespace MisaFen.BusinessObject
                                 // Appended at the end, so recordSetInd is no longer the last index
                                 // and later moves in this call take the following-record branch.
                                 records.Add(nextActivityDailyRecord);
+
+                                recordSetDailyChanged = true;
 
                                 #endregion
                             }
