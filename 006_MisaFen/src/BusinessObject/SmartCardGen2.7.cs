@@ -352,7 +352,7 @@ namespace MisaFen.BusinessObject
                         records[recordSetInd].activities.RemoveAll(p => deleteActivity.Exists(a => a == p));
                         records[recordSetInd].activities.AddRange(activitiesToKeep);
 
-                        records[recordSetInd].activities.OrderBy(p => p.DateStart);
+                        records[recordSetInd].activities = records[recordSetInd].activities.OrderBy(p => p.DateStart).ToList();
                         // The new-day records are appended to the list the caller passed in, so
                         // the caller sees them.
                         records.AddRange(newDay);
