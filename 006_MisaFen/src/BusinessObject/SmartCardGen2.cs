@@ -1041,7 +1041,7 @@ namespace MisaFen.BusinessObject {
 			// Errors are logged and swallowed, so callers of the void overloads get no failure
 			// signal.
 			try {
-				string path = GetFileName("", null);
+				string path = GetFileName("", null, ext);
 
 				if(path == string.Empty)
 					return;
@@ -1054,7 +1054,10 @@ namespace MisaFen.BusinessObject {
 		}
 
 		public override string GetFileName(string path, DateTime? readingDate) {
-			CardFileExtension ext = GetExtension();
+			return GetFileName(path, readingDate, GetExtension());
+		}
+
+		private string GetFileName(string path, DateTime? readingDate, CardFileExtension ext) {
 			string STime, SDate, STime1, SDate1;
 			STime = SDate = STime1 = SDate1 = "";
 			if(!string.IsNullOrEmpty(path)) {
