@@ -586,7 +586,7 @@ namespace MisaFen.BusinessObject
                     }
                     catch (Exception E)
                     {
-                        bufferReaded = true;
+                        bufferReaded = false;
                         LogsTool.New(E.TargetSite.DeclaringType.FullName + "\n" + E.TargetSite.Name + "() " + string.Format(" - ERROR IN FILE CONTENTS : FILEID {0} - ", FileName) + (string.IsNullOrEmpty(filePath) ? "" : string.Format(" FILE [{0}] - ", filePath)) + E.Message + " " + E.StackTrace, true);
                     }
                 }
@@ -726,6 +726,7 @@ namespace MisaFen.BusinessObject
                 catch (Exception E)
                 {
                     LogsTool.New("SmartCardGeneric, Verification, " + E.Message + " " + E.StackTrace);
+                    resultGen1 = resultGen2 = false;
                 }
                 finally
                 {
