@@ -414,6 +414,7 @@ namespace MisaFen.BusinessObject
                                 // From here on recordSetInd is no longer the last index, so later
                                 // moves take the branch that inserts into this new record.
                                 records.Add(nextRecord);
+                                newRecordDayCreated = true;
                             }
                             // The moved activity leaves this record. Stepping the index back makes
                             // the loop examine the activity that slid into its place.
@@ -798,7 +799,9 @@ namespace MisaFen.BusinessObject
                         records[recordSetInd].activities = records[recordSetInd].activities.OrderBy(p => p.DateStart).ToList();
                         // New day records are added to the caller's list.
                         records.AddRange(lastRecords);
-                        records = records.OrderBy(p => p.activityRecordDate).ToList();
+                        var sortedRecords = records.OrderBy(p => p.activityRecordDate).ToList();
+                        records.Clear();
+                        records.AddRange(sortedRecords);
                     }
                     catch (Exception exp)
                     {
