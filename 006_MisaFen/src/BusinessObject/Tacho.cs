@@ -2619,6 +2619,7 @@ namespace MisaFen.BusinessObject
                             newDailData.cardNumber = records[dayIndex].SortedDailyActivities[dataIndex].cardNumber;
                             newDailData.noOfActivityChanges = records[dayIndex].SortedDailyActivities[dataIndex].noOfActivityChanges;
                             newDailData.slot = records[dayIndex].SortedDailyActivities[dataIndex].slot;
+                            newDailData.IsForAllSlotOfVehicle = records[dayIndex].SortedDailyActivities[dataIndex].IsForAllSlotOfVehicle;
                             newRecord.SortedDailyActivities.Add(newDailData);
                             if (!(dateIncludeTimeConverted.TimeOfDay.TotalSeconds == 0))
                             {
@@ -3087,6 +3088,7 @@ namespace MisaFen.BusinessObject
             string s = string.Empty;
             string line = string.Empty;
             int tmpSpeedCurrent = 0;
+            DateTime lastTime = new DateTime();
             try
             {
                 if (this.speed.vuDetailedSpeedData != null && this.speed.vuDetailedSpeedData.vuDetailedSpeedBlock != null)
@@ -3103,6 +3105,7 @@ namespace MisaFen.BusinessObject
                         for (int j = 0; j < tabl.Length; j++)
                         {
                             var nd = currentTime.AddSeconds(j);
+                            lastTime = nd;
 
                             s = tabl[j];
 
@@ -3129,6 +3132,8 @@ namespace MisaFen.BusinessObject
                             }
                         }
                     }
+                    if (speedCurrent != -1)
+                        result.Add(new SpeedPeriod(start, lastTime.AddSeconds(1), speedCurrent));
                 }
             }
             catch (Exception ex)
