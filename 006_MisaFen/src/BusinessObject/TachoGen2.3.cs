@@ -133,7 +133,7 @@ namespace MisaFen.BusinessObject
                                     // The following day's list at the same position dataInd is
                                     // taken as this card/slot's continuation; its first start ends
                                     // this activity.
-                                    if (dayIndex != activity.Count - 1 && dataInd < activity[dayIndex + 1].SortedDailyActivities.Count)
+                                    if (dayIndex != activity.Count - 1 && dataInd < activity[dayIndex + 1].SortedDailyActivities.Count && activity[dayIndex + 1].SortedDailyActivities[dataInd].activities.Count != 0)
                                     {
                                         nextTempDate = nextTempDate.AddSeconds(activity[dayIndex + 1].SortedDailyActivities[dataInd].activities.First().DateStart.TimeOfDay.TotalSeconds);
                                     }
@@ -142,7 +142,7 @@ namespace MisaFen.BusinessObject
                                         // With no following list, the last activity runs to the
                                         // end of its day. For example, a start at 22:30 gives 5400
                                         // seconds.
-                                        nextTempDate = nextTempDate.AddDays(1);
+                                        nextTempDate = activity[dayIndex].DateOfDayDownloaded.records.Last().DateOfDayDownloadedDate.Date.AddDays(1);
                                     }
 
                                     tdpInSeconde = (int)nextTempDate.Subtract(tempDate).TotalSeconds;
