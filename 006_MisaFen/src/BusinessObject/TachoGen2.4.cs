@@ -486,6 +486,7 @@ namespace MisaFen.BusinessObject
                                 recordArray.recordSize = records[dayIndex].SortedDailyActivities[dataIndex].recordSize;
                                 recordArray.recordType = records[dayIndex].SortedDailyActivities[dataIndex].recordType;
                                 recordArray.slot = records[dayIndex].SortedDailyActivities[dataIndex].slot;
+                                recordArray.IsForAllSlotOfVehicle = records[dayIndex].SortedDailyActivities[dataIndex].IsForAllSlotOfVehicle;
                                 recordsDayBefore.SortedDailyActivities.Add(recordArray);
                                 if (newTimeAtDate.TimeOfDay.TotalSeconds != 0)
                                 {
@@ -497,10 +498,12 @@ namespace MisaFen.BusinessObject
                                     {
                                         newTimeActivityInSameDay = new CardGeneric.Activity(records[dayIndex].SortedDailyActivities[dataIndex].activities[j].Slot, records[dayIndex].SortedDailyActivities[dataIndex].activities[j].DrivingStatus, records[dayIndex].SortedDailyActivities[dataIndex].activities[j].Driver, records[dayIndex].SortedDailyActivities[dataIndex].activities[j].ActivityType, records[dayIndex].SortedDailyActivities[dataIndex].activities[j].ManipTachy_RealDrivingStatus, records[dayIndex].SortedDailyActivities[dataIndex].activities[j].DateStart.Date, records[dayIndex].SortedDailyActivities[dataIndex].activities[j].BytesData, TimeShifted.TimeShiftedFromPreviousDay);
                                     }
-                                    if (recordsNextDay != null)
-                                        recordsDayBefore.SortedDailyActivities[recordsNextDay.SortedDailyActivities.Count - 1].activities.Add(newTimeActivityInSameDay);
+                                    if (recordsDayBefore != null)
+                                        recordsDayBefore.SortedDailyActivities[recordsDayBefore.SortedDailyActivities.Count - 1].activities.Add(newTimeActivityInSameDay);
+                                    newRecordArrayLastUpdatedIndex++;
                                 }
                                 recordsDayBefore.SortedDailyActivities[recordsDayBefore.SortedDailyActivities.Count - 1].activities.Add(new CardGeneric.Activity(activityAtDate.Slot, activityAtDate.DrivingStatus, activityAtDate.Driver, activityAtDate.ActivityType, activityAtDate.ManipTachy_RealDrivingStatus, activityAtDate.DateStart, activityAtDate.BytesData, TimeShifted.TimeShiftedFromPreviousDay));
+                                newRecordArrayLastUpdatedIndex++;
                                 // Appending the new day makes records.Count grow. For the next
                                 // activity in this same loop that crosses midnight, dayIndex is
                                 // then no longer the last index, and the branch above places that
