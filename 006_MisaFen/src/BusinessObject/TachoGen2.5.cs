@@ -414,6 +414,7 @@ namespace MisaFen.BusinessObject
             string speed = string.Empty;
             string speedsPerSeconde = string.Empty;
             int number = 0;
+            DateTime end = new DateTime();
             try
             {
                 // With no detailed speed records the list comes back empty.
@@ -438,11 +439,12 @@ namespace MisaFen.BusinessObject
                             // current period.
                             if (int.TryParse(speed.Trim(), out number))
                             {
+                                end = recordSecondDate.AddSeconds(1);
                                 if (number != previous)
                                 {
-                                    // In the first block a change only moves start and previous.
-                                    // Periods are emitted from the second block on.
-                                    if (index != 0)
+                                    // The first parsed value only moves start and previous.
+                                    // Periods are emitted from the next change on.
+                                    if (previous != -1)
                                     {
                                         // A change closes the running period at this second, with
                                         // the speed held before it. Example: with previous 50 and
@@ -455,7 +457,7 @@ namespace MisaFen.BusinessObject
                                     }
                                     else
                                     {
-                                        start = recordDateStart;
+                                        start = recordSecondDate;
                                         previous = number;
                                     }
 
@@ -463,6 +465,8 @@ namespace MisaFen.BusinessObject
                             }
                         }
                     }
+                    if (previous != -1)
+                        speedPeriods.Add(new SpeedPeriod(start, end, previous));
                 }
             }
             catch (Exception e)
