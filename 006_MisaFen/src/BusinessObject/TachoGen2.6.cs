@@ -251,6 +251,7 @@ namespace MisaFen.BusinessObject
             catch (Exception e)
             {
                 LogsTool.New("TachoGen2, Verification, " + e.Message + " " + e.StackTrace);
+                verification = false;
             }
             finally
             {
