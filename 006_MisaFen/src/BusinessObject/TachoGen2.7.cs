@@ -202,7 +202,7 @@ namespace MisaFen.BusinessObject
                     public override List<CardGeneric.Data> InitDataList()
                     {
                         List<CardGeneric.Data> dl = new List<CardGeneric.Data>();
-                        CardGeneric.Data d = new CardGeneric.Data("Sensor Approval Number", SensorApprovalNumber, CardGeneric.DataCoding.HexToDecimal);
+                        CardGeneric.Data d = new CardGeneric.Data("Sensor Approval Number", SensorApprovalNumber, CardGeneric.DataCoding.HexToString);
                         dl.Add(d);
                         d.Dispose();
                         d = new CardGeneric.Data("sensor Coupling Date", sensorCouplingDate, CardGeneric.DataCoding.TimeReal);
