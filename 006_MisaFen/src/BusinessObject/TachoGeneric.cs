@@ -147,7 +147,11 @@ namespace MisaFen.BusinessObject
                 
                 
 			}
-            catch{}
+            catch (Exception ex)
+            {
+                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
+                res = false;
+            }
 
 			return res;
 		}
