@@ -62,6 +62,7 @@ namespace MisaFen.IObjects
             if (this.PropertyChanged != null)
             {
                 this.PropertyChanged(this, new PropertyChangedEventArgs(DateBeginProperty));
+                this.PropertyChanged(this, new PropertyChangedEventArgs(DateEndProperty));
             }
         }
   	}
