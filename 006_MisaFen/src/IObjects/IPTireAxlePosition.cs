@@ -6,7 +6,7 @@ namespace MisaFen.IObjects
 	/// Exposes a PropertyChanged event, raised only by the Code and Label setters.
 	/// </summary>
 	[DataContract(Namespace = "MisaFen.IObjects", Name = "IPTireAxlePosition")]
-	public class IPTireAxlePosition
+	public class IPTireAxlePosition : INotifyPropertyChanged
 	{	
 		public event PropertyChangedEventHandler PropertyChanged;
 		private string _Code = string.Empty;
