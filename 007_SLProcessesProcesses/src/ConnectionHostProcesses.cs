@@ -23,10 +23,12 @@ namespace SL_Processes.Processes
     {
         #region Members
         /// <summary>
-        /// Static field, so one DAO is shared by every ConnectionHostProcesses instance; nothing in
-        /// the shown code guards lazy creation against concurrent callers.
+        /// Static field, so one DAO is shared by every ConnectionHostProcesses instance; lazy
+        /// creation and clearing are done under a lock.
         /// </summary>
         private static FkBusinessObjectDao _connectionHostDao = null;
+
+        private static readonly object _connectionHostDaoLock = new object();
 
         // Return ConnectionHostDao
         public static FkBusinessObjectDao ConnectionHostDao
@@ -35,15 +37,19 @@ namespace SL_Processes.Processes
             {
                 // Creation is deferred to first use, and is repeated after Dispose clears the
                 // field.
-                if (_connectionHostDao == null)
+                lock (_connectionHostDaoLock)
                 {
-                    _connectionHostDao = new FkBusinessObjectDao();
-                    // Binds the DAO to the ConnectionHost type before any query; the getter
-                    // returns it only after this runs.
-                    _connectionHostDao.InitFkBusinessObjectDao<ConnectionHost>();
-                }
+                    if (_connectionHostDao == null)
+                    {
+                        FkBusinessObjectDao dao = new FkBusinessObjectDao();
+                        // Binds the DAO to the ConnectionHost type before any query; the getter
+                        // returns it only after this runs.
+                        dao.InitFkBusinessObjectDao<ConnectionHost>();
+                        _connectionHostDao = dao;
+                    }
 
-                return _connectionHostDao;
+                    return _connectionHostDao;
+                }
             }
         }
         #endregion Members
@@ -198,7 +204,10 @@ namespace SL_Processes.Processes
         {
             // Clears the static field, so disposing any one instance makes every other instance
             // build a new DAO on its next access.
-            _connectionHostDao = null;
+            lock (_connectionHostDaoLock)
+            {
+                _connectionHostDao = null;
+            }
         }
         #endregion Methods
     }
