@@ -112,7 +112,8 @@ namespace SL_Processes.Processes
 						RExpenses.ID_PersonFullStr,
 						RExpenses.ID_P_ExpensesFullStr,
 						RExpenses.DayFullStr,
-						RExpenses.AuditTimeStampFullStr
+						RExpenses.AuditTimeStampFullStr,
+						RExpenses.StateFullStr
 					};
 					Dictionary<string, object> dicParameters = new Dictionary<string, object>
 					{
@@ -258,7 +259,8 @@ namespace SL_Processes.Processes
 						RBonuses.ID_PersonFullStr,
 						RBonuses.ID_P_BonusesFullStr,
 						RBonuses.DayFullStr,
-						RBonuses.AuditTimeStampFullStr
+						RBonuses.AuditTimeStampFullStr,
+						RBonuses.ManualFullStr
 					};
 					Dictionary<string, object> dicParameters = new Dictionary<string, object>
 					{
