@@ -440,7 +440,7 @@ namespace SL_Processes.Processes
                             objDescriptionPA.Version = 589;
                             objDescriptionPA.CreationDate = DateTime.Now;
                             objDescriptionPA.ModificationDate = objDescriptionPA.CreationDate;
-                            objDescriptionPA.LongName = objDatabase.LongName;
+                            if (!string.IsNullOrEmpty(objDatabase.LongName)) objDescriptionPA.LongName = objDatabase.LongName;
                             var result = SaveDescriptionPA(appConnectionString, objDescriptionPA);
                             if (!string.IsNullOrEmpty(result) && string.IsNullOrEmpty(databaseLongName))
                             {
