@@ -619,6 +619,7 @@ namespace SL_Processes.Processes
                              {
                                  // The duplicate folder is listed again after copying, so
                                  // retention counts the files just added.
+                                 listOfFiles = null;
                                  files = System.IO.Directory.GetFiles(backupRootDuplicate);
                                  if (files != null && files.Length > 0)
                                  {
@@ -626,8 +627,8 @@ namespace SL_Processes.Processes
                                      listOfFiles = listOfFiles.FindAll(delegate(String fname) { return fname.Contains(prefixFile); });
                                  }
 
-                                 // If the duplicate folder turns out empty, listOfFiles still
-                                 // holds the source-folder matches from above.
+                                 // If the duplicate folder turns out empty, listOfFiles stays
+                                 // null and nothing is deleted.
                                  if (listOfFiles!=null && listOfFiles.Count>BackupMaxDBFilesCount)
                                  {
 
