@@ -29,7 +29,8 @@ namespace SL_Processes.Processes
         /// <summary>
         /// Compares the database column list in dtTable with the public properties of the business
         /// classes and returns the mismatch report. Rows must be grouped by TABLE_NM, because a
-        /// table's leftover properties are only reported when the next table name starts. IsParcDb
+        /// table's leftover properties are only reported when the next table name starts or the
+        /// rows end. IsParcDb
         /// picks which business assembly, with its namespace in the domain's other assemblies, the
         /// classes are searched in. Any exception is logged and the text built so far is returned.
         /// </summary>
@@ -287,6 +288,18 @@ namespace SL_Processes.Processes
                                 }
                             }
                         }
+                    }
+
+                    // Properties of the last table that had no matching column.
+                    if (listProperties != null && listProperties.Count > 0 && domainObj != null)
+                    {
+                        listPropertiesToExclude = GetListPropertiesByTableName(keyValuesPairList, tableName);
+
+                        listProperties.ForEach(delegate(string name)
+                        {
+                            if (name != null && (listPropertiesToExclude == null || !listPropertiesToExclude.Contains(name)))
+                                errors += GetIntegrityErrorMessage(errors, dbName, dbLongName, domainObj.Name, name);
+                        });
                     }
                 }
             }
