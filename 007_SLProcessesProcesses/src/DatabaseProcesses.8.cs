@@ -142,9 +142,10 @@ namespace SL_Processes.Processes
                         request.AppendLine("SELECT * FROM R_WageFr_PersonInformationMonth ");
 
                         request.AppendLine(" where ");
-                        // The lookup filters on the person only, so rows for every month of that
-                        // person are returned, not just those of the duplicated month.
+                        // The lookup filters on the person and the duplicated month, so only the
+                        // rows of that group are returned.
                         request.AppendLine(RWageFr_PersonInformationMonth.ID_PersonFullStr + "=" + s.ID_Person);
+                        request.AppendLine("and (" + RWageFr_PersonInformationMonth.DtRefMonthFullStr + " = " + SqlKeyWords.ConvertDate(s.DtRefMonth) + ")");
 
 
                         request.AppendLine(" order by " + RWageFr_PersonInformationMonth.DtRefMonthFullStr + " DESC ");
@@ -447,10 +448,11 @@ namespace SL_Processes.Processes
                         request.AppendLine("SELECT * FROM R_Bonuses ");
 
                         request.AppendLine(" where ");
-                        // The lookup filters on person and bonus but not on day, so that bonus's
-                        // rows on other days are returned too.
+                        // The lookup filters on person, bonus and day, so only the rows of the
+                        // duplicated group are returned.
                         request.AppendLine(RBonuses.ID_PersonFullStr + "=" + s.ID_Person);
                         request.AppendLine("and (" + RBonuses.ID_P_BonusesFullStr + "=" + s.ID_P_Bonuses + ")");
+                        request.AppendLine("and (" + RBonuses.DayFullStr + " = " + SqlKeyWords.ConvertDate(s.Day) + ")");
 
                         request.AppendLine(" order by " + RBonuses.DayFullStr + " DESC ");
 
@@ -631,9 +633,6 @@ namespace SL_Processes.Processes
                         request.AppendLine("and (" + TCalActivity.ID_FV_VehicleFullStr + "=" + s.ID_FV_Vehicle + ")");
                         request.AppendLine("and (" + TCalActivity.SlotFullStr + "=" + s.Slot + ")");
                         request.AppendLine("and (" + TCalActivity.TypeDataSourceFullStr + "=" + s.TypeDataSource + ")");
-                        // The lookup also filters on the audit timestamp taken from the group row,
-                        // in addition to the grouped columns.
-                        request.AppendLine("and (" + TCalActivity.AuditTimeStampFullStr + " = " + SqlKeyWords.ConvertDate(s.AuditTimeStamp) + ")");
 
                         request.AppendLine("and (" + TCalActivity.BeginDateFullStr + " = " + SqlKeyWords.ConvertDate(s.BeginDate) + ")");
                         request.AppendLine("and (" + TCalActivity.EndDateFullStr + " = " + SqlKeyWords.ConvertDate(s.EndDate) + ")");
@@ -658,34 +657,10 @@ namespace SL_Processes.Processes
 
 
 
-                            // This row is removed with a DELETE built from its column values
-                            // rather than through the object DAO. Every row sharing all of these
-                            // values is matched by this one statement.
-                            var requestTCalActivity = new StringBuilder();
-
-                            requestTCalActivity.Clear();
-                            requestTCalActivity.AppendLine("DELETE FROM T_CalActivity ");
-
-
-                            requestTCalActivity.AppendLine(" where ");
-                            requestTCalActivity.AppendLine(TCalActivity.ID_F_PersonFullStr + "=" + toDelete[0].ID_F_Person);
-
-                            requestTCalActivity.AppendLine("and (" + TCalActivity.ID_FV_VehicleFullStr + "=" + toDelete[0].ID_FV_Vehicle + ")");
-                            requestTCalActivity.AppendLine("and (" + TCalActivity.SlotFullStr + "=" + toDelete[0].Slot + ")");
-                            requestTCalActivity.AppendLine("and (" + TCalActivity.TypeDataSourceFullStr + "=" + toDelete[0].TypeDataSource + ")");
-                            requestTCalActivity.AppendLine("and (" + TCalActivity.AuditTimeStampFullStr + " = " + SqlKeyWords.ConvertDate(toDelete[0].AuditTimeStamp) + ")");
-
-                            requestTCalActivity.AppendLine("and (" + TCalActivity.BeginDateFullStr + " = " + SqlKeyWords.ConvertDate(toDelete[0].BeginDate) + ")");
-                            requestTCalActivity.AppendLine("and (" + TCalActivity.EndDateFullStr + " = " + SqlKeyWords.ConvertDate(toDelete[0].EndDate) + ")");
-                            requestTCalActivity.AppendLine("and (" + TCalActivity.DayFullStr + " = " + SqlKeyWords.ConvertDate(toDelete[0].Day) + ")");
-                            requestTCalActivity.AppendLine("and (" + TCalActivity.DayDistanceFullStr + "=" + toDelete[0].DayDistance + ")");
-
-                            var strRequestTCalActivity = requestTCalActivity.ToString();
-
-                            // The counter rises by one per statement. The statement's result is
-                            // not read, so the number of rows it actually removed is not taken
-                            // into account.
-                            var deleteTCalActivity = TCalActivityDao.ExecuteNoResult(appConn, strRequestTCalActivity);
+                            // This row alone is removed through the object DAO, and the other
+                            // row of the pair is kept.
+                            // The counter rises by one per deleted row.
+                            TCalActivityDao.Delete(toDelete[0], appConn);
                             ret.NbDeleted++;
 
                         }
