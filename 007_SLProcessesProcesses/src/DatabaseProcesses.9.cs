@@ -513,6 +513,7 @@ namespace SL_Processes.Processes
             }
             catch (Exception ex)
             {
+                isOk = false;
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
             }
             finally
@@ -526,8 +527,8 @@ namespace SL_Processes.Processes
         /// <summary>
         /// Detaches the customer database record first through DetachDatabase. Only if that
         /// succeeds and detachFileToSQLServer is true does it detach the SQL Server databases: the
-        /// main one, then the fleet, archive and temporary companions. isOk ends up holding the
-        /// result of the last operation performed. It stays false if the database record is not
+        /// main one, then the fleet, archive and temporary companions. isOk is false if the main
+        /// or fleet detach fails, otherwise it holds the result of the last operation performed. It stays false if the database record is not
         /// found.
         /// </summary>
         public bool DetachDatabaseFileToServer(AppConnectionString appConn, string idFDatabase, bool detachFileToSQLServer)
@@ -580,7 +581,7 @@ namespace SL_Processes.Processes
                                                if (DatabaseToolsProcesses.DatabaseExistOnServer(databaseNameParc, false, connSrc))
                                                {
                                                    CloseAllConnections(databaseNameParc, true, false, connSrc);
-                                                   isOk = DatabaseToolsProcesses.Detach(databaseNameParc, appConn.UserName, sqlString);
+                                                   isOk = DatabaseToolsProcesses.Detach(databaseNameParc, appConn.UserName, sqlString) && isOk;
                                                }
                                            }
                                         }
