@@ -234,17 +234,18 @@ namespace SL_Processes.Processes
                     //===========================================================
                     //Traitement des "TEvent" non déjà exportées
                     dataTypeFileName = "TEvent";
-                    // The max() expression returns a single identifier under the plain column
-                    // name, so the row still maps onto TEvent.
+                    // The identifier is read under the plain column name, so the row maps
+                    // onto TEvent.
                     listColumns = new List<string>()
                     { 
-                        "max("+TEvent.ID_TEventFullStr+") as "+TEvent.ID_TEventFullStr,
+                        TEvent.ID_TEventFullStr,
                         TEvent.ID_CodeEventFullStr,
                         TEvent.ID_FP_PersonFullStr,
                         TEvent.ID_FV_VehicleFullStr,
                         TEvent.BeginDateFullStr,
                         TEvent.EndDateFullStr,
-                        TEvent.DriverCardNumberFullStr
+                        TEvent.DriverCardNumberFullStr,
+                        TEvent.AuditTimeStampFullStr
                     };
 
                     TEventDao.GetClustered(appConn, true, -1, tEvent =>
@@ -404,7 +405,7 @@ namespace SL_Processes.Processes
                         RCalActivityVehicle.ID_F_PersonFullStr,
                         RCalActivityVehicle.ID_F_VehicleFullStr,
                         RCalActivityVehicle.DayFullStr,
-                        RCalActivityInf.AuditTimeStampFullStr
+                        RCalActivityVehicle.AuditTimeStampFullStr
                     };
 
                     // Duplicate key: person, vehicle and day.
