@@ -930,8 +930,8 @@ namespace SL_Processes.Processes
         {
             // Three outcomes reach the caller. A match gives the stored row. No match gives null,
             // because List.Find returns null and overwrites this default. A failure in the load
-            // leaves this empty Person, which has no stored counterpart.
-            Person person = new Person();
+            // leaves this null default as well.
+            Person person = null;
             try
             {
                 List<Person> lstPerson = DatabaseProcesses.PersonDao.GetAll<Person>(appConn);
@@ -954,9 +954,9 @@ namespace SL_Processes.Processes
         /// <returns>Vehicle found</returns>
         public Vehicle loadVehicleData(AppConnectionString appConn, string Id)
         {
-            // As with drivers, no match gives null and a failed load gives this empty Vehicle, so
-            // callers must handle both.
-            Vehicle vehicle = new Vehicle();
+            // As with drivers, no match and a failed load both give null, so
+            // callers must handle null.
+            Vehicle vehicle = null;
             try
             {
                 List<Vehicle> lstVehicle = DatabaseProcesses.VehicleDao.GetAll<Vehicle>(appConn);
@@ -978,8 +978,8 @@ namespace SL_Processes.Processes
         /// <returns>Tow found</returns>
         public Tow loadTowData(AppConnectionString appConn, string Id)
         {
-            // No match gives null, and a failed load gives this empty Tow.
-            Tow tow = new Tow();
+            // No match and a failed load both give null.
+            Tow tow = null;
             try
             {
                 List<Tow> lstTow = DatabaseProcesses.TowDao.GetAll<Tow>(appConn);
@@ -1000,8 +1000,8 @@ namespace SL_Processes.Processes
         /// <returns>Chassis found</returns>
         public Chassis loadChassisData(AppConnectionString appConn, string Id)
         {
-            // No match gives null, and a failed load gives this empty Chassis.
-            Chassis chassis = new Chassis();
+            // No match and a failed load both give null.
+            Chassis chassis = null;
             try
             {
                 List<Chassis> lstChassis = DatabaseProcesses.ChassisDao.GetAll<Chassis>(appConn);
@@ -1023,8 +1023,8 @@ namespace SL_Processes.Processes
         /// <returns>Equipment found</returns>
         public OtherEquipment loadOtherEuipementData(AppConnectionString appConn, string Id)
         {
-            // No match gives null, and a failed load gives this empty OtherEquipment.
-            OtherEquipment otherEquipment = new OtherEquipment();
+            // No match and a failed load both give null.
+            OtherEquipment otherEquipment = null;
             try
             {
                 List<OtherEquipment> lstOtherEquipment = DatabaseProcesses.OtherEquipementDao.GetAll<OtherEquipment>(appConn);
