@@ -390,12 +390,12 @@ namespace SL_Processes.Processes
             {
                 if (!string.IsNullOrEmpty(connectionString))
                 {
-                    // Splitting on ';' and then '=' means a value that itself contains ';' or '='
-                    // is dropped, because the piece no longer splits into exactly two parts.
+                    // Splitting on ';' and then on the first '=' means a value that itself
+                    // contains ';' is cut at that character, while '=' inside a value is kept.
                     lstConnectionParams = connectionString.Split(';');
                     foreach (string oneParam in lstConnectionParams)
                     {
-                        oneConnectionParamString = oneParam.Split('=');
+                        oneConnectionParamString = oneParam.Split(new[] { '=' }, 2);
                         if (oneConnectionParamString.Length == 2)
                         {
                             if (!string.IsNullOrEmpty(oneConnectionParamString[0].Trim()) && !string.IsNullOrEmpty(oneConnectionParamString[1].Trim()))
