@@ -227,8 +227,7 @@ namespace SL_Processes.Processes
         /// <returns> the PK_ID values of the saved graph params </returns>
         public List<string> SaveListITGraphParams(AppConnectionString conn, List<ITGraphParams> listITGraphParams)
         {
-            // Keys are added in input order, one per item. The return value of each save is
-            // ignored, so a failed save still adds whatever key the copy holds.
+            // Keys are added in input order, one per item. A failed save adds an empty key.
             List<string> listAdaptTgpPkId = new List<string>();
             TGraphParams tpg = null;
             string result = string.Empty;
@@ -237,8 +236,12 @@ namespace SL_Processes.Processes
                 for (int i = 0; i < listITGraphParams.Count; i++)
                 {
                     tpg = ObjectConverter.GetOutObjectFromInObject<TGraphParams, ITGraphParams>(listITGraphParams[i]);
-                    GraphParamsDao.Save<TGraphParams>(ref tpg, conn);
-                    listAdaptTgpPkId.Add(tpg.PkId);
+                    result = string.Empty;
+                    if (GraphParamsDao.Save<TGraphParams>(ref tpg, conn))
+                    {
+                        result = tpg.PkId;
+                    }
+                    listAdaptTgpPkId.Add(result);
                 }
             }
             return listAdaptTgpPkId;
