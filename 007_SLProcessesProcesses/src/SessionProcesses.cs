@@ -393,8 +393,6 @@ namespace SL_Processes.Processes
                     {
                         delOk = ParamUserDao.Delete<ParamUser>(paramUser, appConn);
                     }
-
-                    delOk = true;
                 }
                 
             }
