@@ -207,8 +207,8 @@ namespace BriveVan.Processes
                                 break;
                         }
 
-                        // When intResult is 10, the else branch below overwrites it with 7,
-                        // because fC stays null for unsupported fields.
+                        // When intResult is 10, the else branch below keeps it, since 7 is
+                        // only set when no other code was assigned.
                         if (intResult == 0 && blAvailableUpdate && fC != null)
                         {
                             if (fC != null) fC.AuditTimeStamp = DateTime.Now;
@@ -266,7 +266,7 @@ namespace BriveVan.Processes
                                 intResult = 12;
                             }
                         }
-                        else
+                        else if (intResult == 0)
                         {
                             intResult = 7;
                         }
