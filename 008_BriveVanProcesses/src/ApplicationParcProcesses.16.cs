@@ -319,6 +319,8 @@ namespace BriveVan.Processes
                     chassisList.ForEach(delegate (Chassis chassis)
                     {
                         chassisTmp = chassisListRet.FirstOrDefault(cha => cha.PkId == chassis.PkId);
+                        if (chassisTmp != null)
+                        { LoadPropertiesOfChassis(ref chassisTmp, chassis); }
                     });
                 }
             }
