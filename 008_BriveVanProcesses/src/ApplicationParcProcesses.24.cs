@@ -214,10 +214,10 @@ namespace BriveVan.Processes
                 Sinister.SinisterDateFullStr + " asc"
             };
             List<Sinister> listParcSinister = SinisterDao.GetWithJoin<Sinister>(appConn, propNameLst, joinPair, paramWhere, null, orderBy);
-            // First() throws InvalidOperationException when the maintenance has no linked
+            // Null is returned when the maintenance has no linked
             // sinister. When several sinisters are linked, the one with the earliest SinisterDate
             // is returned because of the ascending order.
-            return listParcSinister.First();
+            return listParcSinister == null ? null : listParcSinister.FirstOrDefault();
         }
 
         /// <summary>
