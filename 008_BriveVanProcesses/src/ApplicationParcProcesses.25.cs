@@ -279,13 +279,13 @@ namespace BriveVan.Processes
                 }
 
                 // gateService only gets a prefix if a person or material filter came before it.
-                // From this point on, condition is always "and (", because gate, wash or repair is
-                // never the first criterion once any earlier one exists.
+                // Wash and repair likewise get a prefix only if an earlier criterion was added.
                 if (gateService)
                     parameters.Add(condition + FAccreditedCard.GateServiceFullStr, 1);
-                condition = "and (";
+                condition = parameters.Count > 0 ? "and (" : string.Empty;
                 if (washService)
                     parameters.Add(condition + FAccreditedCard.WashServiceFullStr, 1);
+                condition = parameters.Count > 0 ? "and (" : string.Empty;
                 if (repairService)
                     parameters.Add(condition + FAccreditedCard.RepairServiceFullStr, 1);
 
