@@ -82,8 +82,9 @@ namespace BriveVan.Processes
                                     fArticle.ID_FStore_Single = fStoreId;
                                 });
                                 // Forcing the flag here means any article update also fills the
-                                // other tables. The article changes are only tracked by the
-                                // context; they are written by the next SubmitChanges call below.
+                                // other tables. The article changes are written right away,
+                                // before the other tables are processed.
+                                dbParc.SubmitChanges();
                                 setOneID_F_Store = true;
                             }
                             if (setOneID_F_Store == true)
