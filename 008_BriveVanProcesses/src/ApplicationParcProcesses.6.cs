@@ -297,12 +297,13 @@ namespace BriveVan.Processes
                     }
                     else
                     {
-                        // Without a store reference, this query filters on the reference alone. It
-                        // has no condition on Inactive or on store, and FirstOrDefault takes
-                        // whichever matching row comes first.
+                        // Without a store reference, only active articles are considered, as in
+                        // IsExistingArticleInDb, and FirstOrDefault takes whichever matching row
+                        // comes first.
                         pkFA = (from fArticle in parcDB1DataContext.F_Articles
                                     where
-                                        fArticle.Reference.ToUpper().Trim() == reference.ToUpper()
+                                        fArticle.Inactive == false
+                                        && fArticle.Reference.ToUpper().Trim() == reference.ToUpper()
                                     select fArticle.PK_FA).FirstOrDefault();
                     }
 
