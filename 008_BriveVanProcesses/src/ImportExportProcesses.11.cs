@@ -225,8 +225,8 @@ namespace BriveVan.Processes
                                 string errorFileFullPath = Path.Combine(directory, TireImportExport.ERROR_FILE_PATH);
 
                                 WriteLinesFailedInFile(listLineFailed, errorFileFullPath);
-                                // False means only that some lines were rejected and written to
-                                // the error file. Exceptions are logged and still return true.
+                                // False means that some lines were rejected and written to
+                                // the error file. Exceptions are logged and also return false.
                                 return false;
                             }
                         }
@@ -236,6 +236,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
 
             return true;
@@ -271,6 +272,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
 
             return true;
@@ -383,8 +385,8 @@ namespace BriveVan.Processes
         /// <summary>
         /// Reads importFile line by line, applies the header, line and column filters, maps each
         /// remaining line to a Tire, and saves all accepted tires in one call. It returns the
-        /// rejected lines with their error type. An empty list means either no rejections or a
-        /// failure that was logged.
+        /// rejected lines with their error type. An empty list means no rejections. A failure is
+        /// logged and rethrown.
         /// </summary>
         private List<KeyValuePair<IImportExportErrorData, EImportExportError>> DoImportTireFile(AppConnectionString parcConn, AppConnectionString dbConn, string importFile, TireImportExport tireConfig)
         {
@@ -507,12 +509,12 @@ namespace BriveVan.Processes
                                         if ((index + cont.FieldSize) <= currentLine.Length)
                                         {
                                             fieldTmp = currentLine.Substring(index, cont.FieldSize);
-                                            // Only the text before the first space is kept. For a
+                                            // Only the trailing padding spaces are removed. For a
                                             // 10-wide column holding "AB 12     ", the field
-                                            // becomes "AB", so a fixed-width value cannot contain
-                                            // an inner space.
-                                            int spaceIndex = fieldTmp.IndexOf(" ");
-                                            if (spaceIndex >= 0)
+                                            // becomes "AB 12", so the text after an inner space
+                                            // is kept.
+                                            int spaceIndex = fieldTmp.TrimEnd(' ').Length;
+                                            if (spaceIndex < fieldTmp.Length)
                                             {
                                                 fieldTmp = fieldTmp.Substring(0, spaceIndex);
                                             }
@@ -525,7 +527,7 @@ namespace BriveVan.Processes
                             }
 
                             // Field trimming runs for both the delimited and the fixed-width
-                            // paths, after any fixed-width truncation at the first space.
+                            // paths and removes every space, so "AB 12" is stored as "AB12".
                             fields = RemoveSpaceToListFields(fields);
 
                             tireDATemp = SetPropertiesInTireDataObject(fields, tireConfig, out errorEI, out errorInfo);
@@ -588,8 +590,8 @@ namespace BriveVan.Processes
                 }
 
                 // Saving happens once, after the whole file has been read. An exception anywhere
-                // in the loop therefore means nothing from the file is saved, and the error list
-                // returned so far may be incomplete.
+                // in the loop therefore means nothing from the file is saved, and the exception is
+                // passed on to the caller.
                 if ((tireFromFileList != null) && (tireFromFileList.Count > 0))
                 {
                     ApplicationParcDao.SaveTireListInDb(parcConn, tireFromFileList);
@@ -599,14 +601,15 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                throw;
             }
 
             return listLineFailed;
         }
 
         /// <summary>
-        /// The result is always true, even when writing failed and the exception was only logged. A
-        /// null tirelist throws inside the try and still returns true, possibly leaving a partly
+        /// The result is false when writing failed and the exception was logged. A
+        /// null tirelist throws inside the try and returns false, possibly leaving a partly
         /// written or empty file.
         /// </summary>
         private bool DoExportTire(AppConnectionString parcConn, AppConnectionString dbConn, string exportFile, TireImportExport tireConfig, List<ITire> tirelist)
@@ -647,6 +650,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                ret = false;
             }
 
             return ret;
