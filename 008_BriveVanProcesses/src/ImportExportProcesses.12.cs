@@ -230,20 +230,23 @@ namespace BriveVan.Processes
 
                             // recuperation des données de l'article
                             article = SetPropertiesInArticleDataObject(fields, articleConfig, out error, out importInfo);
+                            EImportExportError otherError;
+                            string otherInfo;
                             // recuperation des données de rate
-                            rate = SetPropertiesInRateDataObject(fields, articleConfig, out error, out importInfo);
+                            rate = SetPropertiesInRateDataObject(fields, articleConfig, out otherError, out otherInfo);
                             // recuperation des données de l'inventory
-                            currentInventory = SetPropertiesInInventoryDataObject(fields, articleConfig, out error, out importInfo);
+                            currentInventory = SetPropertiesInInventoryDataObject(fields, articleConfig, out otherError, out otherInfo);
 
                             inventoryId = string.Empty;
 
                             // The store reference column is mapped into ID_FStore_Single. It is
                             // taken out and cleared here, so the raw reference is never saved on
                             // the article. It is then used to choose the store and to narrow the
-                            // article lookups.
-                            currentLinePartialReference = article.ID_FStore_Single;
+                            // article lookups. A line whose article part does not decode has no
+                            // article and is reported with its error further down.
+                            currentLinePartialReference = article != null ? article.ID_FStore_Single : string.Empty;
 
-                            article.ID_FStore_Single = string.Empty;
+                            if (article != null) article.ID_FStore_Single = string.Empty;
 
                             if (!string.IsNullOrEmpty(currentLinePartialReference))
                             {
@@ -272,9 +275,9 @@ namespace BriveVan.Processes
                             // The same pattern applies to the supplier. The raw reference is
                             // cleared and replaced only by a resolved id, so an unknown supplier
                             // reference leaves the article with no supplier.
-                            currentLinePartialThirdId = article.ID_F_Third;
+                            currentLinePartialThirdId = article != null ? article.ID_F_Third : string.Empty;
 
-                            article.ID_F_Third = string.Empty;
+                            if (article != null) article.ID_F_Third = string.Empty;
 
                             if (!string.IsNullOrEmpty(currentLinePartialThirdId))
                             {
@@ -299,13 +302,13 @@ namespace BriveVan.Processes
 
                                 // OrderFilter is a 1-based column number, valid from 1 to the
                                 // number of configured columns. A non-numeric value throws, the
-                                // outer catch ends the import, and only the failures gathered so
-                                // far are returned.
+                                // outer catch ends the import, and the failures gathered so far
+                                // are returned with an entry for the failing line.
                                 if (!string.IsNullOrEmpty(articleConfig.OrderFilter)
                                 && Convert.ToInt32(articleConfig.OrderFilter) > 0
                                 && Convert.ToInt32(articleConfig.OrderFilter) <= articleConfig.ColumnsConfigurationList.Count())
                                 {
-                                    filterToCheck = fields[Convert.ToInt32(articleConfig.OrderFilter) - 1];
+                                    filterToCheck = Convert.ToInt32(articleConfig.OrderFilter) <= fields.Count ? fields[Convert.ToInt32(articleConfig.OrderFilter) - 1] : string.Empty;
                                     // si la coulmn du filtre a une valeur supérieur a 0 et inférieur a la taille de la ligne
                                     if (filterToCheck.Length > 0 && filterToCheck.Length < currentLine.Length)
                                     {
@@ -551,8 +554,9 @@ namespace BriveVan.Processes
             catch (Exception exc)
             {
                 // Any exception ends the whole import. Rows already saved stay in the database,
-                // and only the failures gathered so far are returned.
+                // and the failures gathered so far are returned with an entry for the failing line.
                 Solid.Tools.Logs.LogsTool.New(exc.TargetSite.DeclaringType.FullName + "\n" + exc.TargetSite.Name + "() " + exc.Message + " " + exc.StackTrace);
+                failedList.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(new IImportExportErrorData() { LineNumber = line, DataInformation = "Err03: " + exc.Message + " " }, EImportExportError.Other));
             }
 
             return failedList;
@@ -588,9 +592,10 @@ namespace BriveVan.Processes
             catch (Exception exc)
             {
                 Solid.Tools.Logs.LogsTool.New(exc.TargetSite.DeclaringType.FullName + "\n" + exc.TargetSite.Name + "() " + exc.Message + " " + exc.StackTrace);
+                ret = false;
             }
 
-            // Failures are only logged, so this always returns true.
+            // Failures are logged and make this return false.
             return ret;
         }
 
@@ -757,9 +762,9 @@ namespace BriveVan.Processes
                             {
                                 string failedFile = System.IO.Path.Combine(directory, ThirdImportExport.ERROR_FILE_PATH);
                                 WriteLinesFailedInFile(failedList, failedFile);
-                                // false means only that some lines failed and were written to the
-                                // error file. Missing files, invalid settings and exceptions all
-                                // still return true.
+                                // false means that some lines failed and were written to the
+                                // error file, or that an exception occurred. Missing files and
+                                // invalid settings still return true.
                                 return false;
                             }
                         }
@@ -769,6 +774,7 @@ namespace BriveVan.Processes
             catch (Exception exc)
             {
                 Solid.Tools.Logs.LogsTool.New(exc.TargetSite.DeclaringType.FullName + "\n" + exc.TargetSite.Name + "() " + exc.Message + " " + exc.StackTrace);
+                return false;
             }
 
             return true;
@@ -871,8 +877,8 @@ namespace BriveVan.Processes
                         object objDeclared = fkConfig;
                         XMLManagerTool.WriteXML(fullName, objDeclared, fkConfig.GetType());
                         // Returns the full path written, or an empty string when the settings are
-                        // null or cannot be converted. If WriteXML throws, the name chosen before
-                        // the call is returned.
+                        // null or cannot be converted. If WriteXML throws, an empty string is
+                        // returned.
                         filename = fullName;
                     }
                     else
@@ -884,6 +890,7 @@ namespace BriveVan.Processes
             catch (Exception exc)
             {
                 Solid.Tools.Logs.LogsTool.New(exc.TargetSite.DeclaringType.FullName + "\n" + exc.TargetSite.Name + "() " + exc.Message + " " + exc.StackTrace);
+                filename = string.Empty;
             }
 
             return filename;
