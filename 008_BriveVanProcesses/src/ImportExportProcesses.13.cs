@@ -178,16 +178,16 @@ namespace BriveVan.Processes
             }
             catch (Exception e)
             {
-                // Any exception ends the import and is only logged; the errors gathered so far are
-                // still returned, so the caller cannot tell a crash from success.
+                // Any exception ends the import; it is logged and passed on to the caller.
                 LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace);
+                throw;
             }
             return errorList;
         }
 
         /// <summary>
-        /// Writes an optional header, then one formatted line per item. The result is always true,
-        /// even after a logged exception.
+        /// Writes an optional header, then one formatted line per item. The result is false after a
+        /// logged exception.
         /// </summary>
         private bool DoExportThird( AppConnectionString parcConn, AppConnectionString dbConn, string exportFile, ThirdImportExport thirdConfig, List<IThird> thirdlist)
         {
@@ -200,9 +200,8 @@ namespace BriveVan.Processes
 
             try
             {
-                // File.OpenWrite does not truncate, so a longer existing file keeps trailing bytes
-                // past the new content.
-                using (var sWrite = new StreamWriter(File.OpenWrite(exportFile)))
+                // File.Create truncates an existing file before the new content is written.
+                using (var sWrite = new StreamWriter(File.Create(exportFile)))
                 {
                     if (thirdConfig.HaveHeader)
                     {
@@ -223,6 +222,7 @@ namespace BriveVan.Processes
             catch (Exception e)
             {
                 LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace);
+                ret = false;
             }
             return ret;
         }
@@ -318,8 +318,8 @@ namespace BriveVan.Processes
         }
 
         /// <summary>
-        /// Returns false only when the import ran and reported rejected lines; a missing file, an
-        /// unreadable or mismatched configuration, or an exception all return true.
+        /// Returns false when the import ran and reported rejected lines or when an exception
+        /// occurs; a missing file or an unreadable or mismatched configuration returns true.
         /// </summary>
         public bool ImportChassisFromFile(AppConnectionString parcConn, AppConnectionString dbConn, string configFile, string importFile, string directory)
         {
@@ -361,6 +361,7 @@ namespace BriveVan.Processes
             catch (Exception e)
             {
                 LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace);
+                return false;
             }
             return true;
         }
@@ -393,6 +394,7 @@ namespace BriveVan.Processes
             catch (Exception e)
             {
                 LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace);
+                return false;
             }
             return true;
         }
@@ -699,13 +701,14 @@ namespace BriveVan.Processes
             catch (Exception e)
             {
                 LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace);
+                throw;
             }
             return errorList;
         }
 
         private bool DoExportChassis(AppConnectionString parcConn, AppConnectionString dbConn, string exportFile, ChassisImportExport chassisConfig, List<IChassis> chassislist)
         {
-            // Always returns true; write failures are only logged.
+            // Returns false when writing fails; the failure is logged.
             bool ret = true;
 
             FkImportExportBase fkConfig = ObjectConverter.GetOutObjectFromInObject<FkImportExportBase, ChassisImportExport>(chassisConfig);
@@ -715,9 +718,8 @@ namespace BriveVan.Processes
 
             try
             {
-                // File.OpenWrite does not truncate; exporting over a longer existing file leaves
-                // its old tail in place.
-                using (var sWrite = new StreamWriter(File.OpenWrite(exportFile)))
+                // File.Create truncates an existing file before the new content is written.
+                using (var sWrite = new StreamWriter(File.Create(exportFile)))
                 {
                     if (chassisConfig.HaveHeader)
                     {
@@ -738,6 +740,7 @@ namespace BriveVan.Processes
             catch (Exception e)
             {
                 LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace);
+                ret = false;
             }
             return ret;
         }
