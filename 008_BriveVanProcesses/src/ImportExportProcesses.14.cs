@@ -72,14 +72,14 @@ namespace BriveVan.Processes
             }
             catch (Exception ex)
             {
-                // Any exception is only logged, so callers receive true after a failure here, just
-                // as after a successful import.
+                // Any exception is logged and the import is reported as failed.
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" +
                               ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
             // True also covers every case where the configuration was rejected or a file was
-            // missing; false means only that some lines were rejected and written to the error
-            // file.
+            // missing; false means that some lines were rejected and written to the error
+            // file, or that an exception occurred.
             return true;
         }
 
@@ -119,6 +119,7 @@ namespace BriveVan.Processes
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" +
                               ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
             return true;
         }
@@ -206,6 +207,7 @@ namespace BriveVan.Processes
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" +
                              ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                fileName = string.Empty;
             }
             return fileName;
         }
