@@ -282,9 +282,9 @@ namespace BriveVan.Processes
             }
             catch (Exception ex)
             {
-                // Any exception is only logged and the method still returns true, so a thrown
-                // import is not distinguishable from success by the return value.
+                // Any exception is logged and the method returns false.
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
 
             return true;
@@ -329,6 +329,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
 
             return true;
@@ -406,7 +407,7 @@ namespace BriveVan.Processes
                         object o = io;
                         XMLManagerTool.WriteXML(fullPath, o, io.GetType());
                         // On success the full path is returned, not just the file name; an
-                        // exception leaves whatever value fileName held before the failure.
+                        // exception returns an empty string.
                         fileName = fullPath;
                     }
                     else
@@ -419,6 +420,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                fileName = string.Empty;
             }
 
             return fileName;
