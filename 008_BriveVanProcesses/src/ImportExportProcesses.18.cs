@@ -591,9 +591,8 @@ namespace BriveVan.Processes
                                     {
                                         // With OrderFilter "3" the third parsed field is tested.
                                         // In delimited mode a line can split into fewer fields
-                                        // than configured columns, so this index can go past the
-                                        // end of the list and throw.
-                                        string orderFilter = fields[Convert.ToInt32(otherEquipmentConfig.OrderFilter) - 1];
+                                        // than configured columns; a missing column is then empty.
+                                        string orderFilter = Convert.ToInt32(otherEquipmentConfig.OrderFilter) <= fields.Count ? fields[Convert.ToInt32(otherEquipmentConfig.OrderFilter) - 1] : string.Empty;
                                         // An empty filter column drops the line. So does one whose
                                         // length is not below the whole line's, as when a line is
                                         // a single field.
@@ -625,10 +624,11 @@ namespace BriveVan.Processes
                                 // the time taken once before the read loop.
                                 otherEquipment.AuditTimeStamp = dt;
                                 otherEquipmentNew = ObjectConverter.GetOutObjectFromInObject<IOtherEquipment, OtherEquipment>(otherEquipment);
-                                // This looks only in the database, not in the pending list, so two
-                                // lines with the same name in one file are both queued. Names
-                                // already stored are reported as Err02 and left out.
-                                if (ApplicationParcDao.IsExistingOtherEquipmentInDb(parcConn, otherEquipmentNew.Name))
+                                // This looks in the database and in the pending list, both
+                                // ignoring case. Names already stored or already queued are
+                                // reported as Err02 and left out.
+                                if (ApplicationParcDao.IsExistingOtherEquipmentInDb(parcConn, otherEquipmentNew.Name)
+                                    || otherEquipmentList.Any(o => !string.IsNullOrEmpty(o.Name) && string.Equals(o.Name, otherEquipmentNew.Name, StringComparison.OrdinalIgnoreCase)))
                                 {
                                     lineInErreur = "Err02: " + Languages.Strings.OTHEREQUIPMENT + " = " + otherEquipmentNew.Name; 
                                     errorList.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(new IImportExportErrorData()
@@ -748,7 +748,7 @@ namespace BriveVan.Processes
         /// <returns></returns>
         private bool DoExportOtherEquipment(AppConnectionString parcConn, AppConnectionString dbConn, string exportFile, OtherEquipmentImportExport otherEquipmentConfig, List<IOtherEquipment> otherEquipmentlist)
         {
-            // The method returns true even when an exception stops the write partway.
+            // The method returns false when an exception stops the write.
             bool ret = true;
             FkImportExportBase fkConfig = ObjectConverter.GetOutObjectFromInObject<FkImportExportBase, OtherEquipmentImportExport>(otherEquipmentConfig);
             IOtherEquipment otherEquipment = null;
@@ -780,6 +780,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 Solid.Tools.Logs.LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                ret = false;
             }
             return ret;
         }
