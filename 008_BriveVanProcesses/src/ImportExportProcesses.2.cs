@@ -95,6 +95,7 @@ namespace BriveVan.Processes
 
 
                 var _IGateLines = new List<IGateLine>();
+                var gateLinesToDelete = new List<IGateLine>();
                 GateLine lineRead = null;
 				string line_data = string.Empty;
                 List<string> fields = null;
@@ -809,7 +810,7 @@ namespace BriveVan.Processes
                                                 var igateLineExistingList = ObjectConverter.GetListObjectsOutListFromInList<IGateLine, GateLine>(gateLineExistingList);
                                                 if (igateLineExistingList != null && igateLineExistingList.Count > 0)
                                                 {
-                                                    isDelete = TreatmentDao.DeleteGateLineListInDb(parcConn, igateLineExistingList);
+                                                    gateLinesToDelete.AddRange(igateLineExistingList);
                                                 }
                                             }
                                         }
@@ -918,6 +919,10 @@ namespace BriveVan.Processes
                             }
                         }
                     });
+                    if (gateLinesToDelete.Count > 0)
+                    {
+                        TreatmentDao.DeleteGateLineListInDb(parcConn, gateLinesToDelete);
+                    }
                     TreatmentDao.SaveGateLineListInDb(parcConn, _IGateLines);
                 }
 
