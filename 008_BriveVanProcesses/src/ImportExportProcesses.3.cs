@@ -200,8 +200,8 @@ namespace BriveVan.Processes
         }
         /// <summary>
         /// Writes an optional header and then one formatted line per gate line. Always returns
-        /// true; a failure is only logged. File.OpenWrite does not truncate, so a shorter export
-        /// over an existing longer file leaves old bytes at the end.
+        /// true; a failure is only logged. An existing file is truncated before writing, so
+        /// nothing of an earlier export remains.
         /// </summary>
         private bool DoExportGateFile(AppConnectionString parcConn, AppConnectionString dbConn
                                     , string exportFile
@@ -215,7 +215,7 @@ namespace BriveVan.Processes
             try
             {
 
-                using (StreamWriter sWrite = new StreamWriter(File.OpenWrite(exportFile)))
+                using (StreamWriter sWrite = new StreamWriter(File.Create(exportFile)))
                 {
                     if (gateConfig.HaveHeader)
                     {
