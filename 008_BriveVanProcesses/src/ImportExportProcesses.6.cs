@@ -280,9 +280,10 @@ namespace BriveVan.Processes
             }
             catch (Exception myException)
             {
-                // Exceptions are logged and not rethrown, so the method then returns true as if
-                // the import had worked.
+                // Exceptions are logged and not rethrown, and the method then returns false so
+                // the caller knows the import did not work.
                 LogsTool.New(myException.TargetSite.DeclaringType.FullName + "\n" + myException.TargetSite.Name + "() " + myException.Message + " " + myException.StackTrace);
+                return false;
             }
             return true;
         }
@@ -318,9 +319,10 @@ namespace BriveVan.Processes
             }
             catch (Exception myException)
             {
-                // As in the file-based import, a logged exception still leads to true being
+                // As in the file-based import, a logged exception leads to false being
                 // returned.
                 LogsTool.New(myException.TargetSite.DeclaringType.FullName + "\n" + myException.TargetSite.Name + "() " + myException.Message + " " + myException.StackTrace);
+                return false;
             }
             return true;
         }
