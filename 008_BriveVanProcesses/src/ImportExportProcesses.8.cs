@@ -164,7 +164,7 @@ namespace BriveVan.Processes
                         // every import, even when some lines failed.
                         TreatmentDao.UpdateCalculateLevelDateForAllHardwareControlOfDb(parcConn, DateTime.Now.Date);
                         TreatmentDao.DoWorkUpdateHardwareControlTodayOfDb(parcConn, dbConn, DateTime.Now.Date);
-                        // Returns false only when rejected lines exist; an exception or invalid
+                        // Returns false when rejected lines exist or an exception occurs; an invalid
                         // configuration still returns true.
                         if (datasError != null && datasError.Count > 0)
                         {
@@ -180,6 +180,7 @@ namespace BriveVan.Processes
             catch (Exception e)
             {
                 LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace);
+                return false;
             }
             return true;
         }
@@ -648,8 +649,10 @@ namespace BriveVan.Processes
             catch (Exception e)
             {
                 // Any exception stops reading, but errors already collected are still returned and
-                // written to the error file.
+                // written to the error file, with an entry for the line where reading stopped.
                 LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace);
+                datasError.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>
+                    (new IImportExportErrorData { LineNumber = lineCounter, DataInformation = e.Message }, EImportExportError.Other));
             }
             return datasError;
         }
