@@ -528,9 +528,9 @@ namespace BriveVan.Processes
                                     {
                                         // fields can hold fewer entries than configured columns,
                                         // because a column with no Term and a SizeResult of 0 adds
-                                        // nothing. In that case this index can fall outside the
-                                        // list.
-                                        valueFilterRequired = fields[Convert.ToInt32(odometeurConfig.OrderFilter) - 1];
+                                        // nothing. In that case the filter value is taken as
+                                        // empty.
+                                        valueFilterRequired = Convert.ToInt32(odometeurConfig.OrderFilter) <= fields.Count ? fields[Convert.ToInt32(odometeurConfig.OrderFilter) - 1] : string.Empty;
 
                                             // Si la ligne n'est pas plus grande que la valeur du filtre alors 
                                             if (valueFilterRequired.Length > 0 && valueFilterRequired.Length < currentLine.Length)
