@@ -181,8 +181,8 @@ namespace BriveVan.Processes
         }
 
         /// <summary>
-        /// Returns false only when lines failed and were written to the error file. A missing file,
-        /// an unreadable or mismatched configuration, or an exception all return true, so true does
+        /// Returns false when lines failed and were written to the error file, or on an exception.
+        /// A missing file or an unreadable or mismatched configuration returns true, so true does
         /// not mean anything was imported.
         /// </summary>
         public bool ImportGateLineFromFile(AppConnectionString parcConn, AppConnectionString dbConn, string configFile, string importFile,
@@ -237,6 +237,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
 
             return true;
@@ -275,6 +276,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
 
             return true;
