@@ -77,7 +77,6 @@ namespace BriveVan.Processes {
                                     // Each key after the first carries its own "and (" prefix, so
                                     // the order of adding sets how the filter is joined.
                                     dicParams.Add("and (" + FuelLine.ProductCodeFullStr, productCode);
-                                    dicParams.Add("and (" + FuelLine.RefuelingFullStr, true);
                                     // The range is from the latest refill, inclusive, to dt,
                                     // exclusive. That refill is therefore always the first line
                                     // kept.
