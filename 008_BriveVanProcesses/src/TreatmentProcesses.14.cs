@@ -465,13 +465,12 @@ namespace BriveVan.Processes
                                     restHrBeforeProvided = control.ProvidedTime - actualValueHour;
                                     if (parcCtrl.AlertHrBefore > 0)
                                     {
-                                        // The divisor is AlertHrBefore multiplied by 3600, while
-                                        // restHrBeforeProvided is ProvidedTime minus the current
-                                        // hour reading with no such factor. With ProvidedTime
-                                        // 1200, a reading of 1000 and AlertHrBefore 100, the
-                                        // result is 200 / 360000, about 0.00056, which rounds to
-                                        // 0.00 below. Keep the numerator and the divisor in the
-                                        // same unit if either side changes.
+                                        // ProvidedTime and the hour reading are in seconds, so
+                                        // AlertHrBefore, in hours, is multiplied by 3600. With
+                                        // ProvidedTime 4320000 (1200 h), a reading of 3600000
+                                        // (1000 h) and AlertHrBefore 100, the result is 720000 /
+                                        // 360000, which is 2. Keep the numerator and the divisor
+                                        // in the same unit if either side changes.
                                         restHrBeforeProvidedInPercent = (double)restHrBeforeProvided / (double)(parcCtrl.AlertHrBefore * 3600);
                                         if (restHrBeforeProvided < 0)
                                         {
@@ -568,10 +567,10 @@ namespace BriveVan.Processes
                                     // AlertDaysBefore is divided here without the
                                     // greater-than-zero check used above. ProvidedDate has just
                                     // been set to today, so restDaysBeforeProvided is 0. With
-                                    // AlertDaysBefore 0 this gives 0/0 = NaN, and with a negative
-                                    // window it gives -0. Both then meet the comparison below
-                                    // differently than a positive window does.
-                                    restDaysBeforeProvidedInPercent = (double)restDaysBeforeProvided / (double)parcCtrl.AlertDaysBefore;
+                                    // AlertDaysBefore 0 no division is done and the percent is 0,
+                                    // and with a negative window it gives -0, which the
+                                    // comparison below also turns into 0.
+                                    restDaysBeforeProvidedInPercent = parcCtrl.AlertDaysBefore != 0 ? (double)restDaysBeforeProvided / (double)parcCtrl.AlertDaysBefore : 0;
                                     if (restDaysBeforeProvidedInPercent <= 1)
                                     {
                                         restDaysBeforeProvidedInPercent = 0;
@@ -589,7 +588,7 @@ namespace BriveVan.Processes
                                     control.ProvidedDate = StartDate;
                                     ProvidedDate = control.ProvidedDate.Date;
                                     restDaysBeforeProvided = (int)ProvidedDate.Subtract(StartDate).TotalDays;
-                                    restDaysBeforeProvidedInPercent = (double)restDaysBeforeProvided / (double)parcCtrl.AlertDaysBefore;
+                                    restDaysBeforeProvidedInPercent = parcCtrl.AlertDaysBefore != 0 ? (double)restDaysBeforeProvided / (double)parcCtrl.AlertDaysBefore : 0;
                                     if (restDaysBeforeProvidedInPercent <= 1)
                                     {
                                         restDaysBeforeProvidedInPercent = 0;
