@@ -222,20 +222,20 @@ namespace BriveVan.Processes
         public static double AverageHrForDay(DateTime dtEntry, int hrEntry, int actualHr)
         {
             double retDouble = 0;
-            int days = 0;
+            double days = 0;
 
             DateTime now = DateTime.Now;
             now = now.Date;
 
-            // days is the int result of GMT.ConvertStringToSec applied to the day count rendered
-            // as text under the current culture.
-            days = GMT.ConvertStringToSec(now.Subtract(dtEntry).TotalDays.ToString());
+            // days is the day count since the entry date, as in AverageKmForDay.
+            days = now.Subtract(dtEntry).TotalDays;
 
             if (actualHr > hrEntry && actualHr >= 0 && hrEntry >= 0 && days > 0)
             {
-                // Both operands are int, so this is integer division and the fraction is dropped
-                // before the value becomes a double. For example, 7 / 2 gives 3.0.
-                retDouble = (actualHr - hrEntry) / days;
+                // The hour readings are in seconds, so the difference is turned into hours, and
+                // days is a double, so the fraction is kept. For example, 25200 seconds over 2
+                // days gives 3.5.
+                retDouble = (actualHr - hrEntry) / 3600.0 / days;
             }
 
             if (retDouble < 0)
