@@ -37,10 +37,10 @@ namespace BriveVan.Processes
 					{
 						WorkingTimesCalcul existWtd = null;
 						WorkingTimesCalcul wtc = null;
-						// The day capacity counts every activity of the vehicle, not only those
-						// since the start of the operating year, at 86400 seconds per activity; 10
-						// activities give 864000 seconds.
-						DSCSinceBeginYear = 86400 * tcalActivitiesOfVeh.Count;
+						// The day capacity counts only the activities since the start of the
+						// operating year, at 86400 seconds per activity; 10 activities give
+						// 864000 seconds.
+						DSCSinceBeginYear = 86400 * tcaOrdered.Count;
 						DFSinceBeginYear = tcaOrdered.Sum(tca => tca.TotalDriving);
 						DWSinceBeginYear = tcaOrdered.Sum(tca => tca.TotalWorking);
 						DTSinceBeginYear = tcaOrdered.Sum(tca => tca.TotalWaiting);
@@ -68,10 +68,9 @@ namespace BriveVan.Processes
 					{
 						WorkingTimesCalcul existPerWtd = null;
 						WorkingTimesCalcul wtc = null;
-						// As above, the capacity counts all activities of the vehicle, while the
-						// summed times count only those since the start of the period, so the same
-						// capacity is used for the year and the period figures.
-						DSCSinceBeginYear = 86400 * tcalActivitiesOfVeh.Count;
+						// As above, the capacity counts only the activities since the start of the
+						// period, the same ones as the summed times.
+						DSCSinceBeginYear = 86400 * tcaPerOrdered.Count;
 						DFSinceBeginYear = tcaPerOrdered.Sum(tca => tca.TotalDriving);
 						DWSinceBeginYear = tcaPerOrdered.Sum(tca => tca.TotalWorking);
 						DTSinceBeginYear = tcaPerOrdered.Sum(tca => tca.TotalWaiting);
@@ -119,9 +118,9 @@ namespace BriveVan.Processes
 				double UseRate = 0;
 				if (totalWTCUnit > 0 && totalTimeForDays > 0)
 				{
-					// The rate is the day capacity divided by the summed times, so it grows as
-					// usage falls; 864000 seconds over 216000 counted seconds gives 4.0.
-					UseRate = (double)totalTimeForDays / totalWTCUnit;
+					// The rate is the summed times divided by the day capacity, so it grows with
+					// usage; 216000 counted seconds over 864000 seconds gives 0.25.
+					UseRate = (double)totalWTCUnit / totalTimeForDays;
 					if (UseRate < 0) { UseRate = 0; }
 				}
 				wtc = new WorkingTimesCalcul();
