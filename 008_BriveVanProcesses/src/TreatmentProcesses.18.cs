@@ -608,9 +608,9 @@ namespace BriveVan.Processes
             }
             catch (Exception ex)
             {
-                // The exception is logged and not rethrown. The method returns the value success
-                // held before the failure, which is true if no delete had run yet.
+                // The exception is logged and not rethrown. The method then returns false.
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
+                success = false;
             }
 
             return success;
