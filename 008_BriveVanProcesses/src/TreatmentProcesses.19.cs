@@ -288,8 +288,8 @@ namespace BriveVan.Processes
                 }
                 sbrWhere.Append("_)_");
                 // si les bornes ne sont pas des valeurs vides
-                if (begin.Subtract(EmptyValues.DATETIME).TotalSeconds >= 0
-                    && end.Subtract(EmptyValues.DATETIME).TotalSeconds >= 0)
+                if (begin.Subtract(EmptyValues.DATETIME).TotalSeconds > 0
+                    && end.Subtract(EmptyValues.DATETIME).TotalSeconds > 0)
                 {
                     // Both the begin date and the end time must fall inside [begin, end] with
                     // inclusive bounds. An activity that only overlaps the period at one edge is
@@ -363,8 +363,7 @@ namespace BriveVan.Processes
         {
             // Overload for several drivers. All their rule days are loaded in one call, then
             // handled driver by driver. Any exception is logged with the throwing method's type
-            // and name and is not rethrown, so callers cannot tell a failure from having nothing
-            // to delete.
+            // and name and is then rethrown, so callers see the failure.
             List<REECRulesDay> reecRulesDay = null;
             var BeignDateAfter = DateTime.MinValue;
             var EndDateAfter = DateTime.MinValue;
@@ -407,6 +406,7 @@ namespace BriveVan.Processes
                              ex.Message + " " +
                              ex.StackTrace,
                              true);
+                throw;
             }
         }
 
@@ -469,9 +469,8 @@ namespace BriveVan.Processes
         /// <param name="EndDateFilter">End date of the period</param>
         public void DeleteOldREECRulesDays(AppConnectionString dbConn, List<string> DriverId, DateTime BeginDateFilter, DateTime EndDateFilter)
         {
-            // Same as the first list overload but without dayFinishInPeriod. It also differs in
-            // its error handling: the exception is logged and then rethrown, so the caller sees
-            // the failure.
+            // Same as the first list overload but without dayFinishInPeriod. Its error handling
+            // also logs the exception and then rethrows it, so the caller sees the failure.
             List<REECRulesDay> reecRulesDay = null;
             var BeignDateAfter = DateTime.MinValue;
             var EndDateAfter = DateTime.MinValue;
