@@ -171,7 +171,7 @@ namespace BriveVan.Processes
                 }
             }
 
-            if (listThirdAddressLink != null && listThirdAddressLink.Count > 0)
+            if (listThirdAddressLink != null && listThirdAddressLink.Count > 0 && listAllAddress != null)
             {
                 listThirdAddressLinksToKeep = new List<ThirdAddressLinks>();
                 listThirdAddressLinksToDelete = new List<ThirdAddressLinks>();
