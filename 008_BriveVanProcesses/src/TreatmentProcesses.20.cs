@@ -321,6 +321,11 @@ namespace BriveVan.Processes
                 }
                 whereClause.Append(@"_)_");
 
+                if (withOutManual)//Condition to remove from selection anomalies concerning manual tcal
+                {
+                    whereClause.Append(@"and (" + TCalActivity.TypeDataSourceFullStr + " <> " + (byte)SL_Tools.Enums.EDataTypes.Manual + " or " + TCalActivity.SlotFullStr + " = " + (byte)SL_Tools.Enums.ECardSlot.CorrectedActivities + @"_)_");
+                }
+
                 // This works the same as the overload by pkList: when the dates are before the
                 // empty-date marker, the period filter is left out.
                 if (begin.Subtract(SL_ToolsSLV.Constants.EmptyValues.DATETIME).TotalSeconds >= 0 && end.Subtract(SL_ToolsSLV.Constants.EmptyValues.DATETIME).TotalSeconds >= 0)
