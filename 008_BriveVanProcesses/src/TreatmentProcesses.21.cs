@@ -60,7 +60,7 @@ namespace BriveVan.Processes
             // An empty or null id skips the delete and returns false.
             if (!string.IsNullOrEmpty(idInvoice))
             {
-                isDeleted = InvoiceDao.DeleteAllByCriteria<FuelLine>(parcConn, "F_Invoice.PK_FI", idInvoice);
+                isDeleted = InvoiceDao.DeleteAllByCriteria<Invoice>(parcConn, "F_Invoice.PK_FI", idInvoice);
             }
 
             return isDeleted;
