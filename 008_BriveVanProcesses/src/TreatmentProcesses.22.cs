@@ -184,13 +184,13 @@ namespace BriveVan.Processes
             return res;
         }
         /// <summary>
-        /// Clears the table through the kilometer cost DAO, using the RPeriodKilometerData type
+        /// Clears the table through the kilometer cost DAO, using the KilometerCostCalcul type
         /// with no filter, so every row goes.
         /// </summary>
         public bool DeleteKilometerCostCalcul(AppConnectionString parcConn)
         {
             bool res = false;
-            res = KilometerCostDao.DeleteAll<RPeriodKilometerData>(parcConn);
+            res = KilometerCostDao.DeleteAll<KilometerCostCalcul>(parcConn);
             return res;
         }
 
