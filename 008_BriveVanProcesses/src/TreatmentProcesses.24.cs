@@ -43,11 +43,11 @@ namespace BriveVan.Processes
 
                 if (result != null && result.Count > 0)
                 {
-                    // The code list only decides which branch runs; both branches keep rows that
-                    // carry a short label for at least one half-day, and the codes themselves are
-                    // never compared.
+                    // With a code list, rows are kept when a half-day short label is one of the
+                    // codes, ignoring case as the person list does; without one, rows that carry
+                    // a short label for at least one half-day are kept.
                     if(listUnavailabilityCodes != null && listUnavailabilityCodes.Count > 0)
-                        result = result.FindAll(r => !string.IsNullOrEmpty(r.ID_PI_MorningLabelShort) || !string.IsNullOrEmpty(r.ID_PI_AfternoonLabelShort));
+                        result = result.FindAll(r => (!string.IsNullOrEmpty(r.ID_PI_MorningLabelShort) && listUnavailabilityCodes.Exists(c => string.Compare(c, r.ID_PI_MorningLabelShort, true) == 0)) || (!string.IsNullOrEmpty(r.ID_PI_AfternoonLabelShort) && listUnavailabilityCodes.Exists(c => string.Compare(c, r.ID_PI_AfternoonLabelShort, true) == 0)));
                     else
                         result = result.FindAll(r => !string.IsNullOrEmpty(r.ID_PI_MorningLabelShort) || !string.IsNullOrEmpty(r.ID_PI_AfternoonLabelShort));
                 }
