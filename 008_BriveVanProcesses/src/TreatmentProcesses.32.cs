@@ -59,6 +59,8 @@ namespace BriveVan.Processes
                         {
                             ApplicationParcDao.DeleteListCArticleStoreInDb(parcConn, listCArticleStore);
                         }
+
+                        dbParc.SubmitChanges();
                     }
                 }
             }
