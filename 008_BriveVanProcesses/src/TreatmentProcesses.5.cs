@@ -174,8 +174,8 @@ namespace BriveVan.Processes
                     sb.Append("_)_");
                 }
                 //Condition of AdministrativeStatus
-                if ((!isDisplayAdministrativeStatus1 || !isDisplayAdministrativeStatus2 || !isDisplayAdministrativeStatus3 || !isDisplayAdministrativeStatus4)
-                    && (isDisplayAdministrativeStatus1 || isDisplayAdministrativeStatus2 || isDisplayAdministrativeStatus3 || isDisplayAdministrativeStatus4))  //Some but not all checkboxes are checked
+                if ((!isDisplayAdministrativeStatus1 || !isDisplayAdministrativeStatus2 || !isDisplayAdministrativeStatus3 || !isDisplayAdministrativeStatus4 || !isDisplayAdministrativeStatus5)
+                    && (isDisplayAdministrativeStatus1 || isDisplayAdministrativeStatus2 || isDisplayAdministrativeStatus3 || isDisplayAdministrativeStatus4 || isDisplayAdministrativeStatus5))  //Some but not all checkboxes are checked
                 {
                     bool isFirst = true;
                     sb.Append("and (");
