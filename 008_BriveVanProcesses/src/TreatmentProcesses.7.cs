@@ -435,11 +435,11 @@ namespace BriveVan.Processes
 
             if (maintLst != null && maintLst.Count > 0)
             {
-                // The link rows are deleted for every converted maintenance whether DeleteList
-                // succeeded or not. The result reports only the maintenance deletion.
+                // The link rows are deleted for every converted maintenance only when DeleteList
+                // succeeded. The result reports only the maintenance deletion.
                 res = MaintenanceDao.DeleteList(parcConn, ref maintLst);
 
-                if (maintLst != null && maintLst.Count>0)
+                if (res && maintLst != null && maintLst.Count>0)
                 {
                     maintLst.ForEach(maint=>CMaintenance_FHardwareControlDao.DeleteAllByCriteria<CMaintenance_FHardwareControl>(parcConn,CMaintenance_FHardwareControl.ID_RMaintenanceFullStr,((FkBusinessObject)maint).PkId));
                 }
