@@ -288,8 +288,12 @@ namespace BriveVan.Processes
                         // row is needed. The break then adds at most one row per material.
                         if (retListDelete.FindIndex(p => p.ID_PI_MorningLabelShort == listIRImmobilizationMaterial[k].ID_PImmobilization || p.ID_PI_AfternoonLabelShort == listIRImmobilizationMaterial[k].ID_PImmobilization) == -1)
                         {
-                            // First throws when the day has no stored row for this material.
-                            retListDelete.Add(retContentList.First(r2 => r2.ID_Materiel == listMaterialId[i]));
+                            // Nothing is added when the day has no stored row for this material.
+                            RCalDatasMaterial rowToDelete = retContentList.FirstOrDefault(r2 => r2.ID_Materiel == listMaterialId[i]);
+                            if (rowToDelete != null)
+                            {
+                                retListDelete.Add(rowToDelete);
+                            }
 
                             break;
                         }
