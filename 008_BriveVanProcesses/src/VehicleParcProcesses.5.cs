@@ -152,13 +152,13 @@ namespace BriveVan.Processes
                 sb.Append("_)_");
                 // Row selection uses three alternatives: provided date within the period, start
                 // date within the period, or provided before the period and never performed. These
-                // clauses are appended one after another with no extra grouping, so how the and
-                // and or clauses combine depends on the DAO's bracket handling.
-                sb.Append("and (" + HardwareControl.ProvidedDateFullStr + " between " + SqlKeyWords.ConvertDate(begin) + " and " + SqlKeyWords.ConvertDate(end) + "_)_");
+                // clauses are grouped in one outer bracket so the id filter applies to each of
+                // them.
+                sb.Append("and ((" + HardwareControl.ProvidedDateFullStr + " between " + SqlKeyWords.ConvertDate(begin) + " and " + SqlKeyWords.ConvertDate(end) + "_)_");
                 sb.Append("or (" + HardwareControl.StartDateFullStr + " between " + SqlKeyWords.ConvertDate(begin) + " and " + SqlKeyWords.ConvertDate(end) + "_)_");
                 // Controls whose provided date is before the period and that have no performed
                 // date are returned as still pending.
-                sb.Append("or (" + HardwareControl.ProvidedDateFullStr + " < " + SqlKeyWords.ConvertDate(begin) + " and " + HardwareControl.PerformedDateFullStr + " is NULL _)_");
+                sb.Append("or (" + HardwareControl.ProvidedDateFullStr + " < " + SqlKeyWords.ConvertDate(begin) + " and " + HardwareControl.PerformedDateFullStr + " is NULL _)_ _)_");
                 listCrit.Add(" where ", sb.ToString());
                 List<string> orderBy = new List<string>() { HardwareControl.StartDateFullStr + " asc" };
                 ret = HardwareCtrlDao.GetByParams<HardwareControl>(parcConn, null, null, listCrit, null, orderBy).ToList();
