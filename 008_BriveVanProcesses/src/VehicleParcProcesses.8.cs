@@ -62,12 +62,12 @@ namespace BriveVan.Processes
                                 //chercher le km dans la table F_Vehicles
                                 //executer la requette
                                 f_vehicle = ctxSolid.F_Vehicles.SingleOrDefault(v => v.PK_FV == vehicleId);
-                                // The vehicle record is used only if it was updated before the
+                                // The vehicle record is used only if it was updated on or before the
                                 // reference day and its reading is at least the current minimum,
                                 // so a stale lower value can never pull the result below the
                                 // caller's default.
                                 if (f_vehicle != null && f_vehicle.DateUpdateOdometer.HasValue &&
-                                    f_vehicle.DateUpdateOdometer.Value.Date < dtRef.Date &&
+                                    f_vehicle.DateUpdateOdometer.Value.Date <= dtRef.Date &&
                                     f_vehicle.OdometerKm != null &&
                                     f_vehicle.OdometerKm.Value >= ret)
                                 {
@@ -98,12 +98,12 @@ namespace BriveVan.Processes
                                         {
                                             lstc_VehicleInOutTemp =
                                                 (from o in lstc_VehicleInOutTemp orderby o.DateEntry descending  select  o ).ToList();
-                                            // Unlike the other sources, the newest entry replaces
-                                            // ret even when it is lower than the value found so
-                                            // far. If OdometerKmEntry is null, .Value throws; the
+                                            // The newest entry raises ret only when it is higher
+                                            // than the value found so far. If OdometerKmEntry is
+                                            // null, .Value throws; the
                                             // catch below then returns whatever ret held at that
                                             // point.
-                                            ret = lstc_VehicleInOutTemp[0].OdometerKmEntry.Value;
+                                            ret = Math.Max(ret, lstc_VehicleInOutTemp[0].OdometerKmEntry.Value);
                                             if (lstc_VehicleInOutTemp[0].DateEntry.Date == dtRef.Date)
                                             {
                                                 normalOut = true;
@@ -111,8 +111,8 @@ namespace BriveVan.Processes
                                         }
                                         // Exits are filtered from the same loaded list as entries
                                         // and are processed second. When both exist, the newest
-                                        // exit reading overwrites the entry reading whatever the
-                                        // dates, so the result may come from an older movement.
+                                        // exit reading replaces the entry reading only when it
+                                        // is higher.
                                         lstc_VehicleInOutTemp = lstc_VehicleInOut.FindAll(vio => vio.DateLeave >= dtRefPreviousXDays && vio.DateLeave <= dtRef);
                                         //mouvement de sortie
                                         if (lstc_VehicleInOutTemp != null && lstc_VehicleInOutTemp.Count > 0)
@@ -120,10 +120,10 @@ namespace BriveVan.Processes
                                             lstc_VehicleInOutTemp =
                                                 (from o in lstc_VehicleInOutTemp orderby o.DateLeave descending select o)
                                                     .ToList();
-                                            // This is an unconditional overwrite, as with the
-                                            // entry value. If OdometerKmLeave is null, .Value
+                                            // As with the entry value, only a higher reading
+                                            // is kept. If OdometerKmLeave is null, .Value
                                             // throws into the catch.
-                                            ret = lstc_VehicleInOutTemp[0].OdometerKmLeave.Value;
+                                            ret = Math.Max(ret, lstc_VehicleInOutTemp[0].OdometerKmLeave.Value);
                                             if (lstc_VehicleInOutTemp[0].DateLeave.Date == dtRef.Date)
                                             {
                                                 normalOut = true;
