@@ -72,19 +72,19 @@ namespace BriveVan.Processes
                         if(!string.IsNullOrEmpty(idVehicle))
                         {
                             // Excludes the vehicle being edited so it does not match itself.
-                            // SingleOrDefault throws if two other vehicles share the VRN; the
-                            // catch then logs it and an empty result is returned.
+                            // If several other vehicles share the VRN, the first one found is
+                            // reported.
                             vehicleIdfound = routeSolidCxt.F_Vehicles
                                 .Where(fVehicles => (fVehicles.VRN != null && fVehicles.PK_FV != idVehicle
                                 && string.Compare(fVehicles.VRN.Replace(" ", "").Replace(",", "").Replace("?", "").Replace(";", "").Replace(".", "").Replace(":", "").Replace("!", "").Replace("_", "").Replace("-", "").Replace("+", "").Replace("*", "").Replace("/", ""), VRN, true) == 0))
-                                .Select(fVehicles => fVehicles.PK_FV).SingleOrDefault();
+                                .Select(fVehicles => fVehicles.PK_FV).FirstOrDefault();
                         }
                         else
                         {   
                             vehicleIdfound = routeSolidCxt.F_Vehicles
                                 .Where(fVehicles => (fVehicles.VRN != null
                                 && string.Compare(fVehicles.VRN.Replace(" ", "").Replace(",", "").Replace("?", "").Replace(";", "").Replace(".", "").Replace(":", "").Replace("!", "").Replace("_", "").Replace("-", "").Replace("+", "").Replace("*", "").Replace("/", ""), VRN, true) == 0))
-                                .Select(fVehicles => fVehicles.PK_FV).SingleOrDefault();
+                                .Select(fVehicles => fVehicles.PK_FV).FirstOrDefault();
                         }
 
                         if (!string.IsNullOrEmpty(vehicleIdfound))
