@@ -42,6 +42,7 @@ namespace BriveVan.Processes
             FTacho fTacho = null;
             Vehicle vehicleOldTmp = null;
             Vehicle vehicleTmp = null;
+            Vehicle vehicleTachoTmp = null;
             VehicleParc vehicleParcOldTmp = null;
             VehicleParc vehicleParcTmp = null;
             List<HardwareControl> listHardwareControlNew = null;
@@ -97,7 +98,7 @@ namespace BriveVan.Processes
                         // returns false.
                         isVehicleInActivity = VehicleDao.Save(ref vehicleTmp, appConnSolid);
                     }
-                    if (isVehicleInActivity)
+                    if (isVehicleInActivity && vehicleOld.PkId != vehicleNew.PkId)
                     {
                         // The flag is reset here and set to true again only once every step has
                         // run. An exception part-way through therefore returns false, even though
@@ -445,14 +446,14 @@ namespace BriveVan.Processes
                                                      select ft).ToList();
 
                                     //affect new VRN to first tacho
-                                    vehicleNew = VehicleDao.GetById<Vehicle>(appConnSolid, listFTachoTmp[0].ID_F_Vehicle);
-                                    if (vehicleNew != null)
+                                    vehicleTachoTmp = VehicleDao.GetById<Vehicle>(appConnSolid, listFTachoTmp[0].ID_F_Vehicle);
+                                    if (vehicleTachoTmp != null)
                                     {
                                         // The kept record is saved only when its VRN differs from
                                         // the vehicle's current VRN, which avoids needless writes.
-                                        if (listFTachoTmp[0].VRN != vehicleNew.VRN)
+                                        if (listFTachoTmp[0].VRN != vehicleTachoTmp.VRN)
                                         {
-                                            listFTachoTmp[0].VRN = vehicleNew.VRN;
+                                            listFTachoTmp[0].VRN = vehicleTachoTmp.VRN;
                                             fTacho = listFTachoTmp[0];
                                             TachoDao.Save(ref fTacho, appConnSolid);
                                         }
