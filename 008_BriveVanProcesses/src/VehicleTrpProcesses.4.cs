@@ -123,12 +123,13 @@ namespace BriveVan.Processes
                                                                                       (pParcControls.ControlTargetType == 0 || pParcControls.ControlTargetType == 255)).Select(pParcControls => pParcControls.PK_PC).ToList();
                                 if (listIDPC != null && listIDPC.Count > 0)
                                 {
-                                    // Each matching control overwrites resultN in turn, so the
-                                    // last id in list order decides the result, including a null
-                                    // that clears an earlier date.
+                                    // Each matching control is evaluated and the earliest non-null
+                                    // date is kept, whatever the list order.
                                     resultN = null;
                                     listIDPC.ForEach(strIDPC => {
-                                        resultN = CalculeExpiringDateByPPC(dbParc, strIDPC, vehicleId, eSSDataFieldVehicle);
+                                        DateTime? dateN = CalculeExpiringDateByPPC(dbParc, strIDPC, vehicleId, eSSDataFieldVehicle);
+                                        if (dateN.HasValue && (!resultN.HasValue || dateN.Value < resultN.Value))
+                                            resultN = dateN;
                                     });
                                 }
                             }
