@@ -205,8 +205,12 @@ namespace BriveVan.Processes
             vehstringBuilder.Append(" where _(_" + TConsent.ID_FV_VehicleFullStr + " in ( ");
 
             string sep = string.Empty;
-            // vehicleId is enumerated with no null check, so a null list throws here; an empty
-            // list produces "in ( )" and reaches the query as is.
+            // vehicleId is used with no null check, so a null list throws here; an empty list
+            // returns true without querying, since "in ( )" is not valid SQL.
+            if (vehicleId.Count == 0)
+            {
+                return resultValue;
+            }
             foreach (string typeID in vehicleId)
             {
                 vehstringBuilder.Append(sep);
