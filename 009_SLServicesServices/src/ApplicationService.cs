@@ -30,6 +30,17 @@ namespace SL_Services.Services
         /// </summary>
         private static List<KeyValuePair<string,AppConnectionString>> _connDBList = null;
         private static List<KeyValuePair<string, string>> _relationsBetweenDB = null;
+        private static readonly object _processesLock = new object();
+        private static int _activeInstances = 0;
+        private bool _isDisposed = false;
+
+        public ApplicationService()
+        {
+            lock (_processesLock)
+            {
+                _activeInstances++;
+            }
+        }
 
         public AppConnectionString MyConnectionString
         {
@@ -564,15 +575,23 @@ namespace SL_Services.Services
         }
 
         /// <summary>
-        /// Disposing any one instance disposes the shared ApplicationProcesses for every instance.
+        /// Disposing the last live instance disposes the shared ApplicationProcesses.
         /// The next access to the ApplicationProcesses property then builds a new one.
         /// </summary>
         public void Dispose()
         {
-            if (_applicationProcesses != null)
+            lock (_processesLock)
             {
-                _applicationProcesses.Dispose();
-                _applicationProcesses = null;
+                if (_isDisposed)
+                    return;
+                _isDisposed = true;
+                _activeInstances--;
+
+                if (_activeInstances == 0 && _applicationProcesses != null)
+                {
+                    _applicationProcesses.Dispose();
+                    _applicationProcesses = null;
+                }
             }
         }
 
