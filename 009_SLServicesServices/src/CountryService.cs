@@ -26,6 +26,18 @@ namespace SL_Services.Services
             }
         }
 
+        private static readonly object _procLock = new object();
+        private static int _instanceCount = 0;
+        private bool _disposed = false;
+
+        public CountryService()
+        {
+            lock (_procLock)
+            {
+                _instanceCount++;
+            }
+        }
+
         private static CountryProcesses _countryProc = null;
         public static CountryProcesses CountryProcesses
         {
@@ -78,10 +90,17 @@ namespace SL_Services.Services
 
         public void Dispose()
         {
-            if (_countryProc != null)
+            lock (_procLock)
             {
-                _countryProc.Dispose();
-                _countryProc = null;
+                if (_disposed)
+                    return;
+                _disposed = true;
+                _instanceCount--;
+                if (_instanceCount == 0 && _countryProc != null)
+                {
+                    _countryProc.Dispose();
+                    _countryProc = null;
+                }
             }
         }
 
