@@ -833,6 +833,7 @@ namespace SL_Services.Services
             {
 
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                valueReturned = false;
             }
 
 
