@@ -28,6 +28,17 @@ namespace SL_Services.Services
         }
 
         private static PersonProcesses _persProc = null;
+        private static readonly object _persProcLock = new object();
+        private static int _instanceCount = 0;
+        private bool _disposed = false;
+
+        public PersonService()
+        {
+            lock (_persProcLock)
+            {
+                _instanceCount++;
+            }
+        }
 
         private static PersonProcesses PersonProcesses
         {
@@ -305,10 +316,19 @@ namespace SL_Services.Services
 
         public void Dispose()
         {
-            if (_persProc != null)
+            lock (_persProcLock)
             {
-                _persProc.Dispose();
-                _persProc = null;
+                if (_disposed)
+                    return;
+                _disposed = true;
+                _instanceCount--;
+                if (_instanceCount > 0)
+                    return;
+                if (_persProc != null)
+                {
+                    _persProc.Dispose();
+                    _persProc = null;
+                }
             }
         }
 
