@@ -37,13 +37,27 @@ namespace SL_Services.Services
         private Configuration _configObj = null;
 
         private static SoftwareProcesses _softwareProc = null;
+        private static readonly object _softwareProcLock = new object();
+        private static int _sessionCount = 0;
+
+        public SoftwareService()
+        {
+            lock (_softwareProcLock)
+            {
+                _sessionCount++;
+            }
+        }
+
         public static SoftwareProcesses SoftwareProcesses
         {
             get
             {
-                if (_softwareProc == null)
-                    _softwareProc = new SoftwareProcesses();
-                return _softwareProc;
+                lock (_softwareProcLock)
+                {
+                    if (_softwareProc == null)
+                        _softwareProc = new SoftwareProcesses();
+                    return _softwareProc;
+                }
             }
         }
 
@@ -294,6 +308,7 @@ namespace SL_Services.Services
             }
             catch
             {
+                throw;
             }
         }
 
@@ -329,10 +344,14 @@ namespace SL_Services.Services
 
         public void Dispose()
         {
-            if (_softwareProc != null)
+            lock (_softwareProcLock)
             {
-                _softwareProc.Dispose();
-                _softwareProc = null;
+                _sessionCount--;
+                if (_sessionCount <= 0 && _softwareProc != null)
+                {
+                    _softwareProc.Dispose();
+                    _softwareProc = null;
+                }
             }
             if (_configObj != null)
             {
