@@ -264,16 +264,37 @@ namespace SL_Services.Services
             return ret;
         }
 
+        private static readonly object _vehProcLock = new object();
+        private static int _instanceCount = 0;
+        private bool _disposed = false;
+
+        public VehicleService()
+        {
+            lock (_vehProcLock)
+            {
+                _instanceCount++;
+            }
+        }
+
         /// <summary>
-        /// Disposes the static shared VehicleProcesses, so disposing one service instance also
-        /// disposes it for every other live instance; the next access creates a new one.
+        /// Disposes the static shared VehicleProcesses only when the last live service instance
+        /// is disposed; the next access creates a new one.
         /// </summary>
         public void Dispose()
         {
-            if (_vehProc != null)
+            lock (_vehProcLock)
             {
-                _vehProc.Dispose();
-                _vehProc = null;
+                if (_disposed)
+                {
+                    return;
+                }
+                _disposed = true;
+                _instanceCount--;
+                if (_instanceCount == 0 && _vehProc != null)
+                {
+                    _vehProc.Dispose();
+                    _vehProc = null;
+                }
             }
         }
     }
