@@ -817,9 +817,11 @@ namespace RenteFen.Services
 
             // Configuration of connection string from user database.
             var solidDb = String.Empty;
-            // No fleet connection is built in this method, so this lookup only finds a relation if
-            // an earlier call on this instance has already put one for dbParc into
-            // _relationsBetweenDB. Otherwise solidDb stays String.Empty.
+            // The fleet connection is resolved first so that _relationsBetweenDB is filled for
+            // dbParc before it is searched. If no relation exists, solidDb stays String.Empty.
+            SessionProcesses.GetConnectionStringForDatabase(
+                MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
+                ref _connDBList, ref _relationsBetweenDB);
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(x => x.Key == dbParc)) { solidDb = _relationsBetweenDB.Find(x => x.Key == dbParc).Value; }
             // Only the main database is queried here, using the database name found through the
             // relation rather than dbParc itself.
