@@ -438,9 +438,16 @@ namespace RenteFen.Services
             // methods use UserSession connections instead.
             lstTire = ApplicationParcProcesses.GetAllTireOfDb(dbParcConnection);
 
-            // The next free tire number is the count of tires in the database plus one. For
-            // example, with 5 tires stored it returns 6, and with none it returns 1.
+            // The search starts at the count of tires in the database plus one and moves up
+            // until no stored tire carries that number. With none stored it returns 1.
             maxId = lstTire.Count() + 1;
+
+            List<Tire> lstSameNumber = ApplicationParcProcesses.GetListTireByNumber(dbParcConnection, maxId.ToString());
+            while (lstSameNumber != null && lstSameNumber.Count > 0)
+            {
+                maxId++;
+                lstSameNumber = ApplicationParcProcesses.GetListTireByNumber(dbParcConnection, maxId.ToString());
+            }
 
             if (maxId == 0)
             {
