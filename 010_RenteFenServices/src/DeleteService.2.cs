@@ -333,9 +333,9 @@ namespace RenteFen.Services
             _ListKilometerCostCalculsByIdVehicle = p_TreatmentProcesses.GetAllKilometerCostCalculOfDb(appConnectionStringCal);
             // Unlike the other updates, this loads every kilometer cost row of the database and
             // keeps those whose ID_Material equals vehiclePkId by ordinal, case-sensitive string
-            // equality. The null test below runs after FindAll, so it only screens out an empty
-            // result.
-            _ListKilometerCostCalculsByIdVehicle = _ListKilometerCostCalculsByIdVehicle.FindAll(kcc => kcc.ID_Material == vehiclePkId);
+            // equality. A null table result is not filtered, and the test below skips it.
+            if (_ListKilometerCostCalculsByIdVehicle != null)
+                _ListKilometerCostCalculsByIdVehicle = _ListKilometerCostCalculsByIdVehicle.FindAll(kcc => kcc.ID_Material == vehiclePkId);
             if (_ListKilometerCostCalculsByIdVehicle != null && _ListKilometerCostCalculsByIdVehicle.Count > 0)
             {
                 _ListKilometerCostCalculsByIdVehicle.ForEach(kcc => kcc.ID_Material = EmptyValues.STRING_TO_NULL);
