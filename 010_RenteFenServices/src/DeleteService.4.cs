@@ -293,7 +293,7 @@ namespace RenteFen.Services
                     new List<string>() { driverId },TCalActivity.ID_F_PersonFullStr, Convert.ToString (1));
 
                 // Activities are fetched for data-source types "1" and "2" separately and merged
-                // below. Either query may return null or empty, and the merged list stays null
+                // below. Either query may return null or empty, and the merged list ends up empty
                 // when both are empty.
                 tcaToDeleteList = _treatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(_dbConnectionStringREF2,
                     new List<string> () { driverId}, TCalActivity.ID_F_PersonFullStr, Convert.ToString(2));
@@ -311,6 +311,9 @@ namespace RenteFen.Services
                         tcaToDeleteListTmp = tcaToDeleteList;
                     }
                 }
+
+                if (tcaToDeleteListTmp == null)
+                    tcaToDeleteListTmp = new List<TCalActivity>();
 
                 if (deleteAllOrDate == false)
                 {
@@ -361,10 +364,10 @@ namespace RenteFen.Services
 
                     endDate = tcaToDeleteListTmp.Max(tca => tca.EndDate);
 
-                    // endDateDel is replaced when its year is below the EmptyValues.DATETIMEMAX
-                    // year or when the latest activity's day falls before the current value. The
+                    // endDateDel is replaced when its year reaches the EmptyValues.DATETIMEMAX
+                    // year or when the latest activity's day falls after the current value. The
                     // result is truncated to a day and then extended by the next line.
-                    if (endDateDel.Year < EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks < endDateDel.Ticks)
+                    if (endDateDel.Year >= EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks > endDateDel.Ticks)
                     {
                         // Widens the end to the last second of that day, so an activity ending at
                         // 14:30 gives an endDateDel of 23:59:59 on the same day. Callers get the
@@ -472,6 +475,9 @@ namespace RenteFen.Services
                 tcaToDeleteList = _treatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(_dbConnectionStringREF2,
                     driverId, TCalActivity.ID_F_PersonFullStr, Convert.ToString(2));
 
+                if (tcaToDeleteListTmp == null)
+                    tcaToDeleteListTmp = new List<TCalActivity>();
+
                 if (tcaToDeleteList != null && tcaToDeleteList.Count > 0)
                 {
                     if (tcaToDeleteListTmp != null && tcaToDeleteListTmp.Count > 0)
@@ -517,7 +523,7 @@ namespace RenteFen.Services
 
                     endDate = tcaToDeleteListTmp.Max(tca => tca.EndDate);
 
-                    if (endDateDel.Year < EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks < endDateDel.Ticks)
+                    if (endDateDel.Year >= EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks > endDateDel.Ticks)
                     {
                         endDateDel = endDate.Date.AddDays(1).AddSeconds(-1);
                     }
