@@ -118,8 +118,8 @@ namespace RenteFen.Services
 
                     // The end is set to the last second of the activities' last day. For example,
                     // an activity ending 14 March 10:30 gives 14 March 23:59:59. The end is
-                    // replaced when it is unset or when the new day starts before the current end.
-                    if (endDateDel.Year < EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks < endDateDel.Ticks)
+                    // replaced when it is unset or when the new day starts after the current end.
+                    if (endDateDel.Year >= EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks > endDateDel.Ticks)
                         endDateDel = endDate.Date.AddDays(1).AddSeconds(-1);
                 }
 
@@ -226,7 +226,7 @@ namespace RenteFen.Services
 
                     endDate = tCalActivityList.Max(tca => tca.EndDate);
 
-                    if (endDateDel.Year < EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks < endDateDel.Ticks)
+                    if (endDateDel.Year >= EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks > endDateDel.Ticks)
                         endDateDel = endDate.Date.AddDays(1).AddSeconds(-1);
                 }
 
@@ -332,7 +332,7 @@ namespace RenteFen.Services
 
                     endDate = tCalActivityList.Max(tca => tca.EndDate);
                     
-                    if(endDateDel.Year < EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks < endDateDel.Ticks)
+                    if(endDateDel.Year >= EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks > endDateDel.Ticks)
                         endDateDel = endDate.Date.AddDays(1).AddSeconds(-1);
                 }
 
@@ -351,9 +351,9 @@ namespace RenteFen.Services
 
                 if (deleteMDTP)
                 {
-                    // MDTP files are deleted through connDB, whereas they were read through
-                    // connMain.
-                    result = treatmentProces.DeleteListDMDTPData(connDB, dMDTPDataList);
+                    // MDTP files are deleted through connMain, the database they were read
+                    // through.
+                    result = treatmentProces.DeleteListDMDTPData(connMain, dMDTPDataList);
                 }
             }
             catch (Exception ex)
