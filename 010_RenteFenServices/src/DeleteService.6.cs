@@ -101,9 +101,10 @@ namespace RenteFen.Services
                         beginDateDel = beginDate.Date;
                     }
                     endDate = listDelTCalActivities.Max(tca => tca.EndDate);
-                    // An endDateDel with a year below the EmptyValues DATETIMEMAX year counts as
-                    // unset and is always replaced.
-                    if (endDateDel.Year < Constants.DATETIMEMAX.Year || endDate.Date < endDateDel)
+                    // An endDateDel with a year at or above the EmptyValues DATETIMEMAX year counts
+                    // as unset and is always replaced; otherwise it is only moved later, never
+                    // earlier.
+                    if (endDateDel.Year >= Constants.DATETIMEMAX.Year || endDate.Date.AddDays(1).AddSeconds(-1) > endDateDel)
                     {
                         // on affecte la date du jour suivant à 00:00:00 et on enleve une seconde 
                         // car on ne prend en compte que les dates et non les heures 
@@ -191,10 +192,9 @@ namespace RenteFen.Services
                     listTInsertExtract = treatmentProcesses.GetAllTInsertExtractToUpdate(conn, listDelTCalActivities);
                 }
                 listDelTCalActivities = listDelTCalActivities.OrderBy(tca => tca.BeginDate).ToList();
-                // Here the span is only widened when everything is deleted (deleteAllOrDate), not
-                // on deleteTachoActivities as in the list version, so a dated removal leaves
-                // beginDateDel and endDateDel unchanged.
-                if (listDelTCalActivities != null && listDelTCalActivities.Count != 0 && deleteAllOrDate)
+                // As in the list version, the span is widened only when deleteTachoActivities is
+                // set, for a full or a dated removal.
+                if (listDelTCalActivities != null && listDelTCalActivities.Count != 0 && deleteTachoActivities)
                 {
                     beginDate = listDelTCalActivities.Min(tca => tca.BeginDate);
                     // Same rule as elsewhere: a year below the DATETIME year means unset,
@@ -207,7 +207,7 @@ namespace RenteFen.Services
                     }
                     endDate = listDelTCalActivities.Max(tca => tca.EndDate);
                     // Same rule: the end is set to the last second of the last activity's day.
-                    if (endDateDel.Year < Constants.DATETIMEMAX.Year || endDate.Date < endDateDel)
+                    if (endDateDel.Year >= Constants.DATETIMEMAX.Year || endDate.Date.AddDays(1).AddSeconds(-1) > endDateDel)
                     {
                         // on affecte la date du jour suivant à 00:00:00 et on enleve une seconde 
                         // car on ne prend en compte que les dates et non les heures 
@@ -281,7 +281,7 @@ namespace RenteFen.Services
                         beginDateDel = beginDate.Date;
                     }
                     endDate = listDelTCalActivities.Max(tca => tca.EndDate);
-                    if (endDateDel.Year < Constants.DATETIMEMAX.Year || endDate.Date < endDateDel)
+                    if (endDateDel.Year >= Constants.DATETIMEMAX.Year || endDate.Date.AddDays(1).AddSeconds(-1) > endDateDel)
                     {
                         // on affecte la date du jour suivant à 00:00:00 et on enleve une seconde 
                         // car on ne prend en compte que les dates et non les heures 
@@ -426,7 +426,7 @@ namespace RenteFen.Services
                         beginDateDel = beginDate.Date;
                     }
                     endDate = listRCalactivities.Max(tca => tca.EndTime);
-                    if (endDateDel.Year < Constants.DATETIMEMAX.Year || endDate.Date < endDateDel)
+                    if (endDateDel.Year >= Constants.DATETIMEMAX.Year || endDate.Date.AddDays(1).AddSeconds(-1) > endDateDel)
                     {
                         // on affecte la date du jour suivant à 00:00:00 et on enleve une seconde 
                         // car on ne prend en compte que les dates et non les heures 
