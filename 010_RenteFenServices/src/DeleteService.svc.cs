@@ -110,11 +110,11 @@ namespace RenteFen.Services
                     
                         // endDateDel becomes the last second of the latest EndDate's day. For
                         // example, an EndDate at 14:20 gives 23:59:59 of that day. This happens
-                        // when endDateDel's year is below EmptyValues.DATETIMEMAX's year, or when
-                        // the new day start is earlier than the current value.
+                        // when endDateDel's year is at or above EmptyValues.DATETIMEMAX's year, or when
+                        // the new day end is later than the current value.
                         endDate = tCalActivities.Max(tca => tca.EndDate);
 
-                        if (endDateDel.Year < EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks < endDateDel.Ticks)
+                        if (endDateDel.Year >= EmptyValues.DATETIMEMAX.Year || endDate.Date.AddDays(1).AddSeconds(-1).Ticks > endDateDel.Ticks)
                         {
                             endDateDel = endDate.Date.AddDays(1).AddSeconds(-1);
                         }
@@ -231,7 +231,7 @@ namespace RenteFen.Services
        
                         endDate = tCalActivities.Max(tca => tca.EndDate);
 
-                        if (endDateDel.Year < EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks < endDateDel.Ticks)
+                        if (endDateDel.Year >= EmptyValues.DATETIMEMAX.Year || endDate.Date.AddDays(1).AddSeconds(-1).Ticks > endDateDel.Ticks)
                         {
                             endDateDel = endDate.Date.AddDays(1).AddSeconds(-1);
                         }
@@ -400,7 +400,7 @@ namespace RenteFen.Services
 
 
                     endDate = allTCalActivities.Max(tca => tca.EndDate);
-                    if (endDateDel.Year < EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks < endDateDel.Ticks)
+                    if (endDateDel.Year >= EmptyValues.DATETIMEMAX.Year || endDate.Date.AddDays(1).AddSeconds(-1).Ticks > endDateDel.Ticks)
                     {
                         endDateDel = endDate.Date.AddDays(1).AddSeconds(-1);
                     }
