@@ -73,6 +73,17 @@ namespace RenteFen.Services
         #region EnterpriseProcesses
 
         private static EnterpriseTrpProcesses _entProc = null;
+        private static readonly object _entProcLock = new object();
+        private static int _entProcUsers = 0;
+        private bool _isDisposed = false;
+
+        public EnterpriseTrpService()
+        {
+            lock (_entProcLock)
+            {
+                _entProcUsers++;
+            }
+        }
 
         private static EnterpriseTrpProcesses EnterpriseTrpProcesses
         {
@@ -1016,13 +1027,20 @@ namespace RenteFen.Services
 
         public void Dispose()
         {
-            // Only the shared company processes object is released. Setting the field to null
-            // makes the property above build a fresh one, so later calls on any instance still
-            // work after a Dispose.
-            if (_entProc != null)
+            // Only the shared company processes object is released, and only when no other
+            // instance still uses it. Setting the field to null makes the property above build a
+            // fresh one, so later calls on any instance still work after a Dispose.
+            lock (_entProcLock)
             {
-                _entProc.Dispose();
-                _entProc = null;
+                if (_isDisposed)
+                    return;
+                _isDisposed = true;
+                _entProcUsers--;
+                if (_entProcUsers == 0 && _entProc != null)
+                {
+                    _entProc.Dispose();
+                    _entProc = null;
+                }
             }
         }
 
