@@ -1989,23 +1989,43 @@ namespace RenteFen.Services
 
         #region IDisposable Members
 
+        private static readonly object _instanceLock = new object();
+        private static int _instanceCount = 0;
+        private bool _disposed = false;
+
+        public PersonTrpService()
+        {
+            lock (_instanceLock)
+            {
+                _instanceCount++;
+            }
+        }
+
         /// <summary>
         /// Dispose
         /// </summary>
         public void Dispose()
         {
-            // The process objects are static, so disposing one service instance releases them for
-            // every other instance as well. The next access through the properties creates new
+            // The process objects are static, so they are released only when the last live
+            // service instance is disposed. The next access through the properties creates new
             // ones.
-            if (_persParcProc != null)
+            lock (_instanceLock)
             {
-                _persParcProc.Dispose();
-                _persParcProc = null;
-            }
-            if (_persProc != null)
-            {
-                _persProc.Dispose();
-                _persProc = null;
+                if (_disposed)
+                    return;
+                _disposed = true;
+                if (--_instanceCount > 0)
+                    return;
+                if (_persParcProc != null)
+                {
+                    _persParcProc.Dispose();
+                    _persParcProc = null;
+                }
+                if (_persProc != null)
+                {
+                    _persProc.Dispose();
+                    _persProc = null;
+                }
             }
         }
 
