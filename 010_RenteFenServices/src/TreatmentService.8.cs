@@ -762,15 +762,13 @@ namespace RenteFen.Services
         /// <returns></returns>
         public List<IRImmobilization> GetAllImmobilizationBySyncStatus(string dbParc, byte syncStatus)
         {
-            // These are declared outside the try so that the single return below sees whatever
-            // state was reached before a failure.
+            // These are declared outside the try so that the single return below can use them.
             AppConnectionString senderConnectionString = null;
             List<RImmobilization> immobilizationList = null;
             List<IRImmobilization> iImmobilizationList = null;
 
-            // Any exception from the connection lookup, the query or the conversion is swallowed
-            // here, and the method then returns null. Callers cannot tell a failure apart from an
-            // empty result.
+            // Any exception from the connection lookup, the query or the conversion is passed on
+            // to the caller, so a failure is not mistaken for an empty result.
             try
             {
                 senderConnectionString = SessionProcesses.GetConnectionStringForDatabase(MyConnectionString,
@@ -787,7 +785,9 @@ namespace RenteFen.Services
                     iImmobilizationList = TreatmentProcesses.GetListIRImmobilizationFromRImmobilization(immobilizationList);
             }
             catch
-            { }
+            {
+                throw;
+            }
 
             return iImmobilizationList;
         }
