@@ -1162,14 +1162,14 @@ namespace RenteFen.Services
                 // If the processor returns null, the Where below throws. That exception is logged
                 // by the catch.
                 listVehicle = VehicleTrpProcesses.GetAllVehicleTrpByEnterprise(appConn, enterpriseId);
-                // With deleteAllOrDate false, only vehicles that left on or before endDate are
-                // kept.
+                // With deleteAllOrDate false, only vehicles that left between beginDate and
+                // endDate are kept.
                 if (!deleteAllOrDate)
                 {
                     // Ticks are compared with <=, so a DateLeave equal to endDate is included. For
                     // example, endDate 31/12 00:00 keeps a vehicle that left at exactly that
                     // instant.
-                    listVehicle = (listVehicle.Where(veh => veh.DateLeave.Ticks <= endDate.Ticks)).ToList<VehicleTrp>();
+                    listVehicle = (listVehicle.Where(veh => veh.DateLeave.Ticks >= beginDate.Ticks && veh.DateLeave.Ticks <= endDate.Ticks)).ToList<VehicleTrp>();
                 }
                 // With this flag false, the vehicles are selected but not deleted.
                 if (deleteVehicleKnowed)
@@ -3342,12 +3342,39 @@ namespace RenteFen.Services
         }
 
         /// <summary>
+        /// Nombre d'instances de service non libérées partageant les processus statiques
+        /// </summary>
+        private static int _instanceCount = 0;
+
+        /// <summary>
+        /// Indique si cette instance a déjà été libérée
+        /// </summary>
+        private bool _isDisposed = false;
+
+        /// <summary>
+        /// Constructeur
+        /// </summary>
+        public VehicleTrpService()
+        {
+            System.Threading.Interlocked.Increment(ref _instanceCount);
+        }
+
+        /// <summary>
         /// Libère les processus de manipulation des véhicules
         /// </summary>
         public void Dispose()
         {
-            // The processors are static, so disposing one service instance releases them for every
-            // instance. The next call on any instance creates new ones.
+            if (_isDisposed)
+            {
+                return;
+            }
+            _isDisposed = true;
+            // The processors are static and shared, so they are released only when the last
+            // service instance is disposed. The next call on any instance creates new ones.
+            if (System.Threading.Interlocked.Decrement(ref _instanceCount) > 0)
+            {
+                return;
+            }
             if (_vehParcProc != null)
             {
                 // The processor is disposed before the field is cleared, so the getter never
