@@ -71,18 +71,32 @@ namespace RenteFen.Services
 
 
         static WageTrpProcesses _WageProc = null;
+        static readonly object _procLock = new object();
+        static int _instanceCount = 0;
+        bool _disposed = false;
+
+        public WageTrpService()
+        {
+            lock (_procLock) { _instanceCount++; }
+        }
         static WageTrpProcesses WageTrpProcesses { get { if (_WageProc == null) _WageProc = new WageTrpProcesses(); return _WageProc; } }
 
         /// <summary>
-        /// Disposing any instance disposes the shared static processes object for all instances;
+        /// Disposing the last live instance disposes the shared static processes object;
         /// the next call through WageTrpProcesses lazily builds a new one.
         /// </summary>
         public void Dispose()
         {
-            if (_WageProc != null)
+            lock (_procLock)
             {
-                _WageProc.Dispose();
-                _WageProc = null;
+                if (_disposed) return;
+                _disposed = true;
+                _instanceCount--;
+                if (_instanceCount == 0 && _WageProc != null)
+                {
+                    _WageProc.Dispose();
+                    _WageProc = null;
+                }
             }
         }
 
