@@ -321,11 +321,16 @@ namespace SL_Tools.Configuration {
                 // hold, which is "0.00.0" on a fresh instance.
                 GetAssemblyInformation(AppPath + @"\" + assFileName);
 
-                // The label is built from the assembly version, not the file version, whatever
-                // value ti holds.
-                version = AssemblyVersionMajor.ToString() + ".";
-                version += AssemblyVersionMinor.ToString("#00") + ".";
-                version += AssemblyVersionRevision.ToString();
+                // The label is built from the file version or the assembly version, as ti selects.
+                if (ti == AssemblyInformationTypeInfo.FileVersion) {
+                    version = FileVersionMajor.ToString() + ".";
+                    version += FileVersionMinor.ToString("#00") + ".";
+                    version += FileVersionRevision.ToString();
+                } else {
+                    version = AssemblyVersionMajor.ToString() + ".";
+                    version += AssemblyVersionMinor.ToString("#00") + ".";
+                    version += AssemblyVersionRevision.ToString();
+                }
             } catch (Exception ex) {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
                 throw;
