@@ -195,7 +195,7 @@ namespace SL_Tools.Connection
             WindowsAuthentification = windowsAuthentification;
             // GetFactory throws when the provider name is not registered, so an unknown name makes
             // every constructor that reaches here fail.
-            ConnectionFactory = DbProviderFactories.GetFactory(factoryName);
+            ConnectionFactory = factoryName == String.Empty ? null : DbProviderFactories.GetFactory(factoryName);
             AppConnectionType = connectionType;
         }
 
