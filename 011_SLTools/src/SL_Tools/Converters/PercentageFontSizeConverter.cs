@@ -43,9 +43,9 @@ namespace SL_Tools.Converters
                     currentSize = 8;
                 }
 
-                // ToString uses the current culture, so a fractional result can show a comma, as
-                // in "7,5px".
-                result = currentSize.ToString() + "px";
+                // ToString uses the invariant culture, so a fractional result shows a dot, as
+                // in "7.5px".
+                result = currentSize.ToString(CultureInfo.InvariantCulture) + "px";
 
             }
             catch (Exception)
