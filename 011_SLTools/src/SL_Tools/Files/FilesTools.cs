@@ -950,8 +950,8 @@ namespace SL_Tools.Files
 
                                             concat.AddFile(listFilesToConcat[o]);
 
-                                            // Each source is deleted right after its AddFile call.
-                                            if (deleteSourceFiles)
+                                            // Each source is deleted right after a successful AddFile call.
+                                            if (deleteSourceFiles && !concat.failed)
                                             {
                                                 DeleteFile(listFilesToConcat[o]);
                                             }
