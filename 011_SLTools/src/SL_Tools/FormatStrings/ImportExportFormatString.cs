@@ -135,13 +135,13 @@ namespace SL_Tools.FormatStrings {
 					_retValue = @"yyyyMMdd";
 					break;
 				case EFormatString.YearMonthDayFormat2:
-					_retValue = @"yyyy-MM-dd HH:mm:SS+00:00";
+					_retValue = @"yyyy-MM-dd HH:mm:ss+00:00";
 					break;
 				case EFormatString.YearMonthDayFormatHourMinutes:
 					_retValue = @"yyyyMMddHHmm";
 					break;
 				case EFormatString.MonthDayYearHourMinuteSecond:
-					_retValue = "MM-dd-yyyy HH:mm:SS";
+					_retValue = "MM-dd-yyyy HH:mm:ss";
 					break;
 				case EFormatString.DayFormat:
 					_retValue = @"dd";
@@ -182,19 +182,19 @@ namespace SL_Tools.FormatStrings {
 					_retValue = @"yyyy-MM-dd";
 					break;
 				case EFormatString.HourMinutesSecondsFormat:
-					_retValue = @"HHmmSS";
+					_retValue = @"HHmmss";
 					break;
 				case EFormatString.DayMonthYearWithSTringShortFormat:
 					_retValue = @"ddMMyy";
 					break;
 				case EFormatString.DayMonthYearWithSlashesFormatHoursMinutesSeconds:
-					_retValue = "dd/MM/yy HH:mm:SS";
+					_retValue = "dd/MM/yy HH:mm:ss";
 					break;
 				case EFormatString.DayMonthYearWithSlashesFormatHoursMinutes:
 					_retValue = "dd/MM/yy HH:mm";
 					break;
 				case EFormatString.DayMonthYearWithSlashesFormatHoursMinutesSeconds2:
-					_retValue = "dd/MM/yyyy HH:mm:SS";
+					_retValue = "dd/MM/yyyy HH:mm:ss";
 					break;
 				case EFormatString.DayMonthYearWithSlashesFormatHoursMinutes2:
 					_retValue = "dd/MM/yyyy HH:mm";
@@ -206,13 +206,13 @@ namespace SL_Tools.FormatStrings {
 					_retValue = "MM/dd/yyyy";
 					break;
 				case EFormatString.MonthDayYearWithSlashesFormatHoursMinutesSeconds:
-					_retValue = "MM/dd/yy HH:mm:SS";
+					_retValue = "MM/dd/yy HH:mm:ss";
 					break;
 				case EFormatString.MonthDayYearWithSlashesFormatHoursMinutes:
 					_retValue = "MM/dd/yy HH:mm";
 					break;
 				case EFormatString.MonthDayYearWithSlashesFormatHoursMinutesSeconds2:
-					_retValue = "MM/dd/yyyy HH:mm:SS";
+					_retValue = "MM/dd/yyyy HH:mm:ss";
 					break;
 				case EFormatString.MonthDayYearWithSlashesFormatHoursMinutes2:
 					_retValue = "MM/dd/yyyy HH:mm";
@@ -224,13 +224,13 @@ namespace SL_Tools.FormatStrings {
 					_retValue = "MM.dd.yyyy";
 					break;
 				case EFormatString.MonthDayYearWithPointFormatHoursMinutesSeconds:
-					_retValue = "MM.dd.yy HH:mm:SS";
+					_retValue = "MM.dd.yy HH:mm:ss";
 					break;
 				case EFormatString.MonthDayYearWithPointFormatHoursMinutes:
 					_retValue = "MM.dd.yy HH:mm";
 					break;
 				case EFormatString.MonthDayYearWithPointFormatHoursMinutesSeconds2:
-					_retValue = "MM.dd.yyyy HH:mm:SS";
+					_retValue = "MM.dd.yyyy HH:mm:ss";
 					break;
 				case EFormatString.MonthDayYearWithPointFormatHoursMinutes2:
 					_retValue = "MM.dd.yyyy HH:mm";
@@ -242,7 +242,7 @@ namespace SL_Tools.FormatStrings {
 					_retValue = "MM-dd-yyyy";
 					break;
 				case EFormatString.MonthDayYearWithDashFormatHoursMinutesSeconds:
-					_retValue = "MM-dd-yy HH:mm:SS";
+					_retValue = "MM-dd-yy HH:mm:ss";
 					break;
 				case EFormatString.MonthDayYearWithDashFormatHoursMinutes:
 					_retValue = "MM-dd-yy HH:mm";
@@ -739,9 +739,9 @@ namespace SL_Tools.FormatStrings {
 					break;
 					//INT
 				case EFormatString.Intx10Format:
-					// The Int codes divide on export as well, so an int code used to import and
-					// then export does not return the original text. For example, "1234" imports
-					// as 12, and 12 exports as "0".
+					// Export multiplies by the scale, the reverse of the import division. Import
+					// truncates, so with Intx100Format "1234" imports as 12, and 12 exports as
+					// "1200".
 					_retValue = GetStringIntegerDivideBy10FormatFromInteger((Int32) value);
 					break;
 				case EFormatString.Intx100Format:
@@ -968,13 +968,13 @@ namespace SL_Tools.FormatStrings {
 		}
 
 		/// <summary>
-		/// Zero is written as an empty string. Otherwise the value is truncated by integer
-		/// division: 12345 gives "12".
+		/// Zero is written as an empty string. Otherwise the value is multiplied by the
+		/// scale: 12 gives "12000".
 		/// </summary>
 		static string GetStringIntegerDivideBy1000FormatFromInteger(int intValue) {
 			string _retValue = String.Empty;
 			if (intValue != 0) {
-				_retValue = (intValue/1000).ToString();
+				_retValue = (intValue*1000).ToString();
 			}
 			return _retValue;
 		}
@@ -982,7 +982,7 @@ namespace SL_Tools.FormatStrings {
 		static string GetStringIntegerDivideBy10000FormatFromInteger(int intValue) {
 			string _retValue = String.Empty;
 			if (intValue != 0) {
-				_retValue = (intValue/10000).ToString();
+				_retValue = (intValue*10000).ToString();
 			}
 			return _retValue;
 		}
@@ -990,7 +990,7 @@ namespace SL_Tools.FormatStrings {
 		static string GetStringIntegerDivideBy100000FormatFromInteger(int intValue) {
 			string _retValue = String.Empty;
 			if (intValue != 0) {
-				_retValue = (intValue/100000).ToString();
+				_retValue = (intValue*100000).ToString();
 			}
 			return _retValue;
 		}
@@ -998,7 +998,7 @@ namespace SL_Tools.FormatStrings {
 		static string GetStringIntegerDivideBy100FormatFromInteger(int intValue) {
 			string _retValue = String.Empty;
 			if (intValue != 0) {
-				_retValue = (intValue/100).ToString();
+				_retValue = (intValue*100).ToString();
 			}
 			return _retValue;
 		}
@@ -1006,7 +1006,7 @@ namespace SL_Tools.FormatStrings {
 		static string GetStringIntegerDivideBy10FormatFromInteger(int intValue) {
 			string _retValue = String.Empty;
 			if (intValue != 0) {
-				_retValue = (intValue/10).ToString();
+				_retValue = (intValue*10).ToString();
 			}
 			return _retValue;
 		}
@@ -1375,7 +1375,7 @@ namespace SL_Tools.FormatStrings {
 			DateTime _retValue = DateTime.MinValue;
 			if (!string.IsNullOrEmpty(dtValue)) {
 				dtValue = dtValue.Trim();
-				// The length check counts characters of the pattern "dd/MM/yy HH:mm:SS" (17), so
+				// The length check counts characters of the pattern "dd/MM/yy HH:mm:ss" (17), so
 				// input must be exactly, for example, "25/12/23 14:30:05". The split then requires
 				// exactly six parts.
 				if (
@@ -2228,18 +2228,18 @@ namespace SL_Tools.FormatStrings {
 					_date = ((DateTime) oldValue);
 					// The parts of value are added as offsets to oldValue, not assigned. The
 					// result therefore depends on what oldValue already holds: from
-					// DateTime.MinValue, adding Year 2023 lands in year 2024.
-					_date = _date.AddYears(_valueDate.Year);
-					_date = _date.AddMonths(_valueDate.Month);
-					_date = _date.AddDays(_valueDate.Day);
+					// DateTime.MinValue, each part is added minus one, giving the parsed date.
+					_date = _date.AddYears(_valueDate.Year - 1);
+					_date = _date.AddMonths(_valueDate.Month - 1);
+					_date = _date.AddDays(_valueDate.Day - 1);
 					_retvalue = _date;
 					break;
 				case EFormatString.YearMonthDayFormat2:
 					_valueDate = (DateTime) value;
 					_date = ((DateTime) oldValue);
-					_date = _date.AddYears(_valueDate.Year);
-					_date = _date.AddMonths(_valueDate.Month);
-					_date = _date.AddDays(_valueDate.Day);
+					_date = _date.AddYears(_valueDate.Year - 1);
+					_date = _date.AddMonths(_valueDate.Month - 1);
+					_date = _date.AddDays(_valueDate.Day - 1);
 					_date = _date.AddHours(_valueDate.Hour);
 					_date = _date.AddMinutes(_valueDate.Minute);
 					_date = _date.AddSeconds(_valueDate.Second);
@@ -2255,9 +2255,9 @@ namespace SL_Tools.FormatStrings {
 				case EFormatString.MonthDayYearHourMinuteSecond:
 					_valueDate = (DateTime) value;
 					_date = ((DateTime) oldValue);
-					_date = _date.AddYears(_valueDate.Year);
-					_date = _date.AddMonths(_valueDate.Month);
-					_date = _date.AddDays(_valueDate.Day);
+					_date = _date.AddYears(_valueDate.Year - 1);
+					_date = _date.AddMonths(_valueDate.Month - 1);
+					_date = _date.AddDays(_valueDate.Day - 1);
 					_date = _date.AddHours(_valueDate.Hour);
 					_date = _date.AddMinutes(_valueDate.Minute);
 					_date = _date.AddSeconds(_valueDate.Second);
@@ -2266,9 +2266,9 @@ namespace SL_Tools.FormatStrings {
 				case EFormatString.YearMonthDayFormatHourMinutes:
 					_valueDate = (DateTime) value;
 					_date = ((DateTime) oldValue);
-					_date = _date.AddYears(_valueDate.Year);
-					_date = _date.AddMonths(_valueDate.Month);
-					_date = _date.AddDays(_valueDate.Day);
+					_date = _date.AddYears(_valueDate.Year - 1);
+					_date = _date.AddMonths(_valueDate.Month - 1);
+					_date = _date.AddDays(_valueDate.Day - 1);
 					_date = _date.AddHours(_valueDate.Hour);
 					_date = _date.AddMinutes(_valueDate.Minute);
 					_retvalue = _date;
@@ -2320,17 +2320,17 @@ namespace SL_Tools.FormatStrings {
 				case EFormatString.YearMonthDayWithDashFormat:
 					_valueDate = (DateTime) value;
 					_date = ((DateTime) oldValue);
-					_date = _date.AddYears(_valueDate.Year);
-					_date = _date.AddMonths(_valueDate.Month);
-					_date = _date.AddDays(_valueDate.Day);
+					_date = _date.AddYears(_valueDate.Year - 1);
+					_date = _date.AddMonths(_valueDate.Month - 1);
+					_date = _date.AddDays(_valueDate.Day - 1);
 					_retvalue = _date;
 					break;
 				case EFormatString.DayMonthYearWithSlashesFormat:
 					_valueDate = (DateTime) value;
 					_date = ((DateTime) oldValue);
-					_date = _date.AddYears(_valueDate.Year);
-					_date = _date.AddMonths(_valueDate.Month);
-					_date = _date.AddDays(_valueDate.Day);
+					_date = _date.AddYears(_valueDate.Year - 1);
+					_date = _date.AddMonths(_valueDate.Month - 1);
+					_date = _date.AddDays(_valueDate.Day - 1);
 					_retvalue = _date;
 					break;
 				case EFormatString.Solid_TimeHHMM:
@@ -2349,9 +2349,9 @@ namespace SL_Tools.FormatStrings {
 				case EFormatString.DayMonthYearWithPointFormat:
 					_valueDate = (DateTime) value;
 					_date = ((DateTime) oldValue);
-					_date = _date.AddYears(_valueDate.Year);
-					_date = _date.AddMonths(_valueDate.Month);
-					_date = _date.AddDays(_valueDate.Day);
+					_date = _date.AddYears(_valueDate.Year - 1);
+					_date = _date.AddMonths(_valueDate.Month - 1);
+					_date = _date.AddDays(_valueDate.Day - 1);
 					_retvalue = _date;
 					break;
 				case EFormatString.DayMonthYearWithSTringShortFormat:
@@ -2363,9 +2363,9 @@ namespace SL_Tools.FormatStrings {
 				case EFormatString.MonthDayYearWithDashFormat2:
 					_valueDate = (DateTime) value;
 					_date = ((DateTime) oldValue);
-					_date = _date.AddYears(_valueDate.Year);
-					_date = _date.AddMonths(_valueDate.Month);
-					_date = _date.AddDays(_valueDate.Day);
+					_date = _date.AddYears(_valueDate.Year - 1);
+					_date = _date.AddMonths(_valueDate.Month - 1);
+					_date = _date.AddDays(_valueDate.Day - 1);
 					_retvalue = _date;
 					break;
 				case EFormatString.DayMonthYearWithSlashesFormatHoursMinutesSeconds:
@@ -2378,9 +2378,9 @@ namespace SL_Tools.FormatStrings {
 				case EFormatString.MonthDayYearWithDashFormatHoursMinutes2:
 					_valueDate = (DateTime) value;
 					_date = ((DateTime) oldValue);
-					_date = _date.AddYears(_valueDate.Year);
-					_date = _date.AddMonths(_valueDate.Month);
-					_date = _date.AddDays(_valueDate.Day);
+					_date = _date.AddYears(_valueDate.Year - 1);
+					_date = _date.AddMonths(_valueDate.Month - 1);
+					_date = _date.AddDays(_valueDate.Day - 1);
 					_date = _date.AddHours(_valueDate.Hour);
 					_date = _date.AddMinutes(_valueDate.Minute);
 					_date = _date.AddSeconds(_valueDate.Second);
@@ -2395,9 +2395,9 @@ namespace SL_Tools.FormatStrings {
 				case EFormatString.MonthDayYearWithDashFormatHoursMinutes:
 					_valueDate = (DateTime) value;
 					_date = ((DateTime) oldValue);
-					_date = _date.AddYears(_valueDate.Year);
-					_date = _date.AddMonths(_valueDate.Month);
-					_date = _date.AddDays(_valueDate.Day);
+					_date = _date.AddYears(_valueDate.Year - 1);
+					_date = _date.AddMonths(_valueDate.Month - 1);
+					_date = _date.AddDays(_valueDate.Day - 1);
 					_date = _date.AddHours(_valueDate.Hour);
 					_date = _date.AddMinutes(_valueDate.Minute);
 
