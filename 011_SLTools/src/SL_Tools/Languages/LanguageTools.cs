@@ -326,6 +326,10 @@ namespace SL_Tools.Languages
                         europaLang = Europas[16];
                         break;
 
+                    case (byte)ELanguage.Brazil:
+                        europaLang = Europas[15];
+                        break;
+
                     default:
                         europaLang = Europas[1];
                         break;
