@@ -150,7 +150,7 @@ namespace SL_Tools.Misc
                                     // re evaluate the child
                                     resDoubleChild = StringEvalToDouble(listChild[iChild]);
                                     // replace the child item in the expression with the value
-                                    exprStr = exprStr.Replace("{child" + iChild.ToString() + "}", resDoubleChild.ToString());
+                                    exprStr = exprStr.Replace("{child" + iChild.ToString() + "}", resDoubleChild.ToString().Replace("-", "~"));
                                 }
                             }
                         }
@@ -195,7 +195,7 @@ namespace SL_Tools.Misc
                 int myindex = 0;
                 foreach (string myStr in resSplit)
                 {
-                    resSplit[myindex] = myStr.Trim();
+                    resSplit[myindex] = myStr.Trim().Replace("~", "-");
                     myindex++;
                 }
 
