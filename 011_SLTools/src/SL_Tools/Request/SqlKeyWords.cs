@@ -193,10 +193,9 @@ namespace SL_Tools.Request
                             /* On cherche le prochain domaine */
                             fieldIndexEndSpace = sqlQuery.IndexOf(" ", fieldIndexBegin);
                             fieldIndexEndClose = sqlQuery.IndexOf(")", fieldIndexBegin);
-                            fieldIndexEndLineReturn = sqlQuery.IndexOf("\n", fieldIndexBegin);
-                            // A "\r" is only looked for when there is no "\n", so a "\r\n" line
-                            // end stops at the "\n".
-                            if (fieldIndexEndLineReturn < 0) fieldIndexEndLineReturn = sqlQuery.IndexOf("\r", fieldIndexBegin);
+                            fieldIndexEndLineReturn = sqlQuery.IndexOfAny(new char[] { '\n', '\r' }, fieldIndexBegin);
+                            // The first "\r" or "\n" ends the field, so a "\r\n" line
+                            // end stops at the "\r".
                             if (fieldIndexEndSpace > 0) fieldIndexEnd = fieldIndexEndSpace;
                             // The closing parenthesis wins when it comes before the space or when
                             // no space was found. This way "(a.Name)" yields "a.Name" without the
