@@ -149,6 +149,14 @@ namespace SL_Tools.Request
                 else
                 {
                     fileText = LoadFileSQL(filename);
+                    if (dictReplaceInQuery != null)
+                    {
+                        foreach (KeyValuePair<string, string> kvRep in dictReplaceInQuery)
+                        {
+                            fileText = fileText.Replace(kvRep.Key, kvRep.Value);
+                        }
+                    }
+                    fileText = fileText.Replace("$DATABASENAME$", databaseName);
                     if (!string.IsNullOrEmpty(fileText))
                     {
                         flagExec = ExecuteCommandText(con, fileText);
