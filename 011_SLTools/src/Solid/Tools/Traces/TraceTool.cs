@@ -97,15 +97,15 @@ namespace Solid.Tools.Traces
 
             try
             {
-                // Only a positive day count writes anything. A count of 0 or a negative count
-                // disables tracing entirely, cleanup included.
-                if (_NbDaysBefore > 0)
+                // Only a nonzero day count writes anything. A count of 0 disables tracing
+                // entirely; a negative count traces without deleting old files.
+                if (_NbDaysBefore != 0)
                 {
                     if (string.IsNullOrEmpty(_PathTraces) == false)
                     {
                         // The flag is set even when cleanup fails, because DeleteOldFiles swallows
                         // its own errors.
-                        if(_IsOldFilesDeleted == false)
+                        if(_IsOldFilesDeleted == false && _NbDaysBefore > 0)
                         {
                             DeleteOldFiles(_NbDaysBefore);
                             _IsOldFilesDeleted = true;
