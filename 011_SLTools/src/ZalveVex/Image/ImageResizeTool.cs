@@ -27,9 +27,9 @@ namespace SL_Tools.Image
                 {
                     double scaleX = 1;
                     double scaleY = 1;
-                    // Scale is taken from the longer side and applied to both axes to keep the
-                    // aspect ratio, e.g. 1540x1000 uses 0.5 and becomes 770x500.
-                    if (image.Width >= image.Height)
+                    // Scale is taken from the side with the smaller ratio and applied to both axes
+                    // to keep the aspect ratio, e.g. 1540x1000 uses 0.5 and becomes 770x500.
+                    if (A4Width / image.Width <= A4Height / image.Height)
                     {
                         scaleX = A4Width / image.Width;
                         scaleY = scaleX;
