@@ -308,7 +308,7 @@ namespace SL_DAL
             }
             catch (Exception e)
             {
-                if (e != null && cmd != null && cmd.Connection != null && cmd.Connection.State != System.Data.ConnectionState.Closed)
+                if (e != null)
                 {
                     DbException dbExc = e as DbException;
                     if (dbExc != null)
