@@ -1190,12 +1190,18 @@ namespace SL_DAL
                 string pkId = obj.PkId;
 
                 // A null columns_saved yields a null hashtable, which the requester then receives
-                // as the values to save; an empty one, a row holding the key alone.
+                // as the values to save; an empty one, a row holding the key alone. A failed save
+                // puts the previous id back on the object.
+                string previousPkId = obj.PkId;
                 ret = SL_DAL.DaRequester.Save(GetHashTableOfDomainObject<T>(obj, ref pkId, pkCol, columns_saved), isAdding, pkCol, pkId, TableName, connStr, fastConn);
 
                 if (ret && isAdding)
                 {
                     obj.PkId = pkId;
+                }
+                else if (!ret)
+                {
+                    obj.PkId = previousPkId;
                 }
             }
 
