@@ -162,6 +162,17 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void ControlsKeepTheirPlanificationDelayWhenSaved()
+        {
+            IApplicationParcService parc = Parc();
+            string tag = Tag();
+            List<string> controls = new[] { 7, 30 }.Select(delay => parc.SaveParcControlInDb(Database.CustomerId,
+                new IParcControl { Code = "PD" + delay + tag, Label = "Delay " + tag, PlanificationDelay = delay, UsePlanificationDelay = delay == 7 })).ToList();
+
+            Assert.Equal(new[] { "7 True", "30 False" }, controls.Select(id => parc.GetParcControlById(Database.CustomerId, id)).Select(control => control.PlanificationDelay + " " + control.UsePlanificationDelay));
+        }
+
+        [Fact]
         public void OtherEquipmentUsingHoursAreWritten()
         {
             IApplicationParcService parc = Parc();
