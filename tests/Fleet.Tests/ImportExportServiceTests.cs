@@ -6,6 +6,7 @@ using System.Linq;
 using MisaFen.IObjects;
 using SL_Business.Objects;
 using SL_ContractServicesTransport.Contracts;
+using SL_Tools.FormatStrings;
 using SolidClientWebServices;
 using SoltaRix.Objects;
 using Xunit;
@@ -116,6 +117,27 @@ namespace Fleet.Tests
 
             Assert.True((bool)call("DeleteImport" + kind + "ConfigurationFile", new object[] { listed.FileName, directory }));
             Assert.Empty((IList)call("GetAllImportExport" + kind + "ConfigurationFile", new object[] { directory }));
+        }
+
+        [Fact]
+        public void TowsAreExportedInTheOrderOfTheColumnsWithTheirEmptyFieldsSecondsAndScaledNumbers()
+        {
+            string directory = Path.Combine(Path.GetTempPath(), "ImportExportServiceTests", "Export" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(directory);
+            string exportFile = Path.Combine(directory, "export.csv");
+            // listed out of their order: description (2nd), code (1st), odometer x100 (3rd), entry date (4th)
+            TowImportExport config = Config(new TowImportExport(), 7, 7, 1, 5, 20);
+            config.ColumnsConfigurationList[0].ColumnIndex = 2;
+            config.ColumnsConfigurationList[1].ColumnIndex = 1;
+            config.ColumnsConfigurationList[2].FieldFormat = (int)EFormatString.Intx100Format;
+            config.ColumnsConfigurationList[3].FieldFormat = (int)EFormatString.YearMonthDayFormat2;
+            List<ITow> tows = new List<ITow> {
+                new ITow { Code = "C1", Description = "D1", OdometerKm = 12, EntryDate = new DateTime(2024, 5, 14, 10, 20, 30) },
+                new ITow { Code = "C2", Description = null, OdometerKm = 7, EntryDate = new DateTime(2024, 5, 15, 8, 9, 10) } };
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ExportTowFromConfig(ParcId, config, exportFile, tows));
+
+            Assert.Equal(new[] { "C1;D1;1200;2024-05-14 10:20:30+00:00", "C2;;700;2024-05-15 08:09:10+00:00" }, File.ReadAllLines(exportFile));
         }
 
         [Fact]
