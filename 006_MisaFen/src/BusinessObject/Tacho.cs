@@ -3264,7 +3264,7 @@ namespace MisaFen.BusinessObject
             FileStream file = null;
             try
             {
-                file = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                file = new FileStream(path, FileMode.Create, FileAccess.ReadWrite);
                 // Writes the whole download exactly as it was read.
                 file.Write(CardBuffer, 0, CardBuffer.Length);
                 file.Flush();
