@@ -625,7 +625,7 @@ namespace MisaFen.BusinessObject
                 try
                 {
                     // The empty path sends the file to the temp folder named in GetFileName.
-                    string newName = GetFileName("");
+                    string newName = GetFileName("", null, ext);
                     if (newName == string.Empty)
                         return;
 
@@ -644,7 +644,11 @@ namespace MisaFen.BusinessObject
         }
         public override string GetFileName(string path = null, DateTime? readingDate = null)
         {
-            CardFileExtension ext = GetExtension();
+            return GetFileName(path, readingDate, GetExtension());
+        }
+
+        private string GetFileName(string path, DateTime? readingDate, CardFileExtension ext)
+        {
             // These stay empty unless parsed from path; if any part is not an integer, all four
             // are replaced by AssignTime from readingDate. Ranges are not checked, only that each
             // part parses.
