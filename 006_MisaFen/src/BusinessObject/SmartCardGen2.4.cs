@@ -121,6 +121,7 @@ namespace MisaFen.BusinessObject
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
+                ret = false;
             }
             finally
             {

@@ -3289,7 +3289,7 @@ namespace MisaFen.BusinessObject
         {
             // Certificates are checked first, and block signatures only when they pass, using the
             // vehicle unit key the certificate check yields. AllSignaturesVerified is set to
-            // result in finally, so an exception leaves the value reached so far.
+            // result in finally; an exception makes it false.
             bool result = false;
             try
             {
@@ -3342,6 +3342,7 @@ namespace MisaFen.BusinessObject
             catch (Exception ex)
             {
                 Solid.Tools.Logs.LogsTool.New("Tacho, Verification, " + ex.Message + " " + ex.StackTrace);
+                result = false;
             }
             finally
             {

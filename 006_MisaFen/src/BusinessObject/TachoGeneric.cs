@@ -247,6 +247,7 @@ namespace MisaFen.BusinessObject
 	        catch (Exception ex)
 	        {
 		        LogsTool.New("SmartCardGen2, Verification, " + ex.Message + " " + ex.StackTrace);
+		        res = false;
 	        }
             finally
             {
