@@ -458,7 +458,18 @@ namespace MisaFen.BusinessObject
                         // times and are not recomputed after the time shift.
                         a.activities = a.activities.OrderBy(activity_ => activity_.DateStart).ToList();
                         a.totalDrivingWithDoubleCrew = this.CalculTotalDrivingWithDoubleCrew(a.activities);
-                        this.CalculKmActivities(a.activities, a.totalDrivingWithDoubleCrew, a.activityDayDistance);
+                        // Without the double-crew km option, only driving periods share the day's km.
+                        int kmDrivingTotal = a.totalDrivingWithDoubleCrew;
+                        if (!calculCardKmDoubleCrew)
+                        {
+                            foreach (CardGeneric.Activity dc in a.activities.Where(p => p.IsVehicleDriving && p.BaseType != SL_Tools.Enums.BaseActivitiesTypes.TimeDriving))
+                            {
+                                kmDrivingTotal -= dc.ActivityDurationDriving;
+                                dc.IsVehicleDriving = false;
+                                dc.ActivityDurationDriving = 0;
+                            }
+                        }
+                        this.CalculKmActivities(a.activities, kmDrivingTotal, a.activityDayDistance);
                     }
 
 
