@@ -782,7 +782,8 @@ namespace MisaFen.BusinessObject
                                         dateTimeAfter = recordSetInd != activityDailyRecordsSet.recordsSet.Count - 1 ? activityDailyRecordsSet.recordsSet[recordSetInd + 1].activityRecordDate.Date : dailyRecord.activityRecordDate.Date;
                                         if (recordSetInd != activityDailyRecordsSet.recordsSet.Count - 1)
                                         {
-                                            dateTimeAfter = dateTimeAfter.AddSeconds(activityDailyRecordsSet.recordsSet[recordSetInd + 1].activities.First().DateStart.TimeOfDay.TotalSeconds);
+                                            if (activityDailyRecordsSet.recordsSet[recordSetInd + 1].activities.Count != 0)
+                                                dateTimeAfter = dateTimeAfter.AddSeconds(activityDailyRecordsSet.recordsSet[recordSetInd + 1].activities.First().DateStart.TimeOfDay.TotalSeconds);
                                         }
                                         else
                                         {
@@ -834,11 +835,11 @@ namespace MisaFen.BusinessObject
                                 }
                             }
 
-                            // An emptied record is removed. recordSetInd is left unchanged on this
-                            // path.
+                            // An emptied record is removed, and recordSetInd steps back as above.
                             if (dailyRecord.activities.Count == 0)
                             {
                                 activityDailyRecordsSet.recordsSet.Remove(dailyRecord);
+                                recordSetInd--;
                             }
                         }
                     }

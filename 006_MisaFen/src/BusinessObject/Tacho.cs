@@ -1722,7 +1722,7 @@ namespace MisaFen.BusinessObject
                     DateTime DateAct2 = DateTime.MinValue;
                     // Each real activity lasts until the next start in the same day. The last one
                     // lasts until the first start of the next day's list at the same index, or
-                    // else until the midnight after the date taken.
+                    // else until the midnight after its own day.
                     for (int j = 0; j < data.activities.Count; j++)
                     {
                         delay10Seconds = 0;
@@ -1788,13 +1788,13 @@ namespace MisaFen.BusinessObject
                                 // Example: a last activity at 22:00 with no following day runs
                                 // until the next midnight, 7200 s.
                                 DateAct2 = (dayIndex != activity.Count - 1 ? activity[dayIndex + 1].timeRealDate.Date : activity[dayIndex].timeRealDate.Date);
-                                if (dayIndex != activity.Count - 1 && dataInd < activity[dayIndex + 1].SortedDailyActivities.Count)
+                                if (dayIndex != activity.Count - 1 && dataInd < activity[dayIndex + 1].SortedDailyActivities.Count && activity[dayIndex + 1].SortedDailyActivities[dataInd].activities.Count != 0)
                                 {
                                     DateAct2 = DateAct2.AddSeconds(activity[dayIndex + 1].SortedDailyActivities[dataInd].activities.First().DateStart.TimeOfDay.TotalSeconds);
                                 }
                                 else
                                 {
-                                    DateAct2 = DateAct2.AddDays(1);
+                                    DateAct2 = activity[dayIndex].timeRealDate.Date.AddDays(1);
                                 }
                                 delay10Seconds = (int)DateAct2.Subtract(DateAct1).TotalSeconds;
                                 delay10Seconds = delay10Seconds < 0 ? delay10Seconds * -1 : delay10Seconds;
