@@ -3113,7 +3113,8 @@ namespace MisaFen.BusinessObject
                             {
                                 if (tmpSpeedCurrent != speedCurrent)
                                 {
-                                    if (i != 0)
+                                    // The first parsed value only sets start and speedCurrent.
+                                    if (speedCurrent != -1)
                                     {
                                         // A period ends at the second the speed changes, which is
                                         // also where the next one begins. Example: 50 at 10:01:00
@@ -3125,7 +3126,7 @@ namespace MisaFen.BusinessObject
                                     }
                                     else
                                     {
-                                        start = currentTime;
+                                        start = nd;
                                         speedCurrent = tmpSpeedCurrent;
                                     }
                                 }
