@@ -2624,9 +2624,11 @@ namespace MisaFen.BusinessObject
                             if (!(dateIncludeTimeConverted.TimeOfDay.TotalSeconds == 0))
                             {
                                 act3 = new CardGeneric.Activity(records[dayIndex].SortedDailyActivities[dataIndex].activities[i - 1].Slot, records[dayIndex].SortedDailyActivities[dataIndex].activities[i - 1].DrivingStatus, records[dayIndex].SortedDailyActivities[dataIndex].activities[i - 1].Driver, records[dayIndex].SortedDailyActivities[dataIndex].activities[i - 1].ActivityType, records[dayIndex].SortedDailyActivities[dataIndex].activities[i - 1].ManipTachy_RealDrivingStatus, dateIncludeTimeConverted.Date, records[dayIndex].SortedDailyActivities[dataIndex].activities[i - 1].BytesData, CardGeneric.TimeShifted.TimeShiftedFromPreviousDay);
-                                if (resultingDailyRecord != null) newRecord.SortedDailyActivities[resultingDailyRecord.SortedDailyActivities.Count - 1].activities.Add(act3);
+                                newRecord.SortedDailyActivities[newRecord.SortedDailyActivities.Count - 1].activities.Add(act3);
+                                j++;
                             }
                             newRecord.SortedDailyActivities[newRecord.SortedDailyActivities.Count - 1].activities.Add(new CardGeneric.Activity(act1.Slot, act1.DrivingStatus, act1.Driver, act1.ActivityType, act1.ManipTachy_RealDrivingStatus, act1.DateStart, act1.BytesData, CardGeneric.TimeShifted.TimeShiftedFromPreviousDay));
+                            j++;
                             records.Add(newRecord);
                         }
                         // The moved entry is removed here and i steps back, so the loop goes on
