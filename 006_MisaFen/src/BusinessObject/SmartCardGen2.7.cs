@@ -356,7 +356,9 @@ namespace MisaFen.BusinessObject
                         // The new-day records are appended to the list the caller passed in, so
                         // the caller sees them.
                         records.AddRange(newDay);
-                        records = records.OrderBy(p => p.activityRecordDate).ToList();
+                        var sortedRecords = records.OrderBy(p => p.activityRecordDate).ToList();
+                        records.Clear();
+                        records.AddRange(sortedRecords);
                     }
                     catch (Exception ex)
                     {
