@@ -36,13 +36,18 @@ namespace Fleet.Tests
         /// <summary>A driver card: application identification, identification, one day of activities.</summary>
         internal static byte[] DriverCard(bool gen2)
         {
+            return DriverCard(gen2, Day, Changes);
+        }
+
+        internal static byte[] DriverCard(bool gen2, DateTime day, int[] changes)
+        {
             List<byte> file = new List<byte>();
             Block(file, 0x0501, gen2, new byte[] { 1, 0, 0, 12, 12 }, U16(64), U16(84), gen2 ? new byte[] { 0, 112, 0, 0, 0, 0, 0, 0 } : new byte[] { 112 });
             Block(file, 0x0520, gen2, new byte[] { 17 }, Text("F1234567890123", 14), Text("01", 2),
                 new byte[] { 1 }, Text("PREFECTURE", 35), Time(new DateTime(2020, 1, 1)), Time(new DateTime(2020, 1, 1)), Time(new DateTime(2030, 1, 1)),
                 new byte[] { 1 }, Text("DUPONT", 35), new byte[] { 1 }, Text("JEAN", 35), new byte[] { 0x19, 0x80, 0x05, 0x17 }, Text("fr", 2));
-            byte[] record = U16(0).Concat(U16(12 + 2 * Changes.Length)).Concat(Time(Day)).Concat(U16(5)).Concat(U16(301))
-                .Concat(Changes.SelectMany(U16)).ToArray();
+            byte[] record = U16(0).Concat(U16(12 + 2 * changes.Length)).Concat(Time(day)).Concat(U16(5)).Concat(U16(301))
+                .Concat(changes.SelectMany(U16)).ToArray();
             Block(file, 0x0504, gen2, U16(0), U16(0), record, new byte[64 - record.Length]);
             return file.ToArray();
         }
@@ -91,6 +96,56 @@ namespace Fleet.Tests
             Assert.Equal(new[] { 0, 360, 390, 600, 630 }, day.activities.Skip(1).Take(5).Select(a => (int)(a.DateStart - Day).TotalMinutes));
             Assert.Equal(new[] { EF1BDecoder.REST, EF1BDecoder.AVAILABILITY, EF1BDecoder.DRIVING, EF1BDecoder.WORK, EF1BDecoder.DRIVING },
                 day.activities.Skip(1).Take(5).Select(a => a.ActivityType).ToArray());
+        }
+
+        /// <summary>The decoded days of either generation: date, km, activities.</summary>
+        static List<(DateTime Date, int Km, List<CardGeneric.Activity> Activities)> Days(SmartCardGeneric generic)
+        {
+            return generic.cardGen1 != null
+                ? generic.cardGen1.driverActivityData.cardDriverActivity.activityDailyRecordsSet.recordsSet.Select(d => (d.activityRecordDate, d.activityDayDistance, d.activities)).ToList()
+                : generic.cardGen2.driverActivityData.cardDriverActivity.activityDailyRecordsSet.recordsSet.Select(d => (d.activityRecordDate, d.activityDayDistance, d.activities)).ToList();
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void DoubleCrewPeriodsLeaveTheDaysKmToDrivingWithoutTheDoubleCrewOption(bool gen2)
+        {
+            // 06:00 driving, 09:00 co-driver in crew (slot 204), 12:00 rest
+            SmartCardGeneric generic = new SmartCardGeneric();
+            Assert.True(generic.ReadCardBuffer(DriverCard(gen2, Day, new[] { 0x0000, 0x1800 | 360, 0xC800 | 540, 720 }), 0, false, 3600, false));
+
+            var day = Assert.Single(Days(generic));
+            Assert.Equal(301, day.Km);
+            Assert.Equal(301, day.Activities.Single(a => a.DateStart == Day.AddHours(6)).DistanceKm);
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void CardWhoseDaysAreAllAfterTodayGivesNoEndDate(bool gen2)
+        {
+            DateTime day = DateTime.Today.AddDays(2);
+            SmartCardGeneric generic = new SmartCardGeneric();
+            Assert.True(generic.ReadCardBuffer(DriverCard(gen2, day, Changes), 0, false, 3600, false));
+            CardGeneric card = gen2 ? (CardGeneric)generic.cardGen2 : generic.cardGen1;
+
+            Assert.Equal(SL_ToolsSLV.Constants.EmptyValues.DATETIME, card.GetActivitiesEndDate());
+            Assert.Equal(day, card.GetActivitiesBeginDate());
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ShiftWestOfGreenwichPutsTheDayItOpensBeforeTheCardsDay(bool gen2)
+        {
+            // one hour behind: the midnight entry moves to 23:00 the day before, a day of its own
+            SmartCardGeneric generic = new SmartCardGeneric();
+            Assert.True(generic.ReadCardBuffer(DriverCard(gen2), -1, false, 3600, false));
+            CardGeneric card = gen2 ? (CardGeneric)generic.cardGen2 : generic.cardGen1;
+
+            Assert.Equal(new[] { Day.AddDays(-1), Day }, Days(generic).Select(d => d.Date.Date));
+            Assert.Equal(Day.AddHours(-1), card.GetActivitiesBeginDate());
         }
 
         [Fact]
