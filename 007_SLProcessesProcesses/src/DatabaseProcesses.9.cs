@@ -527,9 +527,9 @@ namespace SL_Processes.Processes
         /// <summary>
         /// Detaches the customer database record first through DetachDatabase. Only if that
         /// succeeds and detachFileToSQLServer is true does it detach the SQL Server databases: the
-        /// main one, then the fleet, archive and temporary companions. isOk is false if the main
-        /// or fleet detach fails, otherwise it holds the result of the last operation performed. It stays false if the database record is not
-        /// found.
+        /// main one, then the fleet, archive and temporary companions. isOk is false if any detach
+        /// fails or an exception is thrown, otherwise it holds the result of the last operation
+        /// performed. It stays false if the database record is not found.
         /// </summary>
         public bool DetachDatabaseFileToServer(AppConnectionString appConn, string idFDatabase, bool detachFileToSQLServer)
         {
@@ -609,7 +609,7 @@ namespace SL_Processes.Processes
                                                     databaseNameTmp = "SOLIDTMP" + newshortname;
                                                     if (DatabaseToolsProcesses.DatabaseExistOnServer(databaseNameTmp, false, connSrc))
                                                     {
-                                                        isOk = DatabaseToolsProcesses.Detach(databaseNameTmp, appConn.UserName, sqlString);
+                                                        isOk = DatabaseToolsProcesses.Detach(databaseNameTmp, appConn.UserName, sqlString) && isOk;
                                                     }
                                                 }
                                             }
@@ -623,6 +623,7 @@ namespace SL_Processes.Processes
             }
             catch (Exception ex)
             {
+                isOk = false;
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
             }
             finally
