@@ -1250,6 +1250,7 @@ namespace SL_Processes.Processes
             #region catch
             catch
             {
+                throw;
             }
             #endregion //catch
             #endregion //try
