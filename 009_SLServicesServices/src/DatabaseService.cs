@@ -1096,12 +1096,31 @@ namespace SL_Services.Services
         }
 
 
+        private static readonly object _procLock = new object();
+        private static int _instanceCount = 0;
+        private bool _disposed = false;
+
+        public DatabaseService()
+        {
+            lock (_procLock)
+            {
+                _instanceCount++;
+            }
+        }
+
         public void Dispose()
         {
-            if (_databaseProcesses != null)
+            lock (_procLock)
             {
-                _databaseProcesses.Dispose();
-                _databaseProcesses = null;
+                if (_disposed)
+                    return;
+                _disposed = true;
+                _instanceCount--;
+                if (_instanceCount == 0 && _databaseProcesses != null)
+                {
+                    _databaseProcesses.Dispose();
+                    _databaseProcesses = null;
+                }
             }
         }
     }

@@ -301,12 +301,31 @@ namespace SL_Services.Services
         #endregion
 
         #region Dispose()
+        private static readonly object _procLock = new object();
+        private static int _instanceCount = 0;
+        private bool _disposed = false;
+
+        public DatabaseToolsService()
+        {
+            lock (_procLock)
+            {
+                _instanceCount++;
+            }
+        }
+
         public void Dispose()
         {
-            if (_databaseToolsProcesses != null)
-            { 
-                _databaseToolsProcesses.Dispose();
-                _databaseToolsProcesses = null;
+            lock (_procLock)
+            {
+                if (_disposed)
+                    return;
+                _disposed = true;
+                _instanceCount--;
+                if (_instanceCount == 0 && _databaseToolsProcesses != null)
+                {
+                    _databaseToolsProcesses.Dispose();
+                    _databaseToolsProcesses = null;
+                }
             }
         }
         #endregion

@@ -102,12 +102,31 @@ namespace SL_Services.Services
         #endregion
 
         #region Dispose()
+        private static readonly object _procLock = new object();
+        private static int _instanceCount = 0;
+        private bool _disposed = false;
+
+        public EnterpriseService()
+        {
+            lock (_procLock)
+            {
+                _instanceCount++;
+            }
+        }
+
         public void Dispose()
         {
-            if (_entProc != null)
-            { 
-                _entProc.Dispose();
-                _entProc = null;
+            lock (_procLock)
+            {
+                if (_disposed)
+                    return;
+                _disposed = true;
+                _instanceCount--;
+                if (_instanceCount == 0 && _entProc != null)
+                {
+                    _entProc.Dispose();
+                    _entProc = null;
+                }
             }
         }
         #endregion

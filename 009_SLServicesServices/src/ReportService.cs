@@ -218,9 +218,31 @@ namespace SL_Services.Services
 
 
         #region Dispose()
+        private static readonly object _procLock = new object();
+        private static int _instanceCount = 0;
+        private bool _disposed = false;
+
+        public ReportService()
+        {
+            lock (_procLock)
+            {
+                _instanceCount++;
+            }
+        }
+
         public void Dispose()
         {
-            _reportProc = null;
+            lock (_procLock)
+            {
+                if (_disposed)
+                    return;
+                _disposed = true;
+                _instanceCount--;
+                if (_instanceCount == 0)
+                {
+                    _reportProc = null;
+                }
+            }
         }
         #endregion
 

@@ -943,20 +943,38 @@ namespace SL_Services.Services
 
         #region IDisposable
 
+        private static readonly object _procLock = new object();
+        private static int _instanceCount = 0;
+        private bool _disposed = false;
+
+        public SessionService()
+        {
+            lock (_procLock)
+            {
+                _instanceCount++;
+            }
+        }
+
         /// <summary>
         /// Classe Dispose()
         /// </summary>
         public void Dispose()
         {
-            // _sessionProc is static, so disposing one service instance disposes the processes
-            // object shared by all instances. The next access to SessionProcesses then builds a
-            // new one.
-            if (_sessionProc != null)
+            // _sessionProc is static and shared by all instances, so only the last live service
+            // instance disposes it. The next access to SessionProcesses then builds a new one.
+            lock (_procLock)
             {
-                _sessionProc.Dispose();
-                // Setting the field to null is what lets the SessionProcesses getter create a
-                // fresh instance later. Without it, a disposed object would be handed out again.
-                _sessionProc = null;
+                if (_disposed)
+                    return;
+                _disposed = true;
+                _instanceCount--;
+                if (_instanceCount == 0 && _sessionProc != null)
+                {
+                    _sessionProc.Dispose();
+                    // Setting the field to null is what lets the SessionProcesses getter create a
+                    // fresh instance later. Without it, a disposed object would be handed out again.
+                    _sessionProc = null;
+                }
             }
         }
 
@@ -967,8 +985,8 @@ namespace SL_Services.Services
 
     /// <summary>
     /// Each instance keeps its own connection string, unlike SessionService where it is static. The
-    /// processes object is still shared by every instance, so Dispose on any instance disposes it
-    /// for all the others.
+    /// processes object is still shared by every instance, so only the last live instance's Dispose
+    /// disposes it.
     /// </summary>
     [ExceptionBehavior]
     public class ConnectionHostPoolService : IConnectionHostPoolService, IDisposable
@@ -1087,17 +1105,36 @@ namespace SL_Services.Services
 
         #region IDisposable
 
+        private static readonly object _procLock = new object();
+        private static int _instanceCount = 0;
+        private bool _disposed = false;
+
+        public ConnectionHostPoolService()
+        {
+            lock (_procLock)
+            {
+                _instanceCount++;
+            }
+        }
+
         /// <summary>
         /// Classe Dispose()
         /// </summary>
         public void Dispose()
         {
-            // _connHostProc is static, so this disposes the processes object used by every
-            // ConnectionHostPoolService instance.
-            if (_connHostProc != null)
+            // _connHostProc is static and used by every ConnectionHostPoolService instance, so
+            // only the last live instance disposes it.
+            lock (_procLock)
             {
-                _connHostProc.Dispose();
-                _connHostProc = null;
+                if (_disposed)
+                    return;
+                _disposed = true;
+                _instanceCount--;
+                if (_instanceCount == 0 && _connHostProc != null)
+                {
+                    _connHostProc.Dispose();
+                    _connHostProc = null;
+                }
             }
         }
 
