@@ -41,6 +41,33 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void DatabaseServiceRegistersAnExistingFleetDatabaseWithoutALongNameUnderTheNameOfItsDescription()
+        {
+            IDatabaseService databases = Host.Client<IDatabaseService>("DatabaseService");
+            const string name = "SOLIDPARCDB9004";
+            string[] columns = { "PK_Desc", "LongName", "Version", "CreationDate", "ModificationDate", "Integrity", "BackupRootOnServer", "BackupLastDate", "BackupDaysAlarm", "BackupNbDaysAlarm", "BackupAutomatic", "BackupAutoNbDays", "BackupMaxDBFilesCount", "CanNotUpdateDatabase", "BackupRootDuplicate" };
+            Database.Run(string.Empty, "CREATE DATABASE \"" + name + "\"");
+            try
+            {
+                // the description table of a fleet database as db/Scripts declares it, with its long name
+                Database.Run(name, "CREATE SCHEMA dbo; CREATE TABLE dbo.P_DescriptionPA (PK_Desc text PRIMARY KEY, LongName text, Version integer, CreationDate timestamp, ModificationDate timestamp,"
+                    + " Integrity text, BackupRootOnServer text, BackupLastDate timestamp, BackupDaysAlarm boolean, BackupNbDaysAlarm integer, BackupAutomatic boolean, BackupAutoNbDays integer,"
+                    + " BackupMaxDBFilesCount integer, CanNotUpdateDatabase boolean, BackupRootDuplicate text); COMMENT ON TABLE dbo.P_DescriptionPA IS 'P_DescriptionPA';"
+                    + string.Concat(columns.Select(column => " COMMENT ON COLUMN dbo.P_DescriptionPA." + column + " IS '" + column + "';"))
+                    + " INSERT INTO dbo.P_DescriptionPA (PK_Desc, LongName, Version) VALUES ('9004', 'Fleet 9004', 500)");
+
+                Assert.Equal(name, databases.CreateSolidParcDBxxx(string.Empty, "SOLIDDB9004", true, Path.Combine(Db, "Scripts"), ServerConnection, null));
+                Assert.Equal("Fleet 9004", Database.Run(name, "SELECT LongName FROM P_DescriptionPA"));
+                Assert.Equal("Fleet 9004", Database.Run("SOLIDPARAM", "SELECT LongName FROM F_Database WHERE ShortName = @p0", name));
+            }
+            finally
+            {
+                Database.Run("SOLIDPARAM", "DELETE FROM F_Database WHERE ShortName = @p0", name);
+                databases.DeleteDatabase("SOLIDDB9004", ServerConnection);
+            }
+        }
+
+        [Fact]
         public void DatabaseServiceRebuildsTheIndexesOfACustomersDatabases()
         {
             IDatabaseService databases = Host.Client<IDatabaseService>("DatabaseService");

@@ -48,5 +48,17 @@ namespace Fleet.Tests
 
             Assert.Contains("SOLIDDB1", tools.GetListOfDataBasesName("SOLIDDB", false, "Data Source=" + Database.Server + ";Initial Catalog=SOLIDPARAM;User ID=dbuser;Password=solid;"));
         }
+
+        [Fact]
+        public void DatabaseToolsServiceReadsTheConnectionInfoOfAConnectionStringWhosePasswordHoldsAnEqualsSign()
+        {
+            string server = null, user = null, password = null, database = null;
+            bool windows = true;
+
+            Host.Client<IDatabaseToolsService>("DatabaseToolsService").GetConnectionInfoFromConnectionString("Data Source=SRV01;Initial Catalog=SOLIDDB1;User ID=dbuser;Password=so=lid==", ref server, ref windows, ref user, ref password, ref database);
+
+            Assert.Equal(new[] { "SRV01", "SOLIDDB1", "dbuser", "so=lid==" }, new[] { server, database, user, password });
+            Assert.False(windows);
+        }
     }
 }
