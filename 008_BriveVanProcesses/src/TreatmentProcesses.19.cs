@@ -457,6 +457,7 @@ namespace BriveVan.Processes
                              ex.Message + " " +
                              ex.StackTrace,
                              true);
+                throw;
             }
         }
 
