@@ -101,6 +101,7 @@ namespace Fleet.Tests
                                     DayPosition = (int)ESSSynchroEventsDataType.Afternoon, CodeUnavailability = "GAR" } }));
             Assert.Contains(client.GetAllDaysMaterialUnavailabilityChanged(Database.CustomerId, before, vehicleId, day.AddDays(-1), day.AddDays(1), new List<string> { "GAR" }),
                             u => u.Day == day && u.CodeUnavailability == "GAR");
+            Assert.Empty(client.GetAllDaysMaterialUnavailabilityChanged(Database.CustomerId, before, vehicleId, day.AddDays(-1), day.AddDays(1), new List<string> { "CP" }));
             DataUMaterial read = client.GetDayMaterialUnavailability(Database.CustomerId, vehicleId, (byte)EMaterialModel.Motor, day, (int)ESSSynchroEventsDataType.Afternoon);
             Assert.Equal("GAR", read.CodeUnavailability);
         }

@@ -43,6 +43,21 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void PreviousFuelLinesRunFromTheLatestRefillToTheDate()
+        {
+            ITreatmentService treatments = Treatments();
+            string vehicle = NewId();
+            treatments.SaveFuelLineListInDb(Database.CustomerId, new List<IFuelLine> {
+                new IFuelLine { ID_Vehicle = vehicle, ProductCode = (int)EFuelProductCode.Go, Refueling = true, TakingTime = new DateTime(2034, 5, 1, 8, 0, 0), OdometerValue = 1000, InputTypeSource = 1 },
+                new IFuelLine { ID_Vehicle = vehicle, ProductCode = (int)EFuelProductCode.Go, Refueling = true, TakingTime = new DateTime(2034, 5, 10, 8, 0, 0), OdometerValue = 1600, InputTypeSource = 1 },
+                new IFuelLine { ID_Vehicle = vehicle, ProductCode = (int)EFuelProductCode.Go, TakingTime = new DateTime(2034, 5, 12, 8, 0, 0), OdometerValue = 1750, InputTypeSource = 1 } });
+
+            KeyValuePair<int, List<IFuelLine>> go = Assert.Single(treatments.GetListPreviousFuelLineOdometerByProductCode(Database.CustomerId, vehicle, new DateTime(2034, 6, 1)));
+            Assert.Equal((int)EFuelProductCode.Go, go.Key);
+            Assert.Equal(new[] { 1600, 1750 }, go.Value.Select(f => f.OdometerValue));
+        }
+
+        [Fact]
         public void AlertsAreFoundByTheirStartOrProvidedDateInAPeriod()
         {
             ITreatmentService treatments = Treatments();
@@ -164,6 +179,9 @@ namespace Fleet.Tests
             // one calculation since the start of the year and one of the period, for the vehicle with activities only
             Assert.Equal(new[] { "False 7200 900", "True 10800 1500" }, Treatments().GetAllWorkingTimesCalculOfDb(Database.CustomerId).Where(wtc => wtc.ID_Material == vehicle || wtc.ID_Material == other)
                 .Select(wtc => wtc.IsSinceBeginExploitYear + " " + wtc.DrivingValue + " " + wtc.WorkingValue).OrderBy(text => text));
+            // the rate is the counted time over the day capacity of the same days: 8100 s over one day, 12300 s over two
+            Assert.Equal(new[] { "False 0.09", "True 0.07" }, Treatments().GetAllWorkingTimesCalculOfDb(Database.CustomerId).Where(wtc => wtc.ID_Material == vehicle)
+                .Select(wtc => wtc.IsSinceBeginExploitYear + " " + wtc.UseRate.ToString(System.Globalization.CultureInfo.InvariantCulture)).OrderBy(text => text));
             foreach (string id in new[] { vehicle, other })
                 Assert.Equal("2023-03-01 E" + tag, Database.Run("SOLIDDB1", "SELECT to_char(DateEntry, 'YYYY-MM-DD') || ' ' || ID_FE_Enterprise FROM F_Vehicle WHERE PK_FV = @p0 AND Description = VRN", id));
         }

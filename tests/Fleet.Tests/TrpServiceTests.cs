@@ -238,6 +238,23 @@ namespace Fleet.Tests
             Assert.Equal(kept, Database.Run("SOLIDDB1", "SELECT ID_F_Vehicle FROM F_Tacho WHERE PK_FT = @p0", unit));
             Assert.Equal(kept, Database.Run("SOLIDPARCDB1", "SELECT ID_Material FROM F_Insurance WHERE PK_FI = @p0", insurance));
             Assert.Equal(new[] { kept }, vehicles.GetListID_VehicleByListVehicleIdParc(Database.CustomerId, new List<string> { "PK-" + tag, "PO-" + tag }).Keys);
+
+            // a vehicle merged with itself is kept
+            Assert.True(vehicles.DoVehicleFusion(Database.CustomerId, Database.CustomerId, keptVehicle, new IVehicle { PkId = kept, VRN = "MK-" + tag, Code = "CK" + tag }));
+            Assert.Equal(1, Count("SOLIDDB1", "SELECT COUNT(*) FROM F_Vehicle WHERE PK_FV = @p0", kept));
+        }
+
+        [Fact]
+        public void OdometerOfADayIsTheReadingOfThatDayAndNeverBelowTheDefault()
+        {
+            IVehicleTrpService vehicles = Host.Client<IVehicleTrpService>("VehicleTrpService");
+            string tag = Tag();
+            string vehicle = vehicles.CreateVehicle(Database.CustomerId, "OD-" + tag, "CD" + tag, "PD-" + tag), moved = NewId();
+            Database.Customer("UPDATE F_Vehicle SET OdometerKm = 123456, DateUpdateOdometer = @p0 WHERE PK_FV = @p1", new DateTime(2033, 5, 10, 8, 0, 0), vehicle);
+            Database.Customer("INSERT INTO C_VehicleInOut (PK_CVIO, ID_F_Vehicle, DateEntry, DateLeave, OdometerKmEntry) VALUES (@p0, @p1, @p2, @p3, 100)", NewId(), moved, new DateTime(2033, 5, 9), new DateTime(2033, 5, 20));
+
+            Assert.Equal(123456, vehicles.GetOdometerValueFromDate(Database.CustomerId, vehicle, 5, new DateTime(2033, 5, 10)));
+            Assert.Equal(5000, vehicles.GetOdometerValueFromDate(Database.CustomerId, moved, 5000, new DateTime(2033, 5, 10)));
         }
 
         [Fact]
