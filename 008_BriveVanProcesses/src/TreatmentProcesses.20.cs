@@ -225,10 +225,10 @@ namespace BriveVan.Processes
                 }
                 whereClause.Append(@"_)_");
                 
-                // The date filter is added only when both dates are at or after the
-                // EmptyValues.DATETIME marker. If either date is earlier, every activity of the
-                // listed drivers is returned whatever its date.
-                if (begin.Subtract(SL_ToolsSLV.Constants.EmptyValues.DATETIME).TotalSeconds >= 0 && end.Subtract(SL_ToolsSLV.Constants.EmptyValues.DATETIME).TotalSeconds >= 0)
+                // The date filter is added only when both dates are after the
+                // EmptyValues.DATETIME marker. If either date is that marker or earlier, every
+                // activity of the listed drivers is returned whatever its date.
+                if (begin.Subtract(SL_ToolsSLV.Constants.EmptyValues.DATETIME).TotalSeconds > 0 && end.Subtract(SL_ToolsSLV.Constants.EmptyValues.DATETIME).TotalSeconds > 0)
                 {
                     // CONVERT with style 120 reads the text as yyyy-mm-dd hh:mi:ss whatever the
                     // server's date settings are. Between is inclusive, so an activity starting
@@ -326,9 +326,9 @@ namespace BriveVan.Processes
                     whereClause.Append(@"and (" + TCalActivity.TypeDataSourceFullStr + " <> " + (byte)SL_Tools.Enums.EDataTypes.Manual + " or " + TCalActivity.SlotFullStr + " = " + (byte)SL_Tools.Enums.ECardSlot.CorrectedActivities + @"_)_");
                 }
 
-                // This works the same as the overload by pkList: when the dates are before the
-                // empty-date marker, the period filter is left out.
-                if (begin.Subtract(SL_ToolsSLV.Constants.EmptyValues.DATETIME).TotalSeconds >= 0 && end.Subtract(SL_ToolsSLV.Constants.EmptyValues.DATETIME).TotalSeconds >= 0)
+                // This works the same as the overload by pkList: when the dates are the
+                // empty-date marker or before it, the period filter is left out.
+                if (begin.Subtract(SL_ToolsSLV.Constants.EmptyValues.DATETIME).TotalSeconds > 0 && end.Subtract(SL_ToolsSLV.Constants.EmptyValues.DATETIME).TotalSeconds > 0)
                 {
                     whereClause.Append("and (" + TCalActivity.BeginDateFullStr + " between " + "CONVERT({0})".Replace("{0}", "DATETIME," + @"'" + FormatStringValues.DefaultInstance.GetSolidQuery_SQLDateTimeComplete(begin) + @"'" + @",120") + " and " + "CONVERT({0})".Replace("{0}", "DATETIME," + @"'" + FormatStringValues.DefaultInstance.GetSolidQuery_SQLDateTimeComplete(end) + @"'" + @",120") + "_)_");
                 }
