@@ -97,9 +97,9 @@ namespace RenteFen.Services
                     }
 
                     endDate = lstTCalAll.Max(tca => tca.EndDate);
-                    // The end is compared against the max empty-date constant's year, so a caller
-                    // must seed endDateDel accordingly for the first call to overwrite it.
-                    if (endDateDel.Year < EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks < endDateDel.Ticks)
+                    // A year at or above the max empty-date constant's year counts as not set yet.
+                    // Otherwise the end is replaced only by a later day.
+                    if (endDateDel.Year >= EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks > endDateDel.Ticks)
                     {
                         // The end is pushed to the last second of its day. An activity ending at
                         // 14:30 gives 23:59:59 of that same day, so the span covers the whole
@@ -203,7 +203,7 @@ namespace RenteFen.Services
                     }
 
                     endDate = lstTCalAll.Max(tca => tca.EndDate);
-                    if (endDateDel.Year < EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks < endDateDel.Ticks)
+                    if (endDateDel.Year >= EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks > endDateDel.Ticks)
                     {
                         endDateDel = endDate.Date.AddDays(1).AddSeconds(-1);
                     }
@@ -278,7 +278,7 @@ namespace RenteFen.Services
                     }
 
                     endDate = lstTCalAll.Max(tca => tca.EndDate);
-                    if (endDateDel.Year < EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks < endDateDel.Ticks)
+                    if (endDateDel.Year >= EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks > endDateDel.Ticks)
                     {
                         endDateDel = endDate.Date.AddDays(1).AddSeconds(-1);
                     }
@@ -379,7 +379,7 @@ namespace RenteFen.Services
                     }
 
                     endDate = lstTCalAll.Max(tca => tca.EndDate);
-                    if (endDateDel.Year < EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks < endDateDel.Ticks)
+                    if (endDateDel.Year >= EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks > endDateDel.Ticks)
                     {
                         endDateDel = endDate.Date.AddDays(1).AddSeconds(-1);
                     }

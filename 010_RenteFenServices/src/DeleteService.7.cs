@@ -179,7 +179,7 @@ namespace RenteFen.Services
                         beginDateDel = beginDate.Date;
                     }
                     endDate = taListRowCalActToDelete.Max(tca => tca.EndTime);
-                    if (endDateDel.Year < EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks < endDateDel.Ticks)
+                    if (endDateDel.Year >= EmptyValues.DATETIMEMAX.Year || endDate.Date.Ticks > endDateDel.Ticks)
                     {
                         // The end is stretched to the last second of the day of the latest
                         // EndTime. A row ending at 06:10 on day 12 gives day 12 23:59:59, so the
