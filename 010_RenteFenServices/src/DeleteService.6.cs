@@ -54,7 +54,7 @@ namespace RenteFen.Services
                     }
                 }
 
-                listDelDMDTP = personTrpProcesses.GetMDTPFileOfPerson(connDB, listDelDSD);
+                listDelDMDTP = personTrpProcesses.GetMDTPFileOfPerson(connFileDB, listDelDSD);
 
                 // Type source "6" selects the activities built from MDTP data; the tacho methods
                 // use "4". This query takes the full driverId list, not the source data list, so
@@ -132,7 +132,7 @@ namespace RenteFen.Services
                 ret = deleteList;
                 if (deleteMDTP)
                 {
-                    deleteList = treatmentProcesses.DeleteListDMDTPData(connDB, listDelDMDTP);
+                    deleteList = treatmentProcesses.DeleteListDMDTPData(connFileDB, listDelDMDTP);
                 }
             }
             catch (Exception ex)
