@@ -505,7 +505,8 @@ namespace RenteFen.Services
 
         /// <summary>
         /// All persons of the enterprise are loaded first. When deleteAllOrDate is true, the whole
-        /// list is kept. Otherwise only persons whose DateLeave is at or before endDate are kept.
+        /// list is kept. Otherwise only persons whose DateLeave lies between beginDate and endDate
+        /// are kept.
         /// Nothing is deleted unless deleteDriverKnowed is true.
         /// </summary>
         public void DeleteDriverOfEnterprise(string db, string enterpriseId, DateTime beginDate, DateTime endDate, ref DateTime beginDateDelete, ref DateTime endDateDelete, bool deleteAllOrDate, bool deleteDriverKnowed)
@@ -523,7 +524,7 @@ namespace RenteFen.Services
                 {
                     // The comparison is on Ticks, so a DateLeave equal to endDate down to the tick
                     // is still included.
-                    persDeleted = persDeleted.Where(per => per.DateLeave.Ticks <= endDate.Ticks).ToList();
+                    persDeleted = persDeleted.Where(per => per.DateLeave.Ticks >= beginDate.Ticks && per.DateLeave.Ticks <= endDate.Ticks).ToList();
                 }
 
                 if (deleteDriverKnowed)
