@@ -214,7 +214,10 @@ namespace RenteFen.Services
             // Parc address link methods never open dbParc directly. They swap it for the user
             // session database paired with it in _relationsBetweenDB. Exists is checked before
             // Find, so a missing key leaves the name empty rather than reading a relation that is
-            // not there.
+            // not there. The fleet connection is resolved first, which puts dbParc's relation into
+            // _relationsBetweenDB on the first call of a fresh service.
+            SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
+                                                            ref _connDBList, ref _relationsBetweenDB);
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(rel => rel.Key == dbParc))
                 nameDbUserSession = _relationsBetweenDB.Find(rel => rel.Key == dbParc).Value;
 
@@ -242,6 +245,8 @@ namespace RenteFen.Services
             string nameDbUserSession = string.Empty;
             // Same mapping as the other Parc address link methods: dbParc is resolved to its
             // paired user session database first.
+            SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
+                                                            ref _connDBList, ref _relationsBetweenDB);
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(rel => rel.Key == dbParc))
                 nameDbUserSession = _relationsBetweenDB.Find(rel => rel.Key == dbParc).Value;
 
@@ -267,6 +272,8 @@ namespace RenteFen.Services
             string nameDbUserSession = string.Empty;
             // The link is saved in the user session database paired with dbParc, not in dbParc
             // itself.
+            SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
+                                                            ref _connDBList, ref _relationsBetweenDB);
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(rel => rel.Key == dbParc))
                 nameDbUserSession = _relationsBetweenDB.Find(rel => rel.Key == dbParc).Value;
 
@@ -304,6 +311,8 @@ namespace RenteFen.Services
             string nameDbUserSession = string.Empty;
             // The whole list is written to the paired user session database, found through
             // _relationsBetweenDB.
+            SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
+                                                            ref _connDBList, ref _relationsBetweenDB);
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(rel => rel.Key == dbParc))
                 nameDbUserSession = _relationsBetweenDB.Find(rel => rel.Key == dbParc).Value;
 
@@ -338,6 +347,8 @@ namespace RenteFen.Services
             string nameDbUserSession = string.Empty;
             // The delete targets the user session database paired with dbParc. An unmapped dbParc
             // leaves the name empty.
+            SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
+                                                            ref _connDBList, ref _relationsBetweenDB);
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(rel => rel.Key == dbParc))
                 nameDbUserSession = _relationsBetweenDB.Find(rel => rel.Key == dbParc).Value;
 
@@ -373,6 +384,8 @@ namespace RenteFen.Services
             string nameDbUserSession = string.Empty;
             // The person's links are deleted in the paired user session database, resolved the
             // same way as the other Parc link methods.
+            SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
+                                                            ref _connDBList, ref _relationsBetweenDB);
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(rel => rel.Key == dbParc))
                 nameDbUserSession = _relationsBetweenDB.Find(rel => rel.Key == dbParc).Value;
 
@@ -393,6 +406,8 @@ namespace RenteFen.Services
             string nameDbUserSession = string.Empty;
             // The enterprise's links are removed from the paired user session database, not from
             // dbParc.
+            SessionProcesses.GetConnectionStringForDatabase(MyConnectionString, dbParc, AppConnectionString.EDatabaseType.SolidParcDB,
+                                                            ref _connDBList, ref _relationsBetweenDB);
             if (_relationsBetweenDB != null && _relationsBetweenDB.Exists(rel => rel.Key == dbParc))
                 nameDbUserSession = _relationsBetweenDB.Find(rel => rel.Key == dbParc).Value;
 
