@@ -132,6 +132,24 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void DeleteServiceWidensTheDeletedDaysItIsGivenAndNeverShortensThem()
+        {
+            string driver = NewPerson(), second = NewPerson(), vehicle = NewId();
+            NewActivity(driver, vehicle, 1, Day);
+            NewActivity(second, vehicle, 4, Day.AddDays(10));
+            IDeleteService deletes = Host.Client<IDeleteService>("DeleteService");
+            // the days an earlier step of the same deletion reported
+            DateTime begin = new DateTime(2026, 3, 1), end = new DateTime(2026, 3, 10, 23, 59, 59);
+
+            deletes.DeleteCardsOfDriver(Database.CustomerId, driver, DateTime.MinValue, DateTime.MinValue, ref begin, ref end, true, true, true, true);
+            Assert.Equal(new[] { new DateTime(2026, 3, 1), new DateTime(2026, 3, 10, 23, 59, 59) }, new[] { begin, end });
+
+            deletes.DeleteTachoOfDriver(Database.CustomerId, second, new DateTime(2026, 3, 1), new DateTime(2026, 3, 15), ref begin, ref end, false, true);
+            Assert.Equal(new[] { new DateTime(2026, 3, 1), new DateTime(2026, 3, 12, 23, 59, 59) }, new[] { begin, end });
+            Assert.Equal(0, Count("SOLIDDB1", "SELECT COUNT(*) FROM T_CalActivity WHERE ID_F_Person IN (@p0, @p1)", driver, second));
+        }
+
+        [Fact]
         public void DeleteServiceDeletesTheMdtpActivitiesOfAListOfDriversAndAnswersWhetherItDid()
         {
             string driver = NewPerson(), vehicle = NewId();
