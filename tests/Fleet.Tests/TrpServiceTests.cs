@@ -99,6 +99,9 @@ namespace Fleet.Tests
             IPersonTrpService persons = Host.Client<IPersonTrpService>("PersonTrpService");
             IVehicleTrpService vehicles = Host.Client<IVehicleTrpService>("VehicleTrpService");
             string enterprise = NewId(), left = NewId(), stays = NewId(), listed = NewId(), vehicleLeft = NewId(), vehicleStays = NewId();
+            string leftBefore = NewId(), vehicleLeftBefore = NewId();
+            Database.Customer("INSERT INTO F_Person (PK_FP, LastName, Name, ID_FE_Enterprise, DateLeave) VALUES (@p0, 'Before', 'D', @p1, @p2)", leftBefore, enterprise, new DateTime(2023, 6, 30));
+            Database.Customer("INSERT INTO F_Vehicle (PK_FV, VRN, ID_FE_Enterprise, DateLeave) VALUES (@p0, @p1, @p2, @p3)", vehicleLeftBefore, "DB-" + Tag(), enterprise, new DateTime(2023, 6, 30));
             Database.Customer("INSERT INTO F_Person (PK_FP, LastName, Name, ID_FE_Enterprise, DateLeave) VALUES (@p0, 'Left', 'A', @p1, @p2)", left, enterprise, new DateTime(2024, 12, 31));
             Database.Customer("INSERT INTO F_Person (PK_FP, LastName, Name, ID_FE_Enterprise, DateLeave) VALUES (@p0, 'Stays', 'B', @p1, @p2)", stays, enterprise, new DateTime(2026, 6, 30));
             Database.Customer("INSERT INTO F_Person (PK_FP, LastName, Name) VALUES (@p0, 'Listed', 'C')", listed);
@@ -112,6 +115,9 @@ namespace Fleet.Tests
 
             Assert.Equal(new long[] { 0, 0, 1 }, new[] { listed, left, stays }.Select(person => Count("SOLIDDB1", "SELECT COUNT(*) FROM F_Person WHERE PK_FP = @p0", person)));
             Assert.Equal(new long[] { 0, 1 }, new[] { vehicleLeft, vehicleStays }.Select(vehicle => Count("SOLIDDB1", "SELECT COUNT(*) FROM F_Vehicle WHERE PK_FV = @p0", vehicle)));
+            // who left before the period is kept
+            Assert.Equal(1, Count("SOLIDDB1", "SELECT COUNT(*) FROM F_Person WHERE PK_FP = @p0", leftBefore));
+            Assert.Equal(1, Count("SOLIDDB1", "SELECT COUNT(*) FROM F_Vehicle WHERE PK_FV = @p0", vehicleLeftBefore));
         }
 
         [Fact]
