@@ -55,6 +55,10 @@ namespace Fleet.Tests
 
             Assert.Equal(255, parc.GetTireByIdOfDb(Database.CustomerId, first).Disponibility);
             Assert.Equal(255, parc.GetListTireByNumber(Database.CustomerId, "B-" + tag).Single().Disponibility);
+
+            // a tire numbered as the count of tires plus one: the next tire number is one no tire carries
+            parc.SaveTireInDb(Database.CustomerId, new ITire { Number = (parc.GetAllTireOfDb(Database.CustomerId).Count + 2).ToString(), ID_F_Store = store, ID_F_StoreParent = store });
+            Assert.Empty(parc.GetListTireByNumber(Database.CustomerId, parc.GetMaxNumberTire(Database.CustomerId).ToString()) ?? new List<ITire>());
         }
 
         [Fact]
