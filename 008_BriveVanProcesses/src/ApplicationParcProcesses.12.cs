@@ -186,8 +186,7 @@ namespace BriveVan.Processes
                                 }
                                 break;
 
-                                // Unsupported fields set 10, but the check that follows also fails
-                                // for them, so they end with 7.
+                                // Unsupported fields set 10, which the check that follows keeps.
                                 default:
                                 result = 10;
                                 break;
@@ -234,7 +233,7 @@ namespace BriveVan.Processes
                                 result = 12;
                             }
                         }
-                        else
+                        else if (result == 0)
                         {
                             result = 7;
                         }

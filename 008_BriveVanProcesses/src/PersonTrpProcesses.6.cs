@@ -196,7 +196,7 @@ namespace BriveVan.Processes
                             intRet = 12;
                         }
                     }
-                    else
+                    else if (intRet == 0)
                     {
                         intRet = 7;
                     }
@@ -300,7 +300,7 @@ namespace BriveVan.Processes
                             intRet = 12;
                         }
                     }
-                    else
+                    else if (intRet == 0)
                     {
                         intRet = 7;
                     }

@@ -422,7 +422,7 @@ namespace BriveVan.Processes
                             exitcode = 12;
                         }
                     }
-                    else
+                    else if (exitcode == 0)
                     {
                         exitcode = 7;
                     }
