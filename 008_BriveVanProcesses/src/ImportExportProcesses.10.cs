@@ -107,9 +107,9 @@ namespace BriveVan.Processes
             }
             catch (Exception exc)
             {
-                // On any exception the method returns whatever fileName held at that point, which
-                // may be a bare name rather than a full path.
+                // On any exception the method returns an empty string, as when nothing is written.
                 Solid.Tools.Logs.LogsTool.New(exc.TargetSite.DeclaringType.FullName + "\n" + exc.TargetSite.Name + "() " + exc.Message + " " + exc.StackTrace);
+                fileName = string.Empty;
             }
             return fileName;
         }

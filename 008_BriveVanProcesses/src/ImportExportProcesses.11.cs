@@ -87,6 +87,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                fileName = string.Empty;
             } 
 
             return fileName;
@@ -357,6 +358,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                fileName = string.Empty;
             } 
 
             return fileName;
@@ -894,6 +896,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                fileName = string.Empty;
             }
 
             return fileName;

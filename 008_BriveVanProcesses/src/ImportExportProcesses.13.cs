@@ -477,9 +477,9 @@ namespace BriveVan.Processes
             }
             catch (Exception e)
             {
-                // After a failure the returned name may already hold the chosen file name, so a
-                // non-empty result does not prove the file was written.
+                // After a failure an empty name is returned, as when nothing is written.
                 LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace);
+                filename = string.Empty;
             }
             return filename;
         }

@@ -427,6 +427,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 Solid.Tools.Logs.LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                filename = string.Empty;
             }
             return filename;
         }
@@ -845,9 +846,8 @@ namespace BriveVan.Processes
                     else
                     {
                         pathExportConfig = pathFilename;
-                        // When the caller passes a path, that same path is returned whether the
-                        // write succeeds or not. The conversion to FkImportExportBase failing is
-                        // the only case that clears it.
+                        // When the caller passes a path, that same path is returned once it is
+                        // written; a failed conversion or write clears it.
                         filename = pathFilename;
                     }
 
@@ -867,6 +867,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 Solid.Tools.Logs.LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                filename = string.Empty;
             }
             return filename;
         }
@@ -910,6 +911,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 Solid.Tools.Logs.LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
+                filename = string.Empty;
             }
             return filename;
         }
