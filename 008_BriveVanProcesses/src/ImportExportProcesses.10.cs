@@ -616,8 +616,8 @@ namespace BriveVan.Processes
                         sWrite.WriteLine(DaImportExportTranslator.GetExportHeaderFromExportConfig(fkConfig));
                     }
                     // Each reading is written as one line in list order, after the optional
-                    // header. A null kilometerList throws, which is logged, and the method still
-                    // returns true.
+                    // header. A null kilometerList throws, which is logged, and the method returns
+                    // false.
                     actionObjNotNull = e =>
                     {
                         lineToExport = DaImportExportTranslator.GetExportLineFromBusinessObject(e.GetOutObjectFromInObject<RPeriodKilometerData, IRPeriodKilometerData>(), fkConfig);
@@ -629,6 +629,7 @@ namespace BriveVan.Processes
             catch (Exception exc)
             {
                 Solid.Tools.Logs.LogsTool.New(exc.TargetSite.DeclaringType.FullName + "\n" + exc.TargetSite.Name + "() " + exc.Message + " " + exc.StackTrace);
+                ret = false;
             }
             return ret;
         }

@@ -673,6 +673,7 @@ namespace BriveVan.Processes {
         }
       } catch (Exception e) {
         Solid.Tools.Logs.LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace);
+        ret = false;
       }
       return ret;
     }

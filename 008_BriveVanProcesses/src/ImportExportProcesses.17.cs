@@ -818,9 +818,8 @@ namespace BriveVan.Processes
                 StreamWriter sWrite = null;
                 try
                 {
-                    // File.OpenWrite does not truncate an existing file. If the new content is
-                    // shorter, bytes from the old file remain after it.
-                    sWrite = new StreamWriter(File.OpenWrite(exportFile));
+                    // File.Create truncates an existing file before the new content is written.
+                    sWrite = new StreamWriter(File.Create(exportFile));
 
                     // The header, when enabled, is built from the same configuration as the data
                     // lines, so its columns match theirs.
@@ -844,8 +843,9 @@ namespace BriveVan.Processes
             }
             catch (Exception ex)
             {
-                // Write failures are logged here and not passed on to the caller.
+                // Write failures are logged here and answered with false.
                 Solid.Tools.Logs.LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                ret = false;
             }
 
             return ret;

@@ -199,9 +199,9 @@ namespace BriveVan.Processes
             return ret;
         }
         /// <summary>
-        /// Writes an optional header and then one formatted line per gate line. Always returns
-        /// true; a failure is only logged. An existing file is truncated before writing, so
-        /// nothing of an earlier export remains.
+        /// Writes an optional header and then one formatted line per gate line. Returns false
+        /// when writing fails; the failure is logged. An existing file is truncated before writing,
+        /// so nothing of an earlier export remains.
         /// </summary>
         private bool DoExportGateFile(AppConnectionString parcConn, AppConnectionString dbConn
                                     , string exportFile
@@ -236,6 +236,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                ret = false;
             }
             return ret;
         }

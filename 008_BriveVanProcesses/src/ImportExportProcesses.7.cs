@@ -637,7 +637,7 @@ namespace BriveVan.Processes
             string lineToExport = string.Empty;
             try
             {
-                using (StreamWriter sWrite = new StreamWriter(File.OpenWrite(exportFile)))
+                using (StreamWriter sWrite = new StreamWriter(File.Create(exportFile)))
                 {
                     // The header is built from the column configuration of the converted config.
                     if (assoMatConfig.HaveHeader)
@@ -659,6 +659,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                ret = false;
             }
             return ret;
         }
