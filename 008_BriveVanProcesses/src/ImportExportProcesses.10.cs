@@ -208,6 +208,7 @@ namespace BriveVan.Processes
             catch (Exception exc)
             {
                 Solid.Tools.Logs.LogsTool.New(exc.TargetSite.DeclaringType.FullName + "\n" + exc.TargetSite.Name + "() " + exc.Message + " " + exc.StackTrace);
+                return false;
             }
             return true;
         }
@@ -237,6 +238,7 @@ namespace BriveVan.Processes
             catch (Exception exc)
             {
                 Solid.Tools.Logs.LogsTool.New(exc.TargetSite.DeclaringType.FullName + "\n" + exc.TargetSite.Name + "() " + exc.Message + " " + exc.StackTrace);
+                return false;
             }
             return true;
         }
@@ -516,7 +518,7 @@ namespace BriveVan.Processes
                 }
                 // Readings are saved in one call only after the whole file has been read, so lines
                 // that failed do not block the valid ones. An exception anywhere before this point
-                // leaves nothing saved and returns only the errors gathered so far.
+                // leaves nothing saved and is passed on to the caller.
                 if (lstKilometerData != null && lstKilometerData.Count > 0)
                 {
                     TreatmentDao.SavePeriodKilometerDataListInDb(parcConn, lstKilometerData);
@@ -525,6 +527,7 @@ namespace BriveVan.Processes
             catch (Exception exc)
             {
                 Solid.Tools.Logs.LogsTool.New(exc.TargetSite.DeclaringType.FullName + "\n" + exc.TargetSite.Name + "() " + exc.Message + " " + exc.StackTrace);
+                throw;
             }
             return lstErrorFile;
         }

@@ -786,6 +786,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
 
             return true;
@@ -820,6 +821,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
 
             return true;

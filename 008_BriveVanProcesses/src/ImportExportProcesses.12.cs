@@ -809,6 +809,7 @@ namespace BriveVan.Processes
             catch (Exception exc)
             {
                 Solid.Tools.Logs.LogsTool.New(exc.TargetSite.DeclaringType.FullName + "\n" + exc.TargetSite.Name + "() " + exc.Message + " " + exc.StackTrace);
+                return false;
             }
 
             return true;

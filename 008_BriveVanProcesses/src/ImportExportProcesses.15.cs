@@ -633,9 +633,9 @@ namespace BriveVan.Processes {
           }
         }
     } catch (Exception e) {
-        // Any exception stops the import at the current line, and only the errors collected up to
-        // that point are returned. Nothing records which line failed.
+        // Any exception stops the import at the current line and is passed on to the caller.
         Solid.Tools.Logs.LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace);
+        throw;
     }
       finally {
         // Only the connections are closed. The data contexts themselves are not disposed here.

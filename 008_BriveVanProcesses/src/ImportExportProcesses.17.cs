@@ -779,9 +779,9 @@ namespace BriveVan.Processes
             }
             catch (Exception ex)
             {
-                // Exceptions are logged and not rethrown. The caller receives only the errors
-                // collected before the failure.
+                // Exceptions are logged and passed on to the caller.
                 Solid.Tools.Logs.LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                throw;
             }
             finally
             {

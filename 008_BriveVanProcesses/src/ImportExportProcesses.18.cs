@@ -294,9 +294,10 @@ namespace BriveVan.Processes
             }
             catch (Exception ex)
             {
-                // Exceptions are logged and the method returns true. TargetSite can be null, and
+                // Exceptions are logged and the method returns false. TargetSite can be null, and
                 // then this log line itself throws.
                 Solid.Tools.Logs.LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
             return true;
         }
@@ -337,6 +338,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 Solid.Tools.Logs.LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
             return true;
         }
@@ -676,6 +678,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 Solid.Tools.Logs.LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                throw;
             }
             return errorList;
 

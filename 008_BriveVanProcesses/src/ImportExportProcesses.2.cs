@@ -931,9 +931,9 @@ namespace BriveVan.Processes
             }
             catch (Exception exc)
             {
-                // Every exception is logged and swallowed. The caller receives only the errors
-                // collected before the failure and has no sign that the import stopped.
+                // Every exception is logged and passed on, so the caller knows the import stopped.
                 Solid.Tools.Logs.LogsTool.New(exc.TargetSite.DeclaringType.FullName + "\n" + exc.TargetSite.Name + "() " + exc.Message + " " + exc.StackTrace);
+                throw;
             }
 
             return errorList;

@@ -621,8 +621,8 @@ namespace BriveVan.Processes
         }
         /// <summary>
         /// Imports only when the config file reads as a version-1 FUEL IMPORT config with columns.
-        /// Returns false only when row errors were written to the error file. A missing file, an
-        /// invalid config or an exception still returns true.
+        /// Returns false when row errors were written to the error file or on an exception. A
+        /// missing file or an invalid config still returns true.
         /// </summary>
         public bool ImportFuelLineFromFile(AppConnectionString parcConn, AppConnectionString dbConn, string configFile, string importFile, string directory)
         {
@@ -664,6 +664,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
             return true;
         }
@@ -698,6 +699,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
             return true;
         }

@@ -32,9 +32,8 @@ namespace BriveVan.Processes
         /// <summary>
         /// Imports one fuel file line by line and returns one entry per rejected or skipped line,
         /// each with its file line number and an error kind. Accepted lines are saved in a single
-        /// batch after the whole file is read. Any exception is logged and swallowed, so the caller
-        /// gets only the errors collected up to that point. Lines already queued are then not
-        /// saved, and vehicle odometers are not written.
+        /// batch after the whole file is read. Any exception is logged and passed on to the caller.
+        /// Lines already queued are then not saved, and vehicle odometers are not written.
         /// </summary>
         private List<KeyValuePair<IImportExportErrorData, EImportExportError>> DoImportFuelFile(AppConnectionString parcConn, AppConnectionString dbConn, string importFile, FuelLineImportExport fuelConfig)
         {
@@ -1104,6 +1103,7 @@ namespace BriveVan.Processes
                 // Assumes TargetSite is set. An exception without it would throw again inside this
                 // catch.
                 LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace);
+                throw;
             }
             return result;
         }

@@ -563,9 +563,9 @@ namespace BriveVan.Processes
             }
             catch (Exception ex)
             {
-                // The exception is only logged, and the caller receives the errors collected so
-                // far.
+                // The exception is logged and passed on to the caller.
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                throw;
             }
             return retErrorDataList;
         }

@@ -132,6 +132,7 @@ namespace BriveVan.Processes
                 // TargetSite can be null for some exceptions, in which case this logging line
                 // itself throws.
                 LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace);
+                return false;
             }
             return true;
         }

@@ -60,6 +60,7 @@ namespace BriveVan.Processes
             {
                 //traitement des exceptions
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
             return true;
         }
@@ -110,6 +111,7 @@ namespace BriveVan.Processes
             {
                 //traitement des exceptions
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
             return true;
         }
@@ -713,6 +715,7 @@ namespace BriveVan.Processes
             {
                 //traitement des exceptions
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                throw;
             }
 
             return errorCollection;
