@@ -365,7 +365,7 @@ namespace BriveVan.Processes
                                     // outer catch logs and which stops the whole import.
                                     if (Convert.ToInt32(kilometerConfig.OrderFilter) > 0 && Convert.ToInt32(kilometerConfig.OrderFilter) <= kilometerConfig.ColumnsConfigurationList.Count())
                                     {
-                                        string predictate = fields[Convert.ToInt32(kilometerConfig.OrderFilter) - 1];
+                                        string predictate = Convert.ToInt32(kilometerConfig.OrderFilter) <= fields.Count ? fields[Convert.ToInt32(kilometerConfig.OrderFilter) - 1] : string.Empty;
                                         // The filtered column must be non-empty and shorter than
                                         // the whole line. Otherwise the record is dropped without
                                         // an error entry. It is also dropped when the column fails

@@ -547,9 +547,8 @@ namespace BriveVan.Processes
                                     {
                                         // The index is bounded by the configured column count, not
                                         // by the number of parsed fields. A line that split into
-                                        // fewer fields can therefore throw here, which also ends
-                                        // the import.
-                                        string stringValidTest = fields[Convert.ToInt32(tireConfig.OrderFilter) - 1];
+                                        // fewer fields has an empty filter column.
+                                        string stringValidTest = Convert.ToInt32(tireConfig.OrderFilter) <= fields.Count ? fields[Convert.ToInt32(tireConfig.OrderFilter) - 1] : string.Empty;
                                         
                                         // An empty filter column, or one as long as the whole line
                                         // (which happens when no separator split the line),

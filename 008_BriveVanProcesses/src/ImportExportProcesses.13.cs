@@ -626,7 +626,7 @@ namespace BriveVan.Processes
                                     // an aborted import with nothing saved.
                                     if ((Convert.ToInt32(chassisConfig.OrderFilter) > 0) && Convert.ToInt32(chassisConfig.OrderFilter) <= chassisConfig.ColumnsConfigurationList.Count())
                                     {
-                                        var orderTmp = fields2Write[Convert.ToInt32(chassisConfig.OrderFilter)-1];
+                                        var orderTmp = Convert.ToInt32(chassisConfig.OrderFilter) <= fields2Write.Count ? fields2Write[Convert.ToInt32(chassisConfig.OrderFilter)-1] : string.Empty;
                                         // An empty column, or a column as long as the whole line
                                         // (only possible when the line has a single field),
                                         // rejects the record outright.

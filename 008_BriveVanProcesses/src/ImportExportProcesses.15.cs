@@ -155,7 +155,7 @@ namespace BriveVan.Processes {
                     // line, drops the line.
                     if (Convert.ToInt32(towConfig.OrderFilter) > (int)0) {
                       if (Convert.ToInt32(towConfig.OrderFilter) <= towConfig.ColumnsConfigurationList.Count()) {
-                        currentLineTmp = currentLineList[Convert.ToInt32(towConfig.OrderFilter) - 1];
+                        currentLineTmp = Convert.ToInt32(towConfig.OrderFilter) <= currentLineList.Count ? currentLineList[Convert.ToInt32(towConfig.OrderFilter) - 1] : string.Empty;
                         if (currentLineTmp.Length > 0 && currentLineTmp.Length < currentLine.Length) {
                           currentLineTmp = ValidFilterLine(currentLineTmp, startColmnImp, startColmnNoImp);
                           if (string.IsNullOrEmpty(currentLineTmp)) {

@@ -253,7 +253,7 @@ namespace BriveVan.Processes
                                             // example OrderFilter "3" reads the third decoded
                                             // field. A value that is empty, or as long as the
                                             // whole line, drops the vehicle.
-                                            String orderFilterValue = fields[Convert.ToInt32(VehicleConfig.OrderFilter) - 1];
+                                            String orderFilterValue = Convert.ToInt32(VehicleConfig.OrderFilter) <= fields.Count ? fields[Convert.ToInt32(VehicleConfig.OrderFilter) - 1] : String.Empty;
                                             if ((orderFilterValue.Length > 0) && (orderFilterValue.Length < currentLine.Length))
                                             {
                                                 orderFilterValue = ValidFilterLine(orderFilterValue, filterStartColumnsToImportList, filterStartColumnsToNotImportList);

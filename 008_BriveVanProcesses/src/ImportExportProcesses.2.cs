@@ -227,7 +227,7 @@ namespace BriveVan.Processes
                                     // stops the whole import.
                                     if (Convert.ToInt32(gateConfig.OrderFilter) > 0 && Convert.ToInt32(gateConfig.OrderFilter) <= gateConfig.ColumnsConfigurationList.Count())
                                     {
-                                        var line_data_tmp = fields[Convert.ToInt32(gateConfig.OrderFilter) - 1];
+                                        var line_data_tmp = Convert.ToInt32(gateConfig.OrderFilter) <= fields.Count ? fields[Convert.ToInt32(gateConfig.OrderFilter) - 1] : string.Empty;
                                         // The column filter only applies to a non-empty value that
                                         // is shorter than the whole line. A value that fails
                                         // either test drops the line.

@@ -238,7 +238,7 @@ namespace BriveVan.Processes
                                 {
                                     if (Convert.ToInt32(fuelConfig.OrderFilter) > 0 && Convert.ToInt32(fuelConfig.OrderFilter) <= fuelConfig.ColumnsConfigurationList.Count())
                                     {
-                                        var valorderFilter = fields[Convert.ToInt32(fuelConfig.OrderFilter) - 1];
+                                        var valorderFilter = Convert.ToInt32(fuelConfig.OrderFilter) <= fields.Count ? fields[Convert.ToInt32(fuelConfig.OrderFilter) - 1] : string.Empty;
                                         // The filter value must be non-empty and shorter than the
                                         // whole line, otherwise the line is dropped. A line
                                         // rejected here is skipped without an error entry, because

@@ -200,7 +200,7 @@ namespace BriveVan.Processes
                                         if (Convert.ToInt32(assoMatConfig.OrderFilter) > 0 && Convert.ToInt32(assoMatConfig.OrderFilter)
                                             <= assoMatConfig.ColumnsConfigurationList.Count())
                                         {
-                                            string fieldToValidInImport = fields[Convert.ToInt32(assoMatConfig.OrderFilter) - 1];
+                                            string fieldToValidInImport = Convert.ToInt32(assoMatConfig.OrderFilter) <= fields.Count ? fields[Convert.ToInt32(assoMatConfig.OrderFilter) - 1] : string.Empty;
                                             // The filtered field must be non-empty and shorter
                                             // than the whole line. Otherwise the line is taken as
                                             // not being in the expected format and is dropped

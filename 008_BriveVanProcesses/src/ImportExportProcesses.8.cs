@@ -351,10 +351,9 @@ namespace BriveVan.Processes
                                 {
                                     // OrderFilter is a 1-based column number, hence the -1. The
                                     // range check above keeps it within the configured columns; in
-                                    // delimited mode a line split into fewer fields than that can
-                                    // still throw, which the outer catch turns into the end of the
-                                    // import.
-                                    infoToDisplay = fields[Convert.ToInt32(alerteConfig.OrderFilter) - 1];
+                                    // delimited mode a line split into fewer fields than that has
+                                    // an empty filter column.
+                                    infoToDisplay = Convert.ToInt32(alerteConfig.OrderFilter) <= fields.Count ? fields[Convert.ToInt32(alerteConfig.OrderFilter) - 1] : string.Empty;
                                     // The filtered column must be non-empty and shorter than the
                                     // whole line; a line that is only that column is dropped as
                                     // well.
