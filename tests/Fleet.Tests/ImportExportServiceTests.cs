@@ -119,6 +119,52 @@ namespace Fleet.Tests
             Assert.Empty((IList)call("GetAllImportExport" + kind + "ConfigurationFile", new object[] { directory }));
         }
 
+        /// <summary>A folder of its own for a test's files, and the test's mark.</summary>
+        private static string Folder(string name, out string mark)
+        {
+            mark = Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
+            string directory = Path.Combine(Path.GetTempPath(), "ImportExportServiceTests", name + mark);
+            Directory.CreateDirectory(directory);
+            return directory;
+        }
+
+        [Fact]
+        public void FixedWidthTireNumbersKeepTheTextAfterAnInnerSpace()
+        {
+            string mark, directory = Folder("FixedTire", out mark), importFile = Path.Combine(directory, "import.txt");
+            TireImportExport config = Config(new TireImportExport(), 3, 1, 19);
+            config.Separator = 0; // fixed width: description and number, 12 characters each
+            config.ColumnsConfigurationList.ForEach(column => { column.IsDataFixLentgh = true; column.FieldSize = 12; });
+            File.WriteAllLines(importFile, new[] { "1", "2" }.Select(n => ("Tire " + n).PadRight(12) + ("N" + n + " " + mark).PadRight(12)));
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportTireFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_Tire WHERE Number IN (@p0, @p1)", "N1" + mark, "N2" + mark)));
+        }
+
+        [Fact]
+        public void AnArticleLineThatDoesNotReadIsReportedAndTheLinesAfterItAreImported()
+        {
+            string mark, directory = Folder("BadArticle", out mark), importFile = Path.Combine(directory, "import.csv");
+            // description, reference, stock quantity
+            File.WriteAllLines(importFile, new[] { "Article A;A" + mark + ";many", "Article B;B" + mark + ";3", "Article C;C" + mark + ";4" });
+
+            Assert.False(Host.Client<IImportExportService>("ImportExportService").ImportArticleFromConfig(ParcId, Config(new ArticleImportExport(), 4, 1, 2, 9), importFile, directory));
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_Article WHERE Reference LIKE @p0", "%" + mark)));
+            Assert.True(File.Exists(Path.Combine(directory, ArticleImportExport.ERROR_FILE_PATH)));
+        }
+
+        [Fact]
+        public void OtherEquipmentNamedTwiceInAFileIsStoredOnceAndALineWithoutItsFilterColumnIsDropped()
+        {
+            string mark, directory = Folder("TwiceOther", out mark), importFile = Path.Combine(directory, "import.csv");
+            OtherEquipmentImportExport config = Config(new OtherEquipmentImportExport(), 8, 1, 7);
+            config.OrderFilter = "2";
+            File.WriteAllLines(importFile, new[] { "A" + mark + ";Other", "a" + mark.ToLower() + ";Other", "B" + mark, "C" + mark + ";Other" });
+
+            Assert.False(Host.Client<IImportExportService>("ImportExportService").ImportOtherEquipmentFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_OtherEquipment WHERE UPPER(Name) LIKE @p0", "%" + mark)));
+        }
+
         [Fact]
         public void TowsAreExportedInTheOrderOfTheColumnsWithTheirEmptyFieldsSecondsAndScaledNumbers()
         {

@@ -187,6 +187,45 @@ namespace Fleet.Tests
             Assert.Equal(new[] { 1200, 1201 }, equipments.Select(id => parc.GetOtherEquipmentById(Database.CustomerId, id).UsingHour));
             Assert.Equal(7, parc.SetDataTypeFileInfoOtherEquipment(Database.CustomerId, NewId(), ESSDataFieldOtherEquipment.UsingHour, 1, string.Empty));
             Assert.Equal(10, parc.SetDataTypeFileInfoOtherEquipment(Database.CustomerId, equipments[0], ESSDataFieldOtherEquipment.OdometerKm, 1, string.Empty));
+            Assert.Equal(10, parc.SetDataTypeFileInfoOtherEquipment(Database.CustomerId, equipments[0], ESSDataFieldOtherEquipment.UsingHour, "5"));
+        }
+
+        [Fact]
+        public void ChassisTextFieldsAreWrittenAndAFieldTheyDoNotTakeAnswers10()
+        {
+            IApplicationParcService parc = Parc();
+            string tag = Tag();
+            List<string> chassis = new[] { "CA-", "CB-" }.Select(prefix => parc.SaveChassisInDb(Database.CustomerId, new IChassis { VRN = prefix + tag, Code = "C" + tag })).ToList();
+
+            Assert.Equal(new[] { 0, 0 }, chassis.Select((id, i) => parc.SetDataTypeFileInfoChassis(Database.CustomerId, id, ESSDataFieldChassis.Code, "K" + i + tag)));
+            Assert.Equal(new[] { "K0" + tag, "K1" + tag }, chassis.Select(id => parc.GetChassisById(Database.CustomerId, id).Code));
+            Assert.Equal(10, parc.SetDataTypeFileInfoChassis(Database.CustomerId, chassis[0], ESSDataFieldChassis.OdometerKm, "5"));
+        }
+
+        [Fact]
+        public void AClaimIsFoundThroughTheRepairItIsLinkedToAndARepairWithoutOneHasNone()
+        {
+            IApplicationParcService parc = Parc();
+            string claim = parc.SaveSinisterInDb(Database.CustomerId, new ISinister { ID_Hardware = NewId(), Description = "A" }), repair = NewId();
+            parc.SaveSinisterMaintenancesLinksInDb(Database.CustomerId, new List<ISinisterMaintenancesLinks> { new ISinisterMaintenancesLinks { ID_Sinister = claim, ID_Maintenance = repair } });
+
+            Assert.Equal(claim, parc.GetSinisterOfMaintenanceById(Database.CustomerId, repair).PkId);
+            Assert.Null(parc.GetSinisterOfMaintenanceById(Database.CustomerId, NewId()));
+        }
+
+        [Fact]
+        public void AccreditedCardsAreFilteredOnTheWashOrTheRepairServiceAlone()
+        {
+            IApplicationParcService parc = Parc();
+            string tag = Tag();
+            parc.SaveAccreditedCardInDB(Database.CustomerId, new IFAccreditedCard { Number = "W" + tag, WashService = true });
+            parc.SaveAccreditedCardInDB(Database.CustomerId, new IFAccreditedCard { Number = "R" + tag, RepairService = true });
+            parc.SaveAccreditedCardInDB(Database.CustomerId, new IFAccreditedCard { Number = "G" + tag, GateService = true, WashService = true });
+            Func<bool, bool, IEnumerable<string>> cards = (wash, repair) => parc.GetAllAccreditedCardOfDb(Database.CustomerId, false, false, false, false, false, false, wash, repair)
+                .Where(card => card.Number != null && card.Number.EndsWith(tag)).Select(card => card.Number.Substring(0, 1)).OrderBy(s => s);
+
+            Assert.Equal(new[] { "G", "W" }, cards(true, false));
+            Assert.Equal(new[] { "R" }, cards(false, true));
         }
 
         [Fact]
