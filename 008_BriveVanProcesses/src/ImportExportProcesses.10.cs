@@ -107,9 +107,9 @@ namespace BriveVan.Processes
             }
             catch (Exception exc)
             {
-                // On any exception the method returns whatever fileName held at that point, which
-                // may be a bare name rather than a full path.
+                // On any exception the method returns an empty string, as when nothing is written.
                 Solid.Tools.Logs.LogsTool.New(exc.TargetSite.DeclaringType.FullName + "\n" + exc.TargetSite.Name + "() " + exc.Message + " " + exc.StackTrace);
+                fileName = string.Empty;
             }
             return fileName;
         }
@@ -208,6 +208,7 @@ namespace BriveVan.Processes
             catch (Exception exc)
             {
                 Solid.Tools.Logs.LogsTool.New(exc.TargetSite.DeclaringType.FullName + "\n" + exc.TargetSite.Name + "() " + exc.Message + " " + exc.StackTrace);
+                return false;
             }
             return true;
         }
@@ -237,6 +238,7 @@ namespace BriveVan.Processes
             catch (Exception exc)
             {
                 Solid.Tools.Logs.LogsTool.New(exc.TargetSite.DeclaringType.FullName + "\n" + exc.TargetSite.Name + "() " + exc.Message + " " + exc.StackTrace);
+                return false;
             }
             return true;
         }
@@ -363,7 +365,7 @@ namespace BriveVan.Processes
                                     // outer catch logs and which stops the whole import.
                                     if (Convert.ToInt32(kilometerConfig.OrderFilter) > 0 && Convert.ToInt32(kilometerConfig.OrderFilter) <= kilometerConfig.ColumnsConfigurationList.Count())
                                     {
-                                        string predictate = fields[Convert.ToInt32(kilometerConfig.OrderFilter) - 1];
+                                        string predictate = Convert.ToInt32(kilometerConfig.OrderFilter) <= fields.Count ? fields[Convert.ToInt32(kilometerConfig.OrderFilter) - 1] : string.Empty;
                                         // The filtered column must be non-empty and shorter than
                                         // the whole line. Otherwise the record is dropped without
                                         // an error entry. It is also dropped when the column fails
@@ -516,7 +518,7 @@ namespace BriveVan.Processes
                 }
                 // Readings are saved in one call only after the whole file has been read, so lines
                 // that failed do not block the valid ones. An exception anywhere before this point
-                // leaves nothing saved and returns only the errors gathered so far.
+                // leaves nothing saved and is passed on to the caller.
                 if (lstKilometerData != null && lstKilometerData.Count > 0)
                 {
                     TreatmentDao.SavePeriodKilometerDataListInDb(parcConn, lstKilometerData);
@@ -525,6 +527,7 @@ namespace BriveVan.Processes
             catch (Exception exc)
             {
                 Solid.Tools.Logs.LogsTool.New(exc.TargetSite.DeclaringType.FullName + "\n" + exc.TargetSite.Name + "() " + exc.Message + " " + exc.StackTrace);
+                throw;
             }
             return lstErrorFile;
         }
@@ -616,8 +619,8 @@ namespace BriveVan.Processes
                         sWrite.WriteLine(DaImportExportTranslator.GetExportHeaderFromExportConfig(fkConfig));
                     }
                     // Each reading is written as one line in list order, after the optional
-                    // header. A null kilometerList throws, which is logged, and the method still
-                    // returns true.
+                    // header. A null kilometerList throws, which is logged, and the method returns
+                    // false.
                     actionObjNotNull = e =>
                     {
                         lineToExport = DaImportExportTranslator.GetExportLineFromBusinessObject(e.GetOutObjectFromInObject<RPeriodKilometerData, IRPeriodKilometerData>(), fkConfig);
@@ -629,6 +632,7 @@ namespace BriveVan.Processes
             catch (Exception exc)
             {
                 Solid.Tools.Logs.LogsTool.New(exc.TargetSite.DeclaringType.FullName + "\n" + exc.TargetSite.Name + "() " + exc.Message + " " + exc.StackTrace);
+                ret = false;
             }
             return ret;
         }

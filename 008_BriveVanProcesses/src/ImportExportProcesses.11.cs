@@ -87,6 +87,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                fileName = string.Empty;
             } 
 
             return fileName;
@@ -225,8 +226,8 @@ namespace BriveVan.Processes
                                 string errorFileFullPath = Path.Combine(directory, TireImportExport.ERROR_FILE_PATH);
 
                                 WriteLinesFailedInFile(listLineFailed, errorFileFullPath);
-                                // False means only that some lines were rejected and written to
-                                // the error file. Exceptions are logged and still return true.
+                                // False means that some lines were rejected and written to
+                                // the error file. Exceptions are logged and also return false.
                                 return false;
                             }
                         }
@@ -236,6 +237,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
 
             return true;
@@ -271,6 +273,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
 
             return true;
@@ -355,6 +358,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                fileName = string.Empty;
             } 
 
             return fileName;
@@ -383,8 +387,8 @@ namespace BriveVan.Processes
         /// <summary>
         /// Reads importFile line by line, applies the header, line and column filters, maps each
         /// remaining line to a Tire, and saves all accepted tires in one call. It returns the
-        /// rejected lines with their error type. An empty list means either no rejections or a
-        /// failure that was logged.
+        /// rejected lines with their error type. An empty list means no rejections. A failure is
+        /// logged and rethrown.
         /// </summary>
         private List<KeyValuePair<IImportExportErrorData, EImportExportError>> DoImportTireFile(AppConnectionString parcConn, AppConnectionString dbConn, string importFile, TireImportExport tireConfig)
         {
@@ -507,12 +511,12 @@ namespace BriveVan.Processes
                                         if ((index + cont.FieldSize) <= currentLine.Length)
                                         {
                                             fieldTmp = currentLine.Substring(index, cont.FieldSize);
-                                            // Only the text before the first space is kept. For a
+                                            // Only the trailing padding spaces are removed. For a
                                             // 10-wide column holding "AB 12     ", the field
-                                            // becomes "AB", so a fixed-width value cannot contain
-                                            // an inner space.
-                                            int spaceIndex = fieldTmp.IndexOf(" ");
-                                            if (spaceIndex >= 0)
+                                            // becomes "AB 12", so the text after an inner space
+                                            // is kept.
+                                            int spaceIndex = fieldTmp.TrimEnd(' ').Length;
+                                            if (spaceIndex < fieldTmp.Length)
                                             {
                                                 fieldTmp = fieldTmp.Substring(0, spaceIndex);
                                             }
@@ -525,7 +529,7 @@ namespace BriveVan.Processes
                             }
 
                             // Field trimming runs for both the delimited and the fixed-width
-                            // paths, after any fixed-width truncation at the first space.
+                            // paths and removes every space, so "AB 12" is stored as "AB12".
                             fields = RemoveSpaceToListFields(fields);
 
                             tireDATemp = SetPropertiesInTireDataObject(fields, tireConfig, out errorEI, out errorInfo);
@@ -543,9 +547,8 @@ namespace BriveVan.Processes
                                     {
                                         // The index is bounded by the configured column count, not
                                         // by the number of parsed fields. A line that split into
-                                        // fewer fields can therefore throw here, which also ends
-                                        // the import.
-                                        string stringValidTest = fields[Convert.ToInt32(tireConfig.OrderFilter) - 1];
+                                        // fewer fields has an empty filter column.
+                                        string stringValidTest = Convert.ToInt32(tireConfig.OrderFilter) <= fields.Count ? fields[Convert.ToInt32(tireConfig.OrderFilter) - 1] : string.Empty;
                                         
                                         // An empty filter column, or one as long as the whole line
                                         // (which happens when no separator split the line),
@@ -588,8 +591,8 @@ namespace BriveVan.Processes
                 }
 
                 // Saving happens once, after the whole file has been read. An exception anywhere
-                // in the loop therefore means nothing from the file is saved, and the error list
-                // returned so far may be incomplete.
+                // in the loop therefore means nothing from the file is saved, and the exception is
+                // passed on to the caller.
                 if ((tireFromFileList != null) && (tireFromFileList.Count > 0))
                 {
                     ApplicationParcDao.SaveTireListInDb(parcConn, tireFromFileList);
@@ -599,14 +602,15 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                throw;
             }
 
             return listLineFailed;
         }
 
         /// <summary>
-        /// The result is always true, even when writing failed and the exception was only logged. A
-        /// null tirelist throws inside the try and still returns true, possibly leaving a partly
+        /// The result is false when writing failed and the exception was logged. A
+        /// null tirelist throws inside the try and returns false, possibly leaving a partly
         /// written or empty file.
         /// </summary>
         private bool DoExportTire(AppConnectionString parcConn, AppConnectionString dbConn, string exportFile, TireImportExport tireConfig, List<ITire> tirelist)
@@ -647,6 +651,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                ret = false;
             }
 
             return ret;
@@ -780,6 +785,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
 
             return true;
@@ -814,6 +820,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
 
             return true;
@@ -890,6 +897,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                fileName = string.Empty;
             }
 
             return fileName;

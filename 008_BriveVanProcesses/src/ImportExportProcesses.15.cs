@@ -155,7 +155,7 @@ namespace BriveVan.Processes {
                     // line, drops the line.
                     if (Convert.ToInt32(towConfig.OrderFilter) > (int)0) {
                       if (Convert.ToInt32(towConfig.OrderFilter) <= towConfig.ColumnsConfigurationList.Count()) {
-                        currentLineTmp = currentLineList[Convert.ToInt32(towConfig.OrderFilter) - 1];
+                        currentLineTmp = Convert.ToInt32(towConfig.OrderFilter) <= currentLineList.Count ? currentLineList[Convert.ToInt32(towConfig.OrderFilter) - 1] : string.Empty;
                         if (currentLineTmp.Length > 0 && currentLineTmp.Length < currentLine.Length) {
                           currentLineTmp = ValidFilterLine(currentLineTmp, startColmnImp, startColmnNoImp);
                           if (string.IsNullOrEmpty(currentLineTmp)) {
@@ -633,9 +633,9 @@ namespace BriveVan.Processes {
           }
         }
     } catch (Exception e) {
-        // Any exception stops the import at the current line, and only the errors collected up to
-        // that point are returned. Nothing records which line failed.
+        // Any exception stops the import at the current line and is passed on to the caller.
         Solid.Tools.Logs.LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace);
+        throw;
     }
       finally {
         // Only the connections are closed. The data contexts themselves are not disposed here.
@@ -673,6 +673,7 @@ namespace BriveVan.Processes {
         }
       } catch (Exception e) {
         Solid.Tools.Logs.LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace);
+        ret = false;
       }
       return ret;
     }

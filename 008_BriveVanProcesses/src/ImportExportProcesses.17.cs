@@ -253,7 +253,7 @@ namespace BriveVan.Processes
                                             // example OrderFilter "3" reads the third decoded
                                             // field. A value that is empty, or as long as the
                                             // whole line, drops the vehicle.
-                                            String orderFilterValue = fields[Convert.ToInt32(VehicleConfig.OrderFilter) - 1];
+                                            String orderFilterValue = Convert.ToInt32(VehicleConfig.OrderFilter) <= fields.Count ? fields[Convert.ToInt32(VehicleConfig.OrderFilter) - 1] : String.Empty;
                                             if ((orderFilterValue.Length > 0) && (orderFilterValue.Length < currentLine.Length))
                                             {
                                                 orderFilterValue = ValidFilterLine(orderFilterValue, filterStartColumnsToImportList, filterStartColumnsToNotImportList);
@@ -779,9 +779,9 @@ namespace BriveVan.Processes
             }
             catch (Exception ex)
             {
-                // Exceptions are logged and not rethrown. The caller receives only the errors
-                // collected before the failure.
+                // Exceptions are logged and passed on to the caller.
                 Solid.Tools.Logs.LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                throw;
             }
             finally
             {
@@ -818,9 +818,8 @@ namespace BriveVan.Processes
                 StreamWriter sWrite = null;
                 try
                 {
-                    // File.OpenWrite does not truncate an existing file. If the new content is
-                    // shorter, bytes from the old file remain after it.
-                    sWrite = new StreamWriter(File.OpenWrite(exportFile));
+                    // File.Create truncates an existing file before the new content is written.
+                    sWrite = new StreamWriter(File.Create(exportFile));
 
                     // The header, when enabled, is built from the same configuration as the data
                     // lines, so its columns match theirs.
@@ -844,8 +843,9 @@ namespace BriveVan.Processes
             }
             catch (Exception ex)
             {
-                // Write failures are logged here and not passed on to the caller.
+                // Write failures are logged here and answered with false.
                 Solid.Tools.Logs.LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                ret = false;
             }
 
             return ret;

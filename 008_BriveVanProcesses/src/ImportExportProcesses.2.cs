@@ -95,6 +95,7 @@ namespace BriveVan.Processes
 
 
                 var _IGateLines = new List<IGateLine>();
+                var gateLinesToDelete = new List<IGateLine>();
                 GateLine lineRead = null;
 				string line_data = string.Empty;
                 List<string> fields = null;
@@ -226,7 +227,7 @@ namespace BriveVan.Processes
                                     // stops the whole import.
                                     if (Convert.ToInt32(gateConfig.OrderFilter) > 0 && Convert.ToInt32(gateConfig.OrderFilter) <= gateConfig.ColumnsConfigurationList.Count())
                                     {
-                                        var line_data_tmp = fields[Convert.ToInt32(gateConfig.OrderFilter) - 1];
+                                        var line_data_tmp = Convert.ToInt32(gateConfig.OrderFilter) <= fields.Count ? fields[Convert.ToInt32(gateConfig.OrderFilter) - 1] : string.Empty;
                                         // The column filter only applies to a non-empty value that
                                         // is shorter than the whole line. A value that fails
                                         // either test drops the line.
@@ -809,7 +810,7 @@ namespace BriveVan.Processes
                                                 var igateLineExistingList = ObjectConverter.GetListObjectsOutListFromInList<IGateLine, GateLine>(gateLineExistingList);
                                                 if (igateLineExistingList != null && igateLineExistingList.Count > 0)
                                                 {
-                                                    isDelete = TreatmentDao.DeleteGateLineListInDb(parcConn, igateLineExistingList);
+                                                    gateLinesToDelete.AddRange(igateLineExistingList);
                                                 }
                                             }
                                         }
@@ -918,6 +919,10 @@ namespace BriveVan.Processes
                             }
                         }
                     });
+                    if (gateLinesToDelete.Count > 0)
+                    {
+                        TreatmentDao.DeleteGateLineListInDb(parcConn, gateLinesToDelete);
+                    }
                     TreatmentDao.SaveGateLineListInDb(parcConn, _IGateLines);
                 }
 
@@ -926,9 +931,9 @@ namespace BriveVan.Processes
             }
             catch (Exception exc)
             {
-                // Every exception is logged and swallowed. The caller receives only the errors
-                // collected before the failure and has no sign that the import stopped.
+                // Every exception is logged and passed on, so the caller knows the import stopped.
                 Solid.Tools.Logs.LogsTool.New(exc.TargetSite.DeclaringType.FullName + "\n" + exc.TargetSite.Name + "() " + exc.Message + " " + exc.StackTrace);
+                throw;
             }
 
             return errorList;

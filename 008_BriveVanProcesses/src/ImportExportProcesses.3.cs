@@ -199,9 +199,9 @@ namespace BriveVan.Processes
             return ret;
         }
         /// <summary>
-        /// Writes an optional header and then one formatted line per gate line. Always returns
-        /// true; a failure is only logged. File.OpenWrite does not truncate, so a shorter export
-        /// over an existing longer file leaves old bytes at the end.
+        /// Writes an optional header and then one formatted line per gate line. Returns false
+        /// when writing fails; the failure is logged. An existing file is truncated before writing,
+        /// so nothing of an earlier export remains.
         /// </summary>
         private bool DoExportGateFile(AppConnectionString parcConn, AppConnectionString dbConn
                                     , string exportFile
@@ -215,7 +215,7 @@ namespace BriveVan.Processes
             try
             {
 
-                using (StreamWriter sWrite = new StreamWriter(File.OpenWrite(exportFile)))
+                using (StreamWriter sWrite = new StreamWriter(File.Create(exportFile)))
                 {
                     if (gateConfig.HaveHeader)
                     {
@@ -236,6 +236,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                ret = false;
             }
             return ret;
         }
@@ -620,8 +621,8 @@ namespace BriveVan.Processes
         }
         /// <summary>
         /// Imports only when the config file reads as a version-1 FUEL IMPORT config with columns.
-        /// Returns false only when row errors were written to the error file. A missing file, an
-        /// invalid config or an exception still returns true.
+        /// Returns false when row errors were written to the error file or on an exception. A
+        /// missing file or an invalid config still returns true.
         /// </summary>
         public bool ImportFuelLineFromFile(AppConnectionString parcConn, AppConnectionString dbConn, string configFile, string importFile, string directory)
         {
@@ -663,6 +664,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
             return true;
         }
@@ -697,6 +699,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                return false;
             }
             return true;
         }

@@ -200,7 +200,7 @@ namespace BriveVan.Processes
                                         if (Convert.ToInt32(assoMatConfig.OrderFilter) > 0 && Convert.ToInt32(assoMatConfig.OrderFilter)
                                             <= assoMatConfig.ColumnsConfigurationList.Count())
                                         {
-                                            string fieldToValidInImport = fields[Convert.ToInt32(assoMatConfig.OrderFilter) - 1];
+                                            string fieldToValidInImport = Convert.ToInt32(assoMatConfig.OrderFilter) <= fields.Count ? fields[Convert.ToInt32(assoMatConfig.OrderFilter) - 1] : string.Empty;
                                             // The filtered field must be non-empty and shorter
                                             // than the whole line. Otherwise the line is taken as
                                             // not being in the expected format and is dropped
@@ -563,9 +563,9 @@ namespace BriveVan.Processes
             }
             catch (Exception ex)
             {
-                // The exception is only logged, and the caller receives the errors collected so
-                // far.
+                // The exception is logged and passed on to the caller.
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                throw;
             }
             return retErrorDataList;
         }
@@ -637,7 +637,7 @@ namespace BriveVan.Processes
             string lineToExport = string.Empty;
             try
             {
-                using (StreamWriter sWrite = new StreamWriter(File.OpenWrite(exportFile)))
+                using (StreamWriter sWrite = new StreamWriter(File.Create(exportFile)))
                 {
                     // The header is built from the column configuration of the converted config.
                     if (assoMatConfig.HaveHeader)
@@ -659,6 +659,7 @@ namespace BriveVan.Processes
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
+                ret = false;
             }
             return ret;
         }

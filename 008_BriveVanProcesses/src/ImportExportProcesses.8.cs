@@ -132,6 +132,7 @@ namespace BriveVan.Processes
                 // TargetSite can be null for some exceptions, in which case this logging line
                 // itself throws.
                 LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace);
+                return false;
             }
             return true;
         }
@@ -164,7 +165,7 @@ namespace BriveVan.Processes
                         // every import, even when some lines failed.
                         TreatmentDao.UpdateCalculateLevelDateForAllHardwareControlOfDb(parcConn, DateTime.Now.Date);
                         TreatmentDao.DoWorkUpdateHardwareControlTodayOfDb(parcConn, dbConn, DateTime.Now.Date);
-                        // Returns false only when rejected lines exist; an exception or invalid
+                        // Returns false when rejected lines exist or an exception occurs; an invalid
                         // configuration still returns true.
                         if (datasError != null && datasError.Count > 0)
                         {
@@ -180,6 +181,7 @@ namespace BriveVan.Processes
             catch (Exception e)
             {
                 LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace);
+                return false;
             }
             return true;
         }
@@ -349,10 +351,9 @@ namespace BriveVan.Processes
                                 {
                                     // OrderFilter is a 1-based column number, hence the -1. The
                                     // range check above keeps it within the configured columns; in
-                                    // delimited mode a line split into fewer fields than that can
-                                    // still throw, which the outer catch turns into the end of the
-                                    // import.
-                                    infoToDisplay = fields[Convert.ToInt32(alerteConfig.OrderFilter) - 1];
+                                    // delimited mode a line split into fewer fields than that has
+                                    // an empty filter column.
+                                    infoToDisplay = Convert.ToInt32(alerteConfig.OrderFilter) <= fields.Count ? fields[Convert.ToInt32(alerteConfig.OrderFilter) - 1] : string.Empty;
                                     // The filtered column must be non-empty and shorter than the
                                     // whole line; a line that is only that column is dropped as
                                     // well.
@@ -648,8 +649,10 @@ namespace BriveVan.Processes
             catch (Exception e)
             {
                 // Any exception stops reading, but errors already collected are still returned and
-                // written to the error file.
+                // written to the error file, with an entry for the line where reading stopped.
                 LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace);
+                datasError.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>
+                    (new IImportExportErrorData { LineNumber = lineCounter, DataInformation = e.Message }, EImportExportError.Other));
             }
             return datasError;
         }

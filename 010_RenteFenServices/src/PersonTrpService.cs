@@ -505,7 +505,8 @@ namespace RenteFen.Services
 
         /// <summary>
         /// All persons of the enterprise are loaded first. When deleteAllOrDate is true, the whole
-        /// list is kept. Otherwise only persons whose DateLeave is at or before endDate are kept.
+        /// list is kept. Otherwise only persons whose DateLeave lies between beginDate and endDate
+        /// are kept.
         /// Nothing is deleted unless deleteDriverKnowed is true.
         /// </summary>
         public void DeleteDriverOfEnterprise(string db, string enterpriseId, DateTime beginDate, DateTime endDate, ref DateTime beginDateDelete, ref DateTime endDateDelete, bool deleteAllOrDate, bool deleteDriverKnowed)
@@ -523,7 +524,7 @@ namespace RenteFen.Services
                 {
                     // The comparison is on Ticks, so a DateLeave equal to endDate down to the tick
                     // is still included.
-                    persDeleted = persDeleted.Where(per => per.DateLeave.Ticks <= endDate.Ticks).ToList();
+                    persDeleted = persDeleted.Where(per => per.DateLeave.Ticks >= beginDate.Ticks && per.DateLeave.Ticks <= endDate.Ticks).ToList();
                 }
 
                 if (deleteDriverKnowed)
@@ -1989,23 +1990,43 @@ namespace RenteFen.Services
 
         #region IDisposable Members
 
+        private static readonly object _instanceLock = new object();
+        private static int _instanceCount = 0;
+        private bool _disposed = false;
+
+        public PersonTrpService()
+        {
+            lock (_instanceLock)
+            {
+                _instanceCount++;
+            }
+        }
+
         /// <summary>
         /// Dispose
         /// </summary>
         public void Dispose()
         {
-            // The process objects are static, so disposing one service instance releases them for
-            // every other instance as well. The next access through the properties creates new
+            // The process objects are static, so they are released only when the last live
+            // service instance is disposed. The next access through the properties creates new
             // ones.
-            if (_persParcProc != null)
+            lock (_instanceLock)
             {
-                _persParcProc.Dispose();
-                _persParcProc = null;
-            }
-            if (_persProc != null)
-            {
-                _persProc.Dispose();
-                _persProc = null;
+                if (_disposed)
+                    return;
+                _disposed = true;
+                if (--_instanceCount > 0)
+                    return;
+                if (_persParcProc != null)
+                {
+                    _persParcProc.Dispose();
+                    _persParcProc = null;
+                }
+                if (_persProc != null)
+                {
+                    _persProc.Dispose();
+                    _persProc = null;
+                }
             }
         }
 

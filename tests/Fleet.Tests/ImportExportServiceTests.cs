@@ -6,6 +6,7 @@ using System.Linq;
 using MisaFen.IObjects;
 using SL_Business.Objects;
 using SL_ContractServicesTransport.Contracts;
+using SL_Tools.FormatStrings;
 using SolidClientWebServices;
 using SoltaRix.Objects;
 using Xunit;
@@ -116,6 +117,73 @@ namespace Fleet.Tests
 
             Assert.True((bool)call("DeleteImport" + kind + "ConfigurationFile", new object[] { listed.FileName, directory }));
             Assert.Empty((IList)call("GetAllImportExport" + kind + "ConfigurationFile", new object[] { directory }));
+        }
+
+        /// <summary>A folder of its own for a test's files, and the test's mark.</summary>
+        private static string Folder(string name, out string mark)
+        {
+            mark = Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
+            string directory = Path.Combine(Path.GetTempPath(), "ImportExportServiceTests", name + mark);
+            Directory.CreateDirectory(directory);
+            return directory;
+        }
+
+        [Fact]
+        public void FixedWidthTireNumbersKeepTheTextAfterAnInnerSpace()
+        {
+            string mark, directory = Folder("FixedTire", out mark), importFile = Path.Combine(directory, "import.txt");
+            TireImportExport config = Config(new TireImportExport(), 3, 1, 19);
+            config.Separator = 0; // fixed width: description and number, 12 characters each
+            config.ColumnsConfigurationList.ForEach(column => { column.IsDataFixLentgh = true; column.FieldSize = 12; });
+            File.WriteAllLines(importFile, new[] { "1", "2" }.Select(n => ("Tire " + n).PadRight(12) + ("N" + n + " " + mark).PadRight(12)));
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportTireFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_Tire WHERE Number IN (@p0, @p1)", "N1" + mark, "N2" + mark)));
+        }
+
+        [Fact]
+        public void AnArticleLineThatDoesNotReadIsReportedAndTheLinesAfterItAreImported()
+        {
+            string mark, directory = Folder("BadArticle", out mark), importFile = Path.Combine(directory, "import.csv");
+            // description, reference, stock quantity
+            File.WriteAllLines(importFile, new[] { "Article A;A" + mark + ";many", "Article B;B" + mark + ";3", "Article C;C" + mark + ";4" });
+
+            Assert.False(Host.Client<IImportExportService>("ImportExportService").ImportArticleFromConfig(ParcId, Config(new ArticleImportExport(), 4, 1, 2, 9), importFile, directory));
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_Article WHERE Reference LIKE @p0", "%" + mark)));
+            Assert.True(File.Exists(Path.Combine(directory, ArticleImportExport.ERROR_FILE_PATH)));
+        }
+
+        [Fact]
+        public void OtherEquipmentNamedTwiceInAFileIsStoredOnceAndALineWithoutItsFilterColumnIsDropped()
+        {
+            string mark, directory = Folder("TwiceOther", out mark), importFile = Path.Combine(directory, "import.csv");
+            OtherEquipmentImportExport config = Config(new OtherEquipmentImportExport(), 8, 1, 7);
+            config.OrderFilter = "2";
+            File.WriteAllLines(importFile, new[] { "A" + mark + ";Other", "a" + mark.ToLower() + ";Other", "B" + mark, "C" + mark + ";Other" });
+
+            Assert.False(Host.Client<IImportExportService>("ImportExportService").ImportOtherEquipmentFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_OtherEquipment WHERE UPPER(Name) LIKE @p0", "%" + mark)));
+        }
+
+        [Fact]
+        public void TowsAreExportedInTheOrderOfTheColumnsWithTheirEmptyFieldsSecondsAndScaledNumbers()
+        {
+            string directory = Path.Combine(Path.GetTempPath(), "ImportExportServiceTests", "Export" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(directory);
+            string exportFile = Path.Combine(directory, "export.csv");
+            // listed out of their order: description (2nd), code (1st), odometer x100 (3rd), entry date (4th)
+            TowImportExport config = Config(new TowImportExport(), 7, 7, 1, 5, 20);
+            config.ColumnsConfigurationList[0].ColumnIndex = 2;
+            config.ColumnsConfigurationList[1].ColumnIndex = 1;
+            config.ColumnsConfigurationList[2].FieldFormat = (int)EFormatString.Intx100Format;
+            config.ColumnsConfigurationList[3].FieldFormat = (int)EFormatString.YearMonthDayFormat2;
+            List<ITow> tows = new List<ITow> {
+                new ITow { Code = "C1", Description = "D1", OdometerKm = 12, EntryDate = new DateTime(2024, 5, 14, 10, 20, 30) },
+                new ITow { Code = "C2", Description = null, OdometerKm = 7, EntryDate = new DateTime(2024, 5, 15, 8, 9, 10) } };
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ExportTowFromConfig(ParcId, config, exportFile, tows));
+
+            Assert.Equal(new[] { "C1;D1;1200;2024-05-14 10:20:30+00:00", "C2;;700;2024-05-15 08:09:10+00:00" }, File.ReadAllLines(exportFile));
         }
 
         [Fact]

@@ -55,6 +55,10 @@ namespace Fleet.Tests
 
             Assert.Equal(255, parc.GetTireByIdOfDb(Database.CustomerId, first).Disponibility);
             Assert.Equal(255, parc.GetListTireByNumber(Database.CustomerId, "B-" + tag).Single().Disponibility);
+
+            // a tire numbered as the count of tires plus one: the next tire number is one no tire carries
+            parc.SaveTireInDb(Database.CustomerId, new ITire { Number = (parc.GetAllTireOfDb(Database.CustomerId).Count + 2).ToString(), ID_F_Store = store, ID_F_StoreParent = store });
+            Assert.Empty(parc.GetListTireByNumber(Database.CustomerId, parc.GetMaxNumberTire(Database.CustomerId).ToString()) ?? new List<ITire>());
         }
 
         [Fact]
@@ -162,6 +166,17 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void ControlsKeepTheirPlanificationDelayWhenSaved()
+        {
+            IApplicationParcService parc = Parc();
+            string tag = Tag();
+            List<string> controls = new[] { 7, 30 }.Select(delay => parc.SaveParcControlInDb(Database.CustomerId,
+                new IParcControl { Code = "PD" + delay + tag, Label = "Delay " + tag, PlanificationDelay = delay, UsePlanificationDelay = delay == 7 })).ToList();
+
+            Assert.Equal(new[] { "7 True", "30 False" }, controls.Select(id => parc.GetParcControlById(Database.CustomerId, id)).Select(control => control.PlanificationDelay + " " + control.UsePlanificationDelay));
+        }
+
+        [Fact]
         public void OtherEquipmentUsingHoursAreWritten()
         {
             IApplicationParcService parc = Parc();
@@ -172,6 +187,45 @@ namespace Fleet.Tests
             Assert.Equal(new[] { 1200, 1201 }, equipments.Select(id => parc.GetOtherEquipmentById(Database.CustomerId, id).UsingHour));
             Assert.Equal(7, parc.SetDataTypeFileInfoOtherEquipment(Database.CustomerId, NewId(), ESSDataFieldOtherEquipment.UsingHour, 1, string.Empty));
             Assert.Equal(10, parc.SetDataTypeFileInfoOtherEquipment(Database.CustomerId, equipments[0], ESSDataFieldOtherEquipment.OdometerKm, 1, string.Empty));
+            Assert.Equal(10, parc.SetDataTypeFileInfoOtherEquipment(Database.CustomerId, equipments[0], ESSDataFieldOtherEquipment.UsingHour, "5"));
+        }
+
+        [Fact]
+        public void ChassisTextFieldsAreWrittenAndAFieldTheyDoNotTakeAnswers10()
+        {
+            IApplicationParcService parc = Parc();
+            string tag = Tag();
+            List<string> chassis = new[] { "CA-", "CB-" }.Select(prefix => parc.SaveChassisInDb(Database.CustomerId, new IChassis { VRN = prefix + tag, Code = "C" + tag })).ToList();
+
+            Assert.Equal(new[] { 0, 0 }, chassis.Select((id, i) => parc.SetDataTypeFileInfoChassis(Database.CustomerId, id, ESSDataFieldChassis.Code, "K" + i + tag)));
+            Assert.Equal(new[] { "K0" + tag, "K1" + tag }, chassis.Select(id => parc.GetChassisById(Database.CustomerId, id).Code));
+            Assert.Equal(10, parc.SetDataTypeFileInfoChassis(Database.CustomerId, chassis[0], ESSDataFieldChassis.OdometerKm, "5"));
+        }
+
+        [Fact]
+        public void AClaimIsFoundThroughTheRepairItIsLinkedToAndARepairWithoutOneHasNone()
+        {
+            IApplicationParcService parc = Parc();
+            string claim = parc.SaveSinisterInDb(Database.CustomerId, new ISinister { ID_Hardware = NewId(), Description = "A" }), repair = NewId();
+            parc.SaveSinisterMaintenancesLinksInDb(Database.CustomerId, new List<ISinisterMaintenancesLinks> { new ISinisterMaintenancesLinks { ID_Sinister = claim, ID_Maintenance = repair } });
+
+            Assert.Equal(claim, parc.GetSinisterOfMaintenanceById(Database.CustomerId, repair).PkId);
+            Assert.Null(parc.GetSinisterOfMaintenanceById(Database.CustomerId, NewId()));
+        }
+
+        [Fact]
+        public void AccreditedCardsAreFilteredOnTheWashOrTheRepairServiceAlone()
+        {
+            IApplicationParcService parc = Parc();
+            string tag = Tag();
+            parc.SaveAccreditedCardInDB(Database.CustomerId, new IFAccreditedCard { Number = "W" + tag, WashService = true });
+            parc.SaveAccreditedCardInDB(Database.CustomerId, new IFAccreditedCard { Number = "R" + tag, RepairService = true });
+            parc.SaveAccreditedCardInDB(Database.CustomerId, new IFAccreditedCard { Number = "G" + tag, GateService = true, WashService = true });
+            Func<bool, bool, IEnumerable<string>> cards = (wash, repair) => parc.GetAllAccreditedCardOfDb(Database.CustomerId, false, false, false, false, false, false, wash, repair)
+                .Where(card => card.Number != null && card.Number.EndsWith(tag)).Select(card => card.Number.Substring(0, 1)).OrderBy(s => s);
+
+            Assert.Equal(new[] { "G", "W" }, cards(true, false));
+            Assert.Equal(new[] { "R" }, cards(false, true));
         }
 
         [Fact]

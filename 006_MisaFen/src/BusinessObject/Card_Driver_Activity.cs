@@ -157,7 +157,18 @@ namespace MisaFen.BusinessObject
                         // This must run before CalculKmActivities, which reads IsVehicleDriving
                         // and ActivityDurationDriving.
                         daily.totalDrivingWithDoubleCrew = CalculTotalDrivingWithDoubleCrew(daily.activities);
-                        CalculKmActivities(daily.activities, daily.totalDrivingWithDoubleCrew, daily.activityDayDistance);
+                        // Without the double-crew km option, only CONDUITE periods share the day's km.
+                        int kmDrivingTotal = daily.totalDrivingWithDoubleCrew;
+                        if (!calculCardKmDoubleCrew)
+                        {
+                            foreach (Activity dc in daily.activities.Where(p => p.IsVehicleDriving && p.BaseType != SL_Tools.Enums.BaseActivitiesTypes.CONDUITE))
+                            {
+                                kmDrivingTotal -= dc.ActivityDurationDriving;
+                                dc.IsVehicleDriving = false;
+                                dc.ActivityDurationDriving = 0;
+                            }
+                        }
+                        CalculKmActivities(daily.activities, kmDrivingTotal, daily.activityDayDistance);
                     }
 
                     /** Gestion du shift pour l'état actuel sur l'ecran situation actuelle (WinMidle) **/
@@ -771,7 +782,8 @@ namespace MisaFen.BusinessObject
                                         dateTimeAfter = recordSetInd != activityDailyRecordsSet.recordsSet.Count - 1 ? activityDailyRecordsSet.recordsSet[recordSetInd + 1].activityRecordDate.Date : dailyRecord.activityRecordDate.Date;
                                         if (recordSetInd != activityDailyRecordsSet.recordsSet.Count - 1)
                                         {
-                                            dateTimeAfter = dateTimeAfter.AddSeconds(activityDailyRecordsSet.recordsSet[recordSetInd + 1].activities.First().DateStart.TimeOfDay.TotalSeconds);
+                                            if (activityDailyRecordsSet.recordsSet[recordSetInd + 1].activities.Count != 0)
+                                                dateTimeAfter = dateTimeAfter.AddSeconds(activityDailyRecordsSet.recordsSet[recordSetInd + 1].activities.First().DateStart.TimeOfDay.TotalSeconds);
                                         }
                                         else
                                         {
@@ -823,11 +835,11 @@ namespace MisaFen.BusinessObject
                                 }
                             }
 
-                            // An emptied record is removed. recordSetInd is left unchanged on this
-                            // path.
+                            // An emptied record is removed, and recordSetInd steps back as above.
                             if (dailyRecord.activities.Count == 0)
                             {
                                 activityDailyRecordsSet.recordsSet.Remove(dailyRecord);
+                                recordSetInd--;
                             }
                         }
                     }

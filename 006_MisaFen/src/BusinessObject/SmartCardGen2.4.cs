@@ -121,6 +121,7 @@ namespace MisaFen.BusinessObject
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
+                ret = false;
             }
             finally
             {
@@ -624,14 +625,14 @@ namespace MisaFen.BusinessObject
 
                     if (noOfCompanyActivityRecords != -1)
                     {
-                        data = new Data("no Of Company Activity Records", new[] { (byte)noOfCompanyActivityRecords }, DataCoding.Short);
+                        data = new Data("no Of Company Activity Records", new[] { (byte)(noOfCompanyActivityRecords >> 8), (byte)noOfCompanyActivityRecords }, DataCoding.HexToDecimal);
                         dataList.Add(data);
                         data.Dispose();
                     }
 
                     if (noOfControlActivityRecords != -1)
                     {
-                        data = new Data("no Of Control Activity Records", new[] { (byte)noOfControlActivityRecords }, DataCoding.Short);
+                        data = new Data("no Of Control Activity Records", new[] { (byte)(noOfControlActivityRecords >> 8), (byte)noOfControlActivityRecords }, DataCoding.HexToDecimal);
                         dataList.Add(data);
                         data.Dispose();
                     }

@@ -352,11 +352,13 @@ namespace MisaFen.BusinessObject
                         records[recordSetInd].activities.RemoveAll(p => deleteActivity.Exists(a => a == p));
                         records[recordSetInd].activities.AddRange(activitiesToKeep);
 
-                        records[recordSetInd].activities.OrderBy(p => p.DateStart);
+                        records[recordSetInd].activities = records[recordSetInd].activities.OrderBy(p => p.DateStart).ToList();
                         // The new-day records are appended to the list the caller passed in, so
                         // the caller sees them.
                         records.AddRange(newDay);
-                        records = records.OrderBy(p => p.activityRecordDate).ToList();
+                        var sortedRecords = records.OrderBy(p => p.activityRecordDate).ToList();
+                        records.Clear();
+                        records.AddRange(sortedRecords);
                     }
                     catch (Exception ex)
                     {

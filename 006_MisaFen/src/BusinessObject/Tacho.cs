@@ -1722,7 +1722,7 @@ namespace MisaFen.BusinessObject
                     DateTime DateAct2 = DateTime.MinValue;
                     // Each real activity lasts until the next start in the same day. The last one
                     // lasts until the first start of the next day's list at the same index, or
-                    // else until the midnight after the date taken.
+                    // else until the midnight after its own day.
                     for (int j = 0; j < data.activities.Count; j++)
                     {
                         delay10Seconds = 0;
@@ -1788,13 +1788,13 @@ namespace MisaFen.BusinessObject
                                 // Example: a last activity at 22:00 with no following day runs
                                 // until the next midnight, 7200 s.
                                 DateAct2 = (dayIndex != activity.Count - 1 ? activity[dayIndex + 1].timeRealDate.Date : activity[dayIndex].timeRealDate.Date);
-                                if (dayIndex != activity.Count - 1 && dataInd < activity[dayIndex + 1].SortedDailyActivities.Count)
+                                if (dayIndex != activity.Count - 1 && dataInd < activity[dayIndex + 1].SortedDailyActivities.Count && activity[dayIndex + 1].SortedDailyActivities[dataInd].activities.Count != 0)
                                 {
                                     DateAct2 = DateAct2.AddSeconds(activity[dayIndex + 1].SortedDailyActivities[dataInd].activities.First().DateStart.TimeOfDay.TotalSeconds);
                                 }
                                 else
                                 {
-                                    DateAct2 = DateAct2.AddDays(1);
+                                    DateAct2 = activity[dayIndex].timeRealDate.Date.AddDays(1);
                                 }
                                 delay10Seconds = (int)DateAct2.Subtract(DateAct1).TotalSeconds;
                                 delay10Seconds = delay10Seconds < 0 ? delay10Seconds * -1 : delay10Seconds;
@@ -2619,13 +2619,16 @@ namespace MisaFen.BusinessObject
                             newDailData.cardNumber = records[dayIndex].SortedDailyActivities[dataIndex].cardNumber;
                             newDailData.noOfActivityChanges = records[dayIndex].SortedDailyActivities[dataIndex].noOfActivityChanges;
                             newDailData.slot = records[dayIndex].SortedDailyActivities[dataIndex].slot;
+                            newDailData.IsForAllSlotOfVehicle = records[dayIndex].SortedDailyActivities[dataIndex].IsForAllSlotOfVehicle;
                             newRecord.SortedDailyActivities.Add(newDailData);
                             if (!(dateIncludeTimeConverted.TimeOfDay.TotalSeconds == 0))
                             {
                                 act3 = new CardGeneric.Activity(records[dayIndex].SortedDailyActivities[dataIndex].activities[i - 1].Slot, records[dayIndex].SortedDailyActivities[dataIndex].activities[i - 1].DrivingStatus, records[dayIndex].SortedDailyActivities[dataIndex].activities[i - 1].Driver, records[dayIndex].SortedDailyActivities[dataIndex].activities[i - 1].ActivityType, records[dayIndex].SortedDailyActivities[dataIndex].activities[i - 1].ManipTachy_RealDrivingStatus, dateIncludeTimeConverted.Date, records[dayIndex].SortedDailyActivities[dataIndex].activities[i - 1].BytesData, CardGeneric.TimeShifted.TimeShiftedFromPreviousDay);
-                                if (resultingDailyRecord != null) newRecord.SortedDailyActivities[resultingDailyRecord.SortedDailyActivities.Count - 1].activities.Add(act3);
+                                newRecord.SortedDailyActivities[newRecord.SortedDailyActivities.Count - 1].activities.Add(act3);
+                                j++;
                             }
                             newRecord.SortedDailyActivities[newRecord.SortedDailyActivities.Count - 1].activities.Add(new CardGeneric.Activity(act1.Slot, act1.DrivingStatus, act1.Driver, act1.ActivityType, act1.ManipTachy_RealDrivingStatus, act1.DateStart, act1.BytesData, CardGeneric.TimeShifted.TimeShiftedFromPreviousDay));
+                            j++;
                             records.Add(newRecord);
                         }
                         // The moved entry is removed here and i steps back, so the loop goes on
@@ -3087,6 +3090,7 @@ namespace MisaFen.BusinessObject
             string s = string.Empty;
             string line = string.Empty;
             int tmpSpeedCurrent = 0;
+            DateTime lastTime = new DateTime();
             try
             {
                 if (this.speed.vuDetailedSpeedData != null && this.speed.vuDetailedSpeedData.vuDetailedSpeedBlock != null)
@@ -3103,6 +3107,7 @@ namespace MisaFen.BusinessObject
                         for (int j = 0; j < tabl.Length; j++)
                         {
                             var nd = currentTime.AddSeconds(j);
+                            lastTime = nd;
 
                             s = tabl[j];
 
@@ -3110,7 +3115,8 @@ namespace MisaFen.BusinessObject
                             {
                                 if (tmpSpeedCurrent != speedCurrent)
                                 {
-                                    if (i != 0)
+                                    // The first parsed value only sets start and speedCurrent.
+                                    if (speedCurrent != -1)
                                     {
                                         // A period ends at the second the speed changes, which is
                                         // also where the next one begins. Example: 50 at 10:01:00
@@ -3122,13 +3128,15 @@ namespace MisaFen.BusinessObject
                                     }
                                     else
                                     {
-                                        start = currentTime;
+                                        start = nd;
                                         speedCurrent = tmpSpeedCurrent;
                                     }
                                 }
                             }
                         }
                     }
+                    if (speedCurrent != -1)
+                        result.Add(new SpeedPeriod(start, lastTime.AddSeconds(1), speedCurrent));
                 }
             }
             catch (Exception ex)
@@ -3259,7 +3267,7 @@ namespace MisaFen.BusinessObject
             FileStream file = null;
             try
             {
-                file = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                file = new FileStream(path, FileMode.Create, FileAccess.ReadWrite);
                 // Writes the whole download exactly as it was read.
                 file.Write(CardBuffer, 0, CardBuffer.Length);
                 file.Flush();
@@ -3284,7 +3292,7 @@ namespace MisaFen.BusinessObject
         {
             // Certificates are checked first, and block signatures only when they pass, using the
             // vehicle unit key the certificate check yields. AllSignaturesVerified is set to
-            // result in finally, so an exception leaves the value reached so far.
+            // result in finally; an exception makes it false.
             bool result = false;
             try
             {
@@ -3337,6 +3345,7 @@ namespace MisaFen.BusinessObject
             catch (Exception ex)
             {
                 Solid.Tools.Logs.LogsTool.New("Tacho, Verification, " + ex.Message + " " + ex.StackTrace);
+                result = false;
             }
             finally
             {

@@ -147,7 +147,11 @@ namespace MisaFen.BusinessObject
                 
                 
 			}
-            catch{}
+            catch (Exception ex)
+            {
+                LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
+                res = false;
+            }
 
 			return res;
 		}
@@ -243,6 +247,7 @@ namespace MisaFen.BusinessObject
 	        catch (Exception ex)
 	        {
 		        LogsTool.New("SmartCardGen2, Verification, " + ex.Message + " " + ex.StackTrace);
+		        res = false;
 	        }
             finally
             {
