@@ -364,7 +364,7 @@ namespace SL_Tools.Twain
         }
         private bool DecodeRESULTCALIBRATION(string data)
         {
-            bool result = true;
+            bool result = false;
             string[] strData = null;
             int n = 0;
             int length = 0;
