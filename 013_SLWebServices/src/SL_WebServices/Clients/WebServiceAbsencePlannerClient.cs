@@ -509,7 +509,13 @@ namespace SL_WebServices.Clients
                     else
                     {
                         //On rajoute une gestion des jours chaque jours et en date de fin d'absence on créé une ligne partiel
-                        lstErrors = ManageAllDays(node, absence, ref absenceList);
+                        List<AbsencePlannerErrorEnum> dayErrors = ManageAllDays(node, absence, ref absenceList);
+                        if (dayErrors != null)
+                        {
+                            if (lstErrors == null)
+                                lstErrors = new List<AbsencePlannerErrorEnum>();
+                            lstErrors.AddRange(dayErrors);
+                        }
                     }
                 }
                 else
@@ -580,10 +586,13 @@ namespace SL_WebServices.Clients
                                     && p.Operation == 1);
                                     absenceInsertList.Add(absence);
                                     db.T_AbsencePlanner.DeleteOnSubmit(existingAbsence);
+                                    AlreadyExistAbsenceList.Remove(existingAbsence);
                                     db.SubmitChanges();
 
-                                    //On cherche les absences potentielles qui viennent d'être crées pour déclarer ce même conducteur et ce même jour(pour forcer la regen matin + soir)
-                                    List<T_AbsencePlanner> courantConducteurAbsenceList = AlreadyExistAbsenceList.Where(p => p.Driver == absence.Driver && p.Day.Value.Date == absence.Day.Value.Date && p.ID != existingAbsence.ID).ToList();
+                                    //On cherche les absences potentielles qui viennent d'être crées pour déclarer ce même conducteur et ce même jour(pour forcer la regen matin + soir),
+                                    //sauf celles annulées dans ce même lot : leur propre annulation les supprime
+                                    List<T_AbsencePlanner> courantConducteurAbsenceList = AlreadyExistAbsenceList.Where(p => p.Driver == absence.Driver && p.Day.Value.Date == absence.Day.Value.Date && p.ID != existingAbsence.ID
+                                        && !AbsenceList.Exists(c => c.Operation == 2 && c.Driver == p.Driver && c.AbsenceCode == p.AbsenceCode && c.Day == p.Day && c.Duration == p.Duration)).ToList();
 
                                     if (courantConducteurAbsenceList != null && courantConducteurAbsenceList.Count > 0)
                                     {
@@ -604,6 +613,7 @@ namespace SL_WebServices.Clients
                                             absenceInsertList.Add(absenceCourantToInsert);
 
                                             db.T_AbsencePlanner.DeleteOnSubmit(courantAbsence);
+                                            AlreadyExistAbsenceList.Remove(courantAbsence);
                                             db.SubmitChanges();
                                         }
                                     }
@@ -626,13 +636,14 @@ namespace SL_WebServices.Clients
 
                 // New approvals, cancellations and re-queued copies are all inserted in one final
                 // submit. Each delete above has already been submitted on its own, so a failure
-                // here keeps the deletes and loses the inserts.
+                // here keeps the deletes and loses the inserts, and goes on to the caller.
                 db.T_AbsencePlanner.InsertAllOnSubmit(absenceInsertList);
                 db.SubmitChanges();
             }
             catch (System.Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + '\n' + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
+                throw;
             }
         }
 
