@@ -286,6 +286,7 @@ namespace SL_WebServices.Clients
                                 vReq.customer = accountNumber;
                                 vReq.driver = driversList;
 
+                                bool bAllAdded = true;
                                 foreach (string driverGroupID in driverGroupList)
                                 {
                                     try
@@ -293,8 +294,8 @@ namespace SL_WebServices.Clients
 
                                         // One request object is reused for every group, and only
                                         // driverGroup changes between calls. A failing group is
-                                        // logged and the loop moves on, so true only means the
-                                        // list was non-empty, not that every group was added.
+                                        // logged and the loop moves on, and the method then
+                                        // returns false.
                                         vReq.driverGroup = driverGroupID;
 
                                         vRep = vServiceAccessor.addDriverToDriverGroup(vReq);
@@ -303,9 +304,10 @@ namespace SL_WebServices.Clients
                                     catch(Exception exp)
                                     {
                                         LogsTool.New(exp.Message, true);
+                                        bAllAdded = false;
                                     }
                                 }
-                                bResult = true;
+                                bResult = bAllAdded;
                             }
                         }
                     }
