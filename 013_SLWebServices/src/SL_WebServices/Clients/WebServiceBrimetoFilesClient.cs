@@ -142,8 +142,8 @@ namespace SL_WebServices.Clients
             try
             {
                 // The message size and buffer limits are int.MaxValue so large file downloads are
-                // accepted. The reader quotas stay small, which limits individual strings and
-                // arrays inside the XML.
+                // accepted. The reader quotas also allow large strings and arrays inside the XML,
+                // so the file content can be read.
                 var myBinding = new BasicHttpBinding() {
                     Name = "FilesBinding",
                     CloseTimeout = new TimeSpan(0, 1, 0),
@@ -162,8 +162,8 @@ namespace SL_WebServices.Clients
                     UseDefaultWebProxy = true,
                     ReaderQuotas = new XmlDictionaryReaderQuotas() {
                         MaxDepth = 32,
-                        MaxStringContentLength = 8192,
-                        MaxArrayLength = 16384,
+                        MaxStringContentLength = int.MaxValue,
+                        MaxArrayLength = int.MaxValue,
                         MaxBytesPerRead = 4096,
                         MaxNameTableCharCount = 16384
                     },
