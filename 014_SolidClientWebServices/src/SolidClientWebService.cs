@@ -37,6 +37,25 @@ namespace SolidClientWebServices
         /// </summary>
         private static List<IPImmobilization> listIPImmobilization = null;
         private static DateTime dtLoadingListIPImmobilization = DateTime.Now.AddMinutes(-2);
+        private static string databaseIdListIPImmobilization = null;
+        private static readonly object lockListIPImmobilization = new object();
+
+        private static List<IPImmobilization> GetListIPImmobilization(string solidDatabaseId)
+        {
+            lock (lockListIPImmobilization)
+            {
+                if (listIPImmobilization == null || listIPImmobilization.Count == 0
+                    || databaseIdListIPImmobilization != solidDatabaseId
+                    || DateTime.Now.Subtract(dtLoadingListIPImmobilization).TotalMinutes > 2)
+                {
+                    listIPImmobilization = MainServices.DefaultInstance.TreatmentProxy.GetAllPImmobilizationOfDb(solidDatabaseId);
+                    dtLoadingListIPImmobilization = DateTime.Now;
+                    databaseIdListIPImmobilization = solidDatabaseId;
+                }
+
+                return listIPImmobilization;
+            }
+        }
    
         #region Connections
         public bool TestSolidClientConnection()
@@ -1823,22 +1842,10 @@ namespace SolidClientWebServices
 						
 						// Uses the same two-minute rule for the static parameter cache as the save
 						// path.
-						if (listIPImmobilization != null && listIPImmobilization.Count > 0)
-                        {
-                            if (DateTime.Now.Subtract(dtLoadingListIPImmobilization).TotalMinutes > 2)
-                            {
-                                listIPImmobilization.Clear();
-                                listIPImmobilization = null;
-                            }
-                        }
-
-                        if (listIPImmobilization == null)
-                        {
-                            listIPImmobilization = MainServices.DefaultInstance.TreatmentProxy.GetAllPImmobilizationOfDb(solidDatabaseId);
-                        }
+						List<IPImmobilization> listIPImmobilizationOfDb = GetListIPImmobilization(solidDatabaseId);
 
                         MainServices.DefaultInstance.TreatmentProxy.CreateOrUpdateRCalDatasMaterialFromListIRImmobilization(solidDatabaseId, new List<IRImmobilization>() { iRImmobilization },
-                                                                                                                            true, listIPImmobilization);
+                                                                                                                            true, listIPImmobilizationOfDb);
                     }
                 }
             }
@@ -2081,26 +2088,14 @@ namespace SolidClientWebServices
                     && dataTypeEventInfo != null && !string.IsNullOrEmpty(dataFieldInfo))
                 {       
                     // The immobilization parameter list is a static cache shared by all calls. It
-                    // is dropped and reloaded from the given database once its load time is more
-                    // than two minutes old.
-                    if (listIPImmobilization != null && listIPImmobilization.Count > 0)
-                    {
-                        if (DateTime.Now.Subtract(dtLoadingListIPImmobilization).TotalMinutes > 2)
-                        {
-                            listIPImmobilization.Clear();
-                            listIPImmobilization = null;
-                        }
-                    }
-
-                    if (listIPImmobilization == null)
-                    {
-                        listIPImmobilization = MainServices.DefaultInstance.TreatmentProxy.GetAllPImmobilizationOfDb(solidDatabaseId);
-                    }
+                    // is reloaded from the given database when empty, loaded for another database,
+                    // or once its load time is more than two minutes old.
+                    List<IPImmobilization> listIPImmobilizationOfDb = GetListIPImmobilization(solidDatabaseId);
 
                     // Unavailability codes are matched against the cached immobilization
                     // parameters by exact, case-sensitive Code. An unknown code writes nothing and
                     // returns an empty string.
-                    iPImmobilization = listIPImmobilization.Find(p => string.Compare(p.Code, dataFieldInfo) == 0);
+                    iPImmobilization = listIPImmobilizationOfDb.Find(p => string.Compare(p.Code, dataFieldInfo) == 0);
 
                     if (iPImmobilization != null)
                     {
@@ -2159,7 +2154,7 @@ namespace SolidClientWebServices
                             iRImmobilization.PkId = pkId;
 
                             MainServices.DefaultInstance.TreatmentProxy.CreateOrUpdateRCalDatasMaterialFromListIRImmobilization(solidDatabaseId, new List<IRImmobilization>() { iRImmobilization },
-                                                                                                                                true, listIPImmobilization);
+                                                                                                                                true, listIPImmobilizationOfDb);
                         }
                     }
                 }
@@ -3258,6 +3253,8 @@ namespace SolidClientWebServices
                                                                     && dataUPerson.Day.Ticks > EmptyValues.DATETIME.Ticks
                                                                     && dataUPerson.Day.Ticks < EmptyValues.DATETIMEMAX.Ticks)
                                                                 {
+                                                                    int retPrevious = ret;
+
                                                                     // Picks the contract effect date that applies to the
                                                                     // row's day from this person's effect dates.
                                                                     // DateTime.MinValue means no date applies, and the
@@ -3300,9 +3297,9 @@ namespace SolidClientWebServices
 
                                                                     // Any non-zero result for a row, from the calendar
                                                                     // write or from codes 14 and 15 above, is reported
-                                                                    // to the caller as 9. The code of the last row
-                                                                    // processed is the one returned.
-                                                                    if (ret > 0)
+                                                                    // to the caller as 9. Once a row has failed, 9 is
+                                                                    // kept even if later rows succeed.
+                                                                    if (ret > 0 || retPrevious > 0)
                                                                     {
                                                                         ret = 9;
                                                                     }
