@@ -116,7 +116,8 @@ namespace Fleet.Tests
             DateTime day = new DateTime(2024, 7, 1);
 
             Assert.Equal(9, client.SetPersonsUnavailability(Database.CustomerId, new List<DataUPerson> {
-                new DataUPerson { personDataTypeID = personId, Day = day, DayPosition = (int)ESSSynchroEventsDataType.Morning, Code = "ZZ" } }));
+                new DataUPerson { personDataTypeID = personId, Day = day, DayPosition = (int)ESSSynchroEventsDataType.Morning, Code = "ZZ" },
+                new DataUPerson { personDataTypeID = personId, Day = day, DayPosition = (int)ESSSynchroEventsDataType.Afternoon, Code = "CP" } }));
             Assert.Equal(17, client.SetMaterialsUnavailability(Database.CustomerId, new List<DataUMaterial> {
                 new DataUMaterial { MaterialDataTypeID = vehicleId, Day = day, DayPosition = (int)ESSSynchroEventsDataType.Morning, CodeUnavailability = "ZZ" } }));
             Assert.Null(client.GetDayMaterialUnavailability(Database.CustomerId, vehicleId, (byte)EMaterialModel.Motor, day, (int)ESSSynchroEventsDataType.Morning));

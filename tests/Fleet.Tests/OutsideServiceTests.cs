@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -33,13 +34,16 @@ namespace Fleet.Tests
         }
 
         [Fact]
-        public void CustomerClientCreatesADriverOnlyOnce()
+        public void CustomerClientCreatesADriverOnlyOnceAndAddsOnlyAKnownDriverToAGroup()
         {
             string account = "ACC-" + Guid.NewGuid().ToString("N");
 
             Assert.True(WebServiceBrimetoCustomerClient.DefaultInstance.CreateDriver(account, "user", "pwd", "D1", "CARD1", "Ann", "Driver", "ann", "secret", "0600"));
             Assert.False(WebServiceBrimetoCustomerClient.DefaultInstance.CreateDriver(account, "user", "pwd", "D1", "CARD1", "Ann", "Driver", "ann", "secret", "0600"));
             Assert.Equal("D1", Assert.Single(Host.StandIns.Customer.Drivers(account)).id);
+            Assert.True(WebServiceBrimetoCustomerClient.DefaultInstance.AddDriverToDriverGroup(account, "user", "pwd", "D1", new List<string> { "G1" }));
+            Assert.False(WebServiceBrimetoCustomerClient.DefaultInstance.AddDriverToDriverGroup(account, "user", "pwd", "D2", new List<string> { "G1" }));
+            Assert.Equal(new[] { "D1" }, Host.StandIns.Customer.GroupMembers(account, "G1"));
         }
 
         [Fact]
@@ -110,6 +114,28 @@ namespace Fleet.Tests
             WebServiceAbsencePlannerClient.DefaultInstance.SaveDatasInDB(content, db, ref added, ref deleted, ref mark);
             Assert.Equal(0, added);
             Assert.Equal(3L, Convert.ToInt64(Database.Run("SOLIDDB1", "SELECT COUNT(*) FROM dbo.T_AbsencePlanner WHERE Driver = @p0 AND AbsenceCode = 'CP' AND Duration = 14400 AND Operation = 1", driver)));
+        }
+
+        [Fact]
+        public void AbsencePlannerClientCancelsTwoAbsencesOfADayInOneBatchAndSavesNoAbsenceWithAnUnknownStatus()
+        {
+            string driver = "E-" + Guid.NewGuid().ToString("N");
+            string db = "Data Source=" + Database.Server + ";Initial Catalog=SOLIDDB1;User ID=dbuser;Password=solid;";
+            Func<string, string, string, string> absence = (start, end, status) => "<absence id=\"" + Guid.NewGuid().ToString("N") + "\"><startDateTime>" + start + "</startDateTime><endDateTime>" + end
+                + "</endDateTime><status>" + status + "</status><absenceTypeExportId>CP</absenceTypeExportId><employeeExportId>" + driver + "</employeeExportId>"
+                + (status == "PENDING" ? "<parts><part><intervalStart>" + start + "</intervalStart><intervalEnd>2026-05-04T12:00</intervalEnd></part></parts>" : "") + "</absence>";
+            Func<string[], string> content = absences => "<absencePlannerExportData><timestamp>1</timestamp><absences>" + string.Concat(absences) + "</absences></absencePlannerExportData>";
+            string morning = absence("2026-05-04T08:00", "2026-05-04T12:00", "{0}"), afternoon = absence("2026-05-04T13:00", "2026-05-04T17:00", "{0}");
+            string mark = "";
+            int added = 0, deleted = 0;
+
+            WebServiceAbsencePlannerClient.DefaultInstance.SaveDatasInDB(content(new[] { string.Format(morning, "APPROVED"), string.Format(afternoon, "APPROVED") }), db, ref added, ref deleted, ref mark);
+            var errors = WebServiceAbsencePlannerClient.DefaultInstance.SaveDatasInDB(content(new[] { string.Format(morning, "CANCELED"), string.Format(afternoon, "CANCELED"),
+                                                                                                     absence("2026-05-03T08:00", "2026-05-05T12:00", "PENDING") }), db, ref added, ref deleted, ref mark);
+            Assert.Equal(AbsencePlannerErrorEnum.statusError, Assert.Single(errors[2].error));
+            Assert.Equal(2, deleted);
+            Assert.Equal(0L, Convert.ToInt64(Database.Run("SOLIDDB1", "SELECT COUNT(*) FROM dbo.T_AbsencePlanner WHERE Driver = @p0 AND Operation <> 2", driver)));
+            Assert.Equal(2L, Convert.ToInt64(Database.Run("SOLIDDB1", "SELECT COUNT(*) FROM dbo.T_AbsencePlanner WHERE Driver = @p0 AND Operation = 2", driver)));
         }
     }
 }
