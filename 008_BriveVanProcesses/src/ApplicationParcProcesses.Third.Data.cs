@@ -13,7 +13,7 @@ namespace BriveVan.Processes
 {
     public partial class ApplicationParcProcesses : IDisposable
      {               
-          // EscapeSqlLiteral: one copy, in ApplicationParcProcesses.4.cs
+          // EscapeSqlLiteral: one copy, in ApplicationParcProcesses.ParcFamilies.cs
           
           #region Gate
           		

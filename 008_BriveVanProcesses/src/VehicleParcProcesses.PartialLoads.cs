@@ -16,7 +16,7 @@ namespace BriveVan.Processes
 {
     public partial class VehicleParcProcesses : IDisposable
     {
-        // EscapeSqlValue: one copy, in VehicleParcProcesses.6.cs
+        // EscapeSqlValue: one copy, in VehicleParcProcesses.Financing.cs
 
         /// <summary>
         /// Get the activated's VehicleParcPartial of database where datalastmodif >= dtLastLoading

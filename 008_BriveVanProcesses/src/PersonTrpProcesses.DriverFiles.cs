@@ -677,7 +677,7 @@ namespace BriveVan.Processes
             }
             return pkId;
         }
-        // IDisposable.Dispose: built once, in PersonTrpProcesses.7.cs
+        // IDisposable.Dispose: built once, in PersonTrpProcesses.Unavailability.cs
 
         #endregion
     }

@@ -826,7 +826,7 @@ namespace BriveVan.Processes
 
         #region Outils
 
-        // EscapeSqlLiteral: one copy, in ApplicationParcProcesses.4.cs
+        // EscapeSqlLiteral: one copy, in ApplicationParcProcesses.ParcFamilies.cs
 
         #endregion Outils
         #endregion Fonctions

@@ -868,6 +868,6 @@ namespace BriveVan.Processes
         }
         #endregion
 
-        // EscapeSqlValue: one copy, in ApplicationParcProcesses.3.cs
+        // EscapeSqlValue: one copy, in ApplicationParcProcesses.ParcControls.cs
     }
 }
