@@ -383,7 +383,7 @@ namespace BriveVan.Processes
         }
 
         #region Worshops
-        // DeleteListCWorkshopLinkByWorkshopId : la copie construite est dans TreatmentProcesses.29.cs
+        // DeleteListCWorkshopLinkByWorkshopId : la copie construite est dans TreatmentProcesses.Store.cs
 
         public int DeleteAllAddressByEAddressLinkType(SL_Tools.Connection.AppConnectionString solidConn, string fWorkshopId, int eWorshopLinkType)
         {

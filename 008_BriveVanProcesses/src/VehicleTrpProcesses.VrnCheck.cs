@@ -17,7 +17,7 @@ namespace BriveVan.Processes
     /// </summary>
     public partial class VehicleTrpProcesses : IDisposable
     {
-        // _vehicleDao, _vehicleParcDao, _vehicleGroupDao: declared once, in VehicleTrpProcesses.14.cs
+        // _vehicleDao, _vehicleParcDao, _vehicleGroupDao: declared once, in VehicleTrpProcesses.cs
 
         public void Dispose()
         {

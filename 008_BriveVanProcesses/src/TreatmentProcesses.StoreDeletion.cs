@@ -65,7 +65,7 @@ namespace BriveVan.Processes
                 }
             }
         }
-        // DeleteAllAddressByEAddressLinkType : la copie construite est dans TreatmentProcesses.30.cs
+        // DeleteAllAddressByEAddressLinkType : la copie construite est dans TreatmentProcesses.AlertStart.cs
 
         #endregion
 

@@ -607,7 +607,7 @@ namespace BriveVan.Processes
 
             return id_Material_String;
         }
-        // EscapeSqlLiteral : la copie construite est dans TreatmentProcesses.5.cs
+        // EscapeSqlLiteral : la copie construite est dans TreatmentProcesses.MaintenancePlanning.cs
 
         #endregion Methodes
     }

@@ -20,7 +20,7 @@ namespace BriveVan.Processes
     public partial class TreatmentProcesses : IDisposable
     {
         #region Functions and Procedures
-        // EscapeSqlValue : la copie construite est dans TreatmentProcesses.6.cs
+        // EscapeSqlValue : la copie construite est dans TreatmentProcesses.MaintenanceStatus.cs
 
         #region RepairOrder
 

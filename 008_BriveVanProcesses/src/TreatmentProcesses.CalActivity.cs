@@ -562,7 +562,7 @@ namespace BriveVan.Processes
         }
         #endregion
         #endregion
-        // EscapeSqlValue : la copie construite est dans TreatmentProcesses.6.cs
+        // EscapeSqlValue : la copie construite est dans TreatmentProcesses.MaintenanceStatus.cs
 
     }
 }

@@ -27,7 +27,7 @@ namespace BriveVan.Processes
 
         #endregion
 
-        // EscapeSqlLiteral : la copie construite est dans TreatmentProcesses.5.cs
+        // EscapeSqlLiteral : la copie construite est dans TreatmentProcesses.MaintenancePlanning.cs
 
         #region Maintenance
 
