@@ -743,7 +743,7 @@ namespace SL_Processes.Processes
 			return ret;
 		}
 
-        // Dispose: declared once, in DatabaseProcesses.11.cs.
+        // Dispose: declared once, in DatabaseProcesses.Maintenance.cs.
 
         #endregion Functions
     }
