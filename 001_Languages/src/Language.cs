@@ -104,7 +104,7 @@ namespace Languages
 
 
             // Ajout des chaines manquantes
-            if (myLanguage != 0 && myLanguage != 99)
+            if (myLanguage != (byte)ELanguage.French && myLanguage != (byte)ELanguage.Constant)
             {
                 // The fill only runs when the selected table has fewer entries than the French
                 // one. A table with as many or more entries, even with different keys, is left as

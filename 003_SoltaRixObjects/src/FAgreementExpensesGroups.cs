@@ -172,8 +172,8 @@ namespace SoltaRix.Objects {
         /// Both km bounds start at 0 and both dates start at the empty DATETIME. Nothing here
         /// checks that KmBegin is not above KmEnd, or that DateBegin is not after DateEnd.
         /// </summary>
-        private int _KmBegin = (int)0;
-        private int _KmEnd = (int)0;
+        private int _KmBegin = 0;
+        private int _KmEnd = 0;
         private System.DateTime _DateBegin = SL_ToolsSLV.Constants.EmptyValues.DATETIME;
         private System.DateTime _DateEnd = SL_ToolsSLV.Constants.EmptyValues.DATETIME;
         private string _ID_Article = SL_ToolsSLV.Constants.EmptyValues.STRING;
@@ -513,8 +513,8 @@ namespace SoltaRix.Objects {
         /// ControlDatas maps 1900 leave dates to this same value.
         /// </summary>
         private System.DateTime _DateLeave = SL_ToolsSLV.Constants.EmptyValues.DATETIMEMAX;
-        private int _OdometerKmEntry = (int)0;
-        private int _OdometerKmLeave = (int)0;
+        private int _OdometerKmEntry = 0;
+        private int _OdometerKmLeave = 0;
 		#endregion // Declarations
 
 		#region Constructor
@@ -661,7 +661,7 @@ namespace SoltaRix.Objects {
         /// <summary>
         /// FromParc starts false, so a record saved without setting it is stored as false.
         /// </summary>
-        private bool _FromParc = (bool)false;
+        private bool _FromParc = false;
 		#endregion // Declarations
 
 		#region Constructor
@@ -843,30 +843,30 @@ namespace SoltaRix.Objects {
         /// above its maximum.
         /// </summary>
         private byte _Code = (byte)0;
-        private int _MondayMin = (int)28800;
-        private int _MondayMax = (int)32400;
-        private int _TuesdayMin = (int)28800;
-        private int _TuesdayMax = (int)32400;
-        private int _WednesdayMin = (int)28800;
-        private int _WednesdayMax = (int)32400;
-        private int _ThursdayMin = (int)28800;
-        private int _ThursdayMax = (int)32400;
-        private int _FridayMin = (int)28800;
-        private int _FridayMax = (int)32400;
-        private int _SaturdayMin = (int)28800;
-        private int _SaturdayMax = (int)32400;
-        private int _SundayMin = (int)28800;
-        private int _SundayMax = (int)32400;
+        private int _MondayMin = 28800;
+        private int _MondayMax = 32400;
+        private int _TuesdayMin = 28800;
+        private int _TuesdayMax = 32400;
+        private int _WednesdayMin = 28800;
+        private int _WednesdayMax = 32400;
+        private int _ThursdayMin = 28800;
+        private int _ThursdayMax = 32400;
+        private int _FridayMin = 28800;
+        private int _FridayMax = 32400;
+        private int _SaturdayMin = 28800;
+        private int _SaturdayMax = 32400;
+        private int _SundayMin = 28800;
+        private int _SundayMax = 32400;
         /// <summary>
         /// New templates start with night working switched on.
         /// </summary>
-        private bool _IsNightWorking = (bool)true;
+        private bool _IsNightWorking = true;
         /// <summary>
         /// The default weekly maximum is 169200. Seven days at the daily maximum of 32400 come to
         /// 226800, which is more than this. Seven days at the daily minimum of 28800 come to
         /// 201600, which is also more. So the defaults alone do not fit within the weekly maximum.
         /// </summary>
-        private int _MaxWeekDuration = (int)169200;
+        private int _MaxWeekDuration = 169200;
         private string _Label = SL_ToolsSLV.Constants.EmptyValues.STRING;
         private System.DateTime _AuditTimeStamp = SL_ToolsSLV.Constants.EmptyValues.DATETIME;
 		#endregion // Declarations

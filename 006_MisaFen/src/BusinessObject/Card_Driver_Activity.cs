@@ -432,7 +432,7 @@ namespace MisaFen.BusinessObject
 
                                 if (!previousActivity.IsVehicleDriving)
                                 {
-                                    if (previousActivity.DrivingStatus == SL_Tools.Enums.EF1BDecoder.ACTIVITE_FINMANUELL_CARTE_LONGUE && (int)(previousActivity.Slot) == 204)
+                                    if (previousActivity.DrivingStatus == SL_Tools.Enums.EF1BDecoder.ACTIVITE_FINMANUELL_CARTE_LONGUE && previousActivity.Slot == SL_Tools.Enums.EF1BDecoder.CODRIVER)
                                     {
                                         previousActivity.IsVehicleDriving = true;
                                     }
@@ -511,7 +511,7 @@ namespace MisaFen.BusinessObject
 
                                         if (!isVehicleDriving && calculCardKmDoubleCrew)
                                         {
-                                            if (act.DrivingStatus == SL_Tools.Enums.EF1BDecoder.ACTIVITE_FINMANUELL_CARTE_LONGUE && (int)(act.Slot) == 204)
+                                            if (act.DrivingStatus == SL_Tools.Enums.EF1BDecoder.ACTIVITE_FINMANUELL_CARTE_LONGUE && act.Slot == SL_Tools.Enums.EF1BDecoder.CODRIVER)
                                             {
                                                 isVehicleDriving = true;
                                                 isDoubleCrew = true;

@@ -170,9 +170,7 @@ namespace MisaFen.BusinessObject
 
         public DateTime GetFileReadingDate(string fileName, CardFileExtension ext)
         {
-            DateTime result = DateTime.Now;
-            result = GetReadingDateString(fileName, ext);
-            return result;
+            return GetReadingDateString(fileName, ext);
         }
 
 

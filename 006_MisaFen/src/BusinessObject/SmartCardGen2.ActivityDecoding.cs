@@ -747,7 +747,7 @@ namespace MisaFen.BusinessObject
                                 if (!activity.IsVehicleDriving)
                                 {
                                     // A double-crew status on slot 204 also counts as driving.
-                                    if (activity.DrivingStatus == SL_Tools.Enums.EF1BDecoder.StatutActivityDoubleCrew && (int)activity.Slot == 204)
+                                    if (activity.DrivingStatus == SL_Tools.Enums.EF1BDecoder.StatutActivityDoubleCrew && activity.Slot == SL_Tools.Enums.EF1BDecoder.CODRIVER)
                                     {
                                         activity.IsVehicleDriving = true;
                                     }

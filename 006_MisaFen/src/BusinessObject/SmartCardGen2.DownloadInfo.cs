@@ -214,13 +214,11 @@ namespace MisaFen.BusinessObject
         }
 
         /// <summary>
-        /// The DateTime.Now default is always overwritten; unparsed names yield DateTime.MinValue.
+        /// Unparsed names yield DateTime.MinValue.
         /// </summary>
         public DateTime GetFileReadingDate(string fileName, CardFileExtension ext)
         {
-            DateTime readDate = DateTime.Now;
-            readDate = GetReadingDateString(fileName, ext);
-            return readDate;
+            return GetReadingDateString(fileName, ext);
         }
 
         DateTime GetReadingDateString(string fileName, CardFileExtension ext)

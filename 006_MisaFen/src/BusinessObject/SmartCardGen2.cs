@@ -919,26 +919,26 @@ namespace MisaFen.BusinessObject {
 					if(activityList.Count == 1) {
 						switch(activityList[0].ActivityType) {
 							case EF1BDecoder.CE_DRIVING:
-								totalDriving = (int)TimesHelper.DAYSECONDS;
+								totalDriving = TimesHelper.DAYSECONDS;
 								break;
 
 							case EF1BDecoder.CE_WORK:
-								totalWorking = (int)TimesHelper.DAYSECONDS;
+								totalWorking = TimesHelper.DAYSECONDS;
 								break;
 
 							case EF1BDecoder.CE_AVAILABLE:
 								if(!activityList[0].BaseType.Equals(BaseActivitiesTypes.Crew))
-									totalWaiting = totalWaiting + (int)TimesHelper.DAYSECONDS;
+									totalWaiting = totalWaiting + TimesHelper.DAYSECONDS;
 								else
-									totalDouble = totalDouble + (int)TimesHelper.DAYSECONDS;
+									totalDouble = totalDouble + TimesHelper.DAYSECONDS;
 								break;
 
 							case EF1BDecoder.CE_REST:
-								totalRest = (int)TimesHelper.DAYSECONDS;
+								totalRest = TimesHelper.DAYSECONDS;
 								break;
 
 							case EF1BDecoder.CE_BREAK:
-								totalRest = (int)TimesHelper.DAYSECONDS;
+								totalRest = TimesHelper.DAYSECONDS;
 								break;
 						}
 					}

@@ -238,12 +238,12 @@ namespace MisaFen.BusinessObject
                     if (activitiesCount > 0)
                     {
                         int firstCard = 0;
-                        // Scans backward and stops at the latest activity whose Slot equals
-                        // (Enums.Slot)200. Index 0 is never tested, but when nothing matches,
+                        // Scans backward and stops at the latest activity whose Slot is
+                        // DriverCard. Index 0 is never tested, but when nothing matches,
                         // firstCard stays 0 anyway.
                         for (int i = activity[activity.Count - 1].vuActivityDailyDataRecordArray.activities.Count - 1; i > 0; i--)
                         {
-                            if (activity[activity.Count - 1].vuActivityDailyDataRecordArray.activities[i].Slot == (Enums.EF1BDecoder)200)
+                            if (activity[activity.Count - 1].vuActivityDailyDataRecordArray.activities[i].Slot == Enums.EF1BDecoder.DriverCard)
                             {
                                 firstCard = i;
                                 i = 0;

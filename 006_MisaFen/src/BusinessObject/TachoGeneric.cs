@@ -317,11 +317,7 @@ namespace MisaFen.BusinessObject
         /// <returns>Date</returns>
         public DateTime GetFileReadingDate(string fileName, TachoFileExtension ext)
         {
-            DateTime res = DateTime.Now;
-
-            res = GetReadingDateString(fileName, ext);
-
-            return res;
+            return GetReadingDateString(fileName, ext);
         }
 
 

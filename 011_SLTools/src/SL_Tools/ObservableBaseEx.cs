@@ -21,7 +21,6 @@ namespace SL_Tools
                 if (unaryExpression != null) memberExpression = unaryExpression.Operand as MemberExpression;
                 if (memberExpression == null) throw new ArgumentException("expression");
             }
-            var temp = memberExpression.Member.Name;
-            return temp;
+            return memberExpression.Member.Name;
         }}
 }

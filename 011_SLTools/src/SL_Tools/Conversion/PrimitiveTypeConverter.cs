@@ -292,9 +292,7 @@ namespace SL_Tools.Conversion
 
         public static string ByteToHex(byte value)
         {
-            string str = string.Empty;
-            str = value.ToString("X2");
-            return str;
+            return value.ToString("X2");
         }
 
 
@@ -379,8 +377,7 @@ namespace SL_Tools.Conversion
                 if (!IsHexDigit(hex[i]))
                     throw new ArgumentException("hex parameter had an invalid character");
             }
-            byte newByte = byte.Parse(hex, NumberStyles.HexNumber);
-            return newByte;
+            return byte.Parse(hex, NumberStyles.HexNumber);
         }
 
 

@@ -428,7 +428,7 @@ namespace SL_Tools.Extension
 
             try
             {
-                amount = Math.Round(rate * Math.Round(Convert.ToDouble(duration) / 3600, 2, MidpointRounding.AwayFromZero), 2, MidpointRounding.AwayFromZero);
+                amount = Math.Round(rate * Math.Round(Convert.ToDouble(duration) / Constants.Generals.NBSEC_HOURS, 2, MidpointRounding.AwayFromZero), 2, MidpointRounding.AwayFromZero);
             }
             catch (Exception e)
             {

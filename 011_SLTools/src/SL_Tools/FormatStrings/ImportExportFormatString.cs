@@ -857,69 +857,47 @@ namespace SL_Tools.FormatStrings {
 		/// Retourner la chaine correspondant a la date au format specifie
 		/// </summary>
 		static string GetStringDayMonthYearWithSlashesFormat(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.DayMonthYearWithSlashesFormat));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.DayMonthYearWithSlashesFormat));
 		}
 
 		static string GetStringMonthDayYearHourMinuteSecondFormatFromDateTime(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearHourMinuteSecond));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearHourMinuteSecond));
 		}
 
 		static string GetStringYearMonthDayFormatFromDateTime(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.YearMonthDayFormat));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.YearMonthDayFormat));
 		}
 
 		static string GetStringYearMonthDayFormat2FromDateTime(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.YearMonthDayFormat2));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.YearMonthDayFormat2));
 		}
 
 		static string GetStringHourMinutesFormatFromDateTime(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.HourMinutesFormat));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.HourMinutesFormat));
 		}
 
 		static string GetStringYearMonthDayFormatHourMinutesFromDateTime(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.YearMonthDayFormatHourMinutes));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.YearMonthDayFormatHourMinutes));
 		}
 
 		static string GetStringDayFormatFromDateTime(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.DayFormat));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.DayFormat));
 		}
 
 		static string GetStringMonthFormatFromDateTime(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MonthFormat));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MonthFormat));
 		}
 
 		static string GetStringYearFormatFromDateTime(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.YearFormat));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.YearFormat));
 		}
 
 		static string GetStringHourFormatFromDateTime(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.HourFormat));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.HourFormat));
 		}
 
 		static string GetStringMinutesFormatFromDateTime(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MinutesFormat));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MinutesFormat));
 		}
 
 		/// <summary>
@@ -1012,57 +990,39 @@ namespace SL_Tools.FormatStrings {
 		}
 
 		static string GetStringDayFormat(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.DayFormat));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.DayFormat));
 		}
 
 		static string GetStringMonthFormat(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MonthFormat));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MonthFormat));
 		}
 
 		static string GetStringYearFormat(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.YearFormat));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.YearFormat));
 		}
 
 		static string GetStringHourFormat(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.HourFormat));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.HourFormat));
 		}
 
 		static string GetStringMinutesFormat(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MinutesFormat));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MinutesFormat));
 		}
 
 		static string GetStringHourMinutesSecondsFormat(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.HourMinutesSecondsFormat));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.HourMinutesSecondsFormat));
 		}
 
 		static string GetStringYearMonthDayWithDashFormat(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.YearMonthDayWithDashFormat));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.YearMonthDayWithDashFormat));
 		}
 
 		static string GetStringDayMonthYearWithPointFormat(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.DayMonthYearWithPointFormat));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.DayMonthYearWithPointFormat));
 		}
 
 		static string GetStringDayMonthYearWithSTringShortFormat(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.DayMonthYearWithSTringShortFormat));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.DayMonthYearWithSTringShortFormat));
 		}
 
 		static string GetStringDayMonthYearWithSlashesFormatHoursMinutesSeconds(DateTime dt) {
@@ -1074,9 +1034,7 @@ namespace SL_Tools.FormatStrings {
 		}
 
 		static string GetStringDayMonthYearWithSlashesFormatHoursMinutes(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.DayMonthYearWithSlashesFormatHoursMinutes));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.DayMonthYearWithSlashesFormatHoursMinutes));
 		}
 
 		static string GetStringDayMonthYearWithSlashesFormatHoursMinutesSeconds2(DateTime dt) {
@@ -1088,111 +1046,75 @@ namespace SL_Tools.FormatStrings {
 		}
 
 		static string GetStringDayMonthYearWithSlashesFormatHoursMinutes2(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.DayMonthYearWithSlashesFormatHoursMinutes2));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.DayMonthYearWithSlashesFormatHoursMinutes2));
 		}
 
 		static string GetStringMonthDayYearWithSlashesFormat(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithSlashesFormat));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithSlashesFormat));
 		}
 
 		static string GetStringMonthDayYearWithSlashesFormatHoursMinutesSeconds(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithSlashesFormatHoursMinutesSeconds));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithSlashesFormatHoursMinutesSeconds));
 		}
 
 		static string GetStringMonthDayYearWithSlashesFormatHoursMinutes(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithSlashesFormatHoursMinutes));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithSlashesFormatHoursMinutes));
 		}
 
 		static string GetStringMonthDayYearWithSlashesFormat2(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithSlashesFormat2));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithSlashesFormat2));
 		}
 
 		static string GetStringMonthDayYearWithSlashesFormatHoursMinutesSeconds2(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithSlashesFormatHoursMinutesSeconds2));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithSlashesFormatHoursMinutesSeconds2));
 		}
 
 		static string GetStringMonthDayYearWithSlashesFormatHoursMinutes2(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithSlashesFormatHoursMinutes2));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithSlashesFormatHoursMinutes2));
 		}
 
 		static string GetStringMonthDayYearWithPointFormat(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithPointFormat));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithPointFormat));
 		}
 
 		static string GetStringMonthDayYearWithPointFormat2(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithPointFormat2));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithPointFormat2));
 		}
 
 		static string GetStringMonthDayYearWithPointFormatHoursMinutesSeconds(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithPointFormatHoursMinutesSeconds));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithPointFormatHoursMinutesSeconds));
 		}
 
 		static string GetStringMonthDayYearWithPointFormatHoursMinutes(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithPointFormatHoursMinutes));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithPointFormatHoursMinutes));
 		}
 
 		static string GetStringMonthDayYearWithPointFormatHoursMinutesSeconds2(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithPointFormatHoursMinutesSeconds2));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithPointFormatHoursMinutesSeconds2));
 		}
 
 		static string GetStringMonthDayYearWithPointFormatHoursMinutes2(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithPointFormatHoursMinutes2));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithPointFormatHoursMinutes2));
 		}
 
 		static string GetStringMonthDayYearWithDashFormat2(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithDashFormat2));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithDashFormat2));
 		}
 
 		static string GetStringMonthDayYearWithDashFormat(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithDashFormat));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithDashFormat));
 		}
 
 		static string GetStringMonthDayYearWithDashFormatHoursMinutesSeconds(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithDashFormatHoursMinutesSeconds));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithDashFormatHoursMinutesSeconds));
 		}
 
 		static string GetStringMonthDayYearWithDashFormatHoursMinutes(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithDashFormatHoursMinutes));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithDashFormatHoursMinutes));
 		}
 
 		static string GetStringMonthDayYearWithDashFormatHoursMinutes2(DateTime dt) {
-			string _retValue = String.Empty;
-			_retValue = dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithDashFormatHoursMinutes2));
-			return _retValue;
+			return dt.ToString(GetFormatOfFormatString(EFormatString.MonthDayYearWithDashFormatHoursMinutes2));
 		}
 
 

@@ -127,8 +127,7 @@ namespace SL_Tools.Request
         /// </summary>
         public static string GetTopQuery(int topCount)
         {
-            string retour = TOP + topCount.ToString();
-            return retour;
+            return TOP + topCount.ToString();
         }
 
         /// <summary>

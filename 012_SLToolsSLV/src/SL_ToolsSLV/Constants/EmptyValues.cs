@@ -77,8 +77,7 @@ namespace SL_ToolsSLV.Constants
             get
             {
                 // A new array each call, so compare by content, not by reference.
-                var bt = new byte[1];
-                return bt;
+                return new byte[1];
             }
         }
 
