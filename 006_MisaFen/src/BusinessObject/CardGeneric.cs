@@ -178,8 +178,7 @@ namespace MisaFen.BusinessObject
             // this method initialize the InnerBlock of the block with all the necessary elements
             public virtual List<Data> InitDataList()
             {
-                List<Data> dataList = new List<Data>();
-                return dataList;
+                return new List<Data>();
             }
         }
 
@@ -216,8 +215,7 @@ namespace MisaFen.BusinessObject
             // --- this function initialize the dataList with all the necessary element of the class
             public virtual List<Data> InitDataList()
             {
-                List<Data> dataList = new List<Data>();
-                return dataList;
+                return new List<Data>();
             }
         }
         #endregion
@@ -1329,20 +1327,20 @@ namespace MisaFen.BusinessObject
         /// </summary>
         protected internal void AssignTime(ref string yyyy, ref string mm, ref string dd, ref string hhmm, DateTime? readingDate)
         {
-            DateTime dtaa = DateTime.Now;
+            DateTime date = DateTime.Now;
 
             if (readingDate.HasValue)
             {
                 if (readingDate.Value.Year > 1970)
                 {
-                    dtaa = readingDate.Value;
+                    date = readingDate.Value;
                 }
             }
 
-            yyyy = dtaa.Year.ToString();
-            mm = dtaa.Month.ToString("00");
-            dd = dtaa.Day.ToString("00");
-            hhmm = dtaa.Hour.ToString("00") + dtaa.Minute.ToString("00");
+            yyyy = date.Year.ToString();
+            mm = date.Month.ToString("00");
+            dd = date.Day.ToString("00");
+            hhmm = date.Hour.ToString("00") + date.Minute.ToString("00");
         }
 
         //Write Name structure from buffer function

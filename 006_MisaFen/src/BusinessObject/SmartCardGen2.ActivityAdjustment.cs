@@ -97,10 +97,10 @@ namespace MisaFen.BusinessObject
                                         {
                                             // Only with calculCardKmDoubleCrew does a
                                             // non-ClassicDriving activity with MANUAL status in
-                                            // slot 204 count as driving and get flagged. Without
+                                            // the CODRIVER slot count as driving and get flagged. Without
                                             // the flag, the flagged-seconds list stays all zeros.
                                             if (currentActivity.DrivingStatus == EF1BDecoder.MANUAL
-                                                && (int)currentActivity.Slot == 204)
+                                                && currentActivity.Slot == EF1BDecoder.CODRIVER)
                                             {
                                                 #region Case DrivingDoubleCrew
 
@@ -617,8 +617,8 @@ namespace MisaFen.BusinessObject
                 /// </summary>
                 void DeleteDoubles(List<CardGeneric.Activity> list)
                 {
-                    int usefullActInd = 0;
-                    bool cheatBoolean = false;
+                    int indexToRemove = 0;
+                    bool isLastPair = false;
                     if (list != null && list.Count > 0)
                     {
                         for (int actInd = 0; actInd < list.Count - 1; actInd++)
@@ -626,25 +626,25 @@ namespace MisaFen.BusinessObject
                             if (list[actInd].DateStart.Ticks == list[actInd + 1].DateStart.Ticks
                                 && list[actInd].TimeShifted == list[actInd + 1].TimeShifted)
                             {
-                                usefullActInd = actInd;
+                                indexToRemove = actInd;
 
                                 if (list[actInd].ActivityType != EF1BDecoder.NONE
                                     && list[actInd + 1].ActivityType == EF1BDecoder.NONE)
                                 {
                                     if (actInd == list.Count - 2)
                                     {
-                                        cheatBoolean = true;
+                                        isLastPair = true;
                                     }
 
-                                    usefullActInd = actInd + 1;
+                                    indexToRemove = actInd + 1;
                                 }
 
-                                if (!cheatBoolean)
+                                if (!isLastPair)
                                 {
                                     // Stepping back rechecks the previous pair after the removal.
                                     // At index 0 the loop increment brings it back to 0.
                                     actInd--;
-                                    list.RemoveAt(usefullActInd);
+                                    list.RemoveAt(indexToRemove);
                                 }
                             }
                         }

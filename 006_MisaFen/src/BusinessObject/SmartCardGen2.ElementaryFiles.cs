@@ -366,12 +366,12 @@ namespace MisaFen.BusinessObject
         /// <param name="count">Décalage du fichier</param>
         private void WriteVehiclesUsed(byte[] buffer, ref int count)
         {
-            byte[] gqvu = applicationIdentification.CardApplicationIdentification.noOfCardVehicleRecords;
+            byte[] recordCountBytes = applicationIdentification.CardApplicationIdentification.noOfCardVehicleRecords;
             string str = "";
 
-            for (int i = 0; i < gqvu.Length; i++)
+            for (int i = 0; i < recordCountBytes.Length; i++)
             {
-                str += SL_Tools.Conversion.PrimitiveTypeConverter.ByteToHex(gqvu[i]);
+                str += SL_Tools.Conversion.PrimitiveTypeConverter.ByteToHex(recordCountBytes[i]);
             }
             int taille = SL_Tools.Conversion.PrimitiveTypeConverter.HexToDecimal(str);
 
@@ -408,12 +408,12 @@ namespace MisaFen.BusinessObject
         /// <param name="count">Décalage du fichier</param>
         private void WritePlaces(byte[] buffer, ref int count)
         {
-            byte[] gqvu = applicationIdentification.CardApplicationIdentification.noOfCardPlaceRecords;
+            byte[] recordCountBytes = applicationIdentification.CardApplicationIdentification.noOfCardPlaceRecords;
             string str = "";
 
-            for (int i = 0; i < gqvu.Length; i++)
+            for (int i = 0; i < recordCountBytes.Length; i++)
             {
-                str += SL_Tools.Conversion.PrimitiveTypeConverter.ByteToHex(gqvu[i]);
+                str += SL_Tools.Conversion.PrimitiveTypeConverter.ByteToHex(recordCountBytes[i]);
             }
             int taille = SL_Tools.Conversion.PrimitiveTypeConverter.HexToDecimal(str);
 
@@ -506,12 +506,12 @@ namespace MisaFen.BusinessObject
         /// <param name="count">Décalage du fichier</param>
         private void WriteSpecificConditions(byte[] buffer, ref int count)
         {
-            byte[] gqvu = applicationIdentification.CardApplicationIdentification.noOfSpecificConditionRecords;
+            byte[] recordCountBytes = applicationIdentification.CardApplicationIdentification.noOfSpecificConditionRecords;
             string str = "";
 
-            for (int i = 0; i < gqvu.Length; i++)
+            for (int i = 0; i < recordCountBytes.Length; i++)
             {
-                str += SL_Tools.Conversion.PrimitiveTypeConverter.ByteToHex(gqvu[i]);
+                str += SL_Tools.Conversion.PrimitiveTypeConverter.ByteToHex(recordCountBytes[i]);
             }
             int taille = SL_Tools.Conversion.PrimitiveTypeConverter.HexToDecimal(str);
 
@@ -719,12 +719,12 @@ namespace MisaFen.BusinessObject
         /// <param name="count">Décalage du fichier</param>
         private void WriteVehiclesUnitUsed(byte[] buffer, string length, ref int count)
         {
-            byte[] gqvu = applicationIdentification.CardApplicationIdentification.noOfCardVehicleUnitRecords;
+            byte[] recordCountBytes = applicationIdentification.CardApplicationIdentification.noOfCardVehicleUnitRecords;
             string str = "";
 
-            for (int i = 0; i < gqvu.Length; i++)
+            for (int i = 0; i < recordCountBytes.Length; i++)
             {
-                str += SL_Tools.Conversion.PrimitiveTypeConverter.ByteToHex(gqvu[i]);
+                str += SL_Tools.Conversion.PrimitiveTypeConverter.ByteToHex(recordCountBytes[i]);
             }
             int taille = SL_Tools.Conversion.PrimitiveTypeConverter.HexToDecimal(str);
 
@@ -756,12 +756,12 @@ namespace MisaFen.BusinessObject
         /// <param name="count">Décalage du fiechir</param>
         private void WriteGNSSPlaces(byte[] buffer, ref int count)
         {
-            byte[] gqvu = applicationIdentification.CardApplicationIdentification.noOfGNSSADRecords;
+            byte[] recordCountBytes = applicationIdentification.CardApplicationIdentification.noOfGNSSADRecords;
             string str = "";
 
-            for (int i = 0; i < gqvu.Length; i++)
+            for (int i = 0; i < recordCountBytes.Length; i++)
             {
-                str += SL_Tools.Conversion.PrimitiveTypeConverter.ByteToHex(gqvu[i]);
+                str += SL_Tools.Conversion.PrimitiveTypeConverter.ByteToHex(recordCountBytes[i]);
             }
             int taille = SL_Tools.Conversion.PrimitiveTypeConverter.HexToDecimal(str);
 

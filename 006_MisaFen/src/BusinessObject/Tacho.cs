@@ -283,8 +283,8 @@ namespace MisaFen.BusinessObject
                     {
                         numberOfSpeedBlocks += PrimitiveTypeConverter.ByteToHex(this.noOfSpeedBlocks[i]);
                     }
-                    int dotbNumber = PrimitiveTypeConverter.HexToDecimal(numberOfSpeedBlocks);
-                    this.vuDetailedSpeedBlock = new Vu_Detailed_Speed_Block[dotbNumber];
+                    int speedBlockCount = PrimitiveTypeConverter.HexToDecimal(numberOfSpeedBlocks);
+                    this.vuDetailedSpeedBlock = new Vu_Detailed_Speed_Block[speedBlockCount];
                 }
 
                 /// <summary>
@@ -3301,12 +3301,12 @@ namespace MisaFen.BusinessObject
                 var executableLocation = executableInfo.Directory.FullName;
                 // The root key file is looked for next to the executable. When the chain does not
                 // verify with it, a second key file is tried.
-                var gppFilePath = executableLocation + "\\ERCA.pk";
+                var ercaKeyFilePath = executableLocation + "\\ERCA.pk";
                 // First check certification using EDSI library
-                if (!VerifyCertificates(gppFilePath, ref eqt_PubKey))
+                if (!VerifyCertificates(ercaKeyFilePath, ref eqt_PubKey))
                 {
-                    gppFilePath = executableLocation + ".\\ERCA_Test.pk";
-                    if (!VerifyCertificates(gppFilePath, ref eqt_PubKey))
+                    ercaKeyFilePath = executableLocation + ".\\ERCA_Test.pk";
+                    if (!VerifyCertificates(ercaKeyFilePath, ref eqt_PubKey))
                     {
                         result = false;
                     }

@@ -42,7 +42,7 @@ namespace MisaFen.BusinessObject
                 // The end tested here comes from the previous iteration. The activity whose end
                 // first reaches withdrawn is still processed, and gets the WITHDRAWN marker,
                 // before the loop stops.
-                while (end <= withdrawn && j < actsSortedByPerson.Count)//correction of 31marchYEAR2017(issue2)
+                while (end <= withdrawn && j < actsSortedByPerson.Count)
                 {
                     start = actsSortedByPerson[j].DateStart;
                     day = current.Date;
@@ -148,8 +148,8 @@ namespace MisaFen.BusinessObject
             // swallowed.
             try
             {
-                int index = 0;
-                bool temp = false;
+                int indexToRemove = 0;
+                bool isLastPair = false;
                 //no specific order must following now to preserve the previous old order before the times where adjusted to the user - cause of duplicated values => DEBUG!!!
                 if (list != null && list.Count > 0)
                 {
@@ -159,23 +159,23 @@ namespace MisaFen.BusinessObject
                         // By default the earlier one is removed.
                         if (list[i].DateStart.Ticks == list[i + 1].DateStart.Ticks && list[i].TimeShifted == list[i + 1].TimeShifted)
                         {
-                            index = i;
+                            indexToRemove = i;
                             // When a non-REST entry is followed by a REST entry at the same time,
                             // the REST entry is removed and the non-REST one kept.
                             if (list[i].ActivityType != EF1BDecoder.REST && list[i + 1].ActivityType == EF1BDecoder.REST)
                             {//switch 
                                 // If this is the last pair in the list, nothing is removed and the
                                 // list keeps both entries.
-                                if (i == list.Count - 2) temp = true;
-                                index = i + 1;
+                                if (i == list.Count - 2) isLastPair = true;
+                                indexToRemove = i + 1;
                             }
-                            if (!temp)
+                            if (!isLastPair)
                             {
                                 // Stepping back before the removal makes the loop compare the same
                                 // position again. A run of three or more equal neighbours
                                 // therefore collapses to one.
                                 i--;
-                                list.RemoveAt(index);
+                                list.RemoveAt(indexToRemove);
                             }
 
                         }
@@ -196,7 +196,7 @@ namespace MisaFen.BusinessObject
         /// </summary>
         private bool RecordSpansOver24Hours(List<CardGeneric.Activity> tmpactivities, ref int followinDayFirstIndex)
         {
-            bool justone = false;
+            bool recordSpansOver24Hours = false;
             try
             {
                 int startIndex;
@@ -211,7 +211,7 @@ namespace MisaFen.BusinessObject
                         // 22:40 followed by 00:00 points at the 00:00 entry, while 22:40 followed
                         // by 01:10 points at the 22:40 entry, which runs across midnight.
                         if (currentDate.Hour == 0 && currentDate.Minute == 0) followinDayFirstIndex = startIndex; else followinDayFirstIndex = startIndex - 1;
-                        justone = true;
+                        recordSpansOver24Hours = true;
                         break;
                         //when is followinDayFirstIndex == 48 activities or greater than 48 , there can not a shifted activity be , because there are only 48 activities.
                     }
@@ -219,7 +219,7 @@ namespace MisaFen.BusinessObject
                     {
                         // With no wrap found, a last entry other than WITHDRAWN or BREAK means the
                         // day ends inside an activity.
-                        justone = true;
+                        recordSpansOver24Hours = true;
                         followinDayFirstIndex = startIndex;
                     }
                 }
@@ -228,11 +228,11 @@ namespace MisaFen.BusinessObject
                 {
                     if (tmpactivities[0].ActivityType != EF1BDecoder.WITHDRAWN && tmpactivities[0].ActivityType != EF1BDecoder.BREAK)
                     {
-                        justone = true;
+                        recordSpansOver24Hours = true;
                         followinDayFirstIndex = 0;
                     }
                 }
-                if (justone)
+                if (recordSpansOver24Hours)
                 {
                     // Walk back from the end. The first entry that is neither BREAK nor WITHDRAWN
                     // keeps the result true. If a wrap past midnight is met first, the entry
@@ -248,12 +248,12 @@ namespace MisaFen.BusinessObject
                         {// twice evaluation and checking before , is worthless  , cause true cascade returns ,  FALSE in the not realy behavior
                             if (tmpactivities[startIndex - 1].ActivityType != EF1BDecoder.BREAK && tmpactivities[startIndex - 1].ActivityType != EF1BDecoder.WITHDRAWN)
                             {
-                                justone = true;
+                                recordSpansOver24Hours = true;
                                 break;
                             }
                             else
                             {
-                                justone = false;
+                                recordSpansOver24Hours = false;
                                 break;
                             }
                         }
@@ -265,7 +265,7 @@ namespace MisaFen.BusinessObject
             {
                 Logs.LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace, true);
             }
-            return justone;
+            return recordSpansOver24Hours;
         }
 
         /// <summary>
@@ -284,7 +284,7 @@ namespace MisaFen.BusinessObject
             // This line is outside the try block. An empty date record array or an out-of-range
             // dayIndex throws to the caller instead of being logged. Only the date part is kept;
             // activity times are rebuilt onto it.
-            DateTime newTimeInSameDayextremenewTimeAtDate = records[dayIndex].DateOfDayDownloaded.records.Last().DateOfDayDownloadedDate.Date;
+            DateTime recordDate = records[dayIndex].DateOfDayDownloaded.records.Last().DateOfDayDownloadedDate.Date;
             Vehicle_Activity recordsNextDay = null;
             Vehicle_Activity recordsDayBefore = null;
             Vehicle_Activity.Vu_Activity_Daily_Record_Array recordArrayPreviousDay = null;
@@ -311,7 +311,7 @@ namespace MisaFen.BusinessObject
                         Vehicle_Activity.Date_Of_Day_Downloaded_Date_Record_Array.Date_Of_Day_Downloaded_Date_Record midnight;
                         // Seconds and the date stored in DateStart are dropped; only hour and
                         // minute are laid onto the record's date.
-                        newTimeAtDate = newTimeInSameDayextremenewTimeAtDate.AddHours(activityAtDate.DateStart.Hour).AddMinutes(activityAtDate.DateStart.Minute);
+                        newTimeAtDate = recordDate.AddHours(activityAtDate.DateStart.Hour).AddMinutes(activityAtDate.DateStart.Minute);
                         // A day whose first activity starts at 00:00 and that has a previous day
                         // gets an extra 00:00 entry inserted first.
                         if (newTimeAtDate.Hour == 0
@@ -320,7 +320,6 @@ namespace MisaFen.BusinessObject
                             && j == 0)
                         {
                             done = false;
-                            //NewCodeby16Apr2017
                             recordsDayBefore = records[dayIndex - 1];
 
                             if (recordsDayBefore.SortedDailyActivities.Count != 0)//Datum-Slot-records is not empty
@@ -367,8 +366,7 @@ namespace MisaFen.BusinessObject
                         newTimeAtDate = newTimeAtDate.AddHours(timeShift);
                         activityAtDate.DateStart = newTimeAtDate; //timeAtDate is always only with hour and minute
                         activityAtDate.TimeShifted = TimeShifted.TimeShiftedInCurrentDay;
-                        // NewCodeby16Apr2017
-                        if (newTimeAtDate.Day != newTimeInSameDayextremenewTimeAtDate.Day)
+                        if (newTimeAtDate.Day != recordDate.Day)
                         {
                             //here may an effect of the old dataperdaysort algo is 
 

@@ -25,8 +25,8 @@ namespace SL_Tools.Converters
             {
                     if (value != null)
                     {
-                        byte[] mulriBytes = (byte[])value;
-                        retvalue = SL_Tools.Conversion.ImageConverter.GetBitmapSourceFromByteArray(mulriBytes);
+                        byte[] imageBytes = (byte[])value;
+                        retvalue = SL_Tools.Conversion.ImageConverter.GetBitmapSourceFromByteArray(imageBytes);
                     }
             }
             catch (Exception ex)
