@@ -154,7 +154,7 @@ namespace SL_Processes.Processes
                                 // Sorting by name makes the first match of the predicate the
                                 // candidate for deletion. The oldest set is removed first only as
                                 // far as the file names sort in date order.
-                                existingBackupFiles = existingBackupFiles.OrderBy(fname => (String)fname).ToList();
+                                existingBackupFiles = existingBackupFiles.OrderBy(fname => fname).ToList();
 
                                 // The loop ends when the count is within the limit or after 10
                                 // failed deletions. A successful deletion shrinks the list, and a
@@ -390,7 +390,7 @@ namespace SL_Processes.Processes
                                 string solidDbNameComparatorFileConventionalName = string.Empty;
 
                                 List<string> listOfTemp = new List<string>();
-                                existingBackupFiles = existingBackupFiles.OrderBy(fname => (String)fname).ToList();
+                                existingBackupFiles = existingBackupFiles.OrderBy(fname => fname).ToList();
 
                                 bool workForSolidParc = true;
 

@@ -256,7 +256,7 @@ namespace SL_Processes.Processes
             // marker, or no matching database exists.
             string ret = string.Empty;
             string parcDatabaseShortName = string.Empty;
-            string paHisdbShortName = string.Empty;
+            string solidDatabaseShortName = string.Empty;
 
             Database databasePA = null;
             try
@@ -271,9 +271,9 @@ namespace SL_Processes.Processes
                     {
                         // The mapped name is then looked up on the given server. If it is not
                         // found, the result stays empty.
-                        paHisdbShortName = parcDatabaseShortName.Replace("SOLIDPARCDB", "SOLIDDB");
+                        solidDatabaseShortName = parcDatabaseShortName.Replace("SOLIDPARCDB", "SOLIDDB");
 
-                        databasePA = GetDataBaseByShortName(appConn, paHisdbShortName, serverName);
+                        databasePA = GetDataBaseByShortName(appConn, solidDatabaseShortName, serverName);
                         if (databasePA != null)
                             ret = databasePA.PkId;
                     }
@@ -302,7 +302,7 @@ namespace SL_Processes.Processes
             // marker, or no matching database exists.
             string ret = string.Empty;
             string solidDatabaseShortName = string.Empty;
-            string paYelidShortName = string.Empty;
+            string parcDatabaseShortName = string.Empty;
 
             Database databasePA = null;
             try
@@ -315,9 +315,9 @@ namespace SL_Processes.Processes
                     // check. For example, "SOLIDDB3" becomes "SOLIDPARCDB3".
                     if (solidDatabaseShortName.Contains("SOLIDDB"))
                     {
-                        paYelidShortName = solidDatabaseShortName.Replace("SOLIDDB", "SOLIDPARCDB");
+                        parcDatabaseShortName = solidDatabaseShortName.Replace("SOLIDDB", "SOLIDPARCDB");
 
-                        databasePA = GetDataBaseByShortName(appConn, paYelidShortName, serverName);
+                        databasePA = GetDataBaseByShortName(appConn, parcDatabaseShortName, serverName);
                         if (databasePA != null)
                             ret = databasePA.PkId;
                     }

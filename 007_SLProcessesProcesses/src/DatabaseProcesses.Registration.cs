@@ -501,7 +501,7 @@ namespace SL_Processes.Processes
                         if (listDatabase.Count > 0)
                         {
                             // GET SELECT
-                            dbObj = listDatabase.Find(delegate(IDatabase qdbd) { return qdbd.PkId.Equals(iDatabaseId, StringComparison.InvariantCultureIgnoreCase); });
+                            dbObj = listDatabase.Find(delegate(IDatabase database) { return database.PkId.Equals(iDatabaseId, StringComparison.InvariantCultureIgnoreCase); });
                             if (dbObj != null)
                             {
                                 dbObj.Server = serverName;

@@ -112,14 +112,14 @@ namespace BriveVan.Processes
                     {
                         // fTire and indLast live outside the lambda and are reset for each id, so
                         // a tire without history does not reuse the values of the previous id.
-                        listTireId.ForEach(buf =>
+                        listTireId.ForEach(tireId =>
                         {
                             fTire = null;
                             indLast = 0;
 
                             // Newest entry first, so element 0 is the latest state known at dtRef.
                             var query = from h in dbParc.F_Historique
-                               where h.ID_Element == buf && h.DateHisto <= dtRef
+                               where h.ID_Element == tireId && h.DateHisto <= dtRef
                                         orderby h.DateHisto descending
                                         select new { fTire = h.F_Tire, indLast = h.indLast };
                             // Count() and each ToList() run the query against the database again,
@@ -335,11 +335,11 @@ namespace BriveVan.Processes
                         // Several movements can belong to one order; each is looked up again, and
                         // the PkId check keeps only its first copy, so the list follows the order
                         // of the movements.
-                        listRArticleMoving.ForEach(buh =>
+                        listRArticleMoving.ForEach(articleMoving =>
                         {
                             // order is a field shared across iterations, set again for each
                             // movement.
-                            order = GetOrderById(parcConn, buh.CodeDelivery);
+                            order = GetOrderById(parcConn, articleMoving.CodeDelivery);
                             if (order != null)
                             {
                                 if (listOrder == null)

@@ -466,8 +466,7 @@ namespace BriveVan.Processes
         /// <returns>Tow object</returns>
         public Tow GetTowById(AppConnectionString appConn, string idTow)
         {
-            Tow tow = (Tow)TowDao.GetById<Tow>(appConn, idTow);
-            return tow;
+            return TowDao.GetById<Tow>(appConn, idTow);
         }
 
         /// <summary>
@@ -480,8 +479,7 @@ namespace BriveVan.Processes
         {
             List<string> properties = new List<string>();
             properties.Add(Tow.VRNFullStr);
-            Tow tow = (Tow)TowDao.GetByCriteria<Tow>(appConn, "F_Tow.PK_FT", idTow, properties);
-            return tow;
+            return TowDao.GetByCriteria<Tow>(appConn, "F_Tow.PK_FT", idTow, properties);
         }
 
         /// <summary>
@@ -492,8 +490,7 @@ namespace BriveVan.Processes
         /// <returns>Tow object</returns>
         public Tow GetTowByVRN(AppConnectionString appConn, string VRN)
         {
-            Tow tow = (Tow)TowDao.GetByCriteria<Tow>(appConn, Tow.VRNFullStr, VRN);
-            return tow;
+            return TowDao.GetByCriteria<Tow>(appConn, Tow.VRNFullStr, VRN);
         }
 
         #endregion

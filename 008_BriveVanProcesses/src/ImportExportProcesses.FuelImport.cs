@@ -96,7 +96,7 @@ namespace BriveVan.Processes
 
                 var listVehicleToChange = new List<VehicleParc>();
 
-                var listVehicle = default(VehicleParc);
+                var vehicle = default(VehicleParc);
                 var listVehicleActif = default(List<VehicleParc>);
 
                 // listVehicleToSearch holds every vehicle and is used for the partial VRN search
@@ -132,7 +132,7 @@ namespace BriveVan.Processes
 
                 listProductSearch = LoadListKvpSearchEFuelProductCode(parcConn);
 
-                listVehicle = null;
+                vehicle = null;
 
                 // PersonTrp
                 var personTrpProc = new PersonTrpProcesses();
@@ -284,7 +284,7 @@ namespace BriveVan.Processes
                                     continue;
                                 }
 
-                                listVehicle = null;
+                                vehicle = null;
 
                                 // When no station name is given, the trimmed station number is
                                 // used as the name, so the station can still be matched or
@@ -563,13 +563,13 @@ namespace BriveVan.Processes
                                         {
                                             if (!String.IsNullOrEmpty(lineRead.VRN))
                                             {
-                                                listVehicle =
+                                                vehicle =
                                                     VehicleParcProcesses.
                                                         FindExistingVehiclePartial(
                                                             listVehicleToSearch, lineRead.VRN);
                                             }
 
-                                            if (listVehicle == null && lineRead.VehicleCard > 0)
+                                            if (vehicle == null && lineRead.VehicleCard > 0)
                                             {
                                                 if (listAccreditedCardMaterial != null && listAccreditedCardMaterial.Count > 0)
                                                 {
@@ -583,14 +583,14 @@ namespace BriveVan.Processes
                                                 {
                                                     if (!string.IsNullOrEmpty(accreditedCardFind.ID_Material))
                                                     {
-                                                        listVehicle = listVehicleActif.Find(x => x.PkId == accreditedCardFind.ID_Material);
+                                                        vehicle = listVehicleActif.Find(x => x.PkId == accreditedCardFind.ID_Material);
                                                     }
                                                 }
                                             }
                                         }
 
                                         //Pas trouvé on test aussi avec le service
-                                        if (listVehicle == null && !String.IsNullOrEmpty(lineRead.Service))
+                                        if (vehicle == null && !String.IsNullOrEmpty(lineRead.Service))
                                         {
                                             if (listAccreditedCardMaterial != null && listAccreditedCardMaterial.Count > 0)
                                             {
@@ -602,14 +602,14 @@ namespace BriveVan.Processes
                                             {
                                                 if (!string.IsNullOrEmpty(accreditedCardFind.ID_Material))
                                                 {
-                                                    listVehicle = listVehicleActif.Find(x => x.PkId == accreditedCardFind.ID_Material);
+                                                    vehicle = listVehicleActif.Find(x => x.PkId == accreditedCardFind.ID_Material);
                                                 }
                                             }
                                         }
                                         //On test si on doit rechercher les traitement possible du person pour recuperer le vehicule
-                                        if (listVehicle == null && fuelConfig.SearchVehicleByPerson)
+                                        if (vehicle == null && fuelConfig.SearchVehicleByPerson)
                                         {
-                                            listVehicle = SearchVehicleParcByPersonFromInsertExtracts(
+                                            vehicle = SearchVehicleParcByPersonFromInsertExtracts(
                                                                  dbConn,
                                                                  listVehicleToSearch,
                                                                  lineRead.TakingTime,
@@ -617,31 +617,31 @@ namespace BriveVan.Processes
                                                                  fuelConfig.DefaultVehicleCode);
                                         }
 
-                                        if (listVehicle == null && fuelConfig.EnableAutomaticCreationOfMaterial)
+                                        if (vehicle == null && fuelConfig.EnableAutomaticCreationOfMaterial)
                                         {
                                             if (!String.IsNullOrEmpty(lineRead.VRN))
                                             {
-                                                listVehicle = this.
+                                                vehicle = this.
                                                     CreateNewVehicleFromVRN(lineRead.VRN,
                                                                             lineRead.VRN,
                                                                             dtParam,
                                                                             parcConn,
                                                                             dbConn);
-                                                if (listVehicle != null)
+                                                if (vehicle != null)
                                                 {
                                                     // The new vehicle is added to the search list so
                                                     // that later lines with the same VRN find it instead
                                                     // of creating it again. It is not added to
                                                     // listVehicleActif, which the card paths search.
-                                                    listVehicleToSearch.Add(listVehicle);
+                                                    listVehicleToSearch.Add(vehicle);
                                                     listVehicleToSearch = listVehicleToSearch.ToList<VehicleParc>();
                                                 }
                                             }
                                         }
 
-                                        if (listVehicle != null && !String.IsNullOrEmpty(listVehicle.PkId))
+                                        if (vehicle != null && !String.IsNullOrEmpty(vehicle.PkId))
                                         {
-                                            lineRead.ID_Vehicle = listVehicle.PkId;
+                                            lineRead.ID_Vehicle = vehicle.PkId;
                                         }
 
                                         var placedCalculFuelAmount = false;
@@ -662,9 +662,9 @@ namespace BriveVan.Processes
                                         }
 
                                         //Modification : 24-02-2011 on vérifie que le véhicule a bien été retrouvé Si ce dernier n'a pas été trouver il est inutile de vérifié l'odomètre
-                                        if (listVehicle != null && !String.IsNullOrEmpty(listVehicle.PkId))
+                                        if (vehicle != null && !String.IsNullOrEmpty(vehicle.PkId))
                                         {
-                                            lineRead.ID_Vehicle = listVehicle.PkId;
+                                            lineRead.ID_Vehicle = vehicle.PkId;
 
                                             // The odometer is updated only when the global switch
                                             // is on. A lower reading is accepted only when
@@ -673,15 +673,15 @@ namespace BriveVan.Processes
                                             // against the last date and the daily distance.
                                             if (IFuelLine.FuelLineUpdateVehicleOdometer)
                                             {
-                                                if (IFuelLine.FuelLineUpdateVehicleInfOdometer || lineRead.OdometerValue > listVehicle.OdometerKm)
+                                                if (IFuelLine.FuelLineUpdateVehicleInfOdometer || lineRead.OdometerValue > vehicle.OdometerKm)
                                                 {
                                                     var validNewOdometer =
                                                                vehicleProcess.
                                                                    ValidOdometerNewValue(lineRead.OdometerValue,
-                                                                                         listVehicle.OdometerKm,
+                                                                                         vehicle.OdometerKm,
                                                                                          lineRead.TakingTime,
-                                                                                         listVehicle.DateUpdateOdometer,
-                                                                                         listVehicle.OdometerInDay,
+                                                                                         vehicle.DateUpdateOdometer,
+                                                                                         vehicle.OdometerInDay,
                                                                                          IFuelLine.FuelLineUpdateVehicleInfOdometer);
                                                     if (validNewOdometer)
                                                     {
@@ -689,15 +689,15 @@ namespace BriveVan.Processes
                                                         // later lines compare against this new reading. The
                                                         // database gets only the odometer fields, in one
                                                         // batch at the end.
-                                                        listVehicle.OdometerKm = lineRead.OdometerValue;
-                                                        listVehicle.DateUpdateOdometer = lineRead.TakingTime;
-                                                        this.DoCalculOrigineTraveledKmOfTireByOdometerMaterial(parcConn, listVehicle.PkId, listVehicle.OdometerKm);
+                                                        vehicle.OdometerKm = lineRead.OdometerValue;
+                                                        vehicle.DateUpdateOdometer = lineRead.TakingTime;
+                                                        this.DoCalculOrigineTraveledKmOfTireByOdometerMaterial(parcConn, vehicle.PkId, vehicle.OdometerKm);
 
                                                         // Each vehicle is queued for the final save at most
                                                         // once, whatever the number of its lines.
-                                                        if (!listVehicleToChange.Exists(ve => ve.PkId == listVehicle.PkId))
+                                                        if (!listVehicleToChange.Exists(ve => ve.PkId == vehicle.PkId))
                                                         {
-                                                            listVehicleToChange.Add(listVehicle);
+                                                            listVehicleToChange.Add(vehicle);
                                                         }
                                                     }
                                                 }
@@ -835,11 +835,11 @@ namespace BriveVan.Processes
 
                                         if (!string.IsNullOrEmpty(lineRead.VRN))
                                         {
-                                            listVehicle =
+                                            vehicle =
                                                    VehicleParcProcesses.FindExistingVehicleByVRNAndOldVRN(lineRead.VRN,
                                                                                                           listVehicleActif);
 
-                                            if (listVehicle == null)
+                                            if (vehicle == null)
                                             {
                                                 lineRead.VRN = lineRead.VRN.Replace(" ", "");
                                                 if (lineRead.VRN.Length > Vehicle.VRN_MaxLength)
@@ -847,14 +847,14 @@ namespace BriveVan.Processes
                                                     lineRead.VRN = lineRead.VRN.Substring(0, Vehicle.VRN_MaxLength);
                                                 }
 
-                                                listVehicle =
+                                                vehicle =
                                                        VehicleParcProcesses.FindExistingVehicleByVRNAndOldVRN(lineRead.VRN,
                                                                                                               listVehicleActif);
                                             }
 
-                                            if (listVehicle == null && fuelConfig.SearchVehicleByPerson)
+                                            if (vehicle == null && fuelConfig.SearchVehicleByPerson)
                                             {
-                                                listVehicle = SearchVehicleParcByPersonFromInsertExtracts(
+                                                vehicle = SearchVehicleParcByPersonFromInsertExtracts(
                                                              dbConn,
                                                               listVehicleToSearch,
                                                              lineRead.TakingTime,
@@ -862,46 +862,46 @@ namespace BriveVan.Processes
                                                              fuelConfig.DefaultVehicleCode);
                                             }
 
-                                            if (listVehicle == null && fuelConfig.EnableAutomaticCreationOfMaterial)
+                                            if (vehicle == null && fuelConfig.EnableAutomaticCreationOfMaterial)
                                             {
-                                                listVehicle = this.CreateNewVehicleFromVRN(lineRead.VRN, lineRead.VRN, dtParam, parcConn, dbConn);
-                                                if (listVehicle != null && !String.IsNullOrEmpty(listVehicle.PkId))
+                                                vehicle = this.CreateNewVehicleFromVRN(lineRead.VRN, lineRead.VRN, dtParam, parcConn, dbConn);
+                                                if (vehicle != null && !String.IsNullOrEmpty(vehicle.PkId))
                                                 {
                                                     // A created vehicle is added to the activated list
                                                     // so that later key box lines find it. Card lines
                                                     // search the full list instead.
-                                                    if (!listVehicleActif.Exists(ve => ve.PkId == listVehicle.PkId))
+                                                    if (!listVehicleActif.Exists(ve => ve.PkId == vehicle.PkId))
                                                     {
-                                                        listVehicleActif.Add(listVehicle);
+                                                        listVehicleActif.Add(vehicle);
                                                     }
                                                 }
                                             }
 
-                                            if (listVehicle != null && !String.IsNullOrEmpty(listVehicle.PkId))
+                                            if (vehicle != null && !String.IsNullOrEmpty(vehicle.PkId))
                                             {
-                                                lineRead.ID_Vehicle = listVehicle.PkId;
+                                                lineRead.ID_Vehicle = vehicle.PkId;
 
                                                 if (IFuelLine.FuelLineUpdateVehicleOdometer)
                                                 {
-                                                    if (IFuelLine.FuelLineUpdateVehicleInfOdometer || lineRead.OdometerValue > listVehicle.OdometerKm)
+                                                    if (IFuelLine.FuelLineUpdateVehicleInfOdometer || lineRead.OdometerValue > vehicle.OdometerKm)
                                                     {
                                                         var validNewOdometer =
                                                                 vehicleProcess.
                                                                     ValidOdometerNewValue(lineRead.OdometerValue,
-                                                                                          listVehicle.OdometerKm,
+                                                                                          vehicle.OdometerKm,
                                                                                           lineRead.TakingTime,
-                                                                                          listVehicle.DateUpdateOdometer,
-                                                                                          listVehicle.OdometerInDay,
+                                                                                          vehicle.DateUpdateOdometer,
+                                                                                          vehicle.OdometerInDay,
                                                                                           IFuelLine.FuelLineUpdateVehicleInfOdometer);
                                                         if (validNewOdometer)
                                                         {
-                                                            listVehicle.OdometerKm = lineRead.OdometerValue;
-                                                            listVehicle.DateUpdateOdometer = lineRead.TakingTime;
-                                                            this.DoCalculOrigineTraveledKmOfTireByOdometerMaterial(parcConn, listVehicle.PkId, listVehicle.OdometerKm);
+                                                            vehicle.OdometerKm = lineRead.OdometerValue;
+                                                            vehicle.DateUpdateOdometer = lineRead.TakingTime;
+                                                            this.DoCalculOrigineTraveledKmOfTireByOdometerMaterial(parcConn, vehicle.PkId, vehicle.OdometerKm);
 
-                                                            if (!listVehicleToChange.Exists(ve => ve.PkId == listVehicle.PkId))
+                                                            if (!listVehicleToChange.Exists(ve => ve.PkId == vehicle.PkId))
                                                             {
-                                                                listVehicleToChange.Add(listVehicle);
+                                                                listVehicleToChange.Add(vehicle);
                                                             }
                                                         }
                                                     }

@@ -425,7 +425,7 @@ namespace BriveVan.Processes
                                                 }
                                             }
                                         }
-                                        kilometerDataTmp = (IRPeriodKilometerData)ObjectConverter.GetOutObjectFromInObject<IRPeriodKilometerData, RPeriodKilometerData>(kilometerData);
+                                        kilometerDataTmp = ObjectConverter.GetOutObjectFromInObject<IRPeriodKilometerData, RPeriodKilometerData>(kilometerData);
                                         lstKilometerData.Add(kilometerDataTmp);
                                     }
                                     else if (towPartial != null && !String.IsNullOrEmpty(towPartial.PkId))
@@ -449,7 +449,7 @@ namespace BriveVan.Processes
                                                 }
                                             }
                                         }
-                                        kilometerDataTmp = (IRPeriodKilometerData)ObjectConverter.GetOutObjectFromInObject<IRPeriodKilometerData, RPeriodKilometerData>(kilometerData);
+                                        kilometerDataTmp = ObjectConverter.GetOutObjectFromInObject<IRPeriodKilometerData, RPeriodKilometerData>(kilometerData);
                                         lstKilometerData.Add(kilometerDataTmp);
                                     }
                                     else if (chassisPartial != null && !String.IsNullOrEmpty(chassisPartial.PkId))
@@ -462,7 +462,7 @@ namespace BriveVan.Processes
                                         //Getting All vehicle Info
                                         chassisPartial = ApplicationParcDao.GetChassisById(parcConn, kilometerData.ID_Material);
                                         kilometerData.MaterialModel = chassisPartial.MaterialModel;
-                                        kilometerDataTmp = (IRPeriodKilometerData)ObjectConverter.GetOutObjectFromInObject<IRPeriodKilometerData, RPeriodKilometerData>(kilometerData);
+                                        kilometerDataTmp = ObjectConverter.GetOutObjectFromInObject<IRPeriodKilometerData, RPeriodKilometerData>(kilometerData);
                                         lstKilometerData.Add(kilometerDataTmp);
                                     }
                                     else if (otherPartial != null && !String.IsNullOrEmpty(otherPartial.PkId))
@@ -472,7 +472,7 @@ namespace BriveVan.Processes
                                         //Getting All vehicle Info
                                         otherPartial = ApplicationParcDao.GetOtherEquipmentById(parcConn, kilometerData.ID_Material);
                                         kilometerData.MaterialModel = otherPartial.MaterialModel;
-                                        kilometerDataTmp = (IRPeriodKilometerData)ObjectConverter.GetOutObjectFromInObject<IRPeriodKilometerData, RPeriodKilometerData>(kilometerData);
+                                        kilometerDataTmp = ObjectConverter.GetOutObjectFromInObject<IRPeriodKilometerData, RPeriodKilometerData>(kilometerData);
                                         lstKilometerData.Add(kilometerDataTmp);
                                     }
                                     else

@@ -38,7 +38,7 @@ namespace BriveVan.Processes
 
                 // The null arguments leave the field list and the second filter at their defaults,
                 // so every column is loaded.
-                listReturned = (List<KCC_CostStructure>)KCC_CostStructureDao.GetByParams<KCC_CostStructure>(parcConn, null, null, dicParamEquals);
+                listReturned = KCC_CostStructureDao.GetByParams<KCC_CostStructure>(parcConn, null, null, dicParamEquals);
             }
             return listReturned;
         }
@@ -106,7 +106,7 @@ namespace BriveVan.Processes
                 dicParamEquals.Add("and (" + KCC_DriverCost.DtRefMonthFullStr, dtRefMonth);
                 #endregion dicParamEquals
 
-                listReturned = (List<KCC_DriverCost>)KCC_DriverCostDao.GetByParams<KCC_DriverCost>(parcConn, null, null, dicParamEquals);
+                listReturned = KCC_DriverCostDao.GetByParams<KCC_DriverCost>(parcConn, null, null, dicParamEquals);
             }
             return listReturned;
         }
@@ -167,7 +167,7 @@ namespace BriveVan.Processes
                 dicParamEquals.Add("and (" + KCC_Financing.DtRefMonthFullStr, dtRefMonth);
                 #endregion dicParamEquals
 
-                listReturned = (List<KCC_Financing>)KCC_FinancingDao.GetByParams<KCC_Financing>(parcConn, null, null, dicParamEquals);
+                listReturned = KCC_FinancingDao.GetByParams<KCC_Financing>(parcConn, null, null, dicParamEquals);
             }
             return listReturned;
         }
@@ -224,7 +224,7 @@ namespace BriveVan.Processes
                 dicParamEquals.Add("and (" + KCC_Fuel.DtRefMonthFullStr, dtRefMonth);
                 #endregion dicParamEquals
 
-                listReturned = (List<KCC_Fuel>)KCC_FuelDao.GetByParams<KCC_Fuel>(parcConn, null, null, dicParamEquals);
+                listReturned = KCC_FuelDao.GetByParams<KCC_Fuel>(parcConn, null, null, dicParamEquals);
             }
             return listReturned;
         }
@@ -281,7 +281,7 @@ namespace BriveVan.Processes
                 dicParamEquals.Add("and (" + KCC_Gates.DtRefMonthFullStr, dtRefMonth);
                 #endregion dicParamEquals
 
-                listReturned = (List<KCC_Gates>)KCC_GatesDao.GetByParams<KCC_Gates>(parcConn, null, null, dicParamEquals);
+                listReturned = KCC_GatesDao.GetByParams<KCC_Gates>(parcConn, null, null, dicParamEquals);
             }
             return listReturned;
         }
@@ -338,7 +338,7 @@ namespace BriveVan.Processes
                 dicParamEquals.Add("and (" + KCC_Insurance.DtRefMonthFullStr, dtRefMonth);
                 #endregion dicParamEquals
 
-                listReturned = (List<KCC_Insurance>)KCC_InsuranceDao.GetByParams<KCC_Insurance>(parcConn, null, null, dicParamEquals);
+                listReturned = KCC_InsuranceDao.GetByParams<KCC_Insurance>(parcConn, null, null, dicParamEquals);
             }
             return listReturned;
         }
@@ -395,7 +395,7 @@ namespace BriveVan.Processes
                 dicParamEquals.Add("and (" + KCC_Maintenance.DtRefMonthFullStr, dtRefMonth);
                 #endregion dicParamEquals
 
-                listReturned = (List<KCC_Maintenance>)KCC_MaintenanceDao.GetByParams<KCC_Maintenance>(parcConn, null, null, dicParamEquals);
+                listReturned = KCC_MaintenanceDao.GetByParams<KCC_Maintenance>(parcConn, null, null, dicParamEquals);
             }
             return listReturned;
         }
@@ -452,7 +452,7 @@ namespace BriveVan.Processes
                 dicParamEquals.Add("and (" + KCC_MaintenanceContract.DtRefMonthFullStr, dtRefMonth);
                 #endregion dicParamEquals
 
-                listReturned = (List<KCC_MaintenanceContract>)KCC_MaintenanceContractDao.GetByParams<KCC_MaintenanceContract>(parcConn, null, null, dicParamEquals);
+                listReturned = KCC_MaintenanceContractDao.GetByParams<KCC_MaintenanceContract>(parcConn, null, null, dicParamEquals);
             }
             return listReturned;
         }
@@ -509,7 +509,7 @@ namespace BriveVan.Processes
                 dicParamEquals.Add("and (" + KCC_OtherExpenses.DtRefMonthFullStr, dtRefMonth);
                 #endregion dicParamEquals
 
-                listReturned = (List<KCC_OtherExpenses>)KCC_OtherExpensesDao.GetByParams<KCC_OtherExpenses>(parcConn, null, null, dicParamEquals);
+                listReturned = KCC_OtherExpensesDao.GetByParams<KCC_OtherExpenses>(parcConn, null, null, dicParamEquals);
             }
             return listReturned;
         }
@@ -566,7 +566,7 @@ namespace BriveVan.Processes
                 dicParamEquals.Add("and (" + KCC_Sinisters.DtRefMonthFullStr, dtRefMonth);
                 #endregion dicParamEquals
 
-                listReturned = (List<KCC_Sinisters>)KCC_SinistersDao.GetByParams<KCC_Sinisters>(parcConn, null, null, dicParamEquals);
+                listReturned = KCC_SinistersDao.GetByParams<KCC_Sinisters>(parcConn, null, null, dicParamEquals);
             }
             return listReturned;
         }
@@ -648,7 +648,7 @@ namespace BriveVan.Processes
             dicParamEquals.Add("and (" + TInsertExtract.EndDateFullStr + " >= ", dtBegin);
             #endregion dicParamEquals
 
-            listTInsertExtract = (List<TInsertExtract>)TInsertExtractDao.GetByParams<TInsertExtract>(dbConnSolid, listFields, null, dicParamEquals);
+            listTInsertExtract = TInsertExtractDao.GetByParams<TInsertExtract>(dbConnSolid, listFields, null, dicParamEquals);
 
             if (listTInsertExtract != null && listTInsertExtract.Count > 0)
             {

@@ -39,12 +39,12 @@ namespace BriveVan.Processes
             {
                 if (parcConn != null)
                 {
-                    connString = (string)SL_DAL.DbConnectionManager.GetConnectionString(parcConn);
+                    connString = SL_DAL.DbConnectionManager.GetConnectionString(parcConn);
                 }
 
                 if (!System.String.IsNullOrEmpty(connString))
                 {
-                    doc = new SL_IContainers.IObjectsDAL.DataClasses1SolidParcDB1DataContext((System.String)connString);
+                    doc = new SL_IContainers.IObjectsDAL.DataClasses1SolidParcDB1DataContext(connString);
                     if (doc != null && doc.Connection != null)
                     {
                         System.Linq.IQueryable<System.DateTime> query = doc.P_RegionRateFRs.Where((pRegionRateFRs) => pRegionRateFRs.ETIPPTarget == eTIPPTarget).Select((pRegionRateFRs) => pRegionRateFRs.DateEffect.Value).Distinct();

@@ -192,15 +192,15 @@ namespace BriveVan.Processes {
 
                         // Create the link between the created F_Workshop and F_Enterprises.
 
-                        IQueryable<string> tmppp = dbSolidDb.F_Enterprises.Select(fEnterprise => fEnterprise.PK_FE);
-                        if (tmppp != null && tmppp.Count() > 0) {
-                            F_EnterprisesIds = tmppp.ToList();
+                        IQueryable<string> enterpriseIdQuery = dbSolidDb.F_Enterprises.Select(fEnterprise => fEnterprise.PK_FE);
+                        if (enterpriseIdQuery != null && enterpriseIdQuery.Count() > 0) {
+                            F_EnterprisesIds = enterpriseIdQuery.ToList();
                             if (F_EnterprisesIds != null && F_EnterprisesIds.Count > 0) {
                                 // One Enterprise-type link is added for every enterprise in the
                                 // other database. Enterprise keys come from dbSolidDb, but the
                                 // links are written to dbParc, so the two contexts are never in
                                 // one transaction.
-                                F_EnterprisesIds.ForEach(eBusinessType => dbParc.C_WorkshopLinks.InsertOnSubmit(new C_WorkshopLink() { PK_CWL = Guid.NewGuid().ToString(), ID_LINK = eBusinessType, ID_F_Workshop = fWorkshopTmp.PK_FW, WorshopLinkType = (byte)SL_Tools.Enums.ParcEnums.EWorshopLinkType.Enterprise }));
+                                F_EnterprisesIds.ForEach(enterpriseId => dbParc.C_WorkshopLinks.InsertOnSubmit(new C_WorkshopLink() { PK_CWL = Guid.NewGuid().ToString(), ID_LINK = enterpriseId, ID_F_Workshop = fWorkshopTmp.PK_FW, WorshopLinkType = (byte)SL_Tools.Enums.ParcEnums.EWorshopLinkType.Enterprise }));
                                 // Save the F_Workshop links.
                                 dbParc.SubmitChanges();
 
@@ -457,10 +457,10 @@ namespace BriveVan.Processes {
 
                                     ApplicationParcProcesses refApplicationParcProcesses = ApplicationParcDao;
                                     F_Store fStoreTmp = refApplicationParcProcesses.GetFirstStore(parcConn);
-                                    IQueryable<R_FST_FW> tmplklkl = dbParc.R_FST_FWs.Select(rFstFw => rFstFw);
-                                    if (fStoreTmp != null && tmplklkl != null && tmplklkl.Count() > 0) {
+                                    IQueryable<R_FST_FW> storeWorkshopLinks = dbParc.R_FST_FWs.Select(rFstFw => rFstFw);
+                                    if (fStoreTmp != null && storeWorkshopLinks != null && storeWorkshopLinks.Count() > 0) {
                                         // Delete all workshop-store links.
-                                        dbParc.R_FST_FWs.DeleteAllOnSubmit(tmplklkl);
+                                        dbParc.R_FST_FWs.DeleteAllOnSubmit(storeWorkshopLinks);
                                     }
                                 } else {
                                     ret = false;

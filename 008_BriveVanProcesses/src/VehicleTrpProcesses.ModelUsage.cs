@@ -109,13 +109,13 @@ namespace BriveVan.Processes
                                     // most one of these regions adds to the builder.
                                     if (equipmentType == (Byte)SL_Tools.Enums.EEquipmentType.Tow)
                                     {
-                                        List<string> lrm = (from fTow in dbParc.F_Tows
+                                        List<string> towVrns = (from fTow in dbParc.F_Tows
                                                             join fGraycard in dbParc.F_GrayCards on fTow.ID_GrayCard equals fGraycard.PK_FGC
                                                             where String.Compare(pModelId, fGraycard.ID_EquipmentModel, true) == 0
                                                             select fTow.VRN).ToList<string>();
-                                        if (lrm != null && lrm.Count() > 0)
+                                        if (towVrns != null && towVrns.Count() > 0)
                                         {
-                                            lrm.ForEach(delegate(string vrn)
+                                            towVrns.ForEach(delegate(string vrn)
                                             {
                                                 // Gives "A, B, C": the first item gets the empty
                                                 // lsep, and every later one gets ", ".
@@ -160,13 +160,13 @@ namespace BriveVan.Processes
                                 {
                                     // Only active vehicles are listed here, unlike the parc
                                     // queries, which do not filter on activity.
-                                    List<string> lmo = (from v in dbSolid.F_Vehicles
+                                    List<string> vehicleVrns = (from v in dbSolid.F_Vehicles
                                                         where !v.Inactive && 
                                                         String.Compare(pModelId, v.ID_VM, true) == 0
                                                         select v.VRN).ToList<string>();
-                                    if (lmo != null && lmo.Count > 0)
+                                    if (vehicleVrns != null && vehicleVrns.Count > 0)
                                     {
-                                        lmo.ForEach(delegate(string vrn)
+                                        vehicleVrns.ForEach(delegate(string vrn)
                                         {
                                             strb.Append(lsep + vrn);
                                             lsep = ", ";

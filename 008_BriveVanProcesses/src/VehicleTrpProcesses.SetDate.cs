@@ -59,7 +59,7 @@ namespace BriveVan.Processes
             solidDB1DataContext = new DataClasses1SolidDB1DataContext(solidConStr);
           if (!String.IsNullOrEmpty(parcConStr))
             parcDB1DataContext = new DataClasses1SolidParcDB1DataContext(parcConStr);
-          switch ((ESSDataFieldVehicle)eSSDataFieldVehicle)
+          switch (eSSDataFieldVehicle)
           {
             case ESSDataFieldVehicle.DateLastReadingTachy:
             case ESSDataFieldVehicle.DateUpdateOdometer:
@@ -95,7 +95,7 @@ namespace BriveVan.Processes
               r = (int)EResultProcess.ErrorType;
               break;
           }
-          switch ((ESSDataFieldVehicle)eSSDataFieldVehicle)
+          switch (eSSDataFieldVehicle)
           {
             case ESSDataFieldVehicle.GCAcquisitionDate:
             case ESSDataFieldVehicle.GCFirstReleaseDate:
@@ -104,7 +104,7 @@ namespace BriveVan.Processes
               f_GrayCard = GetGrayCardByMaterialId(parcDB1DataContext, solidDB1DataContext, vehicleId, true, false, true);
               break;
           }
-          switch ((ESSDataFieldVehicle)eSSDataFieldVehicle)
+          switch (eSSDataFieldVehicle)
           {
             case ESSDataFieldVehicle.Financing_FirstMonthDate:
             case ESSDataFieldVehicle.Financing_LastMonthDate:
@@ -117,7 +117,7 @@ namespace BriveVan.Processes
           // lookup record matching the chosen side must also have been found.
           if ((r == (int)EResultProcess.Ok) && ((isSolid && f_Vehicle != null) || isParc && f_VehicleParc != null))
           {
-            switch ((ESSDataFieldVehicle)eSSDataFieldVehicle)
+            switch (eSSDataFieldVehicle)
             {
               case ESSDataFieldVehicle.DateLastReadingTachy:
                 f_Vehicle.DateLastReadingTachy = value;

@@ -241,7 +241,7 @@ namespace BriveVan.Processes
             PContractsWageInter result = null;
             if (!string.IsNullOrEmpty(id_IPContractsWageInter))
             {
-                result = (PContractsWageInter)PContractsWageInterDao.GetById<PContractsWageInter>(dbConn, id_IPContractsWageInter);
+                result = PContractsWageInterDao.GetById<PContractsWageInter>(dbConn, id_IPContractsWageInter);
             }
             return result;
         }

@@ -91,8 +91,7 @@ namespace SL_Services.Services
                 ref _connDBList,
                 ref _relationsBetweenDB);
 
-            int count = PersonProcesses.GetAll(connectionString).Count;
-            return count;
+            return PersonProcesses.GetAll(connectionString).Count;
         }
 
         public System.Collections.Generic.List<IPerson> GetAllActivatedPersonOfDb(string db)

@@ -240,12 +240,10 @@ namespace RenteFen.Services
         {
             try
             {
-                // Despite its name, this connection targets the PMT database. The REF database is
-                // reached through _dbConnectionStringREF2.
-                AppConnectionString _dbConnectionStringREF = SessionProcesses.GetConnectionStringForDatabase(
+                AppConnectionString _dbConnectionStringFenvaRo = SessionProcesses.GetConnectionStringForDatabase(
                                                             MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo,
                                                             ref _connDBList, ref _relationsBetweenDB);
-                AppConnectionString _dbConnectionStringREF2 = SessionProcesses.GetConnectionStringForDatabase(
+                AppConnectionString _dbConnectionStringSolid = SessionProcesses.GetConnectionStringForDatabase(
                                                             MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB,
                                                             ref _connDBList, ref _relationsBetweenDB);
 
@@ -261,7 +259,7 @@ namespace RenteFen.Services
                 TreatmentProcesses _treatmentProcesses = new TreatmentProcesses();
 
                 /// delete the card file 
-                cardFToDeleteList = _personTrpProcesses.GetAllFCardByPersonId(_dbConnectionStringREF2, driverId);
+                cardFToDeleteList = _personTrpProcesses.GetAllFCardByPersonId(_dbConnectionStringSolid, driverId);
                 dsdToDeleteList = new List<DSourceData>();
                 // With no cards found, the download, card-control and card-data lists stay empty.
                 // The activity steps below still run, because they are keyed on the driver, not on
@@ -272,7 +270,7 @@ namespace RenteFen.Services
                     {
                         // Downloads are collected card by card. A card with no downloads adds
                         // nothing and is skipped.
-                        dsdToDeleteListTmp = _personTrpProcesses.GetAllDSourceDataOfCard(_dbConnectionStringREF2,
+                        dsdToDeleteListTmp = _personTrpProcesses.GetAllDSourceDataOfCard(_dbConnectionStringSolid,
                             cardFToDeleteList[i].PkId);
 
                         if (dsdToDeleteListTmp != null && dsdToDeleteListTmp.Count > 0)
@@ -282,20 +280,20 @@ namespace RenteFen.Services
                     }
 
                     // get card file control
-                    tccToDeleteList = _personTrpProcesses.GetAllCardToDelete(_dbConnectionStringREF2, cardFToDeleteList);
+                    tccToDeleteList = _personTrpProcesses.GetAllCardToDelete(_dbConnectionStringSolid, cardFToDeleteList);
 
                     // Card data is read through the PMT connection, while the cards and downloads
                     // come from REF. Both connections must resolve for the same db.
-                    dcdToDeleteList = _personTrpProcesses.GetCardFileOfPerson(_dbConnectionStringREF, dsdToDeleteList);
+                    dcdToDeleteList = _personTrpProcesses.GetCardFileOfPerson(_dbConnectionStringFenvaRo, dsdToDeleteList);
                 }
                 // get all tcalactivity fkpkid = iddriver
-                tcaToDeleteListTmp = _treatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(_dbConnectionStringREF2,
+                tcaToDeleteListTmp = _treatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(_dbConnectionStringSolid,
                     new List<string>() { driverId },TCalActivity.ID_F_PersonFullStr, Convert.ToString (1));
 
                 // Activities are fetched for data-source types "1" and "2" separately and merged
                 // below. Either query may return null or empty, and the merged list ends up empty
                 // when both are empty.
-                tcaToDeleteList = _treatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(_dbConnectionStringREF2,
+                tcaToDeleteList = _treatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(_dbConnectionStringSolid,
                     new List<string> () { driverId}, TCalActivity.ID_F_PersonFullStr, Convert.ToString(2));
 
                 if (tcaToDeleteList != null && tcaToDeleteList.Count > 0)
@@ -341,7 +339,7 @@ namespace RenteFen.Services
                 {
                     // The insert/extract rows are looked up from the activities before they are
                     // deleted at 330. After that deletion they could not be found from them.
-                    tieToDeleteList = _treatmentProcesses.GetAllTInsertExtractToUpdate(_dbConnectionStringREF2, tcaToDeleteListTmp);
+                    tieToDeleteList = _treatmentProcesses.GetAllTInsertExtractToUpdate(_dbConnectionStringSolid, tcaToDeleteListTmp);
                 }
 
                 // Sorted by BeginDate before the Min/Max below and the deletion. Distinct compares
@@ -383,28 +381,28 @@ namespace RenteFen.Services
                 // last. Each step depends only on its own flag.
                 if (deleteCard == true)
                     // delete all the card from the data base 
-                    rVal = _treatmentProcesses.DeleteListFCard(_dbConnectionStringREF2, cardFToDeleteList);
+                    rVal = _treatmentProcesses.DeleteListFCard(_dbConnectionStringSolid, cardFToDeleteList);
 
                 if (deleteCardsFile == true)
                 {
                     // deltete all the download day of card
-                    rVal = _treatmentProcesses.DeleteListDSourceData(_dbConnectionStringREF2, dsdToDeleteList);
-                    rVal = _treatmentProcesses.DeleteListTCardControl(_dbConnectionStringREF2, tccToDeleteList);
+                    rVal = _treatmentProcesses.DeleteListDSourceData(_dbConnectionStringSolid, dsdToDeleteList);
+                    rVal = _treatmentProcesses.DeleteListTCardControl(_dbConnectionStringSolid, tccToDeleteList);
                 }
 
                 if (deleteCardActivities == true)
                 {
                     // delete the card actvity days
-                    rVal = _treatmentProcesses.DeleteTCalActivityListInDb(_dbConnectionStringREF2, ref tcaToDeleteListTmp,
+                    rVal = _treatmentProcesses.DeleteTCalActivityListInDb(_dbConnectionStringSolid, ref tcaToDeleteListTmp,
                         false);
-                    rVal = _treatmentProcesses.DeleteListTInsertExtract(_dbConnectionStringREF2, ref tieToDeleteList, false);
+                    rVal = _treatmentProcesses.DeleteListTInsertExtract(_dbConnectionStringSolid, ref tieToDeleteList, false);
                 }
 
                 if (deleteCardsFile == true)
                 {
                     // Card data is removed last and on the PMT connection. Its list was built from
                     // the downloads before those were deleted at 323.
-                    rVal = _treatmentProcesses.DeleteListDCardData(_dbConnectionStringREF, dcdToDeleteList);
+                    rVal = _treatmentProcesses.DeleteListDCardData(_dbConnectionStringFenvaRo, dcdToDeleteList);
                 }
 
             }
@@ -429,10 +427,10 @@ namespace RenteFen.Services
 
             try
             {
-                AppConnectionString _dbConnectionStringREF = SessionProcesses.GetConnectionStringForDatabase(
+                AppConnectionString _dbConnectionStringFenvaRo = SessionProcesses.GetConnectionStringForDatabase(
                                                             MyConnectionString, db, AppConnectionString.EDatabaseType.FenvaRo,
                                                             ref _connDBList, ref _relationsBetweenDB);
-                AppConnectionString _dbConnectionStringREF2 = SessionProcesses.GetConnectionStringForDatabase(
+                AppConnectionString _dbConnectionStringSolid = SessionProcesses.GetConnectionStringForDatabase(
                                                             MyConnectionString, db, AppConnectionString.EDatabaseType.SolidDB,
                                                             ref _connDBList, ref _relationsBetweenDB);
 
@@ -448,13 +446,13 @@ namespace RenteFen.Services
                 TreatmentProcesses _treatmentProcesses = new TreatmentProcesses();
 
                 /// delete the card file 
-                cardFToDeleteList = _personTrpProcesses.GetAllFCardListByPersonId(_dbConnectionStringREF2, driverId);
+                cardFToDeleteList = _personTrpProcesses.GetAllFCardListByPersonId(_dbConnectionStringSolid, driverId);
                 dsdToDeleteList = new List<DSourceData>();
                 if (cardFToDeleteList != null && cardFToDeleteList.Count != 0)
                 {
                     for (int i = 0; i < cardFToDeleteList.Count; i++)
                     {
-                        dsdToDeleteListTmp = _personTrpProcesses.GetAllDSourceDataOfCard(_dbConnectionStringREF2,
+                        dsdToDeleteListTmp = _personTrpProcesses.GetAllDSourceDataOfCard(_dbConnectionStringSolid,
                             cardFToDeleteList[i].PkId);
 
                         if (dsdToDeleteListTmp != null && dsdToDeleteListTmp.Count > 0)
@@ -464,15 +462,15 @@ namespace RenteFen.Services
                     }
 
                     // get card file control
-                    tccToDeleteList = _personTrpProcesses.GetAllCardToDelete(_dbConnectionStringREF2, cardFToDeleteList);
+                    tccToDeleteList = _personTrpProcesses.GetAllCardToDelete(_dbConnectionStringSolid, cardFToDeleteList);
 
-                    dcdToDeleteList = _personTrpProcesses.GetCardFileOfPerson(_dbConnectionStringREF, dsdToDeleteList);
+                    dcdToDeleteList = _personTrpProcesses.GetCardFileOfPerson(_dbConnectionStringFenvaRo, dsdToDeleteList);
                 }
                 // get all tcalactivity fkpkid = iddriver
-                tcaToDeleteListTmp = _treatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(_dbConnectionStringREF2,
+                tcaToDeleteListTmp = _treatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(_dbConnectionStringSolid,
                     driverId, TCalActivity.ID_F_PersonFullStr, Convert.ToString(1));
 
-                tcaToDeleteList = _treatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(_dbConnectionStringREF2,
+                tcaToDeleteList = _treatmentProcesses.GetAllTCalActivitiesFromPkIdListAndTypeDataSource(_dbConnectionStringSolid,
                     driverId, TCalActivity.ID_F_PersonFullStr, Convert.ToString(2));
 
                 if (tcaToDeleteListTmp == null)
@@ -507,7 +505,7 @@ namespace RenteFen.Services
 
                 if (tcaToDeleteListTmp != null && tcaToDeleteListTmp.Count > 0)
                 {
-                    tieToDeleteList = _treatmentProcesses.GetAllTInsertExtractToUpdate(_dbConnectionStringREF2, tcaToDeleteListTmp);
+                    tieToDeleteList = _treatmentProcesses.GetAllTInsertExtractToUpdate(_dbConnectionStringSolid, tcaToDeleteListTmp);
                 }
 
                 tcaToDeleteListTmp = tcaToDeleteListTmp.OrderBy(tca => tca.BeginDate).Distinct().ToList();
@@ -533,21 +531,21 @@ namespace RenteFen.Services
 
                 if (deleteCard == true)
                     // delete all the card from the data base 
-                    rVal = _treatmentProcesses.DeleteListFCard(_dbConnectionStringREF2, cardFToDeleteList);
+                    rVal = _treatmentProcesses.DeleteListFCard(_dbConnectionStringSolid, cardFToDeleteList);
 
                 if (deleteCardsFile == true)
                 {
                     // deltete all the download day of card
-                    rVal = _treatmentProcesses.DeleteListDSourceData(_dbConnectionStringREF2, dsdToDeleteList);
-                    rVal = _treatmentProcesses.DeleteListTCardControl(_dbConnectionStringREF2, tccToDeleteList);
+                    rVal = _treatmentProcesses.DeleteListDSourceData(_dbConnectionStringSolid, dsdToDeleteList);
+                    rVal = _treatmentProcesses.DeleteListTCardControl(_dbConnectionStringSolid, tccToDeleteList);
                 }
 
                 if (deleteCardActivities == true)
                 {
                     // delete the card actvity days
-                    rVal = _treatmentProcesses.DeleteTCalActivityListInDb(_dbConnectionStringREF2, ref tcaToDeleteListTmp,
+                    rVal = _treatmentProcesses.DeleteTCalActivityListInDb(_dbConnectionStringSolid, ref tcaToDeleteListTmp,
                         false);
-                    rVal = _treatmentProcesses.DeleteListTInsertExtract(_dbConnectionStringREF2, ref tieToDeleteList, false);
+                    rVal = _treatmentProcesses.DeleteListTInsertExtract(_dbConnectionStringSolid, ref tieToDeleteList, false);
                 }
 
                 // retVal takes the result of the last step that ran before the card-data deletion.
@@ -556,7 +554,7 @@ namespace RenteFen.Services
 
                 if (deleteCardsFile == true)
                 {
-                    rVal = _treatmentProcesses.DeleteListDCardData(_dbConnectionStringREF, dcdToDeleteList);
+                    rVal = _treatmentProcesses.DeleteListDCardData(_dbConnectionStringFenvaRo, dcdToDeleteList);
                 }
 
             }

@@ -190,11 +190,11 @@ namespace RenteFen.Services
 
             try
             {
-                // dead and daed go by ref into every Update/Delete call below and are never reset
+                // beginDateDel and endDateDel go by ref into every Update/Delete call below and are never reset
                 // between vehicles, so each call starts from whatever dates the previous call left
                 // in them.
-                DateTime dead = DateTime.MinValue;
-                DateTime daed = DateTime.MinValue;
+                DateTime beginDateDel = DateTime.MinValue;
+                DateTime endDateDel = DateTime.MinValue;
 
                 // Distinct makes sure a vehicle listed twice is cleaned up only once. vehDeleted
                 // must not be null.
@@ -215,16 +215,16 @@ namespace RenteFen.Services
                     using (DeleteService deltSrv = new DeleteService())
                     {
                         //Mise  jour pour Card 
-                        deltSrv.UpdateCardsLinkedToVehicle(db, vehicleIdList[i], DateTime.MinValue, DateTime.MinValue, ref dead, ref daed, true, true);
+                        deltSrv.UpdateCardsLinkedToVehicle(db, vehicleIdList[i], DateTime.MinValue, DateTime.MinValue, ref beginDateDel, ref endDateDel, true, true);
 
                         //Mise  jour pour D disques
-                        deltSrv.UpdateDisksLinkedToVehicle(db, vehicleIdList[i], DateTime.MinValue, DateTime.MinValue, ref dead, ref daed, true, true);
+                        deltSrv.UpdateDisksLinkedToVehicle(db, vehicleIdList[i], DateTime.MinValue, DateTime.MinValue, ref beginDateDel, ref endDateDel, true, true);
 
                         //Mise  jour pour D DataMdtp
-                        deltSrv.UpdateMDTPLinkedToVehicle(db, vehicleIdList[i], DateTime.MinValue, DateTime.MinValue, ref dead, ref daed, true, true);
+                        deltSrv.UpdateMDTPLinkedToVehicle(db, vehicleIdList[i], DateTime.MinValue, DateTime.MinValue, ref beginDateDel, ref endDateDel, true, true);
 
                         //Mise  jour pour Tacho
-                        deltSrv.DeleteTachoOfVehicle(db, vehicleIdList[i], DateTime.MinValue, DateTime.MinValue, ref dead, ref daed, true, true, true, true);
+                        deltSrv.DeleteTachoOfVehicle(db, vehicleIdList[i], DateTime.MinValue, DateTime.MinValue, ref beginDateDel, ref endDateDel, true, true, true, true);
 
 
                         //Mise  jour pour VehicleParc

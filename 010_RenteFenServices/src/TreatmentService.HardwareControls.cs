@@ -371,23 +371,23 @@ namespace RenteFen.Services
 
         public IKilometerCostCalcul GetAverageForecastKilometerCostCalculForOperationYear(string dbParc, DateTime beginOp, DateTime endOp)
         {
-            IKilometerCostCalcul iKillmCrk = null;
-            KilometerCostCalcul km = null;
+            IKilometerCostCalcul iKilometerCostCalcul = null;
+            KilometerCostCalcul kilometerCostCalcul = null;
             AppConnectionString appConnectionString = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString,
                 dbParc, AppConnectionString.EDatabaseType.SolidParcDB, ref _connDBList, ref _relationsBetweenDB);
 
-            km = TreatmentProcesses.GetAverageForecastKilometerCostCalculForOperationYear(appConnectionString, beginOp, endOp);
+            kilometerCostCalcul = TreatmentProcesses.GetAverageForecastKilometerCostCalculForOperationYear(appConnectionString, beginOp, endOp);
             
             // The averaged forecast is returned as one object. It goes through the same
             // ControlFields pass as stored calculations when it is not null.
-            iKillmCrk = ObjectConverter.GetOutObjectFromInObject<IKilometerCostCalcul, KilometerCostCalcul>(km);
+            iKilometerCostCalcul = ObjectConverter.GetOutObjectFromInObject<IKilometerCostCalcul, KilometerCostCalcul>(kilometerCostCalcul);
 
-            if (iKillmCrk != null)
+            if (iKilometerCostCalcul != null)
             {
-                IKilometerCostCalcul.ControlFields(new List<IKilometerCostCalcul>() { iKillmCrk });
+                IKilometerCostCalcul.ControlFields(new List<IKilometerCostCalcul>() { iKilometerCostCalcul });
             }
 
-            return iKillmCrk;
+            return iKilometerCostCalcul;
         }
 
         /// <summary>

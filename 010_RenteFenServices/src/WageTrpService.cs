@@ -112,10 +112,10 @@ namespace RenteFen.Services
             // fixed to SQL Server 2008 for all of them.
             var connStr = SessionProcesses.GetConnectionStringForDatabase(this.MyConnectionString, dbSolid, SL_TOOLS.Connection.AppConnectionString.EDatabaseType.SolidDB, ref _connDBList, ref _relationsBetweenDB);
 
-            var preball = WageTrpProcesses.GetIRWageInter_PersonInformationMonthByPersonIdAndDtRefMonth(connStr, idPerson, dtRefMonth);
-            if (preball != null && string.IsNullOrEmpty(preball.PkId) == false)
+            var personInformationMonth = WageTrpProcesses.GetIRWageInter_PersonInformationMonthByPersonIdAndDtRefMonth(connStr, idPerson, dtRefMonth);
+            if (personInformationMonth != null && string.IsNullOrEmpty(personInformationMonth.PkId) == false)
             {
-                result = SL_TOOLS.Conversion.ObjectConverter.GetOutObjectFromInObject<IRWageInter_PersonInformationMonth, RWageInter_PersonInformationMonth>(preball);
+                result = SL_TOOLS.Conversion.ObjectConverter.GetOutObjectFromInObject<IRWageInter_PersonInformationMonth, RWageInter_PersonInformationMonth>(personInformationMonth);
             }
            
            

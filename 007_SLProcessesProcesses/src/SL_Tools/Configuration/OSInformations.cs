@@ -25,8 +25,7 @@ namespace SL_Tools.Configuration
         /// </summary>
         public static string GetOSName()
         {
-            string platform = Environment.OSVersion.Platform == PlatformID.Win32NT ? "Windows NT" : Environment.OSVersion.Platform.ToString();
-            return platform;
+            return Environment.OSVersion.Platform == PlatformID.Win32NT ? "Windows NT" : Environment.OSVersion.Platform.ToString();
         }
 
         /// <summary>

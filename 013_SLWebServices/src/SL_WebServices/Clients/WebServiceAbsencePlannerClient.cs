@@ -20,11 +20,11 @@ namespace SL_WebServices.Clients
         public static int TimeToDispose = 200;
 
         /// <summary>
-        /// The name says hours, but both values are in seconds: 25200 s = 7 h (a full working day)
+        /// In seconds: 25200 s = 7 h (a full working day)
         /// and 12600 s = 3 h 30 (half of one).
         /// </summary>
-        private const Int32 _nbMaxHoursInDay = 25200;
-        private const Int32 _nbMaxHoursForHalfDay = 12600;
+        private const Int32 _nbMaxSecondsInDay = 25200;
+        private const Int32 _nbMaxSecondsForHalfDay = 12600;
 
         private const string AP_API_COMMON_TYPE = "api/common/";
         private const string AP_API_VERSION_2 = "v2_1";
@@ -353,9 +353,9 @@ namespace SL_WebServices.Clients
                     //Ordonne la liste par Date et par opération de manière à créer le mdtp de façon ordonné
                     listAbsence = listAbsence.OrderBy(p => p.Day).OrderByDescending(p => p.Operation).ToList();
 
-                    foreach (T_AbsencePlanner dad in listAbsence)
+                    foreach (T_AbsencePlanner absence in listAbsence)
                     {
-                        CreateLineInMDTP(dad, pathDb, true, ref retValue);
+                        CreateLineInMDTP(absence, pathDb, true, ref retValue);
                     }
                 }
 
@@ -758,41 +758,41 @@ namespace SL_WebServices.Clients
             return ErrorResult;
         }
 
-        void CreateLineInMDTP(T_AbsencePlanner dad, string pathDb, Boolean isNewday, ref UIMDTP_File uIMDTP_File)
+        void CreateLineInMDTP(T_AbsencePlanner absence, string pathDb, Boolean isNewday, ref UIMDTP_File uIMDTP_File)
         {
             try
             {
                 bool addition = false;
                 // Only Operation 1 (approved) counts as an addition. Operation 2 (cancelled) and
                 // any other value are written as removals.
-                if (dad.Operation == 1)
+                if (absence.Operation == 1)
                 {
                     addition = true;
                 }
 
                 UIMDTP_Data MDTPData = new UIMDTP_Data();
                 MDTPData.EventType = MDTPEvent.Othertime;
-                MDTPData.DtEvent = dad.Day.Value;
-                MDTPData.PersonIdentifier = dad.Driver;
+                MDTPData.DtEvent = absence.Day.Value;
+                MDTPData.PersonIdentifier = absence.Driver;
                 MDTPData.VehicleIdentifier = "";
                 MDTPData.DataSource = MDTPDataSource.DataExtern;
                 MDTPData.ListParamString = new List<SL_KeyValuePair<MDTPParamString, string>>();
 
-                if (!String.IsNullOrEmpty(dad.AbsenceCode))
+                if (!String.IsNullOrEmpty(absence.AbsenceCode))
                 {
                     //La demande est Addition/SAIP
                     if (addition)
-                        MDTPData.ListParamString.Add(new SL_KeyValuePair<MDTPParamString, string>(MDTPParamString.OthertimeCode, dad.AbsenceCode));
+                        MDTPData.ListParamString.Add(new SL_KeyValuePair<MDTPParamString, string>(MDTPParamString.OthertimeCode, absence.AbsenceCode));
                     else
                         MDTPData.ListParamString.Add(new SL_KeyValuePair<MDTPParamString, string>(MDTPParamString.OthertimeCode, "0"));
                 }
 
                 //Calcul de la durée
-                Int32 duration = dad.Duration.Value;
+                Int32 duration = absence.Duration.Value;
 
                 // Only the start time of day goes in, so a start at 12:00:00 exactly already
                 // counts as the afternoon.
-                absTime resultDest = CalculateOthertimeDestination(duration, new TimeSpan(dad.Day.Value.Hour, dad.Day.Value.Minute, dad.Day.Value.Second), isNewday);
+                absTime resultDest = CalculateOthertimeDestination(duration, new TimeSpan(absence.Day.Value.Hour, absence.Day.Value.Minute, absence.Day.Value.Second), isNewday);
 
                 // When -1/-1 comes back, the absence writes no line, yet it is still marked as
                 // processed below.
@@ -810,12 +810,12 @@ namespace SL_WebServices.Clients
                 // CreateORModifyT_AbsencePlanner later deletes cancellations that carry this
                 // status. When the conversion fails, the row is marked 99 and the exception goes
                 // on to the caller, so the remaining absences of the list are not written.
-                dad.StatusUpdate = 2;
+                absence.StatusUpdate = 2;
             }
             catch (Exception ex)
             {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + '\n' + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
-                dad.StatusUpdate = 99;
+                absence.StatusUpdate = 99;
                 throw ex;
             }
         }
@@ -850,7 +850,7 @@ namespace SL_WebServices.Clients
             }
 
             //Test pour savoir si la duration atteint le maximum de la durée
-            if (!(_nbMaxHoursInDay > duration))
+            if (!(_nbMaxSecondsInDay > duration))
             {
                 absResult.codeDestination = 0;
                 absResult.duration = duration;
@@ -858,7 +858,7 @@ namespace SL_WebServices.Clients
             else
             {
                 //Plus grand qu'une 1/2 journee et strictement inférieur à une journee
-                if (!(_nbMaxHoursForHalfDay > duration))
+                if (!(_nbMaxSecondsForHalfDay > duration))
                 {
                     // Once a half-day code of 2 has been given, a later half day in the same run
                     // is refused with -1/-1, unless the counters were reset first.

@@ -448,7 +448,7 @@ namespace SL_WebServices.Clients
             var cptBug = 0;
 
             var noMessage = false;
-            var noError = false;
+            var hasError = false;
             var currentTime = DateTime.Now;
 
             try
@@ -470,8 +470,8 @@ namespace SL_WebServices.Clients
                             poll.customer = accountNumber;
 
                             // Loops only to retry after timeouts. A successful poll sets noMessage
-                            // and ends the loop, while errors set noError.
-                            while (!Disposing && !noMessage && !noError) 
+                            // and ends the loop, while errors set hasError.
+                            while (!Disposing && !noMessage && !hasError) 
                             {
                                 cptBug++;
                                 try
@@ -488,7 +488,7 @@ namespace SL_WebServices.Clients
                                                  "\n" + epne.TargetSite.Name +
                                                  "() " + epne.Message + " " + epne.StackTrace);
 
-                                    noError = true;
+                                    hasError = true;
                                     Disposing = true;
                                     break;
                                 }
@@ -499,7 +499,7 @@ namespace SL_WebServices.Clients
                                         f.TargetSite.DeclaringType.FullName + "\n" +
                                         f.TargetSite.Name + "() " + f.Message + " " + f.StackTrace);
 
-                                    noError = true;
+                                    hasError = true;
                                     Disposing = true;
                                     break;
                                 }
@@ -518,9 +518,9 @@ namespace SL_WebServices.Clients
                                         else
                                         {
                                             // Once the retry budget is spent, the call gives up:
-                                            // noError blocks both the downloads and the mark
+                                            // hasError blocks both the downloads and the mark
                                             // update.
-                                            noError = true;
+                                            hasError = true;
                                             break;
                                         }
                                     }
@@ -529,14 +529,14 @@ namespace SL_WebServices.Clients
                                 catch (Exception eMain)
                                 {
                                     noMessage = true;
-                                    noError = true;
+                                    hasError = true;
                                     break;
                                 }
                             }
 
                             // Any fatal error leaves the mark unchanged, so the same batch is
                             // fetched again next time.
-                            if (!Disposing && !noError && message != null && message.@return != null)
+                            if (!Disposing && !hasError && message != null && message.@return != null)
                             {
                                 //Filter on Text message & Binary message
                                 if (message.@return.files != null && message.@return.files.Length > 0)
