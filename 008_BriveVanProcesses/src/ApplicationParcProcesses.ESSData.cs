@@ -110,7 +110,7 @@ namespace BriveVan.Processes
                                 // Contrôles kilométriques (2, 4) ou horaires (11, 13) visant les
                                 // remorques (1) ou tous les matériels (255).
                                 bool isKm = eSSDataFieldTow == ESSDataFieldTow.ControlKmParc;
-                                towInfo = GetHardwareControlProvidedValue(parcDC, dataFieldInfo, towId, 1, isKm);
+                                towInfo = GetHardwareControlProvidedValue(parcDC, dataFieldInfo, towId, (byte)EControlTargetType.Tow, isKm);
                             }
                             break;
                     }
@@ -174,7 +174,7 @@ namespace BriveVan.Processes
                             {
                                 // Contrôles visant les châssis (2) ou tous les matériels (255).
                                 bool isKm = eSSDataFieldChassis == ESSDataFieldChassis.ControlKmParc;
-                                chassisInfo = GetHardwareControlProvidedValue(parcDC, dataFieldInfo, chassisId, 2, isKm);
+                                chassisInfo = GetHardwareControlProvidedValue(parcDC, dataFieldInfo, chassisId, (byte)EControlTargetType.Chassis, isKm);
                             }
                             break;
                     }
@@ -211,8 +211,8 @@ namespace BriveVan.Processes
 
             string pk_pc = (from pParcControls in parcDC.P_ParcControls
                             where pParcControls.Code == controlCode
-                                && (isKm ? (pParcControls.AlertType == 2 || pParcControls.AlertType == 4) : (pParcControls.AlertType == 11 || pParcControls.AlertType == 13))
-                                && (pParcControls.ControlTargetType == controlTargetType || pParcControls.ControlTargetType == 255)
+                                && (isKm ? (pParcControls.AlertType == (byte)EAlertType.KilometerAlert || pParcControls.AlertType == (byte)EAlertType.KilometerAndTimeAlert) : (pParcControls.AlertType == (byte)EAlertType.HourAlert || pParcControls.AlertType == (byte)EAlertType.HourAndDateAlerte))
+                                && (pParcControls.ControlTargetType == controlTargetType || pParcControls.ControlTargetType == (byte)EControlTargetType.All)
                             select pParcControls.PK_PC).SingleOrDefault();
 
             if (!string.IsNullOrEmpty(pk_pc))

@@ -497,7 +497,7 @@ namespace BriveVan.Processes
                             break;
                         case ESSDataFieldTow.ControlKmParc:
                         case ESSDataFieldTow.ControlHourParc:
-                            ret = SetHardwareControlProvidedValue(parcDC, dataFieldInfo, towId, 1, eSSDataFieldTow == ESSDataFieldTow.ControlKmParc, value);
+                            ret = SetHardwareControlProvidedValue(parcDC, dataFieldInfo, towId, (byte)EControlTargetType.Tow, eSSDataFieldTow == ESSDataFieldTow.ControlKmParc, value);
                             break;
                         default:
                             ret = 10;
@@ -569,7 +569,7 @@ namespace BriveVan.Processes
                             break;
                         case ESSDataFieldChassis.ControlKmParc:
                         case ESSDataFieldChassis.ControlHourParc:
-                            ret = SetHardwareControlProvidedValue(parcDC, dataFieldInfo, chassisId, 2, eSSDataFieldChassis == ESSDataFieldChassis.ControlKmParc, value);
+                            ret = SetHardwareControlProvidedValue(parcDC, dataFieldInfo, chassisId, (byte)EControlTargetType.Chassis, eSSDataFieldChassis == ESSDataFieldChassis.ControlKmParc, value);
                             break;
                         default:
                             ret = 10;
@@ -637,7 +637,7 @@ namespace BriveVan.Processes
                             break;
                         case ESSDataFieldOtherEquipment.ControlKmParc:
                         case ESSDataFieldOtherEquipment.ControlHourParc:
-                            ret = SetHardwareControlProvidedValue(parcDC, dataFieldInfo, otherEquipmentId, 4, eSSDataFieldOtherEquipment == ESSDataFieldOtherEquipment.ControlKmParc, value);
+                            ret = SetHardwareControlProvidedValue(parcDC, dataFieldInfo, otherEquipmentId, (byte)EControlTargetType.Other, eSSDataFieldOtherEquipment == ESSDataFieldOtherEquipment.ControlKmParc, value);
                             break;
                         default:
                             ret = 10;
@@ -673,8 +673,8 @@ namespace BriveVan.Processes
             {
                 string pk_pc = (from pParcControls in parcDC.P_ParcControls
                                 where pParcControls.Code == controlCode
-                                    && (isKm ? (pParcControls.AlertType == 2 || pParcControls.AlertType == 4) : (pParcControls.AlertType == 11 || pParcControls.AlertType == 13))
-                                    && (pParcControls.ControlTargetType == controlTargetType || pParcControls.ControlTargetType == 255)
+                                    && (isKm ? (pParcControls.AlertType == (byte)EAlertType.KilometerAlert || pParcControls.AlertType == (byte)EAlertType.KilometerAndTimeAlert) : (pParcControls.AlertType == (byte)EAlertType.HourAlert || pParcControls.AlertType == (byte)EAlertType.HourAndDateAlerte))
+                                    && (pParcControls.ControlTargetType == controlTargetType || pParcControls.ControlTargetType == (byte)EControlTargetType.All)
                                 select pParcControls.PK_PC).SingleOrDefault();
 
                 if (!string.IsNullOrEmpty(pk_pc))

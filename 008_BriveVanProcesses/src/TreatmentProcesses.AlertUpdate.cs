@@ -64,7 +64,7 @@ namespace BriveVan.Processes
                     List<string> listMaterialWithSameModelId = new List<string>();
 
                     //On recupère les matricules des véhicules si nécessaire:
-                    listMaterialWithSameModelId = listHardwareControl.FindAll(ctl => ctl.MaterialModel == (byte)0).Select(ctl2 => ctl2.ID_Hardware).Distinct().ToList();
+                    listMaterialWithSameModelId = listHardwareControl.FindAll(ctl => ctl.MaterialModel == (byte)SL_Tools.Enums.EMaterialModel.Motor).Select(ctl2 => ctl2.ID_Hardware).Distinct().ToList();
                     // Each equipment list stays null when no control of that kind is due.
                     // CalculateAlertLevel and the repair-order step receive these nulls as they
                     // are.
@@ -76,7 +76,7 @@ namespace BriveVan.Processes
                     }
 
                     //On recupère les matricules de chassis si nécessaire:
-                    listMaterialWithSameModelId = listHardwareControl.FindAll(ctl => ctl.MaterialModel == (byte)2).Select(ctl2 => ctl2.ID_Hardware).Distinct().ToList();
+                    listMaterialWithSameModelId = listHardwareControl.FindAll(ctl => ctl.MaterialModel == (byte)SL_Tools.Enums.EMaterialModel.Chassis).Select(ctl2 => ctl2.ID_Hardware).Distinct().ToList();
                     List<Chassis> chassis = null;
                     if (listMaterialWithSameModelId != null && listMaterialWithSameModelId.Count > 0)
                     {
@@ -85,7 +85,7 @@ namespace BriveVan.Processes
                     }
 
                     //On recupère les matricules de remorque si nécessaire:
-                    listMaterialWithSameModelId = listHardwareControl.FindAll(ctl => ctl.MaterialModel == (byte)1).Select(ctl2 => ctl2.ID_Hardware).Distinct().ToList();
+                    listMaterialWithSameModelId = listHardwareControl.FindAll(ctl => ctl.MaterialModel == (byte)SL_Tools.Enums.EMaterialModel.Tow).Select(ctl2 => ctl2.ID_Hardware).Distinct().ToList();
                     List<Tow> tows = null;
                     if (listMaterialWithSameModelId != null && listMaterialWithSameModelId.Count > 0)
                     {
@@ -94,7 +94,7 @@ namespace BriveVan.Processes
                     }
 
                     //On recupère les matricules d'autre matériel
-                    listMaterialWithSameModelId = listHardwareControl.FindAll(ctl => ctl.MaterialModel == (byte)3).Select(ctl2 => ctl2.ID_Hardware).Distinct().ToList();
+                    listMaterialWithSameModelId = listHardwareControl.FindAll(ctl => ctl.MaterialModel == (byte)SL_Tools.Enums.EMaterialModel.Other).Select(ctl2 => ctl2.ID_Hardware).Distinct().ToList();
                     List<OtherEquipment> others = null;
                     if (listMaterialWithSameModelId != null && listMaterialWithSameModelId.Count > 0)
                     {

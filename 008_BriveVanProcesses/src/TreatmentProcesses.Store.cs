@@ -89,9 +89,9 @@ namespace BriveVan.Processes {
                                     cWorkshopLink.PK_CWL = Guid.NewGuid().ToString();
                                     cWorkshopLink.ID_LINK = enterpriseId;
                                     cWorkshopLink.ID_F_Workshop = workshop.PK_FW;
-                                    // Links made here always carry type 1. The other save paths
+                                    // Links made here are always enterprise links. The other save paths
                                     // keep whatever type the caller set.
-                                    cWorkshopLink.WorshopLinkType = (Byte)1;
+                                    cWorkshopLink.WorshopLinkType = (byte)SL_Tools.Enums.ParcEnums.EWorshopLinkType.Enterprise;
 
                                     dbParc.C_WorkshopLinks.InsertOnSubmit(cWorkshopLink);
                                     dbParc.SubmitChanges();

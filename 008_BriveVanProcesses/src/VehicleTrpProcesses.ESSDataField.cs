@@ -221,11 +221,11 @@ namespace BriveVan.Processes
                             if (!string.IsNullOrEmpty(dataFieldInfo))
                             {
                                 bool isKm = eSSDataFieldVehicle == ESSDataFieldVehicle.ControlKmParc;
-                                byte alertType1 = isKm ? (byte)2 : (byte)11;
-                                byte alertType2 = isKm ? (byte)4 : (byte)13;
+                                byte alertType1 = isKm ? (byte)EAlertType.KilometerAlert : (byte)EAlertType.HourAlert;
+                                byte alertType2 = isKm ? (byte)EAlertType.KilometerAndTimeAlert : (byte)EAlertType.HourAndDateAlerte;
                                 pParcControl = dbParc.P_ParcControls.Where(pParcControls => pParcControls.Code == dataFieldInfo
                                     && (pParcControls.AlertType == alertType1 || pParcControls.AlertType == alertType2)
-                                    && (pParcControls.ControlTargetType == 0 || pParcControls.ControlTargetType == 255)).SingleOrDefault();
+                                    && (pParcControls.ControlTargetType == (byte)EControlTargetType.Motor || pParcControls.ControlTargetType == (byte)EControlTargetType.All)).SingleOrDefault();
                                 if (pParcControl != null && !string.IsNullOrEmpty(pParcControl.PK_PC))
                                 {
                                     fHardwareControl = dbParc.F_HardwareControls.Where(fHC => fHC.ID_ParcControl == pParcControl.PK_PC && fHC.ID_Hardware == vehicleId).SingleOrDefault();
