@@ -190,9 +190,9 @@ namespace RenteFen.Services
 
             try
             {
-                // beginDateDel and endDateDel go by ref into every Update/Delete call below and are never reset
-                // between vehicles, so each call starts from whatever dates the previous call left
-                // in them.
+                // beginDateDel and endDateDel go by ref into every Update/Delete call below and are
+                // never reset between vehicles, so each call starts from whatever dates the previous
+                // call left in them.
                 DateTime beginDateDel = DateTime.MinValue;
                 DateTime endDateDel = DateTime.MinValue;
 

@@ -20,8 +20,7 @@ namespace SL_WebServices.Clients
         public static int TimeToDispose = 200;
 
         /// <summary>
-        /// In seconds: 25200 s = 7 h (a full working day)
-        /// and 12600 s = 3 h 30 (half of one).
+        /// In seconds: 25200 s = 7 h (a full working day) and 12600 s = 3 h 30 (half of one).
         /// </summary>
         private const Int32 _nbMaxSecondsInDay = 25200;
         private const Int32 _nbMaxSecondsForHalfDay = 12600;
