@@ -68,8 +68,8 @@ namespace BriveVan.Processes
                                 // code and filters; the catch then logs it and the method returns
                                 // DateTime.MinValue.
                                 string pK_PC = (from pParcControls in parcDB.P_ParcControls
-                                                where pParcControls.Code == dataFieldInfo && (pParcControls.AlertType == 1 || pParcControls.AlertType == 4) &&
-                                                (pParcControls.ControlTargetType == 2 || pParcControls.ControlTargetType == 255)
+                                                where pParcControls.Code == dataFieldInfo && (pParcControls.AlertType == (byte)SL_Tools.Enums.EAlertType.TimeAlert || pParcControls.AlertType == (byte)SL_Tools.Enums.EAlertType.KilometerAndTimeAlert) &&
+                                                (pParcControls.ControlTargetType == (byte)SL_Tools.Enums.EControlTargetType.Chassis || pParcControls.ControlTargetType == (byte)SL_Tools.Enums.EControlTargetType.All)
                                                 select pParcControls.PK_PC).SingleOrDefault();
 
                                 if (!string.IsNullOrEmpty(pK_PC))

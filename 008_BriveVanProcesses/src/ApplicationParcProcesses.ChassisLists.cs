@@ -112,8 +112,8 @@ namespace BriveVan.Processes
                                             // throws if several controls qualify, which leads to
                                             // code 9.
                                             pParcControl = dbCtxtParc.P_ParcControls.Where(pParcControls => pParcControls.Code == dataFieldInfo
-                                                                                                            && (pParcControls.AlertType == 1 || pParcControls.AlertType == 4)
-                                                                                                            && (pParcControls.ControlTargetType == 2 || pParcControls.ControlTargetType == 255))
+                                                                                                            && (pParcControls.AlertType == (byte)EAlertType.TimeAlert || pParcControls.AlertType == (byte)EAlertType.KilometerAndTimeAlert)
+                                                                                                            && (pParcControls.ControlTargetType == (byte)EControlTargetType.Chassis || pParcControls.ControlTargetType == (byte)EControlTargetType.All))
                                                                                             .SingleOrDefault();
 
                                             #endregion pParcControl

@@ -67,8 +67,8 @@ namespace BriveVan.Processes
                                 // are looked up by code. SingleOrDefault throws if more than one
                                 // matches; the exception is logged below and MinValue is returned.
                                 string pK_PC = dbParc.P_ParcControls.Where(pParcControls => pParcControls.Code == dataFieldInfo &&
-                                    (pParcControls.AlertType == 1 || pParcControls.AlertType == 4) &&
-                                    (pParcControls.ControlTargetType == 4 || pParcControls.ControlTargetType == 255)).Select(pParcControls => pParcControls.PK_PC).SingleOrDefault();
+                                    (pParcControls.AlertType == (byte)EAlertType.TimeAlert || pParcControls.AlertType == (byte)EAlertType.KilometerAndTimeAlert) &&
+                                    (pParcControls.ControlTargetType == (byte)EControlTargetType.Other || pParcControls.ControlTargetType == (byte)EControlTargetType.All)).Select(pParcControls => pParcControls.PK_PC).SingleOrDefault();
                                 if (!string.IsNullOrEmpty(pK_PC))
                                 {
                                     // ProvidedDate is nullable, so a missing hardware-control row

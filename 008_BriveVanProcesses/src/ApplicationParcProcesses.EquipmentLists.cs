@@ -95,7 +95,7 @@ namespace BriveVan.Processes
                                     // SingleOrDefault throws if more than one control matches,
                                     // which ends in code 9.
                                     pParcControl = (from pParcControls in db.P_ParcControls
-                                                    where ((pParcControls.Code == dataFieldInfo) && ((pParcControls.AlertType == 1) || (pParcControls.AlertType == 4)) && ((pParcControls.ControlTargetType == 4) || (pParcControls.ControlTargetType == 255)))
+                                                    where ((pParcControls.Code == dataFieldInfo) && ((pParcControls.AlertType == (byte)SL_Tools.Enums.EAlertType.TimeAlert) || (pParcControls.AlertType == (byte)SL_Tools.Enums.EAlertType.KilometerAndTimeAlert)) && ((pParcControls.ControlTargetType == (byte)SL_Tools.Enums.EControlTargetType.Other) || (pParcControls.ControlTargetType == (byte)SL_Tools.Enums.EControlTargetType.All)))
                                                     select pParcControls).SingleOrDefault();
                                     if (pParcControl != null && !string.IsNullOrEmpty(pParcControl.PK_PC))
                                     {

@@ -135,10 +135,10 @@ namespace BriveVan.Processes
                                     // or 255 are considered; the list holds their keys.
                                     var lastDt = dbParc.P_ParcControls.Where(pParcControls =>
                                         pParcControls.Code == dataFieldInfo &&
-                                        (pParcControls.AlertType == 1 ||
-                                        pParcControls.AlertType == 4) &&
-                                        (pParcControls.ControlTargetType == 1 ||
-                                        pParcControls.ControlTargetType == 255))
+                                        (pParcControls.AlertType == (byte)EAlertType.TimeAlert ||
+                                        pParcControls.AlertType == (byte)EAlertType.KilometerAndTimeAlert) &&
+                                        (pParcControls.ControlTargetType == (byte)EControlTargetType.Tow ||
+                                        pParcControls.ControlTargetType == (byte)EControlTargetType.All))
                                         .Select(x => x.PK_PC).ToList();
 
                                     if (lastDt != null && lastDt.Count > 0)

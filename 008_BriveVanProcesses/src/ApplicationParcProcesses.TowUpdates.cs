@@ -418,7 +418,7 @@ namespace BriveVan.Processes
                                     // The control must match the code, an alert type of 1 or 4,
                                     // and a target type of 1 or 255. SingleOrDefault throws when
                                     // more than one control matches, which ends with status 9.
-                                    var pParcControl = solidParcDB1DataContext.P_ParcControls.Where(pParcControls => pParcControls.Code == dataFieldInfo && (pParcControls.AlertType == 1 || pParcControls.AlertType == 4) && (pParcControls.ControlTargetType == 1 || pParcControls.ControlTargetType == 255)).SingleOrDefault();
+                                    var pParcControl = solidParcDB1DataContext.P_ParcControls.Where(pParcControls => pParcControls.Code == dataFieldInfo && (pParcControls.AlertType == (byte)EAlertType.TimeAlert || pParcControls.AlertType == (byte)EAlertType.KilometerAndTimeAlert) && (pParcControls.ControlTargetType == (byte)EControlTargetType.Tow || pParcControls.ControlTargetType == (byte)EControlTargetType.All)).SingleOrDefault();
 
                                     if (pParcControl != null && !string.IsNullOrEmpty(pParcControl.PK_PC))
                                     {

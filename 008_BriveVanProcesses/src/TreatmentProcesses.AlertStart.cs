@@ -70,7 +70,7 @@ namespace BriveVan.Processes
             {
                 if (hardwareControl != null && parcControl != null)
                 {
-                    if (parcControl.AlertType == 1)
+                    if (parcControl.AlertType == (byte)EAlertType.TimeAlert)
                     {
                         //Date
                         if (hardwareControl.PerformedDate.Year > 1900)
@@ -81,7 +81,7 @@ namespace BriveVan.Processes
                             isSeted = true;
                         }
                     }
-                    else if (parcControl.AlertType == 2)
+                    else if (parcControl.AlertType == (byte)EAlertType.KilometerAlert)
                     {
                         //Odometer
                         if (hardwareControl.PerformedKm >= 0)
@@ -92,7 +92,7 @@ namespace BriveVan.Processes
                             isSeted = true;
                         }
                     }
-                    else if (parcControl.AlertType == 4)
+                    else if (parcControl.AlertType == (byte)EAlertType.KilometerAndTimeAlert)
                     {
                         //Odometer-date
                         if (hardwareControl.PerformedKm >= 0)
@@ -114,7 +114,7 @@ namespace BriveVan.Processes
                             isSeted = true;
                         }
                     }
-                    else if (parcControl.AlertType == 13)
+                    else if (parcControl.AlertType == (byte)EAlertType.HourAndDateAlerte)
                     {
                         //Hour
                         if (hardwareControl.PerformedTime >= 0)
@@ -135,7 +135,7 @@ namespace BriveVan.Processes
                             isSeted = true;
                         }
                     }
-                    else if (parcControl.AlertType == 11)
+                    else if (parcControl.AlertType == (byte)EAlertType.HourAlert)
                     {
                         //Hour-operation
                         if (hardwareControl.PerformedTime >= 0)

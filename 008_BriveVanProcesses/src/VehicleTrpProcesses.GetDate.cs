@@ -119,8 +119,8 @@ namespace BriveVan.Processes
                                 // Revision controls are matched by code, alert type 1 or 4, and
                                 // target type 0 or 255. More than one control can match.
                                 var listIDPC = dbParc.P_ParcControls.Where(pParcControls => pParcControls.Code == dataFieldInfo &&
-                                                                                      (pParcControls.AlertType == 1 || pParcControls.AlertType == 4) &&
-                                                                                      (pParcControls.ControlTargetType == 0 || pParcControls.ControlTargetType == 255)).Select(pParcControls => pParcControls.PK_PC).ToList();
+                                                                                      (pParcControls.AlertType == (byte)EAlertType.TimeAlert || pParcControls.AlertType == (byte)EAlertType.KilometerAndTimeAlert) &&
+                                                                                      (pParcControls.ControlTargetType == (byte)EControlTargetType.Motor || pParcControls.ControlTargetType == (byte)EControlTargetType.All)).Select(pParcControls => pParcControls.PK_PC).ToList();
                                 if (listIDPC != null && listIDPC.Count > 0)
                                 {
                                     // Each matching control is evaluated and the earliest non-null

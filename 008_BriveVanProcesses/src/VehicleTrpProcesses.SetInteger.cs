@@ -243,12 +243,12 @@ namespace BriveVan.Processes
                                 {
                                     pParcControl = dbParc.P_ParcControls.Where(pParcControls => pParcControls.Code == dataFieldInfo
                                         && (
-                                             pParcControls.AlertType == 2
-                                          || pParcControls.AlertType == 4
+                                             pParcControls.AlertType == (byte)EAlertType.KilometerAlert
+                                          || pParcControls.AlertType == (byte)EAlertType.KilometerAndTimeAlert
                                         )
                                         && (
-                                             pParcControls.ControlTargetType == 0 
-                                          || pParcControls.ControlTargetType == 255
+                                             pParcControls.ControlTargetType == (byte)EControlTargetType.Motor 
+                                          || pParcControls.ControlTargetType == (byte)EControlTargetType.All
                                         )
                                     ).SingleOrDefault<IObjectsDAL.P_ParcControl>();
 
@@ -292,12 +292,12 @@ namespace BriveVan.Processes
                                 {
                                     pParcControl = dbParc.P_ParcControls.Where(pParcControls => pParcControls.Code == dataFieldInfo
                                         && (
-                                             pParcControls.AlertType == 11
-                                          || pParcControls.AlertType == 13
+                                             pParcControls.AlertType == (byte)EAlertType.HourAlert
+                                          || pParcControls.AlertType == (byte)EAlertType.HourAndDateAlerte
                                         )
                                         && (
-                                             pParcControls.ControlTargetType == 0 
-                                          || pParcControls.ControlTargetType == 255
+                                             pParcControls.ControlTargetType == (byte)EControlTargetType.Motor 
+                                          || pParcControls.ControlTargetType == (byte)EControlTargetType.All
                                         )
                                     ).SingleOrDefault<IObjectsDAL.P_ParcControl>();
 
