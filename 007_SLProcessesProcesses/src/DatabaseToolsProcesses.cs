@@ -1952,9 +1952,9 @@ namespace SL_Processes.Processes
                                 databaseShortName = databaseShortName.Substring(0, databaseShortName.Length - 4);
                             }
 
-                            // The disk-admin role is granted before attaching. The result of that
-                            // grant is ignored, so attach is tried even if it fails.
-                            DatabaseToolsProcesses.AddRoleDiskAdminUser(userName, dbConnection);
+                            // The disk-admin role, and no other, is granted before attaching. The
+                            // result of that grant is ignored, so attach is tried even if it fails.
+                            if (!string.IsNullOrEmpty(userName)) { DatabaseToolsProcesses.ExecuteCommandTextNoSelect("EXEC sys.sp_addsrvrolemember @loginame = '" + EscapeSqlLiteral(userName) + "', @rolename = 'diskadmin'", dbConnection); }
 
                             // Only .mdf files are attached, with any letter case. Other extensions
                             // return false without running a command.
@@ -2006,7 +2006,7 @@ namespace SL_Processes.Processes
                         if (DatabaseToolsProcesses.DbConnectionIsReady(dbConnection))
                         {
 
-                            DatabaseToolsProcesses.AddRoleDiskAdminUser(userName, dbConnection);
+                            if (!string.IsNullOrEmpty(userName)) { DatabaseToolsProcesses.ExecuteCommandTextNoSelect("EXEC sys.sp_addsrvrolemember @loginame = '" + EscapeSqlLiteral(userName) + "', @rolename = 'diskadmin'", dbConnection); }
 
                             // The second argument 'true' skips UPDATE STATISTICS before detaching.
                             sqlCommandText = "sp_detach_db '" + EscapeSqlLiteral(databaseShortName) + "', 'true'";
