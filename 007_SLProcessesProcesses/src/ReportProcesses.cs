@@ -10,6 +10,7 @@ using System.Linq;
 using System.Data;
 using System.Linq.Expressions;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Data.Linq;
 using SL_Business;
 
@@ -197,15 +198,16 @@ namespace SL_Processes.Processes
             DataTable dt = null;
             bool b = true;
                 b = true;
-                // on autorise les tables générées avec des #
+                // on autorise les tables générées avec des # : les INSERT, UPDATE et DELETE sur ces tables ne sont pas comptés
+                string reqSQLChecked = string.IsNullOrEmpty(reqSQL) ? reqSQL : Regex.Replace(reqSQL, @"\b(INSERT(\s+INTO)?|UPDATE|DELETE(\s+FROM)?)\s+#", "#", RegexOptions.IgnoreCase);
             
-                if (!string.IsNullOrEmpty(reqSQL) && !reqSQL.ToUpper().Contains("CREATE TABLE #".ToUpper()) && !reqSQL.ToUpper().Contains("DROP TABLE #".ToUpper()))
+                if (!string.IsNullOrEmpty(reqSQL))
                 {
                     // les script DELETE, UPDATE ou INSERT INTO sont interdits
-                    if (reqSQL.ToUpper().Contains("xp_cmdshell".ToUpper())
-                        || reqSQL.ToUpper().Contains("DELETE".ToUpper() + " ")
-                        || reqSQL.ToUpper().Contains("UPDATE".ToUpper() + " ")
-                        || reqSQL.ToUpper().Contains("INSERT".ToUpper() + " "))
+                    if (reqSQLChecked.ToUpper().Contains("xp_cmdshell".ToUpper())
+                        || reqSQLChecked.ToUpper().Contains("DELETE".ToUpper() + " ")
+                        || reqSQLChecked.ToUpper().Contains("UPDATE".ToUpper() + " ")
+                        || reqSQLChecked.ToUpper().Contains("INSERT".ToUpper() + " "))
                     {
                         b = false;
                     }

@@ -108,6 +108,8 @@ namespace Fleet.Tests
             Assert.Equal("Brakes", Assert.Single(table.Rows.Cast<System.Data.DataRow>())[0]);
 
             Assert.Empty(reports.FillDataset(Database.CustomerId, "DELETE FROM P_ParcControl WHERE PK_PC = '" + control + "'").Tables["Etat1"].Rows);
+            // a script of temp tables is checked too (here the creation of one left in a comment)
+            Assert.Empty(reports.FillDataset(Database.CustomerId, "-- CREATE TABLE #Controls (PK_PC varchar(36))\nDELETE FROM P_ParcControl WHERE PK_PC = '" + control + "'").Tables["Etat1"].Rows);
             Assert.Equal("Brakes", Database.Run("SOLIDPARCDB1", "SELECT Label FROM P_ParcControl WHERE PK_PC = @p0", control));
         }
 
