@@ -156,31 +156,38 @@ namespace SL_Services.Services
 
             login = SessionProcesses.GetAllLogins(this.MyConnectionString);
 
-            // Only this method passes a property list to the converter. The other login getters
-            // below convert every property, including the password one.
+            // The login lists of a user, a group or a database below leave the password out the
+            // same way; GetLoginByParamUserIdAndDatabaseId and GetLoginById convert every
+            // property, including the password one.
             return ObjectConverter.GetListObjectsOutListFromInList<ILogin, SL_Business.Objects.Login>(login, listProp.ToArray());
         }
 
         public List<ILogin> GetAllLoginsByIParamUserId(string IParamUserId)
         {
             List<SL_Business.Objects.Login> login = null;
+            List<string> listProp = new List<string>(Login.AllPropertiesTsl);
+            listProp.Remove(Login.PswdTsl); // [Password] ne doit pas être renvoyé, comme dans GetAllLogins
             login = SessionProcesses.GetAllLoginsByIParamUserId(this.MyConnectionString, IParamUserId);
-            return ObjectConverter.GetListObjectsOutListFromInList<ILogin, SL_Business.Objects.Login>(login);
+            return ObjectConverter.GetListObjectsOutListFromInList<ILogin, SL_Business.Objects.Login>(login, listProp.ToArray());
         }
 
         public List<ILogin> GetAllLoginsByIGroupUsersId(string IGroupUsersId)
         {
             List<SL_Business.Objects.Login> login = null;
+            List<string> listProp = new List<string>(Login.AllPropertiesTsl);
+            listProp.Remove(Login.PswdTsl); // [Password] ne doit pas être renvoyé, comme dans GetAllLogins
             login = SessionProcesses.GetAllLoginsByIGroupUsersId(this.MyConnectionString, IGroupUsersId);
-            var result = ObjectConverter.GetListObjectsOutListFromInList<ILogin, SL_Business.Objects.Login>(login);
+            var result = ObjectConverter.GetListObjectsOutListFromInList<ILogin, SL_Business.Objects.Login>(login, listProp.ToArray());
             return result;
         }
 
         public List<ILogin> GetAllLoginsByIDatabaseId(string IDatabaseId)
         {
             List<SL_Business.Objects.Login> login = null;       
+            List<string> listProp = new List<string>(Login.AllPropertiesTsl);
+            listProp.Remove(Login.PswdTsl); // [Password] ne doit pas être renvoyé, comme dans GetAllLogins
             login = SessionProcesses.GetAllLoginsByIDatabaseId(this.MyConnectionString, IDatabaseId);
-            var result = ObjectConverter.GetListObjectsOutListFromInList<ILogin, SL_Business.Objects.Login>(login);
+            var result = ObjectConverter.GetListObjectsOutListFromInList<ILogin, SL_Business.Objects.Login>(login, listProp.ToArray());
             return result;
         }
 

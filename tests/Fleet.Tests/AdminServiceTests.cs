@@ -57,6 +57,20 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void SessionServiceGivesTheLoginsOfAUserGroupOrDatabaseWithoutTheirPassword()
+        {
+            ISessionService session = Host.Client<ISessionService>("SessionService");
+            string user = NewId(), group = NewId(), database = NewId();
+            session.SaveILoginInDb(new ILogin { ID_F_ParamUser = user, ID_F_Database = database, ID_F_GroupUsers = group, Profile = 3, Pswd = "secret" });
+
+            ILogin byUser = Assert.Single(session.GetAllLoginsByIParamUserId(user));
+            Assert.Equal(3, byUser.Profile);
+            Assert.Null(byUser.Pswd);
+            Assert.Null(Assert.Single(session.GetAllLoginsByIGroupUsersId(group)).Pswd);
+            Assert.Null(Assert.Single(session.GetAllLoginsByIDatabaseId(database)).Pswd);
+        }
+
+        [Fact]
         public void CountsOfEnterprisesPersonsAndVehiclesAreTheRowsOfTheDatabase()
         {
             string tag = NewId();
