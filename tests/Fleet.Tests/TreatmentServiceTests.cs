@@ -185,5 +185,18 @@ namespace Fleet.Tests
             foreach (string id in new[] { vehicle, other })
                 Assert.Equal("2023-03-01 E" + tag, Database.Run("SOLIDDB1", "SELECT to_char(DateEntry, 'YYYY-MM-DD') || ' ' || ID_FE_Enterprise FROM F_Vehicle WHERE PK_FV = @p0 AND Description = VRN", id));
         }
+
+        [Fact]
+        public void RepairOrderLineIsSavedWithTheCostOfItsChangedCountAndClearedFixedCost()
+        {
+            ITreatmentService treatments = Treatments();
+            IRepairOrderLine line = new IRepairOrderLine { ID_RepairOrder = NewId(), ArticleCount = 2, ArticleForcingPrice = 15, WorkDuration = 1.5, HourCost = 40, FixedCost = 200 };
+            Assert.Equal(200, line.ExpectedCost);
+            line.FixedCost = 0;
+            Assert.Equal(90, line.ExpectedCost);
+            line.ArticleCount = 3;
+
+            Assert.Equal(105, treatments.GetRepairOrderLineById(Database.CustomerId, treatments.SaveRepairOrderLineInDb(Database.CustomerId, line)).ExpectedCost);
+        }
     }
 }

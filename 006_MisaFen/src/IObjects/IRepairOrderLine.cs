@@ -262,9 +262,9 @@ namespace MisaFen.IObjects
 		public double ExpectedCost
 		{
 			// The getter also writes the stored value. A nonzero FixedCost always wins. Otherwise
-			// the value is recomputed only while it is 0 or below, and once positive it is kept
-			// even if the inputs change. Example: 2 articles at 15 plus 1.5 hours at 40 gives 30 +
-			// 60 = 90.
+			// the value is recomputed from the inputs each time a cost input applies, and the
+			// stored value is kept only when none does. Example: 2 articles at 15 plus 1.5 hours
+			// at 40 gives 30 + 60 = 90.
 			get { 
 
 				if(_FixedCost != 0)
@@ -272,7 +272,7 @@ namespace MisaFen.IObjects
 					_expectedCost = _FixedCost;
 				}
 				else
-				if (_expectedCost <= 0 && (ArticleCount > 0 && ArticleForcingPrice>0 || WorkDuration>0 && HourCost!=0))
+				if (ArticleCount > 0 && ArticleForcingPrice>0 || WorkDuration>0 && HourCost!=0)
 				{
 					double hourly = 0;
 					// Parts count only when both quantity and price are positive.
@@ -292,8 +292,8 @@ namespace MisaFen.IObjects
 			}
 			set
 			{
-				// Stored as given. A later get replaces it when FixedCost is nonzero, or when it
-				// is 0 or below and a cost input applies.
+				// Stored as given. A later get replaces it when FixedCost is nonzero, or when a
+				// cost input applies.
 				_expectedCost = value;
 				PropertyChangedEvent?.Invoke(this, new ComponentModel.PropertyChangedEventArgs("ExpectedCost"));
 			}
