@@ -449,19 +449,24 @@ namespace SL_Processes.Processes
                                         int dbParcVersion = 0;
 
                                         databaseName = "SOLIDPARCDB" + dbNumber.ToString();
-                                        // This call overwrites canNotUpdateDatabase with the value
-                                        // read for the SOLIDPARCDB database. The SOLIDDB value has
-                                        // already been checked above.
-                                        connectionResult = TestNewConnectionToDatabase(serverName, windowsAuthentification, userName, userPswd, ref dbParcVersion, databaseName, ref canNotUpdateDatabase);
+                                        // The SOLIDPARCDB version is read from its own description
+                                        // table (P_DescriptionPA), as TestNewConnectionToDatabase
+                                        // would read the SOLIDDB one under this name.
+                                        connectionStringTest = DatabaseToolsProcesses.GetConnectionsStringFromConnectionInfo(serverName, windowsAuthentification, userName, userPswd, databaseName);
+                                        if (TestSolidParamConnection(connectionStringTest) && DatabaseToolsProcesses.TableExistOnDatabase(serverName, windowsAuthentification, userName, userPswd, databaseName, "P_DescriptionPA"))
+                                        {
+                                            DescriptionPA descriptionParc = LoadDescriptionPA(new AppConnectionString(connectionStringTest));
+                                            dbParcVersion = descriptionParc != null ? descriptionParc.Version : 589;
+                                        }
                                         // When no SOLIDPARCDB database answers, its connection
-                                        // string stays empty and version 0 is passed to
-                                        // ConvertSolidDBxx.
+                                        // string stays empty and the SOLIDDB version is passed in
+                                        // its place to ConvertSolidDBxx.
                                         if (dbParcVersion > 0)
                                         {
                                             connectionStringSolidParc = DatabaseToolsProcesses.GetConnectionsStringFromConnectionInfo(serverName, windowsAuthentification, userName, userPswd, databaseName);
                                         }
 
-                                        actionIsOk = ConvertSolidDBxx(dbVersion, dbParcVersion, dbNumber, connectionStringSolidParam, connectionStringSolidDb, connectionStringSolidParc, connectionStringSolidTmp, connectionStringFenvaRo, pathIncludeScriptsUpdates, pathIncludeScriptsMaintenance);
+                                        actionIsOk = ConvertSolidDBxx(dbVersion, dbParcVersion > 0 ? dbParcVersion : dbVersion, dbNumber, connectionStringSolidParam, connectionStringSolidDb, connectionStringSolidParc, connectionStringSolidTmp, connectionStringFenvaRo, pathIncludeScriptsUpdates, pathIncludeScriptsMaintenance);
                                     }
                                 }
                             }

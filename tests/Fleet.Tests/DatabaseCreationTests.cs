@@ -68,6 +68,31 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void DatabaseServiceConvertsAFleetDatabaseThatIsBehindItsCustomerDatabase()
+        {
+            IDatabaseService databases = Host.Client<IDatabaseService>("DatabaseService");
+            string scripts = Path.Combine(Db, "Scripts"), maintenance = Path.Combine(Db, "Maintenance");
+            string updates = Path.Combine(Path.GetTempPath(), "DatabaseCreationTests", Guid.NewGuid().ToString("N"));
+            // the fleet scripts of the last version: one table more
+            Directory.CreateDirectory(Path.Combine(updates, "V589"));
+            File.WriteAllText(Path.Combine(updates, "V589", "SPA_Converted.sql"), "CREATE TABLE dbo.T_Converted (PK_TC text PRIMARY KEY)");
+            try
+            {
+                Assert.True(databases.DBActions(1, Database.Server, false, "dbuser", "solid", "9005", scripts, string.Empty, maintenance, ServerConnection + "Initial Catalog=SOLIDPARAM;"));
+                Assert.Equal("SOLIDPARCDB9005", databases.CreateSolidParcDBxxx(string.Empty, "SOLIDDB9005", true, scripts, ServerConnection, null));
+                Database.Run("SOLIDPARCDB9005", "UPDATE P_DescriptionPA SET Version = 588");
+
+                Assert.True(databases.DBActions(2, Database.Server, false, "dbuser", "solid", "SOLIDDB9005", scripts, updates, maintenance, ServerConnection + "Initial Catalog=SOLIDPARAM;"));
+                Assert.Equal(589, Database.Run("SOLIDPARCDB9005", "SELECT Version FROM P_DescriptionPA"));
+            }
+            finally
+            {
+                Database.Run("SOLIDPARAM", "DELETE FROM F_Database WHERE ShortName IN ('SOLIDDB9005', 'SOLIDPARCDB9005')");
+                databases.DeleteDatabase("SOLIDDB9005", ServerConnection);
+            }
+        }
+
+        [Fact]
         public void DatabaseServiceRebuildsTheIndexesOfACustomersDatabases()
         {
             IDatabaseService databases = Host.Client<IDatabaseService>("DatabaseService");
