@@ -150,8 +150,8 @@ namespace BriveVan.Processes
                                             // list are skipped.
                                             if (result == null)
                                             {
-                                                result = dbParc.F_Tows.Where(fTows => fTows.PK_FT == towId).Select(fTows =>
-                                                (DateTime?)null).FirstOrDefault();
+                                                result = dbParc.F_HardwareControls.Where(fHC => fHC.ID_ParcControl == pParcControls &&
+                                                fHC.ID_Hardware == towId).Select(fHC => fHC.ProvidedDate).FirstOrDefault();
                                             }
                                         });
                                     }

@@ -166,6 +166,19 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void TowControlDatesAreWrittenAndReadBack()
+        {
+            IApplicationParcService parc = Parc();
+            string tag = Tag(), control = NewId();
+            List<string> tows = new[] { "TE-", "TF-" }.Select(prefix => parc.CreateTow(Database.CustomerId, prefix + tag, "C" + tag, prefix + "P" + tag)).ToList();
+            Parcs("INSERT INTO P_ParcControl (PK_PC, Code, AlertType, ControlTargetType) VALUES (@p0, @p1, 1, 1)", control, "CD" + tag);
+            tows.ForEach(tow => Parcs("INSERT INTO F_HardwareControl (PK_HC, ID_ParcControl, ID_Hardware) VALUES (@p0, @p1, @p2)", NewId(), control, tow));
+
+            Assert.Equal(new[] { 0, 0 }, tows.Select((tow, i) => parc.SetDataTypeFileInfoTow(Database.CustomerId, tow, ESSDataFieldTow.ControlDateParc, new DateTime(2024, 6, 10 + i), "CD" + tag)));
+            Assert.Equal(new[] { new DateTime(2024, 6, 10), new DateTime(2024, 6, 11) }, tows.Select(tow => parc.GetTowInfoByESSDataFieldDt(Database.CustomerId, tow, ESSDataFieldTow.ControlDateParc, "CD" + tag)));
+        }
+
+        [Fact]
         public void ControlsKeepTheirPlanificationDelayWhenSaved()
         {
             IApplicationParcService parc = Parc();
