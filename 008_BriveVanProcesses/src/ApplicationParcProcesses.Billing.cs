@@ -401,12 +401,11 @@ namespace BriveVan.Processes
 
             Dictionary<string, object> paramWhere = new Dictionary<string, object>();
             paramWhere.Add(OtherExpense.ID_DriverFullStr, personId);
-            // Both conditions compare EffectivePeriodBegin, so only expenses whose period starts
-            // between begin and end are returned. This is not an overlap test like the one used in
-            // the material period lookup. The keys open "and (" without closing it, so the DAO is
-            // expected to balance the parenthesis.
+            // The same overlap test as in the material period lookup: an expense is kept when its
+            // period begins on or before end and ends on or after begin. The keys open "and ("
+            // without closing it, so the DAO is expected to balance the parenthesis.
             paramWhere.Add("and (" + OtherExpense.EffectivePeriodBeginFullStr + " <= ", end);
-            paramWhere.Add("and (" + OtherExpense.EffectivePeriodBeginFullStr + " >= ", begin);
+            paramWhere.Add("and (" + OtherExpense.EffectivePeriodEndFullStr + " >= ", begin);
             listOtherExpense = OtherExpenseDao.GetByParams<OtherExpense>(appConn, null, null, paramWhere, null, null);
 
             return listOtherExpense;

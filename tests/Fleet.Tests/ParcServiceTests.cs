@@ -179,6 +179,17 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void OtherExpensesOfAPersonRunningIntoThePeriodAreListed()
+        {
+            IApplicationParcService parc = Parc();
+            string person = NewId();
+            List<string> expenses = new[] { new DateTime(2024, 5, 20), new DateTime(2024, 6, 5) }.Select(begin => parc.SaveOtherExpenseInDb(Database.CustomerId,
+                new IOtherExpenses { ID_Driver = person, EffectivePeriodBegin = begin, EffectivePeriodEnd = begin.AddDays(20) })).ToList();
+
+            Assert.Equal(expenses.OrderBy(id => id), parc.GetAllOtherExpensesForPersonIdInPeriodOfDb(Database.CustomerId, person, new DateTime(2024, 6, 1), new DateTime(2024, 6, 30)).Select(expense => expense.PkId).OrderBy(id => id));
+        }
+
+        [Fact]
         public void ControlsKeepTheirPlanificationDelayWhenSaved()
         {
             IApplicationParcService parc = Parc();
