@@ -68,11 +68,10 @@ namespace BriveVan.Processes
                         // as never expiring.
                         if (dt1.Ticks > SL_ToolsSLV.Constants.EmptyValues.DATETIME.Ticks)
                         {
-                            // The dt1 pass requires the card to have been sold on or after dt1,
-                            // while the dt2 pass requires it sold on or before dt2. Changing
-                            // either comparison changes which card wins when both dates are set.
+                            // Each pass keeps the cards valid on its date: sold on or before it
+                            // and not expired before it.
                             list = listC.FindAll(
-                                 c => c.ValidityBegin >= dt1
+                                 c => c.ValidityBegin <= dt1
                                  && (c.ValidityEnd <= SL_ToolsSLV.Constants.EmptyValues.DATETIME || c.ValidityEnd >= dt1)
                              );
                         }

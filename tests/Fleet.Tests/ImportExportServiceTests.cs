@@ -212,6 +212,25 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void AFuelLineTakesTheVehicleItsCardServedOnTheDayOfTheLine()
+        {
+            string mark, directory = Folder("FuelCard", out mark), importFile = Path.Combine(directory, "import.csv");
+            ISolidClientWebService client = Host.Client<ISolidClientWebService>("SolidClientWebService");
+            List<string> vehicles = new[] { "1", "2" }.Select(n => client.CreateVehicle(Database.CustomerId, "F-" + mark + n, "F" + n, "P-F" + mark + n)).ToList();
+            string card = new Random().Next(100000000, 999999999).ToString();
+            // one card number: the first vehicle's until March, the second one's from April on
+            Database.Run("SOLIDPARCDB1", "INSERT INTO F_AccreditedCard (PK_AC, ID_Material, Number, ValidityBegin, ValidityEnd, DieselService) VALUES (@p0, @p1, @p2, @p3, @p4, true)",
+                Guid.NewGuid().ToString(), vehicles[0], card, new DateTime(2024, 1, 1), new DateTime(2024, 3, 31));
+            Database.Run("SOLIDPARCDB1", "INSERT INTO F_AccreditedCard (PK_AC, ID_Material, Number, ValidityBegin, DieselService) VALUES (@p0, @p1, @p2, @p3, true)",
+                Guid.NewGuid().ToString(), vehicles[1], card, new DateTime(2024, 4, 1));
+            // vehicle card, taking time, volume
+            File.WriteAllLines(importFile, new[] { card + ";2024-02-10T10:00:00;51", card + ";2024-05-10T10:00:00;52" });
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportFuelLineFromConfig(ParcId, Config(new FuelLineImportExport(), 2, 2, 7, 6), importFile, directory));
+            Assert.Equal(vehicles, new[] { 51, 52 }.Select(volume => (string)Database.Run("SOLIDPARCDB1", "SELECT ID_Vehicle FROM R_FuelLine WHERE ID_Vehicle IN (@p0, @p1) AND Volume = @p2", vehicles[0], vehicles[1], volume)));
+        }
+
+        [Fact]
         public void GateLinesAreSavedAgainAndTheReplayAnswersTrue()
         {
             Database.Run("SOLIDPARCDB1", "INSERT INTO R_GateLine (PK_RGL, VRN, ExitDate, Amount) VALUES (@p0, @p1, @p2, @p3)", Guid.NewGuid().ToString(), "G1", new DateTime(2024, 5, 1), 12.5);
