@@ -977,6 +977,7 @@ namespace BriveVan.Processes
                                                         restoLine += lineReadTosave.TakingTime.ToString(FormatStringValues.DefaultInstance.GetFormatString(FormatStringValues.FormatStringsEnum.ShortDateTime));
                                                         restoLine += "; VRN = " + lineReadTosave.VRN;
                                                         result.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(new IImportExportErrorData { LineNumber = line, DataInformation = restoLine }, EImportExportError.ExistingLineInDb));
+                                                        lineReadTosave = null;
                                                     }
                                                 }
                                             }
@@ -998,9 +999,8 @@ namespace BriveVan.Processes
                                 else
                                 {
                                     // A line with a vehicle id already set is reported as Err07
-                                    // when it already exists or has neither VRN nor vehicle. It is
-                                    // still added to the save list below, because lineReadTosave
-                                    // is not cleared here.
+                                    // and not saved when it already exists or has neither VRN nor
+                                    // vehicle.
                                     lineReadTosave = ObjectConverter.GetOutObjectFromInObject<IFuelLine, FuelLine>(lineRead);
                                     if (TreatmentDao.IsExistingFuelLineInDb(parcConn, lineReadTosave.VRN, lineReadTosave.ID_Vehicle, lineReadTosave.TakingTime) ||
                                             (String.IsNullOrEmpty(lineReadTosave.VRN) && String.IsNullOrEmpty(lineReadTosave.ID_Vehicle)))
@@ -1009,6 +1009,7 @@ namespace BriveVan.Processes
                                         restoLine += lineReadTosave.TakingTime.ToString(FormatStringValues.DefaultInstance.GetFormatString(FormatStringValues.FormatStringsEnum.ShortDateTime));
                                         restoLine += "; VRN = " + lineReadTosave.VRN;
                                         result.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(new IImportExportErrorData { LineNumber = line, DataInformation = restoLine }, EImportExportError.ExistingLineInDb));
+                                        lineReadTosave = null;
                                     }
                                 }
 

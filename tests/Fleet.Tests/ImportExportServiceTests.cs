@@ -231,6 +231,21 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void KeyBoxLinesImportedAgainAreReportedAndNotStoredTwice()
+        {
+            string mark, directory = Folder("KeyBox", out mark), importFile = Path.Combine(directory, "import.csv");
+            IImportExportService service = Host.Client<IImportExportService>("ImportExportService");
+            Host.Client<ISolidClientWebService>("SolidClientWebService").CreateVehicle(Database.CustomerId, "K" + mark, "K1", "P-K" + mark);
+            // registration, taking time, volume, source (4: key box)
+            File.WriteAllLines(importFile, new[] { "K" + mark + ";2024-05-01T08:00:00;50;4", "K" + mark + ";2024-05-01T09:00:00;60;4" });
+            FuelLineImportExport config = Config(new FuelLineImportExport(), 2, 23, 7, 6, 33);
+
+            Assert.True(service.ImportFuelLineFromConfig(ParcId, config, importFile, directory));
+            Assert.False(service.ImportFuelLineFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM R_FuelLine WHERE VRN = @p0", "K" + mark)));
+        }
+
+        [Fact]
         public void GateLinesAreSavedAgainAndTheReplayAnswersTrue()
         {
             Database.Run("SOLIDPARCDB1", "INSERT INTO R_GateLine (PK_RGL, VRN, ExitDate, Amount) VALUES (@p0, @p1, @p2, @p3)", Guid.NewGuid().ToString(), "G1", new DateTime(2024, 5, 1), 12.5);
