@@ -17,9 +17,9 @@ namespace BriveVan.Processes
     {
         #region Delete Methods
         /// <summary>
-        /// Deletes the stored addresses linked to linkId. It does nothing when linkId or the
-        /// connection string is empty. Errors are logged and swallowed, so callers cannot tell
-        /// whether the rows were deleted.
+        /// Deletes the stored addresses of the link type eAddressLinkType linked to linkId. It
+        /// does nothing when linkId or the connection string is empty. Errors are logged and
+        /// swallowed, so callers cannot tell whether the rows were deleted.
         /// </summary>
         public void DeleteAllAddressByEAddressLinkType(AppConnectionString solidConn, string linkId, byte eAddressLinkType)
         {
@@ -36,9 +36,9 @@ namespace BriveVan.Processes
                     if ((!string.IsNullOrEmpty(dbConnectionString)))
                     {
                         dC = new DataClasses1SolidDB1DataContext(dbConnectionString);
-                        // Every address row whose ID_LINK equals linkId is removed.
-                        // eAddressLinkType does not narrow the selection.
-                        qC = dC.C_ObjectAddresses.Where(cObjectAddresses => cObjectAddresses.ID_LINK == linkId);
+                        // Every address row whose ID_LINK equals linkId and whose link type is
+                        // eAddressLinkType is removed.
+                        qC = dC.C_ObjectAddresses.Where(cObjectAddresses => cObjectAddresses.ID_LINK == linkId && cObjectAddresses.AddressLinkType == eAddressLinkType);
                         if ((qC != null && qC.Count() > 0))
                             lstCObjectAddress = qC.ToList();
                         if ((lstCObjectAddress != null && lstCObjectAddress.Count > 0))

@@ -141,6 +141,20 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void AddressesOfALinkAreDeletedForTheLinkTypeGivenOnly()
+        {
+            string link = NewId();
+            foreach (byte type in new[] { (byte)EAddressLinkType.Person, (byte)EAddressLinkType.Vehicle })
+            {
+                Database.Customer("INSERT INTO C_ObjectAddress (PK_COA, ID_Address, ID_LINK, AddressLinkType) VALUES (@p0, @p1, @p2, @p3)", NewId(), NewId(), link, type);
+            }
+
+            Treatments().DeleteAllAddressByEAddressLinkType(Database.CustomerId, link, (byte)EAddressLinkType.Person);
+
+            Assert.Equal(((byte)EAddressLinkType.Vehicle).ToString(), Database.Run("SOLIDDB1", "SELECT string_agg(AddressLinkType::text, ',') FROM C_ObjectAddress WHERE ID_LINK = @p0", link));
+        }
+
+        [Fact]
         public void CalendarDaysOfImmobilizationsTakeTheirTypeByHalfDay()
         {
             ITreatmentService treatments = Treatments();
