@@ -207,6 +207,14 @@ namespace BriveVan.Processes
                                                     listR_CalDatasOfPerson.Add(rCalDatas[0]);
                                                 }
                                             }
+                                            // The day's record takes the totals of the day's
+                                            // bonuses, written by the save of the person's records
+                                            // below; a deleted bonus counts 0.
+                                            if (rCalDatas != null)
+                                            {
+                                                rCalDatas[0].Bonus_Auto = listR_BonusesOfPersonOdDay.FindAll(rb => !rb.Manual).Sum(rb => rb.Amount);
+                                                rCalDatas[0].Bonus_Manuel = listR_BonusesOfPersonOdDay.FindAll(rb => rb.Manual).Sum(rb => rb.Amount);
+                                            }
                                         });
 
                                         // All of the person's daily records are saved before the

@@ -150,6 +150,21 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void DeleteServiceTakesTheDeletedBonusesOutOfTheDailyRecordsAndDeletesTheDaysTheyEmptied()
+        {
+            string driver = NewPerson();
+            DateTime first = new DateTime(2029, 6, 4), second = first.AddDays(1);
+            Database.Customer("INSERT INTO R_Bonuses (PK_RB, ID_Person, Day, Amount, Manual) VALUES (@p0, @p1, @p2, 10, false), (@p3, @p1, @p4, 5, true)", NewId(), driver, first, NewId(), second);
+            // the second day holds a control besides its bonus
+            Database.Customer("INSERT INTO R_CalDatas (PK_RCD, ID_F_Person, Day, Bonus_Auto, Bonus_Manuel, ControledDay) VALUES (@p0, @p1, @p2, 10, 0, false), (@p3, @p1, @p4, 0, 5, true)", NewId(), driver, first, NewId(), second);
+
+            Host.Client<IDeleteService>("DeleteService").PrepareAllTCalActivitiesOfDriver(Database.CustomerId, driver, first, second, false);
+
+            Assert.Equal(0, Count("SOLIDDB1", "SELECT COUNT(*) FROM R_Bonuses WHERE ID_Person = @p0", driver));
+            Assert.Equal("05 0 0", Database.Run("SOLIDDB1", "SELECT string_agg(to_char(Day, 'DD') || ' ' || Bonus_Auto || ' ' || Bonus_Manuel, ',') FROM R_CalDatas WHERE ID_F_Person = @p0", driver));
+        }
+
+        [Fact]
         public void DeleteServiceDeletesTheMdtpActivitiesOfAListOfDriversAndAnswersWhetherItDid()
         {
             string driver = NewPerson(), vehicle = NewId();
