@@ -430,6 +430,21 @@ namespace BriveVan.Processes
                                 // without a vehicle for a later run.
                                 fln.ID_Vehicle = vehicleParc.PkId;
                                 listFuelLineToSave.Add(fln);
+                                // The odometer is taken from the line as the import does for a
+                                // line of the file, on the activated vehicle loaded with its
+                                // odometer (a vehicle found by its card comes without it).
+                                VehicleParc vehicleOdometer = listVehicleParc.Find(v => v != null && v.PkId == vehicleParc.PkId);
+                                if (IFuelLine.FuelLineUpdateVehicleOdometer && vehicleOdometer != null
+                                    && (IFuelLine.FuelLineUpdateVehicleInfOdometer || fln.OdometerValue > vehicleOdometer.OdometerKm)
+                                    && vehicleProcesses.ValidOdometerNewValue(fln.OdometerValue, vehicleOdometer.OdometerKm, fln.TakingTime, vehicleOdometer.DateUpdateOdometer, vehicleOdometer.OdometerInDay, IFuelLine.FuelLineUpdateVehicleInfOdometer))
+                                {
+                                    vehicleOdometer.OdometerKm = fln.OdometerValue;
+                                    vehicleOdometer.DateUpdateOdometer = fln.TakingTime;
+                                    if (!listVehicleParcToUpdateOdometer.Contains(vehicleOdometer))
+                                    {
+                                        listVehicleParcToUpdateOdometer.Add(vehicleOdometer);
+                                    }
+                                }
                             }
                         });
                         if (listFuelLineToSave != null && listFuelLineToSave.Count > 0)

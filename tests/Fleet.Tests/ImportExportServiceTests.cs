@@ -212,6 +212,26 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void AStoredFuelLineThatAnImportLinksToItsVehicleGivesTheVehicleItsOdometerWhenTheSettingAsksIt()
+        {
+            string mark, directory = Folder("FuelOdometer", out mark), importFile = Path.Combine(directory, "import.csv");
+            string vehicle = Host.Client<ISolidClientWebService>("SolidClientWebService").CreateVehicle(Database.CustomerId, "O" + mark, "O" + mark, "P-O" + mark);
+            Database.Run("SOLIDPARCDB1", "INSERT INTO R_FuelLine (PK_RFL, VRN, TakingTime, OdometerValue, Volume, InputTypeSource) VALUES (@p0, @p1, @p2, 15000, 30, 1)", Guid.NewGuid().ToString(), "O" + mark, new DateTime(2024, 6, 1, 8, 0, 0));
+            File.WriteAllText(importFile, string.Empty);
+
+            IFuelLine.FuelLineUpdateVehicleOdometer = true;
+            try
+            {
+                Host.Client<IImportExportService>("ImportExportService").ImportFuelLineFromConfig(ParcId, Config(new FuelLineImportExport(), 2, 23, 7, 6, 5, 22, 17), importFile, directory);
+            }
+            finally
+            {
+                IFuelLine.FuelLineUpdateVehicleOdometer = false;
+            }
+            Assert.Equal(vehicle + " 15000", Database.Run("SOLIDPARCDB1", "SELECT f.ID_Vehicle || ' ' || v.OdometerKm FROM R_FuelLine f JOIN F_Vehicle v ON v.PK_FV = f.ID_Vehicle WHERE f.VRN = @p0", "O" + mark));
+        }
+
+        [Fact]
         public void GateLinesAreSavedAgainAndTheReplayAnswersTrue()
         {
             Database.Run("SOLIDPARCDB1", "INSERT INTO R_GateLine (PK_RGL, VRN, ExitDate, Amount) VALUES (@p0, @p1, @p2, @p3)", Guid.NewGuid().ToString(), "G1", new DateTime(2024, 5, 1), 12.5);
