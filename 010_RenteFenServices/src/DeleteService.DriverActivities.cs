@@ -151,16 +151,16 @@ namespace RenteFen.Services
                     dSourceDataReturn = dSourceDataReturn.Where(d => d.AuditTimeStamp >= beginDate && d.AuditTimeStamp <= endDate)
                                                          .Distinct().ToList();
                     taListRowCalActToDelete = taListRowCalActToDelete.Where(t =>
-                        t.BeginDate >= beginDate || t.BeginDate <= endDate || t.EndTime >= beginDate || t.EndTime <= endDate ||
+                        t.BeginDate >= beginDate && t.BeginDate <= endDate || t.EndTime >= beginDate && t.EndTime <= endDate ||
                         t.AuditTimeStamp >= beginDate && t.AuditTimeStamp <= endDate)
                                                                                                 .Distinct().ToList();
 
                     // An activity is kept when it starts inside the period, or when its end
-                    // (BeginDateDrive plus TotalDurationW minutes) is at or before endDate. A
+                    // (BeginDateDrive plus TotalDurationW minutes) is inside it. A
                     // start of 08:00 with 90 minutes ends at 09:30.
                     taActToDelete = taActToDelete.Where(t =>
                         t.BeginDate >= beginDate && t.BeginDate <= endDate ||
-                        t.EndDate <= endDate
+                        t.EndDate >= beginDate && t.EndDate <= endDate
                                                 ).Distinct().ToList();
                 }
 

@@ -150,6 +150,26 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void DeleteServiceDeletesTheManualActivitiesOfAListOfDriversInThePeriodGivenOnly()
+        {
+            string driver = NewPerson();
+            foreach (DateTime start in new[] { Day.AddDays(-20), Day, Day.AddDays(20) })
+            {
+                string row = NewId();
+                Database.Customer("INSERT INTO R_CalActivity (PK_RCA, Day, BeginDate, EndTime, ID_F_Person, AuditTimeStamp) VALUES (@p0, @p1, @p2, @p3, @p4, @p3)", row, start.Date, start, start.AddHours(8), driver);
+                Database.Customer("INSERT INTO T_CalActivity (PK_TCA, Day, BeginDate, EndDate, ID_F_Person, TypeDataSource, ID_R_CalActivity) VALUES (@p0, @p1, @p2, @p3, @p4, 7, @p5)", NewId(), start.Date, start, start.AddHours(8), driver, row);
+            }
+            IDeleteService deletes = Host.Client<IDeleteService>("DeleteService");
+            DateTime begin = DateTime.MinValue, end = DateTime.MinValue;
+
+            deletes.DeleteManualActivitiesOfDriverList(Database.CustomerId, new List<string> { driver }, Day.Date, Day.Date.AddDays(5), ref begin, ref end, false, true);
+
+            Assert.Equal(new[] { Day.Date, Day.Date.AddDays(1).AddSeconds(-1) }, new[] { begin, end });
+            Assert.Equal(2, Count("SOLIDDB1", "SELECT COUNT(*) FROM R_CalActivity WHERE ID_F_Person = @p0 AND BeginDate <> @p1", driver, Day));
+            Assert.Equal(2, Count("SOLIDDB1", "SELECT COUNT(*) FROM T_CalActivity WHERE ID_F_Person = @p0 AND BeginDate <> @p1", driver, Day));
+        }
+
+        [Fact]
         public void DeleteServiceDeletesTheMdtpActivitiesOfAListOfDriversAndAnswersWhetherItDid()
         {
             string driver = NewPerson(), vehicle = NewId();
