@@ -336,8 +336,8 @@ namespace BriveVan.Processes
 
         /// <summary>
         /// Overload for an object that is already a VehicleParc. It skips the code default and
-        /// ControlData. Here the image check runs on the source object only when the conversion
-        /// succeeds.
+        /// ControlData. As there, the image check runs on the source object before the main
+        /// database copy is made.
         /// </summary>
         public string SaveVehicleParcInDb(AppConnectionString parcConn, AppConnectionString dbConn, VehicleParc vehSaved)
         {
@@ -346,10 +346,10 @@ namespace BriveVan.Processes
 
             if (vehSaved != null)
             {
+                VehicleParc.ControlEmptyImage(vehSaved);
                 VehicleTrp vehTrpListUpdated = vehSaved.GetOutObjectFromInObject<VehicleTrp, VehicleParc>();
                 if (vehTrpListUpdated != null)
                 {
-                    VehicleParc.ControlEmptyImage(vehSaved);
                     if (VehicleDao.Save<VehicleTrp>(ref vehTrpListUpdated, dbConn))
                     {
                         if (string.IsNullOrEmpty(vehSaved.PkId))
