@@ -1954,7 +1954,10 @@ namespace SL_Processes.Processes
 
                             // The disk-admin role, and no other, is granted before attaching. The
                             // result of that grant is ignored, so attach is tried even if it fails.
-                            if (!string.IsNullOrEmpty(userName)) { DatabaseToolsProcesses.ExecuteCommandTextNoSelect("EXEC sys.sp_addsrvrolemember @loginame = '" + EscapeSqlLiteral(userName) + "', @rolename = 'diskadmin'", dbConnection); }
+                            if (!string.IsNullOrEmpty(userName))
+                            {
+                                DatabaseToolsProcesses.ExecuteCommandTextNoSelect("EXEC sys.sp_addsrvrolemember @loginame = '" + EscapeSqlLiteral(userName) + "', @rolename = 'diskadmin'", dbConnection);
+                            }
 
                             // Only .mdf files are attached, with any letter case. Other extensions
                             // return false without running a command.
@@ -2006,7 +2009,10 @@ namespace SL_Processes.Processes
                         if (DatabaseToolsProcesses.DbConnectionIsReady(dbConnection))
                         {
 
-                            if (!string.IsNullOrEmpty(userName)) { DatabaseToolsProcesses.ExecuteCommandTextNoSelect("EXEC sys.sp_addsrvrolemember @loginame = '" + EscapeSqlLiteral(userName) + "', @rolename = 'diskadmin'", dbConnection); }
+                            if (!string.IsNullOrEmpty(userName))
+                            {
+                                DatabaseToolsProcesses.ExecuteCommandTextNoSelect("EXEC sys.sp_addsrvrolemember @loginame = '" + EscapeSqlLiteral(userName) + "', @rolename = 'diskadmin'", dbConnection);
+                            }
 
                             // The second argument 'true' skips UPDATE STATISTICS before detaching.
                             sqlCommandText = "sp_detach_db '" + EscapeSqlLiteral(databaseShortName) + "', 'true'";
