@@ -150,6 +150,41 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void DeleteServiceDeletesTheManualActivitiesOfAListOfDriversInThePeriodGivenOnly()
+        {
+            string driver = NewPerson();
+            foreach (DateTime start in new[] { Day.AddDays(-20), Day, Day.AddDays(20) })
+            {
+                string row = NewId();
+                Database.Customer("INSERT INTO R_CalActivity (PK_RCA, Day, BeginDate, EndTime, ID_F_Person, AuditTimeStamp) VALUES (@p0, @p1, @p2, @p3, @p4, @p3)", row, start.Date, start, start.AddHours(8), driver);
+                Database.Customer("INSERT INTO T_CalActivity (PK_TCA, Day, BeginDate, EndDate, ID_F_Person, TypeDataSource, ID_R_CalActivity) VALUES (@p0, @p1, @p2, @p3, @p4, 7, @p5)", NewId(), start.Date, start, start.AddHours(8), driver, row);
+            }
+            IDeleteService deletes = Host.Client<IDeleteService>("DeleteService");
+            DateTime begin = DateTime.MinValue, end = DateTime.MinValue;
+
+            deletes.DeleteManualActivitiesOfDriverList(Database.CustomerId, new List<string> { driver }, Day.Date, Day.Date.AddDays(5), ref begin, ref end, false, true);
+
+            Assert.Equal(new[] { Day.Date, Day.Date.AddDays(1).AddSeconds(-1) }, new[] { begin, end });
+            Assert.Equal(2, Count("SOLIDDB1", "SELECT COUNT(*) FROM R_CalActivity WHERE ID_F_Person = @p0 AND BeginDate <> @p1", driver, Day));
+            Assert.Equal(2, Count("SOLIDDB1", "SELECT COUNT(*) FROM T_CalActivity WHERE ID_F_Person = @p0 AND BeginDate <> @p1", driver, Day));
+        }
+
+        [Fact]
+        public void DeleteServiceTakesTheDeletedBonusesOutOfTheDailyRecordsAndDeletesTheDaysTheyEmptied()
+        {
+            string driver = NewPerson();
+            DateTime first = new DateTime(2029, 6, 4), second = first.AddDays(1);
+            Database.Customer("INSERT INTO R_Bonuses (PK_RB, ID_Person, Day, Amount, Manual) VALUES (@p0, @p1, @p2, 10, false), (@p3, @p1, @p4, 5, true)", NewId(), driver, first, NewId(), second);
+            // the second day holds a control besides its bonus
+            Database.Customer("INSERT INTO R_CalDatas (PK_RCD, ID_F_Person, Day, Bonus_Auto, Bonus_Manuel, ControledDay) VALUES (@p0, @p1, @p2, 10, 0, false), (@p3, @p1, @p4, 0, 5, true)", NewId(), driver, first, NewId(), second);
+
+            Host.Client<IDeleteService>("DeleteService").PrepareAllTCalActivitiesOfDriver(Database.CustomerId, driver, first, second, false);
+
+            Assert.Equal(0, Count("SOLIDDB1", "SELECT COUNT(*) FROM R_Bonuses WHERE ID_Person = @p0", driver));
+            Assert.Equal("05 0 0", Database.Run("SOLIDDB1", "SELECT string_agg(to_char(Day, 'DD') || ' ' || Bonus_Auto || ' ' || Bonus_Manuel, ',') FROM R_CalDatas WHERE ID_F_Person = @p0", driver));
+        }
+
+        [Fact]
         public void DeleteServiceDeletesTheMdtpActivitiesOfAListOfDriversAndAnswersWhetherItDid()
         {
             string driver = NewPerson(), vehicle = NewId();

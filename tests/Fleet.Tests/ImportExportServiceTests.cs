@@ -212,6 +212,60 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void AFuelLineTakesTheVehicleItsCardServedOnTheDayOfTheLine()
+        {
+            string mark, directory = Folder("FuelCard", out mark), importFile = Path.Combine(directory, "import.csv");
+            ISolidClientWebService client = Host.Client<ISolidClientWebService>("SolidClientWebService");
+            List<string> vehicles = new[] { "1", "2" }.Select(n => client.CreateVehicle(Database.CustomerId, "F-" + mark + n, "F" + n, "P-F" + mark + n)).ToList();
+            string card = new Random().Next(100000000, 999999999).ToString();
+            // one card number: the first vehicle's until March, the second one's from April on
+            Database.Run("SOLIDPARCDB1", "INSERT INTO F_AccreditedCard (PK_AC, ID_Material, Number, ValidityBegin, ValidityEnd, DieselService) VALUES (@p0, @p1, @p2, @p3, @p4, true)",
+                Guid.NewGuid().ToString(), vehicles[0], card, new DateTime(2024, 1, 1), new DateTime(2024, 3, 31));
+            Database.Run("SOLIDPARCDB1", "INSERT INTO F_AccreditedCard (PK_AC, ID_Material, Number, ValidityBegin, DieselService) VALUES (@p0, @p1, @p2, @p3, true)",
+                Guid.NewGuid().ToString(), vehicles[1], card, new DateTime(2024, 4, 1));
+            // vehicle card, taking time, volume
+            File.WriteAllLines(importFile, new[] { card + ";2024-02-10T10:00:00;51", card + ";2024-05-10T10:00:00;52" });
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportFuelLineFromConfig(ParcId, Config(new FuelLineImportExport(), 2, 2, 7, 6), importFile, directory));
+            Assert.Equal(vehicles, new[] { 51, 52 }.Select(volume => (string)Database.Run("SOLIDPARCDB1", "SELECT ID_Vehicle FROM R_FuelLine WHERE ID_Vehicle IN (@p0, @p1) AND Volume = @p2", vehicles[0], vehicles[1], volume)));
+        }
+
+        [Fact]
+        public void KeyBoxLinesImportedAgainAreReportedAndNotStoredTwice()
+        {
+            string mark, directory = Folder("KeyBox", out mark), importFile = Path.Combine(directory, "import.csv");
+            IImportExportService service = Host.Client<IImportExportService>("ImportExportService");
+            Host.Client<ISolidClientWebService>("SolidClientWebService").CreateVehicle(Database.CustomerId, "K" + mark, "K1", "P-K" + mark);
+            // registration, taking time, volume, source (4: key box)
+            File.WriteAllLines(importFile, new[] { "K" + mark + ";2024-05-01T08:00:00;50;4", "K" + mark + ";2024-05-01T09:00:00;60;4" });
+            FuelLineImportExport config = Config(new FuelLineImportExport(), 2, 23, 7, 6, 33);
+
+            Assert.True(service.ImportFuelLineFromConfig(ParcId, config, importFile, directory));
+            Assert.False(service.ImportFuelLineFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM R_FuelLine WHERE VRN = @p0", "K" + mark)));
+        }
+
+        [Fact]
+        public void AStoredFuelLineThatAnImportLinksToItsVehicleGivesTheVehicleItsOdometerWhenTheSettingAsksIt()
+        {
+            string mark, directory = Folder("FuelOdometer", out mark), importFile = Path.Combine(directory, "import.csv");
+            string vehicle = Host.Client<ISolidClientWebService>("SolidClientWebService").CreateVehicle(Database.CustomerId, "O" + mark, "O" + mark, "P-O" + mark);
+            Database.Run("SOLIDPARCDB1", "INSERT INTO R_FuelLine (PK_RFL, VRN, TakingTime, OdometerValue, Volume, InputTypeSource) VALUES (@p0, @p1, @p2, 15000, 30, 1)", Guid.NewGuid().ToString(), "O" + mark, new DateTime(2024, 6, 1, 8, 0, 0));
+            File.WriteAllText(importFile, string.Empty);
+
+            IFuelLine.FuelLineUpdateVehicleOdometer = true;
+            try
+            {
+                Host.Client<IImportExportService>("ImportExportService").ImportFuelLineFromConfig(ParcId, Config(new FuelLineImportExport(), 2, 23, 7, 6, 5, 22, 17), importFile, directory);
+            }
+            finally
+            {
+                IFuelLine.FuelLineUpdateVehicleOdometer = false;
+            }
+            Assert.Equal(vehicle + " 15000", Database.Run("SOLIDPARCDB1", "SELECT f.ID_Vehicle || ' ' || v.OdometerKm FROM R_FuelLine f JOIN F_Vehicle v ON v.PK_FV = f.ID_Vehicle WHERE f.VRN = @p0", "O" + mark));
+        }
+
+        [Fact]
         public void GateLinesAreSavedAgainAndTheReplayAnswersTrue()
         {
             Database.Run("SOLIDPARCDB1", "INSERT INTO R_GateLine (PK_RGL, VRN, ExitDate, Amount) VALUES (@p0, @p1, @p2, @p3)", Guid.NewGuid().ToString(), "G1", new DateTime(2024, 5, 1), 12.5);

@@ -141,6 +141,20 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void AddressesOfALinkAreDeletedForTheLinkTypeGivenOnly()
+        {
+            string link = NewId();
+            foreach (byte type in new[] { (byte)EAddressLinkType.Person, (byte)EAddressLinkType.Vehicle })
+            {
+                Database.Customer("INSERT INTO C_ObjectAddress (PK_COA, ID_Address, ID_LINK, AddressLinkType) VALUES (@p0, @p1, @p2, @p3)", NewId(), NewId(), link, type);
+            }
+
+            Treatments().DeleteAllAddressByEAddressLinkType(Database.CustomerId, link, (byte)EAddressLinkType.Person);
+
+            Assert.Equal(((byte)EAddressLinkType.Vehicle).ToString(), Database.Run("SOLIDDB1", "SELECT string_agg(AddressLinkType::text, ',') FROM C_ObjectAddress WHERE ID_LINK = @p0", link));
+        }
+
+        [Fact]
         public void CalendarDaysOfImmobilizationsTakeTheirTypeByHalfDay()
         {
             ITreatmentService treatments = Treatments();
@@ -184,6 +198,19 @@ namespace Fleet.Tests
                 .Select(wtc => wtc.IsSinceBeginExploitYear + " " + wtc.UseRate.ToString(System.Globalization.CultureInfo.InvariantCulture)).OrderBy(text => text));
             foreach (string id in new[] { vehicle, other })
                 Assert.Equal("2023-03-01 E" + tag, Database.Run("SOLIDDB1", "SELECT to_char(DateEntry, 'YYYY-MM-DD') || ' ' || ID_FE_Enterprise FROM F_Vehicle WHERE PK_FV = @p0 AND Description = VRN", id));
+        }
+
+        [Fact]
+        public void RepairOrderLineIsSavedWithTheCostOfItsChangedCountAndClearedFixedCost()
+        {
+            ITreatmentService treatments = Treatments();
+            IRepairOrderLine line = new IRepairOrderLine { ID_RepairOrder = NewId(), ArticleCount = 2, ArticleForcingPrice = 15, WorkDuration = 1.5, HourCost = 40, FixedCost = 200 };
+            Assert.Equal(200, line.ExpectedCost);
+            line.FixedCost = 0;
+            Assert.Equal(90, line.ExpectedCost);
+            line.ArticleCount = 3;
+
+            Assert.Equal(105, treatments.GetRepairOrderLineById(Database.CustomerId, treatments.SaveRepairOrderLineInDb(Database.CustomerId, line)).ExpectedCost);
         }
     }
 }
