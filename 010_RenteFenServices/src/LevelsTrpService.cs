@@ -131,16 +131,35 @@ namespace RenteFen.Services
 
         #region Methods (dis)posed
 
+        private static readonly object _procLock = new object();
+        private static int _instanceCount = 0;
+        private bool _disposed = false;
+
+        public LevelsTrpService()
+        {
+            lock (_procLock)
+            {
+                _instanceCount++;
+            }
+        }
+
         /// <summary>
-        /// Disposes the shared static process object, so disposing one service instance affects
-        /// others still in use. The next access through LevelsTrpProcesses creates a new one.
+        /// Disposing the last live instance disposes the shared static process object; the next
+        /// access through LevelsTrpProcesses creates a new one.
         /// </summary>
         public void Dispose()
         {
-            if (_levelsTrpProcesses != null)
+            lock (_procLock)
             {
-                _levelsTrpProcesses.Dispose();
-                _levelsTrpProcesses = null;
+                if (_disposed)
+                    return;
+                _disposed = true;
+                _instanceCount--;
+                if (_instanceCount == 0 && _levelsTrpProcesses != null)
+                {
+                    _levelsTrpProcesses.Dispose();
+                    _levelsTrpProcesses = null;
+                }
             }
         }
 

@@ -1,5 +1,9 @@
+using System.Reflection;
 using SL_DAL;
+using SL_Tools.Configuration;
 using SL_Tools.Connection;
+using SL_Tools.Enums;
+using SL_Tools.Misc;
 using Xunit;
 
 namespace Fleet.Tests
@@ -18,6 +22,37 @@ namespace Fleet.Tests
             Assert.True(windows.WindowsAuthentification);
             Assert.Equal("", windows.UserName);
             Assert.Equal("Data Source=SRV02;Integrated Security=True;Initial Catalog=SOLIDPARAM;", DbConnectionManager.GetConnectionString(windows));
+        }
+
+        [Fact]
+        public void AssemblyWithoutTrademarkOrDescriptionIsReadToItsFileVersion()
+        {
+            Assembly assembly = typeof(Assert).Assembly;
+            AssemblyInformation information = new AssemblyInformation(assembly.Location);
+            Assert.Null(information.Trademark);
+            Assert.Equal(assembly.GetCustomAttribute<AssemblyFileVersionAttribute>().Version, information.FileVersion);
+        }
+
+        [Fact]
+        public void ExpressionMultipliesAndDividesBeforeAddingAndSubtracting()
+        {
+            Assert.Equal(14, Eval.StringEvalToDouble("2+3*4"));
+            Assert.Equal(7, Eval.StringEvalToDouble("10-6/2"));
+            Assert.Equal(9, Eval.StringEvalToDouble("(1+2)*3"));
+        }
+
+        [Fact]
+        public void ExpressionDividesByANegativeValue()
+        {
+            Assert.Equal(-5, Eval.StringEvalToDouble("10/(2-4)"));
+        }
+
+        [Fact]
+        public void TicpeVersionSettingLeavesTheMonthImmobilizationStatusUnset()
+        {
+            byte[] settings = new byte[ParcUserSettings.NBMAXITEMS];
+            settings[(int)ParcParamUserControlSettingsEnums.DisplayTicpeVersion] = (byte)PPUSettings_Bit_DisplayTicpeVersion.TICPEVersion4;
+            Assert.False(ParcUserSettings.IsBitFired(settings, (int)ParcParamUserControlSettingsEnums.DisplayMonthImmobilizationStatus, (byte)PPUSettings_Bit_DisplayMonthImmobilizationStatusEnums.StatusMonthImmobilization));
         }
     }
 }

@@ -208,48 +208,48 @@ namespace SL_Tools.Configuration {
 
                 if (AssemblyOk) {
                     #region "Tomamos el título del ensamblado"
-                    // Each attribute read below must be present on the assembly. If one is
-                    // missing, the cast yields null and the property access throws, and any fields
-                    // set before that point keep their new values.
+                    // A descriptive attribute missing from the assembly leaves its property null.
+                    // The file version attribute must be present: without it System.Version throws,
+                    // and any fields set before that point keep their new values.
                     System.Reflection.AssemblyTitleAttribute assemblyTitleAttribute;
                     assemblyTitleAttribute = (System.Reflection.AssemblyTitleAttribute)
                         System.Attribute.GetCustomAttribute(thisAssembly, typeof(System.Reflection.AssemblyTitleAttribute));
-                    Title = assemblyTitleAttribute.Title;
+                    Title = assemblyTitleAttribute?.Title;
                     #endregion
 
                     #region "Tomamos la descripción del ensamblado"
                     System.Reflection.AssemblyDescriptionAttribute assemblyDescriptionAttribute;
                     assemblyDescriptionAttribute = (System.Reflection.AssemblyDescriptionAttribute)
                         System.Attribute.GetCustomAttribute(thisAssembly, typeof(System.Reflection.AssemblyDescriptionAttribute));
-                    Description = assemblyDescriptionAttribute.Description;
+                    Description = assemblyDescriptionAttribute?.Description;
                     #endregion
 
                     #region "Tomamos la compañía del ensamblado"
                     System.Reflection.AssemblyCompanyAttribute assemblyCompanyAttribute;
                     assemblyCompanyAttribute = (System.Reflection.AssemblyCompanyAttribute)
                         System.Attribute.GetCustomAttribute(thisAssembly, typeof(System.Reflection.AssemblyCompanyAttribute));
-                    Company = assemblyCompanyAttribute.Company;
+                    Company = assemblyCompanyAttribute?.Company;
                     #endregion
 
                     #region "Tomamos el producto del ensamblado"
                     System.Reflection.AssemblyProductAttribute assemblyProductAttribute;
                     assemblyProductAttribute = (System.Reflection.AssemblyProductAttribute)
                         System.Attribute.GetCustomAttribute(thisAssembly, typeof(System.Reflection.AssemblyProductAttribute));
-                    Product = assemblyProductAttribute.Product;
+                    Product = assemblyProductAttribute?.Product;
                     #endregion
 
                     #region "Tomamos los derechos de autor del ensamblado"
                     System.Reflection.AssemblyCopyrightAttribute assemblyCopyrightAttribute;
                     assemblyCopyrightAttribute = (System.Reflection.AssemblyCopyrightAttribute)
                         System.Attribute.GetCustomAttribute(thisAssembly, typeof(System.Reflection.AssemblyCopyrightAttribute));
-                    Copyright = assemblyCopyrightAttribute.Copyright;
+                    Copyright = assemblyCopyrightAttribute?.Copyright;
                     #endregion
 
                     #region "Tomamos las marcas del ensamblado"
                     System.Reflection.AssemblyTrademarkAttribute AssemblyTrademarkAttribute;
                     AssemblyTrademarkAttribute = (System.Reflection.AssemblyTrademarkAttribute)
                         System.Attribute.GetCustomAttribute(thisAssembly, typeof(System.Reflection.AssemblyTrademarkAttribute));
-                    Trademark = AssemblyTrademarkAttribute.Trademark;
+                    Trademark = AssemblyTrademarkAttribute?.Trademark;
                     #endregion
 
                     #region "Tomamos la versión del ensamblado"

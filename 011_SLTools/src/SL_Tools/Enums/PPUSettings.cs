@@ -2,8 +2,8 @@
 namespace SL_Tools.Enums
 {
     /// <summary>
-    /// These are setting indexes, not bits; values are explicit and out of order, and
-    /// DisplayMonthImmobilizationStatus and DisplayTicpeVersion share the value 13.
+    /// These are setting indexes, not bits; values are explicit and out of order, and each
+    /// setting has its own index.
     /// </summary>
     public enum ParcParamUserControlSettingsEnums : int
     { 
@@ -14,7 +14,7 @@ namespace SL_Tools.Enums
         DisplayMonthAlertStatus = 4,
         DisplayMonthMaintenanceStatus = 5,
         DisplayMonthSinisterStatus = 6,
-        DisplayMonthImmobilizationStatus = 13,
+        DisplayMonthImmobilizationStatus = 17,
         ShowInOutEnterprise = 7,
         DisplayShowPlannedStatus = 8,
         DisplayMenuCategorieForm = 9,

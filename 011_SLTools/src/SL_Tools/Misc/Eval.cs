@@ -177,6 +177,8 @@ namespace SL_Tools.Misc
 
             string[] resSplit;
             double resValDouble = 0;
+            // sum of the terms already closed by a + or -; resValDouble holds the current term
+            double sumDouble = 0;
             double compareResVauleDouble = 0;
             string opeCompare = string.Empty;
             bool isDouble = false;
@@ -234,13 +236,15 @@ namespace SL_Tools.Misc
                         switch (listOp[myindex - 1])
                         {
                             case "+":
-                                resValDouble = resValDouble + compareResVauleDouble;
+                                sumDouble = sumDouble + resValDouble;
+                                resValDouble = compareResVauleDouble;
                                 break;
                             case "-":
-                                resValDouble = resValDouble - compareResVauleDouble;
+                                sumDouble = sumDouble + resValDouble;
+                                resValDouble = -compareResVauleDouble;
                                 break;
                             case "/":
-                                if (compareResVauleDouble > 0)
+                                if (compareResVauleDouble != 0)
                                 {
                                     resValDouble = resValDouble / compareResVauleDouble;
                                 }
@@ -258,7 +262,7 @@ namespace SL_Tools.Misc
                     }
                     myindex++;
                 }
-                resCalc = resValDouble;
+                resCalc = sumDouble + resValDouble;
             }
             catch (System.Exception ex)
             {
