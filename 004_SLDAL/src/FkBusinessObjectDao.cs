@@ -536,15 +536,14 @@ namespace SL_DAL
             }
 
             // The object's own table is always added to the FROM list. A list passed by the caller
-            // is changed in place and grows by one entry on each call, so a reused list ends up
-            // repeating the table name.
+            // is copied first, so the caller's list is left as it was and can be passed again.
             if (null == clause_from)
             {
                 clause_from = new List<String>() { GetTableName() };
             }
             else
             {
-                clause_from.Add(GetTableName());
+                clause_from = new List<String>(clause_from) { GetTableName() };
             }
 
             // The last argument is the literal true, so the fastConn parameter of this overload is

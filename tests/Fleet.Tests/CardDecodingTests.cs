@@ -86,6 +86,15 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void Gen2DayOfOneCrewPeriodCountsItAsCrewAsGen1Does()
+        {
+            List<CardGeneric.Activity> day = new List<CardGeneric.Activity> { new CardGeneric.Activity(EF1BDecoder.DRIVER, EF1BDecoder.SINGLE, EF1BDecoder.CARDSTATUS_INSERTED, EF1BDecoder.CE_BREAK, EF1BDecoder.none, Day, null) };
+            int driving = 0, working = 0, waiting = 0, rest = 0, crew = 0;
+            SmartCardGen2.GetDayTotalsActivities(day, 0, ref driving, ref working, ref waiting, ref rest, ref crew);
+            Assert.Equal(new[] { 0, 0, 0, 0, 24 * 3600 }, new[] { driving, working, waiting, rest, crew });
+        }
+
+        [Fact]
         public void Gen2DriverCardGivesDrivingAndRestWhereTheCardHasThem()
         {
             SmartCardGeneric generic = new SmartCardGeneric();

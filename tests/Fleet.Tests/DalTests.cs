@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using SL_Business.Objects;
 using SL_DAL;
 using Xunit;
@@ -29,6 +30,22 @@ namespace Fleet.Tests
 
             Assert.True(dao.Delete(found, Database.Param));
             Assert.Null(dao.GetById<ConnectionHost>(Database.Param, host.PkId));
+        }
+
+        [Fact]
+        public void FromListOfTheCallerGivesTheSameRecordsOnASecondCall()
+        {
+            FkBusinessObjectDao dao = new FkBusinessObjectDao();
+            dao.InitFkBusinessObjectDao<ConnectionHost>();
+            ConnectionHost host = new ConnectionHost { ID_F_Host = "host-1", ID_F_Database = "db-" + Guid.NewGuid().ToString("N") };
+            Assert.True(dao.Insert(ref host, Database.Param));
+            List<string> from = new List<string>();
+            Dictionary<string, object> where = new Dictionary<string, object> { { "ID_F_Database", host.ID_F_Database } };
+
+            Assert.Equal(host.PkId, Assert.Single(dao.GetByParams<ConnectionHost>(Database.Param, null, from, where)).PkId);
+            Assert.Equal(host.PkId, Assert.Single(dao.GetByParams<ConnectionHost>(Database.Param, null, from, where)).PkId);
+            Assert.Empty(from);
+            Assert.True(dao.Delete(host, Database.Param));
         }
     }
 }

@@ -861,8 +861,8 @@ namespace MisaFen.BusinessObject {
 									break;
 
 								// Availability flagged as crew goes into totalDouble rather than
-								// totalWaiting. Breaks also go into totalDouble when there are two
-								// or more records.
+								// totalWaiting. CE_BREAK is the crew value (CREW) and goes into
+								// totalDouble too.
 								case EF1BDecoder.CE_AVAILABLE:
 									if(!activity.BaseType.Equals(BaseActivitiesTypes.Crew))
 										totalWaiting = totalWaiting + timeSpan;
@@ -914,8 +914,8 @@ namespace MisaFen.BusinessObject {
 				}
 				else {
 					// A lone activity is credited with the whole day, whatever its start time.
-					// Here a break counts as rest, whereas with two or more records it goes into
-					// totalDouble. An empty list leaves all totals at zero.
+					// A crew period (CE_BREAK) goes into totalDouble here too. An empty list leaves
+					// all totals at zero.
 					if(activityList.Count == 1) {
 						switch(activityList[0].ActivityType) {
 							case EF1BDecoder.CE_DRIVING:
@@ -938,7 +938,7 @@ namespace MisaFen.BusinessObject {
 								break;
 
 							case EF1BDecoder.CE_BREAK:
-								totalRest = TimesHelper.DAYSECONDS;
+								totalDouble = TimesHelper.DAYSECONDS;
 								break;
 						}
 					}
