@@ -588,10 +588,10 @@ namespace BriveVan.Processes
             {
                 if (kilometerConfig != null)
                 {
-                    // Export only proceeds when ObjectTypeId is SafetyData. A kilometer-typed
-                    // configuration returns false.
+                    // Export only proceeds when ObjectTypeId is Kilometer. Any other type returns
+                    // false.
                     if (kilometerConfig.DbVersion == 1 && kilometerConfig.ColumnsConfigurationList != null && kilometerConfig.ColumnsConfigurationList.Count > 0
-                        && kilometerConfig.ObjectTypeId == (Int16)EImportExportObjectType.SafetyData)
+                        && kilometerConfig.ObjectTypeId == (Int16)EImportExportObjectType.Kilometer)
                     {
                         bret = DoExportKilometerFile(parcConn, dbConn, exportFile, kilometerConfig, kilometerList);
                     }

@@ -80,10 +80,9 @@ namespace BriveVan.Processes {
           lineConfigLength = 0;
           if (towConfig.ColumnsConfigurationList != null && towConfig.ColumnsConfigurationList.Count > 0) {
             towConfig.ColumnsConfigurationList.ForEach(cfg => {
-              // The expected fixed-width length is the sum of index plus length over all columns,
-              // not the end of the last column. For columns (0,5) and (5,3) this gives 13, and any
-              // line whose length differs is skipped.
-              lineConfigLength += (cfg.ColumnIndex + cfg.FieldSize);
+              // The expected fixed-width length is the sum of the column lengths. For columns of 5
+              // and 3 characters this gives 8, and any line whose length differs is skipped.
+              lineConfigLength += cfg.FieldSize;
             });
           }
           fam = ApplicationParcDao.GetParcFamilyByFamilyMaterialOfDb(parcConn, 2);
@@ -125,14 +124,16 @@ namespace BriveVan.Processes {
                   currentLineList = new List<string>();
                   currentLineTmp = string.Empty;
                   int index = 0;
+                  int start = 0;
                   towConfig.ColumnsConfigurationList.ForEach(cfg => {
                     currentLineTmp = string.Empty;
-                    // A column that runs past the line end yields an empty field rather than
-                    // throwing, so positions in currentLineList still line up with the
-                    // configuration.
-                    if ((cfg.ColumnIndex + cfg.FieldSize) <= currentLine.Length) {
-                      currentLineTmp = currentLine.Substring(cfg.ColumnIndex, cfg.FieldSize);
+                    // Each column is cut after the previous one, in configuration order. A column
+                    // that runs past the line end yields an empty field rather than throwing, so
+                    // positions in currentLineList still line up with the configuration.
+                    if ((start + cfg.FieldSize) <= currentLine.Length) {
+                      currentLineTmp = currentLine.Substring(start, cfg.FieldSize);
                     }
+                    start += cfg.FieldSize;
                     currentLineList.Insert(index, currentLineTmp);
                     index++;
                   });
@@ -509,15 +510,16 @@ namespace BriveVan.Processes {
                         switch (cfg.FreeFieldType) {
                         case EFreeFieldTrp.Delete:
                           bool valueStateInFreefield;
+                          int targetKey;
                           if (cfg.TargetField == TowPropertyNames.Topologie.ToString()) {
                             propertyValue = towliteSelect.ID_SubFamily;
                           }
                           if (cfg.TargetField == TowPropertyNames.Carrosserie.ToString()) {
                             propertyValue = towliteSelect.ID_Unit;
                           }
-                          // Convert.ToInt32 throws when TargetField is not numeric. A name-based
-                          // TargetField therefore fails here before the name check is reached.
-                          bool idIsValidKey = GeneralEnumsTools.IsValidIntKeyForSpecificEnum(typeof(TowPropertyParc), Convert.ToInt32(cfg.TargetField));
+                          // A TargetField that is not a number is no key, and is then checked as a
+                          // name.
+                          bool idIsValidKey = int.TryParse(cfg.TargetField, out targetKey) && GeneralEnumsTools.IsValidIntKeyForSpecificEnum(typeof(TowPropertyParc), targetKey);
                           bool strIsValidName = (!string.IsNullOrEmpty(propertyValue.ToString()) && Enum.IsDefined(typeof(TowPropertyParc), cfg.TargetField));
                           if (idIsValidKey) {
                             colIndex = (TowPropertyNames)Enum.Parse(typeof(TowPropertyNames), cfg.TargetField);
@@ -558,7 +560,7 @@ namespace BriveVan.Processes {
                           if (cfg.TargetField == TowPropertyParc.Carrosserie.ToString()) {
                             propertyValue = rFreeField.DataText;
                           }
-                          idIsValidKey = GeneralEnumsTools.IsValidIntKeyForSpecificEnum(typeof(TowPropertyParc), Convert.ToInt32(cfg.TargetField));
+                          idIsValidKey = int.TryParse(cfg.TargetField, out targetKey) && GeneralEnumsTools.IsValidIntKeyForSpecificEnum(typeof(TowPropertyParc), targetKey);
                           strIsValidName = (double.TryParse(propertyValue.ToString(), out valueTmp) && Enum.IsDefined(typeof(TowPropertyParc), cfg.TargetField));
                           if (idIsValidKey) {
                             colIndex = (TowPropertyNames)Enum.Parse(typeof(TowPropertyNames), cfg.TargetField);

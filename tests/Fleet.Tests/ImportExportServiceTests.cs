@@ -60,7 +60,9 @@ namespace Fleet.Tests
             yield return new object[] { Config(new OdometerImportExport(), 12, 1, 2, 3), new[] { "T{0}1;2024-05-01;1500", "T{0}2;2024-05-01;2500" },
                 "SELECT COUNT(*) FROM F_Tow WHERE VRN LIKE @p0 AND OdometerKm IN (1500, 2500)", null };
             yield return new object[] { Config(new KilometerImportExport(), 11, 1, 2, 3, 4, 5), new[] { "T{0}1;2024-04-01;2024-04-30;1000;1400", "T{0}2;2024-05-01;2024-05-31;2000;2600" },
-                "SELECT COUNT(*) FROM R_PeriodKilometerData k JOIN F_Tow t ON t.PK_FT = k.ID_Material WHERE t.VRN LIKE @p0", null };
+                "SELECT COUNT(*) FROM R_PeriodKilometerData k JOIN F_Tow t ON t.PK_FT = k.ID_Material WHERE t.VRN LIKE @p0", new List<IRPeriodKilometerData> {
+                    new IRPeriodKilometerData { ID_Material = "M1", BeginDate = new DateTime(2024, 4, 1), EndDate = new DateTime(2024, 4, 30), KilometerStart = 1000, KilometerFinish = 1400 },
+                    new IRPeriodKilometerData { ID_Material = "M2", BeginDate = new DateTime(2024, 5, 1), EndDate = new DateTime(2024, 5, 31), KilometerStart = 2000, KilometerFinish = 2600 } } };
             yield return new object[] { Config(new AlerteImportExport(), 13, 1, 2, 3, 5), new[] { "T{0}1;A{0};Alert;5000", "T{0}2;B{0};Alert;6000" },
                 "SELECT COUNT(*) FROM P_ParcControl WHERE Code LIKE @p0", null };
             // toll gate and fuel lines of the two vehicles
@@ -163,6 +165,37 @@ namespace Fleet.Tests
 
             Assert.False(Host.Client<IImportExportService>("ImportExportService").ImportOtherEquipmentFromConfig(ParcId, config, importFile, directory));
             Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_OtherEquipment WHERE UPPER(Name) LIKE @p0", "%" + mark)));
+        }
+
+        [Fact]
+        public void FixedWidthTowsAreCutColumnAfterColumn()
+        {
+            string mark, directory = Folder("FixedTow", out mark), importFile = Path.Combine(directory, "import.txt");
+            // code, registration and description, of 6, 10 and 8 characters
+            TowImportExport config = Config(new TowImportExport(), 7, 1, 2, 7);
+            config.Separator = 0;
+            int[] sizes = { 6, 10, 8 };
+            config.ColumnsConfigurationList.ForEach(column => column.FieldSize = sizes[column.ColumnIndex - 1]);
+            File.WriteAllLines(importFile, new[] { "1", "2" }.Select(n => ("C" + n).PadRight(6) + ("W" + mark + n).PadRight(10) + ("Tow" + n).PadRight(8)));
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportTowFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal("C1 Tow1, C2 Tow2", Database.Run("SOLIDPARCDB1", "SELECT string_agg(Code || ' ' || Description, ', ' ORDER BY Code) FROM F_Tow WHERE VRN IN (@p0, @p1)", "W" + mark + "1", "W" + mark + "2"));
+        }
+
+        [Fact]
+        public void ATowFileWithAFreeFieldColumnNamedByItsTargetIsImportedToItsEnd()
+        {
+            string mark, directory = Folder("FreeFieldTow", out mark), importFile = Path.Combine(directory, "import.csv");
+            // code, registration, description, and a column that clears the tow's topology
+            TowImportExport config = Config(new TowImportExport(), 7, 1, 2, 7, 0);
+            ImportExportColumnConfig freeField = config.ColumnsConfigurationList[3];
+            freeField.TargetType = SL_Tools.Enums.ETransportPropertieType.FreeField;
+            freeField.TargetField = freeField.FreeFieldCode = "Topologie";
+            freeField.FreeFieldType = SL_Tools.Enums.EFreeFieldTrp.Delete;
+            File.WriteAllLines(importFile, new[] { "C1;F" + mark + "1;Tow;x", "C2;F" + mark + "2;Tow;x" });
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportTowFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_Tow WHERE VRN IN (@p0, @p1)", "F" + mark + "1", "F" + mark + "2")));
         }
 
         [Fact]

@@ -20,7 +20,7 @@ namespace SL_Tools.Enums
 		Alerte = 13,
 		Vehicle = 14,
 		/// <summary>
-		/// Safety data (the only type the kilometre export accepts; not a kilometre configuration).
+		/// Safety data (not a kilometre configuration).
 		/// </summary>
 		SafetyData = 15
 	}
