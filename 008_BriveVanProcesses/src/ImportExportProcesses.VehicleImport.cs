@@ -357,7 +357,12 @@ namespace BriveVan.Processes
                                         // are still processed against the stored vehicle.
                                         if (VehicleConfig.LineUpdate)
                                         {
+                                            String subFamilyId = vehicleInDbDataObj.ID_SubFamily, unitId = vehicleInDbDataObj.ID_Unit;
                                             vehicleInDbDataObj = SetPropertiesInVehicleDataObject(fields, VehicleConfig, out lineErr, out lineErrInfo, vehicleInDbDataObj);
+                                            // The labels read again into the subfamily and unit fields give way to
+                                            // the stored ids; steps 10.1 and 10.2 turn the labels into ids.
+                                            vehicleInDbDataObj.ID_SubFamily = subFamilyId;
+                                            vehicleInDbDataObj.ID_Unit = unitId;
 
                                             IVehicleParc vehicleToUpdateInDDataObj = SL_Tools.Conversion.ObjectConverter.GetOutObjectFromInObject<MisaFen.IObjects.IVehicleParc, SoltaRix.Objects.VehicleParc>(vehicleInDbDataObj);
 
@@ -456,7 +461,7 @@ namespace BriveVan.Processes
                                         }
 
                                         //10.2 carrossery display, get unit value
-                                        if (!String.IsNullOrEmpty(carrosserieLabel))
+                                        if (!String.IsNullOrEmpty(carrosserieLabel) && (unitList != null))
                                         {
                                             unitTmpList = unitList.ToList();
                                             // When a subfamily is known, the unit is searched only

@@ -246,6 +246,31 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void AVehicleUpdatedByAnImportKeepsItsSubfamilyAndUnitWhenNoneCarriesTheLabelsOfTheFile()
+        {
+            string mark, directory = Folder("VehicleUpdate", out mark), importFile = Path.Combine(directory, "import.csv");
+            Host.Client<ISolidClientWebService>("SolidClientWebService").CreateVehicle(Database.CustomerId, "U" + mark, "U1", "P-U" + mark);
+            // registration, subfamily, unit
+            File.WriteAllLines(importFile, new[] { "U" + mark + ";Porteur" + mark + ";Benne" + mark });
+            VehicleImportExport config = Config(new VehicleImportExport(), 14, 43, 24, 25);
+            config.LineUpdate = true;
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportVehicleFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal("- -", Database.Run("SOLIDPARCDB1", "SELECT COALESCE(p.ID_SubFamily, '-') || ' ' || COALESCE(p.ID_Unit, '-') FROM F_Vehicle v JOIN F_VehicleParc p ON p.PK_FV = v.PK_FV WHERE v.VRN = @p0", "U" + mark));
+        }
+
+        [Fact]
+        public void VehiclesWithAUnitAreImportedIntoAFleetThatHasNoUnits()
+        {
+            string mark, directory = Folder("VehicleUnit", out mark), importFile = Path.Combine(directory, "import.csv");
+            // registration, unit
+            File.WriteAllLines(importFile, new[] { "A" + mark + ";Benne", "B" + mark + ";Benne" });
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportVehicleFromConfig(ParcId, Config(new VehicleImportExport(), 14, 43, 25), importFile, directory));
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_Vehicle WHERE VRN LIKE @p0", "%" + mark)));
+        }
+
+        [Fact]
         public void AStoredFuelLineThatAnImportLinksToItsVehicleGivesTheVehicleItsOdometerWhenTheSettingAsksIt()
         {
             string mark, directory = Folder("FuelOdometer", out mark), importFile = Path.Combine(directory, "import.csv");
