@@ -74,10 +74,11 @@ namespace BriveVan.Processes
             }
             catch (Exception e)
             {
-                // Every exception is swallowed after logging; callers cannot tell a failed update
-                // from a successful one. TargetSite can be null for some exceptions, which would
-                // make this line throw.
+                // Every exception is logged and passed on, so the caller learns that the update
+                // failed. TargetSite can be null for some exceptions, which would make this line
+                // throw.
                 LogsTool.New(e.TargetSite.DeclaringType.FullName + "\n" + e.TargetSite.Name + "() " + e.Message + " " + e.StackTrace ,true);
+                throw;
             }
             finally
             {
