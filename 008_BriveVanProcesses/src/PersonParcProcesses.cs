@@ -1088,10 +1088,12 @@ namespace BriveVan.Processes
 
             List<string> sqlOrders = new List<string> { Person.LastNameFullStr + " asc" };
 
-            // This query passes no criteria, so every main record is loaded. The filter by fleet
-            // flags is applied in memory below.
-            List<PersonTrp> personTrpLst = PersonDao.GetByParams<PersonTrp>(dbConn, sqlFullNames, null, null, null, sqlOrders, false).OrderBy(per => per.LastName).ToList();
+            // Only main records not flagged inactive are loaded. The filter by fleet flags is
+            // applied in memory below.
             var critParams = new Dictionary<string, object>();
+            critParams.Add(Person.InactiveFullStr, false);
+            List<PersonTrp> personTrpLst = PersonDao.GetByParams<PersonTrp>(dbConn, sqlFullNames, null, critParams, null, sqlOrders, false).OrderBy(per => per.LastName).ToList();
+            critParams = new Dictionary<string, object>();
             critParams.Add(PersonParc.IsMechanicianFullStr, true);
             critParams.Add("or (" + PersonParc.IsWorkshopManagerFullStr, true);
             List<PersonParc> personParcLst = PersonParcDao.GetByParams<PersonParc>(parcConn, null, null, critParams, null, null).OrderBy(per => per.LastName).ToList();
@@ -1139,7 +1141,9 @@ namespace BriveVan.Processes
 
             List<string> sqlOrders = new List<string> { Person.LastNameFullStr + " asc" };
 
-            List<PersonTrp> personTrpLst = PersonDao.GetByParams<PersonTrp>(dbConn, sqlFullNames, null, null, null, sqlOrders, false).OrderBy(per => per.LastName).ToList();
+            var critParams = new Dictionary<string, object>();
+            critParams.Add(Person.InactiveFullStr, false);
+            List<PersonTrp> personTrpLst = PersonDao.GetByParams<PersonTrp>(dbConn, sqlFullNames, null, critParams, null, sqlOrders, false).OrderBy(per => per.LastName).ToList();
             // Only the workshop-manager flag is used here. Mechanics who are not managers are
             // excluded.
             List<PersonParc> personParcLst = PersonParcDao.GetAllByCriteria<PersonParc>(parcConn, PersonParc.IsWorkshopManagerFullStr, true).OrderBy(per => per.LastName).ToList();

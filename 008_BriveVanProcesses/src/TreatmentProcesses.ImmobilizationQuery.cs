@@ -262,10 +262,10 @@ namespace BriveVan.Processes
                 Dictionary<string, object> parms = new Dictionary<string, object>();
 
                 parms.Add(RImmobilization.ID_MaterialFullStr, materialId);
-                // The day window runs from midnight to 23:59:59 of dtCurrent. For example, 2 March
-                // gives 2 March 00:00:00 to 2 March 23:59:59.
-                parms.Add("and (" + RImmobilization.BeginImmobilizationFullStr, dtCurrent.Date);
-                parms.Add("and (" + RImmobilization.EndImmobilizationFullStr, dtCurrent.Date.AddDays(1).AddSeconds(-1));
+                // A period is returned when it overlaps the day window, midnight to 23:59:59 of
+                // dtCurrent. For example, 2 March gives 2 March 00:00:00 to 2 March 23:59:59.
+                parms.Add("and (" + RImmobilization.BeginImmobilizationFullStr + " <= ", dtCurrent.Date.AddDays(1).AddSeconds(-1));
+                parms.Add("and (" + RImmobilization.EndImmobilizationFullStr + " >= ", dtCurrent.Date);
 
                 list = ImmobilizationDao.GetByParams<RImmobilization>(parcConn, null, null, parms, null, null);
                 // Only the first matching period is returned; no ordering is passed, so which row

@@ -393,8 +393,8 @@ namespace BriveVan.Processes {
 
                         dbParc = new DataClasses1SolidParcDB1DataContext(parcConnectionString);
                         // ret begins true and is never reset to true. Once any workshop has a
-                        // linked material or gate, later workshops in the list are also left
-                        // undeleted.
+                        // linked material or gate, nothing of the list is submitted, so every
+                        // workshop of the list is left undeleted.
                         ret = true;
                         listF_Workshop.ForEach(fWorkshop => {
 
@@ -426,8 +426,8 @@ namespace BriveVan.Processes {
                                     // Before deleting all inside the F_Workshop we need to delete the R_MaterialTransportFunction that linked to some materials to be deleted.
                                     IQueryable<R_MaterialTransportFunction> iQueryableTmp = dbParc.R_MaterialTransportFunctions.Where(rMaterialTransportFunction => rMaterialTransportFunction.ID_F_Workshop.Equals(fWorkshopTmp.PK_FW));
                                     // These rows are queued for deletion even when ret is false
-                                    // and the workshop itself is kept, and SubmitChanges at the
-                                    // end still applies them.
+                                    // and the workshop itself is kept, but SubmitChanges at the
+                                    // end then does not run, so they stay.
                                     if (iQueryableTmp != null && iQueryableTmp.Count() > 0) {
                                         dbParc.R_MaterialTransportFunctions.DeleteAllOnSubmit(iQueryableTmp);
                                     }
@@ -457,15 +457,15 @@ namespace BriveVan.Processes {
 
                                     ApplicationParcProcesses refApplicationParcProcesses = ApplicationParcDao;
                                     F_Store fStoreTmp = refApplicationParcProcesses.GetFirstStore(parcConn);
-                                    IQueryable<R_FST_FW> storeWorkshopLinks = dbParc.R_FST_FWs.Select(rFstFw => rFstFw);
+                                    IQueryable<R_FST_FW> storeWorkshopLinks = dbParc.R_FST_FWs.Where(rFstFw => rFstFw.ID_F_Workshop.Equals(fWorkshop.PK_FW));
                                     if (fStoreTmp != null && storeWorkshopLinks != null && storeWorkshopLinks.Count() > 0) {
-                                        // Delete all workshop-store links.
+                                        // Delete the workshop-store links of this workshop.
                                         dbParc.R_FST_FWs.DeleteAllOnSubmit(storeWorkshopLinks);
                                     }
                                 } else {
                                     ret = false;
-                                    // This return leaves only the lambda; the loop goes on and
-                                    // SubmitChanges still runs for whatever was queued.
+                                    // This return leaves only the lambda; the loop goes on, but
+                                    // with ret false nothing queued is submitted.
                                     return;
                                 }
 
@@ -473,7 +473,9 @@ namespace BriveVan.Processes {
                         });
 
                         // Editing it means execute all changes done.
-                        dbParc.SubmitChanges();
+                        if (ret) {
+                            dbParc.SubmitChanges();
+                        }
 
                     }
                 }

@@ -141,6 +141,54 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void DeletingAWorkshopDeletesItsStoreLinksOnly()
+        {
+            ITreatmentService treatments = Treatments();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string store = treatments.SaveListFStoreInDb(Database.CustomerId, new List<F_Store> { new F_Store { Name = "Store " + tag } }).Single();
+            string deleted = NewId(), kept = NewId();
+            Assert.Empty(treatments.SaveListFWorkshopInDb(Database.CustomerId, new List<F_Workshop> {
+                new F_Workshop { PK_FW = deleted, Name = "D " + tag, Abbreviation = "D" + tag, ID_F_Store = store },
+                new F_Workshop { PK_FW = kept, Name = "K " + tag, Abbreviation = "K" + tag, ID_F_Store = store } }));
+            foreach (string workshop in new[] { deleted, kept })
+                Database.Run("SOLIDPARCDB1", "INSERT INTO R_FST_FW (PK_RFSTFW, ID_F_Store, ID_F_Workshop) VALUES (@p0, @p1, @p2)", NewId(), store, workshop);
+
+            Assert.True(treatments.DeleteListFWorkshopInDb(Database.CustomerId, new List<F_Workshop> { new F_Workshop { PK_FW = deleted } }));
+
+            Assert.Equal(kept, Database.Run("SOLIDPARCDB1", "SELECT string_agg(ID_F_Workshop, ',') FROM R_FST_FW WHERE ID_F_Store = @p0", store));
+        }
+
+        [Fact]
+        public void AWorkshopStillUsedByAMaterialIsKeptWithItsLinks()
+        {
+            ITreatmentService treatments = Treatments();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string workshop = NewId(), other = NewId();
+            Assert.Empty(treatments.SaveListFWorkshopInDb(Database.CustomerId, new List<F_Workshop> {
+                new F_Workshop { PK_FW = workshop, Name = "U " + tag, Abbreviation = "U" + tag },
+                new F_Workshop { PK_FW = other, Name = "O " + tag, Abbreviation = "O" + tag } }));
+            Database.Run("SOLIDPARCDB1", "INSERT INTO R_MaterialTransportFunction (PK_RMTF, ID_F_Workshop) VALUES (@p0, @p1)", NewId(), workshop);
+
+            Assert.False(treatments.DeleteListFWorkshopInDb(Database.CustomerId, new List<F_Workshop> { new F_Workshop { PK_FW = workshop } }));
+
+            Assert.Equal(1L, Convert.ToInt64(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM R_MaterialTransportFunction WHERE ID_F_Workshop = @p0", workshop)));
+            Assert.Equal(1L, Convert.ToInt64(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_Workshop WHERE PK_FW = @p0", workshop)));
+        }
+
+        [Fact]
+        public void ImmobilizationOfADayIsOneRunningOnThatDay()
+        {
+            ITreatmentService treatments = Treatments();
+            string vehicle = NewId();
+            treatments.SaveImmobilizationListInDb(Database.CustomerId, new List<IRImmobilization> {
+                new IRImmobilization { ID_Material = vehicle, BeginImmobilization = new DateTime(2036, 4, 7, 9, 30, 0), EndImmobilization = new DateTime(2036, 4, 10, 16, 0, 0), ID_PImmobilization = 1 } });
+
+            Assert.Equal(new DateTime(2036, 4, 7, 9, 30, 0), treatments.GetImmobilizationOneDayByMaterialIdOfDb(Database.CustomerId, vehicle, new DateTime(2036, 4, 9)).BeginImmobilization);
+            Assert.NotNull(treatments.GetImmobilizationOneDayByMaterialIdOfDb(Database.CustomerId, vehicle, new DateTime(2036, 4, 7)));
+            Assert.Null(treatments.GetImmobilizationOneDayByMaterialIdOfDb(Database.CustomerId, vehicle, new DateTime(2036, 4, 11)));
+        }
+
+        [Fact]
         public void AddressesOfALinkAreDeletedForTheLinkTypeGivenOnly()
         {
             string link = NewId();

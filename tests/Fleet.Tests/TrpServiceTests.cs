@@ -46,6 +46,21 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void ActivatedMechanicsAndWorkshopManagersLeaveOutInactivePersons()
+        {
+            IPersonTrpService persons = Host.Client<IPersonTrpService>("PersonTrpService");
+            string tag = Tag();
+            string active = persons.CreatePerson(Database.CustomerId, "Meca" + tag, "Active", "A" + tag);
+            string inactive = persons.CreatePerson(Database.CustomerId, "Meca" + tag, "Inactive", "I" + tag);
+            foreach (string person in new[] { active, inactive })
+                Database.Run("SOLIDPARCDB1", "INSERT INTO F_PersonParc (PK_FP, IsMechanician, IsWorkshopManager) VALUES (@p0, true, true) ON CONFLICT (PK_FP) DO UPDATE SET IsMechanician = true, IsWorkshopManager = true", person);
+            Database.Customer("UPDATE F_Person SET Inactive = true WHERE PK_FP = @p0", inactive);
+
+            Assert.Equal(new[] { active }, persons.GetAllActivatedMechanicianOfDbWithFullnameAndFunction(Database.CustomerId).Where(p => p.LastName == "Meca" + tag).Select(p => p.PkId));
+            Assert.Equal(new[] { active }, persons.GetAllActivatedWorkshopManagersOfDbWithFullnameAndFunction(Database.CustomerId).Where(p => p.LastName == "Meca" + tag).Select(p => p.PkId));
+        }
+
+        [Fact]
         public void PersonControlsAreSavedInTheFleetDatabaseAndReadBackByIdTypeAndPerson()
         {
             IPersonTrpService persons = Host.Client<IPersonTrpService>("PersonTrpService");
