@@ -60,7 +60,9 @@ namespace Fleet.Tests
             yield return new object[] { Config(new OdometerImportExport(), 12, 1, 2, 3), new[] { "T{0}1;2024-05-01;1500", "T{0}2;2024-05-01;2500" },
                 "SELECT COUNT(*) FROM F_Tow WHERE VRN LIKE @p0 AND OdometerKm IN (1500, 2500)", null };
             yield return new object[] { Config(new KilometerImportExport(), 11, 1, 2, 3, 4, 5), new[] { "T{0}1;2024-04-01;2024-04-30;1000;1400", "T{0}2;2024-05-01;2024-05-31;2000;2600" },
-                "SELECT COUNT(*) FROM R_PeriodKilometerData k JOIN F_Tow t ON t.PK_FT = k.ID_Material WHERE t.VRN LIKE @p0", null };
+                "SELECT COUNT(*) FROM R_PeriodKilometerData k JOIN F_Tow t ON t.PK_FT = k.ID_Material WHERE t.VRN LIKE @p0", new List<IRPeriodKilometerData> {
+                    new IRPeriodKilometerData { ID_Material = "M1", BeginDate = new DateTime(2024, 4, 1), EndDate = new DateTime(2024, 4, 30), KilometerStart = 1000, KilometerFinish = 1400 },
+                    new IRPeriodKilometerData { ID_Material = "M2", BeginDate = new DateTime(2024, 5, 1), EndDate = new DateTime(2024, 5, 31), KilometerStart = 2000, KilometerFinish = 2600 } } };
             yield return new object[] { Config(new AlerteImportExport(), 13, 1, 2, 3, 5), new[] { "T{0}1;A{0};Alert;5000", "T{0}2;B{0};Alert;6000" },
                 "SELECT COUNT(*) FROM P_ParcControl WHERE Code LIKE @p0", null };
             // toll gate and fuel lines of the two vehicles
@@ -166,6 +168,37 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void FixedWidthTowsAreCutColumnAfterColumn()
+        {
+            string mark, directory = Folder("FixedTow", out mark), importFile = Path.Combine(directory, "import.txt");
+            // code, registration and description, of 6, 10 and 8 characters
+            TowImportExport config = Config(new TowImportExport(), 7, 1, 2, 7);
+            config.Separator = 0;
+            int[] sizes = { 6, 10, 8 };
+            config.ColumnsConfigurationList.ForEach(column => column.FieldSize = sizes[column.ColumnIndex - 1]);
+            File.WriteAllLines(importFile, new[] { "1", "2" }.Select(n => ("C" + n).PadRight(6) + ("W" + mark + n).PadRight(10) + ("Tow" + n).PadRight(8)));
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportTowFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal("C1 Tow1, C2 Tow2", Database.Run("SOLIDPARCDB1", "SELECT string_agg(Code || ' ' || Description, ', ' ORDER BY Code) FROM F_Tow WHERE VRN IN (@p0, @p1)", "W" + mark + "1", "W" + mark + "2"));
+        }
+
+        [Fact]
+        public void ATowFileWithAFreeFieldColumnNamedByItsTargetIsImportedToItsEnd()
+        {
+            string mark, directory = Folder("FreeFieldTow", out mark), importFile = Path.Combine(directory, "import.csv");
+            // code, registration, description, and a column that clears the tow's topology
+            TowImportExport config = Config(new TowImportExport(), 7, 1, 2, 7, 0);
+            ImportExportColumnConfig freeField = config.ColumnsConfigurationList[3];
+            freeField.TargetType = SL_Tools.Enums.ETransportPropertieType.FreeField;
+            freeField.TargetField = freeField.FreeFieldCode = "Topologie";
+            freeField.FreeFieldType = SL_Tools.Enums.EFreeFieldTrp.Delete;
+            File.WriteAllLines(importFile, new[] { "C1;F" + mark + "1;Tow;x", "C2;F" + mark + "2;Tow;x" });
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportTowFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_Tow WHERE VRN IN (@p0, @p1)", "F" + mark + "1", "F" + mark + "2")));
+        }
+
+        [Fact]
         public void TowsAreExportedInTheOrderOfTheColumnsWithTheirEmptyFieldsSecondsAndScaledNumbers()
         {
             string directory = Path.Combine(Path.GetTempPath(), "ImportExportServiceTests", "Export" + Guid.NewGuid().ToString("N"));
@@ -243,6 +276,31 @@ namespace Fleet.Tests
             Assert.True(service.ImportFuelLineFromConfig(ParcId, config, importFile, directory));
             Assert.False(service.ImportFuelLineFromConfig(ParcId, config, importFile, directory));
             Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM R_FuelLine WHERE VRN = @p0", "K" + mark)));
+        }
+
+        [Fact]
+        public void AVehicleUpdatedByAnImportKeepsItsSubfamilyAndUnitWhenNoneCarriesTheLabelsOfTheFile()
+        {
+            string mark, directory = Folder("VehicleUpdate", out mark), importFile = Path.Combine(directory, "import.csv");
+            Host.Client<ISolidClientWebService>("SolidClientWebService").CreateVehicle(Database.CustomerId, "U" + mark, "U1", "P-U" + mark);
+            // registration, subfamily, unit
+            File.WriteAllLines(importFile, new[] { "U" + mark + ";Porteur" + mark + ";Benne" + mark });
+            VehicleImportExport config = Config(new VehicleImportExport(), 14, 43, 24, 25);
+            config.LineUpdate = true;
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportVehicleFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal("- -", Database.Run("SOLIDPARCDB1", "SELECT COALESCE(p.ID_SubFamily, '-') || ' ' || COALESCE(p.ID_Unit, '-') FROM F_Vehicle v JOIN F_VehicleParc p ON p.PK_FV = v.PK_FV WHERE v.VRN = @p0", "U" + mark));
+        }
+
+        [Fact]
+        public void VehiclesWithAUnitAreImportedIntoAFleetThatHasNoUnits()
+        {
+            string mark, directory = Folder("VehicleUnit", out mark), importFile = Path.Combine(directory, "import.csv");
+            // registration, unit
+            File.WriteAllLines(importFile, new[] { "A" + mark + ";Benne", "B" + mark + ";Benne" });
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportVehicleFromConfig(ParcId, Config(new VehicleImportExport(), 14, 43, 25), importFile, directory));
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_Vehicle WHERE VRN LIKE @p0", "%" + mark)));
         }
 
         [Fact]
