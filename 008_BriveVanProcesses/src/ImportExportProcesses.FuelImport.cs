@@ -759,11 +759,10 @@ namespace BriveVan.Processes
                                                                          generalParameter.GMTTime,
                                                                          generalParameter.SummerTime);
 
-                                                // InvoiceTime is computed from TakingTime after
-                                                // TakingTime has already been converted, so the
-                                                // offset is applied a second time.
+                                                // InvoiceTime is computed from the TakingTime
+                                                // read, so the offset is applied once.
                                                 lineReadTosave.InvoiceTime =
-                                                    GMT.ComputeLocalDate(lineReadTosave.TakingTime, false,
+                                                    GMT.ComputeLocalDate(lineRead.TakingTime, false,
                                                                          generalParameter.GMTTime,
                                                                          generalParameter.SummerTime);
                                             }
@@ -929,10 +928,10 @@ namespace BriveVan.Processes
                                                                          generalParameter.GMTTime,
                                                                          generalParameter.SummerTime);
 
-                                                // As for external cards, the offset is applied to
-                                                // TakingTime once and then again to get InvoiceTime.
+                                                // As for external cards, InvoiceTime is computed
+                                                // from the TakingTime read.
                                                 lineReadTosave.InvoiceTime =
-                                                    GMT.ComputeLocalDate(lineReadTosave.TakingTime, false,
+                                                    GMT.ComputeLocalDate(lineRead.TakingTime, false,
                                                                          generalParameter.GMTTime,
                                                                          generalParameter.SummerTime);
 

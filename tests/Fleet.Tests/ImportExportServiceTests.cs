@@ -279,6 +279,27 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void ExternalCardAndKeyBoxLinesAreInvoicedAtTheirLocalTakingTime()
+        {
+            string mark, directory = Folder("FuelInvoice", out mark), importFile = Path.Combine(directory, "import.csv");
+            ISolidClientWebService client = Host.Client<ISolidClientWebService>("SolidClientWebService");
+            client.CreateVehicle(Database.CustomerId, "E" + mark, "E1", "P-E" + mark);
+            client.CreateVehicle(Database.CustomerId, "K" + mark, "K1", "P-K" + mark);
+            // registration, taking time, volume, source (3: external card, 4: key box), read two hours behind the fleet's time
+            File.WriteAllLines(importFile, new[] { "E" + mark + ";2024-05-01T10:00:00;50;3", "K" + mark + ";2024-05-01T10:00:00;60;4" });
+            Database.Run("SOLIDPARCDB1", "UPDATE P_ParamParcDB SET GMTTime = 2");
+            try
+            {
+                Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportFuelLineFromConfig(ParcId, Config(new FuelLineImportExport(), 2, 23, 7, 6, 33), importFile, directory));
+            }
+            finally
+            {
+                Database.Run("SOLIDPARCDB1", "UPDATE P_ParamParcDB SET GMTTime = 0");
+            }
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM R_FuelLine WHERE VRN IN (@p0, @p1) AND TakingTime = @p2 AND InvoiceTime = @p2", "E" + mark, "K" + mark, new DateTime(2024, 5, 1, 12, 0, 0))));
+        }
+
+        [Fact]
         public void AVehicleUpdatedByAnImportKeepsItsSubfamilyAndUnitWhenNoneCarriesTheLabelsOfTheFile()
         {
             string mark, directory = Folder("VehicleUpdate", out mark), importFile = Path.Combine(directory, "import.csv");
