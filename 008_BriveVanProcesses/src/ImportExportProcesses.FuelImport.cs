@@ -959,10 +959,9 @@ namespace BriveVan.Processes
 
                                                         if (pp != null && !String.IsNullOrEmpty(pp.PkId))
                                                         {
-                                                            // Appends the person id string to the existing
-                                                            // value, so the result holds both ids joined
-                                                            // together.
-                                                            lastFuelLine.ID_F_Person += pp.PkId;
+                                                            // The merged record takes the person of the
+                                                            // driver card.
+                                                            lastFuelLine.ID_F_Person = pp.PkId;
                                                         }
 
                                                         // When the merged record is saved, it carries the

@@ -300,6 +300,27 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void AKeyBoxLineMergedIntoTheStoredOneKeepsThePersonOfItsDriverCard()
+        {
+            string mark, directory = Folder("KeyBoxDriver", out mark), importFile = Path.Combine(directory, "import.csv");
+            ISolidClientWebService client = Host.Client<ISolidClientWebService>("SolidClientWebService");
+            client.CreateVehicle(Database.CustomerId, "D" + mark, "D1", "P-D" + mark);
+            string person = client.CreatePerson(Database.CustomerId, "Driver", mark, "SN" + mark);
+            string card = new Random().Next(100000000, 999999999).ToString();
+            Database.Run("SOLIDPARCDB1", "INSERT INTO F_AccreditedCard (PK_AC, ID_Person, Number, ValidityBegin, DieselService) VALUES (@p0, @p1, @p2, @p3, true)",
+                Guid.NewGuid().ToString(), person, card, new DateTime(2024, 1, 1));
+            IImportExportService service = Host.Client<IImportExportService>("ImportExportService");
+            // registration, taking time, volume, source (4: key box), driver card; the later line is merged into the stored one
+            FuelLineImportExport config = Config(new FuelLineImportExport(), 2, 23, 7, 6, 33, 3);
+            foreach (string hour in new[] { "08", "09" })
+            {
+                File.WriteAllText(importFile, "D" + mark + ";2024-05-01T" + hour + ":00:00;20;4;" + card);
+                Assert.True(service.ImportFuelLineFromConfig(ParcId, config, importFile, directory));
+            }
+            Assert.Equal(person + " 40", Database.Run("SOLIDPARCDB1", "SELECT ID_F_Person || ' ' || Volume FROM R_FuelLine WHERE VRN = @p0", "D" + mark));
+        }
+
+        [Fact]
         public void AVehicleUpdatedByAnImportKeepsItsSubfamilyAndUnitWhenNoneCarriesTheLabelsOfTheFile()
         {
             string mark, directory = Folder("VehicleUpdate", out mark), importFile = Path.Combine(directory, "import.csv");
