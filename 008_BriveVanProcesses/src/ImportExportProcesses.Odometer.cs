@@ -419,14 +419,15 @@ namespace BriveVan.Processes
 
                 //si c'est une liste a largeur fixe, besoin de recuperer la ligne la plus longue pour normaliser les lignes suivantes
                 lineConfigLength = 0;
-                // The widest SizeResult is used both as the required line length in fixed-width
-                // mode and as the end position for Term-based fields.
+                // The end of the furthest column (its first character plus its size) is used both
+                // as the required line length in fixed-width mode and as the end position for
+                // Term-based fields.
                 if (odometeurConfig.ColumnsConfigurationList != null && odometeurConfig.ColumnsConfigurationList.Count > 0)
                 {
                     odometeurConfig.ColumnsConfigurationList.ForEach(x =>
                     {
-                        if (x.FieldSize > lineConfigLength)
-                            lineConfigLength = x.FieldSize;
+                        if (x.FirstCharacterIndex + x.FieldSize > lineConfigLength)
+                            lineConfigLength = x.FirstCharacterIndex + x.FieldSize;
                     });
                 }
 
@@ -460,7 +461,7 @@ namespace BriveVan.Processes
                             if (odometeurConfig.Separator == (int)EImportExportDelimiter.None)
                             {
                                 // In fixed-width mode, any line whose length differs from the
-                                // widest configured SizeResult is blanked and silently skipped. It
+                                // end of the furthest column is blanked and silently skipped. It
                                 // is not added to the error collection.
                                 if (currentLine.Length != lineConfigLength)
                                 {

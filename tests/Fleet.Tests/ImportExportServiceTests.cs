@@ -183,6 +183,24 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void FixedWidthOdometersAreReadFromLinesAsLongAsTheirColumns()
+        {
+            string mark, directory = Folder("FixedOdometer", out mark), importFile = Path.Combine(directory, "import.txt");
+            ISolidClientWebService client = Host.Client<ISolidClientWebService>("SolidClientWebService");
+            foreach (string n in new[] { "1", "2" })
+                client.CreateTow(Database.CustomerId, "O" + mark + n, "O" + n, "P-O" + mark + n);
+            // registration, date and odometer, of 8, 10 and 6 characters from characters 0, 8 and 18
+            OdometerImportExport config = Config(new OdometerImportExport(), 12, 1, 2, 3);
+            config.Separator = 0;
+            int[] starts = { 0, 8, 18 }, sizes = { 8, 10, 6 };
+            config.ColumnsConfigurationList.ForEach(column => { column.FirstCharacterIndex = starts[column.ColumnIndex - 1]; column.FieldSize = sizes[column.ColumnIndex - 1]; });
+            File.WriteAllLines(importFile, new[] { "1", "2" }.Select(n => "O" + mark + n + "2024-05-01" + n + "00500"));
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportOdometeurFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_Tow WHERE VRN IN (@p0, @p1) AND OdometerKm IN (100500, 200500)", "O" + mark + "1", "O" + mark + "2")));
+        }
+
+        [Fact]
         public void ATowFileWithAFreeFieldColumnNamedByItsTargetIsImportedToItsEnd()
         {
             string mark, directory = Folder("FreeFieldTow", out mark), importFile = Path.Combine(directory, "import.csv");
