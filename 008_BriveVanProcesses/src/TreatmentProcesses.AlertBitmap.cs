@@ -174,10 +174,10 @@ namespace BriveVan.Processes
         public static bool MaterialIsWarranty(DateTime workDt, int workKm, DateTime warrantyDt, int warrantyKm)
         {
             bool retB = false;
-            // The material is under warranty while either limit still holds: the warranty date is
-            // later than the work date, or the warranty km is above the work km. Equality on
+            // The material is under warranty while both limits still hold: the warranty date is
+            // later than the work date, and the warranty km is above the work km. Equality on
             // either limit does not count.
-            retB = warrantyDt.CompareTo(workDt) > 0 || warrantyKm > workKm;
+            retB = warrantyDt.CompareTo(workDt) > 0 && warrantyKm > workKm;
             return retB;
         }
 

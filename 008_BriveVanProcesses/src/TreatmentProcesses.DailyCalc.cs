@@ -406,10 +406,10 @@ namespace BriveVan.Processes
                         listRcal.RemoveAt(0);
                         RCalDatasDao.DeleteList(dbConn, ref listRcal);
                     }
-                    else
-                    {
-                        InitNewRCalDatas(dt.Date, personId);
-                    }
+                }
+                else
+                {
+                    rCalDatas = InitNewRCalDatas(dt.Date, personId);
                 }
             }
             catch (Exception ex)
@@ -420,7 +420,7 @@ namespace BriveVan.Processes
             return rCalDatas;
         }
 
-        public void InitNewRCalDatas(DateTime dt, string personId)
+        public RCalDatas InitNewRCalDatas(DateTime dt, string personId)
         {
             RCalDatas rcal = new RCalDatas();
             rcal.Day = dt.Date;
@@ -473,16 +473,15 @@ namespace BriveVan.Processes
 
             for (int i = 1; i < 50; i++)
             {
-                SetOT_00X_Duration_OTFromIndex(i, 0);
+                SetOT_00X_Duration_OTFromIndex(rcal, i, 0);
             }
+            return rcal;
         }
 
-        public void SetOT_00X_Duration_OTFromIndex(int index, int value)
+        public void SetOT_00X_Duration_OTFromIndex(RCalDatas rCalDatas, int index, int value)
         {
             try
             {
-                RCalDatas rCalDatas = new RCalDatas();
-
                 switch (index)
                 {
                     case 1: rCalDatas.OT_001_Duration = value; break;

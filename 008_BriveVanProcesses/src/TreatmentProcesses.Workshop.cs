@@ -451,8 +451,8 @@ namespace BriveVan.Processes {
                                 IQueryable<F_Workshop> iQueryableF_WorkshopTmp = dbParc.F_Workshops.Select(fWorkshopItem => fWorkshopItem);
                                 // This count reads the database, not pending deletes, so it
                                 // reflects the state before this call. When only one workshop
-                                // exists, the call returns false and nothing is submitted for this
-                                // item.
+                                // exists, the call returns false and nothing of the list is
+                                // submitted.
                                 if (iQueryableF_WorkshopTmp != null && iQueryableF_WorkshopTmp.Count() > 1) {
 
                                     ApplicationParcProcesses refApplicationParcProcesses = ApplicationParcDao;

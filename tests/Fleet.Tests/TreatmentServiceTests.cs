@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using BriveVan.Processes;
 using MisaFen.IObjects;
 using SL_ContractServicesTransport.Contracts;
 using SL_IContainers.IObjectsDAL;
+using SL_Tools.Connection;
 using SL_Tools.Enums;
+using SoltaRix.Objects;
 using Xunit;
 
 namespace Fleet.Tests
@@ -173,6 +176,24 @@ namespace Fleet.Tests
 
             Assert.Equal(1L, Convert.ToInt64(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM R_MaterialTransportFunction WHERE ID_F_Workshop = @p0", workshop)));
             Assert.Equal(1L, Convert.ToInt64(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_Workshop WHERE PK_FW = @p0", workshop)));
+        }
+
+        [Fact]
+        public void AMaterialIsUnderWarrantyWhileBothItsDateAndItsKmHold()
+        {
+            DateTime work = new DateTime(2031, 6, 1);
+            Assert.True(TreatmentProcesses.MaterialIsWarranty(work, 40000, work.AddYears(1), 50000));
+            Assert.False(TreatmentProcesses.MaterialIsWarranty(work, 60000, work.AddYears(1), 50000));
+            Assert.False(TreatmentProcesses.MaterialIsWarranty(work, 40000, work.AddYears(-1), 50000));
+        }
+
+        [Fact]
+        public void TheDailyRecordOfADayWithoutOneIsANewRecordOfThatDayAndPerson()
+        {
+            string person = NewId();
+            RCalDatas day = new TreatmentProcesses().LoadRCalDatas(new AppConnectionString(Database.Server, "SOLIDDB1", "dbuser", "solid", false), new DateTime(2031, 7, 14, 15, 30, 0), person);
+            Assert.Equal(new DateTime(2031, 7, 14), day.Day);
+            Assert.Equal(person, day.ID_F_Person);
         }
 
         [Fact]
