@@ -1133,6 +1133,7 @@ namespace SL_Processes.Processes
         {
             AppConnectionString appConWanted = null;
 
+            System.Threading.Monitor.Enter(_connectionListLock);
             try
             {
 
@@ -1241,10 +1242,14 @@ namespace SL_Processes.Processes
             finally
             {
                 _GetConnectionStringForDatabaseRecursive = false;
+                System.Threading.Monitor.Exit(_connectionListLock);
             }
             return appConWanted;
         }
         private static bool _GetConnectionStringForDatabaseRecursive = false;
+        // The lists given by ref are the static lists of a service, shared by all its calls, and the
+        // flag above is shared by every call: one lookup at a time.
+        private static readonly object _connectionListLock = new object();
 
         /// <param name="targetType"></param>
         /// <param name="connectionList"></param>

@@ -53,8 +53,8 @@ namespace SL_Services.Services
         /// <summary>
         /// Like _connDBList, this is only created by SetAppConnectionString. Until that method
         /// receives a non-empty value it stays null, and that null is passed by ref to
-        /// GetConnectionStringForDatabase. Both lists are shared by every instance and every call,
-        /// and the code takes no lock around them.
+        /// GetConnectionStringForDatabase. Both lists are shared by every instance and every call;
+        /// GetConnectionStringForDatabase reads and changes them under its lock.
         /// </summary>
         private static List<KeyValuePair<string, string>> _relationsBetweenDB = null;
 
