@@ -85,13 +85,12 @@ namespace RenteFen.Services
                                     nextCondition = true;
                                     deleteListTInsertExtract.Add(tie);
                                 }
-                                if (deleteListTInsertExtract != null && deleteListTInsertExtract.Count > 0)
-                                {
-                                    // The queued list is passed by ref, so the callee may change
-                                    // the list that later passes append to.
-                                    treatProc.DeleteListTInsertExtract(myConnectionStringDB, ref deleteListTInsertExtract, true);
-                                }
                             }
+                        }
+                        // The records queued by every pass are deleted once, after the last pass.
+                        if (deleteListTInsertExtract != null && deleteListTInsertExtract.Count > 0)
+                        {
+                            treatProc.DeleteListTInsertExtract(myConnectionStringDB, ref deleteListTInsertExtract, true);
                         }
                     }
                 }

@@ -170,6 +170,28 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void DeleteServiceDeletesTheCardUsesInThePeriodThatNoActivityOfTheDriverStartsWith()
+        {
+            string driver = NewPerson(), other = NewPerson(), vehicle = NewId();
+            foreach (DateTime start in new[] { Day, Day.AddDays(1), Day.AddDays(20) })
+            {
+                NewCardUse(driver, vehicle, start);
+            }
+            NewCardUse(other, vehicle, Day);
+            NewActivity(other, vehicle, 1, Day);
+            NewCardUse(other, vehicle, Day.AddDays(2));
+            IDeleteService deletes = Host.Client<IDeleteService>("DeleteService");
+            DateTime begin = DateTime.MinValue, end = DateTime.MinValue;
+
+            deletes.DeleteManualActivitiesOfDriverMultiples(Database.CustomerId, driver, Day.Date, Day.Date.AddDays(5), ref begin, ref end, false, true);
+            deletes.DeleteManualActivitiesOfDriverMultiples(Database.CustomerId, other, Day.Date, Day.Date.AddDays(5), ref begin, ref end, false, true);
+
+            string left = "SELECT string_agg(to_char(BeginDate, 'MM-DD'), ',' ORDER BY BeginDate) FROM T_InsertExtract WHERE ID_FP_Person = @p0";
+            Assert.Equal("03-22", Database.Run("SOLIDDB1", left, driver));
+            Assert.Equal("03-02", Database.Run("SOLIDDB1", left, other));
+        }
+
+        [Fact]
         public void DeleteServiceTakesTheDeletedBonusesOutOfTheDailyRecordsAndDeletesTheDaysTheyEmptied()
         {
             string driver = NewPerson();
