@@ -31,8 +31,8 @@ namespace RenteFen.Services
         private const string SOLID4IMPORTATION = "S4I";
         private static Files1BProcesses _Files1BProcesses = null;
         /// <summary>
-        /// Created on first use and shared by every instance through a static field, so Dispose on
-        /// any instance disposes this shared object.
+        /// Created on first use and shared by every instance through a static field; only the last
+        /// live instance's Dispose disposes it.
         /// </summary>
         private static Files1BProcesses Files1BProcesses
         {
@@ -543,15 +543,35 @@ namespace RenteFen.Services
 
         #region IDisposable Membres
 
+        private static readonly object _procLock = new object();
+        private static int _instanceCount = 0;
+        private bool _disposed = false;
+
+        public Files1BServices()
+        {
+            lock (_procLock)
+            {
+                _instanceCount++;
+            }
+        }
+
         /// <summary>
-        /// Disposes the shared static processes object but does not clear the field, so later use
-        /// through the property returns the disposed instance.
+        /// Disposing the last live instance disposes the shared static processes object; the next
+        /// access through Files1BProcesses creates a new one.
         /// </summary>
         public void Dispose()
         {
-            if (_Files1BProcesses != null)
+            lock (_procLock)
             {
-                _Files1BProcesses.Dispose();
+                if (_disposed)
+                    return;
+                _disposed = true;
+                _instanceCount--;
+                if (_instanceCount == 0 && _Files1BProcesses != null)
+                {
+                    _Files1BProcesses.Dispose();
+                    _Files1BProcesses = null;
+                }
             }
         }
 
