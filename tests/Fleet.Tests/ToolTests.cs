@@ -1,9 +1,13 @@
+using System;
 using System.Reflection;
 using SL_DAL;
 using SL_Tools.Configuration;
 using SL_Tools.Connection;
+using SL_Tools.Countries;
 using SL_Tools.Enums;
+using SL_Tools.FormatStrings;
 using SL_Tools.Misc;
+using SL_ToolsSLV.Countries;
 using Xunit;
 
 namespace Fleet.Tests
@@ -53,6 +57,20 @@ namespace Fleet.Tests
             byte[] settings = new byte[ParcUserSettings.NBMAXITEMS];
             settings[(int)ParcParamUserControlSettingsEnums.DisplayTicpeVersion] = (byte)PPUSettings_Bit_DisplayTicpeVersion.TICPEVersion4;
             Assert.False(ParcUserSettings.IsBitFired(settings, (int)ParcParamUserControlSettingsEnums.DisplayMonthImmobilizationStatus, (byte)PPUSettings_Bit_DisplayMonthImmobilizationStatusEnums.StatusMonthImmobilization));
+        }
+
+        [Fact]
+        public void KazakhstanConvertsToItsCallingCodeAndBack()
+        {
+            Assert.Equal(77, CountryTools.GetCountryCodeFromCountries(ECountries.Kazakhstan));
+            Assert.Equal(ECountries.Kazakhstan, CountryTools.GetCountriesFromCountryCode(77));
+        }
+
+        [Fact]
+        public void ShortYearUpToTheCurrentYearIsReadInThe2000s()
+        {
+            Assert.Equal(new DateTime(2026, 3, 15), ImportExportFormatString.GetValueFromStringWithKnownFormat("150326", (int)EFormatString.DayMonthYearWithSTringShortFormat));
+            Assert.Equal(new DateTime(1999, 3, 15), ImportExportFormatString.GetValueFromStringWithKnownFormat("150399", (int)EFormatString.DayMonthYearWithSTringShortFormat));
         }
     }
 }

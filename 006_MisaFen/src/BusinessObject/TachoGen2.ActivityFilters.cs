@@ -25,9 +25,9 @@ namespace MisaFen.BusinessObject
             {
                 if (archiveFiltersActivated)
                 {
-                    // A card/slot list holding one real activity removes the whole day from
-                    // activity, not only this list. The neighbouring days are trimmed first, while
-                    // dayIndex + 1 still points at the following day.
+                    // A card/slot list holding one real activity is taken out of the day's
+                    // SortedDailyActivities; the other lists of the day stay. The same list of the
+                    // neighbouring days is trimmed first.
                     if (data.activities.Count == 1 && data.activities[0].BaseType != Enums.BaseActivitiesTypes.ATTRAPAGE_NO_ACTIVITY
                         && data.activities[0].BaseType != Enums.BaseActivitiesTypes.PERIODSNOTRECORDED)
                     {
@@ -49,11 +49,11 @@ namespace MisaFen.BusinessObject
                             this.DealFollowingActivity(activity[dayIndex + 1].SortedDailyActivities[dataInd], -1);
                         }
 
-                        activity.RemoveAt(dayIndex);
-                        // Steps back so that a caller which increments dayIndex next reaches the
-                        // day that moved into this position. The caller sees the change through
+                        activity[dayIndex].SortedDailyActivities.Remove(data);
+                        // Steps back so that a caller which increments dataInd next reaches the
+                        // list that moved into this position. The caller sees the change through
                         // ref.
-                        dayIndex -= 1;
+                        dataInd -= 1;
                     }
                     else
                     {

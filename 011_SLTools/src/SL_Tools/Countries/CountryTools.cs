@@ -874,10 +874,6 @@ namespace SL_Tools.Countries
 			Italy = 39,
 			Ireland = 353,
 			Iceland = 354,
-			/// <summary>
-			/// This value is not used by the code/country switches below. They give Kazakhstan no
-			/// case, so it converts to 33, and 77 converts to France.
-			/// </summary>
 			Kazakhstan = 77,
 			Luxembourg = 352,
 			Lithuania = 370,
@@ -1075,6 +1071,9 @@ namespace SL_Tools.Countries
 					case 354: // Islande
 						eCountries = ECountries.Iceland;
 						break;
+					case 77: // Kazakhstan
+						eCountries = ECountries.Kazakhstan;
+						break;
 					case 352: // Luxembourg
 						eCountries = ECountries.Luxembourg;
 						break;
@@ -1256,6 +1255,9 @@ namespace SL_Tools.Countries
 						break;
 					case ECountries.Iceland: // Islande
 						countryCode = 354;
+						break;
+					case ECountries.Kazakhstan: // Kazakhstan
+						countryCode = 77;
 						break;
 					case ECountries.Luxembourg: // Luxembourg
 						countryCode = 352;

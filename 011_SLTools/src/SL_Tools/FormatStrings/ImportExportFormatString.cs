@@ -1280,11 +1280,12 @@ namespace SL_Tools.FormatStrings {
 					int.TryParse(dtValue.Substring(2, 2), out _month);
 					int.TryParse(dtValue.Substring(4, 2), out _shortYear);
 					if (_shortYear > 0 && _month > 0 && _day > 0) {
-						// Two-digit years 01 to 25 map to 2001–2025, and 26 to 99 map to
-						// 1926–1999. A year of 00 fails the check above, so the result is
+						// Two-digit years from 01 up to the current year's two digits map to the
+						// 2000s, later ones to the 1900s: in 2026, 26 gives 2026 and 27 gives 1927.
+						// A year of 00 fails the check above, so the result is
 						// DateTime.MinValue. The same split is used by every two-digit-year parser
 						// below.
-						if (_shortYear > 0 && _shortYear <= 25) _year = 2000 + _shortYear; //On ne gère plus les dates au delà de 2025...
+						if (_shortYear > 0 && _shortYear <= DateTime.Now.Year % 100) _year = 2000 + _shortYear;
 						else _year = 1900 + _shortYear;
 						_retValue = new DateTime(_year, _month, _day);
 					}
@@ -1325,7 +1326,7 @@ namespace SL_Tools.FormatStrings {
 						int.TryParse(singleLine[5], out _seconds);
 					}
 					if (_shortYear > 0 && _month > 0 && _day > 0 && _hours >= 0 && _minutes >= 0 && _seconds >= 0) {
-						if (_shortYear > 0 && _shortYear <= 25) _year = 2000 + _shortYear; //On ne gère plus les dates au delà de 2025...
+						if (_shortYear > 0 && _shortYear <= DateTime.Now.Year % 100) _year = 2000 + _shortYear;
 						else _year = 1900 + _shortYear;
 						_retValue = new DateTime(_year, _month, _day, _hours, _minutes, _seconds);
 					}
@@ -1359,7 +1360,7 @@ namespace SL_Tools.FormatStrings {
 						int.TryParse(singleLine[4], out _minutes);
 					}
 					if (_shortYear > 0 && _month > 0 && _day > 0 && _hours >= 0 && _minutes >= 0) {
-						if (_shortYear > 0 && _shortYear <= 25) _year = 2000 + _shortYear; //On ne gère plus les dates au delà de 2025...
+						if (_shortYear > 0 && _shortYear <= DateTime.Now.Year % 100) _year = 2000 + _shortYear;
 						else _year = 1900 + _shortYear;
 						_retValue = new DateTime(_year, _month, _day, _hours, _minutes, 0);
 					}
@@ -1451,7 +1452,7 @@ namespace SL_Tools.FormatStrings {
 						int.TryParse(singleLine[2], out _shortYear);
 					}
 					if (_shortYear > 0 && _month > 0 && _day > 0) {
-						if (_shortYear > 0 && _shortYear <= 25) _year = 2000 + _shortYear; //On ne gère plus les dates au delà de 2025...
+						if (_shortYear > 0 && _shortYear <= DateTime.Now.Year % 100) _year = 2000 + _shortYear;
 						else _year = 1900 + _shortYear;
 						_retValue = new DateTime(_year, _month, _day);
 					}
@@ -1510,7 +1511,7 @@ namespace SL_Tools.FormatStrings {
 						int.TryParse(singleLine[5], out _seconds);
 					}
 					if (_shortYear > 0 && _month > 0 && _day > 0 && _hours >= 0 && _minutes >= 0 && _seconds >= 0) {
-						if (_shortYear > 0 && _shortYear <= 25) _year = 2000 + _shortYear; //On ne gère plus les dates au delà de 2025...
+						if (_shortYear > 0 && _shortYear <= DateTime.Now.Year % 100) _year = 2000 + _shortYear;
 						else _year = 1900 + _shortYear;
 						_retValue = new DateTime(_year, _month, _day, _hours, _minutes, _seconds);
 					}
@@ -1542,7 +1543,7 @@ namespace SL_Tools.FormatStrings {
 						int.TryParse(singleLine[4], out _minutes);
 					}
 					if (_shortYear > 0 && _month > 0 && _day > 0 && _hours >= 0 && _minutes >= 0) {
-						if (_shortYear > 0 && _shortYear <= 25) _year = 2000 + _shortYear; //On ne gère plus les dates au delà de 2025...
+						if (_shortYear > 0 && _shortYear <= DateTime.Now.Year % 100) _year = 2000 + _shortYear;
 						else _year = 1900 + _shortYear;
 						_retValue = new DateTime(_year, _month, _day, _hours, _minutes, 0);
 					}
@@ -1630,7 +1631,7 @@ namespace SL_Tools.FormatStrings {
 						int.TryParse(singleLine[2], out _shortYear);
 					}
 					if (_shortYear > 0 && _month > 0 && _day > 0) {
-						if (_shortYear > 0 && _shortYear <= 25) _year = 2000 + _shortYear; //On ne gère plus les dates au delà de 2025...
+						if (_shortYear > 0 && _shortYear <= DateTime.Now.Year % 100) _year = 2000 + _shortYear;
 						else _year = 1900 + _shortYear;
 						_retValue = new DateTime(_year, _month, _day);
 					}
@@ -1687,7 +1688,7 @@ namespace SL_Tools.FormatStrings {
 						int.TryParse(singleLine[5], out _seconds);
 					}
 					if (_shortYear > 0 && _month > 0 && _day > 0 && _hours >= 0 && _minutes >= 0 && _seconds >= 0) {
-						if (_shortYear > 0 && _shortYear <= 25) _year = 2000 + _shortYear; //On ne gère plus les dates au delà de 2025...
+						if (_shortYear > 0 && _shortYear <= DateTime.Now.Year % 100) _year = 2000 + _shortYear;
 						else _year = 1900 + _shortYear;
 						_retValue = new DateTime(_year, _month, _day, _hours, _minutes, _seconds);
 					}
@@ -1719,7 +1720,7 @@ namespace SL_Tools.FormatStrings {
 						int.TryParse(singleLine[4], out _minutes);
 					}
 					if (_shortYear > 0 && _month > 0 && _day > 0 && _hours >= 0 && _minutes >= 0) {
-						if (_shortYear > 0 && _shortYear <= 25) _year = 2000 + _shortYear; //On ne gère plus les dates au delà de 2025...
+						if (_shortYear > 0 && _shortYear <= DateTime.Now.Year % 100) _year = 2000 + _shortYear;
 						else _year = 1900 + _shortYear;
 						_retValue = new DateTime(_year, _month, _day, _hours, _minutes, 0);
 					}
@@ -1806,7 +1807,7 @@ namespace SL_Tools.FormatStrings {
 						int.TryParse(singleLine[2], out _shortYear);
 					}
 					if (_shortYear > 0 && _month > 0 && _day > 0) {
-						if (_shortYear > 0 && _shortYear <= 25) _year = 2000 + _shortYear; //On ne gère plus les dates au delà de 2025...
+						if (_shortYear > 0 && _shortYear <= DateTime.Now.Year % 100) _year = 2000 + _shortYear;
 						else _year = 1900 + _shortYear;
 						_retValue = new DateTime(_year, _month, _day);
 					}
@@ -1863,7 +1864,7 @@ namespace SL_Tools.FormatStrings {
 						int.TryParse(singleLine[5], out _seconds);
 					}
 					if (_shortYear > 0 && _month > 0 && _day > 0 && _hours >= 0 && _minutes >= 0 && _seconds >= 0) {
-						if (_shortYear > 0 && _shortYear <= 25) _year = 2000 + _shortYear; //On ne gère plus les dates au delà de 2025...
+						if (_shortYear > 0 && _shortYear <= DateTime.Now.Year % 100) _year = 2000 + _shortYear;
 						else _year = 1900 + _shortYear;
 						_retValue = new DateTime(_year, _month, _day, _hours, _minutes, _seconds);
 					}
@@ -1895,7 +1896,7 @@ namespace SL_Tools.FormatStrings {
 						int.TryParse(singleLine[4], out _minutes);
 					}
 					if (_shortYear > 0 && _month > 0 && _day > 0 && _hours >= 0 && _minutes >= 0) {
-						if (_shortYear > 0 && _shortYear <= 25) _year = 2000 + _shortYear; //On ne gère plus les dates au delà de 2025...
+						if (_shortYear > 0 && _shortYear <= DateTime.Now.Year % 100) _year = 2000 + _shortYear;
 						else _year = 1900 + _shortYear;
 						_retValue = new DateTime(_year, _month, _day, _hours, _minutes, 0);
 					}
