@@ -325,21 +325,13 @@ namespace SL_Processes.Processes
                                 // This query needs the archive context. Without an archive
                                 // connection string, dbFenvaRo is null, the query throws and
                                 // the catch returns documentId.
+                                // A match only sets the type link; the document keeps its own
+                                // target type, under which it is looked up and purged.
                                 id_T_DocumentsType = (from t in dbFenvaRo.T_DocumentsTypes
                                                       where t.Code == documentTypeCode && t.TargetType == (int)EDocumentTargetType.MaterialDocumentsTypes
                                                       select t.PK_TDT).FirstOrDefault();
-                                if (!string.IsNullOrEmpty(id_T_DocumentsType))
-                                {
-                                    // When the shared equipment type matches, the document's own
-                                    // TargetType is changed to Types_documents_materiels, not just
-                                    // its type link. The purge in DeleteNotLinkedIDocument scans
-                                    // none of the eight types it lists for this value.
-                                    document.TargetType = (byte)EDocumentTargetType.MaterialDocumentsTypes;
-                                }
                             }
                             // The fallback looks up the code under the document's own target type.
-                            // For a document already moved to the equipment type on an earlier
-                            // save, this is that equipment type again.
                             if (string.IsNullOrEmpty(id_T_DocumentsType))
                             {
                                 id_T_DocumentsType = (from t in dbFenvaRo.T_DocumentsTypes

@@ -306,10 +306,10 @@ namespace SL_Processes.Processes
                     {
                         //on ne travaille que sur les données >= 365j
                         List<T_TimeClock> listSplit;
-                        // Only events dated before minDateTime plus 365 days are examined, in
-                        // ascending DtEvent order.
+                        // Only events at least 365 days old are examined, in ascending DtEvent
+                        // order.
                         var lstTtc = (from t in dbSolid.T_TimeClocks
-                                      where t.DtEvent < UsualValues.minDateTime.AddDays(365)
+                                      where t.DtEvent < DateTime.Now.AddDays(-365)
                                       orderby t.DtEvent ascending
                                       select t);
 

@@ -289,12 +289,6 @@ namespace BriveVan.Processes
                     if (flag && !string.IsNullOrEmpty(uiMDTP_File.FileName))
                     {
                         fullPathMDTP = Path.Combine(uiMDTP_File.Folder, uiMDTP_File.FileName);
-                        // An existing file with the same name is removed first, so the new content
-                        // never gets appended to stale lines.
-                        if (File.Exists(fullPathMDTP))
-                        {
-                            File.Delete(fullPathMDTP);
-                        }
                     }
                     else
                     {
@@ -316,6 +310,12 @@ namespace BriveVan.Processes
 
                     if (flag)
                     {
+                        // An existing file with the same name is removed first, so the new content
+                        // never gets appended to stale lines.
+                        if (File.Exists(fullPathMDTP))
+                        {
+                            File.Delete(fullPathMDTP);
+                        }
                         tw = new StreamWriter(fullPathMDTP);
 
                         //écriture du header

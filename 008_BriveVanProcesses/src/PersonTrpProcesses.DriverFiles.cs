@@ -50,7 +50,7 @@ namespace BriveVan.Processes
             sb.Append(" where _(_" + TCardControl.ID_FC_CardFullStr + " in ( ");
             string sepStr = string.Empty;
             // The separator is empty for the first id and a comma after it, giving e.g.
-            // 'a','b','c'. An empty card list yields "in ( )", which is not checked here.
+            // 'a','b','c'.
             foreach (string car in cardsOfDriverDeleted.Select(car => car.PkId).Distinct())
             {
                 sb.Append(sepStr);
@@ -66,7 +66,11 @@ namespace BriveVan.Processes
             sb.Append("_)__)_");
 
             parms.Add(" where ", sb.ToString());
-            listTCardControl = TCardControlDao.GetByParams<TCardControl>(dbConn, cols, null, parms, null, null);
+            // An empty card list has no card controls, so the empty IN list is not queried.
+            if (cardsOfDriverDeleted.Count > 0)
+            {
+                listTCardControl = TCardControlDao.GetByParams<TCardControl>(dbConn, cols, null, parms, null, null);
+            }
 
             return listTCardControl;
         }

@@ -83,7 +83,7 @@ namespace BriveVan.Processes
                 // image check.
                 vehicleTrpList.ForEach(v => VehicleTrp.ControlEmptyImage(v));
                 // The returned list is built from these vehicle records at this point; the fleet
-                // rows loaded below are separate objects.
+                // rows loaded below are separate objects, whose columns read are copied onto it.
                 parcList = ObjectConverter.GetListObjectsOutListFromInList<VehicleParc, VehicleTrp>(vehicleTrpList);
 
                 List<string> propertiesListParc = new List<string>
@@ -157,6 +157,8 @@ namespace BriveVan.Processes
                             parcTmp.HasVehicleInRepository = vehicleToGetProperties.HasVehicleInRepository;  
                             parcTmp.ID_FE_Enterprise = vehicleToGetProperties.ID_FE_Enterprise; 
                         }                    
+                        // The fleet columns read reach the returned vehicle of the same key.
+                        ActivatedVehicles.SetParcPropertiesFromOtherObject(parcList, parcTmp, propertiesListParc.ToArray());
                     });                    
                 }
             }
@@ -392,7 +394,7 @@ namespace BriveVan.Processes
 
         /// <summary>
         /// Light load for the treatment screen: only code, VRN, model id and enterprise id are
-        /// read, and only those two ids are copied onto matched fleet rows.
+        /// read, with the sub family, unit and fleet identifier of the fleet rows.
         /// </summary>
         public List<VehicleParc> GetAllActivatedVehicleParcOfDbForTreatmentSection(AppConnectionString dbConn, AppConnectionString parcConn)
         {
@@ -467,6 +469,8 @@ namespace BriveVan.Processes
                             
                             parcTmp.ID_FE_Enterprise = vehicleToGetProperties.ID_FE_Enterprise;
                         }
+                        // The fleet columns read reach the returned vehicle of the same key.
+                        ActivatedVehicles.SetParcPropertiesFromOtherObject(parcList, parcTmp, propertiesListParc.ToArray());
                     });
                 }
             }

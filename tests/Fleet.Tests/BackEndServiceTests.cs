@@ -72,6 +72,18 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void ActivityServiceKeepsAnExistingMDTPFileWhenThereIsNothingToWrite()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), NewId());
+            System.IO.Directory.CreateDirectory(folder);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "MDTP1.DAT"), "old");
+            IActivityService activities = Host.Client<IActivityService>("ActivityService");
+
+            Assert.False(activities.CreateMDTPFileFromuiMDTP_File(new UIMDTP_File { Folder = folder, FileName = "MDTP1.DAT" }));
+            Assert.Equal("old", System.IO.File.ReadAllText(System.IO.Path.Combine(folder, "MDTP1.DAT")));
+        }
+
+        [Fact]
         public void GraphServiceSavesAGraphOfTheParameterDatabase()
         {
             IGraphService graphs = Host.Client<IGraphService>("GraphService");

@@ -47,6 +47,22 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void ApplicationServiceKeepsAVehicleDocumentUnderItsTargetTypeWithASharedEquipmentCode()
+        {
+            IApplicationService application = Host.Client<IApplicationService>("ApplicationService");
+            string vehicle = NewId(), type = NewId(), code = "EQ" + vehicle.Substring(0, 8);
+            Database.Customer("INSERT INTO F_Vehicle (PK_FV, VRN) VALUES (@p0, 'DOC')", vehicle);
+            Database.Run("FENVARO1", "INSERT INTO T_DocumentsTypes (PK_TDT, TargetType, Code) VALUES (@p0, @p1, @p2)", type, (int)EDocumentTargetType.MaterialDocumentsTypes, code);
+
+            string document = application.AddOrModifyIDocument(Database.CustomerId, (int)ESSDataType.Vehicle, vehicle, "Insurance", "JPG", new byte[] { 1, 2, 3 }, null, code);
+
+            IDocument read = application.GetIDocumentById(Database.CustomerId, document);
+            Assert.Equal((byte)EDocumentTargetType.VehicleFile, read.TargetType);
+            Assert.Equal(type, read.ID_T_DocumentsTypes);
+            Assert.Equal(new List<string> { document }, application.GetAllIDocumentIdByTargetIdAndTargetType(Database.CustomerId, vehicle, (byte)EDocumentTargetType.VehicleFile, code));
+        }
+
+        [Fact]
         public void ClientWebServiceAddsADocumentEventOfAPerson()
         {
             ISolidClientWebService client = Host.Client<ISolidClientWebService>("SolidClientWebService");

@@ -175,6 +175,22 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void TreatmentSectionAndIdListsGiveTheVehiclesSubFamilyUnitAndFleetIdentifier()
+        {
+            IVehicleTrpService vehicles = Host.Client<IVehicleTrpService>("VehicleTrpService");
+            string tag = Tag();
+            string vehicle = vehicles.CreateVehicle(Database.CustomerId, "S1-" + tag, "C1" + tag, "P1-" + tag);
+            Database.Run("SOLIDPARCDB1", "UPDATE F_VehicleParc SET ID_SubFamily = @p1, ID_Unit = @p2 WHERE PK_FV = @p0", vehicle, "F" + tag, "U" + tag);
+
+            foreach (List<IVehicleParc> list in new[] { vehicles.GetAllActivatedVehicleParcOfDbForTreatmentSection(Database.CustomerId),
+                                                        vehicles.GetAllActivatedVehicleParcByIdListOfDbWithVRNAndVIN(Database.CustomerId, new List<string> { vehicle }) })
+            {
+                IVehicleParc read = Assert.Single(list, v => v.PkId == vehicle);
+                Assert.Equal("S1-" + tag + " P1-" + tag + " F" + tag + " U" + tag, read.VRN + " " + read.IdentifiantParc + " " + read.ID_SubFamily + " " + read.ID_Unit);
+            }
+        }
+
+        [Fact]
         public void EnterpriseOfAVehicleOnADateIsReadFromItsEntriesAndExits()
         {
             IVehicleTrpService vehicles = Host.Client<IVehicleTrpService>("VehicleTrpService");
