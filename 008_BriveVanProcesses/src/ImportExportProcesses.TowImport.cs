@@ -255,7 +255,12 @@ namespace BriveVan.Processes {
                   towliteSelect = ApplicationParcDao.GetTowByVRNInDb(parcConn, tow.VRN);
                   if (towliteSelect != null) {
                     if (towConfig.LineUpdate) {
+                      string subFamilyId = towliteSelect.ID_SubFamily, unitId = towliteSelect.ID_Unit;
                       towliteSelect = SetPropertiesInTowDataObject(currentLineList, towConfig, out err, out errInf, towliteSelect);
+                      // The labels read again into the sub-family and body type fields give way to
+                      // the stored ids; the steps below turn the labels into ids.
+                      towliteSelect.ID_SubFamily = subFamilyId;
+                      towliteSelect.ID_Unit = unitId;
                       ITow towForDb = ObjectConverter.GetOutObjectFromInObject<ITow, Tow>(towliteSelect);
                       returnFunc = ApplicationParcDao.SaveTowInDb(parcConn, towForDb);
                     } else {
@@ -348,7 +353,13 @@ namespace BriveVan.Processes {
                     }
                     if (gCardSelect != null) {
                       if (towConfig.LineUpdate) {
+                        string brandId = gCardSelect.ID_Brand, modelId = gCardSelect.ID_EquipmentModel, thirdId = gCardSelect.ID_Third;
                         gCardSelect = SetPropertiesInGrayCardDataObject(currentLineList, towConfig, out err, out errInf, gCardSelect);
+                        // The names read again into the brand, model and third party fields give
+                        // way to the stored ids; the steps below turn the names into ids.
+                        gCardSelect.ID_Brand = brandId;
+                        gCardSelect.ID_EquipmentModel = modelId;
+                        gCardSelect.ID_Third = thirdId;
                         IGrayCard gCardForDb = ObjectConverter.GetOutObjectFromInObject<IGrayCard, GrayCard>(gCardSelect);
                         returnFunc = VehicleParcDao.SaveGrayCardInDb(parcConn, gCardForDb);
                       } else {
@@ -416,7 +427,10 @@ namespace BriveVan.Processes {
                     }
                     if (finance != null) {
                       if (towConfig.LineUpdate) {
+                        idThird = finance.ID_Third;
                         finance = SetPropertiesInFinancingDataObject(currentLineList, towConfig, out err, out errInf, finance);
+                        // The name read again into the third party field gives way to the stored id.
+                        finance.ID_Third = idThird;
                         IFinancing financingForDb = ObjectConverter.GetOutObjectFromInObject<IFinancing, Financing>(finance);
                         returnFunc = VehicleParcDao.SaveFinancingInDB(parcConn, financingForDb);
                       } else {

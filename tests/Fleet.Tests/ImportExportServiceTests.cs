@@ -199,6 +199,26 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void ATowUpdatedByAnImportKeepsTheIdsOfItsTypologyCardAndFinancingWhenNoneCarriesTheNamesOfTheFile()
+        {
+            string mark, directory = Folder("TowUpdate", out mark), importFile = Path.Combine(directory, "import.csv");
+            IImportExportService service = Host.Client<IImportExportService>("ImportExportService");
+            // code, registration, typology, card brand, model and owner, financing third party
+            TowImportExport config = Config(new TowImportExport(), 7, 1, 2, 39, 32, 33, 55, 77);
+            File.WriteAllLines(importFile, new[] { "C1;U" + mark + ";Typo;Brand;Model;Owner;Lender" });
+            Assert.True(service.ImportTowFromConfig(ParcId, config, importFile, directory));
+            Database.Run("SOLIDPARCDB1", "UPDATE F_Tow SET ID_SubFamily = 's' WHERE VRN = @p0", "U" + mark);
+            Database.Run("SOLIDPARCDB1", "UPDATE F_GrayCard SET ID_Brand = 'b', ID_EquipmentModel = 'm', ID_Third = 't' WHERE PK_FGC = (SELECT ID_GrayCard FROM F_Tow WHERE VRN = @p0)", "U" + mark);
+            Database.Run("SOLIDPARCDB1", "UPDATE F_Financing SET ID_Third = 'f' WHERE PK_FF = (SELECT ID_Financing FROM F_Tow WHERE VRN = @p0)", "U" + mark);
+            // line update, set in the saved configuration
+            string saved = service.SaveImportTowConfigurationFile(config, directory, string.Empty);
+            File.WriteAllText(saved, File.ReadAllText(saved).Replace("<LineUpdate>false</LineUpdate>", "<LineUpdate>true</LineUpdate>"));
+
+            Assert.True(service.ImportTowFromFile(ParcId, saved, importFile, directory));
+            Assert.Equal("s b m t f", Database.Run("SOLIDPARCDB1", "SELECT t.ID_SubFamily || ' ' || g.ID_Brand || ' ' || g.ID_EquipmentModel || ' ' || g.ID_Third || ' ' || f.ID_Third FROM F_Tow t JOIN F_GrayCard g ON g.PK_FGC = t.ID_GrayCard JOIN F_Financing f ON f.PK_FF = t.ID_Financing WHERE t.VRN = @p0", "U" + mark));
+        }
+
+        [Fact]
         public void TowsAreExportedInTheOrderOfTheColumnsWithTheirEmptyFieldsSecondsAndScaledNumbers()
         {
             string directory = Path.Combine(Path.GetTempPath(), "ImportExportServiceTests", "Export" + Guid.NewGuid().ToString("N"));
