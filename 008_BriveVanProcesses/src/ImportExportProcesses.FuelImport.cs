@@ -759,11 +759,10 @@ namespace BriveVan.Processes
                                                                          generalParameter.GMTTime,
                                                                          generalParameter.SummerTime);
 
-                                                // InvoiceTime is computed from TakingTime after
-                                                // TakingTime has already been converted, so the
-                                                // offset is applied a second time.
+                                                // InvoiceTime is computed from the TakingTime
+                                                // read, so the offset is applied once.
                                                 lineReadTosave.InvoiceTime =
-                                                    GMT.ComputeLocalDate(lineReadTosave.TakingTime, false,
+                                                    GMT.ComputeLocalDate(lineRead.TakingTime, false,
                                                                          generalParameter.GMTTime,
                                                                          generalParameter.SummerTime);
                                             }
@@ -929,10 +928,10 @@ namespace BriveVan.Processes
                                                                          generalParameter.GMTTime,
                                                                          generalParameter.SummerTime);
 
-                                                // As for external cards, the offset is applied to
-                                                // TakingTime once and then again to get InvoiceTime.
+                                                // As for external cards, InvoiceTime is computed
+                                                // from the TakingTime read.
                                                 lineReadTosave.InvoiceTime =
-                                                    GMT.ComputeLocalDate(lineReadTosave.TakingTime, false,
+                                                    GMT.ComputeLocalDate(lineRead.TakingTime, false,
                                                                          generalParameter.GMTTime,
                                                                          generalParameter.SummerTime);
 
@@ -960,10 +959,9 @@ namespace BriveVan.Processes
 
                                                         if (pp != null && !String.IsNullOrEmpty(pp.PkId))
                                                         {
-                                                            // Appends the person id string to the existing
-                                                            // value, so the result holds both ids joined
-                                                            // together.
-                                                            lastFuelLine.ID_F_Person += pp.PkId;
+                                                            // The merged record takes the person of the
+                                                            // driver card.
+                                                            lastFuelLine.ID_F_Person = pp.PkId;
                                                         }
 
                                                         // When the merged record is saved, it carries the

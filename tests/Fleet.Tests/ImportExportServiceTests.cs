@@ -183,6 +183,24 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void FixedWidthOdometersAreReadFromLinesAsLongAsTheirColumns()
+        {
+            string mark, directory = Folder("FixedOdometer", out mark), importFile = Path.Combine(directory, "import.txt");
+            ISolidClientWebService client = Host.Client<ISolidClientWebService>("SolidClientWebService");
+            foreach (string n in new[] { "1", "2" })
+                client.CreateTow(Database.CustomerId, "O" + mark + n, "O" + n, "P-O" + mark + n);
+            // registration, date and odometer, of 8, 10 and 6 characters from characters 0, 8 and 18
+            OdometerImportExport config = Config(new OdometerImportExport(), 12, 1, 2, 3);
+            config.Separator = 0;
+            int[] starts = { 0, 8, 18 }, sizes = { 8, 10, 6 };
+            config.ColumnsConfigurationList.ForEach(column => { column.FirstCharacterIndex = starts[column.ColumnIndex - 1]; column.FieldSize = sizes[column.ColumnIndex - 1]; });
+            File.WriteAllLines(importFile, new[] { "1", "2" }.Select(n => "O" + mark + n + "2024-05-01" + n + "00500"));
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportOdometeurFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_Tow WHERE VRN IN (@p0, @p1) AND OdometerKm IN (100500, 200500)", "O" + mark + "1", "O" + mark + "2")));
+        }
+
+        [Fact]
         public void ATowFileWithAFreeFieldColumnNamedByItsTargetIsImportedToItsEnd()
         {
             string mark, directory = Folder("FreeFieldTow", out mark), importFile = Path.Combine(directory, "import.csv");
@@ -196,6 +214,26 @@ namespace Fleet.Tests
 
             Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportTowFromConfig(ParcId, config, importFile, directory));
             Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_Tow WHERE VRN IN (@p0, @p1)", "F" + mark + "1", "F" + mark + "2")));
+        }
+
+        [Fact]
+        public void ATowUpdatedByAnImportKeepsTheIdsOfItsTypologyCardAndFinancingWhenNoneCarriesTheNamesOfTheFile()
+        {
+            string mark, directory = Folder("TowUpdate", out mark), importFile = Path.Combine(directory, "import.csv");
+            IImportExportService service = Host.Client<IImportExportService>("ImportExportService");
+            // code, registration, typology, card brand, model and owner, financing third party
+            TowImportExport config = Config(new TowImportExport(), 7, 1, 2, 39, 32, 33, 55, 77);
+            File.WriteAllLines(importFile, new[] { "C1;U" + mark + ";Typo;Brand;Model;Owner;Lender" });
+            Assert.True(service.ImportTowFromConfig(ParcId, config, importFile, directory));
+            Database.Run("SOLIDPARCDB1", "UPDATE F_Tow SET ID_SubFamily = 's' WHERE VRN = @p0", "U" + mark);
+            Database.Run("SOLIDPARCDB1", "UPDATE F_GrayCard SET ID_Brand = 'b', ID_EquipmentModel = 'm', ID_Third = 't' WHERE PK_FGC = (SELECT ID_GrayCard FROM F_Tow WHERE VRN = @p0)", "U" + mark);
+            Database.Run("SOLIDPARCDB1", "UPDATE F_Financing SET ID_Third = 'f' WHERE PK_FF = (SELECT ID_Financing FROM F_Tow WHERE VRN = @p0)", "U" + mark);
+            // line update, set in the saved configuration
+            string saved = service.SaveImportTowConfigurationFile(config, directory, string.Empty);
+            File.WriteAllText(saved, File.ReadAllText(saved).Replace("<LineUpdate>false</LineUpdate>", "<LineUpdate>true</LineUpdate>"));
+
+            Assert.True(service.ImportTowFromFile(ParcId, saved, importFile, directory));
+            Assert.Equal("s b m t f", Database.Run("SOLIDPARCDB1", "SELECT t.ID_SubFamily || ' ' || g.ID_Brand || ' ' || g.ID_EquipmentModel || ' ' || g.ID_Third || ' ' || f.ID_Third FROM F_Tow t JOIN F_GrayCard g ON g.PK_FGC = t.ID_GrayCard JOIN F_Financing f ON f.PK_FF = t.ID_Financing WHERE t.VRN = @p0", "U" + mark));
         }
 
         [Fact]
@@ -276,6 +314,48 @@ namespace Fleet.Tests
             Assert.True(service.ImportFuelLineFromConfig(ParcId, config, importFile, directory));
             Assert.False(service.ImportFuelLineFromConfig(ParcId, config, importFile, directory));
             Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM R_FuelLine WHERE VRN = @p0", "K" + mark)));
+        }
+
+        [Fact]
+        public void ExternalCardAndKeyBoxLinesAreInvoicedAtTheirLocalTakingTime()
+        {
+            string mark, directory = Folder("FuelInvoice", out mark), importFile = Path.Combine(directory, "import.csv");
+            ISolidClientWebService client = Host.Client<ISolidClientWebService>("SolidClientWebService");
+            client.CreateVehicle(Database.CustomerId, "E" + mark, "E1", "P-E" + mark);
+            client.CreateVehicle(Database.CustomerId, "K" + mark, "K1", "P-K" + mark);
+            // registration, taking time, volume, source (3: external card, 4: key box), read two hours behind the fleet's time
+            File.WriteAllLines(importFile, new[] { "E" + mark + ";2024-05-01T10:00:00;50;3", "K" + mark + ";2024-05-01T10:00:00;60;4" });
+            Database.Run("SOLIDPARCDB1", "UPDATE P_ParamParcDB SET GMTTime = 2");
+            try
+            {
+                Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportFuelLineFromConfig(ParcId, Config(new FuelLineImportExport(), 2, 23, 7, 6, 33), importFile, directory));
+            }
+            finally
+            {
+                Database.Run("SOLIDPARCDB1", "UPDATE P_ParamParcDB SET GMTTime = 0");
+            }
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM R_FuelLine WHERE VRN IN (@p0, @p1) AND TakingTime = @p2 AND InvoiceTime = @p2", "E" + mark, "K" + mark, new DateTime(2024, 5, 1, 12, 0, 0))));
+        }
+
+        [Fact]
+        public void AKeyBoxLineMergedIntoTheStoredOneKeepsThePersonOfItsDriverCard()
+        {
+            string mark, directory = Folder("KeyBoxDriver", out mark), importFile = Path.Combine(directory, "import.csv");
+            ISolidClientWebService client = Host.Client<ISolidClientWebService>("SolidClientWebService");
+            client.CreateVehicle(Database.CustomerId, "D" + mark, "D1", "P-D" + mark);
+            string person = client.CreatePerson(Database.CustomerId, "Driver", mark, "SN" + mark);
+            string card = new Random().Next(100000000, 999999999).ToString();
+            Database.Run("SOLIDPARCDB1", "INSERT INTO F_AccreditedCard (PK_AC, ID_Person, Number, ValidityBegin, DieselService) VALUES (@p0, @p1, @p2, @p3, true)",
+                Guid.NewGuid().ToString(), person, card, new DateTime(2024, 1, 1));
+            IImportExportService service = Host.Client<IImportExportService>("ImportExportService");
+            // registration, taking time, volume, source (4: key box), driver card; the later line is merged into the stored one
+            FuelLineImportExport config = Config(new FuelLineImportExport(), 2, 23, 7, 6, 33, 3);
+            foreach (string hour in new[] { "08", "09" })
+            {
+                File.WriteAllText(importFile, "D" + mark + ";2024-05-01T" + hour + ":00:00;20;4;" + card);
+                Assert.True(service.ImportFuelLineFromConfig(ParcId, config, importFile, directory));
+            }
+            Assert.Equal(person + " 40", Database.Run("SOLIDPARCDB1", "SELECT ID_F_Person || ' ' || Volume FROM R_FuelLine WHERE VRN = @p0", "D" + mark));
         }
 
         [Fact]
