@@ -590,10 +590,10 @@ namespace SL_Processes.Processes
                              if (files != null && files.Length>0)
                              {
                                  listOfFiles = files.ToList();
-                                 // This is a substring match, so a prefix such as SOLIDDB with no
-                                 // number matches every file whose name contains it, numbered or
-                                 // not.
-                                 listOfFiles = listOfFiles.FindAll(delegate(String fname) { return fname.Contains(prefixFile); });
+                                 // The database name is the part of the file name after its last
+                                 // underscore (date_NAME.bak), so SOLIDDB1 does not match the copies
+                                 // of SOLIDDB10, nor SOLIDDB those of a numbered database.
+                                 listOfFiles = listOfFiles.FindAll(delegate(String fname) { return System.IO.Path.GetFileNameWithoutExtension(fname).Split('_').Last() == prefixFile; });
                              }
 
                              if (listOfFiles != null && listOfFiles.Count > 0)
@@ -624,7 +624,7 @@ namespace SL_Processes.Processes
                                  if (files != null && files.Length > 0)
                                  {
                                      listOfFiles = files.ToList();
-                                     listOfFiles = listOfFiles.FindAll(delegate(String fname) { return fname.Contains(prefixFile); });
+                                     listOfFiles = listOfFiles.FindAll(delegate(String fname) { return System.IO.Path.GetFileNameWithoutExtension(fname).Split('_').Last() == prefixFile; });
                                  }
 
                                  // If the duplicate folder turns out empty, listOfFiles stays

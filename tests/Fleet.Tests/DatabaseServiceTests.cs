@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using MisaFen.BusinessObject;
 using SL_ContractServices.Contracts;
 using SL_Tools.Enums;
@@ -39,6 +41,22 @@ namespace Fleet.Tests
 
             databases.SplitData(Database.CustomerId, rulesDays, begin.Date, begin.Date.AddDays(1));
             Assert.Equal(0, databases.SearchSplitData(Database.CustomerId, rulesDays, begin.Date, begin.Date.AddDays(1)).NbTotal);
+        }
+
+        [Fact]
+        public void DatabaseServiceDuplicatesTheBackupsOfADatabaseAndKeepsTheCopiesOfTheOthers()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()), server = Path.Combine(root, "server"), copies = Path.Combine(root, "copies");
+            Directory.CreateDirectory(server);
+            Directory.CreateDirectory(copies);
+            File.WriteAllText(Path.Combine(server, "20240102000000_SOLIDDB1.bak"), "1");
+            File.WriteAllText(Path.Combine(server, "20240102000000_SOLIDDB10.bak"), "10");
+            File.WriteAllText(Path.Combine(copies, "20240101000000_SOLIDDB10.bak"), "10");
+
+            Host.Client<IDatabaseService>("DatabaseService").DoBackupDuplicateDB(server, copies, "SOLIDDB1", 1);
+
+            Assert.Equal(new[] { "20240101000000_SOLIDDB10.bak", "20240102000000_SOLIDDB1.bak" }, Directory.GetFiles(copies).Select(Path.GetFileName).OrderBy(name => name));
+            Directory.Delete(root, true);
         }
 
         [Fact]
