@@ -155,9 +155,9 @@ namespace SL_Processes.Processes
                                            string documentId,
                                            string documentTypeCode)
         {
-            // The incoming documentId is the default result. The caller gets it back unchanged
-            // when nothing is saved, when the save fails or when an exception is caught.
-            string ret = documentId;
+            // The caller gets null when nothing is saved, when the save fails or when an
+            // exception is caught.
+            string ret = null;
             string solidConnstr = string.Empty;
             string solidParcConnstr = string.Empty;
             string fenvaRoConnstr = string.Empty;
@@ -206,7 +206,7 @@ namespace SL_Processes.Processes
                             {
                                 // SingleOrDefault returns null when the person is missing, which
                                 // stops the save. It throws if the key matches more than one row,
-                                // and the catch then returns documentId.
+                                // and the catch then returns null.
                                 iD_DataDBTargetDest = (from id in dbSolid.F_Persons select id.PK_FP).Where(s => s == iD_DataDBTargetSource).SingleOrDefault();
                             }
                             break;
@@ -324,7 +324,7 @@ namespace SL_Processes.Processes
                             {
                                 // This query needs the archive context. Without an archive
                                 // connection string, dbFenvaRo is null, the query throws and
-                                // the catch returns documentId.
+                                // the catch returns null.
                                 // A match only sets the type link; the document keeps its own
                                 // target type, under which it is looked up and purged.
                                 id_T_DocumentsType = (from t in dbFenvaRo.T_DocumentsTypes

@@ -120,9 +120,8 @@ namespace SL_Services.Services
         /// </summary>
         public string AddOrModifyIDocument(string db, int eSSDataType, string iD_DataDBTargetSource, string docName, string docTypeFichier, byte[] dataArray, string documentId, string documentTypeCode)
         {
-            // On failure the caller gets back the documentId it passed in, so a returned id does
-            // not prove the save succeeded.
-            string ret = documentId;
+            // On failure the caller gets null, so a returned id is that of a saved document.
+            string ret = null;
             
             try
             {

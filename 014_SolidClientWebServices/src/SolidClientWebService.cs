@@ -1855,8 +1855,9 @@ namespace SolidClientWebServices
             }
         }
         /// <summary>
-        /// Returns the key of the saved record, an empty string when nothing was saved, or "error"
-        /// followed by the code, for example "error7". Code 18 means no event object was given.
+        /// Returns the key of the saved record, an empty string when nothing was saved (null for a
+        /// document), or "error" followed by the code, for example "error7". Code 18 means no event
+        /// object was given.
         /// </summary>
         public string SetDataTypeEventInfo(string solidDatabaseId, int eSSDataType, int eSSDataField, string iD_DataDBTargetSource,
                                            Object.DataTypeEventInfo dataTypeEventInfo, string dataFieldInfo)

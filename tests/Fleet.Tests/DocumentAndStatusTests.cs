@@ -47,6 +47,20 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void ApplicationServiceGivesNoIdForAChangeOfADocumentThatIsNotSaved()
+        {
+            IApplicationService application = Host.Client<IApplicationService>("ApplicationService");
+            string person = NewId();
+            Database.Customer("INSERT INTO F_Person (PK_FP, LastName) VALUES (@p0, 'Unsaved')", person);
+            string photo = application.AddOrModifyIDocument(Database.CustomerId, (int)ESSDataType.Person, person, "Photo", "JPG", new byte[] { 1, 2, 3 }, null, "");
+
+            // a database that is not known, then a person that is not found: nothing is saved
+            Assert.Null(application.AddOrModifyIDocument(NewId(), (int)ESSDataType.Person, person, "Photo 2", "JPG", new byte[] { 4, 5, 6 }, photo, ""));
+            Assert.Null(application.AddOrModifyIDocument(Database.CustomerId, (int)ESSDataType.Person, NewId(), "Photo 3", "JPG", new byte[] { 7, 8, 9 }, photo, ""));
+            Assert.Equal("Photo", application.GetIDocumentById(Database.CustomerId, photo).Name);
+        }
+
+        [Fact]
         public void ApplicationServiceKeepsAVehicleDocumentUnderItsTargetTypeWithASharedEquipmentCode()
         {
             IApplicationService application = Host.Client<IApplicationService>("ApplicationService");
