@@ -1149,7 +1149,16 @@ namespace SL_Processes.Processes
                                     document = GetDocumentById(appConn, d.PkId);
                                     if (document != null && document.Data != null && document.Data.Length > 0)
                                     {
-                                        bitmapSource = ImageConverter.GetBitmapSourceFromByteArray(document.Data);
+                                        // A payload that cannot be decoded as an image is
+                                        // skipped, so the documents after it are still resized.
+                                        try
+                                        {
+                                            bitmapSource = ImageConverter.GetBitmapSourceFromByteArray(document.Data);
+                                        }
+                                        catch
+                                        {
+                                            bitmapSource = null;
+                                        }
                                         if (bitmapSource != null)
                                         {
                                             dataResizing = ImageConverter.GetByteArrayFromBitmapSource(ImageResizeTool.ResizeImageInA4IfNecessary(bitmapSource));
@@ -1171,7 +1180,7 @@ namespace SL_Processes.Processes
             }
             catch (Exception ex)
             {
-                // A payload that fails to decode throws here and ends the whole loop. Documents
+                // A failure to read, resize or save a document ends the whole loop here. Documents
                 // already rewritten stay saved, and the count so far is returned.
                 Solid.Tools.Logs.LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace);
             }
