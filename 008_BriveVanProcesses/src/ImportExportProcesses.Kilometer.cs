@@ -479,13 +479,26 @@ namespace BriveVan.Processes
                                     {
                                         // When no list matches and automatic creation is enabled,
                                         // a vehicle is created with the id used as both of the
-                                        // first two arguments. The reading is not added to the
-                                        // save list in that case and no error is recorded for the
-                                        // line. When creation is disabled, the line is recorded as
-                                        // Err03.
+                                        // first two arguments, added to the activated list so that
+                                        // a later line with the same id finds it, and the reading
+                                        // is saved against it. When creation is disabled or fails,
+                                        // the line is recorded as Err03.
                                         if (vehiclePartial == null && kilometerConfig.EnableAutomaticCreationOfMaterial)
                                         {
                                             vehiclePartial = CreateNewVehicleFromVRN(kilometerData.ID_Material, kilometerData.ID_Material, currentDate, parcConn, dbConn);
+                                        }
+                                        if (vehiclePartial != null && !String.IsNullOrEmpty(vehiclePartial.PkId))
+                                        {
+                                            lstActivatedVehicleParc.Add(vehiclePartial);
+                                            kilometerData.ID_Material = vehiclePartial.PkId;
+                                            kilometerData.AuditTimeStamp = currentDate;
+                                            kilometerData.MaterialModel = vehiclePartial.MaterialModel;
+                                            using (VehicleTrpProcesses vehProcesses = new VehicleTrpProcesses())
+                                            {
+                                                kilometerData.ID_F_Enterprise = vehProcesses.GetID_F_EnterpriseByVehicleIdAndDate(dbConn, kilometerData.ID_Material, kilometerData.BeginDate, vehiclePartial.ID_FE_Enterprise, null);
+                                            }
+                                            kilometerDataTmp = ObjectConverter.GetOutObjectFromInObject<IRPeriodKilometerData, RPeriodKilometerData>(kilometerData);
+                                            lstKilometerData.Add(kilometerDataTmp);
                                         }
                                         else
                                         {

@@ -384,6 +384,19 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void KilometresOfMaterialsTheFleetLacksAreSavedOnTheVehiclesTheImportCreatesOncePerMaterial()
+        {
+            string mark, directory = Folder("KilometerCreate", out mark), importFile = Path.Combine(directory, "import.csv");
+            // material, begin and end dates, start and finish kilometres; the first material twice
+            File.WriteAllLines(importFile, new[] { "N" + mark + "1;2024-04-01;2024-04-30;500;900", "N" + mark + "2;2024-04-01;2024-04-30;700;800", "N" + mark + "1;2024-05-01;2024-05-31;900;1300" });
+            KilometerImportExport config = Config(new KilometerImportExport(), 11, 1, 2, 3, 4, 5);
+            config.EnableAutomaticCreationOfMaterial = true;
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportKilometerFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal("2 3", Database.Run("SOLIDPARCDB1", "SELECT (SELECT COUNT(*) FROM F_Vehicle WHERE VRN LIKE @p0) || ' ' || (SELECT COUNT(*) FROM R_PeriodKilometerData k JOIN F_Vehicle v ON v.PK_FV = k.ID_Material WHERE v.VRN LIKE @p0)", "N" + mark + "%"));
+        }
+
+        [Fact]
         public void AStoredFuelLineThatAnImportLinksToItsVehicleGivesTheVehicleItsOdometerWhenTheSettingAsksIt()
         {
             string mark, directory = Folder("FuelOdometer", out mark), importFile = Path.Combine(directory, "import.csv");
