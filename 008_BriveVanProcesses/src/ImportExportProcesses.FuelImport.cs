@@ -380,11 +380,10 @@ namespace BriveVan.Processes
                                     if (!string.IsNullOrEmpty(fuelConfig.OrderFilter))
                                     {
                                         // A non-numeric OrderFilter throws here and ends the whole
-                                        // import. An OrderFilter of 0 or less gives a negative
-                                        // index, which passes the Count check and then fails when
-                                        // the list is indexed.
+                                        // import. An OrderFilter outside 1 to the column count
+                                        // leaves the product code as it is.
                                         var filter = (Convert.ToInt32(fuelConfig.OrderFilter) - 1);
-                                        if (filter < fuelConfig.ColumnsConfigurationList.Count)
+                                        if (filter >= 0 && filter < fuelConfig.ColumnsConfigurationList.Count)
                                         {
                                             if (!string.IsNullOrEmpty(fuelConfig.ColumnsConfigurationList[filter].Notes) &&
                                                 fuelConfig.ColumnsConfigurationList[filter].Notes.StartsWith("$UTA$"))

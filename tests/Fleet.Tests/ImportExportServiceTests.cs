@@ -359,6 +359,22 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void FuelLinesOfAnUnknownProductAreImportedWhenTheFilterColumnIsZero()
+        {
+            string mark, directory = Folder("FuelFilterZero", out mark), importFile = Path.Combine(directory, "import.csv");
+            Host.Client<ISolidClientWebService>("SolidClientWebService").CreateVehicle(Database.CustomerId, "Z" + mark, "Z1", "P-Z" + mark);
+            // registration, taking time, volume, product code (9: none the fleet knows)
+            File.WriteAllLines(importFile, new[] { "Z" + mark + ";2024-05-01T08:00:00;40;9", "Z" + mark + ";2024-05-02T08:00:00;41;9" });
+            // the filter column travels in a configuration file, not in a configuration sent over the service
+            FkImportExportBase config = Config(new FkImportExportBase(), 2, 23, 7, 6, 4);
+            config.OrderFilter = "0";
+            SL_Tools.XML.XMLManagerTool.WriteXML(Path.Combine(directory, "config.xml"), config, typeof(FkImportExportBase));
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportFuelLineFromFile(ParcId, Path.Combine(directory, "config.xml"), importFile, directory));
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM R_FuelLine WHERE VRN = @p0", "Z" + mark)));
+        }
+
+        [Fact]
         public void AVehicleUpdatedByAnImportKeepsItsSubfamilyAndUnitWhenNoneCarriesTheLabelsOfTheFile()
         {
             string mark, directory = Folder("VehicleUpdate", out mark), importFile = Path.Combine(directory, "import.csv");
