@@ -768,14 +768,14 @@ namespace BriveVan.Processes
 
                                             // A line that already exists, or one with neither VRN
                                             // nor vehicle id, is dropped unless LineUpdate is set.
-                                            // In that case the existing line is deleted and this
-                                            // one is inserted in its place, keeping its
-                                            // IsControled and Refueling flags. Duplicates dropped
-                                            // here get no error entry.
+                                            // In that case this one is saved over the existing
+                                            // line, keeping its id and its IsControled and
+                                            // Refueling flags. Duplicates dropped here get no error
+                                            // entry.
                                             if (TreatmentDao.IsExistingFuelLineInDb(parcConn, lineReadTosave.VRN, lineReadTosave.ID_Vehicle, lineReadTosave.TakingTime)
                                                 || (String.IsNullOrEmpty(lineReadTosave.VRN) && String.IsNullOrEmpty(lineReadTosave.ID_Vehicle)))
                                             {
-                                                //Lors d'une mise à jour on supprime avant d'inserer
+                                                //Lors d'une mise à jour on enregistre la ligne à la place de l'existante
                                                 var isDelete = false;
 
                                                 if (fuelConfig.LineUpdate)
@@ -804,11 +804,10 @@ namespace BriveVan.Processes
                                                             lineReadTosave.AlreadyExist = true;
                                                             lineReadTosave.IsControled = fuelLine.IsControled;
                                                             lineReadTosave.Refueling = fuelLine.Refueling;
-                                                            // The delete happens right away, while the new line
-                                                            // is inserted only at the final batch save. If the
-                                                            // import fails in between, the old line is gone with
-                                                            // nothing in its place.
-                                                            isDelete = TreatmentDao.DeleteFuelLineInDb(parcConn, fuelLine.PkId);
+                                                            // The line takes the existing line's id, so the final
+                                                            // batch save updates that line in place. If the import
+                                                            // fails before it, the existing line stays as it was.
+                                                            lineReadTosave.PkId = fuelLine.PkId;
                                                         }
                                                     }
                                                 }

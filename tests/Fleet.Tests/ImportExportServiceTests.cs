@@ -359,6 +359,24 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void AFuelLineImportedWithLineUpdateIsSavedOverTheStoredOneAndKeepsItsId()
+        {
+            string mark, directory = Folder("FuelUpdate", out mark), importFile = Path.Combine(directory, "import.csv");
+            string vehicle = Host.Client<ISolidClientWebService>("SolidClientWebService").CreateVehicle(Database.CustomerId, "L" + mark, "L1", "P-L" + mark);
+            string stored = Guid.NewGuid().ToString();
+            Database.Run("SOLIDPARCDB1", "INSERT INTO R_FuelLine (PK_RFL, VRN, ID_Vehicle, TakingTime, Volume, InputTypeSource) VALUES (@p0, @p1, @p2, @p3, 30, 0)", stored, "L" + mark, vehicle, new DateTime(2024, 5, 1, 8, 0, 0));
+            // registration, taking time, volume: the first line is the stored one read again
+            File.WriteAllLines(importFile, new[] { "L" + mark + ";2024-05-01T08:00:00;35", "L" + mark + ";2024-05-02T08:00:00;20" });
+            // line update travels in a configuration file, not in a configuration sent over the service
+            FkImportExportBase config = Config(new FkImportExportBase(), 2, 23, 7, 6);
+            config.LineUpdate = true;
+            SL_Tools.XML.XMLManagerTool.WriteXML(Path.Combine(directory, "config.xml"), config, typeof(FkImportExportBase));
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportFuelLineFromFile(ParcId, Path.Combine(directory, "config.xml"), importFile, directory));
+            Assert.Equal(stored + " 35", Database.Run("SOLIDPARCDB1", "SELECT string_agg(PK_RFL || ' ' || Volume, ', ') FROM R_FuelLine WHERE ID_Vehicle = @p0 AND TakingTime = @p1", vehicle, new DateTime(2024, 5, 1, 8, 0, 0)));
+        }
+
+        [Fact]
         public void FuelLinesOfAnUnknownProductAreImportedWhenTheFilterColumnIsZero()
         {
             string mark, directory = Folder("FuelFilterZero", out mark), importFile = Path.Combine(directory, "import.csv");
