@@ -380,11 +380,10 @@ namespace BriveVan.Processes
                                     if (!string.IsNullOrEmpty(fuelConfig.OrderFilter))
                                     {
                                         // A non-numeric OrderFilter throws here and ends the whole
-                                        // import. An OrderFilter of 0 or less gives a negative
-                                        // index, which passes the Count check and then fails when
-                                        // the list is indexed.
+                                        // import. An OrderFilter outside 1 to the column count
+                                        // leaves the product code as it is.
                                         var filter = (Convert.ToInt32(fuelConfig.OrderFilter) - 1);
-                                        if (filter < fuelConfig.ColumnsConfigurationList.Count)
+                                        if (filter >= 0 && filter < fuelConfig.ColumnsConfigurationList.Count)
                                         {
                                             if (!string.IsNullOrEmpty(fuelConfig.ColumnsConfigurationList[filter].Notes) &&
                                                 fuelConfig.ColumnsConfigurationList[filter].Notes.StartsWith("$UTA$"))
@@ -769,14 +768,14 @@ namespace BriveVan.Processes
 
                                             // A line that already exists, or one with neither VRN
                                             // nor vehicle id, is dropped unless LineUpdate is set.
-                                            // In that case the existing line is deleted and this
-                                            // one is inserted in its place, keeping its
-                                            // IsControled and Refueling flags. Duplicates dropped
-                                            // here get no error entry.
+                                            // In that case this one is saved over the existing
+                                            // line, keeping its id and its IsControled and
+                                            // Refueling flags. Duplicates dropped here get no error
+                                            // entry.
                                             if (TreatmentDao.IsExistingFuelLineInDb(parcConn, lineReadTosave.VRN, lineReadTosave.ID_Vehicle, lineReadTosave.TakingTime)
                                                 || (String.IsNullOrEmpty(lineReadTosave.VRN) && String.IsNullOrEmpty(lineReadTosave.ID_Vehicle)))
                                             {
-                                                //Lors d'une mise à jour on supprime avant d'inserer
+                                                //Lors d'une mise à jour on enregistre la ligne à la place de l'existante
                                                 var isDelete = false;
 
                                                 if (fuelConfig.LineUpdate)
@@ -805,11 +804,10 @@ namespace BriveVan.Processes
                                                             lineReadTosave.AlreadyExist = true;
                                                             lineReadTosave.IsControled = fuelLine.IsControled;
                                                             lineReadTosave.Refueling = fuelLine.Refueling;
-                                                            // The delete happens right away, while the new line
-                                                            // is inserted only at the final batch save. If the
-                                                            // import fails in between, the old line is gone with
-                                                            // nothing in its place.
-                                                            isDelete = TreatmentDao.DeleteFuelLineInDb(parcConn, fuelLine.PkId);
+                                                            // The line takes the existing line's id, so the final
+                                                            // batch save updates that line in place. If the import
+                                                            // fails before it, the existing line stays as it was.
+                                                            lineReadTosave.PkId = fuelLine.PkId;
                                                         }
                                                     }
                                                 }
