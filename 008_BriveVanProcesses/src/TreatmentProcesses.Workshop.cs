@@ -327,15 +327,13 @@ namespace BriveVan.Processes {
                                 #endregion
 
                                 #region Create
-                                // These checks run for existing workshops too. Any name or
-                                // abbreviation match, including the row's own, adds a duplication
-                                // error, so re-saving an unchanged workshop reports a duplicate.
-                                if (F_WorkshopTmpForCheckName != null) {
+                                // For a new workshop, any name or abbreviation match is a conflict.
+                                if (F_WorkshopTmpForCheckName != null && fWorkshopTmp == null) {
                                     ret.Add(Languages.Strings.LINEELREADYEXISTSINDATABASE);
                                     return;
                                 }
 
-                                if (F_WorkshopTmpForCheckAbbreviation != null) {
+                                if (F_WorkshopTmpForCheckAbbreviation != null && fWorkshopTmp == null) {
                                     ret.Add(Languages.Strings.LINEELREADYEXISTSINDATABASE);
                                     return;
                                 }
@@ -370,6 +368,8 @@ namespace BriveVan.Processes {
                 }
             } catch (Exception ex) {
                 LogsTool.New(ex.TargetSite.DeclaringType.FullName + "\n" + ex.TargetSite.Name + "() " + ex.Message + " " + ex.StackTrace, true);
+                // A failed save is reported, so that it is not read as a save without errors.
+                ret.Add(Languages.Strings.SAVEDERROR);
             } finally {
                 if (dbParc != null && dbParc.Connection != null && dbParc.Connection.State != System.Data.ConnectionState.Closed) {
                     dbParc.Connection.Close();

@@ -179,6 +179,32 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void AWorkshopSavedAgainUnchangedIsNoDuplicateButANewOneOfItsNameIs()
+        {
+            ITreatmentService treatments = Treatments();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            F_Workshop workshop = new F_Workshop { PK_FW = NewId(), Name = "S " + tag, Abbreviation = "S" + tag };
+            Assert.Empty(treatments.SaveListFWorkshopInDb(Database.CustomerId, new List<F_Workshop> { workshop }));
+
+            Assert.Empty(treatments.SaveListFWorkshopInDb(Database.CustomerId, new List<F_Workshop> { workshop }));
+            Assert.Single(treatments.SaveListFWorkshopInDb(Database.CustomerId, new List<F_Workshop> { new F_Workshop { PK_FW = NewId(), Name = "S " + tag, Abbreviation = "N" + tag } }));
+        }
+
+        [Fact]
+        public void AWorkshopSaveTheDatabaseRefusesIsReportedAsAnError()
+        {
+            ITreatmentService treatments = Treatments();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string workshop = NewId();
+
+            Assert.NotEmpty(treatments.SaveListFWorkshopInDb(Database.CustomerId, new List<F_Workshop> {
+                new F_Workshop { PK_FW = workshop, Name = "A " + tag, Abbreviation = "A" + tag },
+                new F_Workshop { PK_FW = workshop, Name = "B " + tag, Abbreviation = "B" + tag } }));
+
+            Assert.Equal(0L, Convert.ToInt64(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_Workshop WHERE PK_FW = @p0", workshop)));
+        }
+
+        [Fact]
         public void AMaterialIsUnderWarrantyWhileBothItsDateAndItsKmHold()
         {
             DateTime work = new DateTime(2031, 6, 1);
