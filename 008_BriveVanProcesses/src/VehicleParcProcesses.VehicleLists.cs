@@ -241,6 +241,12 @@ namespace BriveVan.Processes
                 {
                     vehicleParcList.ForEach(parcTmp =>
                     {
+                        // The fleet row's own columns reach the returned vehicle of the same key.
+                        VehicleParc returnedVehicle = parcList.FirstOrDefault(veh => veh.PkId == parcTmp.PkId);
+                        if (returnedVehicle != null)
+                        {
+                            LoadPropertiesOfVehicle(ref returnedVehicle, parcTmp);
+                        }
                         // Matching is on the shared key; a fleet row with no matching vehicle
                         // keeps its own values.
                         var vehicleToGetProperties = vehicleTrpList.FirstOrDefault(veh => veh.PkId == parcTmp.PkId);
@@ -342,6 +348,12 @@ namespace BriveVan.Processes
                 {
                     vehicleParcList.ForEach(vehicleParcTmp =>
                     {
+                        // The fleet row's own columns reach the returned vehicle of the same key.
+                        VehicleParc returnedVehicle = parcList.FirstOrDefault(veh => veh.PkId == vehicleParcTmp.PkId);
+                        if (returnedVehicle != null)
+                        {
+                            LoadPropertiesOfVehicle(ref returnedVehicle, vehicleParcTmp);
+                        }
                         // Matching is on the shared key, first match wins.
                         var vehicleToGetProperties = vehicleTrpList.FirstOrDefault(veh => veh.PkId == vehicleParcTmp.PkId);
 
@@ -540,6 +552,12 @@ namespace BriveVan.Processes
                 {
                     parcTmpList.ForEach(parcTmp =>
                     {
+                        // The fleet row's own columns reach the returned vehicle of the same key.
+                        VehicleParc returnedVehicle = parcList.FirstOrDefault(veh => veh.PkId == parcTmp.PkId);
+                        if (returnedVehicle != null)
+                        {
+                            LoadPropertiesOfVehicle(ref returnedVehicle, parcTmp);
+                        }
                         // First vehicle whose PkId matches wins; unmatched fleet rows
                         // are left as read.
                         var vehicleToGetProperties = vehicleTrpList.FirstOrDefault(veh => veh.PkId == parcTmp.PkId);

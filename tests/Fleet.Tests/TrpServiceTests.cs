@@ -191,6 +191,23 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void ListsWithFleetPropertiesGiveTheVehiclesFamilySubFamilyUnitAndFleetIdentifier()
+        {
+            IVehicleTrpService vehicles = Host.Client<IVehicleTrpService>("VehicleTrpService");
+            string tag = Tag();
+            string vehicle = vehicles.CreateVehicle(Database.CustomerId, "F1-" + tag, "C1" + tag, "P1-" + tag);
+            Database.Run("SOLIDPARCDB1", "UPDATE F_VehicleParc SET ID_Family = @p1, ID_SubFamily = @p2, ID_Unit = @p3 WHERE PK_FV = @p0", vehicle, "M" + tag, "F" + tag, "U" + tag);
+
+            foreach (List<IVehicleParc> list in new[] { vehicles.GetAllVehicleParcOfDbWithParcPropertiesVRNAndVIN(Database.CustomerId),
+                                                        vehicles.GetAllActivatedVehicleParcOfDbWithParcPropertiesVRNAndVIN(Database.CustomerId),
+                                                        vehicles.GetAllActivatedVehicleParcOfDbWithParcPropertiesVRNOdometerKmAndVIN(Database.CustomerId) })
+            {
+                IVehicleParc read = Assert.Single(list, v => v.PkId == vehicle);
+                Assert.Equal("F1-" + tag + " P1-" + tag + " M" + tag + " F" + tag + " U" + tag, read.VRN + " " + read.IdentifiantParc + " " + read.ID_Family + " " + read.ID_SubFamily + " " + read.ID_Unit);
+            }
+        }
+
+        [Fact]
         public void EnterpriseOfAVehicleOnADateIsReadFromItsEntriesAndExits()
         {
             IVehicleTrpService vehicles = Host.Client<IVehicleTrpService>("VehicleTrpService");
