@@ -59,6 +59,32 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void DriverActivityClientKeepsItsMarkWhenTheServiceCannotBeReached()
+        {
+            string account = "ACC-" + Guid.NewGuid().ToString("N");
+            string address = WebServiceBrimetoDriverActivityClient.SERVER_WEBSERVICEDEFAULT;
+            Host.StandIns.DriverActivity.AddDrivingTimes(account, "D1", new DateTime(2026, 3, 2), TimeSpan.FromHours(3));
+            Host.StandIns.DriverActivity.AddDrivingTimes(account, "D2", new DateTime(2026, 3, 2), TimeSpan.FromHours(2));
+            Host.StandIns.DriverActivity.PageSize = 1;
+            try
+            {
+                var first = WebServiceBrimetoDriverActivityClient.DefaultInstance.GetListDrivingTimesOfMark(account, "user", "pwd", "");
+                Assert.Equal("D1", Assert.Single(first.Value).driver);
+                // nothing listens there: the service is out of reach for this poll
+                WebServiceBrimetoDriverActivityClient.SERVER_WEBSERVICEDEFAULT = "http://127.0.0.1:1/fleet-service/DriverActivity";
+                var failed = WebServiceBrimetoDriverActivityClient.DefaultInstance.GetListDrivingTimesOfMark(account, "user", "pwd", first.Key);
+                WebServiceBrimetoDriverActivityClient.SERVER_WEBSERVICEDEFAULT = address;
+                Assert.Equal(first.Key, failed.Key);
+                Assert.Equal("D2", Assert.Single(WebServiceBrimetoDriverActivityClient.DefaultInstance.GetListDrivingTimesOfMark(account, "user", "pwd", failed.Key).Value).driver);
+            }
+            finally
+            {
+                WebServiceBrimetoDriverActivityClient.SERVER_WEBSERVICEDEFAULT = address;
+                Host.StandIns.DriverActivity.PageSize = 100;
+            }
+        }
+
+        [Fact]
         public void FilesClientDownloadsTheFilesAfterItsMarkIntoItsFolderOnly()
         {
             string account = "ACC-" + Guid.NewGuid().ToString("N");

@@ -285,10 +285,10 @@ namespace SL_WebServices.Clients
 
         /// <summary>
         /// Fetches one page of daily allowance metadata starting from current_Mark. It returns the
-        /// next mark together with the page. When the call fails with a CommunicationException, the
+        /// next mark together with the page. When the service answers the call with a fault, the
         /// mark is read as a date and moved on by one second, so the caller's next poll skips past
-        /// it instead of failing on it again. Any other failure returns the mark unchanged with an
-        /// empty list. Empty credentials do the same.
+        /// it instead of failing on it again. Any other failure (the service unreachable, a broken
+        /// transport) returns the mark unchanged with an empty list. Empty credentials do the same.
         /// </summary>
         public KeyValuePair<string, List<DriverDailyMetadataData>> GetListAllowanceOfMark(string accountNumber, string userName, string password, string current_Mark)
         {
@@ -320,7 +320,7 @@ namespace SL_WebServices.Clients
                                 request.mark = mark;
                                 AbsenceResults = Client.pollDriverDailyMetadata(request);
                             }
-                            catch (CommunicationException)
+                            catch (FaultException)
                             {
                                 try
                                 {
@@ -512,7 +512,7 @@ namespace SL_WebServices.Clients
                                 request.mark = mark;
                                 AbsenceResults = Client.pollDriverAbsence(request);
                             }
-                            catch (CommunicationException)
+                            catch (FaultException)
                             {
                                 try
                                 {
@@ -602,7 +602,7 @@ namespace SL_WebServices.Clients
                                 request.mark = mark;
                                 AbsenceResults = Client.pollDrivingTimes(request);
                             }
-                            catch (CommunicationException)
+                            catch (FaultException)
                             {
                                 try
                                 {
