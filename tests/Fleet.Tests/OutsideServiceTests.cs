@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using SL_IContainers.IObjectsDAL;
 using SL_Tools.Enums;
 using SL_WebServices.Clients;
 using SL_WebServices.ServiceReferenceBrimetoFiles;
@@ -82,6 +83,17 @@ namespace Fleet.Tests
                 WebServiceBrimetoDriverActivityClient.SERVER_WEBSERVICEDEFAULT = address;
                 Host.StandIns.DriverActivity.PageSize = 100;
             }
+        }
+
+        [Fact]
+        public void DriverActivityClientSendsAnAbsenceOfMoreThanADayWithAllItsHours()
+        {
+            string account = "ACC-" + Guid.NewGuid().ToString("N");
+            string message = "";
+            var absence = new T_DriverAbsence { Driver = "D1", Day = DateTime.Today.AddDays(-1), AbsenceCode = "CP", Duration = 90000, Operation = 1 };
+
+            Assert.Equal(BrimetoErrorSendDriverAbsence.Ok, WebServiceBrimetoDriverActivityClient.DefaultInstance.SendDriverAbsence(account, "user", "pwd", new List<T_DriverAbsence> { absence }, ref message));
+            Assert.Equal("PT25H0M0.000S", Assert.Single(Host.StandIns.DriverActivity.Absences(account)).duration);
         }
 
         [Fact]

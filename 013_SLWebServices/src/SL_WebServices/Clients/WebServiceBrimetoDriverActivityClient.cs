@@ -763,8 +763,8 @@ namespace SL_WebServices.Clients
         /// <summary>
         /// Maps Operation 1 to ADD, 2 to REMOVE, and anything else to an empty string. It turns
         /// Duration in seconds into a duration of the form "PT{h}H{m}M0.000S". Example: 5400
-        /// seconds gives "PT1H30M0.000S". Leftover seconds are dropped, and TimeSpan.Hours leaves
-        /// out whole days, so 90000 seconds (25 h) gives "PT1H0M0.000S".
+        /// seconds gives "PT1H30M0.000S". Leftover seconds are dropped; whole days count in the
+        /// hours, so 90000 seconds (25 h) gives "PT25H0M0.000S".
         /// </summary>
         private void convertDatas(T_DriverAbsence absence, ref string duration, ref string operation)
         {
@@ -788,7 +788,7 @@ namespace SL_WebServices.Clients
                 TimeSpan time = TimeSpan.FromSeconds((double)absence.Duration.Value);
 
 
-                duration = "PT" + time.Hours.ToString() + "H" + time.Minutes.ToString() + "M0.000S";
+                duration = "PT" + ((int)time.TotalHours).ToString() + "H" + time.Minutes.ToString() + "M0.000S";
             }
             catch(Exception ex)
             {
