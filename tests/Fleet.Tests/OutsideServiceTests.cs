@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using SL_IContainers.IObjectsDAL;
 using SL_Tools.Enums;
 using SL_WebServices.Clients;
 using SL_WebServices.ServiceReferenceBrimetoFiles;
@@ -56,6 +57,43 @@ namespace Fleet.Tests
             Assert.Equal("D1", Assert.Single(first.Value).driver);
             var next = WebServiceBrimetoDriverActivityClient.DefaultInstance.GetListDrivingTimesOfMark(account, "user", "pwd", first.Key);
             Assert.Empty(next.Value ?? Enumerable.Empty<SL_WebServices.ServiceReferenceBrimetoDriverActivity.DrivingTimesData>());
+        }
+
+        [Fact]
+        public void DriverActivityClientKeepsItsMarkWhenTheServiceCannotBeReached()
+        {
+            string account = "ACC-" + Guid.NewGuid().ToString("N");
+            string address = WebServiceBrimetoDriverActivityClient.SERVER_WEBSERVICEDEFAULT;
+            Host.StandIns.DriverActivity.AddDrivingTimes(account, "D1", new DateTime(2026, 3, 2), TimeSpan.FromHours(3));
+            Host.StandIns.DriverActivity.AddDrivingTimes(account, "D2", new DateTime(2026, 3, 2), TimeSpan.FromHours(2));
+            Host.StandIns.DriverActivity.PageSize = 1;
+            try
+            {
+                var first = WebServiceBrimetoDriverActivityClient.DefaultInstance.GetListDrivingTimesOfMark(account, "user", "pwd", "");
+                Assert.Equal("D1", Assert.Single(first.Value).driver);
+                // nothing listens there: the service is out of reach for this poll
+                WebServiceBrimetoDriverActivityClient.SERVER_WEBSERVICEDEFAULT = "http://127.0.0.1:1/fleet-service/DriverActivity";
+                var failed = WebServiceBrimetoDriverActivityClient.DefaultInstance.GetListDrivingTimesOfMark(account, "user", "pwd", first.Key);
+                WebServiceBrimetoDriverActivityClient.SERVER_WEBSERVICEDEFAULT = address;
+                Assert.Equal(first.Key, failed.Key);
+                Assert.Equal("D2", Assert.Single(WebServiceBrimetoDriverActivityClient.DefaultInstance.GetListDrivingTimesOfMark(account, "user", "pwd", failed.Key).Value).driver);
+            }
+            finally
+            {
+                WebServiceBrimetoDriverActivityClient.SERVER_WEBSERVICEDEFAULT = address;
+                Host.StandIns.DriverActivity.PageSize = 100;
+            }
+        }
+
+        [Fact]
+        public void DriverActivityClientSendsAnAbsenceOfMoreThanADayWithAllItsHours()
+        {
+            string account = "ACC-" + Guid.NewGuid().ToString("N");
+            string message = "";
+            var absence = new T_DriverAbsence { Driver = "D1", Day = DateTime.Today.AddDays(-1), AbsenceCode = "CP", Duration = 90000, Operation = 1 };
+
+            Assert.Equal(BrimetoErrorSendDriverAbsence.Ok, WebServiceBrimetoDriverActivityClient.DefaultInstance.SendDriverAbsence(account, "user", "pwd", new List<T_DriverAbsence> { absence }, ref message));
+            Assert.Equal("PT25H0M0.000S", Assert.Single(Host.StandIns.DriverActivity.Absences(account)).duration);
         }
 
         [Fact]

@@ -285,10 +285,10 @@ namespace SL_WebServices.Clients
 
         /// <summary>
         /// Fetches one page of daily allowance metadata starting from current_Mark. It returns the
-        /// next mark together with the page. When the call fails with a CommunicationException, the
+        /// next mark together with the page. When the service answers the call with a fault, the
         /// mark is read as a date and moved on by one second, so the caller's next poll skips past
-        /// it instead of failing on it again. Any other failure returns the mark unchanged with an
-        /// empty list. Empty credentials do the same.
+        /// it instead of failing on it again. Any other failure (the service unreachable, a broken
+        /// transport) returns the mark unchanged with an empty list. Empty credentials do the same.
         /// </summary>
         public KeyValuePair<string, List<DriverDailyMetadataData>> GetListAllowanceOfMark(string accountNumber, string userName, string password, string current_Mark)
         {
@@ -320,7 +320,7 @@ namespace SL_WebServices.Clients
                                 request.mark = mark;
                                 AbsenceResults = Client.pollDriverDailyMetadata(request);
                             }
-                            catch (CommunicationException)
+                            catch (FaultException)
                             {
                                 try
                                 {
@@ -512,7 +512,7 @@ namespace SL_WebServices.Clients
                                 request.mark = mark;
                                 AbsenceResults = Client.pollDriverAbsence(request);
                             }
-                            catch (CommunicationException)
+                            catch (FaultException)
                             {
                                 try
                                 {
@@ -602,7 +602,7 @@ namespace SL_WebServices.Clients
                                 request.mark = mark;
                                 AbsenceResults = Client.pollDrivingTimes(request);
                             }
-                            catch (CommunicationException)
+                            catch (FaultException)
                             {
                                 try
                                 {
@@ -763,8 +763,8 @@ namespace SL_WebServices.Clients
         /// <summary>
         /// Maps Operation 1 to ADD, 2 to REMOVE, and anything else to an empty string. It turns
         /// Duration in seconds into a duration of the form "PT{h}H{m}M0.000S". Example: 5400
-        /// seconds gives "PT1H30M0.000S". Leftover seconds are dropped, and TimeSpan.Hours leaves
-        /// out whole days, so 90000 seconds (25 h) gives "PT1H0M0.000S".
+        /// seconds gives "PT1H30M0.000S". Leftover seconds are dropped; whole days count in the
+        /// hours, so 90000 seconds (25 h) gives "PT25H0M0.000S".
         /// </summary>
         private void convertDatas(T_DriverAbsence absence, ref string duration, ref string operation)
         {
@@ -788,7 +788,7 @@ namespace SL_WebServices.Clients
                 TimeSpan time = TimeSpan.FromSeconds((double)absence.Duration.Value);
 
 
-                duration = "PT" + time.Hours.ToString() + "H" + time.Minutes.ToString() + "M0.000S";
+                duration = "PT" + ((int)time.TotalHours).ToString() + "H" + time.Minutes.ToString() + "M0.000S";
             }
             catch(Exception ex)
             {
