@@ -139,12 +139,16 @@ namespace BriveVan.Processes {
                   });
                 }
                 currentLineList = RemoveSpaceToListFields(currentLineList);
-                // err and errInf are overwritten by each parser, so only the group parser's result
-                // decides whether financing is parsed, and the last parser's result is what gets
-                // reported.
+                // Each parser runs only when the ones before it reported no error, so err and errInf
+                // hold the first failure, and a line with one is reported instead of saved.
                 towImport = SetPropertiesInTowDataObject(currentLineList, towConfig, out err, out errInf, null);
-                GrayCard gCard = SetPropertiesInGrayCardDataObject(currentLineList, towConfig, out err, out errInf, (GrayCard)null);
-                fGroup = SetPropertiesInFGroupDataObject(currentLineList, towConfig, out err, out errInf);
+                GrayCard gCard = null;
+                if (err == EImportExportError.NoError) {
+                  gCard = SetPropertiesInGrayCardDataObject(currentLineList, towConfig, out err, out errInf, (GrayCard)null);
+                }
+                if (err == EImportExportError.NoError) {
+                  fGroup = SetPropertiesInFGroupDataObject(currentLineList, towConfig, out err, out errInf);
+                }
                 Financing financing = null;
                 if (err == EImportExportError.NoError) {
                   financing = SetPropertiesInFinancingDataObject(currentLineList, towConfig, out err, out errInf, (Financing)null);
@@ -169,7 +173,7 @@ namespace BriveVan.Processes {
                     }
                   }
                 }
-                if (towImport != null && !string.IsNullOrEmpty(towImport.VRN)) {
+                if (towImport != null && !string.IsNullOrEmpty(towImport.VRN) && err == EImportExportError.NoError) {
                   funcReturnErr = string.Empty;
                   // sets data
                   towImport.AuditTimeStamp = auditTime;
@@ -627,8 +631,8 @@ namespace BriveVan.Processes {
                     }
                   }
                 } else {
-                  // Lines without a VRN, or filtered out by the column filter, add an error only
-                  // when parsing reported one. Otherwise they are skipped silently.
+                  // Lines whose parsing reported an error add an Err01 entry. Lines without a VRN,
+                  // or filtered out by the column filter, are otherwise skipped silently.
                   if (err != EImportExportError.NoError) {
                     funcReturnErr = "Err01: ";
                     funcReturnErr = funcReturnErr + " " + errInf + " ";

@@ -237,6 +237,23 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void TowLinesWhoseCardGroupOrFinancingCannotBeReadAreReportedAndTheOthersImported()
+        {
+            string mark, directory = Folder("UnreadTow", out mark), importFile = Path.Combine(directory, "import.csv");
+            IImportExportService service = Host.Client<IImportExportService>("ImportExportService");
+            // code, registration, card PTAC, purchase price: a letter in the PTAC, a currency in the price
+            File.WriteAllLines(importFile, new[] { "C1;R" + mark + "1;35OO;100", "C2;R" + mark + "2;3500;1500EUR", "C3;R" + mark + "3;3500;1500" });
+            Assert.False(service.ImportTowFromConfig(ParcId, Config(new TowImportExport(), 7, 1, 2, 43, 65), importFile, directory));
+            // the activity group's column at no position: the group cannot be read
+            TowImportExport group = Config(new TowImportExport(), 7, 1, 2, 41, 65);
+            group.ColumnsConfigurationList[2].ColumnIndex = 0;
+            File.WriteAllLines(importFile, new[] { "C4;R" + mark + "4;x;100" });
+            Assert.False(service.ImportTowFromConfig(ParcId, group, importFile, directory));
+
+            Assert.Equal("R" + mark + "3", Database.Run("SOLIDPARCDB1", "SELECT string_agg(VRN, ',') FROM F_Tow WHERE VRN LIKE @p0", "R" + mark + "%"));
+        }
+
+        [Fact]
         public void TowsAreExportedInTheOrderOfTheColumnsWithTheirEmptyFieldsSecondsAndScaledNumbers()
         {
             string directory = Path.Combine(Path.GetTempPath(), "ImportExportServiceTests", "Export" + Guid.NewGuid().ToString("N"));
