@@ -197,17 +197,15 @@ namespace BriveVan.Processes {
                       switch (cfg.TargetType) {
                       case ETransportPropertieType.Floating:
                         if (!string.IsNullOrEmpty(cfg.TargetField)) {
-                          // Dots are replaced with commas before parsing, so "12.5" is read as
-                          // 12,5 under a culture that uses a comma as the decimal separator. Under
-                          // a dot-decimal culture the replaced text may parse differently. An
-                          // empty or unparsable cell stores 0.
-                          if (!string.IsNullOrEmpty(currentLineList[cfg.ColumnIndex - 1]) && double.TryParse(currentLineList[cfg.ColumnIndex - 1].Replace(".", ","), out valueTmp)) {
-                            // The target is towliteSelect, which still holds the trailer from the
-                            // previous line, or null on the first line. The value is not written
-                            // into towImport for the current line.
-                            typeof(Tow).InvokeMember(cfg.TargetField, BindingFlags.SetProperty, null, towliteSelect, new object[] { valueTmp });
+                          // A comma or a dot is read as the decimal separator whatever the
+                          // culture, so "12.5" and "12,5" both give 12.5. An empty or unparsable
+                          // cell stores 0.
+                          if (!string.IsNullOrEmpty(currentLineList[cfg.ColumnIndex - 1]) && PrimitiveTypeConverter.DoubleTryParse(currentLineList[cfg.ColumnIndex - 1], out valueTmp)) {
+                            // The value goes into the trailer read from this line, which a new
+                            // trailer is saved from below.
+                            typeof(Tow).InvokeMember(cfg.TargetField, BindingFlags.SetProperty, null, towImport, new object[] { valueTmp });
                           } else {
-                            typeof(Tow).InvokeMember(cfg.TargetField, BindingFlags.SetProperty, null, towliteSelect, new object[] { (double)0 });
+                            typeof(Tow).InvokeMember(cfg.TargetField, BindingFlags.SetProperty, null, towImport, new object[] { (double)0 });
                           }
                         }
                         break;

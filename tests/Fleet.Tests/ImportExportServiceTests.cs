@@ -254,6 +254,20 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void ADecimalColumnIsReadWithADotOrACommaIntoTheTowOfItsLine()
+        {
+            string mark, directory = Folder("DecimalTow", out mark), importFile = Path.Combine(directory, "import.csv");
+            // code, registration, inside height as a decimal column
+            TowImportExport config = Config(new TowImportExport(), 7, 1, 2, 0);
+            config.ColumnsConfigurationList[2].TargetType = SL_Tools.Enums.ETransportPropertieType.Floating;
+            config.ColumnsConfigurationList[2].TargetField = "InsideHeight";
+            File.WriteAllLines(importFile, new[] { "C1;H" + mark + "1;2.5", "C2;H" + mark + "2;1,75" });
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportTowFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal("2.5 1.75", Database.Run("SOLIDPARCDB1", "SELECT string_agg(InsideHeight::text, ' ' ORDER BY VRN) FROM F_Tow WHERE VRN LIKE @p0", "H" + mark + "%"));
+        }
+
+        [Fact]
         public void TowsAreExportedInTheOrderOfTheColumnsWithTheirEmptyFieldsSecondsAndScaledNumbers()
         {
             string directory = Path.Combine(Path.GetTempPath(), "ImportExportServiceTests", "Export" + Guid.NewGuid().ToString("N"));
