@@ -251,9 +251,9 @@ namespace BriveVan.Processes {
                   IGrayCard grayCard = ObjectConverter.GetOutObjectFromInObject<IGrayCard, GrayCard>(gCard);
                   IFinancing financingTmp = ObjectConverter.GetOutObjectFromInObject<IFinancing, Financing>(financing);
                   // The VRN is the match key. An existing trailer is updated only when LineUpdate
-                  // is set. Otherwise an Err02 entry is recorded, but towliteSelect stays set, so
-                  // the group, category, card and financing steps below still run for that
-                  // trailer.
+                  // is set. Otherwise an Err02 entry is recorded and towliteSelect is cleared, so
+                  // the group, category, card and financing steps below leave that trailer as it
+                  // is.
                   towliteSelect = ApplicationParcDao.GetTowByVRNInDb(parcConn, tow.VRN);
                   if (towliteSelect != null) {
                     if (towConfig.LineUpdate) {
@@ -268,6 +268,7 @@ namespace BriveVan.Processes {
                     } else {
                       errInf = "Err02: " + Languages.Strings.TOW + " = " + tow.VRN;
                       ret.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(new IImportExportErrorData() { DataInformation = errInf, LineNumber = lineNumberTarget }, EImportExportError.ObjectStateError));
+                      towliteSelect = null;
                     }
                   } else {
                     returnFunc = ApplicationParcDao.SaveTowInDb(parcConn, tow);

@@ -268,6 +268,18 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void AnExistingTowImportedWithoutLineUpdateIsReportedAndLeftAsItIs()
+        {
+            string mark, directory = Folder("KeptTow", out mark), importFile = Path.Combine(directory, "import.csv");
+            Host.Client<ISolidClientWebService>("SolidClientWebService").CreateTow(Database.CustomerId, "K" + mark, "K1", "P-K" + mark);
+            File.WriteAllLines(importFile, new[] { "C9;K" + mark + ";Tow" });
+
+            Assert.False(Host.Client<IImportExportService>("ImportExportService").ImportTowFromConfig(ParcId, Config(new TowImportExport(), 7, 1, 2, 7), importFile, directory));
+            // neither a card nor a financing is added to it
+            Assert.Equal(string.Empty, Database.Run("SOLIDPARCDB1", "SELECT coalesce(ID_GrayCard, '') || coalesce(ID_Financing, '') FROM F_Tow WHERE VRN = @p0", "K" + mark));
+        }
+
+        [Fact]
         public void TowsAreExportedInTheOrderOfTheColumnsWithTheirEmptyFieldsSecondsAndScaledNumbers()
         {
             string directory = Path.Combine(Path.GetTempPath(), "ImportExportServiceTests", "Export" + Guid.NewGuid().ToString("N"));
