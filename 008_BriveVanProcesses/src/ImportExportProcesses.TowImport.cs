@@ -473,7 +473,7 @@ namespace BriveVan.Processes {
                       RFreeField rFreeField = null;
                       string freeFieldCode = string.Empty;
                       colIndex = TowPropertyNames.NoProperty;
-                      object propertyValue = null;
+                      object propertyValue = string.Empty;
                       bool freefieldValueChanged = false;
                       // For each free-field column, three steps run in order: decide whether the
                       // configured value applies, load the existing free-field row for Editable or

@@ -280,6 +280,23 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void ATowFileWithADeleteFreeFieldColumnAimedAtAKeyIsImportedToItsEnd()
+        {
+            string mark, directory = Folder("KeyFreeFieldTow", out mark), importFile = Path.Combine(directory, "import.csv");
+            // code, registration, description, and a column that clears the tow's topology, aimed at its key
+            TowImportExport config = Config(new TowImportExport(), 7, 1, 2, 7, 0);
+            ImportExportColumnConfig freeField = config.ColumnsConfigurationList[3];
+            freeField.TargetType = SL_Tools.Enums.ETransportPropertieType.FreeField;
+            freeField.TargetField = "1";
+            freeField.FreeFieldCode = "Topologie";
+            freeField.FreeFieldType = SL_Tools.Enums.EFreeFieldTrp.Delete;
+            File.WriteAllLines(importFile, new[] { "C1;Y" + mark + "1;Tow;x", "C2;Y" + mark + "2;Tow;x" });
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportTowFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_Tow WHERE VRN IN (@p0, @p1)", "Y" + mark + "1", "Y" + mark + "2")));
+        }
+
+        [Fact]
         public void TowsAreExportedInTheOrderOfTheColumnsWithTheirEmptyFieldsSecondsAndScaledNumbers()
         {
             string directory = Path.Combine(Path.GetTempPath(), "ImportExportServiceTests", "Export" + Guid.NewGuid().ToString("N"));
