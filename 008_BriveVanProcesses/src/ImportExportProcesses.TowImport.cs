@@ -198,9 +198,9 @@ namespace BriveVan.Processes {
                       case ETransportPropertieType.Floating:
                         if (!string.IsNullOrEmpty(cfg.TargetField)) {
                           // A comma or a dot is read as the decimal separator whatever the
-                          // culture, so "12.5" and "12,5" both give 12.5. An empty or unparsable
-                          // cell stores 0.
-                          if (!string.IsNullOrEmpty(currentLineList[cfg.ColumnIndex - 1]) && PrimitiveTypeConverter.DoubleTryParse(currentLineList[cfg.ColumnIndex - 1], out valueTmp)) {
+                          // culture, so "12.5" and "12,5" both give 12.5. An empty, missing or
+                          // unparsable cell stores 0.
+                          if (cfg.ColumnIndex <= currentLineList.Count && !string.IsNullOrEmpty(currentLineList[cfg.ColumnIndex - 1]) && PrimitiveTypeConverter.DoubleTryParse(currentLineList[cfg.ColumnIndex - 1], out valueTmp)) {
                             // The value goes into the trailer read from this line, which a new
                             // trailer is saved from below.
                             typeof(Tow).InvokeMember(cfg.TargetField, BindingFlags.SetProperty, null, towImport, new object[] { valueTmp });

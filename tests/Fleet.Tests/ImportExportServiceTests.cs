@@ -257,14 +257,14 @@ namespace Fleet.Tests
         public void ADecimalColumnIsReadWithADotOrACommaIntoTheTowOfItsLine()
         {
             string mark, directory = Folder("DecimalTow", out mark), importFile = Path.Combine(directory, "import.csv");
-            // code, registration, inside height as a decimal column
+            // code, registration, inside height as a decimal column, missing from the last line
             TowImportExport config = Config(new TowImportExport(), 7, 1, 2, 0);
             config.ColumnsConfigurationList[2].TargetType = SL_Tools.Enums.ETransportPropertieType.Floating;
             config.ColumnsConfigurationList[2].TargetField = "InsideHeight";
-            File.WriteAllLines(importFile, new[] { "C1;H" + mark + "1;2.5", "C2;H" + mark + "2;1,75" });
+            File.WriteAllLines(importFile, new[] { "C1;H" + mark + "1;2.5", "C2;H" + mark + "2;1,75", "C3;H" + mark + "3" });
 
             Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportTowFromConfig(ParcId, config, importFile, directory));
-            Assert.Equal("2.5 1.75", Database.Run("SOLIDPARCDB1", "SELECT string_agg(InsideHeight::text, ' ' ORDER BY VRN) FROM F_Tow WHERE VRN LIKE @p0", "H" + mark + "%"));
+            Assert.Equal("2.5 1.75 0", Database.Run("SOLIDPARCDB1", "SELECT string_agg(InsideHeight::text, ' ' ORDER BY VRN) FROM F_Tow WHERE VRN LIKE @p0", "H" + mark + "%"));
         }
 
         [Fact]
