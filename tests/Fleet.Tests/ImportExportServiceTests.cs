@@ -237,6 +237,66 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void TowLinesWhoseCardGroupOrFinancingCannotBeReadAreReportedAndTheOthersImported()
+        {
+            string mark, directory = Folder("UnreadTow", out mark), importFile = Path.Combine(directory, "import.csv");
+            IImportExportService service = Host.Client<IImportExportService>("ImportExportService");
+            // code, registration, card PTAC, purchase price: a letter in the PTAC, a currency in the price
+            File.WriteAllLines(importFile, new[] { "C1;R" + mark + "1;35OO;100", "C2;R" + mark + "2;3500;1500EUR", "C3;R" + mark + "3;3500;1500" });
+            Assert.False(service.ImportTowFromConfig(ParcId, Config(new TowImportExport(), 7, 1, 2, 43, 65), importFile, directory));
+            // the activity group's column at no position: the group cannot be read
+            TowImportExport group = Config(new TowImportExport(), 7, 1, 2, 41, 65);
+            group.ColumnsConfigurationList[2].ColumnIndex = 0;
+            File.WriteAllLines(importFile, new[] { "C4;R" + mark + "4;x;100" });
+            Assert.False(service.ImportTowFromConfig(ParcId, group, importFile, directory));
+
+            Assert.Equal("R" + mark + "3", Database.Run("SOLIDPARCDB1", "SELECT string_agg(VRN, ',') FROM F_Tow WHERE VRN LIKE @p0", "R" + mark + "%"));
+        }
+
+        [Fact]
+        public void ADecimalColumnIsReadWithADotOrACommaIntoTheTowOfItsLine()
+        {
+            string mark, directory = Folder("DecimalTow", out mark), importFile = Path.Combine(directory, "import.csv");
+            // code, registration, inside height as a decimal column, missing from the last line
+            TowImportExport config = Config(new TowImportExport(), 7, 1, 2, 0);
+            config.ColumnsConfigurationList[2].TargetType = SL_Tools.Enums.ETransportPropertieType.Floating;
+            config.ColumnsConfigurationList[2].TargetField = "InsideHeight";
+            File.WriteAllLines(importFile, new[] { "C1;H" + mark + "1;2.5", "C2;H" + mark + "2;1,75", "C3;H" + mark + "3" });
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportTowFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal("2.5 1.75 0", Database.Run("SOLIDPARCDB1", "SELECT string_agg(InsideHeight::text, ' ' ORDER BY VRN) FROM F_Tow WHERE VRN LIKE @p0", "H" + mark + "%"));
+        }
+
+        [Fact]
+        public void AnExistingTowImportedWithoutLineUpdateIsReportedAndLeftAsItIs()
+        {
+            string mark, directory = Folder("KeptTow", out mark), importFile = Path.Combine(directory, "import.csv");
+            Host.Client<ISolidClientWebService>("SolidClientWebService").CreateTow(Database.CustomerId, "K" + mark, "K1", "P-K" + mark);
+            File.WriteAllLines(importFile, new[] { "C9;K" + mark + ";Tow" });
+
+            Assert.False(Host.Client<IImportExportService>("ImportExportService").ImportTowFromConfig(ParcId, Config(new TowImportExport(), 7, 1, 2, 7), importFile, directory));
+            // neither a card nor a financing is added to it
+            Assert.Equal(string.Empty, Database.Run("SOLIDPARCDB1", "SELECT coalesce(ID_GrayCard, '') || coalesce(ID_Financing, '') FROM F_Tow WHERE VRN = @p0", "K" + mark));
+        }
+
+        [Fact]
+        public void ATowFileWithADeleteFreeFieldColumnAimedAtAKeyIsImportedToItsEnd()
+        {
+            string mark, directory = Folder("KeyFreeFieldTow", out mark), importFile = Path.Combine(directory, "import.csv");
+            // code, registration, description, and a column that clears the tow's topology, aimed at its key
+            TowImportExport config = Config(new TowImportExport(), 7, 1, 2, 7, 0);
+            ImportExportColumnConfig freeField = config.ColumnsConfigurationList[3];
+            freeField.TargetType = SL_Tools.Enums.ETransportPropertieType.FreeField;
+            freeField.TargetField = "1";
+            freeField.FreeFieldCode = "Topologie";
+            freeField.FreeFieldType = SL_Tools.Enums.EFreeFieldTrp.Delete;
+            File.WriteAllLines(importFile, new[] { "C1;Y" + mark + "1;Tow;x", "C2;Y" + mark + "2;Tow;x" });
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportTowFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_Tow WHERE VRN IN (@p0, @p1)", "Y" + mark + "1", "Y" + mark + "2")));
+        }
+
+        [Fact]
         public void TowsAreExportedInTheOrderOfTheColumnsWithTheirEmptyFieldsSecondsAndScaledNumbers()
         {
             string directory = Path.Combine(Path.GetTempPath(), "ImportExportServiceTests", "Export" + Guid.NewGuid().ToString("N"));
