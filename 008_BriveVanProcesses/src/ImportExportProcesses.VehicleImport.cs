@@ -353,8 +353,8 @@ namespace BriveVan.Processes
                                     {
                                         // An existing vehicle is overwritten only when LineUpdate
                                         // is set. Otherwise the line is reported as
-                                        // IMPORT_ALREADY_EXIST_LINE, but its child records below
-                                        // are still processed against the stored vehicle.
+                                        // IMPORT_ALREADY_EXIST_LINE and vehicleInDbDataObj is
+                                        // cleared, so its child records below are left as they are.
                                         if (VehicleConfig.LineUpdate)
                                         {
                                             String subFamilyId = vehicleInDbDataObj.ID_SubFamily, unitId = vehicleInDbDataObj.ID_Unit;
@@ -379,6 +379,7 @@ namespace BriveVan.Processes
                                                                                                                             DataInformation = logMsg
                                                                                                                         },
                                                                                                                         SL_Tools.Enums.EImportExportError.ExistingLineInDb));
+                                            vehicleInDbDataObj = null;
                                         }
                                     }
 
@@ -392,8 +393,9 @@ namespace BriveVan.Processes
                                     }
 
                                     // Every linking step below needs the key of the stored
-                                    // vehicle. If the save or reload failed, the line ends here
-                                    // without an error entry.
+                                    // vehicle. An existing vehicle met without LineUpdate ends
+                                    // here after its Err02 entry; if the save or reload failed,
+                                    // the line ends here without an error entry.
                                     if ((vehicleInDbDataObj != null) && (!String.IsNullOrEmpty(vehicleInDbDataObj.PkId)))
                                     {
                                         // This tracks whether any foreign key on the vehicle

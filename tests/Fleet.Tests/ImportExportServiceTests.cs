@@ -478,6 +478,19 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void AnExistingVehicleImportedWithoutLineUpdateIsReportedAndLeftAsItIs()
+        {
+            string mark, directory = Folder("KeptVehicle", out mark), importFile = Path.Combine(directory, "import.csv");
+            Host.Client<ISolidClientWebService>("SolidClientWebService").CreateVehicle(Database.CustomerId, "K" + mark, "K1", "P-K" + mark);
+            // registration, code
+            File.WriteAllLines(importFile, new[] { "K" + mark + ";K9" });
+
+            Assert.False(Host.Client<IImportExportService>("ImportExportService").ImportVehicleFromConfig(ParcId, Config(new VehicleImportExport(), 14, 43, 44), importFile, directory));
+            // neither a card nor a financing is added to it
+            Assert.Equal(string.Empty, Database.Run("SOLIDPARCDB1", "SELECT coalesce(p.ID_GrayCard, '') || coalesce(p.ID_Financing, '') FROM F_Vehicle v JOIN F_VehicleParc p ON p.PK_FV = v.PK_FV WHERE v.VRN = @p0", "K" + mark));
+        }
+
+        [Fact]
         public void KilometresOfMaterialsTheFleetLacksAreSavedOnTheVehiclesTheImportCreatesOncePerMaterial()
         {
             string mark, directory = Folder("KilometerCreate", out mark), importFile = Path.Combine(directory, "import.csv");
