@@ -139,12 +139,16 @@ namespace BriveVan.Processes {
                   });
                 }
                 currentLineList = RemoveSpaceToListFields(currentLineList);
-                // err and errInf are overwritten by each parser, so only the group parser's result
-                // decides whether financing is parsed, and the last parser's result is what gets
-                // reported.
+                // Each parser runs only when the ones before it reported no error, so err and errInf
+                // hold the first failure, and a line with one is reported instead of saved.
                 towImport = SetPropertiesInTowDataObject(currentLineList, towConfig, out err, out errInf, null);
-                GrayCard gCard = SetPropertiesInGrayCardDataObject(currentLineList, towConfig, out err, out errInf, (GrayCard)null);
-                fGroup = SetPropertiesInFGroupDataObject(currentLineList, towConfig, out err, out errInf);
+                GrayCard gCard = null;
+                if (err == EImportExportError.NoError) {
+                  gCard = SetPropertiesInGrayCardDataObject(currentLineList, towConfig, out err, out errInf, (GrayCard)null);
+                }
+                if (err == EImportExportError.NoError) {
+                  fGroup = SetPropertiesInFGroupDataObject(currentLineList, towConfig, out err, out errInf);
+                }
                 Financing financing = null;
                 if (err == EImportExportError.NoError) {
                   financing = SetPropertiesInFinancingDataObject(currentLineList, towConfig, out err, out errInf, (Financing)null);
@@ -169,7 +173,7 @@ namespace BriveVan.Processes {
                     }
                   }
                 }
-                if (towImport != null && !string.IsNullOrEmpty(towImport.VRN)) {
+                if (towImport != null && !string.IsNullOrEmpty(towImport.VRN) && err == EImportExportError.NoError) {
                   funcReturnErr = string.Empty;
                   // sets data
                   towImport.AuditTimeStamp = auditTime;
@@ -193,17 +197,15 @@ namespace BriveVan.Processes {
                       switch (cfg.TargetType) {
                       case ETransportPropertieType.Floating:
                         if (!string.IsNullOrEmpty(cfg.TargetField)) {
-                          // Dots are replaced with commas before parsing, so "12.5" is read as
-                          // 12,5 under a culture that uses a comma as the decimal separator. Under
-                          // a dot-decimal culture the replaced text may parse differently. An
-                          // empty or unparsable cell stores 0.
-                          if (!string.IsNullOrEmpty(currentLineList[cfg.ColumnIndex - 1]) && double.TryParse(currentLineList[cfg.ColumnIndex - 1].Replace(".", ","), out valueTmp)) {
-                            // The target is towliteSelect, which still holds the trailer from the
-                            // previous line, or null on the first line. The value is not written
-                            // into towImport for the current line.
-                            typeof(Tow).InvokeMember(cfg.TargetField, BindingFlags.SetProperty, null, towliteSelect, new object[] { valueTmp });
+                          // A comma or a dot is read as the decimal separator whatever the
+                          // culture, so "12.5" and "12,5" both give 12.5. An empty, missing or
+                          // unparsable cell stores 0.
+                          if (cfg.ColumnIndex <= currentLineList.Count && !string.IsNullOrEmpty(currentLineList[cfg.ColumnIndex - 1]) && PrimitiveTypeConverter.DoubleTryParse(currentLineList[cfg.ColumnIndex - 1], out valueTmp)) {
+                            // The value goes into the trailer read from this line, which a new
+                            // trailer is saved from below.
+                            typeof(Tow).InvokeMember(cfg.TargetField, BindingFlags.SetProperty, null, towImport, new object[] { valueTmp });
                           } else {
-                            typeof(Tow).InvokeMember(cfg.TargetField, BindingFlags.SetProperty, null, towliteSelect, new object[] { (double)0 });
+                            typeof(Tow).InvokeMember(cfg.TargetField, BindingFlags.SetProperty, null, towImport, new object[] { (double)0 });
                           }
                         }
                         break;
@@ -249,9 +251,9 @@ namespace BriveVan.Processes {
                   IGrayCard grayCard = ObjectConverter.GetOutObjectFromInObject<IGrayCard, GrayCard>(gCard);
                   IFinancing financingTmp = ObjectConverter.GetOutObjectFromInObject<IFinancing, Financing>(financing);
                   // The VRN is the match key. An existing trailer is updated only when LineUpdate
-                  // is set. Otherwise an Err02 entry is recorded, but towliteSelect stays set, so
-                  // the group, category, card and financing steps below still run for that
-                  // trailer.
+                  // is set. Otherwise an Err02 entry is recorded and towliteSelect is cleared, so
+                  // the group, category, card and financing steps below leave that trailer as it
+                  // is.
                   towliteSelect = ApplicationParcDao.GetTowByVRNInDb(parcConn, tow.VRN);
                   if (towliteSelect != null) {
                     if (towConfig.LineUpdate) {
@@ -266,6 +268,7 @@ namespace BriveVan.Processes {
                     } else {
                       errInf = "Err02: " + Languages.Strings.TOW + " = " + tow.VRN;
                       ret.Add(new KeyValuePair<IImportExportErrorData, EImportExportError>(new IImportExportErrorData() { DataInformation = errInf, LineNumber = lineNumberTarget }, EImportExportError.ObjectStateError));
+                      towliteSelect = null;
                     }
                   } else {
                     returnFunc = ApplicationParcDao.SaveTowInDb(parcConn, tow);
@@ -470,7 +473,7 @@ namespace BriveVan.Processes {
                       RFreeField rFreeField = null;
                       string freeFieldCode = string.Empty;
                       colIndex = TowPropertyNames.NoProperty;
-                      object propertyValue = null;
+                      object propertyValue = string.Empty;
                       bool freefieldValueChanged = false;
                       // For each free-field column, three steps run in order: decide whether the
                       // configured value applies, load the existing free-field row for Editable or
@@ -627,8 +630,8 @@ namespace BriveVan.Processes {
                     }
                   }
                 } else {
-                  // Lines without a VRN, or filtered out by the column filter, add an error only
-                  // when parsing reported one. Otherwise they are skipped silently.
+                  // Lines whose parsing reported an error add an Err01 entry. Lines without a VRN,
+                  // or filtered out by the column filter, are otherwise skipped silently.
                   if (err != EImportExportError.NoError) {
                     funcReturnErr = "Err01: ";
                     funcReturnErr = funcReturnErr + " " + errInf + " ";

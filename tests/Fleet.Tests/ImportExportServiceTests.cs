@@ -237,6 +237,66 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void TowLinesWhoseCardGroupOrFinancingCannotBeReadAreReportedAndTheOthersImported()
+        {
+            string mark, directory = Folder("UnreadTow", out mark), importFile = Path.Combine(directory, "import.csv");
+            IImportExportService service = Host.Client<IImportExportService>("ImportExportService");
+            // code, registration, card PTAC, purchase price: a letter in the PTAC, a currency in the price
+            File.WriteAllLines(importFile, new[] { "C1;R" + mark + "1;35OO;100", "C2;R" + mark + "2;3500;1500EUR", "C3;R" + mark + "3;3500;1500" });
+            Assert.False(service.ImportTowFromConfig(ParcId, Config(new TowImportExport(), 7, 1, 2, 43, 65), importFile, directory));
+            // the activity group's column at no position: the group cannot be read
+            TowImportExport group = Config(new TowImportExport(), 7, 1, 2, 41, 65);
+            group.ColumnsConfigurationList[2].ColumnIndex = 0;
+            File.WriteAllLines(importFile, new[] { "C4;R" + mark + "4;x;100" });
+            Assert.False(service.ImportTowFromConfig(ParcId, group, importFile, directory));
+
+            Assert.Equal("R" + mark + "3", Database.Run("SOLIDPARCDB1", "SELECT string_agg(VRN, ',') FROM F_Tow WHERE VRN LIKE @p0", "R" + mark + "%"));
+        }
+
+        [Fact]
+        public void ADecimalColumnIsReadWithADotOrACommaIntoTheTowOfItsLine()
+        {
+            string mark, directory = Folder("DecimalTow", out mark), importFile = Path.Combine(directory, "import.csv");
+            // code, registration, inside height as a decimal column, missing from the last line
+            TowImportExport config = Config(new TowImportExport(), 7, 1, 2, 0);
+            config.ColumnsConfigurationList[2].TargetType = SL_Tools.Enums.ETransportPropertieType.Floating;
+            config.ColumnsConfigurationList[2].TargetField = "InsideHeight";
+            File.WriteAllLines(importFile, new[] { "C1;H" + mark + "1;2.5", "C2;H" + mark + "2;1,75", "C3;H" + mark + "3" });
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportTowFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal("2.5 1.75 0", Database.Run("SOLIDPARCDB1", "SELECT string_agg(InsideHeight::text, ' ' ORDER BY VRN) FROM F_Tow WHERE VRN LIKE @p0", "H" + mark + "%"));
+        }
+
+        [Fact]
+        public void AnExistingTowImportedWithoutLineUpdateIsReportedAndLeftAsItIs()
+        {
+            string mark, directory = Folder("KeptTow", out mark), importFile = Path.Combine(directory, "import.csv");
+            Host.Client<ISolidClientWebService>("SolidClientWebService").CreateTow(Database.CustomerId, "K" + mark, "K1", "P-K" + mark);
+            File.WriteAllLines(importFile, new[] { "C9;K" + mark + ";Tow" });
+
+            Assert.False(Host.Client<IImportExportService>("ImportExportService").ImportTowFromConfig(ParcId, Config(new TowImportExport(), 7, 1, 2, 7), importFile, directory));
+            // neither a card nor a financing is added to it
+            Assert.Equal(string.Empty, Database.Run("SOLIDPARCDB1", "SELECT coalesce(ID_GrayCard, '') || coalesce(ID_Financing, '') FROM F_Tow WHERE VRN = @p0", "K" + mark));
+        }
+
+        [Fact]
+        public void ATowFileWithADeleteFreeFieldColumnAimedAtAKeyIsImportedToItsEnd()
+        {
+            string mark, directory = Folder("KeyFreeFieldTow", out mark), importFile = Path.Combine(directory, "import.csv");
+            // code, registration, description, and a column that clears the tow's topology, aimed at its key
+            TowImportExport config = Config(new TowImportExport(), 7, 1, 2, 7, 0);
+            ImportExportColumnConfig freeField = config.ColumnsConfigurationList[3];
+            freeField.TargetType = SL_Tools.Enums.ETransportPropertieType.FreeField;
+            freeField.TargetField = "1";
+            freeField.FreeFieldCode = "Topologie";
+            freeField.FreeFieldType = SL_Tools.Enums.EFreeFieldTrp.Delete;
+            File.WriteAllLines(importFile, new[] { "C1;Y" + mark + "1;Tow;x", "C2;Y" + mark + "2;Tow;x" });
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportTowFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_Tow WHERE VRN IN (@p0, @p1)", "Y" + mark + "1", "Y" + mark + "2")));
+        }
+
+        [Fact]
         public void TowsAreExportedInTheOrderOfTheColumnsWithTheirEmptyFieldsSecondsAndScaledNumbers()
         {
             string directory = Path.Combine(Path.GetTempPath(), "ImportExportServiceTests", "Export" + Guid.NewGuid().ToString("N"));
@@ -359,6 +419,40 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void AFuelLineImportedWithLineUpdateIsSavedOverTheStoredOneAndKeepsItsId()
+        {
+            string mark, directory = Folder("FuelUpdate", out mark), importFile = Path.Combine(directory, "import.csv");
+            string vehicle = Host.Client<ISolidClientWebService>("SolidClientWebService").CreateVehicle(Database.CustomerId, "L" + mark, "L1", "P-L" + mark);
+            string stored = Guid.NewGuid().ToString();
+            Database.Run("SOLIDPARCDB1", "INSERT INTO R_FuelLine (PK_RFL, VRN, ID_Vehicle, TakingTime, Volume, InputTypeSource) VALUES (@p0, @p1, @p2, @p3, 30, 0)", stored, "L" + mark, vehicle, new DateTime(2024, 5, 1, 8, 0, 0));
+            // registration, taking time, volume: the first line is the stored one read again
+            File.WriteAllLines(importFile, new[] { "L" + mark + ";2024-05-01T08:00:00;35", "L" + mark + ";2024-05-02T08:00:00;20" });
+            // line update travels in a configuration file, not in a configuration sent over the service
+            FkImportExportBase config = Config(new FkImportExportBase(), 2, 23, 7, 6);
+            config.LineUpdate = true;
+            SL_Tools.XML.XMLManagerTool.WriteXML(Path.Combine(directory, "config.xml"), config, typeof(FkImportExportBase));
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportFuelLineFromFile(ParcId, Path.Combine(directory, "config.xml"), importFile, directory));
+            Assert.Equal(stored + " 35", Database.Run("SOLIDPARCDB1", "SELECT string_agg(PK_RFL || ' ' || Volume, ', ') FROM R_FuelLine WHERE ID_Vehicle = @p0 AND TakingTime = @p1", vehicle, new DateTime(2024, 5, 1, 8, 0, 0)));
+        }
+
+        [Fact]
+        public void FuelLinesOfAnUnknownProductAreImportedWhenTheFilterColumnIsZero()
+        {
+            string mark, directory = Folder("FuelFilterZero", out mark), importFile = Path.Combine(directory, "import.csv");
+            Host.Client<ISolidClientWebService>("SolidClientWebService").CreateVehicle(Database.CustomerId, "Z" + mark, "Z1", "P-Z" + mark);
+            // registration, taking time, volume, product code (9: none the fleet knows)
+            File.WriteAllLines(importFile, new[] { "Z" + mark + ";2024-05-01T08:00:00;40;9", "Z" + mark + ";2024-05-02T08:00:00;41;9" });
+            // the filter column travels in a configuration file, not in a configuration sent over the service
+            FkImportExportBase config = Config(new FkImportExportBase(), 2, 23, 7, 6, 4);
+            config.OrderFilter = "0";
+            SL_Tools.XML.XMLManagerTool.WriteXML(Path.Combine(directory, "config.xml"), config, typeof(FkImportExportBase));
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportFuelLineFromFile(ParcId, Path.Combine(directory, "config.xml"), importFile, directory));
+            Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM R_FuelLine WHERE VRN = @p0", "Z" + mark)));
+        }
+
+        [Fact]
         public void AVehicleUpdatedByAnImportKeepsItsSubfamilyAndUnitWhenNoneCarriesTheLabelsOfTheFile()
         {
             string mark, directory = Folder("VehicleUpdate", out mark), importFile = Path.Combine(directory, "import.csv");
@@ -381,6 +475,32 @@ namespace Fleet.Tests
 
             Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportVehicleFromConfig(ParcId, Config(new VehicleImportExport(), 14, 43, 25), importFile, directory));
             Assert.Equal(2, Convert.ToInt32(Database.Run("SOLIDPARCDB1", "SELECT COUNT(*) FROM F_Vehicle WHERE VRN LIKE @p0", "%" + mark)));
+        }
+
+        [Fact]
+        public void AnExistingVehicleImportedWithoutLineUpdateIsReportedAndLeftAsItIs()
+        {
+            string mark, directory = Folder("KeptVehicle", out mark), importFile = Path.Combine(directory, "import.csv");
+            Host.Client<ISolidClientWebService>("SolidClientWebService").CreateVehicle(Database.CustomerId, "K" + mark, "K1", "P-K" + mark);
+            // registration, code
+            File.WriteAllLines(importFile, new[] { "K" + mark + ";K9" });
+
+            Assert.False(Host.Client<IImportExportService>("ImportExportService").ImportVehicleFromConfig(ParcId, Config(new VehicleImportExport(), 14, 43, 44), importFile, directory));
+            // neither a card nor a financing is added to it
+            Assert.Equal(string.Empty, Database.Run("SOLIDPARCDB1", "SELECT coalesce(p.ID_GrayCard, '') || coalesce(p.ID_Financing, '') FROM F_Vehicle v JOIN F_VehicleParc p ON p.PK_FV = v.PK_FV WHERE v.VRN = @p0", "K" + mark));
+        }
+
+        [Fact]
+        public void KilometresOfMaterialsTheFleetLacksAreSavedOnTheVehiclesTheImportCreatesOncePerMaterial()
+        {
+            string mark, directory = Folder("KilometerCreate", out mark), importFile = Path.Combine(directory, "import.csv");
+            // material, begin and end dates, start and finish kilometres; the first material twice
+            File.WriteAllLines(importFile, new[] { "N" + mark + "1;2024-04-01;2024-04-30;500;900", "N" + mark + "2;2024-04-01;2024-04-30;700;800", "N" + mark + "1;2024-05-01;2024-05-31;900;1300" });
+            KilometerImportExport config = Config(new KilometerImportExport(), 11, 1, 2, 3, 4, 5);
+            config.EnableAutomaticCreationOfMaterial = true;
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportKilometerFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal("2 3", Database.Run("SOLIDPARCDB1", "SELECT (SELECT COUNT(*) FROM F_Vehicle WHERE VRN LIKE @p0) || ' ' || (SELECT COUNT(*) FROM R_PeriodKilometerData k JOIN F_Vehicle v ON v.PK_FV = k.ID_Material WHERE v.VRN LIKE @p0)", "N" + mark + "%"));
         }
 
         [Fact]
