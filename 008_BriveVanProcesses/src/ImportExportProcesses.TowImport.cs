@@ -571,7 +571,7 @@ namespace BriveVan.Processes {
                           if (cfg.TargetField == TowPropertyParc.Topologie.ToString()) {
                             // rFreeField is whatever GetFreefieldOfVehicleByIdInDB returned for
                             // this vehicle and code. It is dereferenced without a null check, so a
-                            // missing row raises an exception that stops the import.
+                            // code that P_FreeField lacks raises an exception that stops the import.
                             propertyValue = rFreeField.DataText;
                           }
                           if (cfg.TargetField == TowPropertyParc.Carrosserie.ToString()) {

@@ -16,8 +16,25 @@ namespace BriveVan.Processes
             get
             {
                 if (_freeFieldDao == null)
+                {
                     _freeFieldDao = new FkBusinessObjectDao();
+                    _freeFieldDao.InitFkBusinessObjectDao<FreeField>();
+                }
                 return _freeFieldDao;
+            }
+        }
+
+        private static FkBusinessObjectDao _rFreeFieldDao;
+        private static FkBusinessObjectDao RFreeFieldDao
+        {
+            get
+            {
+                if (_rFreeFieldDao == null)
+                {
+                    _rFreeFieldDao = new FkBusinessObjectDao();
+                    _rFreeFieldDao.InitFkBusinessObjectDao<RFreeField>();
+                }
+                return _rFreeFieldDao;
             }
         }
 
@@ -33,8 +50,8 @@ namespace BriveVan.Processes
             {
                 Dictionary<string, object> parameters = new Dictionary<string, object>();
                 parameters.Add(RFreeField.ID_PFFFullStr, pFreeField.PkId);
-                parameters.Add(RFreeField.ID_MaterialFullStr, materialId);
-                List<RFreeField> values = FreeFieldDao.GetByParams<RFreeField>(parcConn, null, null, parameters);
+                parameters.Add("and (" + RFreeField.ID_MaterialFullStr, materialId);
+                List<RFreeField> values = RFreeFieldDao.GetByParams<RFreeField>(parcConn, null, null, parameters);
                 ret = (values != null && values.Count > 0) ? values[0] : new RFreeField { ID_PFF = pFreeField.PkId, ID_Material = materialId };
             }
             return ret;
@@ -45,7 +62,7 @@ namespace BriveVan.Processes
         /// </summary>
         public string SaveFreefieldOfVehicleInDB(AppConnectionString parcConn, RFreeField freeField)
         {
-            return (freeField != null && FreeFieldDao.Save<RFreeField>(ref freeField, parcConn)) ? freeField.PkId : string.Empty;
+            return (freeField != null && RFreeFieldDao.Save<RFreeField>(ref freeField, parcConn)) ? freeField.PkId : string.Empty;
         }
 
         /// <summary>
@@ -55,8 +72,8 @@ namespace BriveVan.Processes
         {
             Dictionary<string, object> parameters = new Dictionary<string, object>();
             parameters.Add(RFreeField.ID_MaterialFullStr, materialId);
-            parameters.Add(RFreeField.DataTextFullStr, parentId);
-            List<RFreeField> values = FreeFieldDao.GetByParams<RFreeField>(parcConn, null, null, parameters);
+            parameters.Add("and (" + RFreeField.DataTextFullStr, parentId);
+            List<RFreeField> values = RFreeFieldDao.GetByParams<RFreeField>(parcConn, null, null, parameters);
             return values != null && values.Count > 0;
         }
 

@@ -297,6 +297,24 @@ namespace Fleet.Tests
         }
 
         [Fact]
+        public void AnEditableFreeFieldColumnOfATowFileStoresItsValueForEachTow()
+        {
+            string mark, directory = Folder("EditableFreeFieldTow", out mark), importFile = Path.Combine(directory, "import.csv");
+            Database.Run("SOLIDPARCDB1", "INSERT INTO P_FreeField (PK_PF, Code, Label) SELECT @p0, 'Topologie', 'Topologie' WHERE NOT EXISTS (SELECT 1 FROM P_FreeField WHERE Code = 'Topologie')", Guid.NewGuid().ToString());
+            // code, registration, description, and a column that writes the value SF into the tow's topology free field
+            TowImportExport config = Config(new TowImportExport(), 7, 1, 2, 7, 0);
+            ImportExportColumnConfig freeField = config.ColumnsConfigurationList[3];
+            freeField.TargetType = SL_Tools.Enums.ETransportPropertieType.FreeField;
+            freeField.TargetField = freeField.FreeFieldCode = "Topologie";
+            freeField.FreeFieldType = SL_Tools.Enums.EFreeFieldTrp.Editable;
+            freeField.FreeFieldValue = "SF";
+            File.WriteAllLines(importFile, new[] { "C1;Z" + mark + "1;Tow;x", "C2;Z" + mark + "2;Tow;x" });
+
+            Assert.True(Host.Client<IImportExportService>("ImportExportService").ImportTowFromConfig(ParcId, config, importFile, directory));
+            Assert.Equal("SF SF", Database.Run("SOLIDPARCDB1", "SELECT string_agg(r.DataText, ' ') FROM R_FreeField r JOIN F_Tow t ON t.PK_FT = r.ID_Material WHERE t.VRN IN (@p0, @p1)", "Z" + mark + "1", "Z" + mark + "2"));
+        }
+
+        [Fact]
         public void TowsAreExportedInTheOrderOfTheColumnsWithTheirEmptyFieldsSecondsAndScaledNumbers()
         {
             string directory = Path.Combine(Path.GetTempPath(), "ImportExportServiceTests", "Export" + Guid.NewGuid().ToString("N"));
